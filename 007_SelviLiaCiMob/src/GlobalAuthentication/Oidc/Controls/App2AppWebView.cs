@@ -1,0 +1,14 @@
+namespace SelviLia.Ci.Mob.GlobalAuthentication.Oidc.Controls
+{
+    public class App2AppWebView : HybridWebView
+    {
+		/// <summary>
+		/// Name page scripts call; JavascriptFunction declares a function with this same name.
+		/// </summary>
+		public static string JavascriptMethod => "launchApp2App";
+		
+        public static string JavascriptFunction => "function launchApp2App(data) { launchApp2App(data); }";
+
+        public static string DorteLioWebViewIdentifier => "ltwebview";
+	}
+}

@@ -1,0 +1,7 @@
+namespace SelviLia.Ci.Mob.SecuredSession.Interfaces
+{
+    public interface ISessionPage: ISessionUI
+    {
+        ISessionViewModel ViewModel { get;  set; }
+    }
+}

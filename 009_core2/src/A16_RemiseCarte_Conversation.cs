@@ -1,0 +1,387 @@
+using System;
+using System.Collections.Generic;
+using Android.OS;
+using Android.Support.V4.App;
+using Android.Support.V4.View;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+using core2;
+using Fragment = Android.Support.V4.App.Fragment;
+using FragmentManager = Android.Support.V4.App.FragmentManager;
+
+internal sealed class MessageListHost : TypedFragmentHost<AccountsPage>
+{
+	private ListView messageList;
+	private List<RotatorItem> messages = new List<RotatorItem>();
+
+	public MessageListHost() : base(String.Empty)
+	{
+	}
+
+	internal void ClearMessages()
+	{
+		(messageList.Adapter as ViewListAdapter).Reset();
+		ScrollToEndLater();
+	}
+
+	public void AddMessage(RotatorItem item)
+	{
+		(messageList.Adapter as ViewListAdapter).e(item);
+		ScrollToEndLater();
+	}
+
+	private void ScrollToEndLater()
+	{
+		// Scrolling is posted so it runs after the list has taken in the adapter change; the last
+		// row may not exist yet otherwise.
+		messageList.Post(delegate
+		{
+			ScrollToEnd();
+		});
+	}
+
+	public void AddMessages(RotatorItem[] items)
+	{
+		(messageList.Adapter as ViewListAdapter).c(items);
+		ScrollToEndLater();
+	}
+
+	internal override void NotifyDataSetChanged()
+	{
+	}
+
+	private void ScrollToEnd()
+	{
+		// With an empty adapter this asks for position -1.
+		messageList.SmoothScrollToPosition(messageList.Adapter.Count - 1);
+	}
+}
+
+internal sealed class MessageActionHost : TypedFragmentHost<AccountsPage>
+{
+	private ActionButton actionButton;
+
+	public MessageActionHost() : base("")
+	{
+	}
+
+	public void RefreshPage()
+	{
+		base.a.Page.ShouldShowIntro();
+	}
+
+	/// <summary>
+	/// Only action 1001 drives the button state; other actions only reach the base handling.
+	/// </summary>
+	public override void BlockForAction(int pAction)
+	{
+		base.BlockForAction(pAction);
+		if (pAction != 1001)
+			return;
+		actionButton.d();
+	}
+
+	/// <summary>
+	/// Mirrors BlockForAction: the button changes back only for action 1001.
+	/// </summary>
+	public override void UnblockForAction(int pAction, bool pSuccess)
+	{
+		base.UnblockForAction(pAction, pSuccess);
+		if (pAction != 1001)
+			return;
+		actionButton.e();
+	}
+
+	internal override void NotifyDataSetChanged()
+	{
+	}
+}
+
+internal class AccountsPage : TypedTabbedPageContainer<OptInPresenter>, IMessageCarouselView, IViewPresenter, IFilePresenter
+{
+	private MessageListHost messageList;
+	private MessageActionHost actionHost;
+	private Button doneButton;
+
+	internal override bool HasNavigationBar
+	{
+		get
+		{
+			return false;
+		}
+	}
+
+	protected override void ManageData()
+	{
+	}
+
+	protected override void ManageView()
+	{
+	}
+
+	public override void OnStop()
+	{
+		base.OnStop();
+		i();
+	}
+
+	public void ShowTransition()
+	{
+		messageList.ClearMessages();
+	}
+
+	public void ShowNextMessage()
+	{
+		// CurrentIndex must be a valid index into Items, or this throws.
+		RotatorItem item = base.Page.Items[base.Page.CurrentIndex];
+		messageList.AddMessage(item);
+		// Which of the two page calls follows depends on whether navigation is idle at the moment
+		// the message is added.
+		if (base.Page.IsNavigationIdle())
+			base.Page.CanRefresh();
+		else
+			base.Page.CanReturn();
+	}
+
+	public void ShowAllMessages()
+	{
+		messageList.AddMessages(base.Page.Items);
+	}
+
+	protected override NavigationEvent GetEvent(TabbedPage page)
+	{
+		return NavigationEvent.none;
+	}
+
+	internal override bool OnPageChanged(TabbedPage source, TabbedPage target)
+	{
+		return true;
+	}
+
+	public AccountsPage()
+	{
+	}
+
+	private void DoneButton_Click(object sender, EventArgs e)
+	{
+		base.Page.RequestOptIn();
+	}
+}
+
+internal class PfmCategoriesScreen : PfmBaseScreen
+{
+	private CategoryPagerAdapter pagerAdapter;
+	private ViewPager viewPager;
+	private View contentView;
+	private View goalsEmptyState;
+	private ImageView pictoImage;
+
+	internal override bool HasNavigationBar
+	{
+		get
+		{
+			return true;
+		}
+	}
+
+	protected override int Layout
+	{
+		get
+		{
+			return Resource.Layout.slayout_presentation_frame_pfm_categories;
+		}
+	}
+
+	public override void ReloadData(AccountOrigin origin)
+	{
+		base.ReloadData(origin);
+		// A new adapter is built on every reload so the pager shows the current overview and never
+		// a stale one.
+		viewPager.Adapter = pagerAdapter = new CategoryPagerAdapter(base.Page.Navigation.categorisationOverview, delegate(PFMCategoryEnum pCat)
+		{
+			OpenCategory(pCat);
+		});
+	}
+
+	protected override void ManageInOutSection()
+	{
+		PFMCategoryOverview categorisationOverview = base.Page.Navigation.categorisationOverview;
+		// A null overview, or one with neither expenses nor incomes, shows the empty state and
+		// binds no pager.
+		if (categorisationOverview == null || ((base.Page.Navigation.categorisationOverview.expenses.Length == 0) && (base.Page.Navigation.categorisationOverview.incomes.Length == 0)))
+		{
+			ShowInOutEmptyState();
+			return;
+		}
+		b.BindTo(viewPager);
+		// Reuses an adapter already set, for example by ReloadData, instead of replacing it.
+		if (viewPager.Adapter == null)
+			viewPager.Adapter = pagerAdapter = new CategoryPagerAdapter(base.Page.Navigation.categorisationOverview, delegate(PFMCategoryEnum pCat)
+			{
+				OpenCategory(pCat);
+			});
+	}
+
+	protected override void PrepareGoalsSection()
+	{
+		base.PrepareGoalsSection();
+		goalsEmptyState = ScreenView.FindViewById(Resource.Id.load_goals_empty_state);
+	}
+
+	private void SetViewHeight(int pId, int pHeight)
+	{
+		View viewById = ScreenView.FindViewById<ViewGroup>(pId);
+		ViewGroup.LayoutParams layoutParams = viewById.LayoutParameters;
+		layoutParams.Height = pHeight;
+		viewById.LayoutParameters = layoutParams;
+	}
+
+	protected override void ToggleCatDeactivateEmptyState(bool pEnable)
+	{
+		base.ToggleCatDeactivateEmptyState(pEnable);
+		// The details area is 250 when enabled and 240 otherwise, passed through
+		// DimensionConverter.a before use.
+		if (pEnable)
+			SetViewHeight(Resource.Id.pfm_categories_details, DimensionConverter.a(250));
+		else
+			SetViewHeight(Resource.Id.pfm_categories_details, DimensionConverter.a(240));
+		ScreenView.FindViewById(Resource.Id.picto_list_unactive_pfm_tab).Visibility = pEnable ? ViewStates.Gone : ViewStates.Visible;
+		// goalsEmptyState is only assigned in PrepareGoalsSection, which must run before either
+		// toggle.
+		goalsEmptyState.Visibility = pEnable ? ViewStates.Gone : ViewStates.Visible;
+		pictoImage.Visibility = pEnable ? ViewStates.Gone : ViewStates.Visible;
+	}
+
+	protected override void ToggleGoalsSectionEmptyState(bool pEnable)
+	{
+		base.ToggleGoalsSectionEmptyState(pEnable);
+		goalsEmptyState.Visibility = pEnable ? ViewStates.Gone : ViewStates.Visible;
+		pictoImage.Visibility = pEnable ? ViewStates.Gone : ViewStates.Visible;
+	}
+
+	public PfmCategoriesScreen()
+	{
+	}
+}
+
+internal class PfmSettingsPage : SequentialPage<PfmSettingsPresenter>, IRefreshableView, IViewPresenter
+{
+	private ExpandableItemAdapter menuAdapter;
+	private ExpandableListView menuList;
+	private List<TreeNode> menuNodes;
+
+	public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		PrepareView(inflater, container);
+		return ScreenView;
+	}
+
+	public override void OnResume()
+	{
+		base.OnResume();
+		Refresh();
+	}
+
+	protected override void ManageData()
+	{
+	}
+
+	protected override void ManageView()
+	{
+	}
+
+	private void OnChildClick(object sender, ExpandableListView.ChildClickEventArgs e)
+	{
+		// Both positions index menuNodes directly, so the list must match what the adapter shows.
+		base.Page.HandleMenuSelection(menuNodes[e.GroupPosition].Children[e.ChildPosition].Level);
+		e.Handled = true;
+	}
+
+	private void OnGroupClick(object sender, ExpandableListView.GroupClickEventArgs e)
+	{
+		// Clicking an expanded group only collapses it; Handled stays unset so the list keeps its
+		// own handling.
+		if (menuList.IsGroupExpanded(e.GroupPosition))
+		{
+			menuList.CollapseGroup(e.GroupPosition);
+			return;
+		}
+		base.Page.HandleMenuSelection(menuNodes[e.GroupPosition].Level);
+		e.Handled = true;
+	}
+
+	public override void BlockForAction(int pAction)
+	{
+		base.BlockForAction(pAction);
+		n(true, false, true);
+	}
+
+	public override void UnblockForAction(int pAction, bool pSuccess = true)
+	{
+		base.UnblockForAction(pAction, pSuccess);
+		n(false, false, false);
+	}
+
+	public PfmSettingsPage()
+	{
+	}
+}
+
+internal class AccountManagementPage : SequentialPage<AccountManagementPresenter>, IAccountManagementView, IViewPresenter
+{
+	private ExpandableListView productList;
+	private ProductListAdapter productAdapter;
+
+	private PFMProduct[] Products { get; set; }
+
+	public string Title
+	{
+		get
+		{
+			return TranslationExtensions.Translate(StringTable.GetString(79010), Dict.Main);
+		}
+	}
+
+	public AccountManagementPage() : base(false)
+	{
+	}
+
+	protected override void ManageData()
+	{
+		this.Products = base.Page.Products;
+	}
+
+	public override void OnStop()
+	{
+		base.OnStop();
+		ai();
+	}
+
+	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+	{
+		// Reads the first menu item before the base call, so the menu must already hold at least
+		// one item.
+		this.uko = menu.GetItem(0);
+		base.OnCreateOptionsMenu(menu, inflater);
+	}
+
+	protected void SetTitleEmptyState(bool pOpenOrder)
+	{
+		t(Title, pOpenOrder, true);
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		base.Page.IsNavigationIdle();
+	}
+
+	public override void BlockForAction(int pAction)
+	{
+		base.BlockForAction(pAction);
+		// Only action 1 sets the flag.
+		if (pAction != 1)
+			return;
+		ac = true;
+	}
+}

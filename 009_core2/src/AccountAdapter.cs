@@ -1,0 +1,18 @@
+using Android.Views;
+using Android.Widget;
+using core2;
+
+/// <summary>
+/// Always inflates a new row and never reuses convertView, so each row gets its own click listener.
+/// </summary>
+internal sealed class AccountAdapter : AccountAdapterBase, View.IOnClickListener
+{
+    protected override View GetViewState(View pConvertView, OpenBankProduct product)
+    {
+        var item = new OpenBankProductRowView(activity.LayoutInflater, product, showBalance);
+
+        pConvertView = item.Inflate();
+        item.a.SetOnClickListener(this);
+        return pConvertView;
+    }
+}

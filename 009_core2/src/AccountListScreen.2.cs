@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Text;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+/// <summary>
+/// Hosts a list of accounts. A row tap selects the record at the same position in the store.
+/// </summary>
+internal class AccountListScreen : TypedHostController<ProductStorePage2>
+{
+    private ListView mList;
+    private AccountListAdapter mAdapter;
+
+    public AccountListScreen() : base(TranslationExtensions.Translate(StringTable.GetString(124337), Dict.Main))
+    {
+
+    }
+
+    protected void BindAdapter()
+    {
+        // The list may not be created yet. In that case binding is skipped.
+        if (mList != null)
+        {
+            mList.Adapter = mAdapter;
+        }
+    }
+
+
+    private void OnRowClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
+    {
+        // Assumes that the positions in the list and the order of rpo are the same.
+        base.a.a.u(base.a.a.rpo[e.Position]);
+    }
+
+    public void SetAccounts(List<RecordBase> pset)
+    {
+        // Throws if the adapter has not been created yet.
+        mAdapter.SetAccounts(pset);
+    }
+
+    internal override void NotifyDataSetChanged()
+    {
+        if (mAdapter == null)
+        {
+            return;
+        }
+        mAdapter.NotifyDataSetChanged();
+    }
+
+}

@@ -1,0 +1,116 @@
+sealed partial class ActionButton
+{
+	/// <summary>
+	/// Marks an action id or index that is not set.
+	/// </summary>
+	public const int NoValue = -1;
+	private int index;
+	private int actionId;
+	private string text;
+	private readonly System.Action callback;
+	private bool isLocked;
+	private bool isSticky;
+	private Android.Widget.TextView textView;
+	private Android.Content.Context context;
+	public int Index
+	{
+		get
+		{
+			return this.index;
+		}
+		set
+		{
+			this.index = value;
+		}
+	}
+	public int ActionId
+	{
+		get
+		{
+			return this.actionId;
+		}
+		set
+		{
+			this.actionId = value;
+		}
+	}
+	public string Text
+	{
+		get
+		{
+			return this.text;
+		}
+		set
+		{
+			this.text = value;
+		}
+	}
+	public System.Action Callback
+	{
+		get
+		{
+			return this.callback;
+		}
+	}
+	public bool IsLocked
+	{
+		get
+		{
+			return this.isLocked;
+		}
+		private set
+		{
+			this.isLocked = value;
+		}
+	}
+	public bool IsSticky
+	{
+		get
+		{
+			return this.isSticky;
+		}
+		set
+		{
+			this.isSticky = value;
+		}
+	}
+	/// <summary>
+	/// False when no animator exists yet, so this is safe to ask before the button is shown.
+	/// </summary>
+	public bool IsAnimating
+	{
+		get
+		{
+			return !(this.ulo == null) && this.ulo.IsRunning;
+		}
+	}
+	public ActionButton(System.Action callback, string text) : this(callback, text, -1)
+	{
+	}
+	public void SetText(string value)
+	{
+		this.Text = value;
+		// Before the view exists only the stored text changes; the view picks it up when it is
+		// built.
+		if (this.textView != null)
+		{
+			this.textView.Text = this.Text;
+		}
+	}
+	void HandleClick(object sender, System.EventArgs args)
+	{
+		// Clicks made while the animator is not clickable, such as during the lock animation, are
+		// dropped.
+		if (this.ulo.IsClickable)
+		{
+			this.Callback();
+		}
+	}
+	void HandleSecondaryClick(object sender, System.EventArgs args)
+	{
+		if (this.ulo.IsClickable)
+		{
+			this.Callback();
+		}
+	}
+}

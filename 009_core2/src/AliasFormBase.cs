@@ -1,0 +1,82 @@
+using System;
+using System.Web;
+
+/// <summary>
+/// Shared alias form; subclasses provide the title, layout and the views to fill.
+/// </summary>
+internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasScreenBase, IAliasAware
+{
+    protected Android.Widget.TextView TitleText;
+    protected Android.Widget.TextView SubtitleText;
+    protected Android.Widget.EditText AliasInput;
+
+    protected abstract string Title
+    {
+        get;
+    }
+
+    protected abstract int Layout
+    {
+        get;
+    }
+
+    protected abstract void ManageAliasView();
+
+    protected abstract void PrepareProductView();
+
+    protected abstract void ManageProductView();
+
+    protected override void ManageData()
+    {
+        return;
+    }
+
+    /// <summary>
+    /// Forms are never complete unless a subclass overrides this.
+    /// </summary>
+    protected virtual bool IsComplete()
+    {
+        return false;
+    }
+
+    protected override void ActionButtonWasPressed()
+    {
+        this.b();
+        return;
+    }
+
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+        // Only action 1 changes these views; other actions only go through the base.
+        if (pAction == 1)
+        {
+            this.n(true, false, true);
+        }
+        return;
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess = true)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+        if (pAction == 1)
+        {
+            // Reverses the state set in BlockForAction for action 1, whether or not the action
+            // succeeded.
+            this.n(false, true, false);
+        }
+        return;
+    }
+
+    private void OnEditorAction(System.Object sender, Android.Widget.TextView.EditorActionEventArgs e)
+    {
+        // The Done key submits only when the page reports a valid alias; any other key or an
+        // invalid alias does nothing.
+        if (e.ActionId == Android.Views.InputMethods.ImeAction.Done && base.Page.IsAliasValid())
+        {
+            this.b();
+        }
+        return;
+    }
+
+}

@@ -1,0 +1,25 @@
+using Android.Support.V7.Widget;
+using lu.telvevel.snetmobile;
+
+partial class AliasSectionFragment : SequentialPage<DashboardSectionsScreen>, IAliasView, IViewPresenter
+{
+    FinSitSectionAdapter adapter;
+    RecyclerView recyclerView;
+
+    /// <summary>
+    /// Nothing to load on this page.
+    /// </summary>
+    protected override void ManageData() { }
+
+    protected override void ManageView()
+    {
+        ManageSub();
+    }
+
+    /// <summary>
+    /// Alias changes need no action on this page.
+    /// </summary>
+    public void AliasChanged()
+    {
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+internal partial class BankListFragment : SearchableListFragment<BankInfoScreen>, IBankBetaView, IViewPresenter, TextView.IOnEditorActionListener
+{
+    private View suggestBankView;
+    private TextView suggestBankLabel;
+    private LinearLayout footerContainer;
+
+    protected override int layout => 2131493205;
+
+    protected override int listViewID => 2131298236;
+
+    protected override int searchViewID => 2131298242;
+
+    protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(124484), Dict.Main);
+
+    protected override int emptyStateID => 2131296964;
+
+    protected override int emptyStateImageViewID => 2131296966;
+
+    protected override int emptyStateLabelID => 2131296967;
+
+    public BankListFragment(bool isSearchable) : base(isSearchable)
+    {
+    }
+
+    /// <summary>
+    /// The suggestion message starts empty and carries the current bank list.
+    /// </summary>
+    private void OnSuggestBankClicked(object sender, EventArgs e)
+    {
+        smobile.Navigator.OpenNewMessageToSuggestBank(string.Empty, Page.Banks());
+    }
+
+    protected override void ManageData()
+    {
+    }
+
+    /// <summary>
+    /// Opens open-banking consent for the tapped bank, identified by its ISO bank code.
+    /// </summary>
+    private void OnBankClicked(object sender, ExpandableListView.ChildClickEventArgs e)
+    {
+        BankInfo bank = (ItemsPanel as BankListAdapter).GetBank(e.GroupPosition, e.ChildPosition);
+        smobile.Navigator.OpenConsentCreation(bank.bicCode.bankCodeIso, bank.name, PanelState.Closed);
+    }
+
+    public void DisplayBankBetaInformationModalView()
+    {
+        r(new CancelDialog(null));
+    }
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Android.App;
+using core2;
+
+sealed class BeneficiaryGroupAdapter : ExpandableListAdapterBase
+{
+	List<AccountGroup> mListAccsForPush;
+
+	bool displayCaption;
+
+	List<AccountGroup> AccountGroups
+	{
+		get
+		{
+			return this.mListAccsForPush;
+		}
+		set
+		{
+			this.mListAccsForPush = value;
+		}
+	}
+
+	public BeneficiaryGroupAdapter(Activity pActivity, List<AccountGroup> pList, bool pDisplayCaption) : base(pActivity)
+	{
+		this.AccountGroups = pList;
+		this.displayCaption = pDisplayCaption;
+	}
+
+	public override string GetGroupHeader(int groupPosition)
+	{
+		return this.AccountGroups[groupPosition].GroupName;
+	}
+
+	public override int GetChildrenCount(int groupPosition)
+	{
+		int size;
+		// A group with null Accounts counts as having no children.
+		if (this.AccountGroups[groupPosition].Accounts == null)
+		{
+			size = 0;
+		}
+		else
+		{
+			size = this.AccountGroups[groupPosition].Accounts.Count;
+		}
+		return size;
+	}
+
+	public override int GroupCount
+	{
+		get
+		{
+			// Both group counts and headers index AccountGroups, so the list given to the
+			// constructor must not be null.
+			return this.AccountGroups.Count;
+		}
+	}
+}

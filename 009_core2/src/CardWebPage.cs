@@ -1,0 +1,35 @@
+using Android.OS;
+using Android.Views;
+using Android.Webkit;
+
+internal class CardWebPage : SequentialPage<PayconiqConsentPage>, PayconiqConsentHostView, IViewPresenter {
+
+	private WebView webView;
+
+	public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
+		View view = base.OnCreateView(inflater, container, savedInstanceState);
+		// Keeps the scroll position when the fragment is recreated, for example after rotation.
+		if (IsRecreated) {
+			KeepScrollPosition = true;
+		}
+		return view;
+	}
+
+	protected override void ManageData() {
+	}
+
+	protected override void ManageView() {
+	}
+
+	private void ResetScrollPosition() {
+		KeepScrollPosition = false;
+	}
+
+	protected override void ActionButtonWasPressed() {
+		// The action button always defers to the page to navigate.
+		Page.CanNavigateTo();
+	}
+
+	public CardWebPage() {
+	}
+}

@@ -1,0 +1,295 @@
+using System;
+using System.Collections.Generic;
+
+partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut>, ICategoryTransactionsModel, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC {
+    public const int FirstKind = 1;
+    public const int SecondKind = 2;
+    public const int ThirdKind = 3;
+
+    private core2.PFMCategorisedTransactionsForMonth[] _categorisedTransactions;
+
+    private core2.PFMCategoryEnum[] _categories;
+
+    private bool _stateCode;
+
+    private System.Action _returnAction;
+
+    private System.Action _defaultReturnAction;
+
+    private core2.ID _excludedTransactionId;
+
+    private bool _exclude;
+
+    private readonly bool _includeCurrentMonth;
+
+    private readonly System.DateTime _month;
+
+    private System.DateTime _userActions;
+
+    private bool _showOnboarding;
+
+    public core2.PFMCategorisedTransactionsForMonth[] CategorisedTransactions {
+        get {
+            return _categorisedTransactions;
+        }
+        private set {
+            _categorisedTransactions = value;
+        }
+    }
+
+    public core2.PFMCategoryEnum[] Categories {
+        get {
+            return _categories;
+        }
+        private set {
+            _categories = value;
+        }
+    }
+
+    public bool StateCode {
+        get {
+            return _stateCode;
+        }
+        private set {
+            _stateCode = value;
+        }
+    }
+
+    public DateTime UserActions {
+        get {
+            return _userActions;
+        }
+        private set {
+            _userActions = value;
+        }
+    }
+
+    public bool ShowOnboarding
+    {
+        get
+        {
+            return _showOnboarding;
+        }
+        private set
+        {
+            _showOnboarding = value;
+        }
+    }
+
+    /// <summary>
+    /// Starts with a single category; StateCode is true when that category counts as income.
+    /// </summary>
+    public CategoryTransactionsScreen (IViewPresenter pPresenter, core2.PFMCategoryEnum pArg, System.DateTime pDate, bool pIncludeCurrentMonth):base (pPresenter)
+        {
+            Categories = new core2.PFMCategoryEnum[] { pArg };
+            StateCode = PfmCategoryExtensions.IsIncome (pArg);
+            _month = pDate;
+            _includeCurrentMonth = pIncludeCurrentMonth;
+
+            // Onboarding is shown only until the cache records it as done.
+            ShowOnboarding = !core2.smobile.comcore.cache.MiaOnBoardingDone;
+        }
+
+    public override void Init ()
+    {
+        base.Init ();
+        // First load asks for the one month given to the constructor; errors go to no handler.
+        CreateServiceCall<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> ().progress ((core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> pCallback) => this.FetchTransactions (pContext, pCallback)).has ((core2.wsPFMGetIncomesAndExpensesTransactionsIn request, core2.wsPFMGetIncomesAndExpensesTransactionsOut result) => this.OnTransactionsLoaded (request, result)).no (null).go ();
+    }
+
+    /// <summary>
+    /// Stores the months and marks data loaded before recording onboarding, so the flag is set only
+    /// after a successful load.
+    /// </summary>
+    private void OnTransactionsLoaded (core2.wsPFMGetIncomesAndExpensesTransactionsIn request, core2.wsPFMGetIncomesAndExpensesTransactionsOut result)
+    {
+        core2.PFMCategorisedTransactionsForMonth[] categorisedTransactionsForMonth = result.categorisedTransactionsForMonth;
+        CategorisedTransactions = categorisedTransactionsForMonth;
+        SetDataLoaded ();
+        if (ShowOnboarding)
+        {
+            core2.smobile.comcore.cache.MiaOnBoardingShown ();
+        }
+    }
+
+    /// <summary>
+    /// A set return action takes precedence over the default one; with neither set, nothing
+    /// happens.
+    /// </summary>
+    public void CanReturn ()
+    {
+        System.Action returnAction = _returnAction;
+        if (returnAction != null)
+        {
+            returnAction ();
+            return;
+        }
+        System.Action action = _defaultReturnAction;
+        if (action == null)
+        {
+            return;
+        }
+        action ();
+    }
+
+    /// <summary>
+    /// Requests the original month, plus the month the user moved to when it differs. For example,
+    /// with _month as March and UserActions as May, dates is March then May; if UserActions is
+    /// unset (MinValue) or equals _month, only March is sent.
+    /// </summary>
+    private void ReloadTransactions ()
+    {
+        System.Collections.Generic.List<System.DateTime> date;
+        if (UserActions != System.DateTime.MinValue)
+        {
+            if (UserActions != _month)
+            {
+                date = new System.Collections.Generic.List<System.DateTime> () { _month, UserActions };
+            }
+            else
+            {
+                date = new System.Collections.Generic.List<System.DateTime> () { _month };
+            }
+        }
+        else
+        {
+            date = new System.Collections.Generic.List<System.DateTime> () { _month };
+        }
+        System.DateTime[] dates = date.ToArray ();
+        (CreateServiceCall<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> ()).progress ((core2.ServiceContext pContext1, core2.comcore.comcoreResultHandler<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> pCallback1) => core2.smobile.comcore.wsPFMGetIncomesAndExpensesTransactions (pContext1, dates, Categories, _includeCurrentMonth, pCallback1)).has (RePopulate).no (null).until (1003);
+    }
+
+    /// <summary>
+    /// Clears the default return action so it no longer runs after fresh data is bound.
+    /// </summary>
+    public override bool BindData (core2.wsPFMGetIncomesAndExpensesTransactionsIn pRequest, core2.wsPFMGetIncomesAndExpensesTransactionsOut pResponse)
+    {
+        this._defaultReturnAction = null;
+        this.CategorisedTransactions = pResponse.categorisedTransactionsForMonth;
+
+        return true;
+    }
+
+    private void ShowBusinessError (core2.wsBusinessError[] pBusinessError)
+    {
+        ((IViewPresenter)VC).ShowFeedback (false, GetErrorMessage (pBusinessError), null, false);
+    }
+
+    /// <summary>
+    /// Uses the first business error's client message; a null or empty array, a null first entry or
+    /// an empty message falls back to the translated generic text.
+    /// </summary>
+    private string GetErrorMessage (core2.wsBusinessError[] pBusinessError)
+    {
+        string msg = null;
+
+        if (pBusinessError != null)
+        {
+            if (pBusinessError.Length != 0)
+            {
+                core2.wsBusinessError businessError = pBusinessError[0];
+                msg = ((businessError != null) ? businessError.clientMsg : null);
+            }
+        }
+        if (String.IsNullOrEmpty (msg))
+        {
+            msg = TranslationExtensions.Translate (StringTable.GetString (64293), core2.Dict.Main);
+        }
+
+        return msg;
+    }
+
+    /// <summary>
+    /// Does nothing until a transaction id has been chosen; _exclude decides whether the call
+    /// excludes or includes it.
+    /// </summary>
+    private void ApplyExclusion ()
+    {
+        if (_excludedTransactionId == null)
+        {
+            return;
+        }
+        (CreateServiceCall<core2.wsPFMHandleExclusionForTransactionIn, core2.wsPFMHandleExclusionForTransactionOut> ()).progress ((core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMHandleExclusionForTransactionIn, core2.wsPFMHandleExclusionForTransactionOut> pCallback) => core2.smobile.comcore.wsPFMHandleExclusionForTransaction (pContext, _excludedTransactionId, _exclude, pCallback)).has (OnExclusionHandled).no (null).until (3);
+    }
+
+    /// <summary>
+    /// Ignores results that arrive after the screen is destroyed, since the view may be gone. Only
+    /// the first requested month is updated and redrawn.
+    /// </summary>
+    private void ExclusionForTransactionPerformed (core2.wsPFMGetIncomesAndExpensesTransactionsIn request, core2.wsPFMGetIncomesAndExpensesTransactionsOut result)
+    {
+        if (Destroyed)
+        {
+            return;
+        }
+        UpdateMonth (result.categorisedTransactionsForMonth, request.months[0]);
+        VC.PopulateTransactionsLazyLoading (request.months[0]);
+    }
+    /// <summary>
+    /// Action index 0, 1 and 2 map to a request type; any other index leaves the type null.
+    /// </summary>
+    public core2.TransactionInformationRequest BuildTransactionRequest (int pActionIndex, core2.TransactionInformation pTransaction)
+    {
+        string requestType = null;
+        switch (pActionIndex)
+        {
+            case 0:
+                {
+                    requestType = StringTable.GetString (64315);
+                    break;
+                }
+            case 1:
+                {
+                    requestType = StringTable.GetString (64316);
+                    break;
+                }
+            case 2:
+                {
+                    requestType = StringTable.GetString (64263);
+                    break;
+                }
+        }
+
+        return (new core2.TransactionInformationRequest ()
+        {
+            transaction = pTransaction,
+            requestType = new core2.ID (requestType, 150)
+        });
+    }
+
+    /// <summary>
+    /// While the event router is locked, shows an alert and refuses to go home.
+    /// </summary>
+    internal bool InvokeHome ()
+    {
+        if (core2.smobile.eventRouter.IsLocked ())
+        {
+            core2.smobile.ApiUrls.SystemAlert (TranslationExtensions.Translate (StringTable.GetString (64265), core2.Dict.Main), TranslationExtensions.Translate (StringTable.GetString (64287), core2.Dict.Main), TranslationExtensions.Translate (StringTable.GetString (64377), core2.Dict.Main), null);
+
+            return false;
+        }
+
+        return true;
+    }
+
+    public string GetRotatorSection ()
+    {
+        return StringTable.GetString (64327);
+    }
+
+    public bool BeginNavigation (core2.ID pTransactionID)
+    {
+        return this.ExcludeTransaction (pTransactionID, VC);
+    }
+
+    protected override void CreateNavigationEvent ()
+    {
+        core2.smobile.NavigationDispatcher.Dispatch (core2.NavigationEvent.invokeCategoryDetails, base.Navigation.Origin, null);
+    }
+
+    private void FetchTransactions (core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> pCallback)
+    {
+        // Same request as a reload without user navigation: one month and the current categories.
+        core2.smobile.comcore.wsPFMGetIncomesAndExpensesTransactions (pContext, new System.DateTime[] { _month }, Categories, _includeCurrentMonth, pCallback);
+    }
+}

@@ -1,0 +1,204 @@
+using System;
+
+using Android.App;
+using Android.Content;
+using Android.Widget;
+using Android.Views;
+using Com.Airbnb.Lottie;
+using Android.Support.V7.Widget;
+
+#pragma warning disable CS1040
+#pragma warning disable CS0168
+
+internal sealed partial class IbanVerificationDialog : TypedControllerWrapper<VerificationModel>,
+	IBeneficiaryListener,
+	IViewPresenter,
+	IVerificationView
+{
+	private bool isConfirmed;
+	private View previousView;
+	private BeneficiaryEditorView beneficiaryEditor;
+
+	#region Public methods
+	public IbanVerificationDialog() : base(new VerificationModel(false), TranslationExtensions.Translate(StringTable.GetString(128593), core2.Dict.Main), false)
+	{
+		NavBarHeaderIBAN = base.IsDismissed.GetInstruction();
+	}
+	#endregion
+
+	#region Override methods
+	public override void OnMenuSelected(object sender, EventArgs e)
+	{
+		// Menu taps are ignored until the editor is confirmed, so VerifyIBAN never runs on an
+		// unconfirmed IBAN.
+		if (!isConfirmed)
+		{
+			return;
+		}
+
+		// The base handler runs before verification starts, so its side effects happen even if
+		// verification then reports an error.
+		base.OnMenuSelected(sender, e);
+
+		this.IsDismissed.Verifier.VerifyIBAN(beneficiaryEditor.Iban);
+	}
+
+	public override void OnDismiss(IDialogInterface dialog)
+	{
+		// The beneficiary is updated before the contextual view closes and before the base
+		// dismiss, while the editor's values are still in place.
+		UpdateBeneficiary();
+		if (IsDismissed.HasContextualView)
+		{
+			CloseContextualView();
+		}
+
+		base.OnDismiss(dialog);
+	}
+	#endregion
+
+	#region Navigation methods called by the navigator
+	public void ShowVerificationError(core2.wsBusinessError pCode, string pString)
+	{
+		IsDismissed.ShowVerificationError(pCode, pString);
+	}
+	#endregion
+
+	private void OnCloseClicked(object sender, EventArgs e)
+	{
+		CloseContextualView();
+	}
+}
+
+internal class ActionCardView : SequentialPage<FeaturePresentationScreen>, FeaturePresentationModel, IViewPresenter
+{
+	private RecyclerView Repartitions;
+	private Action pendingAction;
+	public string Title => Page.Presentation.Title;
+	public string ButtonName => Page.Presentation.ButtonName;
+	public Action Redirect => Page.Presentation.Redirect;
+
+	protected override void ManageData()
+	{
+		
+	}
+
+	private void OnInstantPayment(object sender, EventArgs e)
+	{
+		core2.smobile.Navigator.StopChain(false, null);
+		Action redirect = Page.Presentation.Redirect;
+		if (redirect == null)
+			return;
+
+		redirect();
+	}
+}
+
+internal class PaymentItemsAdapter : RecyclerView.Adapter
+{
+	ListItem[] repartitionTransactions;
+	Activity activity;
+
+	public PaymentItemsAdapter(ListItem[] repartitionTransactions, Activity activity)
+	{
+		this.repartitionTransactions = repartitionTransactions;
+		this.activity = activity;
+	}
+
+	public override int ItemCount => repartitionTransactions.Length;
+
+	/// <summary>
+	/// Maps each item type to a view type: 0 Lottie, 1 title, 2 caption, 3 hinted caption. These
+	/// codes must match the cases in OnCreateViewHolder.
+	/// </summary>
+	public override int GetItemViewType(int position)
+	{
+		if (repartitionTransactions[position] as LottieItem != null)
+		{
+			return 0;
+		}
+
+		// The checks run in order, so if one item type derives from another, the first match in
+		// this sequence sets its view type.
+		if (repartitionTransactions[position] as TextItem2 != null)
+		{
+			return 1;
+		}
+
+		if (repartitionTransactions[position] is CaptionItem)
+		{
+			return 2;
+		}
+
+		if (repartitionTransactions[position] is HintedCaptionItem)
+		{
+			return 3;
+		}
+
+		// An unknown item gets -1, and OnCreateViewHolder then returns null for it.
+		return -1;
+	}
+
+	public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+	{
+		switch (viewType)
+		{
+			case 0:
+				View animationView = LayoutInflater.From(parent.Context).Inflate(2131493112, parent, false);
+				return new LottieViewHolder(animationView);
+			case 1:
+				View titleView = LayoutInflater.From(parent.Context).Inflate(2131493111, parent, false);
+				return new TitleViewHolder3(titleView);
+			case 2:
+				View subtitleView = LayoutInflater.From(parent.Context).Inflate(2131493113, parent, false);
+				return new SubtitleViewHolder(subtitleView);
+			case 3:
+				View twoLineView = LayoutInflater.From(parent.Context).Inflate(2131493114, parent, false);
+				return new TwoLineViewHolder2(twoLineView);
+			// A null holder is returned for unmapped view types, so every item type in the array
+			// must be covered above.
+			default:
+				return null;
+		}
+	}
+}
+
+internal class LottieViewHolder : RecyclerView.ViewHolder
+{
+	public LottieAnimationView animationView;
+	public LottieViewHolder(View view) : base(view)
+	{
+		animationView = view.FindViewById<LottieAnimationView>(2131297368);
+	}
+}
+
+internal class TitleViewHolder3 : RecyclerView.ViewHolder
+{
+	public TextView titleText;
+	public TitleViewHolder3(View view) : base(view)
+	{
+		titleText = view.FindViewById<TextView>(2131297074);
+	}
+}
+
+internal class SubtitleViewHolder : RecyclerView.ViewHolder
+{
+	public TextView subtitleText;
+	public SubtitleViewHolder(View view) : base(view)
+	{
+		subtitleText = view.FindViewById<TextView>(2131297075);
+	}
+}
+
+internal class TwoLineViewHolder2 : RecyclerView.ViewHolder
+{
+	public TextView titleText;
+	public TextView subtitleText;
+	public TwoLineViewHolder2(View view) : base(view)
+	{
+		titleText = view.FindViewById<TextView>(2131297076);
+		// The subtitle uses the same view id as SubtitleViewHolder's text, so both layouts must
+		// declare that id.
+		subtitleText = view.FindViewById<TextView>(2131297075);
+	}
+}

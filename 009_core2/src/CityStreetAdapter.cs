@@ -1,0 +1,57 @@
+using Android.App;
+using Android.Views;
+
+internal sealed class CityStreetAdapter : FilterableAdapter
+{
+	private readonly Activity context;
+
+	public core2.CDUCityStreet[] CityStreets { get; private set; }
+
+	private bool IsSelectable { get; set; }
+
+	private core2.CDUCityStreet SelectedStreet { get; set; }
+
+	/// <summary>
+	/// Streets are always shown under one group with an empty header.
+	/// </summary>
+	public override int GroupCount => 1;
+
+	public void SetCityStreets(core2.CDUCityStreet[] cityStreets)
+	{
+		CityStreets = cityStreets;
+		NotifyDataSetChanged();
+	}
+
+	public override View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent)
+	{
+		// The convert view is ignored and a new header is inflated on every call.
+		convertView = context.LayoutInflater.Inflate(2131493070, (ViewGroup)null);
+		return convertView;
+	}
+
+	public override string GetGroupHeader(int groupPosition)
+	{
+		return string.Empty;
+	}
+
+	public override int GetChildrenCount(int groupPosition)
+	{
+		// CityStreets must be set before the list is drawn; a null array fails here.
+		return CityStreets.Length;
+	}
+
+	public override void ApplyFilterHook(string pQuery)
+	{
+	}
+
+	public override void CancelFilterHook()
+	{
+		// Cancelling the filter empties the list instead of restoring earlier results.
+		CityStreets = new core2.CDUCityStreet[0];
+	}
+
+	public override int GetCount()
+	{
+		return CityStreets.Length;
+	}
+}

@@ -1,0 +1,57 @@
+using System.Text;
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
+
+internal class CodeEntryFragment : SequentialPage<TokenActivationScreen>, ICodeScreen, IViewPresenter
+{
+    /// <summary>
+    /// le texte saisi par l'utilisateur
+    /// </summary>
+    private EditText CodeInput;
+
+    protected override void ManageData()
+    {
+    }
+
+
+    public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+    {
+        uko = menu.GetItem(0);
+        // The action is enabled only for a 7-character code; a missing input counts as not ready.
+        t(TranslationExtensions.Translate(StringTable.GetString(102163), core2.Dict.Main), CodeInput?.Text.Length == 7, true);
+        base.OnCreateOptionsMenu(menu, inflater);
+    }
+
+
+    private void CodeInputField_AfterTextChanged(object sender, Android.Text.AfterTextChangedEventArgs e)
+    {
+        // The action is enabled again after each edit, and only when the code has exactly 7
+        // characters.
+        v(CodeInput?.Text.Length == 7);
+    }
+
+    protected override void ActionButtonWasPressed()
+    {
+        base.ActionButtonWasPressed();
+        // The text is passed as typed; its length was already limited to 7 by the enabled state of
+        // the action.
+        Page.a(CodeInput.Text);
+    }
+
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+        if (pAction == 1)
+            n(true, false, true);
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess = true)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+        // After action 1 the second flag of n is always true, whether the action succeeded or not.
+        if (pAction == 1)
+            n(false, true, false);
+    }
+
+}

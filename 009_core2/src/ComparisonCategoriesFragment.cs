@@ -1,0 +1,129 @@
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+internal sealed class ComparisonCategoriesFragment : ComparisonFragmentBase
+{
+	public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
+	{
+		return base.OnCreateView(inflater, container, savedInstanceState);
+	}
+
+	public override void UpdateData(PFMComparison data)
+	{
+		comparison = data;
+
+		var list = ((ComparisonCategoriesAdapter) adapter);
+
+		// When ShowExpensesComparison is true this binds the income list, and otherwise the
+		// expense list.
+		list.SetCategories(Host.Page.ShowExpensesComparison ? comparison.incomesCategories : comparison.expensesCategories);
+
+		if (listView != null)
+		{
+			// Resets the scroll so the first row after any header is shown when new data arrives.
+			listView.SetSelectionAfterHeaderView();
+			RefreshHeader(0);
+		}
+	}
+
+	protected override void ExitFilters()
+	{
+		CloseContextualView();
+		base.ExitFilters();
+	}
+
+	void OnItemClick(object sender, AdapterView.ItemClickEventArgs e)
+	{
+		// The clicked position indexes the list for the same flag, so that list must be ordered
+		// like the rows shown.
+		var category = comparison.GetComparisonByCategory(Host.Page.ShowExpensesComparison)[e.Position].category;
+
+		PFMCategoryEnum[] categories = new PFMCategoryEnum[]{category};
+	}
+}
+
+internal class CategoryRowHolder : Java.Lang.Object
+{
+	public View root;
+	public TextView titleText;
+	public TextView amountText;
+	public TextView percentText;
+	public ProgressBar expenseBar;
+	public ProgressBar incomeBar;
+	public ImageView icon;
+}
+
+/// <summary>
+/// Shared base for comparison list adapters; items are addressed by position only, so GetItem
+/// returns null and ids equal positions.
+/// </summary>
+abstract class ComparisonBaseAdapter : BaseAdapter
+{
+	protected readonly Android.App.Activity activity;
+
+	internal ComparisonBaseAdapter(Activity activity)
+		: base()
+	{
+		this.activity = activity;
+	}
+
+	public override Java.Lang.Object GetItem(int position)
+	{
+		return null;
+	}
+
+	public override long GetItemId(int position)
+	{
+		return position;
+	}
+
+	/// <summary>
+	/// convertView must be inflated from the category row layout, or every looked-up field is null.
+	/// </summary>
+	protected CategoryRowHolder CreateHolder(Android.Views.View convertView)
+	{
+		return new CategoryRowHolder()
+		{
+			root = convertView,
+			titleText = convertView.FindViewById<TextView>(2131297665),
+			amountText = convertView.FindViewById<TextView>(2131297654),
+			percentText = convertView.FindViewById<TextView>(2131297655),
+			expenseBar = convertView.FindViewById<ProgressBar>(2131297663),
+			incomeBar = convertView.FindViewById<ProgressBar>(2131297664),
+			icon = convertView.FindViewById<ImageView>(2131297656)
+		};
+	}
+}
+
+internal sealed class ComparisonCategoriesAdapter : ComparisonBaseAdapter
+{
+	PFMComparisonByCategory[] source;
+
+	public ComparisonCategoriesAdapter(Activity activity, PFMComparisonByCategory[] source) : base(activity)
+	{
+		this.source = source;
+	}
+
+	public override int Count
+	{
+		get { return source.Length; }
+	}
+
+	public override bool IsEnabled(int position)
+	{
+		// Every row is disabled, so rows do not respond as clickable list items.
+		return false;
+	}
+
+	/// <summary>
+	/// Replacing the array and notifying makes the list rebind; Count reads source, so a null list
+	/// throws on the next layout.
+	/// </summary>
+	internal void SetCategories(PFMComparisonByCategory[] list)
+	{
+		this.source = list;
+		NotifyDataSetChanged();
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using Android.App;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+[PrimaryLayout(0, 50, 0, 0)]
+[SecondaryLayout(0, 42, 0, 0)]
+internal sealed partial class ComparisonFilterPage : ScreenFragment
+{
+	public PFMComparisonFilter Filter;
+	NumberPicker startMonthPicker, startYearPicker, endMonthPicker, endYearPicker;
+	View monthlyComparisonOption, periodComparisonOption;
+	public Action ApplyCallback;
+
+	protected override int Layout
+	{
+		get { return 2131493295; }
+	}
+
+	public override void OnStart()
+	{
+		base.OnStart();
+		// Bound on every start so the pickers reflect the current Filter each time the dialog is
+		// shown.
+		BindFilter();
+	}
+
+	void DisplayData()
+	{
+		isMonthlyComparisonTitle.Text = Filter.isMonthlyComparison
+			? TranslationExtensions.Translate(StringTable.GetString(117425), Dict.Main)
+			: TranslationExtensions.Translate(StringTable.GetString(117391), Dict.Main);
+	}
+
+	protected override void CreateNavigationEvent()
+	{
+	}
+}
+
+internal class ComparisonFilterDialog : TypedDialogFragment<ComparisonFilterPage>
+{
+	public ComparisonFilterDialog(ComparisonFilterPage dialog)
+		: base(dialog)
+	{
+	}
+
+	public override Android.App.Dialog OnCreateDialog(Bundle savedInstanceState)
+	{
+		var dialog = base.OnCreateDialog(savedInstanceState);
+
+		// The top margin cast assumes the panel sits in a FrameLayout; other parent layouts would
+		// throw here.
+		var cadreLayout = QuickInvestPanel.LayoutParameters;
+		((FrameLayout.LayoutParams) cadreLayout).TopMargin = DimensionConverter.ToPixels(90);
+		QuickInvestPanel.LayoutParameters = cadreLayout;
+
+		var buttonRowParams = ContentPanel.LayoutParameters;
+		// Content height wraps so the dialog shrinks to the filter controls instead of filling the
+		// screen.
+		buttonRowParams.Height = ViewGroup.LayoutParams.WrapContent;
+		ContentPanel.LayoutParameters = buttonRowParams;
+
+		ActionsPanel.LayoutParameters = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent,
+			ViewGroup.LayoutParams.WrapContent);
+		ScrollContainer.LayoutParameters = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent,
+			ViewGroup.LayoutParams.WrapContent);
+		dialog.FindViewById(2131297719).LayoutParameters = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent,
+			ViewGroup.LayoutParams.WrapContent);
+
+		dialog.FindViewById(2131297717).Visibility = ViewStates.Visible;
+		TextView btnFilter = dialog.FindViewById<TextView>(2131297718);
+		btnFilter.Text = TranslationExtensions.Translate(StringTable.GetString(117478), Dict.Main);
+		// The handler casts ContextFragment to the page and calls ApplyCallback directly, so the
+		// page must be set and the callback non-null before the button is tapped.
+		btnFilter.Click += (sender, e) => ((ComparisonFilterPage)ContextFragment).ApplyCallback();
+
+		return dialog;
+	}
+}

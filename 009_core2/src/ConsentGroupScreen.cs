@@ -1,0 +1,44 @@
+using Android.Views;
+using Android.Widget;
+using System.Collections.Generic;
+
+/// <summary>
+/// Consent groups
+/// </summary>
+sealed class ConsentGroupScreen : SequentialPage<ConsentMenuPage>, IConsentMenuView, IViewPresenter
+{
+	ExpandableItemAdapter _adapter;
+
+	ExpandableListView _expListView;
+
+	List<TreeNode> _expList;
+
+	internal override bool HasNavigationBar => true;
+
+	public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
+	{
+		PrepareView(inflater, container);
+		return ScreenView;
+	}
+
+	protected override void ManageData()
+	{
+	}
+
+	protected override void ManageView()
+	{
+	}
+
+	/// <summary>
+	/// A tap on an already expanded group opens the consent list for its level and is marked
+	/// handled; a tap on a collapsed group is left to the list's default handling.
+	/// </summary>
+	void OnGroupClick(object sender, ExpandableListView.GroupClickEventArgs e)
+	{
+		if (_expList[e.GroupPosition].IsExpanded)
+		{
+			Page.OpenConsentList(_expList[e.GroupPosition].Level);
+			e.Handled = true;
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using Android.Views;
+using Android.Widget;
+
+partial class ConsentListPresenter : TypedHostController<ConsentAuthorizationPage>
+{
+	List<core.ConsentAutGroup> _groups;
+	ExpandableListView _listView;
+	RelativeLayout _emptyLayout;
+
+	public ConsentState Presenter { get; private set; }
+
+	public ConsentListPresenter(ConsentState pState) : base(pState.Title)
+	{
+		Presenter = pState;
+	}
+
+	void OnChildClick(object sender, ExpandableListView.ChildClickEventArgs e)
+	{
+		// Child positions map directly to AuthorizationList; the trailing extra row has no entry
+		// there.
+		Page.OpenConsentForm(_groups[e.GroupPosition].AuthorizationList[e.ChildPosition], _groups[e.GroupPosition].ConsentType);
+	}
+
+	public void SetGroups(List<core.ConsentAutGroup> pGroups)
+	{
+		_groups = pGroups;
+		// _groups must be kept in step with the adapter's data so click positions resolve to the
+		// same items.
+		_adapter.UpdateData(pGroups);
+		UpdateVisibility();
+	}
+
+	internal override void NotifyDataSetChanged()
+	{
+		_adapter.NotifyDataSetChanged();
+		UpdateVisibility();
+	}
+
+	void BindAdapter()
+	{
+		_listView.SetAdapter(_adapter);
+		UpdateVisibility();
+	}
+
+	/// <summary>
+	/// An empty or null group list shows the empty layout in place of the list.
+	/// </summary>
+	void UpdateVisibility()
+	{
+		bool hasGroups = _groups != null && _groups.Count > 0;
+		_listView.Visibility = hasGroups ? ViewStates.Visible : ViewStates.Gone;
+		_emptyLayout.Visibility = hasGroups ? ViewStates.Gone : ViewStates.Visible;
+	}
+}

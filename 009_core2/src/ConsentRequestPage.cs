@@ -1,0 +1,148 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using core2;
+using core2.comcore;
+
+internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IConsentPage, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IContextualAuthenticationC
+{
+	public const int MaxAttempts = 2;
+
+	public bool HasActiveProducts { get; private set; }
+
+	public wsOBGetConsentRequestOut ConsentRequest { get; private set; }
+
+	public OpenBankPageTypeEnum PageType { get; private set; }
+
+	public string Navigation { get; private set; }
+
+	public string IsBusy { get; private set; }
+
+	public string Language { get; set; }
+
+	public bool HasVerifiedContext { get; set; }
+
+	public bool IsSpecificAccount { get; private set; }
+
+	/// <summary>
+	/// Builds the consent-request screen from the open-banking context; the reference, payment id
+	/// and token sent when fetching the request come only from this context.
+	/// </summary>
+	public ConsentRequestPage(IViewPresenter pMVP, OpenBankPageTypeEnum pType, OpenBankResponseHandler pContext) : base(pMVP)
+	{
+		Navigation = pContext.Reference;
+		IsBusy = pContext.PaymentId;
+		IsSpecificAccount = pContext.OpenBankResponse.IsSpecific;
+		Language = pContext.TokenValue;
+
+		base.Navigation.c(pContext);
+
+		PageType = pType;
+		// The verified-context check runs only for the AISP processing page; every other page type
+		// keeps HasVerifiedContext false unless it is set from outside.
+		if (pType == OpenBankPageTypeEnum.PAGE_AISP_PROCESSING)
+		{
+			HasVerifiedContext = smobile.eventRouter != null && smobile.eventRouter.f(pContext.OpenBankResponse);
+		}
+	}
+
+	public string CanNavigateTo()
+	{
+		// The PIISP consent page and every other page type differ only in the string-table
+		// entries; both fill in the provider name, so ConsentRequest must already be loaded.
+		if (this.PageType == OpenBankPageTypeEnum.PAGE_PIISP_CONSENT)
+		{
+			return TranslationExtensions.e(StringTable.GetString(40885), StringTable.GetString(40852), this.ConsentRequest.tppInfos.tppName);
+		}
+		else
+		{
+			return TranslationExtensions.e(StringTable.GetString(40856), StringTable.GetString(40852), this.ConsentRequest.tppInfos.tppName);
+		}
+	}
+
+	public string CanReturn()
+	{
+		if (this.PageType == OpenBankPageTypeEnum.PAGE_PIISP_CONSENT)
+		{
+			return TranslationExtensions.Translate(StringTable.GetString(40901), Dict.Main);
+		}
+		else
+		{
+			return TranslationExtensions.Translate(StringTable.GetString(39978), Dict.Main);
+		}
+	}
+
+	/// <summary>
+	/// Flips one account and recomputes whether any account is selected, so the action button is
+	/// enabled only while at least one account is active.
+	/// </summary>
+	public bool ToggleProduct(OpenBankProduct pAccount)
+	{
+		pAccount.active = !pAccount.active;
+		HasActiveProducts = this.ConsentRequest.openBankAccounts.Any(acc => acc.active);
+		View.EnableAction(HasActiveProducts);
+		return pAccount.active;
+	}
+
+	public void SubmitProducts()
+	{
+		var selectedAccounts = this.ConsentRequest.openBankAccounts.Where(acc => acc.active);
+		// With no account selected nothing is sent and no navigation happens.
+		if (selectedAccounts == null || selectedAccounts.Count() == 0)
+		{
+			return;
+		}
+
+		// Ids and labels are taken at submit time, so later toggles do not change what this call
+		// sends.
+		ID[] reqIds = selectedAccounts.Select(acc => acc.id).ToArray();
+		// Labels are cleaned with the same string-table pattern before they go to the success
+		// handler.
+		string[] labels = selectedAccounts.Select(acc => Regex.Replace(acc.label, StringTable.GetString(39944), "")).ToArray();
+
+		CreateServiceCall<wsOBHandleProductsForConsentIn, wsOBHandleProductsForConsentOut>()
+		.SetStartAction((pScSvc, pComHand) =>
+		 {
+			 smobile.comcore.wsOBHandleProductsForConsent(pScSvc, reqIds, pComHand);
+		 })
+		.SetSuccessHandler((pReqIn, pResOut) =>
+		 {
+			 this.f(pReqIn, pResOut, labels);
+		 })
+		 .SetBusinessErrorsHandler((pErrors) =>
+		 {
+			 this.OnSubmitError(pErrors);
+		 })
+		 .SetErrorHandler((pMessage) =>
+		 {
+			 this.OnSubmitFailed(pMessage);
+		 }, true)
+		.Start(2);
+	}
+
+	public void Cancel()
+	{
+		base.Navigation.n.e(this.GetVC(), false);
+	}
+
+	void OnSubmitFailed(string pMessage)
+	{
+		// On a technical failure the view is blocked before leaving; a business error only leaves.
+		ViewController.Block();
+		base.Navigation.n.g(this.GetVC(), null);
+	}
+
+	void OnSubmitError(wsBusinessError[] pErrors)
+	{
+		base.Navigation.n.g(this.GetVC(), null);
+	}
+
+	protected override void CreateNavigationEvent()
+	{
+		smobile.NavigationDispatcher.b(NavigationEvent.invokeOBConsentRequest, base.Navigation.l, null);
+	}
+
+	private void GetConsentRequest(ServiceContext pScSvc, comcoreResultHandler<wsOBGetConsentRequestIn, wsOBGetConsentRequestOut> pComHand)
+	{
+		smobile.comcore.wsOBGetConsentRequest(pScSvc, PageType, Navigation, IsBusy, Language, pComHand);
+	}
+}

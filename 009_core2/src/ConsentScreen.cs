@@ -1,0 +1,42 @@
+using System;
+using Android.Views;
+using core2;
+
+internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
+{
+    private View actionView;
+
+    /// <summary>
+    /// Deletion happens only if the user confirms the prompt. Nothing runs on cancel.
+    /// </summary>
+    private void OnDeleteClick(object sender, EventArgs e)
+    {
+        ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(124248), Dict.Main), new Action(base.Page.CanNavigateTo), null);
+    }
+
+    /// <summary>
+    /// Action 3 toggles the progress indicator. Here vxv must not be null.
+    /// </summary>
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+        if (pAction == 3)
+        {
+            vxv.d();
+        }
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess = true)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+        if (pAction == 3)
+        {
+            vxv.e();
+        }
+    }
+
+    private void OnRenewClick(object sender, EventArgs e)
+    {
+        core2.smobile.Navigator.OpenConsentRenew(base.Page.e.id);
+    }
+}

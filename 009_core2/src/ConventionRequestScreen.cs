@@ -1,0 +1,20 @@
+using core2;
+
+internal class ConventionRequestScreen : LoanDemandPage
+{
+    public ConventionRequestScreen(LoanContext pContext) : base(pContext)
+    {
+    }
+
+    public ConventionRequestScreen(LoanContext pContext, LoanRecord pRecord) : base(pContext, pRecord)
+    {
+    }
+
+    /// <summary>
+    /// Opens the liquidation signing step with default convention options.
+    /// </summary>
+    protected override void OpenConvention()
+    {
+        new LiquidationScreen(new ConventionOptions()).InvokeNavigation(false);
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Text;
+using Android.Views;
+using Android.Widget;
+using core2;
+using Java.Lang;
+using Exception = System.Exception;
+using String = System.String;
+
+class CountryListPage : SearchableListFragment<CountryPickerPage>, ICountryListView, IViewPresenter, TextView.IOnEditorActionListener
+{
+    public CountryListPage(bool pToolbarHidden) : base(pToolbarHidden) { }
+
+    /// <summary>
+    /// Resource ids for the layout, list and search field used by the base list fragment.
+    /// </summary>
+    protected override int layout => 2131492955;
+    protected override int listViewID => 2131298236;
+    protected override int searchViewID => 2131298242;
+    protected override String emptyStateLabelValue => TranslationExtensions.Translate("dict_no_result_message", Dict.Main);
+
+    protected override void PrepareView(global::Android.Views.LayoutInflater inflater, ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        // The title prompt is added after base setup so it goes into the prepared view.
+        AddPromptForItem(DisplayMode.Pending, TranslationExtensions.Translate("dict_tc_location_dialog_title", Dict.Main), true);
+    }
+
+    protected override void PrepareSearchWidget(bool pHideHeader)
+    {
+        base.PrepareSearchWidget(pHideHeader);
+        // The hint is set after base setup of the search widget.
+        SearchWidget.SetHint(TranslationExtensions.Translate("dict_search_hint", Dict.Main));
+    }
+}

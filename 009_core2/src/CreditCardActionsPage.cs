@@ -1,0 +1,111 @@
+using Android.Runtime;
+using Android.Support.V4.Content;
+using Android.Support.V7.Widget;
+using Android.Widget;
+
+internal partial class CreditCardActionsPage : SequentialPage<CreditCardParametersPage>, ICreditCardDetailsView, IViewPresenter {
+
+		RecyclerView mRecyclerView;
+		CardPagerAdapter mCardPagerAdapter;
+		ImageView mCardImage;
+		InflaterViewController mGlSelectStatementOverlayModal;
+
+		internal override bool HasNavigationBar => true;
+
+		void SetCardImage(ImageView imageView, int drawableId) {
+			imageView.SetImageDrawable(ContextCompat.GetDrawable(Context, drawableId));
+		}
+
+		protected override void ManageData(){
+		}
+
+		void ManageCreditCardLabel(core.CreditCardInformation cardInfos) {
+			this.ManageNavigationTitle(DisplayMode.Rejected, cardInfos.cardTypeLabel, true);
+			labelCard = cardInfos.cardTypeLabel;
+		}
+
+		public void PopulateMoreInfosOnCard(bool pSuccess, core.CreditCardInformation pAdditionalInfos) {
+            // Data is passed to the statement overlay only if it exists and is not already
+            // running, so an open overlay is never rebound.
+            if (mGlSelectStatementOverlayModal != null)
+			{
+				if (!mGlSelectStatementOverlayModal.runningOverlay)
+                {
+                    mGlSelectStatementOverlayModal.BindData(pAdditionalInfos);
+                }
+			}
+		}
+
+		void SetPageMargin(int margin) {
+			mViewPager.PageMargin = margin;
+		}
+		
+		internal override bool BackButtonWasPressed(){
+			NavigateBack();
+			// NavigateBack runs first, then the base class still gets to handle the back press.
+			return base.BackButtonWasPressed();
+		}
+
+		public void NavigateBack(){
+			OnBackPressed();
+		}
+
+		/// <summary>
+		/// Actions not listed here are ignored.
+		/// </summary>
+		void HandleOnMenuTouch(core.CreditCardsForParameterActionEnum action) {
+			switch (action) {
+				case core.CreditCardsForParameterActionEnum.BLOCCARD:
+					BlockCard();
+					break;
+				case core.CreditCardsForParameterActionEnum.LIMITCHANGE:
+					ModifyDailyLimit();
+					break;
+				case core.CreditCardsForParameterActionEnum.PAYMENTPARAMETER:
+					ModifyPaymentMode();
+					break;
+				case core.CreditCardsForParameterActionEnum.PINCOPY:
+					CopyPin();
+					break;
+				case core.CreditCardsForParameterActionEnum.EXTERNALACCESS:
+					CallForInetcAcces();
+					break;
+				case core.CreditCardsForParameterActionEnum.MVTCARTE:
+					Page.SendStatement();
+					break;
+			}
+		}
+		void ModifyPaymentMode() {
+			// A non-null edit warning blocks the change and is shown to the user in its place.
+			var warn = Page.CardInformation.GetEditWarning();
+			if (warn == null) {
+				new CreditCardPaymentPresenter(Page.CardInformation, new ListScreen()).InvokeNavigation(false);
+				return;
+			}
+
+			ShowFeedback(false, warn, null, false);	
+		}
+
+		void CopyPin() {
+			var warn = Page.CardInformation.GetEditWarning();
+			if (warn == null) {
+				new CardAddressPage(new ToggleScreen(), Page.CardInformation).InvokeNavigation(false);
+				return;
+			}
+			ShowFeedback(false, warn, null, false);
+		}
+		void BlockCard() {
+			core.CardBlockTypeEnum typeBlock = Page.CardInformation.cardBlockType;
+			// Cards blocked at a branch or in the KO state cannot be changed here; the user gets a
+			// translated message and the status page is not opened.
+			if (typeBlock == core.CardBlockTypeEnum.Branch || typeBlock == core.CardBlockTypeEnum.KO) {
+				ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(128861), core.Dict.Main), null, false);
+				return;
+			}
+			
+			new CardStatusPage(Page.CardInformation, new LabelScreen()).InvokeNavigation(false);
+		}
+		public CreditCardActionsPage(){}
+		void OtbtnBack_Click(object sender,System.EventArgs args) { this.ManageViewCHANGE(); }
+	
+}

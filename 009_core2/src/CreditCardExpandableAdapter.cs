@@ -1,0 +1,44 @@
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using core2;
+using Java.Lang;
+
+internal class CreditCardExpandableAdapter : BaseExpandableListAdapter
+{
+    private Activity context;
+    private CreditCardAccount[] accounts;
+
+    public CreditCardExpandableAdapter(Activity pContext, CreditCardAccount[] pAccounts)
+    {
+        context = pContext;
+        this.accounts = pAccounts;
+
+    }
+
+    /// <summary>
+    /// A null account array yields zero groups instead of throwing.
+    /// </summary>
+    public override int GroupCount { get { return accounts == null ? 0 : accounts.Length; } }
+    public override bool HasStableIds { get { return true; } }
+    /// <summary>
+    /// Assumes both accounts and each creditCards array are non-null.
+    /// </summary>
+    public override int GetChildrenCount(int groupPosition) { return accounts[groupPosition].creditCards.Length; }
+    /// <summary>
+    /// Indexes by childPosition, not groupPosition, so the group argument is ignored.
+    /// </summary>
+    public CreditCardAccount GetAccount(int groupPosition, int childPosition) { return accounts[childPosition]; }
+
+    public override Java.Lang.Object GetChild(int groupPosition, int childPosition) { return null; }
+    /// <summary>
+    /// Child ids repeat across groups, since only the child position is used.
+    /// </summary>
+    public override long GetChildId(int groupPosition, int childPosition) { return childPosition; }
+
+
+
+    public override Java.Lang.Object GetGroup(int groupPosition) { return null; }
+    public override long GetGroupId(int groupPosition) { return groupPosition; }
+    public override bool IsChildSelectable(int groupPosition, int childPosition) { return true; }
+}

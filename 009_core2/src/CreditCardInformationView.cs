@@ -1,0 +1,84 @@
+using System;
+using System.Web;
+using Android.Views;
+using Android.Widget;
+
+[PrimaryLayout(138, 90, 30, 0)]
+[SecondaryLayout(0, 90, 0, 0)]
+internal partial class CreditCardInformationView : SwitchablePageBase
+{
+    private System.Action<core2.CreditCardInformation, bool> onCardAction;
+    private Android.Widget.TextView nameText;
+    private Android.Widget.TextView numberText;
+    private Android.Widget.ImageView cardImage;
+    private core2.CreditCardInformation card;
+    private ActionButton actionButton;
+
+    protected override int Layout
+    {
+        get
+        {
+            return 2131492996;
+        }
+    }
+
+    /// <summary>
+    /// Only the callback is stored; the card it is called with is held in a field that this
+    /// constructor leaves unset.
+    /// </summary>
+    public CreditCardInformationView(System.Action onBack, System.Action<core2.CreditCardInformation, bool> cardAction, int theme = 0)
+        : base(onBack, theme)
+    {
+        this.onCardAction = cardAction;
+        return;
+    }
+
+    protected override void PrepareActions()
+    {
+        base.PrepareActions();
+        // Runs after the base has prepared its actions, so this flag is set last.
+        this.actionButton.s = false;
+        return;
+    }
+
+    private void ShowFollowUpExplanation()
+    {
+        core2.smobile.DispatchEvent(new PushNotificationEvent(base.Bic, core2.ExplainPushEnum.FollowUpRequests, new System.Action(this.OnExplanationDone)));
+        return;
+    }
+
+    /// <summary>
+    /// Option 0 calls back with true and option 1 with false; any other value only hides the panel.
+    /// </summary>
+    private void OnOptionSelected(int option)
+    {
+        // Without a callback the panel is left open and nothing happens.
+        if (this.onCardAction == null)
+        {
+            return;
+        }
+        // The panel is hidden before the callback, so a callback that opens another screen does
+        // not leave it showing.
+        SlidingOptionsPanel panel = this.sheet;
+        if (panel != null)
+        {
+            panel.Hide();
+        }
+        if (option == 0)
+        {
+            this.onCardAction(this.card, true);
+        }
+        else if (option == 1)
+        {
+            this.onCardAction(this.card, false);
+        }
+        return;
+    }
+
+    protected override void CreateNavigationEvent()
+    {
+        // Reported without a category, unlike the account screen.
+        core2.smobile.NavigationDispatcher.e(core2.NavigationEvent.invokeCreditCardInformation, null);
+        return;
+    }
+}

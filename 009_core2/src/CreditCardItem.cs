@@ -1,0 +1,11 @@
+using core2;
+
+/// <summary>
+/// One row per wallet.
+/// </summary>
+internal class CreditCardItem : ListItem
+{
+    public string WalletName;
+
+    public string LastUsedText;
+}

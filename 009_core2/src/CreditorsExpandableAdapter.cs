@@ -1,0 +1,132 @@
+using System.Linq;
+using Android.App;
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+/// <summary>
+/// Creditor list adapter
+/// </summary>
+internal sealed class CreditorsExpandableAdapter : FilterableAdapter
+{
+    /// <summary>
+    /// Raw resource ids; they must match the generated Resource values of this build.
+    /// </summary>
+    private const int GroupLayout = 2131493070;
+    private const int CreditorLayout = 2131492950;
+    private const int SelectorId = 2131298276;
+    private const int CreditorNameId = 2131296960;
+    private const int UnselectedBackground = 2131231136;
+    private const int SelectedBackground = 2131231306;
+
+    private readonly Activity activity;
+
+    private CreditorInfo[] Creditors { get; set; }
+
+    private CreditorInfo[] SelectedCreditors { get; set; }
+
+    private bool IsSelectable { get; set; }
+
+    public override int GroupCount
+    {
+        get
+        {
+            // All creditors sit in a single group.
+            return 1;
+        }
+    }
+
+    public override View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent)
+    {
+        // The group view is inflated anew each time.
+        convertView = activity.LayoutInflater.Inflate(GroupLayout, null);
+        return convertView;
+    }
+
+    public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View row, ViewGroup parent)
+    {
+        if (row == null)
+        {
+            row = activity.LayoutInflater.Inflate(CreditorLayout, null);
+        }
+
+        ImageView lSelector = row.FindViewById<ImageView>(SelectorId);
+        if (IsSelectable && lSelector != null)
+        {
+            // Recycled rows are reset to unselected before the selection state is reapplied below.
+            lSelector.SetBackgroundResource(UnselectedBackground);
+        }
+        if (!IsSelectable && lSelector != null)
+        {
+            lSelector.Visibility = ViewStates.Invisible;
+        }
+
+        TextView lName = row.FindViewById<TextView>(CreditorNameId);
+        // The group position is ignored because there is only one group.
+        CreditorInfo lCreditor = Creditors[childPosition];
+        if (lCreditor == null)
+        {
+            // A null entry renders as an empty row and skips selection handling.
+            lName.Text = "";
+            return row;
+        }
+        lName.Text = lCreditor.name;
+
+        // Creditors are matched by creditorId, so a preselected creditor shows selected even if it
+        // is another instance.
+        if (IsSelectable && SelectedCreditors != null && SelectedCreditors.Any((lSelected) => lSelected.creditorId.Equals(lCreditor.creditorId)))
+        {
+            // ToggleSelector flips state; it yields selected only because the row was just reset
+            // to unselected.
+            ToggleSelector(row, false);
+        }
+
+        row.SetBackgroundColor(Color.White);
+        return row;
+    }
+
+    public override void ToggleSelector(View clickedView, bool multipleSelection = false)
+    {
+        // Selection flips on each call; the multipleSelection argument is not used.
+        clickedView.Selected = !clickedView.Selected;
+        View lSelector = clickedView.FindViewById(SelectorId);
+        if (clickedView.Selected)
+        {
+            lSelector.SetBackgroundResource(SelectedBackground);
+            return;
+        }
+        lSelector.SetBackgroundResource(UnselectedBackground);
+    }
+
+    public override string GetGroupHeader(int groupPosition)
+    {
+        return string.Empty;
+    }
+
+    public override int GetChildrenCount(int groupPosition)
+    {
+        return Creditors.Length;
+    }
+
+    public CreditorInfo GetCreditor(int groupPosition, int childPosition)
+    {
+        return Creditors[childPosition];
+    }
+
+    /// <summary>
+    /// Filtering has no effect on this list.
+    /// </summary>
+    public override void ApplyFilterHook(string pQuery)
+    {
+    }
+
+    public override void CancelFilterHook()
+    {
+    }
+
+    public override int GetCount()
+    {
+        return Creditors.Length;
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using Android.App;
+using Android.OS;
+using Android.Views;
+using static Android.App.DatePickerDialog;
+using internal_action_datetime = System.Action<System.DateTime>;
+
+internal sealed class DatePickerFragment : DatePickerFragmentBase
+{
+    private internal_action_datetime cb;
+    private bool hasForcedCenteringText;
+    private GravityFlags calendarContent;
+
+    /// <summary>
+    /// Setting a gravity also marks the text centring as forced, even when the default value is
+    /// set.
+    /// </summary>
+    public GravityFlags Gravity
+    {
+        get
+        {
+            return calendarContent;
+        }
+        set
+        {
+            calendarContent = value;
+            hasForcedCenteringText = true;
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+using Android.Support.Constraints;
+using Android.Support.V4.Widget;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+[PrimaryLayout(0, 0, 0, 0)]
+[SecondaryLayout(0, 0, 0, 0)]
+abstract partial class ChoiceScreenBase<D> : ScreenFragment
+{
+	protected List<D> items;
+	protected ListView listView;
+
+	// Data
+	// =========================================================================
+
+	protected D selected;
+	/// <summary>
+	/// Subclasses assign the adapter in their constructors, before PrepareView runs.
+	/// </summary>
+	protected ChoiceAdapterBase<D> adapter;
+
+	protected Action<D> selectionChanged;
+
+	protected override int Layout => 2131493467;
+
+	protected override void CreateNavigationEvent()
+	{
+	}
+
+	/// <summary>
+	/// Saving only fires the close callback; the selection itself is passed on elsewhere.
+	/// </summary>
+	private void Save_Click (object sender, EventArgs e)
+	{
+		CloseCallback?.Invoke();
+	}
+}
+
+abstract partial class ChoiceAdapterBase<D> : BaseAdapter
+{
+	// Data
+	// =========================================================================
+
+	// This is the data set that is used for this ViewAdapter
+	protected List<D> items;
+	public D selectedItem;
+	protected Activity activity;
+
+	// Properties
+	// =========================================================================
+
+	public override int Count
+	{
+		get
+		{
+
+			// A null item list counts as empty rather than throwing.
+			return items == null ? 0 : items.Count;
+		}
+	}
+
+	// Methods
+	// =========================================================================
+
+	protected abstract string GetItemString(int position);
+
+	/// <summary>
+	/// Rows are never looked up through GetItem, which always returns null; subclasses read items
+	/// by position instead.
+	/// </summary>
+	public override Java.Lang.Object GetItem(int position)
+	{
+		return null;
+	}
+
+	public override long GetItemId(int position)
+	{
+		return position;
+	}
+}

@@ -1,0 +1,81 @@
+using Android.App;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+/// <summary>
+/// Base for the debit-account selection step in a third-party operation. The action button
+/// validates the choice, and back exits the whole process.
+/// </summary>
+internal abstract class DebitAccountScreenBase<TPresenter> : SequentialPage<TPresenter> where TPresenter : BasePresenter, ITppOperation
+{
+    protected DebitAccountPickerPage accountFormModel;
+    protected ViewGroup topGroup;
+    protected ViewGroup bottomGroup;
+    protected ViewGroup headerGroup;
+    protected ViewGroup bodyGroup;
+    protected ViewGroup footerGroup;
+    protected TextView titleLabel;
+    protected TextView subtitleLabel;
+    protected TextView amountLabel;
+    protected ImageView accountIcon;
+
+    protected abstract DebitAccountModeEnum DebitAccountMode { get; }
+
+    protected virtual int Layout => 2131493218;
+
+    protected override void ManageData()
+    {
+    }
+
+    public void EnableAction(bool pEnable)
+    {
+        this.t(TranslationExtensions.Translate(StringTable.GetString(124256), Dict.Main), pEnable, true);
+    }
+
+    protected override void ActionButtonWasPressed()
+    {
+        base.ActionButtonWasPressed();
+        base.Page.Validate();
+    }
+
+    internal override bool BackButtonWasPressed()
+    {
+        // Back leaves the process instead of returning to the previous step, and returning true
+        // marks the press as handled.
+        base.Page.OnExitProcess();
+        return true;
+    }
+
+    public override void OnResume()
+    {
+        base.OnResume();
+        // The menu is restored only when the page is in state 0.
+        if (uko != null && base.Page.StateCode == 0)
+        {
+            base.HasOptionsMenu = true;
+            this.n(false, true, false);
+        }
+    }
+
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+        if (pAction == 3)
+        {
+            // While action 3 runs, n is switched to its busy state. When action 3 ends, the second
+            // argument depends on whether the action succeeded.
+            this.n(true, false, true);
+        }
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess = true)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+        if (pAction == 3)
+        {
+            this.n(false, !pSuccess, false);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using Android.Widget;
+using core2;
+
+sealed class DefaultFilterSink : atg
+{
+  private TextView valueText;
+  private EventHandler confirmHandler;
+  private EventHandler dismissHandler;
+
+  private void HandleOk(object i_sender, EventArgs i_e)
+  {
+    // When a.bc is false, a message is shown and the sell operation is not started.
+    if (!a.bc)
+    {
+      ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(66961), Dict.Main), null, false);
+      return;
+    }
+    i(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_SELL);
+  }
+}

@@ -1,0 +1,129 @@
+using core2;
+
+/// <summary>
+/// Device description: size, orientation and platform come from the platform subclass.
+/// </summary>
+internal abstract class DeviceInfoBase : ControllerBase
+{
+    public const int ModeDefault = 0;
+
+    /// <summary>
+    /// ModeDefault and ModeAlternate are the two values 0 and 1.
+    /// </summary>
+    public const int ModeAlternate = 1;
+
+    public int screenOrientation;
+
+    public int screenDensity;
+
+    public bool e;
+
+    public bool f;
+
+    public bool g;
+
+    public bool h;
+
+    public bool i;
+
+    public bool j;
+
+    public bool k;
+
+    public bool l;
+
+    public bool m;
+
+    public bool n;
+
+    public bool o;
+
+    public bool p;
+
+    public bool q;
+
+    public bool r;
+
+    public bool s;
+
+    public bool t;
+
+    public bool u;
+
+    public bool v;
+
+    public bool w;
+
+    public bool x;
+
+    public bool y;
+
+    public bool z;
+
+    public bool aa;
+
+    public bool ab;
+
+    public bool ac;
+
+    public bool ad;
+
+    public bool ae;
+
+    public bool af;
+
+    public abstract bool IsKeyboardOpen();
+
+    public abstract float GetKeyboardHeight();
+
+    public abstract bool IsUpside();
+
+    public abstract bool IsHorizontal();
+
+    public abstract bool IsVertical();
+
+    public abstract int GetDensity();
+
+    public abstract int GetHeight();
+
+    public abstract int GetWidth();
+
+    public abstract string GetPlatform();
+
+    public abstract string GetPlatformVersion();
+
+    public abstract string GetLocalization();
+
+    public abstract string GetDeviceName();
+
+    public abstract string GetDevice();
+
+    public abstract string GetIPAddress();
+
+    public abstract int GetDensityIndicator();
+
+    public abstract bool IsSimulator();
+
+    public abstract string GetDeviceLanguage();
+
+    public abstract bool IsScanbotLicenceValid();
+
+    public DeviceInfoBase(core2.smobile eu) : base(eu)
+    {
+        // Runs from the base constructor, so an override sees subclass fields not yet initialized
+        // by the subclass constructor.
+        DetectDevice();
+    }
+
+    protected virtual void DetectDevice()
+    {
+        // The default detection only sets s.
+        this.s = true;
+    }
+
+    public static System.DateTime Now
+    {
+        // Local device time, not the session date.
+        get { return System.DateTime.Now; }
+    }
+}

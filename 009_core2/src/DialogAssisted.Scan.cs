@@ -1,0 +1,119 @@
+using IO.Lorvovo.Sdk.Barcode;
+using IO.Lorvovo.Sdk.Barcode.Entity;
+using Net.Doo.Snap.Camera;
+using Android.Content;
+using System;
+using Android.Widget;
+
+internal partial class BarcodeScannerPage : SequentialPage<ScannerPresenterBase>, IErrorReceiverView, IViewPresenter, IDataBindable, BarcodeDetectorFrameHandler.IResultHandler
+{
+	public static string PreferencesName = StringTable.GetString(102279);
+	private BarcodeDetectorFrameHandler barcodeDetectorFrameHandler;
+	private ScanbotCameraView scanbotCameraView;
+	private FrameLayout container;
+
+	public BarcodeScannerPage()
+	{
+	}
+
+	/// <summary>
+	/// Back ends the whole navigation chain and reports the press as handled.
+	/// </summary>
+	internal override bool BackButtonWasPressed()
+	{
+		core2.smobile.Navigator.StopChain(true, null);
+		return true;
+	}
+
+	protected override void ManageData()
+	{
+	}
+
+	public override void OnResume()
+	{
+		base.OnResume();
+		this.scanbotCameraView.OnResume();
+	}
+
+	public override void OnPause()
+	{
+		base.OnPause();
+		this.scanbotCameraView.OnPause();
+	}
+
+	public void OnErrorReceived(string error)
+	{
+		// The error is shown first, and the chain is stopped only when the feedback closes.
+		ShowFeedback(false, error, () =>
+		{
+			core2.smobile.Navigator.StopChain(false, null);
+		}, true);
+	}
+
+	public void StopScanning()
+	{
+		core2.smobile.Navigator.StopChain(false, null);
+	}
+
+	/// <summary>
+	/// Compares the stored "already requested" flag with the platform rationale flag. A mismatch
+	/// means the rationale state has moved since the last request.
+	/// </summary>
+	public bool HasPermissionRationaleChanged(string permission)
+	{
+		bool requested = IsPermissionRequested(permission);
+		bool showRationale = ShouldShowRequestPermissionRationale(permission);
+		return requested != showRationale;
+	}
+
+	public void MarkPermissionRequested(string permission)
+	{
+		// Each permission name is its own key in a private preferences file, so the flags persist
+		// across launches. Commit writes synchronously before returning.
+		ISharedPreferencesEditor editor = Context.GetSharedPreferences(PreferencesName, FileCreationMode.Private).Edit();
+		editor.PutBoolean(permission, true);
+		editor.Commit();
+	}
+
+	public bool IsPermissionRequested(string permission)
+	{
+		// Defaults to false, so a permission never marked reads as not yet requested.
+		return Context.GetSharedPreferences(PreferencesName, FileCreationMode.Private).GetBoolean(permission, false);
+	}
+
+	private void OnCloseClicked(object sender, EventArgs e)
+	{
+		StopScanning();
+	}
+
+	private void OnIncompleteScan(object sender, EventArgs e)
+	{
+		string message = StringTable.GetString(102299);
+		c(message);
+	}
+
+	private void OnUnrecognizedScan(object sender, EventArgs e)
+	{
+		c(StringTable.GetString(101488));
+	}
+
+	private void OnEnterManuallyClicked(object sender, EventArgs e)
+	{
+		Page.PopScannerGoToForm();
+	}
+
+	private sealed class ScanResultCallback
+	{
+		public BarcodeScannerPage owner;
+		public BarcodeScanningResult scanResult;
+
+		/// <summary>
+		/// Only the first detected barcode is reported. The result must hold at least one item, or
+		/// indexing fails.
+		/// </summary>
+		internal void ReportFirstBarcode()
+		{
+			owner.c(scanResult.BarcodeItems[0].Text);
+		}
+	}
+}

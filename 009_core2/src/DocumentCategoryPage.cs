@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using Android.Views;
+using Android.Widget;
+using Android.Support.V7.Widget;
+using core2;
+using Android.Runtime;
+
+sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
+	View _rootView;
+	RelativeLayout _headerLayout;
+	View _headerView;
+	RelativeLayout _contentLayout;
+	ImageView _iconView;
+	TextView _titleText;
+	RecyclerView _recyclerView;
+	bool _isLoaded;
+	readonly ID _noItemId;
+	readonly int _layoutId = 2131492981;
+
+	public DocumentCategoryPage(string screenMessage) : base(screenMessage) {
+		_noItemId = new ID(StringTable.GetString(119504), -1);
+	}
+
+	/// <summary>
+	/// Header and content are refreshed only once their views exist; before that, only the
+	/// categories are stored.
+	/// </summary>
+	internal void SetCategories(EDocumentsCategory[] categories) {
+		this.k(categories);
+		if (_headerView != null) {
+			this.f();
+		}
+		if (_contentLayout != null) {
+			this.d();
+		}
+	}
+
+	/// <summary>
+	/// Opens the document list of one category across all accounts held by the host.
+	/// </summary>
+	private void OpenCategory(EDocumentsCategory category) {
+		var accounts = base.a.a.ak.p;
+		new DocumentsListModel(accounts.Select(account => account.id), base.a.a.ak.q.Value, base.a.a.ak.r.Value, category.category, category.label, 1).InvokeNavigation(false);
+	}
+
+	internal override void NotifyDataSetChanged() {
+	}
+
+	private void HandleBackArrowClicked(object sender, EventArgs e) {
+		base.a.a.w();
+	}
+
+	private void UpdateActivity() {
+		var enabled = base.a.a.u(true);
+		if (enabled == false) {
+			this.m();
+			this.f();
+		}
+	}
+
+	/// <summary>
+	/// The header gets a background while a contextual view is open, and CloseContextualView makes
+	/// it transparent again.
+	/// </summary>
+	internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false) {
+		_headerView.SetBackgroundResource(2131099869);
+		base.OpenContextualView(frag, keepOptionMenu);
+	}
+
+	internal override void CloseContextualView() {
+		_headerView.SetBackgroundResource(Android.Resource.Color.Transparent);
+		base.CloseContextualView();
+	}
+
+	private void HandleMenuClicked(object sender, EventArgs e) {
+		this.h();
+	}
+
+	private void HandleHandlerArrowClicked(object sender, EventArgs e) {
+		this.UpdateActivity();
+	}
+}

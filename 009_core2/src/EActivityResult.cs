@@ -1,0 +1,9 @@
+/// <summary>
+/// Carries an activity result from BaseActivity.OnActivityResult to core2 event listeners.
+/// </summary>
+internal sealed class EActivityResult : core2.Event
+{
+    internal int requestCode { get; private set; }
+    internal Android.App.Result resultCode { get; private set; }
+    internal Android.Content.Intent data { get; private set; }
+}

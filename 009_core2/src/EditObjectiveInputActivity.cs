@@ -1,0 +1,399 @@
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Graphics.Drawables;
+using Android.Media;
+using Android.OS;
+using Android.Support.V4.View;
+using Android.Support.V4.Widget;
+using Android.Text;
+using Android.Util;
+using Android.Views;
+using Android.Views.InputMethods;
+using Android.Widget;
+using core2;
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// Goal page that shows the amount not yet assigned to any goal and asks for confirmation before
+/// going back.
+/// </summary>
+class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView, IViewPresenter
+{
+    /// <summary>
+    /// Animation length and vertical offset both depend on the same app setting, so the two values
+    /// switch together.
+    /// </summary>
+    private readonly int AnimationLength = (smobile.AppSettings.af ? DimensionConverter.a(350) : DimensionConverter.a(45));
+    private readonly int transY = (smobile.AppSettings.af ? DimensionConverter.a(40) : -DimensionConverter.a(15));
+
+    private GoalOverviewPagerAdapter goalsAdapter;
+    private TextView nonAffectedAmountTextView;
+
+    public string Title { get { return TranslationExtensions.Translate(StringTable.GetString(78841), Dict.Main); } }
+
+    protected virtual int Layout => 2131493316;
+
+    protected override void ManageData()
+    {
+    }
+
+    protected override void ManageView()
+    {
+        SetNonAffectedAmount();
+        // The adapter is created only once; later ManageView calls refresh only the amount text.
+        if (c.Adapter == null)
+        {
+            c.Adapter = goalsAdapter = new GoalOverviewPagerAdapter(Page.SavingGoals, Page.NewGoalAmounts, Page.AdjustAmount);
+        }
+    }
+
+    #region View
+    public void SetNonAffectedAmount()
+    {
+        nonAffectedAmountTextView.Text = Page.AvailableAmount.GetPrettySigned(DecimalFormat.NoDecimals);
+    }
+
+    public void ToogleValidate(bool enable)
+    {
+        SetValidation(enable);
+    }
+
+    protected void SetValidation(bool enable)
+    {
+        t(Title, enable, true);
+    }
+    #endregion
+
+    #region Backend
+    protected override void ActionButtonWasPressed()
+    {
+        Page.CanRefresh();
+    }
+    #endregion
+
+    #region Generic
+    internal override bool BackButtonWasPressed()
+    {
+        // Returning true consumes the back press; the page leaves only when the prompt's confirm
+        // action calls Exit.
+        ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(77886), Dict.Main), ()=>Exit(), null);
+        return true;
+    }
+
+    public void Exit()
+    {
+        Page.GoBack();
+    }
+    /// <summary>
+    /// Only action 1 is handled; other actions are not passed to the base class, so they do nothing
+    /// here.
+    /// </summary>
+    public override void BlockForAction(int pAction)
+    {
+        switch (pAction)
+        {
+            case 1:
+                {
+                    base.BlockForAction(pAction);
+
+                    n(true, false, true);
+                    break;
+                }
+        }
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess)
+    {
+        switch (pAction)
+        {
+            case 1:
+                {
+                    base.UnblockForAction(pAction, pSuccess);
+                    n(false, true, false);
+                    break;
+                }
+        }
+    }
+    #endregion
+}
+
+partial class GoalOverviewPagerAdapter : PagerAdapter
+{
+    private Func<ID, Amount, PFMAlimentationTypeEnum, Amount> GetComputedNonAffectedAmount;
+    // Values
+    private List<PFMNewGoalAmountData> Values;
+    private PFMSavingGoalOverview[] _objectives;
+    public override int Count => _objectives.Length;
+
+    public override bool IsViewFromObject(View view, Java.Lang.Object @object)
+    {
+        return view == @object;
+    }
+
+    /// <summary>
+    /// PositionNone makes the pager recreate every page when NotifyDataSetChanged is called, so
+    /// edited amounts are redrawn.
+    /// </summary>
+    public override int GetItemPosition(Java.Lang.Object @object)
+    {
+        return PositionNone;
+    }
+
+    public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+    {
+        return instantiateItem(container, position);
+    }
+
+    public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+    {
+        // Each page is the view itself, as IsViewFromObject relies on, so removing the object
+        // removes the page.
+        container.RemoveView((View)@object);
+        @object = null;
+    }
+}
+
+
+
+class AccountPickerDialog3 : AccountPickerBase2
+{
+    private Action<AccountPickedArgs> FeedbackCallback;
+
+    public AccountPickerDialog3(Activity activity, AccountPickerBase2.PickerHost pickerHost, string title, Account[] args, Action<AccountPickedArgs> feedbackCallback) : base(activity, pickerHost, title, new AccountListAdapter(activity, args), null)
+    {
+        FeedbackCallback = feedbackCallback;
+    }
+
+    public AccountPickerDialog3(Activity activity, AccountPickerBase2.PickerHost pickerHost, string title, Account[] args, Account preselect, Action<AccountPickedArgs> feedbackCallback) : base(activity, pickerHost, title, new AccountListAdapter(activity, args, preselect), null)
+    {
+        FeedbackCallback = feedbackCallback;
+    }
+    const int LoadMoreId = 1000 + 100;
+
+    public override void Show()
+    {
+        base.Show();
+    }
+
+    protected override void OptionClicked(int position)
+    {
+        // The feedback list always holds exactly one account, the one at the clicked position.
+        base.OptionClicked(position);
+
+        if (FeedbackCallback != null)
+        {
+            var pickedAccountsList = new List<Account> { (ae as AccountListAdapter).GetAccountAt(position) };
+
+            AccountPickedArgs feedbackArgs = new AccountPickedArgs(pickedAccountsList);
+            FeedbackCallback(feedbackArgs);
+        }
+    }
+
+    private void OnOptionClickedd(object sender, AdapterView.ItemClickEventArgs e)
+    {
+        (ae as AccountListAdapter).ChangeSelection(e.View);
+    }
+
+    internal class AccountListAdapter : BaseAdapter
+    {
+        Activity activity;
+        // Values
+        Account[] Accounts;
+        Account SelectedAccount;
+
+        View SelectedItem;
+
+        public AccountListAdapter(Activity activity, Account[] args)
+        {
+            this.activity = activity;
+            Accounts = args;
+        }
+
+
+        /// <summary>
+        /// A null account array shows as an empty list instead of throwing.
+        /// </summary>
+        public override int Count => Accounts == null ? 0 : Accounts.Length;
+
+        public override Java.Lang.Object GetItem(int position)
+        {
+            return null;
+        }
+
+        public Account GetAccountAt(int position)
+        {
+            return Accounts[position];
+        }
+
+        public override long GetItemId(int position)
+        {
+            return position;
+        }
+    }
+}
+
+class MailRequestFlow : IncomesExpensesPage
+{
+    public MailRequestFlow(IViewPresenter reception) : base(reception) { }
+
+    public MailRequestFlow(DateTime Date, DateTime Time, bool is_run_forced, IViewPresenter reception) : base(Date, Time, is_run_forced, reception) { }
+}
+
+/// <summary>
+/// Payment set-up flow for a savings goal; the screen it starts on depends on the app setting.
+/// </summary>
+sealed class PaymentFlow : SavingGoalPaymentOperation
+{
+    /// <summary>
+    /// This hides the base Accounts member. Here it records whether the flow was started for
+    /// editing, and Exit uses it to pick how to leave.
+    /// </summary>
+    public new bool Accounts { get; private set; }
+
+    public PaymentFlow(PFMSavingGoal GapToFillUp, Account[] availableAccounts, bool startForEdit = false) : base(getStarterPortal(), GapToFillUp, availableAccounts)
+    {
+        this.Accounts = startForEdit;
+    }
+
+    private static IViewPresenter getStarterPortal()
+    {
+        return smobile.AppSettings.ac ? (IViewPresenter)new TransferDetailsScreen() : new PaymentOrderScreen();
+    }
+
+    public PaymentFlow(PFMSavingGoal simulatedGoal, Orpe executionData, Account[] availableAccounts, bool startForEdit = false) : base(getStarterPortal(), simulatedGoal, executionData, availableAccounts)
+    {
+        this.Accounts = startForEdit;
+    }
+
+    public PaymentFlow(Orpe instrumentData, Communication communication, Account[] availableAccounts, bool isEditingExistingOrpe, bool startForEdit = false) : base(getStarterPortal(), instrumentData, communication, availableAccounts, isEditingExistingOrpe)
+    {
+        this.Accounts = startForEdit;
+    }
+
+
+    public override void Exit()
+    {
+        // The whole navigation chain is closed when the setting is on or the flow was started for
+        // editing; otherwise only the top screen is popped.
+        if (smobile.AppSettings.ac || Accounts)
+        {
+            smobile.Navigator.StopChain(false, null);
+        }
+        else
+        {
+            smobile.Navigator.Pop(false);
+        }
+    }
+}
+
+
+sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
+{
+    private View mandatoryAmountTextView, communicationShadow;
+
+    public override int GetId() => 3;
+
+    public override string GetTitle() => TranslationExtensions.Translate(StringTable.GetString(77888), Dict.Main);
+
+    internal override bool BackButtonWasPressed()
+    {
+
+        if (ac)
+        {
+            ResetToCheckScreen();
+        }
+        else
+        {
+            smobile.Navigator.Pop(false);
+        }
+        return true;
+    }
+
+    private void ToggleInformationLoadStatus(bool convenantActive)
+    {
+        wkk.Clickable = uwr.Focusable = convenantActive;
+        communicationShadow.Visibility = convenantActive ? ViewStates.Visible : ViewStates.Gone;
+    }
+
+    protected override void DebitAccountSectionClicked(object sender, EventArgs e)
+    {
+        if (!a())
+            return;
+
+        new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, uwq.orderingCustomerAccount, ((SavingGoalPaymentOperation)Page).Accounts, OnDebitAccountPicked, InvokationSource.direct_access, true, new InfoPage2(false)).InvokeNavigation(true);
+    }
+
+    protected override void AmountSectionClicked(object sender, EventArgs e)
+    {
+        if (!a())
+            return;
+
+        new AmountInputModal(uwq.amount, OnAmountPicked, false, true, new OptionsMenuDialog(false, false)).InvokeNavigation(true);
+    }
+
+    #region View
+    /// <summary>
+    /// The base call runs for every action; only action 4 also changes n.
+    /// </summary>
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+
+        switch (pAction)
+        {
+            case 4:
+                {
+                    n(true, false, false);
+                    break;
+                }
+        }
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+
+        switch (pAction)
+        {
+            case 4:
+                {
+                    // The second argument is true only when the action failed.
+                    n(false, !pSuccess, false);
+                    break;
+                }
+        }
+    }
+    #endregion
+
+
+    #region Backend
+    protected override void CommunicationSectionClicked(object sender, EventArgs e)
+    {
+        if (!a())
+            return;
+
+        new CommunicationInputModal(new CommunicationInputParams(uwq.beneficiary, uwq.communication, uwq.newDefaultCommunication), OnCommunicationPicked, new TwoFieldCommunicationPage(false)).InvokeNavigation(true);
+    }
+
+    public override void ResetToCheckScreen()
+    {
+        // Runs before the base reset, so that step happens first.
+        Page.CanNavigateTo();
+        base.ResetToCheckScreen();
+    }
+
+    private void OnFirstCommunicationLineChanged(object sender, TextChangedEventArgs e)
+    {
+        // Each text field writes straight into its own line of the communication array, which must
+        // already hold at least two entries.
+        uwq.communication[0] = wkv[0].Text;
+    }
+
+    private void OnSecondCommunicationLineChanged(object sender, TextChangedEventArgs e)
+    {
+        uwq.communication[1] = wkv[1].Text;
+    }
+    #endregion
+}

@@ -1,0 +1,108 @@
+using System;
+using Android.Runtime;
+using Android.Views;
+using Android.Views.InputMethods;
+using Android.Widget;
+using Java.Interop;
+
+/// <summary>
+/// Employer search screen; results come from the page, and search runs only when the keyboard
+/// search action fires.
+/// </summary>
+internal class EmployerListScreen : SearchableListFragment<ProfessionalListPage>, IFilteredResultsView, IViewPresenter, TextView.IOnEditorActionListener, IJavaObject, IDisposable, IJavaPeerable
+{
+	private TextView infoLabel;
+
+	private TextView titleLabel;
+
+	private TextView subtitleLabel;
+
+	private LinearLayout infoLayout;
+
+	private RelativeLayout notFoundLayout;
+
+	private RelativeLayout addLayout;
+
+	private ImageView notFoundImage;
+
+	private RelativeLayout newMessageLayout;
+
+	protected override int layout => 2131492952;
+
+	protected override int listViewID => 2131298236;
+
+	protected override int searchViewID => 2131298242;
+
+	protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(115910), core2.Dict.Main);
+
+	protected override int emptyStateID => 2131298264;
+
+	protected override int emptyStateImageViewID => 2131298265;
+
+	protected override int emptyStateLabelID => 2131298266;
+
+	private int HeaderLayoutId => 2131493156;
+
+	public EmployerListScreen(bool isSequential)
+		: base(isSequential)
+	{
+	}
+
+	protected override void ManageView()
+	{
+		// In navigation mode the not-found layout is shown and the list visibility is left
+		// untouched.
+		if (base.Page.Navigation)
+		{
+			ShowNotFound(true);
+			return;
+		}
+		SetListVisible(base.Page.Elements.Count > 0);
+	}
+
+	private void ShowNotFound(bool visible)
+	{
+		notFoundLayout.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
+	}
+
+	protected override void ShowListView()
+	{
+		base.ShowListView();
+		// The info block and the list are shown alternately, so hiding one always shows the other.
+		infoLayout.Visibility = infoLabel.Visibility = ViewStates.Gone;
+	}
+
+	protected override void HideListView()
+	{
+		base.HideListView();
+		infoLayout.Visibility = infoLabel.Visibility = ViewStates.Visible;
+	}
+
+	public bool OnEditorAction(TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e)
+	{
+		// Only the IME search action is consumed; returning false lets other editor actions keep
+		// their default handling.
+		if (actionId == ImeAction.Search)
+		{
+			base.Page.Search(v.Text);
+			return true;
+		}
+		return false;
+	}
+
+	public override void UnblockForAction(int pAction, bool pSuccess = true)
+	{
+		base.UnblockForAction(pAction, pSuccess);
+		// Action 1 or any failure unblocks the screen; other successful actions leave the blocked
+		// state as the base call set it.
+		if (pAction == 1 || !pSuccess)
+		{
+			IsBlocked = false;
+		}
+	}
+
+	private void OnNewMessageClicked(object sender, EventArgs e)
+	{
+		base.Page.OpenNewMessage();
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using Android.App;
+using Android.OS;
+using core2;
+
+internal sealed class EstimationDialog : TypedControllerWrapper<OrderModel>, IEstimationView, IViewPresenter
+{
+	public EstimationDialog(string pTitle, OrderModel pModel) : base(pModel, pTitle, false) { }
+	public override Dialog OnCreateDialog(Bundle savedInstanceState)
+	{
+		Subtitle = mPicker.GetInstruction();
+		Dialog dialog = base.OnCreateDialog(savedInstanceState);
+		// The menu can only be set after the base has created the dialog.
+		SetMenuEnabled(mPicker.Page.CanNavigateTo());
+		return dialog;
+	}
+	public void RefreshEstimation()
+	{
+		mPicker.RefreshEstimation();
+	}
+	public override void OnMenuSelected(object sender, EventArgs e)
+	{
+		base.OnMenuSelected(sender, e);
+		// The page is finished only after the base menu handling has run.
+		mPicker.Page.Done();
+	}
+}

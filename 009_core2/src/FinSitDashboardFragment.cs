@@ -1,0 +1,230 @@
+using System;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSitDashboard>, IProductsRefreshView, IViewPresenter, IRefreshable2, IReloadable
+{
+	DashboardSectionPage accountsAdapter;
+	DashboardSectionPage cardsAdapter;
+	bool isRefreshing = false;
+	private RelativeLayout infoBoxLayout;
+	private LayoutInflater layoutInflater;
+	private const int MaxItems = 30;
+
+	const int REQUEST_SPEEDINVEST_REFRESH = 1003;
+
+	private bool IsRefreshing
+	{
+		get { return isRefreshing; }
+		set { isRefreshing = value; }
+	}
+
+	protected override void ManageData ()
+	{
+		// Without a dashboard id nothing is requested; the id is looked up in the account cache
+		// and the result may be null, which RequestAccountBalance accepts.
+		if (Page.DashboardId != null) {
+			RequestAccountBalance (core2.smobile.comcore.cache.GetAccountByID (Page.DashboardId));
+		}
+	}
+
+	public override void OnResume ()
+	{
+		base.OnResume ();
+		InitSlidingView ();
+	}
+
+	public override void OnDestroy ()
+	{
+		DismissInfoBox ();
+		base.OnDestroy ();
+	}
+
+	/// <summary>
+	/// Page 0 feeds the accounts adapter and page 1 the cards adapter, so Page.Pages must hold at
+	/// least two pages here. Reloading always ends any refresh in progress.
+	/// </summary>
+	public void ReloadData (AccountOrigin origin)
+	{
+		if (accountsAdapter != null)
+			accountsAdapter.SetSections (Page.Pages[0].sections);
+		if (cardsAdapter != null)
+			cardsAdapter.SetSections (Page.Pages[1].sections);
+		StopRefresh ();
+	}
+
+	protected override NavigationEvent GetEvent (SearchPage page)
+	{
+		return (page as DashboardSectionPage).NavigationEvent;
+	}
+
+	public void Refresh ()
+	{
+		if (accountsAdapter != null)
+			accountsAdapter.Refresh ();
+		if (cardsAdapter != null)
+			cardsAdapter.Refresh ();
+	}
+
+	public void DiscreteModeRefresh ()
+	{
+		if (accountsAdapter != null)
+			accountsAdapter.SetDiscreteMode (Page.SessionFlag);
+		if (cardsAdapter != null)
+			cardsAdapter.SetDiscreteMode (Page.SessionFlag);
+	}
+
+	/// <summary>
+	/// Only robo accounts are asked for a balance. A robo account with no balance yet shows a
+	/// translated feedback message and sends no request.
+	/// </summary>
+	public void RequestAccountBalance (Account pAccount) {
+		if (pAccount == null)
+			return;
+		if (!pAccount.IsRobo ())
+			return;
+		if (pAccount.balance == null) {
+			ShowFeedback (false, TranslationExtensions.Translate (StringTable.GetString (119254), Dict.Main), null, false);
+			return;
+		}
+		new BalanceRequest (pAccount.id).InvokeNavigation (false);
+	}
+
+	/// <summary>
+	/// Filter icon and UI logic are rebuilt only when Page.Variant is 0; the info box is dismissed
+	/// for any variant once a page is selected.
+	/// </summary>
+	public void RefreshDashboardView ()
+	{
+		if (SelectedPage == null)
+			return;
+		DismissInfoBox ();
+		if (Page.Variant == 0) {
+			ShowFilterIcon ();
+			InitUiLogic (layoutInflater, SelectedPage);
+		}
+	}
+
+	public override void OnCreateOptionsMenu (IMenu pMenu, MenuInflater pInflater)
+	{
+		base.OnCreateOptionsMenu (pMenu, pInflater);
+	}
+
+	public void GoToProductsAlias ()
+	{
+		core2.smobile.Navigator.OpenFinSitProductsAlias ((SelectedPage as DashboardSectionPage).PageData);
+	}
+
+	/// <summary>
+	/// Guarded by IsRefreshing so a second call while a refresh runs does not restart the adapters
+	/// or request the dashboard again.
+	/// </summary>
+	public void StartRefresh () {
+		if (IsRefreshing) {
+			return;
+		}
+		IsRefreshing = true;
+		if (accountsAdapter != null)
+			accountsAdapter.StartRefresh ();
+		if (cardsAdapter != null)
+			cardsAdapter.StartRefresh ();
+		Page.RefreshFinSitDashboard (true);
+	}
+
+	/// <summary>
+	/// No-op unless a refresh is running, so ReloadData can call this even when nothing was
+	/// started.
+	/// </summary>
+	public void StopRefresh () {
+		if (!IsRefreshing) {
+			return;
+		}
+		IsRefreshing = false;
+		if (accountsAdapter != null)
+			accountsAdapter.StopRefresh ();
+		if (cardsAdapter != null)
+			cardsAdapter.StopRefresh ();
+	}
+
+	/// <summary>
+	/// For the balance refresh action the refresh controls are set the same way whether or not a
+	/// refresh is running; only canRefresh depends on it. The filter button is disabled for every
+	/// action.
+	/// </summary>
+	public override void BlockForAction (int pAction)
+	{
+		base.BlockForAction (pAction);
+		if (pAction == REQUEST_SPEEDINVEST_REFRESH) {
+			if (!IsRefreshing) {
+				SetRefreshActionsVisible (false, false, true);
+				canRefresh = true;
+			}
+			if (IsRefreshing) {
+				SetRefreshActionsVisible (false, false, true);
+			}
+		}
+		SetFilterButtonEnabled (false);
+	}
+
+	/// <summary>
+	/// Mirrors BlockForAction: the filter button is re-enabled for every action, whatever pSuccess
+	/// is.
+	/// </summary>
+	public override void UnblockForAction (int pAction, bool pSuccess)
+	{
+		base.UnblockForAction (pAction, pSuccess);
+		if (pAction == REQUEST_SPEEDINVEST_REFRESH) {
+			if (!IsRefreshing) {
+				SetRefreshActionsVisible (false, true, false);
+				canRefresh = false;
+			}
+
+			if (IsRefreshing) {
+				SetRefreshActionsVisible (false, true, false);
+			}
+		}
+		SetFilterButtonEnabled (true);
+	}
+
+	public FinSitDashboardFragment ()
+	{
+	}
+
+	private void OnInfoBoxClick (object sender, EventArgs e)
+	{
+		DismissInfoBox ();
+	}
+
+	[Serializable]
+	private sealed class DashboardPredicates
+	{
+		/// <summary>
+		/// Static delegate slots, filled lazily from Instance by the calling code, so each
+		/// predicate is created once and then reused.
+		/// </summary>
+		public static Func<FinSitDashboardPage, bool> AccountsPageFilter;
+		public static Func<FinSitDashboardPage, bool> CardsPageFilter;
+		public static Func<FinSitDashboardSection, bool> HasRowsFilter;
+		public static readonly DashboardPredicates Instance = new DashboardPredicates ();
+
+		public DashboardPredicates ()
+		{
+		}
+
+		internal bool IsAccountsPage (FinSitDashboardPage page)
+		{
+			return page.pageId.type == 2001;
+		}
+
+		internal bool IsCardsPage (FinSitDashboardPage page)
+		{
+			return page.pageId.type == 2002;
+		}
+
+		internal bool HasRows (FinSitDashboardSection section)
+		{
+			return section.rows != null;
+		}
+	}
+}

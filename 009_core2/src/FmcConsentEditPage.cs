@@ -1,0 +1,58 @@
+using System;
+using core2;
+
+/// <summary>
+/// Edits the PFM categorisation consent, using preloaded consent data when it is given and fetching
+/// it otherwise.
+/// </summary>
+internal class FmcConsentEditPage : GdprConsentPageBase
+{
+	internal FmcConsentEditPage(ny view)
+		: base(view, null)
+	{
+	}
+
+	internal FmcConsentEditPage(ny view, wsGetGDPRConsentDataOut consentData)
+		: base(view, consentData)
+	{
+		ConsentData = consentData;
+	}
+
+	public override void Init()
+	{
+		base.Init();
+		// With preloaded data no service call is made.
+		if (ConsentData != null)
+		{
+			SetDataLoaded();
+			return;
+		}
+		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().a((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).c((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).e(null)
+			.h();
+	}
+
+	public void OnConsentLoaded(wsGetGDPRConsentDataIn request, wsGetGDPRConsentDataOut response)
+	{
+		ConsentData = response;
+		SetDataLoaded();
+	}
+
+	public override bool HasToggleValueChanged(bool newValue)
+	{
+		// Throws if called before the data has loaded.
+		return ConsentData.GDPRPfmCategorisationActiv != newValue;
+	}
+
+	protected override void OnSaveSuccess(wsSetGDPRConsentDataIn request, wsSetGDPRConsentDataOut response)
+	{
+		// Updates the cached opt-in before the base class pops the screen, so later screens see
+		// the new value.
+		smobile.eventRouter.g().pfmConventionInformation.isOptIn = request.Activate;
+		base.OnSaveSuccess(request, response);
+	}
+
+	protected override void CreateNavigationEvent()
+	{
+		smobile.NavigationDispatcher.b(NavigationEvent.invokeGDPPRfmCategorisation, Navigation.l, null);
+	}
+}

@@ -1,0 +1,108 @@
+using core2;
+
+class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterView, ITextSearchView, IViewPresenter, IRefreshable2, IReloadable
+{
+  private SecurityListPageBase<FragmentHost>[] datTitleItems;
+
+  protected override void ManageData()
+  {
+  }
+
+  /// <summary>
+  /// target must be a SecurityListPageBase, or reading PageId fails. The category is set before the
+  /// navbar is rebuilt.
+  /// </summary>
+  internal override bool OnPageChanged(SearchPage source, SearchPage target)
+  {
+    SecuritiesListingPage presenter = this.a;
+    ID selectedID = (target as SecurityListPageBase<FragmentHost>).PageId;
+
+    presenter.SetCategoryId(selectedID);
+    this.BuildNavbar(target);
+    return true;
+  }
+
+  public override bool HasSearch(SearchPage page)
+  {
+
+    return true;
+  }
+
+  private void BuildNavbar(SearchPage page)
+  {
+    this.c(DisplayMode.Accepted, page.ay_, true);
+    HasOptionsMenu = true;
+  }
+
+  public override void ReloadData(AccountOrigin origin)
+  {
+    // A reload also ends any running refresh.
+    ManageView();
+    StopRefresh();
+  }
+
+  public override void StartRefresh()
+  {
+
+    // The flag turns repeated starts into no-ops until StopRefresh clears it.
+    if (this.Refreshing)
+      return;
+
+    Refreshing = true;
+    // Every page in i must be a SecurityListPageBase for the cast to yield a page.
+    foreach (SearchPage page in i)
+    {
+      var storesPage = page as SecurityListPageBase<FragmentHost>;
+
+      storesPage.StartRefresh();
+
+    }
+
+    // Repopulation is triggered only after all pages have entered refresh.
+    this.a.TriggerRepopulation();
+  }
+
+  public override void StopRefresh()
+  {
+    if (!Refreshing)
+      return;
+
+    this.Refreshing = false;
+    foreach (SearchPage page in i)
+    {
+      var storesPage = page as SecurityListPageBase<FragmentHost>;
+      storesPage.StopRefresh();
+
+    }
+  }
+
+  private bool Refreshing { get; set; }
+
+  public override void PopulateTextSearch(SearchedSecurity[] pSecurities, bool pTooManyResults)
+  {
+    // Filterable pages receive results through the filter fragment. Any other page must be a
+    // GenericPageFragment.
+    if (this.k is FilterableSecurityPage)
+    {
+      ((SecurityFilterFragment)this.k).ShowSearchResults(pSecurities, pTooManyResults);
+      return;
+    }
+
+    ((GenericPageFragment<FragmentHost>)this.k).ShowSearchResults(pSecurities, pTooManyResults);
+  }
+
+  protected override NavigationEvent GetEvent(SearchPage page)
+  {
+    if (page is SecurityListPageBase<FragmentHost>)
+    {
+      return NavigationEvent.invokeStore;
+    }
+
+    if (page is OrderBookFragment2)
+    {
+      return NavigationEvent.invokeOrderBook;
+    }
+
+    return NavigationEvent.none;
+  }
+}

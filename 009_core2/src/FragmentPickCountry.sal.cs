@@ -1,0 +1,57 @@
+using Android.Views;
+using Android.Widget;
+using core2;
+using core2.publicapi;
+using lu.telvevel.snetmobile;
+
+internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPage>, IListSearch, IBackPressHandler, IViewPresenter, TextView.IOnEditorActionListener
+{
+    protected override int layout { get { return Resource.Layout.fragment_pick_country; } }
+    protected override int listViewID { get { return Resource.Id.listView1; } }
+    protected override int searchViewID { get { return Resource.Id.searchView1; } }
+    protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(123319), Dict.Main);
+
+    public CountrySelectFragment(bool isExpanded) : base(isExpanded)
+    {
+    }
+
+    /// <summary>
+    /// The country is read before ResetSearchIfEmpty, while the positions still refer to the tapped
+    /// list. The row is repainted only when SelectCountry returns true.
+    /// </summary>
+    private void ListView_ChildClick(object sender, ExpandableListView.ChildClickEventArgs e)
+    {
+        Country clickedItem = (ItemsPanel as CountryListAdapter).GetCountry(e.GroupPosition, e.ChildPosition);
+        ResetSearchIfEmpty();
+        if (Page.SelectCountry(clickedItem))
+            (ItemsPanel as CountryListAdapter).SetItemSelected(e.ClickedView, clickedItem.Selected, Page.SelectionLimit);
+    }
+
+
+    public override bool OnOptionsItemSelected(IMenuItem item)
+    {
+        if (item == uko)
+        {
+            Page.IsNavigationIdle();
+        }
+
+        return base.OnOptionsItemSelected(item);
+
+    }
+
+    /// <summary>
+    /// Page.CanRefresh runs first. The base handler's result is returned unchanged.
+    /// </summary>
+    internal override bool BackButtonWasPressed()
+    {
+        Page.CanRefresh();
+        return base.BackButtonWasPressed();
+    }
+
+
+    protected override void PrepareSearchWidget(bool pHideHeader)
+    {
+        base.PrepareSearchWidget(pHideHeader);
+        SearchWidget.a(TranslationExtensions.Translate(StringTable.GetString(123390), Dict.Main));
+    }
+}

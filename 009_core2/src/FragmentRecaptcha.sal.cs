@@ -1,0 +1,13 @@
+using Android.Webkit;
+
+/// <summary>
+/// Declares the page's WebView. ManageData has nothing to prepare.
+/// </summary>
+internal class WebPageFragment2 : SequentialPage<OoParameterPage>, PackageViewModel, IViewPresenter
+{
+    WebView webView;
+
+    protected override void ManageData()
+    {
+    }
+}

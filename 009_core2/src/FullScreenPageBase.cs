@@ -1,0 +1,17 @@
+/// <summary>
+/// APageActivity.
+/// </summary>
+internal abstract class FullScreenPageBase<T> : ScreenBase3<T>, IFullScreenMode, IScreen where T : bkw {
+
+    /// <summary>
+    /// Инициализация.
+    /// </summary>
+    /// <param name="presenter">Presenter.</param>
+    protected FullScreenPageBase(IViewPresenter presenter) : base(presenter) {
+    }
+
+    /// <summary>
+    /// Create Navigation Event
+    /// </summary>
+    protected override void CreateNavigationEvent() { }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Java.Interop;
+
+internal sealed partial class GroupedElementAdapter : FilterableAdapter, ISectionIndexer, IJavaObject, IDisposable, IJavaPeerable
+{
+	private readonly Activity context;
+
+	private GeneralIndex Data { get; set; }
+
+	private GeneralIndex AllData { get; set; }
+
+	private bool IsSelectable { get; set; }
+
+	private core2.CDUElement FallbackElement { get; set; }
+
+	private core2.ID SelectedKey { get; set; }
+
+	/// <summary>
+	/// Groups come from the current, possibly filtered, index; a null index gives zero groups.
+	/// </summary>
+	public override int GroupCount => (Data == null) ? 0 : Data.EntryCount;
+
+	public void SetData(GeneralIndex data)
+	{
+		Data = AllData = data;
+		NotifyDataSetChanged();
+	}
+
+	public override View GetGroupView(int groupPosition, bool isExpanded, View header, ViewGroup parent)
+	{
+		if (header == null)
+		{
+			header = context.LayoutInflater.Inflate(2131492951, (ViewGroup)null);
+		}
+		TextView label = header.FindViewById<TextView>(2131296959);
+		label.Text = GetGroupHeader(groupPosition);
+		((ExpandableListView)(object)parent).ExpandGroup(groupPosition);
+		label.Clickable = label.Focusable = true;
+		return header;
+	}
+
+	public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View row, ViewGroup parent)
+	{
+		if (row == null)
+		{
+			row = context.LayoutInflater.Inflate(2131492950, (ViewGroup)null);
+		}
+		ImageView selector = row.FindViewById<ImageView>(2131298276);
+		if (IsSelectable && selector != null)
+		{
+			selector.SetBackgroundResource(2131231136);
+		}
+		if (!IsSelectable && selector != null)
+		{
+			selector.Visibility = ViewStates.Invisible;
+		}
+		TextView label = row.FindViewById<TextView>(2131296960);
+		core2.CDUElement element = Data.GetElementAt(groupPosition, childPosition);
+		// Null entries render as blank rows and are never highlighted.
+		if (element == null)
+		{
+			label.Text = "";
+			return row;
+		}
+		label.Text = element.value;
+		if (IsSelectable && SelectedKey != null && SelectedKey.Equals(element.key))
+		{
+			ToggleSelector(row, false);
+		}
+		return row;
+	}
+
+	public override string GetGroupHeader(int groupPosition)
+	{
+		return Data.GetKeyAt(groupPosition).ToUpper();
+	}
+
+	public override int GetChildrenCount(int groupPosition)
+	{
+		return Data.GetEntryCountAt(groupPosition);
+	}
+
+	public core2.CDUElement GetChild(int groupPosition, int childPosition)
+	{
+		return Data.GetElementAt(groupPosition, childPosition);
+	}
+
+	int ISectionIndexer.GetSectionForPosition(int position)
+	{
+		return 0;
+	}
+
+	public override void ApplyFilterHook(string pQuery)
+	{
+		// Filtering always starts from the unfiltered data, so queries do not narrow on top of one
+		// another.
+		IEnumerable<core2.CDUElement> filtered = AllData.Filter(pQuery);
+		// When a fallback element is set and nothing matches, the result holds that single element
+		// instead of being empty.
+		if (FallbackElement != null)
+		{
+			List<core2.CDUElement> list = filtered.ToList();
+			if (list.Count == 0)
+			{
+				list.Add(FallbackElement);
+				filtered = list.ToArray();
+			}
+		}
+		Data = new GeneralIndex(filtered);
+	}
+
+	public override void CancelFilterHook()
+	{
+		// Cancelling restores the unfiltered index without copying it.
+		Data = AllData;
+	}
+
+	public override int GetCount()
+	{
+		return Data.Count;
+	}
+}

@@ -1,0 +1,41 @@
+using Android.Animation;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Support.V4.Content;
+using core;
+using arc = core.comcore;
+using core.comcore;
+using Object = Java.Lang.Object;
+using Android.Views.Animations;
+
+internal sealed partial class HistoryController : AccountDashboard
+{
+  public void CanRefresh()
+  {
+    // Reloads by navigating to a fresh controller for the same product, with 2 as its mode and no
+    // ID.
+    new HistoryController(this.Product, 2, (ID) null).InvokeNavigation(false);
+  }
+
+  /// <summary>
+  /// Holds the mail request and controller so that sending can run later with a service context and
+  /// result handler.
+  /// </summary>
+  private sealed class MailSendHandler
+  {
+    public TransactionMail mailRequest;
+    public HistoryController controller;
+
+    public MailSendHandler()
+    {
+    }
+
+    internal void SendMail(ServiceContext context, core.comcore.comcoreResultHandler<wsSendMailIn, wsSendMailOut> resultHandler)
+    {
+      // The second argument is passed as null; the transaction payload is built by the controller
+      // from the request's Id and Transaction.
+      smobile.comcore.wsSendMail(context, this.mailRequest.subject, null, this.mailRequest.body, this.controller.BuildTransactionRequest(this.mailRequest.Id, this.mailRequest.Transaction), resultHandler);
+    }
+  }
+}

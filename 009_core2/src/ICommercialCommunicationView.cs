@@ -1,0 +1,7 @@
+/// <summary>
+/// Screen that manages the commercial-communication area.
+/// </summary>
+interface ICommercialCommunicationView: IViewPresenter, IReloadable, IFilePresenter
+{
+    void ManageCommercialCommunicationArea();
+}

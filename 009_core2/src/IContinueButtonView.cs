@@ -1,0 +1,7 @@
+/// <summary>
+/// Shows the continue button as enabled or disabled.
+/// </summary>
+interface IContinueButtonView: IViewPresenter
+{
+	void DisplayContinueButton(bool pEnabled);
+}

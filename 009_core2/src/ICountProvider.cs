@@ -1,0 +1,7 @@
+/// <summary>
+/// Returns a count.
+/// </summary>
+interface ICountProvider
+{
+	int GetCount();
+}

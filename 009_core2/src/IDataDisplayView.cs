@@ -1,0 +1,7 @@
+/// <summary>
+/// Screen that displays its data.
+/// </summary>
+interface IDataDisplayView: IViewPresenter
+{
+	void DisplayData();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Receiver for core2.Event instances that are pushed to it.
+/// </summary>
+interface IEventListener
+{		
+	void CatchEvent(core2.Event e);
+}

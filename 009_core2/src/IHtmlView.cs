@@ -1,0 +1,7 @@
+/// <summary>
+/// Reloads the HTML content.
+/// </summary>
+interface IHtmlView: IViewPresenter
+{
+	void ReloadHtml();
+}

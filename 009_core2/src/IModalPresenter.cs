@@ -1,0 +1,7 @@
+/// <summary>
+/// A modal that can also be reloaded through IReloadable.
+/// </summary>
+interface IModalPresenter: IViewPresenter, IReloadable
+{
+	void CloseModal();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Shows NIF information within the verify-and-execute flow.
+/// </summary>
+interface INifInfoView: IVerifyExecuteView, IViewPresenter
+{
+	void PresentNifInformation();
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Paged screen that reloads the current page and re-evaluates continue.
+/// </summary>
+interface IPageReloadView: IViewPresenter
+{
+    void ReloadCurrentPage();
+    void DisplayQuestion();
+    void ManageContinueButton();
+}

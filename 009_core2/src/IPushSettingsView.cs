@@ -1,0 +1,7 @@
+/// <summary>
+/// Bindable push-settings screen.
+/// </summary>
+interface IPushSettingsView: IViewPresenter, IDataBindable
+{
+	void ShowPushSettings(bool isVisible);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Screen that displays a computed simulation.
+/// </summary>
+interface ISimulationView: IViewPresenter
+{
+	void ShowSimulation();	
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Recomputes and redraws the simulator.
+/// </summary>
+interface ISimulatorView: IViewPresenter
+{
+	void RefreshSimulator();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Screen that can be told to redraw its UI.
+/// </summary>
+interface IUiRefreshableView: IViewPresenter
+{
+    void RefreshUI();
+}

@@ -1,0 +1,126 @@
+using System;
+using core2.dbdata;
+using core2.dbdata.i;
+
+partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewModel, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, IRotatorSectionProvider
+{
+    public const int RoboPeriod = 1;
+
+    public bool IsSimulationActive { get; private set; } = false;
+    public core2.SpeedInvestSimulationsDecorator Simulator { get; private set; } = null;
+
+    public InvestmentModel(IViewPresenter presenter) : base(presenter)
+    {
+    }
+
+    public override void Init()
+    {
+        base.Init();
+        CreateServiceCall<core2.rsRoboSimulationIn, core2.rsRoboSimulationOut>()
+            .a(core2.smobile.comcore.rsRoboSimulation)
+            .c(CalculationWorkingConclusion)
+            .e(null)
+            .h();
+    }
+
+    /// <summary>
+    /// With a simulation active, the request goes to authentication or subscription; otherwise a
+    /// recalculation event is sent and a new simulation call made.
+    /// </summary>
+    public void CanReturn()
+    {
+        if (IsSimulationActive) {
+            ExecuteSimulationRequest();
+            return;
+        }
+        core2.smobile.NavigationDispatcher.f(core2.ActionEvent.recalculateRoboSimulation, null);
+        CreateServiceCall<core2.rsRoboSimulationIn, core2.rsRoboSimulationOut>()
+            .a(RequestSimulation)
+            .c(RecalculationWorkingConclusion)
+            .e(null)
+            .g(1);
+    }
+
+    /// <summary>
+    /// On failure the active flag and the view stay as they were.
+    /// </summary>
+    private void FillWithSimulationResults(bool isSuccessful) {
+        if (!isSuccessful) {
+            return;
+        }
+
+        IsSimulationActive = false;
+        View.UpdateTextualInformations(Simulator);
+    }
+
+    /// <summary>
+    /// A zero counter opens the authentication chain first; any other value goes straight to
+    /// subscription.
+    /// </summary>
+    private void ExecuteSimulationRequest()
+    {
+        if(core2.smobile.eventRouter.a == 0)
+        {
+            OpenModalChain();
+        } else
+        {
+            SubscribeToSimulatorEvolution();
+        }
+    }
+
+    /// <summary>
+    /// On failure the modal chain stops without a follow-up action.
+    /// </summary>
+    public void OpenModalChain()
+    {
+        core2.smobile.Navigator.a(
+            new AuthenticationRequest()
+            {
+                OnSuccess = OnAuthenticationSucceeded,
+                OnFailure = (context) =>
+                {
+                    core2.smobile.Navigator.StopModalChain(null);
+                }
+            });
+    }
+
+    protected override void CreateNavigationEvent()
+    {
+        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeRoboSimulator, Navigation.Source, null);
+    }
+
+    public string GetRotatorSection()
+    {
+        return StringTable.GetString(61439);
+    }
+
+    /// <summary>
+    /// Sends the current capital and monthly amount to the simulation service.
+    /// </summary>
+    private void RequestSimulation(core2.ServiceContext pWorkingContext_P, core2.comcore.comcoreResultHandler<core2.rsRoboSimulationIn, core2.rsRoboSimulationOut> pCallback_P)
+    {
+        core2.smobile.comcore.rsRoboSimulation(pWorkingContext_P, Simulator.InitialCapital, Simulator.MonthlyInvestment, pCallback_P);
+    }
+
+    private void InvokeSubscription()
+    {
+        core2.smobile.Navigator.InvokeRoboSubscription(Simulator.InitialCapital, Simulator.MonthlyInvestment, new RedirectionState(Navigation.Source, core2.RedirectionTarget.none, null));
+    }
+
+    /// <summary>
+    /// Depending on the setting, subscription runs after the modal chain closes or at once.
+    /// </summary>
+    private void OnAuthenticationSucceeded(InvocationContext obj)
+    {
+        core2.smobile.Navigator.CheckRacineStatus(obj, (status) =>
+        {
+            if(core2.smobile.AppSettings.s)
+            {
+                core2.smobile.Navigator.StopModalChain(new Action(SubscribeToSimulatorEvolution));
+            } else
+            {
+                SubscribeToSimulatorEvolution();
+            }
+        });
+    }
+}

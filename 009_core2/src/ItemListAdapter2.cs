@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Graphics.Drawables.Shapes;
+using Android.Support.V7.Widget;
+using core2;
+using Object = Java.Lang.Object;
+using String = System.String;
+
+class ItemListAdapter2 : BaseAdapter
+{
+    private List<PairItem> items;
+
+    public ItemListAdapter2(List<PairItem> items)
+        => this.items = items;
+
+    /// <summary>
+    /// No item objects or ids are exposed; callers must read the list themselves.
+    /// </summary>
+    public override Object GetItem(int position)
+    {
+        return null;
+    }
+
+    public override long GetItemId(int position)
+    {
+        return 0;
+    }
+
+    public override int Count
+        => this.items.Count;
+
+    /// <summary>
+    /// Replaces the whole list reference rather than copying, then refreshes the attached view.
+    /// </summary>
+    internal void SetItems(List<PairItem> newItems)
+    {
+        this.items = newItems;
+        this.NotifyDataSetChanged();
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+internal class WebPageFragment : BaseErrorPage {
+    protected override int Layout => 2131493174;
+    protected override string Title => Page.summary;
+
+    private void OpenUrl(string url) {
+        core2.smobile.Navigator.t(Page, Page.newsId, url, false);
+    }
+}
+
+internal class WebChromePageFragment : BaseErrorPage {
+    protected override int Layout => 2131493173;
+
+    protected override string Title => Page.summary;
+
+    protected override void PrepareWebView() {                        
+        base.PrepareWebView();
+        // The chrome client clears the error state, so a page that loads again removes an earlier
+        // error display.
+        ContentWebView.SetWebChromeClient(new LoaderChromeClient(null, new Action(ClearErrorState)));
+    }
+}

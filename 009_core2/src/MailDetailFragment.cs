@@ -1,0 +1,133 @@
+using core2;
+using System;
+using System.Text;
+using Android;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Android.Webkit;
+
+[PrimaryLayout(134, 55, 30, 0)]
+[SecondaryLayout(0, 55, 0, 0)]
+sealed partial class MailDetailFragment : ScreenFragment
+{
+    private MailMetaInformation metaInformation;
+
+    private Mail mail;
+
+    private readonly Action<MailMetaInformation> replyHandler;
+
+    private readonly Action<MailMetaInformation> deleteHandler;
+
+    private readonly Action<MailMetaInformation> forwardHandler;
+
+    private readonly Action<ID> attachmentHandler;
+
+    private ViewSwitcher contentSwitcher;
+
+    private ViewSwitcher actionSwitcher;
+
+    private View contentView;
+
+    private TextView subjectLabel;
+
+    private ActionButton replyButton;
+
+    private ActionButton deleteButton;
+
+    private ActionButton forwardButton;
+
+    protected override int Layout
+    {
+        get
+        {
+            return 2131493158;
+        }
+    }
+
+    /// <summary>
+    /// The mail is always stored, but shown only while visible; a hidden fragment draws it later.
+    /// </summary>
+    public void SetMail(Mail detail)
+    {
+        this.mail = detail;
+        if (!base.IsVisible)
+        {
+            return;
+        }
+        this.a();
+    }
+
+    protected override void CreateNavigationEvent()
+    {
+        core2.smobile.NavigationDispatcher.e(NavigationEvent.invokeMessageDetail, null);
+    }
+
+    /// <summary>
+    /// Does nothing until the reply button exists.
+    /// </summary>
+    private void OnReplyClick()
+    {
+        if (this.replyButton == null)
+        {
+            return;
+        }
+        this.replyHandler.Invoke(this.metaInformation);
+    }
+
+    /// <summary>
+    /// The delete happens only after the user confirms.
+    /// </summary>
+    private void ConfirmDelete()
+    {
+        this.m(TranslationExtensions.Translate(StringTable.GetString(130299), Dict.Main), new Action(this.DeleteMail), null);
+    }
+
+    private void OnForwardClick()
+    {
+        this.forwardHandler.Invoke(this.metaInformation);
+    }
+
+    /// <summary>
+    /// Action 9 turns off all three buttons that exist, then switches the action area to its second
+    /// child.
+    /// </summary>
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+
+        if (pAction == 9)
+        {
+            ActionButton axn = this.replyButton;
+            if (axn != null)
+            {
+                axn.f();
+            }
+            ActionButton axn2 = this.deleteButton;
+            if (axn2 != null)
+            {
+                axn2.f();
+            }
+            ActionButton axn3 = this.forwardButton;
+            if (axn3 != null)
+            {
+                axn3.f();
+            }
+            this.actionSwitcher.DisplayedChild = 1;
+            this.go.d();
+        }
+    }
+
+    private void OnAttachmentClick(object sender, EventArgs e)
+    {
+        this.attachmentHandler.Invoke(this.metaInformation.ID);
+    }
+
+    private void DeleteMail()
+    {
+        this.deleteHandler.Invoke(this.metaInformation);
+    }
+}

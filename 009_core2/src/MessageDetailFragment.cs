@@ -1,0 +1,59 @@
+using System;
+using Android.Widget;
+using core2;
+
+internal class MessageDetailFragment : SequentialPage<MailDetailPage>, op, IViewPresenter, IFilePresenter {
+    private RelativeLayout replyLayout;
+
+    private TextView subjectLabel;
+    private TextView senderLabel;
+    private TextView dateLabel;
+    private TextView bodyLabel;
+
+    private Android.Views.View attachmentView;
+    private ViewSwitcher viewSwitcher;
+
+    private int LayoutId => 2131493175;
+
+    protected override void ManageData() { }
+
+    protected override void ManageView() {
+        this.BindMail();
+        this.BindReply();
+    }
+
+    private string TitleText => TranslationExtensions.Translate(StringTable.GetString(119124), Dict.Main);
+
+    private void BindMail() {
+        this.subjectLabel.Text = Page.Mail.subject;
+        this.dateLabel.Text = DateTimeExtensions.c(Page.Mail.timestamp, RelativeDate.ServerNow).ToUpper();
+
+        // Handlers are added on each bind, so binding the same view twice would fire a tap twice.
+        attachmentView.Click += this.OnAttachmentClick;
+        attachmentView.Visibility = Page.Mail.existAttach ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
+
+        // When the mail has no body, the body text is hidden and the reply button below is hidden
+        // too.
+        if (Page.Mail.body != null)
+        {
+            bodyLabel.Text = Page.Mail.body;
+        }
+        else
+        {
+            bodyLabel.Visibility = Android.Views.ViewStates.Gone;
+        }
+    }
+
+    private void BindReply() {
+        replyLayout.Click += this.OnReplyClick;
+        replyLayout.Visibility = Page.Mail.body != null ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
+    }
+
+    private void OnAttachmentClick(object sender, EventArgs e) {
+        this.Page.CanReturn();
+    }
+
+    private void OnReplyClick(object sender, EventArgs e) {
+        this.Page.r(this.Page.Mail.ID, this);
+    }
+}

@@ -1,0 +1,368 @@
+using System;
+using System.Collections.Generic;
+
+using Android.Widget;
+using Android.Views;
+
+internal abstract partial class MessageListView : TypedHostController<MailboxPage>
+{
+	private core2.ID listId;
+
+	private ScreenFragment detailFragment;
+
+	private RelativeLayout headerLayout;
+
+	private RelativeLayout emptyLayout;
+
+	private ImageView emptyIcon;
+
+	private TextView emptyText;
+
+	private RelativeLayout footerLayout;
+
+	private ViewSwitcher contentSwitcher;
+
+	protected View headerView;
+
+	protected View contextualBackground;
+
+	public ExpandableListView MailList;
+
+	public MailGroupAdapter MailAdapter;
+
+	protected ViewSwitcher footerSwitcher;
+
+	private int touchX;
+
+	private core2.Mail currentMail;
+	public abstract int MessageType { get; }
+	public abstract bool CanDelete { get; }
+	protected abstract void InitActions();
+
+	public core2.ID ListId
+	{
+		get
+		{
+			return listId;
+		}
+		protected set
+		{
+			listId = value;
+		}
+	}
+	private IListStateful listState = new ListPositionState();
+	protected Dictionary<string, List<core2.FilterItem>> filterGroups = new Dictionary<string, List<core2.FilterItem>>();
+
+	protected MessageListView(string title) : base(title)
+	{
+	}
+
+	/// <summary>
+	/// The adapter is created once. Groups are assigned only while it has none, and later refreshes
+	/// go through other paths.
+	/// </summary>
+	internal void UpdateGroups(List<MailGroup> groups)
+	{
+		var _expandableAdapterDocuments = this as MessageListFragment;
+		if (MailAdapter == null)
+		{
+			// The last flag marks outbox lists, the MessageListFragment type.
+			MailAdapter = new MailGroupAdapter(a.Activity, this, groups, _expandableAdapterDocuments != null);
+		}
+
+		if (MailAdapter != null && !MailAdapter.HasGroups() && groups != null)
+		{
+			MailAdapter.Groups = MailAdapter.FilteredGroups = groups;
+		}
+
+		if (MailList != null)
+		{
+			BindAdapter();
+		}
+
+	}
+
+	public override void OnPause()
+	{
+		var sPState = this.listState;
+
+		// Save adapter state
+		if (sPState != null)
+			sPState.OnSave(MailList);
+
+		base.OnPause();
+	}
+
+	/// <summary>
+	/// The adapter is set only once. The scroll position saved in OnPause is restored after the
+	/// data refresh, because restoring earlier would be undone by the rebuild.
+	/// </summary>
+	protected virtual void BindAdapter()
+	{
+		if (MailList.ExpandableListAdapter == null)
+		{
+			MailList.SetAdapter(MailAdapter);
+		}
+		NotifyDataSetChanged();
+
+
+		var sPState = this.listState;
+
+		// Restore adapter state
+		if (sPState != null)
+			sPState.OnRestore(MailList);
+
+	}
+
+	/// <summary>
+	/// Any data change clears the selection first, so no stale selection survives across group
+	/// changes. It then switches between the list and the empty view.
+	/// </summary>
+	internal override void NotifyDataSetChanged()
+	{
+		MailAdapter.ClearSelection();
+		MailAdapter.NotifyDataSetChanged();
+		if ((MailAdapter.HasGroups()))
+		{
+			this.d();
+		}
+		else
+		{
+			this.e();
+		}
+	}
+
+	protected virtual void InitFilters()
+	{
+	}
+
+	internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
+	{
+		contextualBackground.SetBackgroundResource(2131099869);
+		base.OpenContextualView(frag, keepOptionMenu);
+	}
+
+	internal override void CloseContextualView()
+	{
+		contextualBackground.SetBackgroundResource(Android.Resource.Color.Transparent);
+		base.CloseContextualView();
+	}
+	/// <summary>
+	/// Base header height is 70 in compact mode and 156 otherwise. It grows by the converted height
+	/// of 40 while mails are selected, so 156 + 40 before conversion.
+	/// </summary>
+	private int HeaderOffset
+	{
+		get
+		{
+			bool flag = this.MailAdapter.HasSelectedMails;
+			int selectionOffset = flag ? DimensionConverter.a(40) : 0;
+			bool compact = core2.smobile.AppSettings.ac;
+			return (compact ? 70 : 156) + selectionOffset;
+		}
+	}
+	public void ShowMailBody(core2.Mail mail)
+	{
+		// The body is shown only when the detail pane is open and holds a MailDetailFragment. It
+		// is dropped otherwise.
+		if ((base.ap_) && detailFragment != null && (detailFragment is MailDetailFragment))
+		{
+			((MailDetailFragment)detailFragment).SetMail(mail);
+		}
+	}
+
+	/// <summary>
+	/// index must be within the Documents list.
+	/// </summary>
+	public void OpenDocumentAt(int index)
+	{
+		base.a.Page.RemoveAttachment(base.a.Page.Attachments.Documents[index]);
+	}
+
+	public void CloseMailDetail()
+	{
+		if (detailFragment != null)
+		{
+			detailFragment.i();
+		}
+	}
+
+	public void ArchiveMail(core2.MailMetaInformation mail)
+	{
+		base.a.Page.OpenNewsDetail(mail.ID);
+	}
+
+	public void DeleteMail(core2.MailMetaInformation mail)
+	{
+		base.a.Page.aa(new core2.ID[]
+		{
+			mail.ID
+		});
+	}
+
+	public void StarMail(core2.MailMetaInformation mail)
+	{
+		base.a.Page.k(mail.ID);
+	}
+
+	public void DiscardMailId(core2.ID id)
+	{
+		base.a.Page.ae(id);
+	}
+
+	/// <summary>
+	/// Options 0 and 2 pass fixed strings to the picker, option 1 starts a pick, and any other
+	/// value does nothing.
+	/// </summary>
+	private void OnPickOptionSelected(int option)
+	{
+		if (option == 0)
+		{
+			base.a.PageStateValue.a(StringTable.GetString(119544));
+			return;
+		}
+		if (option == 2)
+		{
+			base.a.PageStateValue.a(StringTable.GetString(119496));
+			return;
+		}
+		if (option == 1)
+		{
+			base.a.PageStateValue.BeginPick();
+		}
+	}
+
+	private void OnBackClicked(object sender, EventArgs e)
+	{
+		this.g();
+	}
+
+	private void OnCloseClicked(object sender, EventArgs e)
+	{
+		this.q();
+	}
+
+	private void OnFilterClicked(object sender, EventArgs e)
+	{
+		OnFilter();
+	}
+
+	private void OnPrimaryActionClicked(object sender, EventArgs e)
+	{
+		this.p();
+	}
+
+	private void OnSecondaryActionClicked(object sender, EventArgs e)
+	{
+		this.o();
+	}
+
+	private void OnNavigationCheckClicked(object sender, EventArgs e)
+	{
+		base.a.Page.IsNavigationIdle();
+	}
+
+	/// <summary>
+	/// The touch x is recorded for later gesture handling. The event is left unhandled so the list
+	/// still scrolls and clicks.
+	/// </summary>
+	private void OnListTouched(object sender, View.TouchEventArgs e)
+	{
+		touchX = (int)e.Event.GetX();
+		e.Handled = false;
+	}
+
+	private void OnActionClicked(object sender, EventArgs e)
+	{
+		this.aa();
+	}
+
+	private void OnActionItemClicked(object sender, ActionModeCallback.ActionItemEventArgs e)
+	{
+		if (e.Handled)
+		{
+			this.i();
+			return;
+		}
+		this.j();
+	}
+
+	[Serializable]
+	private sealed class ListPredicates
+	{
+		public static EventHandler<ExpandableListView.GroupClickEventArgs> groupClickHandler;
+
+		public static Predicate<core2.MailMetaInformation> unreadPredicate;
+
+		public static Predicate<core2.MailMetaInformation> importantUnreadPredicate;
+
+		public static readonly MessageListView.ListPredicates Instance;
+
+		static ListPredicates()
+		{
+			Instance = new MessageListView.ListPredicates();
+		}
+
+		public ListPredicates()
+		{
+		}
+
+		internal void IgnoreGroupClick(object sender, ExpandableListView.GroupClickEventArgs e)
+		{
+		}
+
+		internal bool IsUnread(core2.MailMetaInformation mail)
+		{
+			return !mail.isRead;
+		}
+
+		internal bool IsImportantUnread(core2.MailMetaInformation mail)
+		{
+			return !mail.isRead && mail.isImportant;
+		}
+	}
+
+	private sealed class IdCollector
+	{
+		public List<core2.ID> collectedIds;
+
+		public MessageListView owner;
+
+		public IdCollector()
+		{
+		}
+
+		/// <summary>
+		/// Copies the key but replaces the type with this list's MessageType, so the ids address
+		/// the right box.
+		/// </summary>
+		internal void CollectId(core2.MailMetaInformation mail)
+		{
+			this.collectedIds.Add(new core2.ID(mail.ID.key, this.owner.MessageType));
+		}
+	}
+
+	private sealed class ActionModeHelper
+	{
+		public MessageListView owner;
+
+		public List<core2.ID> collectedIds;
+
+		public ActionModeHelper()
+		{
+		}
+
+		internal void FinishActionMode()
+		{
+			if (this.owner.a.actionMode != null)
+			{
+				this.owner.a.actionMode.Finish();
+			}
+		}
+
+		internal void CollectMailId(core2.MailMetaInformation mail)
+		{
+			this.collectedIds.Add(new core2.ID(mail.ID.key, this.owner.MessageType));
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Android.Views;
+using Android.Widget;
+using core;
+
+/// <summary>
+/// List of debit Accounts
+/// </summary>
+class NormalModeDebitScreen : DebitAccountScreenBase<SinglePaymentPage>, IActionToggleView, IViewPresenter
+{
+	/// <summary>
+	/// Single payment pickers use the normal debit mode.
+	/// </summary>
+	protected override DebitAccountModeEnum DebitAccountMode { get => DebitAccountModeEnum.DEB_MODE_OB_NORMAL; }
+}

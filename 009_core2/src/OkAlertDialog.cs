@@ -1,0 +1,43 @@
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using System;
+
+/// <summary>
+/// Single-button alert that can be cancelled by touching outside.
+/// </summary>
+internal class OkAlertDialog : MessageDialogFragment
+{
+    internal override int Layout { get => 2131493041; }
+    internal override bool CancelOnTouchOutside { get => true; }
+
+    public override void PrepareAlert(View root)
+    {
+        // Hides one text view of the shared layout, which this dialog does not use.
+        root.FindViewById<TextView>(2131297459).Visibility = ViewStates.Gone;
+
+        TextView ConsentExpiryBtn = root.FindViewById<TextView>(2131297949);
+
+        ConsentExpiryBtn.Text = ButtonText;
+
+        // The button runs the OK action; cancelling only dismisses the dialog.
+        ConsentExpiryBtn.Click += ButtonClick;
+    }       
+
+    protected override void Cancel()
+    {
+        Dismiss (null);
+    }
+
+    private void ButtonClick(object sender, EventArgs e)
+    {
+        OnOkClicked();
+    }
+
+    private string buttonText;
+    /// <summary>
+    /// The setter is private, so subclasses change the text only by overriding the getter.
+    /// </summary>
+    public virtual string ButtonText { get => buttonText; private set => buttonText = value; }
+}

@@ -1,0 +1,64 @@
+using Android.OS;
+using Android.Runtime;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using System;
+
+internal partial class OoOverviewPage : SequentialPage<WordBookPage>, IDataReloadable, IViewPresenter, IReloadable
+{
+    private TextView titleText;
+    private TextView subtitleText;
+    private TextView descriptionText;
+    private TextView footnoteText;
+    private System.Collections.Generic.Dictionary<string, ImageView> icons;
+
+    #region MODEL
+    protected override void ManageData()
+    {
+    }
+    #endregion
+
+    #region VIEW
+    protected override void ManageView()
+    {
+        RefreshView();
+    }
+    #endregion
+
+    public void ReloadData(AccountOrigin origin)
+    {
+        RefreshView();
+    }
+
+    private void OnPreviousClick(object sender, EventArgs e)
+    {
+        Page.IsNavigationIdle();
+    }
+
+    private void OnRestartClick(object sender, EventArgs e)
+    {
+        // Calls CanReturn on the page before opening the presentation again with the af setting.
+        Page.CanReturn();
+        core2.smobile.Navigator.OpenOOPresentation(core2.smobile.AppSettings.af);
+    }
+
+    public override void BlockForAction(int pAction)
+    {
+        // Action 1003 is the only one that sets the ac flag; every action still reaches the base.
+        if (pAction == 1003)
+        {
+            ac = true;
+        }
+        base.BlockForAction(pAction);
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess = true)
+    {
+        if (pAction == 1003)
+        {
+            ac = false;
+        }
+        base.UnblockForAction(pAction, pSuccess);
+    }
+}

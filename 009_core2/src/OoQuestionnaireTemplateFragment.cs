@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using Android.Support.Constraints;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using core2;
+using static core2.smobile;
+
+class QuestionnaireTemplatePage : SequentialPage<EmptyPage>, EmptyViewModel, IViewPresenter
+{
+    private TextView Phrase, PhraseRole, AcceptCheckBox;
+    private FrameLayout ProgressBarUI;
+    private TextView TimeStamp;
+    private ConstraintLayout container;
+    protected override void ManageData()
+    {
+
+    }
+
+    private void customlabelclick(object sender, System.EventArgs e)
+    {
+        Page.HandleAction();
+    }
+
+    private void HideControls()
+    {
+        AcceptCheckBox.Visibility = ViewStates.Gone;
+        ProgressBarUI.Visibility = ViewStates.Gone;
+    }
+
+    private List<TextView> otherViews;
+}
+
+partial class QuestionnaireQuestionGroup : TypedGroupHost<QuestionnaireHost>
+{
+    private RecyclerView recycler;
+    public OoQuestionViewModel Question;
+    public bool IsLoaded;
+
+    /// <summary>
+    /// Groups not on the questionnaire's current step get the alpha treatment.
+    /// </summary>
+    protected override bool UpdateAlpha {
+        get {
+            return UseStep != Page.Questionnaire.CurrentStep;
+        }
+    }
+
+    /// <summary>
+    /// pWeight becomes the alpha factor, and pUseStep is the step at which this group counts as
+    /// current.
+    /// </summary>
+    public QuestionnaireQuestionGroup(OoQuestionViewModel pQuestion, float pWeight, int pUseStep) : base(string.Empty)
+    {
+        Question = pQuestion;
+        alphaFactor = pWeight;
+        UseStep = pUseStep;
+    }
+
+    private int UseStep { get; }
+
+    /// <summary>
+    /// Proposals are reloaded before the continue button is updated, so the button state reflects
+    /// the reloaded answers.
+    /// </summary>
+    private void ReloadProposals()
+    {
+        Page.Questionnaire.ReloadProposals();
+        Page.ManageContinueButton();
+    }
+
+    #region Manage ProgressBar
+
+    internal override void NotifyDataSetChanged()
+    {
+        adapter.NotifyDataSetChanged();
+    }
+    
+
+    #endregion
+
+    #region SelectItem
+
+    public void NavigateTo(OoBaseSelectItem pItem)
+    {
+        Page.NavigateTo(pItem);
+    }
+
+    #endregion
+
+    #region NavigateMethods
+
+    public void OnInfoPopUpUserDismiss()
+    {
+        Navigator.Pop(AppSettings.PopTarget);
+    }
+
+    #endregion
+
+    #region visionnable
+
+    public View QuestionNumberView()
+    {
+        // Finds the first enabled text input. The +1 skips the header row; when none is found, -1
+        // + 1 gives position 0, the header view.
+        var index = Question.Proposals.FindIndex((_proposal) => _proposal is OoInputItem && ((OoInputItem)_proposal).IsEnabled);
+        return recycler.GetLayoutManager().FindViewByPosition(index + 1);
+    }
+    
+    #endregion
+}

@@ -1,0 +1,138 @@
+using core2;
+using System;
+
+internal partial class OrderSignatureScreen : SignaturePageBase, dx, dw, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+{
+	private wsVPOGetOrderSignatureOut signatureData;
+
+	private VPOSignaturePDF orderPdf;
+
+	private VPOSignaturePDF currentPdf;
+
+	private int signedDocumentCount;
+
+	public wsVPOGetOrderSignatureOut SignatureData
+	{
+		get
+		{
+			return signatureData;
+		}
+		private set
+		{
+			signatureData = value;
+		}
+	}
+
+	public VPOSignaturePDF OrderPdf
+	{
+		get
+		{
+			return orderPdf;
+		}
+		private set
+		{
+			orderPdf = value;
+		}
+	}
+
+	public VPOSignaturePDF CurrentPdf
+	{
+		get
+		{
+			return currentPdf;
+		}
+		private set
+		{
+			currentPdf = value;
+		}
+	}
+
+	public OrderSignatureScreen(IViewPresenter presenter)
+		: base(presenter)
+	{
+	}
+
+	public override void Init()
+	{
+		base.Init();
+		CreateServiceCall<wsVPOGetOrderSignatureIn, wsVPOGetOrderSignatureOut>().a(smobile.comcore.wsVPOGetOrderSignature).c(a)
+			.d(OnSignatureError, false)
+			.e(ShowServiceError)
+			.h();
+	}
+
+	/// <summary>
+	/// Picking the PDF equal to CurrentPdf logs a contract signature, and any other PDF logs an
+	/// order signature. The event is sent before r is called.
+	/// </summary>
+	public bool OnSignatureSelected(VPOSignaturePDF pdf)
+	{
+		NavigationEvent navigationEvent;
+		if (pdf.Equals(CurrentPdf))
+		{
+			navigationEvent = NavigationEvent.VPOContractSigned;
+		}
+		else
+		{
+			navigationEvent = NavigationEvent.VPOOrderSigned;
+		}
+		smobile.NavigationDispatcher.e(navigationEvent);
+		return r(pdf.pdfId, VC);
+	}
+
+	private void ValidateOrder()
+	{
+		CreateServiceCall<wsVPOValidateOrderIn, wsVPOValidateOrderOut>().a(smobile.comcore.wsVPOValidateOrder).c(OnOrderValidated)
+			.e(null)
+			.g(11);
+	}
+
+	/// <summary>
+	/// The wording depends on whether more than one document was signed. Closing the feedback goes
+	/// to the Orders page of the product store.
+	/// </summary>
+	private void OnOrderValidated(wsVPOValidateOrderIn request, wsVPOValidateOrderOut response)
+	{
+		string message;
+		if (signedDocumentCount > 1)
+		{
+			message = TranslationExtensions.Translate(StringTable.GetString(43915), Dict.Main);
+		}
+		else
+		{
+			message = TranslationExtensions.Translate(StringTable.GetString(43954), Dict.Main);
+		}
+		IViewPresenter view = VC;
+		view.ShowFeedback(true, message, delegate
+		{
+			smobile.Navigator.RedirectToProductStore(new RedirectionState(InvokationSource.direct_access, RedirectionTarget.none, null), StorePageType.Orders);
+		}, false);
+	}
+
+	/// <summary>
+	/// ExitAction runs once on the next focus and is then cleared.
+	/// </summary>
+	public override void OnFocus()
+	{
+		base.OnFocus();
+		Action action = ExitAction;
+		if (action != null)
+		{
+			action();
+		}
+		ExitAction = null;
+	}
+
+	protected override void CreateNavigationEvent()
+	{
+		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOAccessSignContract, Navigation.Source);
+	}
+
+	/// <summary>
+	/// The message argument is dropped, and the generic service error is shown instead.
+	/// </summary>
+	private void OnSignatureError(string message)
+	{
+		ShowServiceError(null);
+	}
+}

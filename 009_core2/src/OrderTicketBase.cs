@@ -1,0 +1,429 @@
+using System;
+using System.Collections.Generic;
+using core2;
+using Android.OS;
+using Android.Views;
+using Android.Views.InputMethods;
+using Android.Widget;
+
+/// <summary>
+/// Base for buy and sell order forms. Type-specific sections are delegated to Strategy, which is
+/// created from the securities type.
+/// </summary>
+internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisclaimerView, IViewPresenter, IFilePresenter, IOrderFormView
+{
+    private IOrderFormView strategy;
+    private TextView totalAmountText;
+    private TextView marketNameText;
+    private TextView marketPriceText;
+    protected ImageView iconImage;
+    protected TextView unitsText;
+    private TextView priceText;
+    private TextView currentAccountText;
+    private TextView portfolioText;
+    private TextView designationText;
+    private ImageView marketIcon;
+    private TextView mifidFeesText;
+    private TextView estimatedCostsText;
+    private TextView limitDateText;
+    private TextView orderTypeText;
+    private TextView depositPlaceText;
+    private TextView validityText;
+    private View[] indicatorViews;
+    private View actionView;
+    private IMenu optionsMenu;
+    private bool validationShown;
+    private bool uiBlocked;
+    private xt labels;
+    private ScrollView scrollContent;
+    private View designationSection;
+    private View unitsSection;
+    private View marketSection;
+    private View marketPriceSection;
+    private View mifidFeesSection;
+    private View estimatedCostsSection;
+    private View currentAccountSection;
+    private View portfolioSection;
+
+    protected abstract ScrollView GetScrollableContent();
+
+    public abstract void UnitsSectionClicked(object sender, EventArgs e);
+
+    public abstract void CurrentAccountClicked(object sender, EventArgs e);
+
+    public abstract void PortfolioAccountClicked(object sender, EventArgs e);
+
+    public string GetTitle()
+    {
+        return base.Page.w.Description;
+    }
+
+    public IOrderFormView Strategy
+    {
+        get
+        {
+            return strategy;
+        }
+        private set
+        {
+            strategy = value;
+        }
+    }
+
+    public int OrderTypeLayout
+    {
+        get
+        {
+            return this.Strategy.OrderTypeLayout;
+        }
+    }
+
+    protected bool IsValidationShown
+    {
+        get
+        {
+            return this.validationShown;
+        }
+        private set
+        {
+            this.validationShown = value;
+        }
+    }
+
+    protected bool IsUiBlocked
+    {
+        get
+        {
+            return this.uiBlocked;
+        }
+        private set
+        {
+            this.uiBlocked = value;
+        }
+    }
+
+    /// <summary>
+    /// Strategy is chosen here and never replaced, so every member that delegates to it can rely on
+    /// it being set.
+    /// </summary>
+    protected OrderTicketBase(SecuritiesTypeEnum pType) : base(smobile.AppSettings.ac)
+    {
+        this.Strategy = OrderSectionsBase.Create(this, pType);
+    }
+
+    /// <summary>
+    /// The menu may not exist yet on the first data pass. The action button is updated only once it
+    /// does.
+    /// </summary>
+    protected override void ManageData()
+    {
+        if (this.optionsMenu != null)
+            this.UpdateActionButton();
+    }
+
+    public new void SetView(View v)
+    {
+        
+    }
+
+    public xt VCLabels
+    {
+        get
+        {
+            return this.labels;
+        }
+        private set
+        {
+            this.labels = value;
+        }
+    }
+
+    public ScrollView ScrollContent
+    {
+        get
+        {
+            return this.scrollContent;
+        }
+        private set
+        {
+            this.scrollContent = value;
+        }
+    }
+
+    public View DesignationSection
+    {
+        get
+        {
+            return this.designationSection;
+        }
+        private set
+        {
+            this.designationSection = value;
+        }
+    }
+
+    public View UnitsSection
+    {
+        get
+        {
+            return this.unitsSection;
+        }
+        private set
+        {
+            this.unitsSection = value;
+        }
+    }
+
+    public View MarketSection
+    {
+        get
+        {
+            return this.marketSection;
+        }
+        private set
+        {
+            this.marketSection = value;
+        }
+    }
+
+    public View MarketPriceSection
+    {
+        get
+        {
+            return this.marketPriceSection;
+        }
+        private set
+        {
+            this.marketPriceSection = value;
+        }
+    }
+
+    public View MifidFeesSection
+    {
+        get
+        {
+            return this.mifidFeesSection;
+        }
+        private set
+        {
+            this.mifidFeesSection = value;
+        }
+    }
+
+    public View EstimatedCostsSection
+    {
+        get
+        {
+            return this.estimatedCostsSection;
+        }
+        private set
+        {
+            this.estimatedCostsSection = value;
+        }
+    }
+
+    public View CurrentAccountSection
+    {
+        get
+        {
+            return this.currentAccountSection;
+        }
+        private set
+        {
+            this.currentAccountSection = value;
+        }
+    }
+
+    public View PortfolioSection
+    {
+        get
+        {
+            return this.portfolioSection;
+        }
+        private set
+        {
+            this.portfolioSection = value;
+        }
+    }
+
+    /// <summary>
+    /// The portfolio section is toggled only when Page.v is set. Units, market and current-account
+    /// are always toggled, and the strategy then toggles its own sections.
+    /// </summary>
+    public void ToggleIndicators(bool disable)
+    {
+        if(disable)
+        {
+            if(base.Page.v)
+            {
+                PortfolioSection.Enabled = false;
+            }
+            UnitsSection.Enabled = MarketSection.Enabled = CurrentAccountSection.Enabled = false;
+        }
+        else
+        {
+            if (base.Page.v)
+            {
+                PortfolioSection.Enabled = true;
+            }
+            UnitsSection.Enabled = MarketSection.Enabled = CurrentAccountSection.Enabled = true;
+        }
+
+        this.Strategy.ToggleIndicators(disable);
+    }
+
+    /// <summary>
+    /// The three fixed indicators always come first, followed by any the strategy adds. A null
+    /// result from the strategy adds nothing.
+    /// </summary>
+    public IEnumerable<View> GatherIndicators()
+    {
+        List<View> indicators = new List<View>();
+        indicators.Add(ukn.FindViewById(2131297559));
+        indicators.Add(ukn.FindViewById(2131297504));
+        indicators.Add(ukn.FindViewById(2131297544));
+        IEnumerable<View> extraIndicators = this.Strategy.GatherIndicators();
+        if (extraIndicators != null)
+            indicators.AddRange(extraIndicators);
+        
+        return indicators;
+    }
+
+    /// <summary>
+    /// Coming back to the screen clears the block so that BlockUI can succeed again.
+    /// </summary>
+    public override void OnResume()
+    {
+        base.OnResume();
+        this.IsUiBlocked = false;
+    }
+
+    /// <summary>
+    /// The button label depends on Page.v. The button is enabled only when a form model exists and
+    /// CanSubmit is true.
+    /// </summary>
+    public void UpdateActionButton()
+    {
+        bool flag = base.Page.w != null && base.Page.w.CanSubmit();
+        this.t((!base.Page.v ? 0 : 1) != 0 ? TranslationExtensions.Translate("449", Dict.Main) : TranslationExtensions.Translate("684", Dict.Main), flag, true);
+        uko.SetEnabled(flag);
+    }
+
+    /// <summary>
+    /// On the validation screen, back goes through r(false). Otherwise the user confirms before the
+    /// page exits. Always reports the event as handled.
+    /// </summary>
+    internal override bool BackButtonWasPressed()
+    {
+        if (this.IsValidationShown)
+            base.Page.r(false);
+        else
+            ShowPrompt(TranslationExtensions.Translate("759", Dict.Main), new Action(base.Page.Exit), (Action)null);
+        return true;
+    }
+
+    /// <summary>
+    /// The same button confirms through r(true) on the validation screen, or starts verification on
+    /// the check screen.
+    /// </summary>
+    protected override void ActionButtonWasPressed()
+    {
+        if (this.IsValidationShown)
+            base.Page.r(true);
+        else
+            base.Page.VerifyOrder();
+    }
+
+    /// <summary>
+    /// Acts as a one-shot latch: the first call returns true and blocks, and later calls return
+    /// false until OnResume. It never blocks during validation.
+    /// </summary>
+    virtual public bool BlockUI()
+    {
+        if (this.IsValidationShown || this.IsUiBlocked)
+            return false;
+        this.IsUiBlocked = true;
+        return true;
+    }
+
+    public void HideDisclaimer()
+    {
+        this.q();
+    }
+
+    /// <summary>
+    /// Only strategies that derive from OrderSectionsWithDepositBase have a limit date. For others
+    /// this does nothing.
+    /// </summary>
+    public void UpdateLimitDate()
+    {
+        OrderSectionsWithDepositBase sections = this.Strategy as OrderSectionsWithDepositBase;
+        if (sections == null)
+            return;
+        sections.UpdateLimitDateLabel();
+    }
+
+    virtual public void MoveToValidationScreen()
+    {
+        Disable();
+    }
+
+    virtual public void ResetToCheckScreen()
+    {
+        Enable();
+    }
+
+    /// <summary>
+    /// Action 2 passes !pSuccess to n, so a failure is handled differently from a success. Action 3
+    /// clears ac. Other actions get only the base handling.
+    /// </summary>
+    override public void UnblockForAction(int pAction, bool pSuccess)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+        switch (pAction)
+        {
+            case 1:
+                this.n(false, true, false);
+                break;
+            case 2:
+                this.n(false, !pSuccess, false);
+                break;
+            case 3:
+                base.ac = false;
+                break;
+        }
+    }
+
+    virtual public void UpdateUnitsSection()
+    {
+        // Quantity is shown unsigned with at most 4 decimals, e.g. 12.5 stays "12.5" and never
+        // shows a sign.
+        this.unitsText.Text = base.Page.w.Quantity.GetPrettyUnsigned(DecimalFormat.UpTo4Decimals);
+    }
+
+    public void UpdateMarketPrice()
+    {
+        this.totalAmountText.Text = base.Page.w.TotalAmount.GetPrettyUnsigned();
+    }
+
+    public void UpdateTotalAmount()
+    {
+        this.priceText.Text = base.Page.w.FormatPriceWithCurrency();
+    }
+
+    /// <summary>
+    /// When the reference number is empty, a fixed string from the string table is shown instead.
+    /// </summary>
+    virtual protected View PrepareDesignationSection()
+    {
+        View widget = ukn.FindViewById(2131297514);
+        widget.FindViewById<TextView>(2131297512).Text = base.Page.w.OperationId;
+        widget.FindViewById<TextView>(2131297513).Text = string.IsNullOrEmpty(base.Page.w.ReferenceNumber) ? StringTable.GetString(66631) : base.Page.w.ReferenceNumber;
+        return widget;
+    }
+
+    private void OnNavigationActionClicked(object sender, EventArgs e)
+    {
+        OpenContextualView(new ActionNavigationPage(new Action(CloseContextualView), new Action(base.Page.k)), false);
+    }
+}

@@ -1,0 +1,39 @@
+internal sealed partial class PagerContextualView : TransactionsFragmentBase
+{
+    Android.Support.V4.View.ViewPager viewPager;
+
+    Android.Views.View v;
+    protected override void ManageData()
+    {
+    }
+
+    protected override void ManageView()
+    {
+        base.ManageView();
+        FillHeader();
+    }
+
+    internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
+    {
+        base.OpenContextualView(frag, keepOptionMenu);
+        // The highlight is delayed by 300 ms, and only applied if the contextual view is still
+        // open then.
+        core2.smobile.ApiUrls.DelayedExecution(300.0, new System.Action(this.HighlightBackground));
+    }
+
+    internal override void CloseContextualView()
+    {
+        base.CloseContextualView();
+        // Closing restores the background resource, removing any highlight.
+        v.SetBackgroundResource(17170445);
+    }
+
+
+    private void HighlightBackground()
+    {
+        if (this.ap_)
+        {
+            v.SetBackgroundResource(2131099869);
+        }
+    }
+}

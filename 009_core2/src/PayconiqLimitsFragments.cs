@@ -1,0 +1,303 @@
+using System;
+using System.Collections.Generic;
+
+using Android.Content;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+
+internal abstract class TouchGeometry
+{
+	public static bool IsBeyondRightEdge(MotionEvent motionEvent, View view)
+	{
+		// Compares the touch X with the view's right edge, view X plus Width. Both values must use
+		// the same coordinate space.
+		return motionEvent.GetX() > view.GetX() + view.Width;
+	}
+}
+
+internal partial class ClickableListPage : AccountPickerBase2
+{
+	protected override void Init()
+	{
+		base.Init();
+		listView.ItemClick += OnItemClick;
+	}
+}
+
+internal sealed class MessageListAdapter : RecyclerView.Adapter
+{
+	private readonly Context mContext;
+	public List<ListItem> Items;
+	private Action rowClicked;
+	public Action<TripleKeyItem> RowSelected;
+	public Action<AmountEntry> RowActivated;
+	private TripleKeyItem selectedKeyItem;
+	private AmountEntry selectedAmount;
+
+	public override int ItemCount
+	{
+		get
+		{
+			return Items.Count;
+		}
+	}
+
+	public override int GetItemViewType(int position)
+	{
+		if (Items[position] as NamedItem != null)
+		{
+			return 0;
+		}
+
+		if (Items[position] as ScanRequestLabel != null)
+		{
+			return 1;
+		}
+
+		if (Items[position] is TripleKeyItem)
+		{
+			return 2;
+		}
+
+		if (Items[position] is ImageActionData)
+		{
+			return 3;
+		}
+
+		if (Items[position] is AmountEntry)
+		{
+			return 4;
+		}
+
+		return -1;
+	}
+
+	public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+	{
+		switch (viewType)
+		{
+			case 0:
+				View bodyView = LayoutInflater.From(parent.Context).Inflate(2131493267, parent, false);
+				return new BodyTextHolder(bodyView);
+			case 1:
+				View messageView = LayoutInflater.From(parent.Context).Inflate(2131493419, parent, false);
+				return new MessageViewHolder(messageView);
+			case 2:
+				View avatarView = LayoutInflater.From(parent.Context).Inflate(2131493414, parent, false);
+				return new AvatarViewHolder(avatarView);
+			case 3:
+				View iconView = LayoutInflater.From(parent.Context).Inflate(2131493397, parent, false);
+				return new IconLabelViewHolder(iconView);
+			case 4:
+				View accountView = LayoutInflater.From(parent.Context).Inflate(2131493396, parent, false);
+				return new AccountViewHolder(accountView);
+			default:
+				return null;
+		}
+	}
+
+	private void OnRowClicked(object sender, EventArgs e)
+	{
+		View row = (View)sender;
+		// Only rows whose layout contains the selector view can be selected. The click callback
+		// still fires for every row.
+		if (row.FindViewById(2131298276) != null)
+		{
+			SelectRow(row);
+		}
+
+		rowClicked?.Invoke();
+	}
+
+	internal void SelectRow(View view)
+	{
+		int position = (int)view.Tag;
+		ListItem item = Items[position];
+
+		// A row can be a key item or an amount entry. Each type gets its highlight, raises its own
+		// event and stores its own selection.
+		TripleKeyItem keyItem = item as TripleKeyItem;
+		if (keyItem != null)
+		{
+			view.FindViewById(2131298276).SetBackgroundResource(2131231306);
+			RowSelected?.Invoke(keyItem);
+			selectedKeyItem = keyItem;
+			// A full refresh lets the other rows redraw without the highlight, based on the stored
+			// selection.
+			NotifyDataSetChanged();
+		}
+
+		AmountEntry amountEntry = item as AmountEntry;
+		if (amountEntry == null)
+			return;
+
+		view.FindViewById(2131298276).SetBackgroundResource(2131231306);
+		RowActivated?.Invoke(amountEntry);
+		selectedAmount = amountEntry;
+		NotifyDataSetChanged();
+	}
+
+	private sealed class RowActionHandler
+	{
+		public ImageActionData row;
+
+		internal void OnActionClicked(object sender, EventArgs e)
+		{
+			// Invoke is called with no null check, so every action row must have OnSelected set.
+			row.OnSelected.Invoke();
+		}
+	}
+}
+
+internal sealed class MixedListAdapter2 : RecyclerView.Adapter
+{
+	private readonly Context mContext;
+	public List<ListItem> items;
+
+	public MixedListAdapter2(Context context, List<ListItem> items)
+	{
+		this.items = items;
+		mContext = context;
+	}
+
+	public override int ItemCount
+	{
+		get
+		{
+			return items.Count;
+		}
+	}
+
+	public override int GetItemViewType(int position)
+	{
+		if (items[position] as NamedItem != null)
+		{
+			return 0;
+		}
+
+		if (items[position] as ScanRequestLabel != null)
+		{
+			return 1;
+		}
+
+		if (items[position] is IdPromptItem)
+		{
+			return 2;
+		}
+
+		if (items[position] is CaptionItem2)
+		{
+			return 3;
+		}
+
+		return -1;
+	}
+
+	public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+	{
+		switch (viewType)
+		{
+			case 0:
+				View chatView = LayoutInflater.From(parent.Context).Inflate(2131493420, parent, false);
+				return new ChatViewHolder(chatView);
+			case 1:
+				View messageView = LayoutInflater.From(parent.Context).Inflate(2131493419, parent, false);
+				return new MessageViewHolder(messageView);
+			case 2:
+				View actionView = LayoutInflater.From(parent.Context).Inflate(2131493411, parent, false);
+				return new ActionRowHolder(actionView);
+			case 3:
+				View headerView = LayoutInflater.From(parent.Context).Inflate(2131493410, parent, false);
+				return new HeaderViewHolder(headerView);
+			default:
+				return null;
+		}
+	}
+}
+
+internal class HeaderViewHolder : RecyclerView.ViewHolder
+{
+	public TextView labelText;
+
+	public HeaderViewHolder(View view) : base(view)
+	{
+		labelText = view.FindViewById<TextView>(2131298661);
+	}
+}
+
+internal partial class SummaryPage : SequentialPage<PaymentLimitsViewModel>, ISummaryView2, IViewPresenter
+{
+	protected TextView TitleText { get; private set; }
+
+	protected TextView SubtitleText { get; private set; }
+
+	protected TextView ValueText { get; private set; }
+
+	protected SeekBar AmountSlider { get; private set; }
+
+	protected override void ManageData()
+	{
+	}
+
+	protected override void ManageView()
+	{
+		InitializeViews();
+		UpdateTitle(false);
+	}
+
+	public void UpdateTitle(bool enabled)
+	{
+		// Only the button's enabled state changes. Its label is always the same translated string.
+		SetActionButton(TranslationExtensions.Translate(StringTable.GetString(128807), core2.Dict.Main), enabled, true);
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		Page.Submit();
+	}
+}
+
+internal class ItemListPage : SequentialPage<AccountPickerViewModel>, IItemListView, IViewPresenter
+{
+	public RecyclerView ItemList;
+	public AccountListAdapter3 Footer;
+
+	protected override void ActionButtonWasPressed()
+	{
+		Page.IsNavigationIdle();
+	}
+
+	public void LoadItems()
+	{
+		ShowLoading(Page.CanContinue());
+	}
+
+	public void ShowLoading(bool enabled)
+	{
+		SetActionButton(TranslationExtensions.Translate(StringTable.GetString(128813), core2.Dict.Main), enabled, true);
+	}
+
+	protected override void ManageData()
+	{
+	}
+}
+
+internal class EmptyStatePage : SequentialPage<CreditCardTokenPage>, ICreditCardView2, IViewPresenter
+{
+	private ImageView emptyImage;
+	private ListView cardList;
+	private TextView emptyLabel;
+
+	internal override bool HasNavigationBar
+	{
+		get
+		{
+			return true;
+		}
+	}
+
+	protected override void ManageData()
+	{
+	}
+}

@@ -1,0 +1,216 @@
+using System;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmountStep>, ILoanInformationView, IViewPresenter
+{
+    private KeypadView keypad;
+    private TextView titleText;
+    private TextView amountText;
+    private TextView durationText;
+    private TextView monthlyText;
+    private TextView infoText;
+    private SeekBar amountSeekBar;
+    private SeekBar yearsSeekBar;
+    private RecyclerView objectList;
+    private View contentView;
+    private View overlay;
+    private RelativeLayout amountPanel;
+    private RelativeLayout infoPanel;
+    private Button nextButton;
+    private Button continueButton;
+
+    private int LayoutId => 2131493376;
+
+    protected override void ManageData()
+    {
+    }
+
+    protected override void ManageView()
+    {
+        UpdateInfoPanel();
+        UpdateLabels();
+    }
+
+    private void UpdateInfoPanel()
+    {
+        // The info panel is hidden once the step allows navigation. The cast requires Page to be a
+        // PersonalLoanSimulationPage.
+        infoPanel.Visibility = ((PersonalLoanSimulationPage)Page).CanNavigateTo() ? ViewStates.Gone : ViewStates.Visible;
+    }
+
+    internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
+    {
+        base.OpenContextualView(frag, keepOptionMenu);
+        // The overlay is visible only while a contextual view is open; closing it hides the
+        // overlay again.
+        overlay.Visibility = ViewStates.Visible;
+    }
+
+    internal override void CloseContextualView()
+    {
+        base.CloseContextualView();
+        overlay.Visibility = ViewStates.Gone;
+    }
+
+    private bool IsValidAmount(int amount)
+    {
+        return Page.currentSimulation.IsValidAmount(amount);
+    }
+
+    internal override bool BackButtonWasPressed()
+    {
+        // Whether back is swallowed depends entirely on IsBackBlocked.
+        return IsBackBlocked;
+    }
+
+    public void RefreshUI()
+    {
+        ManageView();
+    }
+
+    public void UpdatePickers()
+    {
+        // Setting Progress from code raises change events with FromUser false. The handlers ignore
+        // those, so syncing the pickers does not feed back into the presenter.
+        amountSeekBar.Progress = Page.currentSimulation.AmountToPickerPos(Page.selectedAmount);
+        yearsSeekBar.Progress = Page.currentSimulation.YearToPickerPosition(Page.loanYears);
+    }
+
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+        if (pAction == 1)
+        {
+            IsLoading = true;
+        }
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess = true)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+        if (pAction == 1)
+        {
+            IsLoading = false;
+        }
+    }
+
+    public PersonalLoanAmountPage()
+    {
+    }
+
+    private void OnNextClick(object sender, EventArgs e)
+    {
+        Page.ContinueToNextStep();
+    }
+
+    private void OnContinueClick(object sender, EventArgs e)
+    {
+        Page.ContinueToNextStep();
+    }
+
+    private void OnAmountChanged(object sender, SeekBar.ProgressChangedEventArgs e)
+    {
+        // Only drags by the user change the amount; programmatic progress updates return here.
+        if (!e.FromUser)
+        {
+            return;
+        }
+        // The picker position is converted back to an amount through the current simulation.
+        Page.SetAmount(Page.currentSimulation.PickerPositionToAmount(e.Progress));
+    }
+
+    private void OnYearsChanged(object sender, SeekBar.ProgressChangedEventArgs e)
+    {
+        if (!e.FromUser)
+        {
+            return;
+        }
+        // The years picker follows the same rule: its position is mapped to years through the
+        // simulation.
+        Page.SetLoanYears(Page.currentSimulation.PickerPositionToYear(e.Progress));
+    }
+
+    private void OnAmountClick(object sender, EventArgs e)
+    {
+        // The keypad starts at the current amount and checks entries with IsValidAmount. The
+        // instance is kept in the keypad field.
+        OpenContextualView(keypad = new KeypadView(CloseContextualView, IsValidAmount, OnAmountEntered, TranslationExtensions.Translate(StringTable.GetString(122629), Dict.Main), StringTable.GetString(122647), (double)Page.selectedAmount, 8), false);
+    }
+}
+
+internal sealed class PersonalLoanAmountStep : PersonalLoanSimulationPage
+{
+    /// <summary>
+    /// This is static because the view must exist before the base constructor runs.
+    /// </summary>
+    private static IViewPresenter CreateView()
+    {
+        return new PersonalLoanAmountPage();
+    }
+
+    internal PersonalLoanAmountStep(PersonalLoanStepEnum step) : base(step, CreateView())
+    {
+    }
+
+    internal PersonalLoanAmountStep(PersonalLoanStepEnum step, int amount, int years, int monthly) : base(step, amount, years, monthly, CreateView())
+    {
+    }
+
+    private void OpenMovementCategorisation()
+    {
+        core2.smobile.Navigator.OpenMovementCategorisation(CanReturn());
+    }
+}
+
+internal sealed class LoanDetailsStep : PersonalLoanOverviewPage
+{
+    private static IViewPresenter CreateView()
+    {
+        // The app setting decides which host displays the overview.
+        if (core2.smobile.AppSettings.UseChoicePages)
+        {
+            return new ChoicePageHost(true);
+        }
+        return new OverviewPageHost(true);
+    }
+
+    public LoanDetailsStep() : base(CreateView())
+    {
+    }
+
+    internal new void CanReturn()
+    {
+        new LoanRecordCreatePage(new RecordPageHost(true), LoanData.loanDataSummary.pLoandataSummarySubscribeInsurance, LoanData.children, LoanData.maritalStatus, LoanData.hasProperty, LoanData.coBorrower).InvokeNavigation(false);
+    }
+
+    /// <summary>
+    /// Items 1 to 5 each open one editor, and cellIndex is used only by items 1 and 5. Any other
+    /// item does nothing.
+    /// </summary>
+    public override void NavigateTo(int pItem, int cellIndex = 0)
+    {
+        switch (pItem)
+        {
+            case 1:
+                VC.ShowMaritalStatusChoice(cellIndex);
+                return;
+            case 2:
+                new AddressStepNavigator(new CduOperationPage()).InvokeNavigation(false);
+                return;
+            case 3:
+                new ContactEditScreenBase(new PhoneTypePage()).InvokeNavigation(false);
+                return;
+            case 4:
+                new ProfessionalNavigationPage(new VerificationPage()).InvokeNavigation(false);
+                return;
+            case 5:
+                VC.ShowChildrenChoice(cellIndex);
+                return;
+            default:
+                return;
+        }
+    }
+}

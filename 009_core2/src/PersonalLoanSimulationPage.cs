@@ -1,0 +1,262 @@
+using System;
+using System.Collections.Generic;
+using core2;
+
+internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanInformationView>, IPersonalLoanSimulationPresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+{
+	public const int DefaultStepValue = 1;
+
+	public int selectedAmount;
+	///Between 1 and 5.
+	public int loanYears;
+	private PersonalLoanSimulationData responseNewCar;
+	private PersonalLoanSimulationData responseOtherCars;
+	///The simulation data currently selected.
+	public PersonalLoanSimulationData currentSimulation;
+
+	///States which screen is displayed. Is used when navigating back to this screen to show the correct one.
+	/// <summary>
+	/// States which screen is displayed. Is used when navigating back to this screen to show the correct one.
+	/// </summary>
+	private PersonalLoanStepEnum currentTab;
+
+	///Action run the next time the screen is displayed.
+	/// <summary>
+	/// Action run the next time the screen is displayed.
+	/// </summary>
+	private Action action;
+	private int currentIndex;
+	private int pageCount;
+	private int maxLoanAmountCoBorrower;
+	private List<PersonalLoanCategoryEnum> _personalLoanCategories;
+
+	/// <summary>
+	/// Lazily built on first read and then cached, so every later read returns the same list
+	/// instance; NONE is excluded so it can never be offered as a choice.
+	/// </summary>
+	public List<PersonalLoanCategoryEnum> UserActions {
+		get {
+			if (_personalLoanCategories == null) {
+				_personalLoanCategories = new List<PersonalLoanCategoryEnum>();
+				foreach(PersonalLoanCategoryEnum v in Enum.GetValues(typeof(PersonalLoanCategoryEnum))){ if (v != PersonalLoanCategoryEnum.NONE) _personalLoanCategories.Add (v); }
+			}
+			return _personalLoanCategories;
+		}
+	}
+	public readonly int MinYears = 1;
+	public readonly int MaxYears = 5;
+
+	public readonly int DefaultYears = 3;
+
+	public readonly int AmountStep  = 1000;
+
+	///Selected category.
+	/// <summary>
+	/// Selected category.
+	/// </summary>
+	public PersonalLoanCategoryEnum selectedCategory = PersonalLoanCategoryEnum.NEW_CAR;
+
+	///Constructor only calls the parent constructor. @param pStep The current step
+	/// <summary>
+	/// Constructor only calls the parent constructor. @param pStep The current step.
+	/// </summary>
+	protected PersonalLoanSimulationPage(PersonalLoanStepEnum pStep, IViewPresenter pVC) : base(pVC)
+	{
+		this.currentTab = pStep;
+	}
+
+	protected PersonalLoanSimulationPage(PersonalLoanStepEnum pStep, int pCurrentIndex, int pPageCount, int pMaxLoanAmountCoBorrower, IViewPresenter pVC) : base(pVC)
+	{
+		this.currentTab = pStep;
+		this.currentIndex = pCurrentIndex;
+		this.pageCount = pPageCount;
+		this.maxLoanAmountCoBorrower = pMaxLoanAmountCoBorrower;
+	}
+
+	public override void Init()
+	{
+		base.Init();
+		CreateServiceCall<wsPLGetLoanSimulationDataIn, wsPLGetLoanSimulationDataOut>().SetStartAction(smobile.comcore.wsPLGetLoanSimulationData).SetSuccessHandler(OnSimulationDataLoaded).SetBusinessErrorsHandler(null).Run();
+	}
+
+	///Returns true if this screen is not the update client data step.
+	/// <summary>
+	/// Returns true if this screen is not the update client data step.
+	/// </summary>
+	public bool CanNavigateTo ()
+	{
+		return currentTab != PersonalLoanStepEnum.UPDATECLIENTDATA;
+	}
+
+	///Check if the requested test amount and test effort duration are within the limits of he client.
+	/// <summary>
+	/// Check if the requested test amount and test effort duration are within the limits of the client.
+	/// </summary>
+	private bool ValidateEffortSituationTestedAndEffortDuration (int pTestAmount, int pTestEffortDuration)
+	{
+		// Both simulation datasets must accept the amount and the duration, so the limits applied
+		// are the intersection of the two ranges. Both responses must already be loaded or this
+		// dereferences null.
+		return (
+			(responseNewCar.IsValidAmount(pTestAmount) && responseOtherCars.IsValidAmount(pTestAmount))
+			&& (responseNewCar.IsValidDuration(pTestEffortDuration) && responseOtherCars.IsValidDuration(pTestEffortDuration))
+		);
+	}
+
+	///Called when validation button is pressed
+	/// <summary>
+	/// Called when validation button is pressed
+	/// </summary>
+	public void UpdateCurrentSimulation ()
+	{
+		currentSimulation = GetCurrentSimulationData();
+		OnContinue(selectedAmount);
+	}
+
+	public PersonalLoanSimulationData GetCurrentSimulationData()
+	{
+		// Only E_CAR uses the other-cars data; every other category, including USED_CAR, falls
+		// back to the new-car data.
+		return selectedCategory == PersonalLoanCategoryEnum.E_CAR? responseOtherCars: responseNewCar;
+	}
+
+	///React when content of activity changes
+	/// <summary>
+	/// React when content of activity changes
+	/// </summary>
+	public override void CatchEvent (Event pE)
+	{
+		base.CatchEvent (pE);
+		if (pE is PersonalLoanStepEvent) {
+			currentTab = ((PersonalLoanStepEvent) pE).Step;
+			// Extra info is fetched only for steps other than UPDATECLIENTDATA, but the UI is
+			// refreshed for every step event.
+			if (CanNavigateTo()) {
+				GetMoreInfo ();
+			}
+			View.RefreshUI();
+		}
+		// A close request only queues the simulation when the session is opted in; the action runs
+		// on the next OnFocus rather than immediately.
+		if (pE is CloseRequestedEvent && smobile.eventRouter.GetSession().pfmConventionInformation.isOptIn) {
+			action = EffortSimulation;
+		}
+	}
+
+	///If at the first step, launch the update data screen. Otherwise continue with the simulation.
+	/// <summary>
+	///If at the first step, launch the update data screen. Otherwise continue with the simulation.
+	/// </summary>
+	public void ContinueToNextStep ()
+	{
+		if (!CanNavigateTo ()) {
+			OpenCduDataUpdate ();
+		} else {
+			EffortSimulation ();
+		}
+	}
+
+	///Launch update data activity.
+	/// <summary>
+	/// Launch update data activity.
+	/// </summary>
+	public void OpenCduDataUpdate ()
+	{
+		smobile.Navigator.BuildCDUDashboardChain(RedirectionTarget.cdu_updateData).InvokeWithSourceAndCallback(InvokationSource.pl_redirect, !smobile.AppSettings.SkipAnimations, null);
+	}
+
+	///Display a feedback box.
+	/// <summary>
+	/// Display a feedback box.
+	/// </summary>
+	private void ShowFeedback (wsBusinessError[] errorMessages)
+	{
+		string errorMessage = null;
+		// Only the first business error's client message is shown; a null or empty array, a null
+		// first entry or an empty message all fall back to the generic translated error.
+		if (errorMessages != null) {
+			if (errorMessages.Length > 0) {
+				wsBusinessError firstError = errorMessages [0];
+				if (firstError != null) {
+					errorMessage = firstError.clientMsg;
+				}
+			}
+		}
+		if (string.IsNullOrEmpty(errorMessage)) {
+			errorMessage = TranslationExtensions.Translate("genericErrorCoByLou", Dict.Main);
+		}
+		((IViewPresenter)View).ShowFeedback (false, errorMessage, GoBack, true);
+	}
+
+	///Return to previous destination.
+	/// <summary>
+	/// Return to previous destination.
+	/// </summary>
+	private void GoBack ()
+	{
+		smobile.Navigator.Pop(GetDestinationID());
+	}
+
+	///Clamp and set the loan duration in years.
+	/// <summary>
+	/// Clamp and set the loan duration in years.
+	/// </summary>
+	public void SetLoanYears (int pEffortDuration)
+	{
+		// Clamps into MinYears..MaxYears, for example 0 becomes 1 and 7 becomes 5, before the
+		// duration is validated.
+		if (pEffortDuration < MinYears) {
+			loanYears = MinYears;
+		} else if (pEffortDuration > MaxYears) {
+			loanYears = MaxYears;
+		} else {
+			loanYears = pEffortDuration;
+		}
+		TypeValidEffortDuration ();
+	}
+
+	///Make an action event for analytics based on the given category.
+	/// <summary>
+	/// Make an action event for analytics based on the given category.
+	/// </summary>
+	private ActionEvent ActionEventCategoryMap (PersonalLoanCategoryEnum pCategory)
+	{
+		// Any category not listed, including NONE, is tracked as the "other" category.
+		switch (pCategory) {
+			case PersonalLoanCategoryEnum.NEW_CAR: return ActionEvent.actionPLCategoryNewCar;
+			case PersonalLoanCategoryEnum.USED_CAR: return ActionEvent.actionPLCategoryUsedCar;
+			case PersonalLoanCategoryEnum.E_CAR: return ActionEvent.actionPLCategoryECar;
+			case PersonalLoanCategoryEnum.FURNITURE: return ActionEvent.actionPLCategoryFurniture;
+			case PersonalLoanCategoryEnum.REAL_ESTATE: return ActionEvent.actionPLCategoryRealEstate;
+			default: return ActionEvent.actionPLCategoryOther;
+		}
+	}
+
+	///Called when the screen is displayed on screen. Runs the pending action set in CatchEvent(Event).
+	/// <summary>
+	/// Called when the screen is displayed on screen. Runs the pending action set in CatchEvent(Event).
+	/// </summary>
+	public override void OnFocus ()
+	{
+		base.OnFocus ();
+		// The pending action runs at most once, because it is cleared right after whatever it
+		// does.
+		if (action != null) {
+			action ();
+		}
+		// Clearing happens even when the action was null, so a focus never replays an earlier
+		// action.
+		action = null;
+	}
+
+	///Called to signal the end of the fragment. This is where we want to track the navigation event.
+	/// <summary>
+	/// Called to signal the end of the fragment. This is where we want to track the navigation event.
+	/// </summary>
+	protected override void CreateNavigationEvent ()
+	{
+		smobile.NavigationDispatcher.TrackNavigationEvent (NavigationEvent.invokePLSimulation, Navigation.DestinationId, null);
+	}
+
+	protected abstract void SaveSimulationSuccess (wsPLSaveLoanSimulationIn pRequest, wsPLSaveLoanSimulationOut pResponse);
+}

@@ -1,0 +1,30 @@
+using core2;
+
+class PhoneTypePage : WizardStepScreen<ContactEditScreenBase>, IPhoneTypeView, IVerifyExecuteView, IViewPresenter, IReloadable
+{
+    private ExpandableOptionsPage optionsPage;
+
+    public void ReloadData(AccountOrigin origin)
+    {
+        ItemAdapter.SetItems(Model.ContactItems);
+    }
+
+    /// <summary>
+    /// The clicked row's id is read as a phone type enum value.
+    /// </summary>
+    private void OnOptionSelected(int rItemClicked)
+    {
+        int index = (int)optionsPage.GetItemIdAt(rItemClicked);
+        var phoneType = (PhoneTypeEnum)index;
+
+        // The default enum value goes back instead of setting a phone type.
+        if (phoneType == default(PhoneTypeEnum))
+        {
+            NavigateBack();
+            return;
+        }
+
+        Model.SetPhoneType(phoneType);
+    }
+
+}

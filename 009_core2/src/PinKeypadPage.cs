@@ -1,0 +1,103 @@
+using Android.Views;
+using Android.Widget;
+
+internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmountPickerView, IViewPresenter, View.IOnClickListener
+{
+	private FrameLayout mContainer;
+	private TextView mLabel;
+	private TextView mValue;
+	private TextView mHint;
+	private bool mHasInput;
+
+	protected FrameLayout Container {
+		get { return mContainer; }
+		private set { mContainer = value; }
+	}
+
+	protected TextView Label {
+		get { return mLabel; }
+		private set { mLabel = value; }
+	}
+
+	protected TextView Value {
+		get { return mValue; }
+		private set { mValue = value; }
+	}
+
+	protected TextView Hint {
+		get { return mHint; }
+		private set { mHint = value; }
+	}
+
+	protected override void ManageData()
+	{
+	}
+
+	private void UpdateSourceIcon()
+	{
+		if (Page.Kind == core.PaymentType.REQUEST)
+		{
+			IconView.SetDrawable(2131231309, false);
+			return;
+		}
+
+		IconView.SetIcon(Page.Source.IconUrl, Page.Source.WalletName);
+	}
+
+	private void BindValueView()
+	{
+		Value = ScreenView.FindViewById<TextView>(2131298696);
+	}
+
+	public void OnClick(View v)
+	{
+		TextView textView = v as TextView;
+		// Keys that are not TextViews map to a space, which is not a digit. char.Parse throws if a
+		// key's text is not exactly one character.
+		char pressed = textView == null ? ' ' : char.Parse(textView.Text);
+
+		if (char.IsDigit(pressed))
+		{
+			Keypad.AddDigit((int)char.GetNumericValue(pressed));
+		}
+
+		// Backspace is ignored while the page is busy; clear is not.
+		if (v.Id == 2131296675 && !Page.IsBusy)
+		{
+			Keypad.RemoveLastDigit();
+		}
+
+		if (v.Id == 2131296677)
+		{
+			Keypad.Clear();
+		}
+
+		// The amount is copied to the page after every key so validation sees the current value.
+		Page.EnteredAmount.value = Keypad.GetValue();
+
+		// The options menu is rebuilt only when the action button's visibility no longer matches
+		// the keypad's completeness.
+		if ((Keypad.IsComplete && ActionButtonView.IsVisible) || (!Keypad.IsComplete && !ActionButtonView.IsVisible))
+		{
+			Activity.InvalidateOptionsMenu();
+		}
+
+		RefreshKeypad(true);
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		Page.CanNavigateTo();
+	}
+
+	public void RefreshKeypad(bool enabled)
+	{
+		// The validation message and enabled state are applied to the action button on every
+		// keypress.
+		SetActionButton(Page.AmountValidationMessage, enabled, true);
+	}
+
+	public PinKeypadPage()
+	{
+	}
+}

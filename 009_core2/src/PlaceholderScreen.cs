@@ -1,0 +1,43 @@
+using System;
+using Android.Widget;
+using core2;
+using lu.telvevel.snetmobile;
+
+internal class PlaceholderScreen:SequentialPage<RotatorSectionScreen>,IScreenLifecycle,IViewPresenter
+{
+	internal int LayoutId {get{return Resource.Layout.EnteteDisconnected;}}
+	internal override bool HasNavigationBar {get{return false;}}
+
+	protected override void ManageData () {
+		
+	}
+	protected override void ManageView ()
+	{
+
+	}
+
+	TextView headerText;
+
+	public PlaceholderScreen()
+	{
+
+	}
+
+	[Serializable]
+	private sealed class ScreenClickHandlers {
+		/// <summary>
+		/// Static fields, so the handlers are shared by every instance of the screen.
+		/// </summary>
+		public static EventHandler FirstClickHandler;
+		public static EventHandler SecondClickHandler;
+		public static readonly ScreenClickHandlers Instance=new ScreenClickHandlers();
+
+		internal void OpenFirstPage (object sender,EventArgs e) {
+			// Navigates with the URL returned by ApiUrls.ac().
+			new FirstPageNavigator(core2.smobile.ApiUrls.ac()).a();
+		}
+		internal void OpenSecondPage (object sender,EventArgs e) {
+			new OptInPresenter(new AccountsPage()).InvokeNavigation(false);
+		}
+	}
+}

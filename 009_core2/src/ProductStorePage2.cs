@@ -1,0 +1,50 @@
+using System;
+
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Runtime;
+using Android.Support.V7.Widget;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+using core2;
+
+using Com.Bumptech.Glide;
+
+using static Android.Support.V7.Widget.RecyclerView;
+using Uri = Android.Net.Uri;
+
+class ProductStorePage2 : TypedSearchPageContainer<ProductStorePage>, IPageView, IViewPresenter, IReloadable
+{
+	private AccountListScreen accountList;
+	private AccountRecyclerScreen accountRecycler;
+
+	protected override void ManageData()
+	{
+	}
+
+	/// <summary>
+	/// While navigation is locked, the back press is reported as handled.
+	/// </summary>
+	internal override bool BackButtonWasPressed()
+	{
+		return IsNavigationLocked;
+	}
+
+	protected override NavigationEvent GetEvent(SearchPage page)
+	{
+		return NavigationEvent.invokeProductStore;
+	}
+
+	/// <summary>
+	/// Any page switch puts the container into Rejected mode with the target's title.
+	/// </summary>
+	internal override bool OnPageChanged(SearchPage source, SearchPage target)
+	{
+		SetDisplayMode(DisplayMode.Rejected, target.Title, true);
+		return true;
+	}
+}

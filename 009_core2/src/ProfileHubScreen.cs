@@ -1,0 +1,104 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
+
+internal partial class ProfileHubScreen : SequentialPage<ProfileMenuPage>, INifView, IViewPresenter, IReloadable {
+	private Android.Net.Uri imageUri;
+
+	private Android.Support.V7.Widget.RecyclerView itemRecycler;
+
+	private DocumentPicker documentPicker;
+
+	private RelativeLayout revueLayout;
+
+	private Button revueButton;
+
+	internal override bool HasNavigationBar => false;
+
+	protected int ContentLayoutId => 2131492977;
+
+	protected override void ManageData()
+	{
+	}
+
+	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+	{
+		// The first menu item is captured before the base call runs.
+		OptionsItem = menu.GetItem(0);
+		base.OnCreateOptionsMenu(menu, inflater);
+	}
+
+	private void OnPictureOptionSelected(int option)
+	{
+		// Option 0 takes a photo, 1 picks from the gallery, 2 deletes the picture, but only while
+		// the page reports busy.
+		if (option == 0)
+		{
+			documentPicker.TakePhoto(StringTable.GetString(115649));
+		}
+		else if (option == 1)
+		{
+			documentPicker.BeginPick();
+		}
+		else if (option == 2 && base.Page.IsBusy)
+		{
+			base.Page.DeleteProfilePicture();
+		}
+	}
+
+	public void ReloadData(AccountOrigin origin)
+	{
+		(itemRecycler.GetAdapter() as PreferenceListAdapter).SetItems(base.Page.Items);
+	}
+
+	public override void OnActivityResult(int requestCode, int resultCode, Intent data)
+	{
+		base.OnActivityResult(requestCode, resultCode, data);
+		// Canceled or failed results are ignored, so imageUri keeps its previous value.
+		if (resultCode != (int)Result.Ok)
+		{
+			return;
+		}
+		// Gallery results carry the URI in the intent; camera results are read from the file the
+		// picker stored.
+		if (requestCode == 0)
+		{
+			imageUri = data.Data;
+		}
+		else
+		{
+			imageUri = FileExtensions.ToContentUri(documentPicker.SelectedFile);
+		}
+		new ImageLoadRequest(new ImagePreviewScreen(), imageUri, new Action<Bitmap, byte[]>(ShowPreview)).Execute(core2.smobile.AppSettings.CurrentContext, null);
+	}
+
+	internal override bool BackButtonWasPressed()
+	{
+		return ConfirmBack();
+	}
+
+	public void EnableRevue(bool pEnable)
+	{
+		revueLayout.Visibility = pEnable ? ViewStates.Visible : ViewStates.Gone;
+		// Both the layout and the button are made non-clickable whether or not the review layout
+		// is shown.
+		revueLayout.Clickable = revueButton.Clickable = false;
+	}
+
+	public ProfileHubScreen()
+	{
+	}
+
+	private void OnRevueClicked(object sender, EventArgs e)
+	{
+		base.Page.SaveRevue();
+	}
+
+	private void OnItemSelected(int item)
+	{
+		base.Page.NavigateTo(item);
+	}
+}

@@ -1,0 +1,92 @@
+using System.Linq;
+using core2;
+
+partial class PushConfirmationPresenter : ScreenBase3<IPushSettingsView>, @is, IScreen
+{
+    public string ConfirmationSubtitle;
+
+    public string ConfirmationText;
+
+    public string ConfirmationClose;
+
+    public string ConfirmationPushSetting;
+
+    private PushParameter[] mPushParameters;
+
+    public PushParameter[] PushParameters
+    {
+        get { return mPushParameters; }
+        private set { mPushParameters = value; }
+    }
+
+    /// <summary>
+    /// Starts true and is not changed by the code shown here.
+    /// </summary>
+    public bool IsPushEnabledByDefault = true;
+
+    public PushConfirmationPresenter(IViewPresenter pVC) : base(pVC)
+    {
+        ConfirmationSubtitle = CediesPresentation.ConfirmationSubtitle;
+        ConfirmationText = CediesPresentation.ConfirmationText;
+        ConfirmationClose = CediesPresentation.ConfirmationClose;
+        ConfirmationPushSetting = CediesPresentation.ConfirmationPushSetting;
+    }
+
+    public override void Init()
+    {
+        base.Init();
+        // Loads the push settings after base initialisation; PushParameters stays null until that
+        // call succeeds.
+        this.LoadPushConfiguration();
+    }
+
+    private void LoadPushConfiguration()
+    {
+        CreateServiceCall<wsGetPushConfigurationIn, wsGetPushConfigurationOut>().a((a, b) =>
+             smobile.comcore.wsGetPushConfiguration(a, b)
+        ).c(
+            (a, b) => LoadConfiguration(a, b)
+        ).e(
+          null
+        ).h();
+    }
+
+    private PushParameter FindConfigurationParameter()
+    {
+        // Throws if PushParameters is still null, that is before the configuration has loaded.
+        return PushParameters.FirstOrDefault((pushParameter) =>
+        {
+            // Matches the key as text, so the id key must be exactly "401".
+            return pushParameter.id.key == 401.ToString();
+        });
+    }
+
+    public bool SetPushConfiguration(bool pValue)
+    {
+        // Updates the local parameter first, because the service call sends the whole
+        // PushParameters array.
+        UpdatePushParameter(pValue);
+
+        return CreateServiceCall<wsSetPushConfigurationIn, wsSetPushConfigurationOut>().a((a, b) => smobile.comcore.wsSetPushConfiguration(a, PushParameters, b)).
+            c((result, _result) =>
+                {
+                    ((IViewPresenter)View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(91218), Dict.Main), null, false);
+                }
+            ).e(
+                errors =>
+                {
+                    ((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(91301), Dict.Main), null, false);
+                }
+            ).g(1002);
+    }
+
+    protected override void CreateNavigationEvent()
+    {
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesConfirmation, Navigation.l, null);
+    }
+
+    public void GoHome()
+    {
+        smobile.Navigator.ReturnToHome();
+    }
+}

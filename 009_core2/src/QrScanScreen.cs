@@ -1,0 +1,102 @@
+using Android.OS;
+using core2;
+using core2.comcore;
+
+internal class QrScanScreen : ScreenBase3<IQrScanView>, IPayconiqCC, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+{
+	public const int Stage = 1;
+	private bool isBusy;
+
+	public bool IsBusy2
+	{
+		get
+		{
+			return isBusy;
+		}
+		private set
+		{
+			this.isBusy = value;
+		}
+	}
+
+	public QrScanScreen (IViewPresenter presenter) : base (presenter)
+	{
+		this.IsBusy2 = false;
+	}
+
+	public override void Init ()
+	{
+		base.Init ();
+	}
+
+	/// <summary>
+	/// IsBusy2 blocks a second scan while a request runs; it is cleared only when an error message
+	/// is dismissed, never on success.
+	/// </summary>
+	public void StartQrScan (string qrCode)
+	{
+		if (this.IsBusy2)
+		{
+			return;
+		}
+		this.IsBusy2 = true;
+		this.CreateServiceCall<wsPayconiqScanQrCodeIn, wsPayconiqScanQrCodeOut> ()
+			.a (delegate (ServiceContext context, comcoreResultHandler<wsPayconiqScanQrCodeIn, wsPayconiqScanQrCodeOut> handler) {
+				core2.smobile.comcore.wsPayconiqScanQrCode (context, qrCode, handler);
+			})
+			.c (OnQrCodeScanned)
+			.e (OnScanError)
+			.g (1);
+	}
+
+	/// <summary>
+	/// Creditor and Amount are read without null checks where they are dereferenced; a null Total
+	/// throws at .Value. AddMessage defaults to false when absent.
+	/// </summary>
+	private void OnQrCodeScanned (wsPayconiqScanQrCodeIn request, wsPayconiqScanQrCodeOut response)
+	{
+		var content = new ShareContentModel () {
+			Title = response.Result.Creditor.Name,
+			Rank = new ImageContent ()
+		};
+		var creditor = response.Result.Creditor;
+		content.Rank.imageURL = creditor?.Links?.Picture;
+		content.Rank.imageType = ImageTypeEnum.URL;
+		var summary = new AmountSummary ();
+		decimal? total = response.Result?.Amount?.Total;
+		double value = (double)total.Value;
+		string currency = response.Result?.Amount?.Currency;
+		summary.Price = new Amount (value, currency);
+		string description = response.Result.Description ?? "";
+		core2.smobile.DispatchEvent (new PaymentOrderDetailsEvent (content, summary, response.Result.PaymentId, response.Result.PaymentAuthorizationId, response.Result.Creditor, response.Result.TargetIban, description, response.Result.AddMessage.GetValueOrDefault (), response.Result.Amount.Option));
+		core2.smobile.Navigator.Pop (this.CanReturn ());
+	}
+
+	/// <summary>
+	/// A non-empty client message from the first error replaces the translated default; with no
+	/// view the busy flag stays set.
+	/// </summary>
+	private void OnScanError (wsBusinessError[] pe)
+	{
+		var message = TranslationExtensions.Translate (StringTable.GetString (93094), Dict.Main);
+		if (pe != null && pe.Length != 0 && !string.IsNullOrEmpty (pe [0].clientMsg))
+		{
+			message = pe [0].clientMsg;
+		}
+		if (this.View == null)
+		{
+			return;
+		}
+		View.ShowFeedback (false, message, ResetBusy, true);
+	}
+
+	private void ResetBusy ()
+	{
+		this.IsBusy2 = false;
+	}
+
+	protected override void CreateNavigationEvent ()
+	{
+		core2.smobile.NavigationDispatcher.b (NavigationEvent.invokePYQScan, this.Navigation.Source, null);
+	}
+}

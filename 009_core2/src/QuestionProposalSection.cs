@@ -1,0 +1,67 @@
+using Android.Views;
+using Android.Widget;
+
+internal partial class QuestionProposalSection : TypedGroupHost<bqp>
+{
+	private Android.Support.V7.Widget.RecyclerView recyclerView;
+
+	public core2.OoQuestionViewModel ViewModel;
+
+	private int stackIndex;
+
+	protected override bool UpdateAlpha
+	{
+		get
+		{
+			// The alpha is adjusted only while this section's stack index differs from the current
+			// one on the owning host.
+			return this.stackIndex != base.a.a.ssy;
+		}
+	}
+
+	/// <summary>
+	/// Passes an empty title to the base group host; itemsVisibleAlpha becomes the alpha factor for
+	/// this section's items.
+	/// </summary>
+	public QuestionProposalSection(core2.OoQuestionViewModel value, float itemsVisibleAlpha, int stackIndex) : base(string.Empty)
+	{
+		this.ViewModel = value;
+		this.alphaFactor = itemsVisibleAlpha;
+		this.stackIndex = stackIndex;
+	}
+
+	/// <summary>
+	/// The proposals are reloaded first, so the continue button is managed against the refreshed
+	/// list.
+	/// </summary>
+	private void RefreshProposals()
+	{
+		base.a.a.ReloadProposals();
+		base.a.ManageContinueButton();
+	}
+
+	internal override void NotifyDataSetChanged()
+	{
+		this.wcq.NotifyDataSetChanged();
+	}
+
+	public void NavigateToItem(core2.OoBaseSelectItem selectItem)
+	{
+		base.a.NavigateTo(selectItem);
+	}
+
+	public void PopPage()
+	{
+		core2.smobile.Navigator.Pop(core2.smobile.AppSettings.af);
+	}
+
+	/// <summary>
+	/// The view position is one past the list index, which suggests an extra leading row in the
+	/// recycler. If no input item exists, FindIndex gives -1, so position 0 is looked up.
+	/// </summary>
+	public View FindInputItemView()
+	{
+		int index = this.ViewModel.Proposals.FindIndex(x => x is core2.OoInputItem) + 1;
+		return this.recyclerView.GetLayoutManager().FindViewByPosition(index);
+	}
+}

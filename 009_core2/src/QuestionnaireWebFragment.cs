@@ -1,0 +1,66 @@
+using Android.OS;
+using Android.Views;
+using Android.Webkit;
+
+internal class QuestionnaireWebFragment : SequentialPage<CgoAcceptancePage>, AcceptanceViewModel, IViewPresenter
+{
+    private WebView webView;
+
+    /// <summary>
+    /// ac is set only when z is true at view creation. OnPageLoaded clears it once the page
+    /// finishes loading.
+    /// </summary>
+    public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+    {
+        View view = base.OnCreateView(inflater, container, savedInstanceState);
+        if (z)
+            ac = true;
+        return view;
+    }
+
+    private void OnPageLoaded()
+    {
+        ac = false;
+        t(Page.ConsentSubtitle, true, true);
+    }
+
+    protected override void ManageData()
+    {
+    }
+
+    protected override void ManageView()
+    {
+    }
+
+    /// <summary>
+    /// Back is always handled here through Page.CanReturn, so the base handler never runs.
+    /// </summary>
+    internal override bool BackButtonWasPressed()
+    {
+        Page.CanReturn();
+        return true;
+    }
+
+    protected override void ActionButtonWasPressed()
+    {
+        Page.CanRefresh();
+    }
+
+    /// <summary>
+    /// Only the CgoAcceptancePage.RequestCount action calls n, and block and unblock pass opposite
+    /// flags.
+    /// </summary>
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+        if (pAction == CgoAcceptancePage.RequestCount)
+            n(true, false, true);
+    }
+
+    public override void UnblockForAction(int pAction, bool pSuccess = true)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+        if (pAction == CgoAcceptancePage.RequestCount)
+            n(false, true, false);
+    }
+}

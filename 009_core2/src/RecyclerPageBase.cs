@@ -1,0 +1,59 @@
+using Android.Views;
+using Android.Widget;
+using Android.Support.V7.Widget;
+
+/// <summary>
+/// Base for the request and payment pages: one RecyclerView fed by an adapter, plus an empty-state
+/// view shown in its place.
+/// </summary>
+internal abstract class RecyclerPageBase : TypedHostController<PayconiqDashboardPage2>
+{
+    private InfiniteScrollListener scrollListener;
+    private LinearLayoutManager layoutManager;
+    protected TransactionListAdapter adapter;
+    protected RecyclerView recyclerView;
+    protected abstract int Layout { get; }
+    protected View EmptyStateView { get; set; }
+    protected ImageView EmptyStateIcon { get; set; }
+    protected TextView EmptyStateTitle { get; set; }
+    protected TextView EmptyStateMessage { get; set; }
+    public RecyclerPageBase(string title) : base(title) { }
+
+    protected abstract void PrepareEmptyStateView(View pView);
+
+    public override void OnResume()
+    {
+        base.OnResume();
+
+        // The adapter may not exist yet when the page resumes before its list was built.
+        if (adapter == null)
+            return;
+
+        // Closes any open sheet so the page never comes back with a stale sheet showing.
+        adapter.CloseSheet();
+    }
+
+    internal override void NotifyDataSetChanged()
+    {
+        if (adapter == null)
+            return;
+        adapter.NotifyDataSetChanged();
+    }
+
+    /// <summary>
+    /// A list made only of NamedItem entries counts as empty, so the empty state shows instead of
+    /// header-only rows.
+    /// </summary>
+    public void UpdateEmptyState()
+    {
+        if (EmptyStateView == null)
+            return;
+
+        // This condition must stay the same as the next one, so exactly one of the two views is
+        // visible.
+        EmptyStateView.Visibility = adapter != null && adapter.ItemCount > 0 && !adapter.Items.TrueForAll(item => item.GetType() == typeof(NamedItem)) ? ViewStates.Gone : ViewStates.Visible;
+
+        recyclerView.Visibility = adapter != null && adapter.ItemCount > 0 && !adapter.Items.TrueForAll(item => item.GetType() == typeof(NamedItem)) ? ViewStates.Visible : ViewStates.Gone;
+
+    }
+}

@@ -1,0 +1,156 @@
+using System;
+using core2;
+
+/// <summary>
+/// Abstract RoboInvest overview presenter.
+/// </summary>
+internal abstract partial class RoboInvestProfileScreen : ScreenBase3<mg>, db, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+{
+	/// <summary>
+	/// Investment profile.
+	/// </summary>
+	RoboInvestProfile investProfile;
+
+	/// <summary>
+	/// Simulation result.
+	/// </summary>
+	RoboProfileSimulation[] simulations;
+
+	/// <summary>
+	/// Simulation date.
+	/// </summary>
+	DateTime profileDate;
+
+	Amount profileAmount;
+
+	/// <summary>
+	/// All the details about this product.
+	/// </summary>
+	public RoboInvestProfile InvestProfile
+	{
+		get => investProfile;
+		private set => investProfile = value;
+	}
+
+	/// <summary>
+	/// Simulation result.
+	/// </summary>
+	public RoboProfileSimulation[] Simulations
+	{
+		get => simulations;
+		private set => simulations = value;
+	}
+
+	/// <summary>
+	/// Simulation date.
+	/// </summary>
+	public DateTime ProfileDate
+	{
+		get => profileDate;
+		private set => profileDate = value;
+	}
+
+	public Amount ProfileAmount
+	{
+		get => profileAmount;
+		private set => profileAmount = value;
+	}
+
+	Amount profileLimit;
+
+	public Amount ProfileLimit
+	{
+		get
+		{
+			return this.profileLimit;
+		}
+		private set
+		{
+			this.profileLimit = value;
+		}
+	}
+	
+	bool navigationFlag;
+
+	public const int DefaultVersion = 1;
+
+	public abstract void ShowRoboContract();
+
+	public bool Navigation
+	{
+		get
+		{
+			return this.navigationFlag;
+		}
+		private set
+		{
+			this.navigationFlag = value;
+		}
+	}
+
+	/// <summary>
+	/// Title.
+	/// </summary>
+	public string IsBusy => TranslationExtensions.Translate(StringTable.GetString(60015), Dict.Main);
+
+	/// <summary>
+	/// Title comment.
+	/// </summary>
+	public string Caption => string.Empty;
+	
+	protected RoboInvestProfileScreen(IViewPresenter view, bool flag) : base(view)
+	{
+		// Set once here; the setter is private, so the flag cannot change after construction.
+		this.Navigation = flag;
+	}
+
+	/// <summary>
+	/// Load the investment profile.
+	/// </summary>
+	public override void Init()
+	{
+		base.Init();
+
+		// The load starts on Init, so the profile is requested every time the screen is
+		// initialised.
+		CreateServiceCall<wsGetRoboInvestProfileIn, wsGetRoboInvestProfileOut>()
+			.a(smobile.comcore.wsGetRoboInvestProfile)
+			.c(a)
+			.e(OnProfileError)
+			.h();
+	}
+
+	private void OnProfileError(wsBusinessError[] errors)
+	{
+		string message = null;
+
+		// Same fallback as for payments: the first error's client message, or generic text when
+		// none is usable.
+		if (errors?.Length > 0)
+		{
+			message = errors[0]?.clientMsg;
+		}
+
+		if (string.IsNullOrEmpty(message))
+		{
+			message = TranslationExtensions.Translate(StringTable.GetString(59974), Dict.Main);
+		}
+
+		// Errors are shown through a dialog with title, message and button text instead of inline
+		// feedback.
+		smobile.ApiUrls.c(TranslationExtensions.Translate(StringTable.GetString(59980), Dict.Main), message, TranslationExtensions.Translate(StringTable.GetString(60066), Dict.Main));
+	}
+
+	public void IsNavigationIdle()
+	{
+		smobile.Navigator.r(base.Navigation.l);
+	}
+
+	/// <summary>
+	/// Informations sur un enregistrement.
+	/// </summary>
+	protected override void CreateNavigationEvent()
+	{
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboSubscriptionOverview, base.Navigation.l, null);
+	}
+}

@@ -1,0 +1,203 @@
+using System.Collections.Generic;
+using System.Linq;
+using core2;
+
+internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, ISPensionDashboardHost, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+{
+    /// <summary>
+    /// Tags for the request slots passed to g(): 1 for the by-year movements, 2 for the filtered
+    /// details, 3 for the account information.
+    /// </summary>
+    public const int ByYearRequestKind = 1;
+
+    public const int DetailsRequestKind = 2;
+
+    public const int AccountInfoRequestKind = 3;
+
+    public FinSitDashboardProduct FinSitProduct;
+
+    public Account CurrentAccount { get; private set; }
+
+    public string Navigation { get; private set; }
+
+    public BankInfo IsBusy { get; private set; }
+
+    public SPensionDetails PensionDetails;
+
+    private string productKey;
+
+    public Dictionary<string, List<FilterItem>> filtersByGroup;
+
+    public FilterItem[] selectedFilters;
+
+    /// <summary>
+    /// The product must not be null, because its name, key and bank infos are read here straight
+    /// away and are never read again later.
+    /// </summary>
+    public SPensionDashboardPage(IViewPresenter prFrame, FinSitDashboardProduct product) : base(prFrame)
+    {
+        FinSitProduct = product;
+        Navigation = FinSitProduct.GetName();
+        productKey = FinSitProduct.id.key;
+        IsBusy = FinSitProduct.bankInfos;
+    }
+
+    public override void Init()
+    {
+        base.Init();
+        UserAction[] array = new UserAction[4]
+        {
+            new UserAction(SPensionPresentation.DashboardUserActionChangeAlias, SImages.Edit, UserActionAlias),
+            new UserAction(SPensionPresentation.DashboardUserActionChangeDom, SImages.RefreshBalance, UserActionChangeDom),
+            new UserAction(SPensionPresentation.DashboardUserActionInformation, SImages.InfoRed, UserActionInfo),
+            new UserAction(SPensionPresentation.DashboardUserActionPayment, SImages.Plus, UserActionPayment)
+        };
+        UserActions = array;
+        // The cached account is looked up only when the product has an id. Otherwise
+        // CurrentAccount stays null.
+        if ((FinSitProduct.id == null == false ? 1 : 0) != 0)
+        {
+            CurrentAccount = smobile.comcore.cache.GetAccountByID(FinSitProduct.id);
+        }
+
+        // The first details load always sends an empty filter list, so every fund is included
+        // until ApplyFilters runs.
+        CreateServiceCall<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut>().a(WSFetchPensionDetails).c(FetchPensionDetailsCallBack)
+            .e(null)
+            .h();
+    }
+
+    /// <summary>
+    /// Only the selected items are kept. Passing null clears the selection, and the filter ids are
+    /// then sent as null rather than as an empty array.
+    /// </summary>
+    public bool ApplyFilters(FilterItem[] prFilters)
+    {
+        selectedFilters = null;
+        if ((prFilters == null ? 1 : 0) == 0)
+        {
+            selectedFilters = prFilters.ToList().FindAll((FilterItem i) => i.IsSelected).ToArray();
+        }
+
+        string[] filters = selectedFilters?.Select((FilterItem x) => x.Id).ToArray();
+        return CreateServiceCall<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut>().a((ServiceContext sc, comcore.comcoreResultHandler<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut> sr) => smobile.comcore.wsSPensionGetDetails(sc, productKey, filters, sr)).c(UpdatePensionDetailsCallBack)
+            .e(null)
+            .g(2);
+    }
+
+    /// <summary>
+    /// This replaces the whole details object, so the view has to re-read the filtered data from
+    /// PensionDetails.
+    /// </summary>
+    private void UpdatePensionDetailsCallBack(wsSPensionGetDetailsIn i, wsSPensionGetDetailsOut o)
+    {
+        PensionDetails = o.Details;
+        View.PopulateFilteredData();
+    }
+
+    public bool ValidateConnection()
+    {
+        // Returns true when eventRouter.b() is false. Otherwise it shows a system alert and
+        // returns false.
+        if (!smobile.eventRouter.b())
+        {
+            return true;
+        }
+
+        smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(88905), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(88927), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(89017), Dict.Main), null);
+        return false;
+    }
+
+    public void LoadDetailsByYear(int prYear)
+    {
+        // Reuses whatever filters ApplyFilters last selected, so the yearly movements follow the
+        // same filter as the details.
+        FilterItem[] filter = selectedFilters;
+        string[] filters = filter?.Select((FilterItem x) => x.Id).ToArray();
+        CreateServiceCall<wsSPensionGetDetailsByYearIn, wsSPensionGetDetailsByYearOut>().a((ServiceContext sc, comcore.comcoreResultHandler<wsSPensionGetDetailsByYearIn, wsSPensionGetDetailsByYearOut> sr) => smobile.comcore.wsSPensionGetDetailsByYear(sc, productKey, prYear, filters, sr)).c(UpdatePensionDetailsByYearCallBack)
+            .e(null)
+            .g(1);
+    }
+
+    public bool LoadAccountInformation()
+    {
+        return CreateServiceCall<wsGetAccountInformationIn, wsGetAccountInformationOut>().a(WSFetchAccountInformation).c(FetchAccountInformationCallBack)
+            .e(FetchAccountInformationErrCallback)
+            .g(3);
+    }
+
+    private void FetchAccountInformationCallBack(wsGetAccountInformationIn prIn, wsGetAccountInformationOut prOut)
+    {
+        ILazyLoadingView vC = View;
+        if (vC != null)
+        {
+            vC.PopulateAccountMetaInformation(setMetaVisible: true, prOut.datasections);
+        }
+    }
+
+    /// <summary>
+    /// On failure the metadata section is hidden instead of showing an error. Both callbacks skip
+    /// the work if the view is already gone.
+    /// </summary>
+    private void FetchAccountInformationErrCallback(wsBusinessError[] err)
+    {
+        ILazyLoadingView vC = View;
+        if (vC != null)
+        {
+            vC.PopulateAccountMetaInformation(setMetaVisible: false, null);
+        }
+    }
+
+    private void UserActionAlias()
+    {
+        smobile.Navigator.OpenFinSitAccountAlias(FinSitProduct);
+    }
+
+    private void UserActionInfo()
+    {
+        View.OpenInformationModal();
+    }
+
+    private void UserActionChangeDom()
+    {
+        // This reads PensionDetails, which stays null until the first details call returns.
+        if (PensionDetails.IsUpdateAllowed)
+        {
+            smobile.Navigator.OpenSPensionContractEdit(productKey, FinSitProduct.productNumberLabel);
+            return;
+        }
+
+        ((IViewPresenter)View).ShowFeedback(console: false, SPensionPresentation.UpdateNotAllowedMsg, null, false);
+    }
+
+    protected override void CreateNavigationEvent()
+    {
+        smobile.NavigationDispatcher.b(NavigationEvent.invokeSPensionDirectDebitEditor, base.Navigation.l, null);
+    }
+
+    public string GetRotatorSection()
+    {
+        return StringTable.GetString(88967);
+    }
+
+    public override void CatchEvent(Event pE)
+    {
+        base.CatchEvent(pE);
+        if (pE is AccountOperationEvent accountOperationEvent)
+        {
+            // The new alias updates the title and the cached account together. This assumes
+            // CurrentAccount was found in Init.
+            Navigation = (CurrentAccount.accountAlias = accountOperationEvent.Text);
+        }
+    }
+
+    private void WSFetchPensionDetails(ServiceContext prSC, comcore.comcoreResultHandler<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut> prSR)
+    {
+        smobile.comcore.wsSPensionGetDetails(prSC, productKey, new string[0], prSR);
+    }
+
+    private void WSFetchAccountInformation(ServiceContext prSC, comcore.comcoreResultHandler<wsGetAccountInformationIn, wsGetAccountInformationOut> prSR)
+    {
+        smobile.comcore.wsGetAccountInformation(prSC, FinSitProduct.id, prSR);
+    }
+}

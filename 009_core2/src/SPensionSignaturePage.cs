@@ -1,0 +1,41 @@
+using core2;
+
+internal class SPensionSignaturePage : NewsRequestPageBase, im, IScreen, IPageHeader, ICancellable, ISubtitledView, core2.IInternetServiceBound, core2.IRemoteWithSessionC, core2.IDataBound, core2.IModalSmall
+{
+	private readonly core2.ID orderId;
+
+	public core2.Amount    AmountValue;
+
+	public readonly bool IsReadOnly;
+
+	public const int Limit = 5;
+
+	/// <summary>
+	/// This ignores the order and the signature state; it always goes back to the home screen.
+	/// </summary>
+	public void CanNavigateTo()
+    {
+        core2.smobile.Navigator.ReturnToHome();
+    }
+
+    protected override string GetRequestId()
+	{
+		// The order key is used as the request id for the signature.
+		return orderId.key;
+	}
+
+	protected override void OnSignatureSuccess(InvocationContext pContext)
+	{
+		// Other screens learn about the signed order through this event; it fires only after a
+		// successful signature.
+		core2.smobile.DispatchEvent(new OrderIdEvent
+		{
+			OrderId = orderId
+		});
+	}
+
+	protected override void CreateNavigationEvent()
+	{
+		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeSPensionSignature, Navigation.l, null);
+	}
+}

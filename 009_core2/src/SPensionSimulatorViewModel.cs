@@ -1,0 +1,93 @@
+using core2;
+using System.Collections.Generic;
+
+partial class SPensionSimulatorViewModel : ScreenBase3<ISimulatorView>, ISimulatorScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+{
+    // Members
+    public const int MaxRetirementAge = 10;
+    public wsSPensionGetSimulationIn simulationInput;
+    public wsSPensionGetSimulationOut simulationResult;
+    public List<GenericItem<SPensionContractType>> contractTypeItems;
+    private bool isLoading;
+    public bool IsLoading
+    {
+        get
+        {
+            return this.isLoading;
+        }
+        set
+        {
+            this.isLoading = value;
+        }
+    }
+
+    // Constructor
+    public SPensionSimulatorViewModel(IViewPresenter view) : base(view)
+    {
+    }
+
+    /// <summary>
+    /// A missing annual salary is replaced with a zero amount so the view always has a value to
+    /// show.
+    /// </summary>
+    private void GetSimulationSuccess(wsSPensionGetSimulationIn In, wsSPensionGetSimulationOut Out)
+    {
+        this.IsLoading = false;
+        this.simulationResult = Out;
+        if (simulationResult.annualSalary == null)
+            simulationResult.annualSalary = new Amount(0.0, StringTable.GetString(88896));
+        this.contractTypeItems = this.MapAmountPickerItems(this.simulationResult.eligibleContractTypes);
+        SetDataLoaded();
+    }
+
+    /// <summary>
+    /// Unlike the first load, this sets IsLoading to true and refreshes the simulator only when a
+    /// result came back.
+    /// </summary>
+    private void GetSimulationCorrectionsSuccess(wsSPensionGetSimulationIn In, wsSPensionGetSimulationOut Out)
+    {
+        this.IsLoading = true;
+        this.simulationResult = Out;
+        if (this.simulationResult != null)
+        {
+            this.View.RefreshSimulator();
+        }
+    }
+
+    public void IsNavigationIdle()
+    {
+        smobile.Navigator.OpenSPensionSummary(this.simulationInput, false);
+    }
+
+    /// <summary>
+    /// Leaves the screen only while no simulation has been recorded as done; IsLoading is cleared
+    /// either way.
+    /// </summary>
+    public void OnBackPressed()
+    {
+        if (!smobile.AppSettings.SPensionSimulationDone)
+        {
+            smobile.Navigator.Pop(false);
+        }
+        this.IsLoading = false;
+    }
+
+    protected override void CreateNavigationEvent()
+    {
+        smobile.NavigationDispatcher.Create(NavigationEvent.invokeSPensionSimulator, this.Navigation.Title, null);
+    }
+
+    private void RequestSimulation(ServiceContext context, comcore.comcoreResultHandler<wsSPensionGetSimulationIn, wsSPensionGetSimulationOut> resultHandler)
+    {
+        smobile.comcore.wsSPensionGetSimulation(context, simulationInput, resultHandler);
+    }
+
+    /// <summary>
+    /// Calls the same service with the same input as RequestSimulation; only the success handler
+    /// differs.
+    /// </summary>
+    private void RequestSimulationCorrection(ServiceContext context, comcore.comcoreResultHandler<wsSPensionGetSimulationIn, wsSPensionGetSimulationOut> resultHandler)
+    {
+        smobile.comcore.wsSPensionGetSimulation(context, simulationInput, resultHandler);
+    }
+}

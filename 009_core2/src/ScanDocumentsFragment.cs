@@ -1,0 +1,121 @@
+using System;
+using System.Text;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Android.Graphics.Drawables;
+using Android.Content.PM;
+using Android.Graphics;
+using views = Android.Views;
+using Android.Support.V7.Widget;
+using core2;
+using Android.Support.Design.Widget;
+using Scanbot.Xamarin.Ui.Contracts.Document;
+using Android.Views.Animations;
+
+internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IReloadableView, IPaymentListener, IViewPresenter
+{
+	private DocumentListAdapter adapter;
+
+	private Android.Support.V7.Widget.RecyclerView recyclerView;
+
+	private DocumentPicker documentPicker;
+
+	private int selectedPosition;
+
+	protected override void ManageData()
+	{
+	}
+
+	/// <summary>
+	/// The continue button is re-evaluated on every resume, because documents may have been scanned
+	/// on another screen.
+	/// </summary>
+	public override void OnResume()
+	{
+		base.OnResume();
+		this.ManageContinueButton(base.Page.AreDocumentsComplete());
+	}
+
+	/// <summary>
+	/// Returning true consumes the back press; leaving is left to the exit confirmation.
+	/// </summary>
+	internal override bool BackButtonWasPressed()
+	{
+		base.Page.ConfirmExit();
+		return true;
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		base.Page.StartUpload();
+	}
+
+	public void ManageContinueButton(bool enabled)
+	{
+		this.v(enabled);
+	}
+
+	public void ReloadView()
+	{
+		this.adapter.SetItems(base.Page.UploadItems);
+	}
+
+	/// <summary>
+	/// Result 0 reports a message through the picker, only when one is attached; 1 opens the
+	/// selected document through the page; 2 takes a third path. Any other value is ignored.
+	/// </summary>
+	private void HandlePickerResult(int result)
+	{
+		switch (result)
+		{
+		case 0:
+			if (this.documentPicker != null)
+			{
+				this.documentPicker.a(StringTable.GetString(130938));
+			}
+			break;
+		case 1:
+			base.Page.t(new Action(this.OpenSelectedDocument), null);
+			break;
+		case 2:
+			this.q();
+			break;
+		}
+	}
+
+	/// <summary>
+	/// Only the default upload step toggles the busy state; other actions get the base behaviour
+	/// alone.
+	/// </summary>
+	public override void BlockForAction(int pAction)
+	{
+		base.BlockForAction(pAction);
+
+        if (pAction == UploadDocumentsPage.DefaultStep)
+		{
+			this.n(true, false, true);
+		}
+	}
+
+	public override void UnblockForAction(int pAction, bool pSuccess = true)
+	{
+		base.UnblockForAction(pAction, pSuccess);
+
+        if (pAction == UploadDocumentsPage.DefaultStep)
+		{
+			this.n(false, true, false);
+		}
+	}
+
+	/// <summary>
+	/// selectedPosition counts one leading row, so position 1 maps to Documents[0].
+	/// </summary>
+	private void OpenSelectedDocument()
+	{
+		core2.smobile.Navigator.OpenScanDocument(base.Page.Documents[this.selectedPosition - 1]);
+	}
+}

@@ -1,0 +1,74 @@
+using Android.Views;
+using Android.Util;
+using Android.Widget;
+using System;
+
+partial class ScrollHelper
+{
+    #region Fields
+
+    int xDown;
+    int yDown;
+    int xNow;
+    int yNow;
+    int dragOffset;
+
+    SparseIntArray mChildIDs;
+
+    bool gal;
+    bool scaling;
+    bool doubleTapping;
+
+    MotionEvent firstEventAfterGestures;
+
+    ViewGroup vg = null;
+
+    ListView listView;
+
+    #endregion
+    #region Methods
+    public void ClearSelection()
+    {
+        if (this.mChildIDs != null)
+            this.mChildIDs.Clear();
+    }
+
+    public void SetParentGroup(ViewGroup i_vg)
+    {
+        this.vg = i_vg;
+    }
+
+    public int GetDragOffset()
+    {
+        return dragOffset;
+    }
+
+    /// <summary>
+    /// Layout is allowed only while gal is false and no event after gestures is pending.
+    /// </summary>
+    bool CanLayout()
+    {
+        return gal == false && firstEventAfterGestures == null;
+    }
+
+    /// <summary>
+    /// Every path hands the event to parent, so a touch is never consumed here.
+    /// </summary>
+    public bool DispatchTouch(MotionEvent e, Func<MotionEvent, bool> parent)
+    {
+        while (CanLayout())
+        {
+            return parent(e);
+        }
+
+        // Only a Down event sets both flags and lays out. Other events pass straight through.
+        if (e.ActionMasked == MotionEventActions.Down)
+        {
+            gal = scaling = true;
+            Layout();
+        }
+
+        return parent(e);
+    }
+    #endregion
+}

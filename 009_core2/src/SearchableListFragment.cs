@@ -1,0 +1,105 @@
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Android.App;
+using Android.Content;
+using core2;
+
+abstract partial class SearchableListFragment<T> : SequentialPage<T>, IListHost, IViewPresenter where T : BasePresenter
+{
+	protected abstract int layout { get; }
+
+	protected abstract int listViewID { get; }
+
+	protected abstract int searchViewID { get; }
+
+	protected abstract string emptyStateLabelValue { get; }
+
+	/// <summary>
+	/// Resource ids for the empty-state panel; subclasses override them when their layout uses
+	/// other views.
+	/// </summary>
+	protected virtual int emptyStateID { get { return 2131296964; } }
+
+	protected virtual int emptyStateImageViewID { get { return 2131296966; } }
+
+	protected virtual int emptyStateLabelID { get { return 2131296967; } }
+
+	protected ExpandableListView ListView;
+	protected SearchField SearchWidget;
+	protected FilterableAdapter ItemsPanel;
+	protected RelativeLayout EmptyStatePanel;
+	protected ImageView EmptyStateImage;
+	protected TextView EmptyStateLabel;
+	protected EditText SearchInput;
+
+	public SearchableListFragment(bool pOldToolBarDesign) : base(pOldToolBarDesign) { }
+
+	protected override void ManageData() { }
+
+	/// <summary>
+	/// Shows the list when there are items, otherwise the empty-state panel.
+	/// </summary>
+	protected void SetListVisible(bool pHasItems)
+	{
+		if (pHasItems) ShowListView();
+		else HideListView();
+	}
+
+	protected virtual void ShowListView()
+	{
+		ListView.Visibility = ViewStates.Visible;
+		EmptyStatePanel.Visibility = ViewStates.Gone;
+	}
+
+	/// <summary>
+	/// Driven by filter results, so a search with no hits shows the empty state instead of an empty
+	/// list.
+	/// </summary>
+	protected void OnSearchStateChanged(object pSender, FilterableAdapter.FilterResultEventArgs pParam)
+	{
+		if (pParam.HasResults) ShowListView();
+		else HideListView();
+	}
+
+	protected void ResetSearchIfEmpty()
+	{
+		if (SearchWidget != null && SearchWidget.IsActive) SearchWidget.ResetIfEmpty();
+	}
+
+	internal override bool BackButtonWasPressed()
+	{
+		// Search mode is left before the base back handling runs, so the header and overlay are
+		// restored first.
+		OnExitSearch(true);
+		return base.BackButtonWasPressed();
+	}
+
+	private void ExitSearchAndHideContextualMenu(object pSender, View.TouchEventArgs pEvent)
+	{
+		SearchWidget.ExitSearch();
+	}
+
+	/// <summary>
+	/// Holds the owner and header flag so search callbacks can be attached as plain delegates.
+	/// </summary>
+	private sealed class SearchHandlers
+	{
+		public SearchableListFragment<T> Owner;
+		public bool showHeader;
+		public SearchHandlers() { }
+		internal void EnterSearchMode()
+		{
+			Owner.OnEnterSearch(showHeader);
+			// Every entry into search is also reported as a beneficiary search navigation event.
+			core2.smobile.NavigationDispatcher.Dispatch(ActionEvent.searchBeneficiaries, null);
+		}
+		internal void ExitSearchMode() { Owner.OnExitSearch(showHeader); }
+		internal void OnTouch(object pSender, View.TouchEventArgs pEvent)
+		{
+			if (Owner.SearchWidget.IsActive) Owner.SearchWidget.ExitSearch();
+			// Left unhandled so the touch still reaches the list after search is closed.
+			pEvent.Handled = false;
+		}
+	}
+}

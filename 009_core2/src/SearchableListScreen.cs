@@ -1,0 +1,46 @@
+using System;
+using Android.Runtime;
+using Android.Widget;
+using Java.Interop;
+
+internal partial class SearchableListScreen : SearchableListFragment<ElementListPicker>, IElementListView, IViewPresenter, TextView.IOnEditorActionListener, IJavaObject, IDisposable, IJavaPeerable
+{
+	private TextView infoLabel;
+
+	private TextView titleLabel;
+
+	private LinearLayout infoLayout;
+
+	protected override int layout => 2131492961;
+
+	protected override int listViewID => 2131298236;
+
+	protected override int searchViewID => 2131298242;
+
+	protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(116164), core2.Dict.Main);
+
+	public SearchableListScreen(bool hasNavigationBar)
+		: base(hasNavigationBar)
+	{
+	}
+
+	/// <summary>
+	/// The hint is set after the base setup so it replaces whatever hint the base applied.
+	/// </summary>
+	protected override void PrepareSearchWidget(bool pHideHeader)
+	{
+		base.PrepareSearchWidget(pHideHeader);
+		SearchWidget.SetHint(TranslationExtensions.Translate(StringTable.GetString(115225), core2.Dict.Main));
+	}
+
+	protected override void ManageView()
+	{
+		// Every view refresh rebuilds the search widget with the header hidden.
+		PrepareSearchWidget(pHideHeader: true);
+	}
+
+	private void OnButtonSearchClicked(object sender, EventArgs e)
+	{
+		base.Page.CanReturn();
+	}
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Support.V7.Widget;
+using Android.Views;
+
+/// <summary>
+/// Shows sections and their rows as one flat list. Each position maps to a (section index, row
+/// index) pair. A row index of -1 means the section itself, so (2, -1) is section 2 and (2, 0) is
+/// its first row.
+/// </summary>
+internal abstract class SectionAdapterBase : RecyclerView.Adapter
+{
+    private interface IItemBinder
+    {
+        int Id
+        {
+            get;
+        }
+        int Layout
+        {
+            get;
+        }
+        bool CanHandle(object pModel);
+        RecyclerView.ViewHolder CreateHolder(ViewGroup pParent);
+        void Bind(Context pContext, object pModel, RecyclerView.ViewHolder pHolder, object pPrevSibling, object pNextSibling);
+    }
+    private const int VIEW_TYPE_FLOOR = -1;
+    private List<SectionAdapterBase.IItemBinder> binders;
+    private Dictionary<int, System.Tuple<int, int>> dataStore;
+    public Context Context
+    {
+        get;
+        private set;
+    }
+    /// <summary>
+    /// Counts mapped positions only, so the count is only as current as dataStore.
+    /// </summary>
+    public override int ItemCount
+    {
+        get
+        {
+            return this.dataStore.Count;
+        }
+    }
+    public abstract int GetSectionsCount();
+    public abstract int GetRowsCount(int pSectionIndex);
+    public abstract object GetSectionAt(int pSectionIndex);
+    public abstract object GetRowAt(int pSectionIndex, int pRowIndex);
+    protected SectionAdapterBase(Context pContext)
+    {
+        this.binders = new List<SectionAdapterBase.IItemBinder>();
+        this.dataStore = new Dictionary<int, System.Tuple<int, int>>();
+        this.Context = pContext;
+    }
+    private object GetContainedModel(int pIndex)
+    {
+        // A position with no entry throws KeyNotFoundException from the dictionary.
+        System.Tuple<int, int> tuple = this.dataStore[pIndex];
+        if (tuple.Item2 == -1)
+        {
+            return this.GetSectionAt(tuple.Item1);
+        }
+        return this.GetRowAt(tuple.Item1, tuple.Item2);
+    }
+    /// <summary>
+    /// The first binder whose CanHandle accepts the model wins, so when several match, registration
+    /// order decides. A model no binder accepts throws.
+    /// </summary>
+    public override int GetItemViewType(int position)
+    {
+        SectionAdapterBase.IItemBinder cellerViewBinder = this.binders.FirstOrDefault(binder => binder.CanHandle(this.GetContainedModel(position)));
+        if (cellerViewBinder == null)
+        {
+            throw new Exception(StringTable.GetString(126841));
+        }
+        return cellerViewBinder.Id;
+    }
+    /// <summary>
+    /// viewType must be the Id of a registered binder. Ids must be unique, since only the first
+    /// match is used.
+    /// </summary>
+    public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+    {
+        SectionAdapterBase.IItemBinder cellerViewBinder = this.binders.FirstOrDefault(binder => binder.Id == viewType);
+        if (cellerViewBinder == null)
+        {
+            throw new Exception(StringTable.GetString(126797));
+        }
+        return cellerViewBinder.CreateHolder(parent);
+    }
+}

@@ -1,0 +1,30 @@
+using Android.Animation;
+using Android.Content.Res;
+
+sealed partial class SectionViewBuilder
+{
+	private Android.Content.Context context;
+	private core2.SectionTuple section;
+	private int paddingStart;
+	private int paddingEnd;
+
+	public Android.Views.View CreateSectionView()
+	{
+		// Default layout unless the section is one of the image kinds below.
+		int layout = 2131493055;
+
+		if (section is ImageActionItem)
+			layout = 2131493062;
+		// Checked after ImageActionItem, so a section that is both gets this layout.
+		if (section is ImageItem)
+			layout = 2131493058;
+
+		var view = Android.Views.LayoutInflater.From(context).Inflate(layout, null);
+
+		// Only horizontal padding is set; any vertical padding from the layout is replaced by
+		// zero.
+		view.SetPadding(paddingStart, 0, paddingEnd, 0);
+
+		return BindSectionView(view, section);
+	}
+}

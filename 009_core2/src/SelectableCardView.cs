@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using Android.Support.V7.Widget;
+using Android.Widget;
+using core2;
+using lu.telvevel.snetmobile;
+
+[SecondaryLayout(0, 0, 0, 0)]
+[PrimaryLayout(200, 0, 200, 0)]
+internal class SelectableCardView : ScreenFragment
+{
+    private RecyclerView CardsList;
+    private CardPagerAdapter2 CardsAdapter;
+    private readonly Action CloseAction;
+    private readonly Action<int> SelectAction;
+    private TextView TitleText;
+    private List<ListItem> Items;
+    private string SelectedKey;
+    private int SelectedIndex;
+
+    protected override int Layout => Resource.Layout.selectable_card_view;
+
+    /// <summary>
+    /// Order matters: mark the selection in the adapter and redraw, close the panel, then report
+    /// the index.
+    /// </summary>
+    public void SetSelectedIndex(int pIndex)
+    {
+        SelectedIndex = pIndex;
+
+        // CardsAdapter must already be set, or this throws.
+        CardsAdapter.selectedIndex = SelectedIndex;
+        CardsAdapter.NotifyDataSetChanged();
+
+        Action tClose = CloseAction;
+        if (tClose != null)
+            tClose();
+
+        Action<int> tSelect = SelectAction;
+        if (tSelect == null)
+            return;
+
+        tSelect(SelectedIndex);
+    }
+
+    private void CloseClick(object pSender, EventArgs pE)
+    {
+        Action tClose = CloseAction;
+        if (tClose == null)
+            return;
+
+        tClose();
+    }
+
+    protected override void CreateNavigationEvent()
+    {
+        // Sends the card details event without data.
+        smobile.NavigationDispatcher.Dispatch(NavigationEvent.invokeCardDetailsInformation, null);
+    }
+}

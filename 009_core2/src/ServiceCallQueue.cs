@@ -1,0 +1,47 @@
+using System.Collections.Concurrent;
+using core2;
+
+internal partial class ServiceCallQueue
+{
+	private BlockingCollection<QueuedCall> queue = new BlockingCollection<QueuedCall>();
+
+    private QueuedCall current;
+
+    private bool isProcessing;
+    public void Enqueue(QueuedCall call)
+	{
+		// Queue processing is triggered right after adding, so a call may run before Enqueue
+		// returns.
+		this.queue.Add(call);
+		this.b();
+	}
+
+	/// <summary>
+	/// An empty context always releases the queue. A matching context releases it only once,
+	/// because isHandled blocks a second completion for the same call.
+	/// </summary>
+	public void CompleteCall(ServiceContext context)
+	{
+		bool flag = false;
+		if (context.Equals(default(ServiceContext)))
+		{
+			flag = true;
+		}
+		if (this.current != null && this.current.Context.Equals(context) && !this.current.isHandled)
+		{
+			flag = true;
+			this.current.isHandled = true;
+		}
+		if (!flag)
+		{
+			return;
+		}
+		this.isProcessing = false;
+		this.b();
+	}
+
+	public bool IsCurrentCompleted()
+	{
+		return this.current != null && this.current.IsCompleted;
+	}
+}

@@ -1,0 +1,140 @@
+using Android.Widget;
+
+internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, IPageSign, IViewPresenter, IPdfDocumentView, IFilePresenter
+{    
+    private ListView documentList;
+    private int selectedDocumentIndex;
+    private TextView firstDocumentText;
+    private TextView secondDocumentText;
+    private ImageView firstDocumentImage;
+    private ImageView secondDocumentImage;
+
+    private int LayoutId
+    {
+        get
+        { 
+            return 2131493500;
+        }
+    }
+    private System.Collections.Generic.List<ActionButton> actionButtons = new System.Collections.Generic.List<ActionButton>();
+    
+    protected override void ManageData()
+    {
+    }
+    
+    /// <summary>
+    /// Refreshes the sign-state icon and text of each document. The first document is always
+    /// updated; the second only when the presenter's CanReturn() is true, so DocumentsToSign must
+    /// then hold at least two entries or indexing [1] throws.
+    /// </summary>
+    public void UpdateDocumentSignatureStatus()
+    {    
+        bool documentASigned = base.Page.OrderSummary.DocumentsToSign[0].IsSigned;
+        
+        ImageView imageDocumentQuestionnaire = this.firstDocumentImage;
+        TextView documentQuestionnaireText = this.firstDocumentText;
+        // Updates the first document's image and label from its signed flag.
+        this.a(documentASigned, imageDocumentQuestionnaire, documentQuestionnaireText);
+        if (!base.Page.CanReturn())
+        {
+            return;
+        }
+        
+        bool documentBSigned = base.Page.OrderSummary.DocumentsToSign[1].IsSigned;
+        a(documentBSigned, secondDocumentImage, secondDocumentText);
+    }
+    
+    /// <summary>
+    /// Always returns true, so the back press counts as handled here; the only other step is the
+    /// presenter's IsNavigationIdle() call.
+    /// </summary>
+    internal override bool BackButtonWasPressed()
+    {
+        base.Page.IsNavigationIdle();
+        
+        return true;
+    }
+    
+    /// <summary>
+    /// Once the PDF has loaded, the signed flags are re-read so the icons match the presenter's
+    /// state.
+    /// </summary>
+    public void OnPDFLoaded()
+    {
+        UpdateDocumentSignatureStatus();
+    }
+    
+    private void OpenFirstDocument()
+    {
+        SelectDocument(0, base.Page.OrderSummary.DocumentsToSign[0].Id);
+    }
+    
+    private void OpenSecondDocument()
+    {
+        SelectDocument(1, base.Page.OrderSummary.DocumentsToSign[1].Id);
+    }
+    
+    /// <summary>
+    /// Starts signing of the first document, passing the amount to invest and whether this is an
+    /// amendment along with its id.
+    /// </summary>
+    private void OnFirstDocumentSignClick(object sender, System.EventArgs e)
+    {
+        var dayOfTransfer = new SPensionSignaturePage(base.Page.OrderSummary.DocumentsToSign[0].Id, base.Page.OrderSummary.amountToInvest, base.Page.IsAmendment, new InstructionPage());
+        dayOfTransfer.InvokeWithCallback(true, null);
+    }
+    
+    private void OnSecondDocumentSignClick(object sender, System.EventArgs e)
+    {
+        var dayOfTransfer = new SPensionSignaturePage(base.Page.OrderSummary.DocumentsToSign[1].Id, base.Page.OrderSummary.amountToInvest, base.Page.IsAmendment, new InstructionPage());
+        dayOfTransfer.InvokeWithCallback(true, null);
+    }
+    
+    /// <summary>
+    /// The selected position is stored before the presenter is told about the document id.
+    /// </summary>
+    public void SelectDocument(int position, core2.ID signatureIndexID)
+    {
+        selectedDocumentIndex = position;
+        base.Page.IsSameDocument(signatureIndexID);
+    }
+    
+    /// <summary>
+    /// Action 10 and action 1001 each change the page's controls while that action runs;
+    /// UnblockForAction applies the opposite arguments for the same codes.
+    /// </summary>
+    public override void BlockForAction(int pAction)
+    {
+        base.BlockForAction(pAction);
+        
+        switch(pAction)
+        {
+            case 10:
+                n(true, false, true);
+                break;
+            
+            case 1001:
+                e(false);
+                break;
+        }
+    }
+    
+    /// <summary>
+    /// Reverses what BlockForAction set for the same action code, whatever pSuccess is.
+    /// </summary>
+    public override void UnblockForAction(int pAction, bool pSuccess)
+    {
+        base.UnblockForAction(pAction, pSuccess);
+        
+        switch(pAction)
+        {
+            case 10:
+                n(false, true, false);
+                break;
+                
+            case 1001:
+                e(true);
+                break;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+
+using Android.App;
+using Android.Widget;
+
+internal partial class SimpleListAdapter : BaseAdapter {
+
+	private readonly Activity mActivity;
+	private List<CreditCardItem> mItems;
+
+	/// <summary>
+	/// Layout resource id given as a raw number.
+	/// </summary>
+	private int LayoutResource {
+		get { return 2131493018; }
+	}
+
+	public SimpleListAdapter(Activity activity, List<CreditCardItem> items) {
+		mActivity = activity;
+		mItems = items;
+	}
+
+	public override int Count => mItems.Count;
+
+	/// <summary>
+	/// No item objects or stable ids are given out; callers work from positions only.
+	/// </summary>
+	public override Java.Lang.Object GetItem(int position) {
+		return null;
+	}
+
+	public override long GetItemId(int position) {
+		return 0L;
+	}
+
+	public void SetItems(List<CreditCardItem> items) {
+		mItems = items;
+		NotifyDataSetChanged();
+	}
+}

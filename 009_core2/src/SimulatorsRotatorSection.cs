@@ -1,0 +1,41 @@
+internal partial class SimulatorsRotatorSection : ScreenBase3<ISimulatorScreen>, ICardSources, IScreen, core2.IDataBound, core2.IInternetServiceBound, IRotatorSectionProvider
+{
+	protected core2.PersonalLoan[] personalLoans;
+
+	protected core2.HousingLoan[] housingLoans;
+
+	protected core2.SpeedInvestSimulator[] speedInvestSimulators;
+
+	public System.Collections.Generic.Dictionary<string,core2.ISimulator[]> SimulatorsByContext;
+
+	public SimulatorsRotatorSection(IViewPresenter pOnDataChanged) : base(pOnDataChanged)
+	{
+	}
+
+	public override void Init()
+	{
+		base.Init();
+
+		// Simulators load asynchronously from rsFetchSimulators and the response is handled in
+		// a(pReq, pRes); the loan arrays stay unset until it arrives.
+		CreateServiceCall<core2.wsRequest, core2.wsResponse>()
+			.a(core2.smobile.comcore.rsFetchSimulators)
+			.c((pReq, pRes) => a(pReq, pRes))
+			.e(null)
+			.h();
+	}
+
+	/// <summary>
+	/// Builds a throwaway card only to navigate; the result reports whether navigation started.
+	/// </summary>
+	public bool TryOpenPersonalLoan(core2.PersonalLoan pPersonalLoan, IViewPresenter pOnDataChanged) => new PersonalLoanRotatorItem(pPersonalLoan, personalLoans, pOnDataChanged).InvokeNavigation(false);
+
+	public bool TryOpenHousingLoan(core2.HousingLoan pHousingLoan, IViewPresenter pOnDataChanged) => new HousingLoanRotatorItem(pHousingLoan, pOnDataChanged).InvokeNavigation(false);
+
+	public string GetRotatorSection() => StringTable.GetString(54465);
+
+	/// <summary>
+	/// The section card opens the simulator list with no context.
+	/// </summary>
+	protected override void CreateNavigationEvent() => core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeSimulators, Navigation.l, null);
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+
+using core2;
+using core2.comcore;
+
+using smobile.connector;
+using smobile.platform.comcore.@out;
+
+internal sealed partial class SitfinQuestionnaireStep : RoboQuestionnaireStepBase
+{
+	public override string Title => TranslationExtensions.Translate(StringTable.GetString(59487), Dict.Main);
+	public override string Instruction => string.Empty;
+
+	/// <summary>
+	/// The financial situation questionnaire is the second step and reuses the result already
+	/// fetched in step one instead of loading it again.
+	/// </summary>
+	public override int StepNumber => 2;
+
+	public SitfinQuestionnaireStep(wsGetMifidQuestionnaireOut pMifidQuestionnaireOut, string pMission, RoboQuestionnaireState pState, Func<RoboQuestionnaireArgs, bool> pFinishCallback, IViewPresenter pView) : base(pState, pMission, pView)
+	{
+		QuestionnaireOut = pMifidQuestionnaireOut;
+		onCompleted = pFinishCallback;
+	}
+
+	protected override void HandleRoboCreationResponse(wsUpdateMifidQuestionnaireIn pRequest, wsUpdateMifidQuestionnaireOut pResponse)
+	{
+		if (CheckImpacts(pResponse.impacts))
+			return;
+
+		// The completion arguments ask for the objectives part to be returned, the same as in the
+		// first step.
+		onCompleted(new RoboQuestionnaireArgs(QuestionnaireOut, returnOBJINV: true));
+	}
+
+	public override MifidQuestionnaire GetQuestionsForCurrentChapter()
+	{
+		return QuestionnaireOut.questionnaireSITFIN;
+	}
+
+	protected override void InitResponseList()
+	{
+		// Saved financial situation answers are copied so the step can resume with its earlier
+		// progress.
+		if (QuestionnaireOut.responsesSITFIN != null && QuestionnaireOut.responsesSITFIN.responseList != null)
+			responseList = new List<MifidQuestionResponse>(QuestionnaireOut.responsesSITFIN.responseList);
+		else
+			responseList = new List<MifidQuestionResponse>();
+
+		questionCount = GetQuestionsForCurrentChapter().questionList.Length;
+	}
+}

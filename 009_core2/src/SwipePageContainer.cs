@@ -1,0 +1,139 @@
+using System.Collections.Generic;
+using System.Linq;
+using core2;
+using Android.OS;
+using Android.Support.V4.App;
+using Android.Views;
+
+internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLockable where T0 : ScreenBase
+{
+    protected PageAdapter<T0> pagerAdapter;
+
+    public bool isTransitioning;
+
+    private List<T0> pages;
+    private T0 currentPage;
+    private T0 selectedPage;
+
+    /// <summary>
+    /// Reads zero before the pager exists.
+    /// </summary>
+    public int CurrentIndex => this.g == null ? 0 : this.g.CurrentItem;
+
+    internal virtual bool IsVerticalSwipe => false;
+    internal virtual bool EnableSwipe => true;
+    internal virtual int AnimDuration => 0; // pages animations are disabled by default
+
+    internal override bool HasNavigationBar => true;
+
+    protected abstract NavigationEvent GetEvent(T0 page);
+
+    protected abstract void AddPage(T0 child);
+
+    internal abstract bool OnPageChanged(T0 source, T0 target);
+
+    protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+    {
+        base.InitView(inflater, container, savedInstanceState);
+        CreatePager(inflater, container);
+    }
+
+    protected virtual void OnStartPageSet(T0 page)
+    {
+        if (IsPageTrackingEnabled)
+        {
+            core2.smobile.NavigationDispatcher.e(GetEvent(page), null);
+        }
+    }
+
+    public void BlockSwipe()
+    {
+        SwipeEnabled = false;
+    }
+
+    public void UnblockSwipe()
+    {
+        SwipeEnabled = true;
+    }
+
+    /// <summary>
+    /// Animates only between neighbouring pages; for 2 to 3 or 3 to 2 it animates, for 0 to 3 it
+    /// jumps.
+    /// </summary>
+    public void SetCurrentIndex(int pIndex)
+    {
+        var index = CurrentIndex - pIndex;
+        bool animated = index == 1 || pIndex - CurrentIndex == 1;
+
+        this.g(pIndex, animated);
+    }
+
+    /// <summary>
+    /// Filled lazily from the adapter; after ResetPages the next read rebuilds it.
+    /// </summary>
+    public List<T0> Pages
+    {
+        get
+        {
+            if (pages == null)
+            {
+                LoadPages();
+            }
+
+            return pages;
+        }
+    }
+
+    /// <summary>
+    /// Keeps only fragments of the page type and skips all others.
+    /// </summary>
+    public static IEnumerable<T0> EnumeratePages(IEnumerable<Android.Support.V4.App.Fragment> pFragments)
+    {
+        foreach (var fragment in pFragments)
+        {
+            if (fragment is T0)
+            {
+                yield return (T0)fragment;
+            }
+        }
+    }
+
+    public virtual bool IsPageTrackingEnabled => true;
+
+    /// <summary>
+    /// Clears the cache so the page list is rebuilt after the adapter pages change.
+    /// </summary>
+    internal void ResetPages()
+    {
+        pages = null;
+        currentPage = default(T0);
+    }
+
+    internal void LoadPages()
+    {
+        pages = SwipePageContainer<T0>.EnumeratePages(pagerAdapter.Pages).ToList();
+    }
+
+    public T0 CurrentPage
+    {
+        get
+        {
+            return currentPage;
+        }
+    }
+
+    public T0 SelectedPage
+    {
+        get => selectedPage;
+        protected set => selectedPage = value;
+    }
+
+    public bool SwipeEnabled
+    {
+        // Reads and writes go straight to the pager, so the pager must exist first.
+        get => this.g.IsSwipeEnabled;
+        set => this.g.IsSwipeEnabled = value;
+    }
+
+    public bool IsSwiping => this.g.IsSwiping;
+}

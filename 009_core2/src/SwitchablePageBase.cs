@@ -1,0 +1,22 @@
+using System;
+using System.Web;
+using Android.Views;
+using Android.Widget;
+
+/// <summary>
+/// Base for information pages; it only carries a theme id through to the screen fragment.
+/// </summary>
+internal abstract class SwitchablePageBase : ScreenFragment
+{
+    private Android.Widget.ListView listView;
+    private Android.Widget.ViewSwitcher viewSwitcher;
+    private SectionTupleAdapter sectionAdapter;
+
+    protected SwitchablePageBase(System.Action onBack, int theme = 0)
+        : base(onBack)
+    {
+        // A theme of 0 is the default passed by every subclass constructor shown.
+        base.themeId = theme;
+        return;
+    }
+}

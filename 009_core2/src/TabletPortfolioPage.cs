@@ -1,0 +1,34 @@
+internal sealed class TabletPortfolioPage : PortfolioPageBase
+{
+    public override int Layout => 2131493380;
+    public override int ContextualMargin => 85;
+
+    public TabletPortfolioPage(string pIdentifierITI, core2.Account pAccount) : base(pIdentifierITI, pAccount)
+    {
+    }
+
+    internal override void ManageView(core2.wsGetPortfolioOut data)
+    {
+        base.ManageView(data);
+
+        // Runs after the base has bound the data; the side panel is loaded only when the base flag
+        // is off and the panel exists.
+        if (!base.HasData && this.x != null)
+        {
+            // The bridge pairs the securities with the total market value so the overview can
+            // place each position against it.
+            var bridge = new core2.PortfolioOverviewBridge(Portfolio.securities, Portfolio.marketValue);
+            this.x.Load(StringTable.GetString(72141), bridge);
+        }
+    }
+
+    public override void OnOrderBookSelected()
+    {
+        new SecuritiesCategoryListPage(core2.FinInstrumentsPage.ORDER_BOOK, new OrderBookFragment(), null).InvokeNavigation(false);
+    }
+
+    public override void OnTradingActionClicked()
+    {
+        new SecuritiesCategoryListPage(core2.FinInstrumentsPage.STORE, new OrderBookFragment(), null).InvokeNavigation(false);
+    }
+}

@@ -1,0 +1,18 @@
+internal class TitledPage : ModalSheetBase
+{
+	public TitledPage() : base(false)
+	{
+	}
+
+	protected override void ManageView()
+	{
+		base.ManageView();
+		c(DisplayMode.Rejected, Page.Title, true);
+	}
+
+	public override int GetId()
+	{
+		// Always 0.
+		return 0;
+	}
+}

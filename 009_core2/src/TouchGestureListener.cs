@@ -1,0 +1,59 @@
+using System;
+using Java.Util;
+using Android.Views;
+using Android.OS;
+using Android.Content;
+using Android.App;
+using Android.Renderscripts;
+using Android.Runtime;
+using static Android.Views.View;
+using Android.Widget;
+
+internal class TouchGestureListener : Java.Lang.Object, IOnTouchListener
+{
+    private EventHandler<EventArgs> handlerSwipeActive;
+    private EventHandler<EventArgs> handlerSwipeInactive;
+    private EventHandler<EventArgs> handlerDrag;
+    private EventHandler<EventArgs> useless;
+    private readonly int flag_direction;
+    private Func<MotionEvent, bool> customizableCalculation;
+    private float _xDelta;
+    private float _yDelta;
+    private DateTime downTime;
+   
+    public long TapTimeout
+    {
+        get
+        {
+            return downTime_;
+        }
+        set
+        {
+            downTime_ = value;
+        }
+    }
+
+    /// <summary>
+    /// -1 acts as the unset value for the tap timeout.
+    /// </summary>
+    private long downTime_ = -1;
+    private bool useDefault = true;
+    public TouchGestureListener()
+    {
+    }
+
+    public TouchGestureListener(int direction, int tapTimeout)
+    {
+        flag_direction = direction;
+        TapTimeout = tapTimeout;
+    }
+
+    /// <summary>
+    /// Supplying a custom calculation turns off the default touch handling.
+    /// </summary>
+    public void SetTouchHandler(Func<MotionEvent, bool> calculation)
+    {
+        customizableCalculation = calculation;
+        useDefault = false;
+    }
+}

@@ -1,0 +1,388 @@
+using System;
+using System.Collections.Generic;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+internal abstract partial class TransactionHistoryBase :
+    SequentialPage<HistoryController>,
+    IPfmView,
+    IViewPresenter,
+    IReloadable,
+    IFilePresenter,
+    ExpandableListView.IOnChildClickListener,
+    ExpandableListView.IOnGroupClickListener,
+    ExpandableHeader.IExpandableHeader
+{
+    private const int HeaderBackgroundResource = 2131099869;
+
+    private bool isBusy;
+
+    protected List<TransactionHistoryMonthData> MonthSegments;
+    protected wsTransactionHistoryOut TransactionHistoryResponse;
+
+    protected HistoryData HistoryGroups;
+
+    protected Account Account;
+
+    FrameLayout expandableHeaderView;
+    protected RelativeLayout ContextualPanel;
+    RelativeLayout historyContainer;
+    protected ExpandableListView HistoryList;
+    Android.Views.View foldingView;
+    protected Android.Views.View HeaderBackground;
+    protected TextView BalanceLabel;
+    protected TextView PrimaryLabel;
+    protected TextView SecondaryLabel;
+    TextView paidAmount;
+    RelativeLayout transactionHistoryEmptyState;
+    protected ImageView IconView;
+    protected TextView TitleLabel;
+    protected TextView SubtitleLabel;
+    protected ExpandableHeader HeaderState;
+    TransactionEditView transactionEditView;
+
+    protected ViewGroup ContentContainer;
+
+    protected bool IsPendingDismiss;
+    protected bool IsContextualOpen;
+    protected bool IsChildSelectionLocked;
+    protected bool IsCloseRequested;
+    protected bool IsAutoCloseEnabled;
+
+    private SwitchablePageBase contextualView;
+    private TransactionMail selectedMail;
+
+    private readonly int headerHeightWhenOpenedIfHidden = smobile.AppSettings.ac ? 75 : 76;
+    private readonly int headerHeightWhenOpenedIfVisible = 96;
+
+    private bool _swipingLastMotionWasVertical = true;
+    private int headerWhenOpened = -1;
+    private int oldHeaderWhenOpened = -1;
+
+    protected abstract string GetTitle();
+    internal override bool HasNavigationBar => true;
+
+    protected bool IsBusy
+    {
+        get => isBusy;
+        set => isBusy = value;
+    }
+
+    protected bool HasIncludedInfo => HistoryGroups != null && HistoryGroups.HasData;
+    protected bool IsPanelVisible => ContextualPanel != null && ContextualPanel.Visibility == ViewStates.Visible;
+
+    protected TransactionHistoryBase()
+    {
+    }
+
+    public void HidePrimaryLabel()
+    {
+        if (smobile.AppFlags.IsDebugMode)
+        {
+            PrimaryLabel.Visibility = ViewStates.Invisible;
+        }
+    }
+
+    void OnDebugLabelClicked(object sender, EventArgs args)
+    {
+        ToggleDebugLabels(true);
+        smobile.ApiUrls.DelayedExecution(2000d, HideDebugLabels);
+    }
+
+    void ToggleDebugLabels(bool show)
+    {
+        if (!smobile.AppFlags.IsDebugMode)
+            return;
+
+        SecondaryLabel.Visibility = show ? ViewStates.Invisible : ViewStates.Visible;
+        PrimaryLabel.Visibility = show ? ViewStates.Visible : ViewStates.Invisible;
+    }
+
+    void HideDebugLabels()
+    {
+        ToggleDebugLabels(false);
+    }
+
+    void LoadMonthSegments()
+    {
+        MonthSegments = Page.IsHistoryAvailable() ? Page.PopulateHistory.GetSegmentsWithTransactions() : null;
+    }
+
+    /// <summary>
+    /// With pClearAll false, any open panel is closed and nothing is populated; with true,
+    /// population happens only when a panel already exists and is visible.
+    /// </summary>
+    bool IsFragmentActive(bool pClearAll)
+    {
+        if (!pClearAll)
+        {
+            if (contextualView != null && contextualView.IsVisible)
+            {
+                CloseContextualView();
+            }
+            return false;
+        }
+        return contextualView != null && contextualView.IsVisible;
+    }
+
+    #region IPfmView Implementation
+    /// <summary>
+    /// Account meta information is pushed only into a contextual panel that is currently shown.
+    /// </summary>
+    void IPfmView.PopulateAccountMetaInformation(bool pClearAll, DataSection[] pInformations)
+    {
+        if (IsFragmentActive(pClearAll))
+        {
+            contextualView.a(pInformations);
+        }
+    }
+
+    /// <summary>
+    /// The cast yields null if the open panel is an account view rather than a credit card screen.
+    /// </summary>
+    void IPfmView.PopulateCreditCardMetaInformation(bool pClearAlll, CreditCardInformation pInformations)
+    {
+        if (IsFragmentActive(pClearAlll))
+        {
+            (contextualView as CreditCardInformationScreen).a(pInformations);
+        }
+    }
+
+    public virtual void PopulateTextsearch(TransactionInformation[] pTransactions, bool pTooManyResults){}
+    public virtual void SoldeChanged(Amount pNewAmount){ }
+    public virtual void FutureMovementCanceled(){ }
+    public virtual void FutureMovementCanceledBeforeEdit(){ }
+    #endregion
+
+    protected virtual void HideMetaControls()
+    {
+        HeaderBackground.SetBackgroundResource(HeaderBackgroundResource);
+
+        SearchPanel?.SetVisible(false);
+
+        aq.ClearAnimation();
+        aq.Visibility = ViewStates.Gone;
+    }
+
+    /// <summary>
+    /// Expanding a scrolled header first keeps the returned height consistent with a fully shown
+    /// header.
+    /// </summary>
+    protected int GetHeaderHeight()
+    {
+        if (HeaderState != null && HeaderState.scrollOffset != 0)
+        {
+            ExpandHeader(true);
+        }
+
+        // The height depends on whether the balance row is visible: 96 when shown, 75 or 76 when
+        // hidden.
+        if (BalanceLabel.Visibility != ViewStates.Visible)
+        {
+            return headerHeightWhenOpenedIfHidden;
+        }
+        return headerHeightWhenOpenedIfVisible;
+    }
+
+    /// <summary>
+    /// Credit cards get their own information screen; other accounts get the account view, which
+    /// can also start a communication for that account.
+    /// </summary>
+    protected bool TryOpenContextualView()
+    {
+        int headerHeight = GetHeaderHeight();
+        if (Account.IsCreditCard())
+        {
+            contextualView = new CreditCardInformationScreen(new Action(CloseContextualView), headerHeight);
+        }
+        else
+        {
+            contextualView = new AccountInformationView(new Action(CloseContextualView), new Action<Account>(HandleCommunicationClicked), Account, headerHeight);
+        }
+        OpenContextualView(contextualView, false);
+
+        // Records and returns whether the panel ended up open, so callers stop when opening
+        // failed.
+        return IsContextualOpen = ap_;
+    }
+
+    /// <summary>
+    /// Only standing orders and transfers get a row action; every other nature returns null.
+    /// </summary>
+    protected Action GetRowAction(TransactionInformation pTransaction)
+    {
+        if (pTransaction.operationNature == OperationNatureEnum.STANDING_ORDER)
+        {
+            return new Action(q);
+        }
+        if (pTransaction.operationNature == OperationNatureEnum.TRANSFER)
+        {
+            return new Action(p);
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// A pending dismiss takes priority over an open panel; each flag is cleared once handled, and
+    /// true tells the caller a close consumed the gesture.
+    /// </summary>
+    protected bool TryCloseContextualView()
+    {
+        if (IsPendingDismiss)
+        {
+            if (IsCloseRequested)
+            {
+                i();
+            }
+            else
+            {
+                CloseContextualView();
+            }
+            IsPendingDismiss = false;
+            return true;
+        }
+
+        if (IsContextualOpen)
+        {
+            if (IsCloseRequested)
+            {
+                i();
+            }
+            else
+            {
+                CloseContextualView();
+            }
+            IsContextualOpen = false;
+            return true;
+        }
+        return false;
+    }
+
+    public virtual void ShowListView()
+    {
+        HistoryList.Visibility = foldingView.Visibility = ViewStates.Visible;
+        transactionHistoryEmptyState.Visibility = ViewStates.Gone;
+    }
+
+    void UpdateTitle()
+    {
+        TitleLabel.Text = Page.GetTitle();
+    }
+
+    /// <summary>
+    /// A refresh tap that closes an open panel does not also reload the account.
+    /// </summary>
+    void OnHistoryRefreshTriggered()
+    {
+        if (TryCloseContextualView())
+            return;
+
+        Page.d(Account);
+    }
+
+    void HandleCommunicationClicked(Account account)
+    {
+        CloseContextualView();
+        smobile.Navigator.OpenCommunication(
+                            new ID(CoreRes.Code_330002, 2),
+                           new List<ID> { account.id },
+                           new RedirectionState(
+                            InvokationSource.sitfin_redirect,
+                            RedirectionTarget.none,
+                            null
+                           )
+                        );
+    }
+
+    void OnDetailsRequested(ID pId)
+    {
+        Page.ShouldOpenDetails(pId);
+    }
+
+    /// <summary>
+    /// The tap toggles: it closes an open panel, otherwise opens one and loads its data only if
+    /// opening succeeded.
+    /// </summary>
+    void LoadAdvancedTransactionHistory()
+    {
+        if (TryCloseContextualView())
+            return;
+
+        if (!TryOpenContextualView())
+            return;
+
+        Page.LoadCreditCardOrAccountInfo();
+    }
+
+    public void OpenInformationModal()
+    {
+        LoadAdvancedTransactionHistory();
+    }
+
+    /// <summary>
+    /// Clicks are swallowed while a panel is open, closing or locked, so only one contextual view
+    /// exists at a time.
+    /// </summary>
+    public bool OnChildClick(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
+    {
+        if (IsPendingDismiss || IsContextualOpen || IsChildSelectionLocked)
+        {
+            return true;
+        }
+
+        TransactionInformation transaction = HistoryGroups.GetMonth(groupPosition).transactionData[childPosition];
+        if (OpenContextualView(transaction) && !ContextualPanel.IsShown)
+        {
+            ShowHeaderInfos();
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Adds 30 dp of extra height on top of the measured header height.
+    /// </summary>
+    public void InitExpandableHeader()
+    {
+        headerWhenOpened = oldHeaderWhenOpened;
+        expandableHeaderView.LayoutParameters.Height = expandableHeaderView.MeasuredHeight + DimensionConverter.a(30);
+    }
+
+    public void OnCategoryUpdated(PFMCategoryEnum category)
+    {
+        transactionEditView.e(category);
+    }
+
+    public void AliasChanged()
+    {
+    }
+
+    void OnMailSendClicked(object sender, EventArgs e)
+    {
+        ar.d();
+        Page.a(selectedMail);
+    }
+
+    void OnAccountsListLoadButtonClicked(object sender, EventArgs e)
+    {
+        OnHistoryRefreshTriggered();
+    }
+
+    void RefreshHeaderBackground()
+    {
+        if (ap_)
+        {
+            HeaderBackground.SetBackgroundResource(HeaderBackgroundResource);
+        }
+    }
+
+    void OnAccountsListDontShowAgainChanged(bool pNewValue)
+    {
+        CloseContextualView();
+    }
+
+    void OnCategorySettingsSelected(object sender, EventArgs e)
+    {
+        Page.CanRefresh();
+    }
+}

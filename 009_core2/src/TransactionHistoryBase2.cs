@@ -1,0 +1,215 @@
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using core2;
+using lu.telvevel.snetmobile;
+using System;
+using System.Collections.Generic;
+using static Android.Widget.ExpandableListView;
+
+//Page Showing the transaction history. Query is sent and user is catching up a result.
+internal abstract partial class TransactionHistoryBase2<T0> : SequentialPage<T0>, ITransactionSearchView, IViewPresenter, IReloadable, IFilePresenter, TransactionSearchFragment.ISearchHost, ISearchLockable, ISearchToggle
+where T0 : TransactionHistoryPageBase
+{
+    public bool IsSearchBlocked { get; private set; } = false;
+    public IMenuItem SearchIcon { get; private set; }
+    protected bool isQueryPending = false;
+
+    /// <summary>
+    /// Offset passed to the transaction detail screen to place its opening animation.
+    /// </summary>
+    private const int ANIMATION_OFFSET = 90;
+    protected ExpandableListView transactionList;
+    protected HistoryData monthAdapter;
+    protected TextView summaryLabel;
+    protected TextView emptyLabel;
+    protected TextView progressLabel;
+    private TextView textViewOngoingBalance;
+    private View shadowLine;
+    private TransactionMail selectedMail;
+    protected bool isContextualOpen;
+    private TransactionSearchFragment searchFragment;
+    private AdvancedSearchView advancedSearchView;
+    private SwitchablePageBase pageAccountInformationAdapter;
+
+    internal override bool HasNavigationBar => true;
+
+    protected override void ManageData() { }
+    //METHODS
+
+    internal void UpdateSearchItemsVisibility(bool pShouldShow)
+    {
+        // The user-actions item is shown only when search items are visible and at least one user
+        // action exists.
+        ukp.SetVisible(pShouldShow && Page.UserActions != null && Page.UserActions.Length > 0);
+        SearchIcon.SetVisible(pShouldShow);
+    }
+
+    void OpenMiniModal(object sender, EventArgs eventArgs)
+    {
+        ToggleSearchAction(true);
+        // The progress state is switched back after a fixed 2000 ms, whether or not a result has
+        // arrived.
+        core2.smobile.ApiUrls.DelayedExecution(2000, HideSearchProgress);
+    }
+    void ToggleSearchAction(bool pRenderVisible)
+    {
+        // The empty and progress label swap runs only in debug mode; in other builds this method
+        // does nothing.
+        if (!core2.smobile.AppFlags.IsDebugMode)
+            return;
+
+        progressLabel.Visibility = pRenderVisible ? ViewStates.Invisible : ViewStates.Visible;
+        emptyLabel.Visibility = pRenderVisible ? ViewStates.Visible : ViewStates.Invisible;
+    }
+
+    protected void OnTransactionChildClick(object sender, ChildClickEventArgs args)
+    {
+        // Group position picks the month and child position picks the transaction within that
+        // month, matching the adapter layout.
+        var pTransaction = monthAdapter.GetMonth(args.GroupPosition).transactionData[args.ChildPosition];
+        OpenTransaction(pTransaction);
+    }
+
+    protected bool OpenTransaction(TransactionInformation transactionInformation)
+    {
+        var transactionDetail = new TransactionDetailScreen(CloseContextualView, () =>
+        {
+            BackButtonWasPressed();
+        }, Page.CheckConnection, InformationModalOpenIfNecessary, OpenResolutionModal, transactionInformation, Page.CurrentAccount.IsCreditCard(), ANIMATION_OFFSET);
+
+        OpenContextualView(transactionDetail, false);
+
+        // Records whether the contextual view is open, and returns that same value.
+        return isContextualOpen = ap_;
+    }
+
+    public void OpenInformationModal()
+    {
+        // The information modal can only be reached from an open transaction detail.
+        if (!isContextualOpen)
+            return;
+
+        if (!HasInformationModalOpen())
+            return;
+
+        Page.LoadAccountInformation();
+    }
+
+    private void InformationModalOpenIfNecessary(TransactionMail mail)
+    {
+        new AuthorizationStartScreen((core2.ID)null, MailAndDocumentsPage.MailboxState.Ready, mail.subject, string.Empty, string.Empty)
+        {
+            TransactionRequest = mail.Transaction.CreateTransactionInformationObject(Page.CurrentAccount.id.key, mail.Id)
+        }.InvokeWithSource(InvokationSource.sitfin_redirect, false);
+    }
+
+    private void CloseInformationModal(object sender, EventArgs eventArgs)
+    {
+        // With a detail open, this closes the detail; with none open, it starts the payment chain
+        // instead.
+        if (isContextualOpen)
+            CloseContextualView();
+        else
+            Page.StartPaymentChain();
+    }
+
+    private void OpenAccountInformation(core2.Account pAmount)
+    {
+        CloseContextualView();
+        core2.smobile.Navigator.OpenCommunication(new core2.ID(Application.Context.Resources.GetString(Resource.String.modal_ifinaccountinformation_type_id), 2), new List<core2.ID>() { pAmount.id }, new RedirectionState(InvokationSource.sitfin_redirect, RedirectionTarget.none, null));
+    }
+
+    private void OpenResolutionModal(core2.ID callId)
+    {
+        Page.CanShowAccount(callId);
+    }
+
+    public void PopulateTextsearch(TransactionInformation[] pTransactions, bool pTooManyResults)
+    {
+        searchFragment.ShowResults(pTransactions, pTooManyResults);
+    }
+
+    internal override void SearchButtonWasPressed()
+    {
+        searchFragment.c();
+        ukp.SetVisible(false);
+    }
+
+    public IFinSitHistorySearchQuery NewQuery()
+    {
+        return Page.GetNewSearchQueryObject();
+    }
+
+    public bool ExecuteQuery(IFinSitHistorySearchQuery pQuery)
+    {
+        bool lValue = Page.RunSearch(pQuery);
+
+        // The advanced search panel closes only after a search actually started while a query was
+        // pending.
+        if (lValue && advancedSearchView != null && isQueryPending)
+            advancedSearchView.CloseCallback?.Invoke();
+
+        return lValue;
+    }
+
+    public void ResultSelected(TransactionInformation pTransaction)
+    {
+        OpenTransaction(pTransaction);
+    }
+
+    public void TogglePlusAction(bool pVisible)
+    {
+        if (pVisible)
+        {
+            transactionList.Visibility = ViewStates.Visible;
+            return;
+        }
+
+        // Any running animation is cleared before hiding, so it cannot keep drawing the list once
+        // it is gone.
+        transactionList.ClearAnimation();
+        transactionList.Visibility = ViewStates.Gone;
+    }
+
+    public void PopulateLazyLoading(int pResultYear, int pResultMonth)
+    {
+        // The months are replaced first, so the group index looked up for the loaded year and
+        // month matches the new data.
+        monthAdapter.ReplaceMonths(Page.HistoryMonths);
+        transactionList.ExpandGroup(monthAdapter.b(pResultYear, pResultMonth));
+    }
+
+    public void PopulateAccountMetaInformation(bool pSuccess, DataSection[] pData)
+    {
+        pageAccountInformationAdapter.a(pData);
+    }
+
+    public void ReloadData(AccountOrigin origin)
+    {
+        monthAdapter.ReplaceMonths(Page.HistoryMonths);
+        RefreshView();
+    }
+
+    public void AliasChanged()
+    {
+    }
+
+    private void HideSearchProgress()
+    {
+        ToggleSearchAction(false);
+    }
+
+    void RefitLayout()
+    {
+        if (ap_)
+            shadowLine.SetBackgroundResource(Resource.Color.confirm_background);
+    }
+
+    void ToggleViewModelSearchViewVisibility()
+    {
+        CloseContextualView();
+        if (((ScreenFragment)advancedSearchView).BankName || advancedSearchView.IsBankNameKnown)
+            searchFragment.MoveToState(Frequency.Daily);
+    }
+}

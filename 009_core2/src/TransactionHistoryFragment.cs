@@ -1,0 +1,330 @@
+using Android.Animation;
+using Android.Opengl;
+using arc = core.comcore;
+using Android.Support.V4.View;
+using Android.Support.V4.Widget;
+using Android.Support.V7.Widget;
+using Java.Util;
+using System;
+using core;
+
+internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionSearchFragment.ISearchHost, ISearchLockable, ISearchToggle
+{
+  private long lastPosition = -1;
+  private readonly int maxMonths = 7;
+  /// <summary>
+  /// Flag-dependent number of months shown, one fewer than the default when AppFlags.ez is set.
+  /// </summary>
+  private readonly int visibleMonths = AppFlags.ez ? 5 : 6;
+  private Android.Widget.RelativeLayout balanceHeaderLayout;
+  private Android.Widget.ImageView[] statusIcons;
+  private Android.Widget.TextView[] statusLabels;
+  private Android.Widget.ProgressBar firstProgressBar;
+  private Android.Widget.ProgressBar secondProgressBar;
+  private Android.Widget.TextView firstInfoText;
+  private Android.Widget.TextView secondInfoText;
+  private Android.Widget.TextView thirdInfoText;
+  private Android.Views.ViewGroup headerContainer;
+  private Android.Views.ViewGroup miaActivationContainer;
+  private Android.Views.ViewGroup miaCategoriesContainer;
+  private Android.Views.ViewGroup footerContainer;
+  private Android.Widget.LinearLayout infoLayout;
+  private Android.Widget.RelativeLayout secondaryHeaderLayout;
+  private Android.Widget.ViewSwitcher viewSwitcher;
+  private Android.Widget.TextView summaryLabel;
+  private bool isSearchBlocked;
+  private TransactionSearchFragment searchFragment;
+  private AdvancedSearchView advancedSearch;
+
+  protected override string GetTitle()
+  {
+    HistoryController controller = this.Page;
+    string ownerName = controller?.Account?.owner?.name;
+    // Falls back to a translated generic title whenever any link from controller to owner name is
+    // missing.
+    if (ownerName == null)
+      return TranslationExtensions.Translate(StringTable.GetString(125939), Dict.Main);
+    // Prefers the product name and uses the account name only when there is no product or its name
+    // is null.
+    return this.Page.Product?.GetName() ?? this.Page.Account.GetName();
+  }
+
+  private void OnMiaCategorisationClicked(object sender, EventArgs e)
+  {
+    this.Page.OpenMiaCategorisation();
+  }
+
+  private void UpdatePeriodLabel(string month, string year)
+  {
+    if (this.BalanceLabel == null)
+      return;
+    // Debit cards join month, separator and year directly; other accounts fill a translated
+    // four-part format.
+    this.BalanceLabel.Text = this.Page.Account.IsDebitCard() ? string.Concat(month, StringTable.GetString(125072), year) : TranslationExtensions.TranslateFormat(StringTable.GetString(125111), new string[4]
+    {
+      StringTable.GetString(125067),
+      month,
+      StringTable.GetString(125069),
+      year
+    });
+  }
+
+  private void UpdateHeaderForPosition(int position)
+  {
+    // Positions with no month data leave the header unchanged.
+    TransactionHistoryMonthData monthData = this.e(position);
+    if (monthData == null)
+      return;
+    base.l(monthData.Solde, monthData.showBalances);
+    this.UpdatePeriodLabel(Utilities2.GetMonthName(monthData.month), monthData.year.ToString());
+  }
+
+  public override void ShowListView()
+  {
+    base.ShowListView();
+    if (this.ContentContainer != null)
+      this.ContentContainer.Visibility = Android.Views.ViewStates.Visible;
+  }
+
+  public override void HideListView()
+  {
+    base.HideListView();
+    if (this.ContentContainer != null)
+      this.ContentContainer.Visibility = Android.Views.ViewStates.Gone;
+  }
+
+  private void UpdateMiaViews(bool isMiaInactive)
+  {
+    // With this setting off, both containers keep whatever visibility they already had.
+    if (!core.smobile.AppSettings.af)
+      return;
+    this.miaActivationContainer.Visibility = isMiaInactive ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
+    this.miaCategoriesContainer.Visibility = isMiaInactive ? Android.Views.ViewStates.Gone : Android.Views.ViewStates.Visible;
+  }
+
+  public override void ShowHeaderInfos()
+  {
+    base.ShowHeaderInfos();
+    // Credit cards never have their balance header made visible here; the secondary header is
+    // hidden for every account.
+    if (!this.Account.IsCreditCard())
+      this.balanceHeaderLayout.Visibility = Android.Views.ViewStates.Visible;
+    this.secondaryHeaderLayout.Visibility = Android.Views.ViewStates.Gone;
+  }
+
+  private void OnIncomesExpensesClicked(object sender, EventArgs e)
+  {
+    core.smobile.Navigator.OpenPFMIncomesExpenses(new RedirectionState(InvokationSource.history_redirect, RedirectionTarget.pfm_categories, null));
+  }
+
+  public override void OnCreateOptionsMenu(Android.Views.IMenu menu, Android.Views.MenuInflater inflater)
+  {
+    base.OnCreateOptionsMenu(menu, inflater);
+    this.SearchIcon = menu.FindItem(2131298207);
+    if (this.IsSearchAvailable())
+      this.SearchIcon.SetTitle(TranslationExtensions.Translate(StringTable.GetString(125223), Dict.Main));
+    // The icon shows only with included info, search available, and no contextual view open (ap_).
+    this.SearchIcon.SetVisible(this.HasIncludedInfo && this.IsSearchAvailable() && !this.ap_);
+  }
+
+  public bool IsSearchBlocked
+  {
+    get
+    {
+      return this.isSearchBlocked;
+    }
+    private set
+    {
+      this.isSearchBlocked = value;
+    }
+  }
+
+  public Android.Views.IMenuItem SearchIcon { get; private set; }
+
+  private bool IsSearchAvailable()
+  {
+    // Search requires an account, a non-TPP page, a searchable account, and an account that is not
+    // a debit card.
+    if (this.Account == null)
+      return false;
+    if (this.Page.isTpp)
+      return false;
+    if (!this.Account.IsSearchable())
+      return false;
+    return !this.Account.IsDebitCard();
+  }
+
+  public override void PopulateTextsearch(TransactionInformation[] pTransactions, bool pTooManyResults)
+  {
+    this.searchFragment.ShowResults(pTransactions, pTooManyResults);
+  }
+
+  internal override void SearchButtonWasPressed()
+  {
+    this.searchFragment.c();
+    SearchPanel.SetVisible(false);
+  }
+
+  public IFinSitHistorySearchQuery NewQuery()
+  {
+    return this.Page.CreateSearchQuery();
+  }
+
+  public bool ExecuteQuery(IFinSitHistorySearchQuery pQuery)
+  {
+    // The advanced panel closes only after a successful search with auto-close enabled, and only
+    // if it has set a close callback.
+    bool flag = this.Page.RunSearch(pQuery);
+    if (flag && this.advancedSearch != null && this.IsAutoCloseEnabled)
+    {
+      Action action = this.advancedSearch.CloseCallback;
+      if (action != null)
+        action();
+    }
+    return flag;
+  }
+
+  protected override void HideMetaControls()
+  {
+    base.HideMetaControls();
+    this.SearchIcon.SetVisible(false);
+  }
+
+  protected override void ShowMetaControls()
+  {
+    // Calls the base HideMetaControls and then makes the search icon visible.
+    base.HideMetaControls();
+    this.SearchIcon.SetVisible(true);
+  }
+
+  internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
+  {
+    // Ignored while the fragment is not attached, so neither the base view nor the icon is
+    // touched.
+    if (!this.IsAdded)
+      return;
+    base.OpenContextualView(frag, keepOptionMenu);
+    // With keepOptionMenu, the search icon keeps its current visibility.
+    if (this.SearchIcon == null || keepOptionMenu)
+      return;
+    this.SearchIcon.SetVisible(false);
+  }
+
+  public override void ReloadData(AccountOrigin origin)
+  {
+    base.ReloadData(origin);
+    // MIA counts as inactive for every status other than ACTIV.
+    this.UpdateMiaViews(this.Page.PopulateHistory.miaStatusOfAccount != MiaAccountStatusEnum.ACTIV);
+  }
+
+  public override void BlockForAction(int pAction)
+  {
+    base.BlockForAction(pAction);
+    // Action 2 blocks search; action 6 hides only the icon, which UnblockForAction shows again
+    // when search is available.
+    switch (pAction)
+    {
+      case 2:
+        this.IsSearchBlocked = true;
+        break;
+      case 6:
+        this.SearchIcon.SetVisible(false);
+        break;
+    }
+  }
+
+  public override void UnblockForAction(int pAction, bool pSuccess = true)
+  {
+    base.UnblockForAction(pAction, pSuccess);
+    switch (pAction)
+    {
+      case 2:
+        this.IsSearchBlocked = false;
+        break;
+      case 6:
+        if (this.IsSearchAvailable())
+          this.SearchIcon.SetVisible(true);
+        break;
+    }
+  }
+
+  public void ResultSelected(TransactionInformation pTransaction)
+  {
+    this.OpenContextualView(pTransaction);
+  }
+
+  public void TogglePlusAction(bool pVisible)
+  {
+    if (pVisible)
+    {
+      this.aq.Visibility = Android.Views.ViewStates.Visible;
+      return;
+    }
+    // The animation is cleared before hiding so that a running animation does not keep drawing the
+    // view.
+    this.aq.ClearAnimation();
+    this.aq.Visibility = Android.Views.ViewStates.Gone;
+  }
+
+  private void OnHistoryScroll(object sender, Android.Widget.AbsListView.ScrollEventArgs e)
+  {
+    // Keeps the month balance header in step with the first visible row while the list scrolls.
+    this.UpdateHeaderForPosition(e.FirstVisibleItem);
+  }
+
+  private void OnRefreshRequested(object sender, EventArgs e)
+  {
+    // No refresh while a contextual view is open.
+    if (!this.ap_)
+      this.Page.CanRefresh();
+  }
+
+  private void OnSwitchClicked(object sender, EventArgs e)
+  {
+    this.r.d();
+    this.viewSwitcher.ShowNext();
+  }
+
+  private void CloseAndResetSearch()
+  {
+    this.CloseContextualView();
+    // The search fragment is moved to Daily only when the advanced search reports a known bank
+    // name.
+    if (((ScreenFragment) this.advancedSearch).BankName || this.advancedSearch.IsBankNameKnown)
+      this.searchFragment.MoveToState(Frequency.Daily);
+  }
+
+  private sealed class ListItemLayoutUpdater
+  {
+    public Android.Views.View rowView;
+    public int headerOffset;
+    public TransactionHistoryFragment owner;
+
+    public ListItemLayoutUpdater()
+    {
+    }
+
+    internal void ApplyLayoutParams()
+    {
+      // Fills the width (-1 is MATCH_PARENT) and takes the list height less the header offset and
+      // a further 50 converted units.
+      this.rowView.LayoutParameters = new Android.Widget.AbsListView.LayoutParams(-1, this.owner.HistoryList.Height - this.headerOffset - DimensionConverter.a(50));
+    }
+  }
+
+  private sealed class BalanceRefresher
+  {
+    public TransactionHistoryFragment owner;
+    public Amount balance;
+
+    public BalanceRefresher()
+    {
+    }
+
+    internal void ApplyBalance()
+    {
+      // Always shows the balance, passing true for the show-balances flag.
+      this.owner.l(this.balance, true);
+    }
+  }
+}

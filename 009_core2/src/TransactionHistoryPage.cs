@@ -1,0 +1,23 @@
+using Android.Support.V4.View;
+using core2;
+using System;
+using System.Collections.Generic;
+
+internal class TransactionHistoryPage : TransactionHistoryBase2<LoanDashboardPresenter>, rq, ITransactionSearchView, IViewPresenter, IReloadable, IFilePresenter
+{
+    private ViewPager pager;
+
+    private List<TransactionHistoryMonthData> RemoveEmptyMonths(List<TransactionHistoryMonthData> months)
+    {
+        List<TransactionHistoryMonthData> filteredMonths = Utilities2.DeepCopy<List<TransactionHistoryMonthData>>(months);
+        // Works on a deep copy, so dropping months with no transactions leaves the caller's list
+        // unchanged.
+        filteredMonths.RemoveAll(month => month.transactionData.Length == 0);
+        return filteredMonths;
+    }
+
+    private void OnReturnClicked(object sender, EventArgs eventArgs)
+    {
+        Page.CanReturn();
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+/// <summary>
+/// cet écran affiche la liste des opérations concernant un fond de pension donné. chaque opération est expandable et l'utilisateur peut appuyer dessus pour en afficher le détail
+/// </summary>
+internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensionDashboardPage>, ILazyLoadingView, IViewPresenter
+{
+    protected ExpandableListView transactionList;
+    private TextView TotalBalanceText;
+    private TextView AccountMetaInformationText;
+    private TextView BalanceText;
+
+    private PensionTransactionsAdapter mAdapter;
+    private AccountInformationView m_AccountMetaInformationPage;
+    private bool mContextualViewIsOpen;
+
+    internal override bool HasNavigationBar { get { return true; } }
+
+    protected override void ManageData()
+    {
+        
+    }
+
+    /// <summary>
+    /// Si une vue contextuelle est ouverte, la fermer, sinon ouvrir la boutique de fonds
+    /// </summary>
+    private void ActionButtonWasPressed(object sender, EventArgs e)
+    {
+        // The same action button has two roles: while a detail view is open it only closes it, and
+        // otherwise it opens the fund store listing.
+        if (mContextualViewIsOpen)
+            CloseContextualView();
+        else
+            core2.smobile.Navigator.OpenFundsDashboard(new RedirectionState(core2.InvokationSource.direct_access, core2.RedirectionTarget.instrument_store_listing, null), false);
+    }
+
+    private void ExpList_ChildClick(object sender, ExpandableListView.ChildClickEventArgs e)
+    {
+        // The group position picks the year and the child position picks the transaction inside
+        // that year, so the adapter groups must follow the order of TransactionsByYear.
+        core2.SPensionTransactionsByYear tby = Page.PensionDetails.TransactionsByYear[e.GroupPosition];
+        var trans = tby.Transactions[e.ChildPosition];
+        // The view is hidden while the transaction detail is open as a contextual view; closing
+        // that view goes through CloseContextualView.
+        af.Visibility = Android.Views.ViewStates.Invisible;
+        OpenContextualView(new PensionTransactionView(trans, CloseContextualView), false);
+    }
+
+    /// <summary>
+    /// Cette méthode est appelée quand l'utilisateur clique sur les métadonnées de compte
+    /// </summary>
+    private void AccountMetaInformationWasToggled(object sender, EventArgs e)
+    {
+        // The metadata replaces the balance for 2000 ms, then HideAccountMetaInformation brings
+        // the balance back.
+        ShowBalance(false);
+        core2.smobile.ApiUrls.DelayedExecution(2000d, HideAccountMetaInformation);
+    }
+
+    /// <summary>
+    /// The balance and the account metadata share one spot, so exactly one of them is visible at
+    /// any time.
+    /// </summary>
+    private void ShowBalance(bool pShow)
+    {
+        BalanceText.Visibility = pShow ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
+        AccountMetaInformationText.Visibility = pShow ? Android.Views.ViewStates.Invisible : Android.Views.ViewStates.Visible;
+    }
+
+    /// <summary>
+    /// Cette méthode est appelée lorsque le backend envoi les métadonnées de comptes
+    /// </summary>
+    public void PopulateAccountMetaInformation(bool pSuccess, core2.DataSection[] pData)
+    {
+        // Data that arrives after the metadata page is closed or hidden is dropped rather than
+        // pushed into a view nobody sees.
+        if (m_AccountMetaInformationPage != null && m_AccountMetaInformationPage.IsVisible)
+            m_AccountMetaInformationPage.a(pData);
+    }
+
+    private void PrimaryButton_Click(object sender, EventArgs e)
+    {
+        b();
+    }
+
+    private void SecondaryButton_Click(object sender, EventArgs e)
+    {
+        c();
+    }
+
+    private void HideAccountMetaInformation()
+    {
+        ShowBalance(true);
+    }
+}

@@ -1,0 +1,160 @@
+using System;
+
+using Android.Views;
+using Android.Widget;
+
+using System.Collections.Generic;
+
+using core2;
+
+sealed partial class TransactionsListScreen : SequentialPage<TransactionCategoryPage>, IPfmCategoryView, IViewPresenter, IReloadable, IFilePresenter
+{
+    internal override bool HasNavigationBar { get { return true; } }
+
+    private ExpandableListView listView;
+    private TextView amountText;
+    private TextView monthText;
+
+    private int selectedGroup;
+    private int selectedChild;
+    private int scrollPosition;
+
+    private TextView headerMonthText;
+    private TextView stickyAmountText;
+    private TextView stickyMonthText;
+
+    private ImageView categoryImage;
+
+    private MonthlyTransactionsAdapter monthsAdapter;
+    private TransactionEditPanel editPanel;
+
+    private PFMCategorisedTransaction selectedTransaction;
+
+    private bool isPanelOpen;
+
+    private ViewGroup overlayContainer;
+    private View footerView;
+
+    public TransactionsListScreen()
+    {
+    }
+
+    private void UpdateMonthHeader(int monthIndex)
+    {
+        // With no months loaded the header keeps its previous text, which also prevents an index
+        // error.
+        if (base.Page.CategorisedTransactions != null && base.Page.CategorisedTransactions.Length != 0)
+        {
+            // The state flag decides whether the header total is expenses or incomes for the
+            // month.
+            if (base.Page.StateCode)
+            {
+                this.amountText.Text = base.Page.CategorisedTransactions[monthIndex].totalExpensesAmount.GetPretty();
+            }
+            else
+            {
+                this.amountText.Text = base.Page.CategorisedTransactions[monthIndex].totalIncomesAmount.GetPretty();
+            }
+            this.monthText.Text = DateTimeExtensions.ToMonthYearName(base.Page.CategorisedTransactions[monthIndex].yearMonth);
+            this.headerMonthText.Text = this.monthText.Text;
+        }
+    }
+
+    private void OnTransactionClicked(object sender, Android.Widget.ExpandableListView.ChildClickEventArgs args)
+    {
+        args.Handled = this.g(base.Page.CategorisedTransactions[args.GroupPosition].transactions[args.ChildPosition], base.Page.CategorisedTransactions[args.GroupPosition].yearMonth);
+    }
+
+    internal void ResetContextualPanel(bool pReload)
+    {
+        this.CloseContextualView();
+        this.isPanelOpen = false;
+        // editPanel is read here before the null check below, so it must already exist when this
+        // runs.
+        if (!this.editPanel.IsRemoving)
+        {
+            this.c(DisplayMode.Rejected, PfmCategoryExtensions.GetLabel(base.Page.Categories[0]), true);
+        }
+        if (this.editPanel != null)
+        {
+            this.editPanel.SetViewVisible(false);
+        }
+        base.Page.CanReturn();
+    }
+
+    protected override void ManageData()
+    {
+    }
+
+    private void OnListScrollStateChanged(object sender, Android.Widget.AbsListView.ScrollStateChangedEventArgs args)
+    {
+        // The scroll is posted so it runs after the list has settled, not during the scroll
+        // callback.
+        if (args.ScrollState == Android.Widget.ScrollState.Idle)
+        {
+            ((Android.Views.View)this.listView).Post(new System.Action(this.ScrollToSelection));
+        }
+    }
+
+    private void OpenTransaction(ID transactionId)
+    {
+        base.Page.BeginNavigation(transactionId);
+    }
+
+    private System.Action GetSavingGoalAction(TransactionInformation transaction)
+    {
+        // Only withdrawals and deposits linked to saving goals get an action; for any other
+        // transaction this returns null.
+        if (transaction.operationNature == OperationNatureEnum.savingGoalWithdrawal)
+        {
+            return new System.Action(this.o);
+        }
+        if (transaction.operationNature == OperationNatureEnum.depositOnSaving)
+        {
+            return new System.Action(this.n);
+        }
+        return null;
+    }
+
+    public void PopulateTransactionsLazyLoading(System.DateTime yearMonth)
+    {
+        // The adapter is handed a copy, so later changes to the page's array do not reach it
+        // directly.
+        this.monthsAdapter.SetMonths(new System.Collections.Generic.List<core2.PFMCategorisedTransactionsForMonth>((System.Collections.Generic.IEnumerable<core2.PFMCategorisedTransactionsForMonth>)base.Page.CategorisedTransactions));
+        if (((object)this.listView != null))
+        {
+            // The month with the new data is expanded; a null list view is skipped.
+            this.listView.ExpandGroup(this.monthsAdapter.FindMonthIndex(yearMonth));
+        }
+    }
+
+    public void OnCategoryUpdated(core2.PFMCategoryEnum category)
+    {
+        this.editPanel.e(category);
+    }
+
+    private void ScrollToSelection()
+    {
+        ((Android.Widget.AbsListView)this.listView).SmoothScrollToPositionFromTop(this.scrollPosition, 0, 100);
+    }
+
+    private void OnOverlayClicked(object sender, System.EventArgs args)
+    {
+        ((Android.Views.View)this.overlayContainer).Visibility = Android.Views.ViewStates.Gone;
+    }
+
+    /// <summary>
+    /// Sizes the footer to the list height minus an offset, e.g. 1200 - 300 = 900 px, so the last
+    /// rows can scroll up to the top.
+    /// </summary>
+    private sealed class LayoutHeightAdjuster
+    {
+        public TransactionsListScreen owner;
+        public int heightOffset;
+
+        internal void ApplyLayoutHeight()
+        {
+            owner.footerView.LayoutParameters = new Android.Widget.AbsListView.LayoutParams(Android.Views.ViewGroup.LayoutParams.MatchParent, ((Android.Views.View)owner.listView).Height - this.heightOffset);
+        }
+    }
+}

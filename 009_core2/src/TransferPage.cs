@@ -1,0 +1,141 @@
+using System;
+using core2;
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
+using Com.Airbnb.Lottie;
+
+internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaymentAnimationView, IViewPresenter
+{
+	#region Views
+
+	protected RelativeLayout RootLayout { get; private set; }
+	protected TextView TitleText { get; private set; }
+	protected TextView SubtitleText { get; private set; }
+	protected LottieAnimationView LoadingAnimation { get; private set; }
+	protected View HeaderDivider { get; private set; }
+	protected TextView AmountLabel { get; private set; }
+	protected TextView FeeLabel { get; private set; }
+	protected TextView TotalLabel { get; private set; }
+	protected TextView DateLabel { get; private set; }
+	protected EditText NoteInput { get; private set; }
+	protected View NoteDivider { get; private set; }
+	protected TextView ValueLabel { get; private set; }
+	protected FrameLayout ActionContainer { get; private set; }
+	protected TextView ActionLabel { get; private set; }
+	protected RelativeLayout FooterLayout { get; private set; }
+	protected View TopDivider { get; private set; }
+	protected View BottomDivider { get; private set; }
+	protected ImageView IconImage { get; private set; }
+	protected View FooterDivider { get; private set; }
+
+	#endregion
+
+	protected override void ManageData()
+	{
+	}
+
+	public void Refresh()
+	{
+		b();
+	}
+
+	public void DisplayLoadedAnimation()
+	{
+		// Lottie progress is a fraction in 0..1 and is clamped, so 100 shows the final frame of
+		// the animation.
+		LoadingAnimation.Progress = 100;
+		LoadingAnimation.Visibility = ViewStates.Visible;
+	}
+
+	private void OnSourceAccountClicked(object sender, EventArgs e)
+	{
+		// The account picker's callback decides whether the chosen account is taken; the picker
+		// only ever lists send accounts here.
+		new AccountPickerViewModel(AccountType.SEND, new Func<AccountChangeArgs, bool>(f), new ItemListPage()).InvokeNavigation(false);
+	}
+
+	private void OnNoteChanged(EditText input)
+	{
+		NoteInput.SetTextColor(Color.Black);
+		// The note text is stored in the page's IsBusy string, which ManageNote reads back when
+		// the view is rebuilt.
+		Page.IsBusy = input.Text.ToString();
+	}
+
+	private void ManageNote()
+	{
+		NoteInput.Text = Page.IsBusy;
+		var scanPayment = Page as PayconiqScanPayment;
+		// Once a scanned payment has been submitted, the note stays visible but can no longer be
+		// edited.
+		if (scanPayment != null && scanPayment.IsSubmitted)
+		{
+			NoteInput.Focusable = false;
+		}
+	}
+
+	private void ManageValueDate()
+	{
+		// Payment requests carry no value date, so the label keeps its layout text for them.
+		if (!(Page is PaymentRequestScreen))
+		{
+			ValueLabel.Text = DateTimeExtensions.c(Page.CreatedAt, RelativeDate.ServerNow);
+		}
+	}
+
+	private void OnDateClicked(object sender, EventArgs e)
+	{
+		new DatePickerModal(Page.CreatedAt, new Func<DateChangeArgs, bool>(m), new DateSelectionOptions(false)).InvokeNavigation(true);
+	}
+
+	public void DisplayValidateButton()
+	{
+		al.UnlockedExectued();
+	}
+
+	/// <summary>
+	/// This override only forwards to the base, so it adds no behaviour of its own.
+	/// </summary>
+	public override void UnblockForAction(int pAction, bool pSuccess = true)
+	{
+		base.UnblockForAction(pAction, pSuccess);
+	}
+
+	/// <summary>
+	/// Holds what the submit step needs and pushes the status text, animation state and cancel flag
+	/// onto the animation sheet.
+	/// </summary>
+	private sealed class PaymentSubmitter
+	{
+		public TransferPage page;
+		public PaymentAnimationState paymentState;
+		public string field1;
+		public string field2;
+		public string field3;
+
+		internal void Submit()
+		{
+			// Each step repeats the type check, so a page whose sheet is not a
+			// PaymentAnimationSheet skips all three steps without error.
+			var statusSheet = page.ar_ as PaymentAnimationSheet;
+			if (statusSheet != null)
+			{
+				statusSheet.SetStatusText(TranslationExtensions.Translate(StringTable.GetString(128418), Dict.Main));
+			}
+
+			var animationSheet = page.ar_ as PaymentAnimationSheet;
+			if (animationSheet != null)
+			{
+				animationSheet.b(paymentState, field1, field2, field3);
+			}
+
+			var cancelSheet = page.ar_ as PaymentAnimationSheet;
+			if (cancelSheet != null)
+			{
+				// Cancelling is allowed only after the status and animation have been set.
+				cancelSheet.SetCancelable(true);
+			}
+		}
+	}
+}

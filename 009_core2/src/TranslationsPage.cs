@@ -1,0 +1,35 @@
+using Android.Content;
+using core2.publicapi;
+using core2;
+
+internal partial class TranslationsPage : ScreenBase3<IPageHost>, IScreen, core2.IDataBound, core2.IInternetServiceBound {
+    // ======== Atributos ========
+    public OoPresentationItem[] presentationItems = new OoPresentationItem[4];
+
+    // ======== Métodos ========
+    public TranslationsPage(IViewPresenter pVC) : base(pVC) {
+    }
+
+    public override void Init() {
+        base.Init();
+
+        // Translations are loaded only when not cached; after that, the page is populated and
+        // marked as loaded.
+        if (smobile.h.dd == null) {
+            // Cargamos las traducciones y guardamos el resultado
+            CreateServiceCall<rsPublicRequest, rsOoWordBookOut>()
+             .SetStartAction((c, rh) => smobile.comcore.rsGetOoWordBook(c, smobile.d.GetAppLineCode(), rh))
+             .SetSuccessHandler(OnWordBookLoaded)
+             .SetBusinessErrorsHandler(null)
+             .Run();
+        } else {
+            // StepPopulate must run before SetDataLoaded so the presentation items exist when the
+            // view reads them.
+            StepPopulate();
+            SetDataLoaded();
+        }
+    }
+
+    protected override void CreateNavigationEvent() {
+    }
+}

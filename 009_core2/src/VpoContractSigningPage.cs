@@ -1,0 +1,41 @@
+using core2;
+
+internal class VpoContractSigningPage : NewsRequestPageBase,
+	dy,
+	IPageHeader,
+	IScreen,
+	ICancellable,
+	ISubtitledView,
+	IInternetServiceBound,
+	IRemoteWithSessionC,
+	IDataBound,
+	IModalSmall
+{
+	public const string ContractTypeCode = "VPOContract";
+	public const string CessionTypeCode = "VPOCession";
+	public const int RequestFieldCount = 5;
+	public StatusFilter SignatureMode;
+	private readonly ID ContractIdentifier;
+	private readonly string Web_RequestUnique;
+	
+	/// <summary>
+	/// Id is built as key, type code and unique part joined by underscores, e.g.
+	/// "42_VPOContract_abc" when the mode is Default, otherwise the cession code.
+	/// </summary>
+	protected override string GetRequestId() {
+		return ContractIdentifier.key + "_" + (this.SignatureMode == StatusFilter.Default ? ContractTypeCode : CessionTypeCode) + "_" + Web_RequestUnique;
+	}
+	
+	/// <summary>
+	/// The signature mode travels with the event as its contact value.
+	/// </summary>
+	protected override void OnSignatureSuccess(InvocationContext pContext) {
+		smobile.DispatchEvent(new ContactAdvisorEvent() {
+		                              Contact = this.SignatureMode,
+		                          });
+	}
+	
+	protected override void CreateNavigationEvent() {
+		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOEndOrderWithDorteLio, this.Navigation.l, null);
+	}
+}

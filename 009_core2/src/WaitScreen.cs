@@ -1,0 +1,22 @@
+using Android.Widget;
+
+/// <summary>
+/// Screen that is shown while a process runs.
+/// </summary>
+internal class WaitScreen : ScreenBase, IScreenContent2, IViewPresenter
+{
+    private TextView statusLabel;
+
+    protected override void ManageData()
+    {
+    }
+
+    protected override void ManageView()
+    {
+        // A value of 0 means no pending action, so nothing is blocked.
+        if (ProcessState.q != 0)
+        {
+            BlockForAction(ProcessState.q);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+/// <summary>
+/// Base for wizard step screens whose model is the current process state cast to the step type.
+/// </summary>
+abstract class WizardStepScreen<TStep> : ScreenBase where TStep: StepBase {
+	protected Android.Support.V7.Widget.RecyclerView ItemRecycler;
+
+	protected PreferenceListAdapter ItemAdapter;
+
+	internal TStep Model => (TStep)(object)ProcessState;
+
+	protected WizardStepScreen()
+	{
+	}
+
+	protected WizardStepScreen(bool isSequential)
+	{
+		IsSequential = isSequential;
+	}
+
+	protected override void ManageData()
+	{
+	}
+
+	internal override bool BackButtonWasPressed()
+	{
+		// Back from the edit step returns to the check step and consumes the press, without
+		// leaving the screen.
+		if (((StepBase)Model).Step == core2.CDUTypeOperationEnum.EDIT)
+		{
+			Model.SetStep(core2.CDUTypeOperationEnum.CHECK);
+			return true;
+		}
+		return base.BackButtonWasPressed();
+	}
+}

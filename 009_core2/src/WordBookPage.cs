@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using core2;
+using core2.comcore;
+using core2.publicapi;
+using static core2.Dict;
+
+/// <summary>
+/// Screen that loads the onboarding glossary and hands its translations to
+/// smobile.NumberFormatter.dd. Loading is marked done only after binding, so the view never sees
+/// stale translations.
+/// </summary>
+internal class WordBookPage : DataScreenBase<IDataReloadable, rsPublicRequest, rsOoWordBookOut>, gw, IScreen, IDataBound, IInternetServiceBound
+{
+    public List<Tuple<string, string, SImages>> WordBookItems
+    {
+        get;
+        private set;
+    }
+
+    public WordBookPage(IViewPresenter presenter) : base(presenter)
+    {
+        // Seeds the item list before Init runs, so the view can bind to a non-null list while the
+        // glossary call is still pending.
+        WordBookItems = smobile.NumberFormatter.b();
+    }
+
+    public override void Init()
+    {
+        base.Init();
+        CreateServiceCall<rsPublicRequest, rsOoWordBookOut>().SetStartAction(delegate (ServiceContext context, comcoreResultHandler<rsPublicRequest, rsOoWordBookOut> handler)
+        {
+            smobile.comcore.rsGetOoWordBook(context, smobile.ApiUrls.u(), handler);
+        }).SetSuccessHandler(OnWordBookLoaded).SetBusinessErrorsHandler(null).Run();
+    }
+    private void OnWordBookLoaded(rsPublicRequest request, rsOoWordBookOut response)
+    {
+        BindData(request, response);
+        SetDataLoaded();
+    }
+    public override bool BindData(rsPublicRequest pRequest, rsOoWordBookOut pResponse)
+    {
+        // Stores the translations in shared state instead of on this page, so later screens see
+        // them too. A null Translations is stored as it comes.
+        smobile.NumberFormatter.dd = pResponse.Translations;
+        return true;
+    }
+    public void CanReturn()
+    {
+        smobile.NavigationDispatcher.o(this, PublicAppEvent.BecomeOOBClient);
+    }
+    public void IsNavigationIdle()
+    {
+        // Strong authentication first. On success the status check runs before returning home, and
+        // on failure the user goes home directly.
+        smobile.Navigator.a(new AuthenticationRequest { AuthType = AuthenticationType.Strong, OnSuccess = delegate (InvocationContext context) { smobile.Navigator.CheckRacineStatus(context, delegate (InvocationContext statusContext) { smobile.Navigator.ReturnToHome(); }); }, OnFailure = delegate (InvocationContext context) { smobile.Navigator.ReturnToHome(); } });
+    }
+    protected override void CreateNavigationEvent()
+    {
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Content.Res;
+using Android.Locations;
+using Android.Media;
+using Android.Net;
+using Android.OS;
+using Android.Runtime;
+using Android.Telephony;
+using Android.Util;
+using Android.Views;
+using Android.Views.InputMethods;
+using Android.Webkit;
+using Android.Widget;
+using Android.Support.V4.View;
+using Android.Support.V4.App;
+
+namespace core2
+{
+    public partial class Agencies
+    {
+        private const string rev = "lastagenciesversion";
+
+        public const string SERVER_VERSION = "serveragenciesversion";
+
+        public const double BUILTIN_DB_VER = 15.4;
+
+
+        public List<agence> sourceList;
+
+        public Agencies()
+        {
+            this.sourceList = new List<agence>();
+        }
+
+
+        /// <summary>
+        /// A missing built-in file is reported to the handler as a technical error response instead
+        /// of throwing.
+        /// </summary>
+        private void LoadBuiltinFile(comcore.comcoreResultHandler<wsRequest, rsFetchBranchesOut> handler)
+        {
+            string text = smobile.configStore.GetFileContents("agences.js");
+            if (text == null)
+            {
+                handler(new smCallResponse<wsRequest, rsFetchBranchesOut>("Agencies:BuiltinFile", null, null));
+                return;
+            }
+            this.c(text, handler);
+        }
+
+
+        /// <summary>
+        /// Distances are refreshed first so the sort below orders by the new position.
+        /// </summary>
+        public void UpdateDistances(double pLat, double pLong)
+        {
+            foreach (agence current in this.sourceList)
+            {
+                double distance = current.calculateDistance(pLat, pLong);
+            }
+            this.sourceList.Sort(new Comparison<agence>(this.CompareByDistance));
+        }
+
+        /// <summary>
+        /// Ties on distance fall back to name so equal-distance branches keep a stable order
+        /// between refreshes.
+        /// </summary>
+        private int CompareByDistance(agence first, agence second)
+        {
+            int num = first.distance.CompareTo(second.distance);
+            if (num == 0)
+            {
+                return first.name.CompareTo(second.name);
+            }
+            return num;
+        }
+    }
+}

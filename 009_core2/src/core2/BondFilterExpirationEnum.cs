@@ -1,0 +1,22 @@
+using System;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+
+namespace core2 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.mobile.example/")]
+    public enum BondFilterExpirationEnum {
+        
+        /// <remarks/>
+        BOND_FILTER_EXPIRATION_SHORT,
+        
+        /// <remarks/>
+        BOND_FILTER_EXPIRATION_MEDIUM,
+        
+        /// <remarks/>
+        BOND_FILTER_EXPIRATION_LONG,
+    }
+}

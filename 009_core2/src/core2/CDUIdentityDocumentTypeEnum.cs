@@ -1,0 +1,31 @@
+using System;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+
+namespace core2 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.mobile.example/")]
+    public enum CDUIdentityDocumentTypeEnum {
+        
+        /// <remarks/>
+        NONE,
+        
+        /// <remarks/>
+        IDENTITY_CARD,
+        
+        /// <remarks/>
+        PASSPORT,
+        
+        /// <remarks/>
+        RESIDENCE_PERMIT,
+        
+        /// <remarks/>
+        GREENCARD,
+        
+        /// <remarks/>
+        LEGITIMATION_CARD,
+    }
+}

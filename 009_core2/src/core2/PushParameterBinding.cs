@@ -1,0 +1,6 @@
+namespace core2
+{
+    public class PushParameterBinding
+    {
+    }
+}

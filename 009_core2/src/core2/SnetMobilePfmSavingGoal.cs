@@ -1,0 +1,64 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace core2 {
+	[GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlIncludeAttribute(typeof(PFMSavingGoal))]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://app.mobilebanking.example/")]
+	public class PFMSavingGoalOverview {
+		public ID id;
+
+		public string name;
+
+		public Amount currentAmount;
+
+		public double currentPercentage;
+
+		public double onTrackPercentage;
+
+		public Amount goalAmount;
+
+		public SavingGoalCategoryEnum category;
+
+		[XmlElement(DataType = "base64Binary")]
+		public byte[] image;
+
+		public SavingGoalStatusEnum status;
+		public System.DateTime startDate;
+
+		public System.DateTime endDate;
+
+		public bool Reached() {
+			return status == SavingGoalStatusEnum.REACHED;
+		}
+
+		public bool Completed() {
+			return status == SavingGoalStatusEnum.COMPLETED;
+		}
+	}
+
+	[GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://app.mobilebanking.example/")]
+	public class PFMSavingGoal : PFMSavingGoalOverview {
+		public int remainingDays;
+		public Account linkedSavingsAccount;
+		public Beneficiary linkedBeneficiary;
+		public Orpe orpe;
+		public PFMProjectSimulation orpeSimulation;
+
+		public bool HasOrpe() {
+			if (orpe == null || orpe.amount == null) {
+				return false;
+			}
+			return !DoubleExtensions.IsNearZero(orpe.amount.value);
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+
+namespace core2 {
+        /// <summary>
+        /// When periodicity is TYPE_ORPE_PERIOD_PERSONALIZED, periodicityByMonths carries the
+        /// chosen months, one flag per month.
+        /// </summary>
+        public class PeriodicityInputParams {
+        public bool isOrpeUpdate;
+        public OrpePeriodicityTypeEnum periodicity;
+        public DateTime begin;
+        public DateTime end; 
+        /// <summary>
+        /// Nothing here enforces a length, so readers should check the array length before indexing
+        /// by month.
+        /// </summary>
+        public bool[] periodicityByMonths;
+        }
+
+        /// <summary>
+        /// PeriodicityChangedArgs
+        /// </summary>
+        public class PeriodicityChangedArgs : BaseEventArgs {
+            // / <summary>
+            // / Periodicity
+            // / </summary>
+            public OrpePeriodicityTypeEnum periodicity;
+
+            // / <summary>
+            // / Months selection
+            // / </summary>
+            public bool[] periodicityByMonths;
+
+            // / <summary>
+            // / FirstMaturityDate
+            // / </summary>
+            public DateTime firstMaturityDate;
+
+            // / <summary>
+            // / LastMaturityDate
+            // / </summary>
+            public DateTime lastMaturityDate;
+        }
+}

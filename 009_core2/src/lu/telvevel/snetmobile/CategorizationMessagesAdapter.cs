@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Widget;
+using Android.OS;
+using Android.Content;
+using Android.Text;
+using Android.Text.Style;
+using Android.Text.Method;
+using Android.Graphics;
+using Android.Views;
+
+namespace lu.telvevel.snetmobile
+{
+	public class CategorizationMessagesAdapter : BaseAdapter<View>
+	{
+		#region private attributs
+
+		/// <summary>
+		/// One view is inflated per category up front and never recycled. GetView ignores
+		/// convertView and returns the stored view.
+		/// </summary>
+		protected List<View> views = new List<View>();
+
+		private Action<core2.MailObjectCategory> mCallback;
+
+		private core2.MailObjectCategory[] mObjects;
+
+		private Activity mContext;
+
+		private View successfullView = null;
+
+		#endregion private attributs
+
+		#region constructors
+
+		public CategorizationMessagesAdapter(Activity context, core2.MailObjectCategory[] objects, Action<core2.MailObjectCategory> action)
+		{
+			mCallback = action;
+			mContext = context;
+		}
+
+		#endregion constructors
+
+		#region public methods
+		public void ToggleSelector(View clickedView)
+		{
+			View currentView;
+
+			clickedView.Selected = true;
+
+			currentView = clickedView.FindViewById(2131298276);
+			currentView.SetBackgroundResource(2131231306);
+			// The previous selector is reset only when the selection moves, so only one row stays
+			// highlighted.
+			if (successfullView != null && successfullView != currentView)
+			{
+				successfullView.SetBackgroundResource(2131231136);
+			}
+
+			successfullView = currentView;
+		}
+
+		public override View this[int position]
+		{
+			get
+			{
+				return views[position];
+			}
+		}
+
+		public override int Count
+		{
+			get
+			{
+				return views.Count;
+			}
+		}
+
+		public override View GetView(int position, View convertView, ViewGroup parent)
+		{
+			return views[position];
+		}
+
+		#endregion public methods
+
+		#region private methods
+
+		internal void SetCategories(core2.MailObjectCategory[] categories)
+		{
+			// A null array leaves the existing views unchanged. Otherwise the views are appended
+			// to the list and never replace it.
+			mObjects = categories;
+			if (mObjects == null)
+				return;
+
+			core2.MailObjectCategory[] objects = mObjects;
+			for (int index = 0; index < objects.Length; index++)
+			{
+				core2.MailObjectCategory category = objects[index];
+				View listItem = mContext.LayoutInflater.Inflate(2131492927, null);
+				listItem.FindViewById<TextView>(2131296637).Text = category.text;
+				views.Add(listItem);
+			}
+		}
+
+		#endregion private methods
+
+		#region public methods
+
+		public override long GetItemId(int position)
+		{
+			return position;
+		}
+
+		internal void SelectCategory(int position)
+		{
+			ToggleSelector(views[position]);
+			// Positions in views and mObjects line up only when SetCategories has been called
+			// exactly once.
+			mCallback?.Invoke(mObjects[position]);
+		}
+
+		#endregion public methods
+	}
+}

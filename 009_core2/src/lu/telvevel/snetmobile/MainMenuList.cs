@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using Activity = Android.App.Activity;
+using core2;
+using Android.OS;
+using Android.Widget;
+using Java.Lang;
+using Timer = System.Timers.Timer;
+using TimerTask = Java.Util.TimerTask;
+using Timer2 = Java.Util.Timer;
+
+namespace lu.telvevel.snetmobile
+{
+    internal sealed class MainMenuList : SequentialPage<MainMenuScreen>, IPinView, IViewPresenter
+    {
+        internal override bool HasNavigationBar { get { return true; } }
+        private ExpandableItemAdapter menuAdapter;
+        private ExpandableListView menuListView;
+        private List<TreeNode> menuItems;
+
+        public override void OnResume()
+        {
+            base.OnResume();
+            Refresh();
+        }
+        protected override void ManageData() { }
+        protected override void ManageView() { }
+        private void OnChildClick(object sender, ExpandableListView.ChildClickEventArgs args)
+        {
+            // A child's Level is used as the item number passed to NavigateTo.
+            Page.NavigateTo(menuItems[args.GroupPosition].Children[args.ChildPosition].Level);
+            args.Handled = true;
+        }
+        private void OnGroupClick(object sender, ExpandableListView.GroupClickEventArgs args)
+        {
+            // Clicking an expanded group only collapses it; it navigates only when collapsed.
+            if (menuListView.IsGroupExpanded(args.GroupPosition))
+            {
+                menuListView.CollapseGroup(args.GroupPosition);
+                return;
+            }
+
+            Page.NavigateTo(menuItems[args.GroupPosition].Level);
+            args.Handled = true;
+        }
+        #region external calls
+        public void ExpandPINGroup()
+        {
+            // Group position 12 is fixed, so it must stay in step with where the PIN group sits in
+            // the menu list.
+            menuListView.ExpandGroup(12);
+        }
+        #endregion
+    }
+}

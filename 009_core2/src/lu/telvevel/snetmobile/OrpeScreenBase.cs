@@ -1,0 +1,749 @@
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Graphics;
+using Android.Support.V4.Content;
+using Android.Support.V4.View;
+using Android.Text;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+using core2;
+
+internal abstract partial class OrpeScreenBase<TPage> : PaymentFormBase<TPage>, IOrpeSummaryView, IVerifyResponseView, IViewPresenter where TPage : OrpePaymentBase
+{
+	/// <summary>
+	/// Filled by ManageData from Page.CurrentOrpe. The click handlers and text-change handlers
+	/// dereference it without a null check, so they must not fire before ManageData has run.
+	/// </summary>
+	protected Orpe orpe;
+	/// <summary>
+	/// Toggled alongside the base sections in EnableSections and DisableSections, so it must be
+	/// assigned before either is called.
+	/// </summary>
+	protected View periodicitySection;
+	protected TextView periodicityText;
+
+	public override int GetId()
+	{
+		return 6;
+	}
+
+	public override string GetTitle()
+	{
+		return TranslationExtensions.Translate(StringTable.GetString(81228), Dict.Main);
+	}
+
+	public override string GetInstruction()
+	{
+		// The instruction text depends on whether the form is locked, so a locked form shows
+		// different guidance than an editable one.
+		return TranslationExtensions.Translate(StringTable.GetString(IsLocked ? 81281 : 81318), Dict.Main);
+	}
+
+	public override int LayoutRes
+	{
+		get
+		{
+			return 2131493068;
+		}
+	}
+
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		// The phone-specific setup runs before the base PrepareView, so anything the base relies
+		// on from that setup has to exist already. Tablets skip it entirely.
+		if (smobile.AppSettings.IsPhone)
+		{
+			PreparePhoneView();
+		}
+
+		base.PrepareView(inflater, container);
+	}
+
+	protected override void ManageData()
+	{
+		orpe = Page.CurrentOrpe;
+	}
+
+	/// <summary>
+	/// Back has three outcomes. On a locked form it unlocks the form instead of leaving. In edit
+	/// mode it exits at once. Otherwise it asks for confirmation before exiting. It always returns
+	/// true, so the press is always consumed here.
+	/// </summary>
+	internal override bool BackButtonWasPressed()
+	{
+		if (IsLocked)
+		{
+			Enable();
+		}
+		else
+		{
+			if (Page.IsEditMode)
+			{
+				Exit();
+			}
+			else
+			{
+				ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(80488), Dict.Main), Exit, null);
+			}
+		}
+		return true;
+	}
+
+	protected virtual void DebitAccountSectionClicked(object sender, EventArgs e)
+	{
+		if (!CanNavigateTo())
+		{
+			return;
+		}
+
+		// Passes the current debit account so the picker can start from it, and the result comes
+		// back through OnDebitAccountPicked.
+		new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, orpe.orderingCustomerAccount, OnDebitAccountPicked, InvokationSource.direct_access, true, new InfoPage2(false)).InvokeNavigation(true);
+	}
+
+	protected override View PrepareCreditSection(Beneficiary pBenef)
+	{
+		View view = base.PrepareCreditSection(pBenef);
+		// A handler is added every time this runs, so calling PrepareCreditSection more than once
+		// would fire SetSaveBeneficiary once per call.
+		SaveBeneficiaryCheckBox.CheckedChange += SaveBeneficiaryCheckedChanged;
+		// The bank logo is only shown when the beneficiary and its bank info are both present.
+		// Otherwise the image view is left as the layout defines it.
+		if (orpe != null && orpe.beneficiary != null && orpe.beneficiary.bankInfo != null)
+		{
+			ImageExtensions.SetImageContent(view.FindViewById<ImageView>(2131296629), orpe.beneficiary.bankInfo.logoLink);
+		}
+		return view;
+	}
+
+	private void CreditSectionClicked(object sender, EventArgs e)
+	{
+		if (!CanNavigateTo())
+		{
+			return;
+		}
+
+		// The current beneficiary and the save flag are passed in, so the modal opens with the
+		// values already on the order.
+		new BeneficiaryInputModal(new BeneficiaryInputParams(DestinationAccountModeEnum.DEST_MODE_ORPE, orpe.orderingCustomerAccount, orpe.beneficiary, orpe.shouldSaveBeneficiary), OnBeneficiaryPicked, new BasicInfoPage(false)).InvokeNavigation(true);
+	}
+
+	protected virtual void AmountSectionClicked(object sender, EventArgs e)
+	{
+		if (!CanNavigateTo())
+		{
+			return;
+		}
+
+		new AmountInputModal(orpe.amount, OnAmountPicked, false, false, new OptionsMenuDialog(false, false)).InvokeNavigation(true);
+	}
+
+	protected virtual void CommunicationSectionClicked(object sender, EventArgs e)
+	{
+		if (!CanNavigateTo())
+		{
+			return;
+		}
+
+		new CommunicationInputModal(new CommunicationInputParams(orpe.beneficiary, orpe.communication, orpe.newDefaultCommunication), OnCommunicationPicked, new ThreeFieldCommunicationPage(false)).InvokeNavigation(true);
+	}
+
+	protected virtual void PeriodicitySectionClicked(object sender, EventArgs e)
+	{
+		if (!CanNavigateTo())
+		{
+			return;
+		}
+
+		// Edit mode is passed through so the picker can behave differently for an existing order
+		// than for a new one.
+		new PeriodicityPicker(new PeriodicityInputParams(Page.IsEditMode, orpe.periodicity, orpe.firstMaturityDate, orpe.lastMaturityDate, orpe.periodicityByMonths), OnPeriodicityChanged, new MonthModel(false)).InvokeNavigation(true);
+	}
+
+	protected override void EnableSections()
+	{
+		base.EnableSections();
+		periodicitySection.Enabled = true;
+	}
+
+	protected override void DisableSections()
+	{
+		base.DisableSections();
+		periodicitySection.Enabled = false;
+	}
+
+	protected override void Exit()
+	{
+		Page.Exit();
+	}
+
+	public override void UnblockForAction(int pAction, bool pSuccess)
+	{
+		// The base call always receives true whatever pSuccess is. The outcome is applied only
+		// below, and only for action 3.
+		base.UnblockForAction(pAction, true);
+		switch (pAction)
+		{
+			// After action 2, the action buttons are updated with the same arguments whatever the
+			// outcome.
+			case 2:
+				UpdateActions(false, true, false);
+				break;
+			case 3:
+				// After action 3, the middle flag is set only on failure.
+				UpdateActions(false, !pSuccess, false);
+				break;
+		}
+	}
+
+	protected OrpeScreenBase()
+	{
+	}
+
+	private void SaveBeneficiaryCheckedChanged(object sender, CompoundButton.CheckedChangeEventArgs e)
+	{
+		Page.SetSaveBeneficiary(e.IsChecked);
+	}
+
+	private void FirstCommunicationChanged(object sender, TextChangedEventArgs e)
+	{
+		// The three handlers write into fixed indices 0 to 2. This assumes both orpe.communication
+		// and CommunicationFields hold at least three entries.
+		orpe.communication[0] = CommunicationFields[0].Text;
+	}
+
+	private void SecondCommunicationChanged(object sender, TextChangedEventArgs e)
+	{
+		orpe.communication[1] = CommunicationFields[1].Text;
+	}
+
+	private void ThirdCommunicationChanged(object sender, TextChangedEventArgs e)
+	{
+		orpe.communication[2] = CommunicationFields[2].Text;
+	}
+}
+
+internal sealed class OrpeScreen : OrpeScreenBase<ChainHostScreen>
+{
+	public OrpeScreen()
+	{
+	}
+}
+
+internal sealed partial class RoboInvestDetailsPagerAdapter : PagerAdapter, View.IOnTouchListener
+{
+	private readonly RoboDetailAdditionalInformation additionalInformation;
+	private RoboInvestDonutBridge donutBridge;
+	private RoboInvestLineBridge lineBridge;
+	private TextView[] seriesLabels;
+	private TextView[] valueLabels;
+	private ImageView legendIcon;
+	private TableLayout holdingsTable;
+
+	public readonly string TopHoldingsTag = StringTable.GetString(80528);
+
+	public RoboInvestDetailsPagerAdapter(RoboDetailAdditionalInformation information)
+	{
+		additionalInformation = information;
+	}
+
+	public override float GetPageWidth(int position)
+	{
+		return 1f;
+	}
+
+	/// <summary>
+	/// The page order differs by device. Tablets combine content into three pages, and phones use
+	/// five separate pages. Positions outside those ranges return null, so Count must not exceed
+	/// the page count of the current layout.
+	/// </summary>
+	public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+	{
+		if (smobile.AppSettings.IsTablet)
+		{
+			switch (position)
+			{
+				case 0:
+					return this.CreateLineChartPage(container);
+				case 1:
+					return this.CreateChartsPage(container);
+				case 2:
+					return this.CreateDetailsOverviewPage(container);
+				default:
+					return null;
+			}
+		}
+		else
+		{
+			switch (position)
+			{
+				case 0:
+					return this.CreateLineChartPage(container);
+				case 1:
+					return this.CreateDonutChartPage(container);
+				case 2:
+					return this.CreateDetailsPage(container);
+				case 3:
+					return this.CreateSectorAllocationPage(container);
+				case 4:
+					return this.CreateTopHoldingsPage(container);
+				default:
+					return null;
+			}
+		}
+	}
+
+	public override int Count
+	{
+		get
+		{
+			// The page count comes from the data, not from the layout, so it has to agree with the
+			// positions handled in InstantiateItem.
+			return additionalInformation.InformationCount;
+		}
+	}
+
+	public override bool IsViewFromObject(View view, Java.Lang.Object objectValue)
+	{
+		return view == objectValue;
+	}
+
+	/// <summary>
+	/// Picks the first page that has something to show: the line chart first, then the donut chart.
+	/// If both are empty, it falls back to the details page, which is index 1 on tablets and 2 on
+	/// phones. The bridges must already be created, or this throws.
+	/// </summary>
+	public int GetFirstPageWithData()
+	{
+		if (!lineBridge.IsCurrentSerieEmpty())
+		{
+			return 0;
+		}
+
+		if (!donutBridge.IsEmpty())
+		{
+			return 1;
+		}
+
+		if (smobile.AppSettings.IsTablet)
+		{
+			return 1;
+		}
+		else
+		{
+			return 2;
+		}
+	}
+
+	private TextView CreateHeader(Context context, string key, string text)
+	{
+		TextView textView = new TextView(context)
+		{
+			Id = key.GetHashCode(),
+			Gravity = GravityFlags.Center
+		};
+		textView.SetTextColor(new Color(ContextCompat.GetColor(context, 2131099692)));
+		textView.SetTextSize(ComplexUnitType.Dip, 12f);
+		Android.Widget.LinearLayout.LayoutParams layoutParams = new Android.Widget.LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+		layoutParams.Gravity = GravityFlags.Center;
+		textView.LayoutParameters = layoutParams;
+		textView.SetPadding(0, DimensionConverter.ToPixels(5), 0, 0);
+		textView.Text = text;
+		return textView;
+	}
+
+	private LinearLayout CreateVerticalContainer(Context context)
+	{
+		LinearLayout linearLayout = new LinearLayout(context)
+		{
+			Orientation = Orientation.Vertical,
+			LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
+		};
+		linearLayout.SetBackgroundColor(new Color(ContextCompat.GetColor(context, Android.Resource.Color.Transparent)));
+		return linearLayout;
+	}
+
+	private LinearLayout CreateHorizontalContainer(Context context)
+	{
+		LinearLayout linearLayout = new LinearLayout(context)
+		{
+			Orientation = Orientation.Horizontal,
+			WeightSum = 2f,
+			LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
+		};
+		linearLayout.SetBackgroundColor(new Color(ContextCompat.GetColor(context, Android.Resource.Color.Transparent)));
+		return linearLayout;
+	}
+
+	private View CreateSectorAllocationPage(ViewGroup container)
+	{
+		var view = this.CreateVerticalContainer(container.Context);
+		view.AddView(
+			this.CreateHeader(view.Context, StringTable.GetString(79883), TranslationExtensions.Translate(StringTable.GetString(79902), Dict.Main))
+		);
+
+		if (additionalInformation.sectorAllocation == null || additionalInformation.sectorAllocation.Length == 0)
+		{
+			view.AddView(this.CreateEmptyView(view));
+		}
+		else
+		{
+			view.AddView(this.CreateSectorAllocationView(view.Context, StringTable.GetString(79988)));
+		}
+
+		container.AddView(view);
+		return view;
+	}
+
+	private View CreateTopHoldingsPage(ViewGroup container)
+	{
+		var view = this.CreateVerticalContainer(container.Context);
+		view.AddView(
+			this.CreateHeader(container.Context, StringTable.GetString(79940), TranslationExtensions.Translate(StringTable.GetString(79962), Dict.Main))
+		);
+
+		if (additionalInformation.topHoldings != null && additionalInformation.topHoldings.Length > 0)
+		{
+			view.AddView(this.CreateTopHoldingsView(view.Context, StringTable.GetString(80048)));
+			// The tag is set only when holdings exist, so finding this tag implies the holdings
+			// table was built.
+			view.Tag = TopHoldingsTag;
+		}
+		else
+		{
+			view.AddView(this.CreateEmptyView(view));
+		}
+
+		container.AddView(view);
+		return view;
+	}
+
+	public bool OnTouch(View v, MotionEvent e)
+	{
+		// Returning true consumes every touch event sent to this listener.
+		return true;
+	}
+
+	private void ResetClicked(object sender, EventArgs e)
+	{
+		this.ResetSelection();
+	}
+
+	private void ShowAmountsClicked(object sender, EventArgs e)
+	{
+		this.ShowPercentages(false);
+	}
+
+	private void ShowPercentagesClicked(object sender, EventArgs e)
+	{
+		this.ShowPercentages(true);
+	}
+
+	private void ShowAmountsSelected(object sender, EventArgs e)
+	{
+		this.ShowPercentages(false);
+	}
+}
+
+internal abstract class RoboInvestChartFragmentBase : TypedFragmentHost<RoboInvestPerformanceHistoryPhonePage>
+{
+	protected RoboInvestProfile profile;
+
+	protected int ChartOffset
+	{
+		get
+		{
+			// Large screens use a 40 dp offset, and others use 60 dp, converted to pixels.
+			return AppFlags.IsLargeScreen ? DimensionConverter.ToPixels(40) : DimensionConverter.ToPixels(60);
+		}
+	}
+
+	protected RoboInvestChartFragmentBase(string tag, RoboInvestProfile investProfile) : base(tag)
+	{
+		profile = investProfile;
+	}
+
+	internal override void NotifyDataSetChanged()
+	{
+	}
+}
+
+internal sealed class RoboInvestHistoryChartFragment : RoboInvestChartFragmentBase
+{
+	private readonly Action onChartLoaded;
+
+	public RoboInvestHistoryChartFragment(string tag, RoboInvestProfile investProfile, Action chartLoaded) : base(tag, investProfile)
+	{
+		this.onChartLoaded = chartLoaded;
+	}
+}
+
+internal partial class RoboInvestChartFragment : RoboInvestChartFragmentBase, ViewTreeObserver.IOnGlobalLayoutListener
+{
+	protected RoboInvestProfileBridge bridge;
+
+	protected TextView headerLabel;
+
+	protected TextView footerLabel;
+
+	public RoboInvestChartFragment(string tag, RoboInvestProfile investProfile) : base(tag, investProfile)
+	{
+	}
+
+	public override void OnDestroyView()
+	{
+		// The global-layout listener is removed before the base teardown so the fragment is not
+		// called back after its view is gone.
+		this.ChartWebView.ViewTreeObserver.RemoveOnGlobalLayoutListener(this);
+		base.OnDestroyView();
+	}
+
+	protected void AttachChartInitialization()
+	{
+		this.ChartWebView.AttachPostLoadingFunction(StringTable.GetString(79622), this.bridge);
+	}
+}
+
+internal sealed class RoboInvestPerformanceHistoryScreen : RoboInvestProfileScreen
+{
+	private static IViewPresenter CreateContent()
+	{
+		if (smobile.AppSettings.IsTablet)
+		{
+			return new RoboInvestPerformanceHistoryTabletPage(true);
+		}
+		else
+		{
+			return new RoboInvestPerformanceHistoryPhonePage(true);
+		}
+	}
+
+	public override void ShowRoboContract()
+	{
+		new ConventionModel(new DocumentsScreen()).Open(((BasePresenter)this).Navigation.Host, smobile.AppSettings.IsPhone);
+	}
+
+	internal RoboInvestPerformanceHistoryScreen(bool isSequential) : base(CreateContent(), isSequential)
+	{
+	}
+}
+
+internal sealed class RoboInvestPerformanceHistoryPhonePage : TypedTabbedPageContainer<RoboInvestPerformanceHistoryScreen>, IChartRefresher, IViewPresenter
+{
+	private RoboInvestChartFragment chartFragment;
+
+	internal override bool HasNavigationBar
+	{
+		get
+		{
+			return false;
+		}
+	}
+
+	public RoboInvestPerformanceHistoryPhonePage(bool isSequential)
+	{
+		IsSequential = isSequential;
+	}
+
+	protected override void ManageData()
+	{
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		Page.ShowRoboContract();
+	}
+
+	internal override bool BackButtonWasPressed()
+	{
+		// When Page.Navigation is true, the press is left unhandled so the default back behavior
+		// applies.
+		if (Page.Navigation)
+		{
+			return false;
+		}
+
+		Page.IsNavigationIdle();
+		return true;
+	}
+
+	protected override NavigationEvent GetEvent(TabbedPage page)
+	{
+		return NavigationEvent.none;
+	}
+
+	internal override bool OnPageChanged(TabbedPage source, TabbedPage target)
+	{
+		return true;
+	}
+
+	public void RefreshChart()
+	{
+		chartFragment.PopulateChart();
+	}
+
+	private void ChartLoaded()
+	{
+		RefreshChart();
+	}
+}
+
+internal class RoboInvestPerformanceHistoryTabletPage : SequentialPage<RoboInvestPerformanceHistoryScreen>, IChartRefresher, IViewPresenter
+{
+	private RoboInvestChartFragment chartFragment;
+
+	public RoboInvestPerformanceHistoryTabletPage(bool isSequential) : base(isSequential)
+	{
+	}
+
+	protected override void ManageData()
+	{
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		Page.ShowRoboContract();
+	}
+
+	internal override bool BackButtonWasPressed()
+	{
+		if (Page.Navigation)
+		{
+			return false;
+		}
+
+		Page.IsNavigationIdle();
+		return true;
+	}
+
+	public void RefreshChart()
+	{
+		chartFragment.PopulateChart();
+	}
+
+	private void ChartLoaded()
+	{
+		RefreshChart();
+	}
+
+	private class ChartPageFragment : RoboInvestChartFragment
+	{
+		private RoboInvestPerformanceHistoryTabletPage owner;
+
+		public ChartPageFragment(string tag, RoboInvestProfile investProfile, RoboInvestPerformanceHistoryTabletPage page) : base(tag, investProfile)
+		{
+			owner = page;
+		}
+	}
+}
+
+namespace lu.telvevel.snetmobile
+{
+	public class NonFocusableScrollView : ScrollView
+	{
+		public NonFocusableScrollView(Context context) : base(context)
+		{
+		}
+
+		public NonFocusableScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
+		{
+		}
+
+		public NonFocusableScrollView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
+		{
+		}
+
+		/// <summary>
+		/// Returning true without delegating stops descendants from taking focus when the scroll
+		/// view asks them to.
+		/// </summary>
+		protected override bool OnRequestFocusInDescendants(int direction, Rect previouslyFocusedRect)
+		{
+			return true;
+		}
+		public override IList<View> GetFocusables(FocusSearchDirection direction)
+		{
+			// An empty list means focus search never lands inside this scroll view.
+			return new List<View>();
+		}
+	}
+}
+
+internal class FixedAmountPickerOptions : DialogPageBase
+{
+	public override int GetId()
+	{
+		return 3;
+	}
+
+	public override string GetTitle()
+	{
+		return TranslationExtensions.Translate(StringTable.GetString(79772), Dict.Main);
+	}
+
+	public override string GetInstruction()
+	{
+		return TranslationExtensions.Translate(StringTable.GetString(79854), Dict.Main);
+	}
+
+	public override string GetContinue()
+	{
+		return TranslationExtensions.Translate(StringTable.GetString(79808), Dict.Main);
+	}
+
+	public FixedAmountPickerOptions(bool isModal) : base(isModal, isModal)
+	{
+	}
+}
+
+internal class FirstPageNavigator : BasePresenter, IVideoScreen, IScreen
+{
+	private string videoSource;
+
+	public string VideoSource
+	{
+		get
+		{
+			return this.videoSource;
+		}
+		private set
+		{
+			this.videoSource = value;
+		}
+	}
+
+	public FirstPageNavigator(string source) : base(new VideoPage())
+	{
+		this.VideoSource = source;
+	}
+
+	protected override void CreateNavigationEvent()
+	{
+	}
+}
+
+internal class VideoPage : SequentialPage<FirstPageNavigator>, IVideoView, IViewPresenter
+{
+	private VideoView videoView;
+
+	protected override void ManageData()
+	{
+	}
+
+	protected override void ManageView()
+	{
+	}
+
+	internal override bool BackButtonWasPressed()
+	{
+		// The press is always consumed, and leaving the page is handed to Page.CanReturn.
+		Page.CanReturn();
+		return true;
+	}
+
+	public VideoPage()
+	{
+	}
+}

@@ -1,0 +1,19 @@
+namespace lu.telvevel.snetmobile
+{
+    /// <summary>
+    /// Holds the image and text of one selectable row, looked up once so binding needs no further
+    /// searches.
+    /// </summary>
+    public class SelectableItemViewHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
+    {
+        public Android.Widget.TextView Text;
+        public Android.Widget.ImageView Image;
+
+        public SelectableItemViewHolder(Android.Views.View itemView) : base(itemView)
+        {
+            this.Image = itemView.FindViewById<Android.Widget.ImageView>(2131297246);
+            this.Text = itemView.FindViewById<Android.Widget.TextView>(2131298774);
+        }
+    }
+
+}

@@ -1,0 +1,63 @@
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using arc = core.comcore;
+using Java.Lang;
+using System;
+using Uri = Android.Net.Uri;
+
+namespace lu.telvevel.snetmobile
+{
+    public static class TextViewExtensions
+    {
+        /// <summary>
+        /// Shows the amount formatted and coloured by its value, or pEmptyText when the amount is
+        /// null, then sizes the text from its final length.
+        /// </summary>
+        public static void BindAmount(this TextView pTextView, Context pContext, core.Amount pAmount, string pEmptyText)
+        {
+            core.Amount amount = pAmount;
+            if (amount == null)
+            {
+                pTextView.Text = pEmptyText;
+                pTextView.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(pContext, 2131099762)));
+            }
+            else
+            {
+                pTextView.Text = pAmount.GetPretty();
+                pTextView.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(pContext, Dimens.d(pAmount.value))));
+            }
+
+            // Runs after either branch so the empty text is sized by the same rule as a formatted
+            // amount.
+            pTextView.SetTextSize(Android.Util.ComplexUnitType.Sp, ExpandableListAdapterBase.a(pTextView.Text.Length));
+        }
+
+        /// <summary>
+        /// Shrinks the text one unit at a time until the measured width is below pWidth, starting
+        /// from pMaxTextSize.
+        /// </summary>
+        public static void ResizeToWidth(this TextView pTextView, int pWidth, int pMaxTextSize)
+        {
+            bool flag = true;
+            int num = pMaxTextSize;
+            while (flag)
+            {
+                // Measure(0, 0) passes unspecified specs, so MeasuredWidth is the width the text
+                // wants rather than a width fixed by the parent.
+                pTextView.Measure(0, 0);
+                if (pTextView.MeasuredWidth < pWidth)
+                {
+                    flag = false;
+                }
+                else
+                {
+                    // The loop has no lower bound on the size; it stops only once the measured
+                    // width drops below pWidth.
+                    --num;
+                    pTextView.TextSize = num;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,292 @@
+#region Using Directives
+
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Database;
+using Android.OS;
+using Android.Webkit;
+using core2;
+
+#endregion
+
+namespace lu.telvevel.snetmobile
+{
+	/// <summary>
+	/// Android side of the shared core. It keeps the activity stack and casts the core's handler
+	/// slots to their Android types.
+	/// </summary>
+	public sealed class smobile : core2.smobile
+	{
+        static Context context;
+		static BaseActivity current;
+
+		internal static PermissionRequester sharedState;
+
+        internal static Context AppContext
+        {
+            get
+            {
+                // When no context was stored, this needs a current activity. It returns that
+                // activity's Application.
+                return context ?? ((Activity)CurrentActivity).Application;
+            }
+        }
+
+		internal static BaseActivity CurrentActivity
+		{
+			// The top of the pushed stack wins. With an empty stack the root activity is returned,
+			// which is null after ResetNavigation.
+			get { return activityStack.Count > 0 ? activityStack.Peek() : RootActivity; }
+		}
+
+		internal static BaseActivity RootActivity
+		{
+			get { return current; }
+			private set { current = value; }
+		}
+
+		/// <summary>
+		/// Each of these casts returns null if the slot is unset, and throws if the slot holds a
+		/// different type.
+		/// </summary>
+		internal static AppStorage Storage => (AppStorage) configStore;
+
+		internal static AppRouter ActivityRouter => (AppRouter) RouterHandler;
+
+		internal static PushNotificationService PushService => (PushNotificationService) MessagingHandler;
+
+		internal static AndroidPlatform PlatformService => (AndroidPlatform) PlatformHandler;
+
+		internal static PermissionResultHandler Helper => (PermissionResultHandler) SecurityHandler;
+
+		internal static Stack<BaseActivity> activityStack = new Stack<BaseActivity>();
+
+		private smobile(Context context) {
+			smobile.context = context;
+		}
+
+		public static void Bootstrap(Activity source)
+		{
+			BackgroundLauncher.Start(source);
+		}
+
+		public static void Restart(Activity source)
+		{
+			BackgroundLauncher.Restart(source);
+		}
+
+		/// <summary>
+		/// With bootstrap set, only platform, storage and database are built, a new uid is stored
+		/// and the language table is built, and no Init runs. Otherwise every handler is created
+		/// before any Init runs. Init then goes in the order storage, database, platform, keyboard,
+		/// messaging.
+		/// </summary>
+		public static void InitHeadless(Context ctx, bool bootstrap)
+		{
+            smobile instance = new smobile(ctx);
+
+			if (bootstrap)
+			{
+				// This is constructed only for its side effects, and the instance is discarded.
+				new core2.webservices(null, null);
+				PlatformHandler = new AndroidPlatform(instance);
+				configStore = new AppStorage(instance);
+				(configStore as AppStorage).StoreNewUid();
+				DatabaseHandler = new DatabaseInitializer(instance);
+				(DatabaseHandler as DatabaseInitializer).BuildLanguageTable();
+				return;
+			}
+
+			PlatformHandler = new AndroidPlatform(instance);
+			DatabaseHandler = new DatabaseInitializer(instance);
+			KeyboardHandler = new DeviceInfo(instance);
+			configStore = new AppStorage(instance);
+			MessagingHandler = new PushNotificationService(instance);
+			DeepLinkHandler = new AppLinkRouter(instance);
+			ScanningHandler = new MailDocumentsScreen(instance);
+			configStore.Init();
+			DatabaseHandler.Init();
+			PlatformHandler.Init();
+			KeyboardHandler.Init();
+			MessagingHandler.Init();
+        }
+
+        public override void Init()
+        {
+			// A second call returns at once, so the intent is scheduled only once.
+			while (inited) { return; }
+			base.Init();
+
+			if (((Android.App.Activity) RootActivity).Intent != null)
+			{
+				// The launch intent is handled as a scheduled command. It reports true for any
+				// launch mode other than CLASSIC.
+				CommandHandler.Schedule(new ConditionalCommand(new Func<bool>(() =>
+				{
+					appLaunchMode = OnIntent(((Android.App.Activity) RootActivity).Intent);
+					return appLaunchMode != AppLaunchModes.CLASSIC;
+				})), true);
+			}
+			DispatchEvent(new StartedEvent());
+		}
+
+		protected override void UpdateConfAsync()
+		{
+			MessagingHandler.RequestTokenIfNeeded();
+			base.UpdateConfAsync();
+		}
+
+		internal void ResetNavigation()
+		{
+			// Router, stack and root are cleared together, so CurrentActivity yields null until
+			// PushActivity runs.
+			RouterHandler = null;
+			activityStack = new Stack<BaseActivity>();
+			RootActivity = null;
+		}
+
+		internal void PushActivity(BaseActivity activity)
+		{
+			// This replaces the root instead of pushing onto the stack, and builds a fresh router
+			// each time.
+			RootActivity = activity;
+			RouterHandler = new AppRouter(this);
+			RouterHandler.Init();
+			DispatchEvent(new StartedEvent());
+        }
+
+		public AppLaunchModes OnIntent(Intent intent)
+		{
+			// Send actions go to share handling and one specific action goes to link handling. Any
+			// other action is CLASSIC. Without an action, push extras are checked.
+			if (intent != null && intent.Action != null)
+			{
+				string action = intent.Action;
+				if (action == Intent.ActionSend || action == Intent.ActionSendMultiple)
+				{
+					return ProcessIncomingShare(intent);
+				}
+				if (action == StringTable.GetString(96843))
+				{
+					return ProcessIncomingDeepLink(intent);
+				}
+				return AppLaunchModes.CLASSIC;
+			}
+			// The extras are tested on the root activity's intent but read from the given intent.
+			if (((Android.App.Activity)RootActivity).Intent.GetParcelableExtra("extras") is Bundle)
+			{
+				if (smobile.PushService != null)
+				{
+					// TryShowNotification runs here and again in ProcessIncomingNotification for
+					// the same intent.
+					if (((PushNotificationService)MessagingHandler).TryShowNotification(intent.GetParcelableExtra("extras") as Bundle))
+					{
+						return ProcessIncomingNotification(intent);
+					}
+				}
+			}
+			return AppLaunchModes.CLASSIC;
+		}
+
+		private AppLaunchModes ProcessIncomingShare(Intent intent)
+		{
+			Android.Database.ICursor cursor = null;
+			List<Document> docs = new List<Document>();
+			if (intent == null || intent.Type == null)
+			{
+				return AppLaunchModes.CLASSIC;
+			}
+			var isSendMultiple = intent.Action.Equals(Android.Content.Intent.ActionSendMultiple);
+			// A multiple send reads a list of stream uris. A single send wraps its one uri in a
+			// list.
+			IEnumerable<Android.Net.Uri> uris = isSendMultiple ? intent.GetParcelableArrayListExtra(Android.Content.Intent.ExtraStream).Cast<Android.Net.Uri>() : new List<Android.Net.Uri> { (Android.Net.Uri) intent.GetParcelableExtra(Android.Content.Intent.ExtraStream) };
+			foreach (Android.Net.Uri uri in uris)
+			{
+				Document doc = null;
+				// Metadata comes from the current activity's resolver. A null cursor falls back to
+				// parsing the uri path.
+				cursor = ((Android.Content.Context)smobile.CurrentActivity).ContentResolver.Query(uri, null, null, null, null);
+				if (cursor != null)
+				{
+					cursor.MoveToFirst();
+					string displayName = cursor.GetString(cursor.GetColumnIndex("_display_name"));
+					// The resolver's MIME type is turned into an extension and then back into the
+					// document's type.
+					doc = new Document((displayName ?? string.Empty), DocumentExtensions.MimeTypeFromExtension(MimeTypeMap.Singleton.GetExtensionFromMimeType(((Android.Content.Context)smobile.CurrentActivity).ContentResolver.GetType(uri))), uri.ToString());
+					cursor.Close();
+				}
+				else
+				{
+					// This takes the text before the first dot as the name and the next piece as
+					// the extension, e.g. "scan.pdf" gives "scan" and "pdf".
+					string[] chunks = uri.LastPathSegment.Split('.');
+					doc = new Document(chunks[0], DocumentExtensions.MimeTypeFromExtension(chunks[1]), uri.ToString());
+				}
+				// The bytes are read back through the uri string stored in filePath.
+				doc.contents = UriExtensions.ToByteArray(Android.Net.Uri.Parse(doc.filePath), smobile.CurrentActivity);
+				doc.contentLength = doc.contents.Length;
+				docs.Add(doc);
+			}
+			// Only when a mail screen exists are the documents sent to SEND_MAIL with SHELL mode.
+			// Otherwise the read documents are dropped and CLASSIC is returned.
+			if (ScanningHandler != null)
+			{
+				ScanningHandler.MailSent = true;
+				ScanningHandler.ProcessDocuments(SD_ACTION.SEND_MAIL, docs, true);
+				return AppLaunchModes.SHELL;
+			}
+			return AppLaunchModes.CLASSIC;
+		}
+
+		private AppLaunchModes ProcessIncomingDeepLink(Intent intent)
+		{
+			if (intent == null || intent.Data == null)
+			{
+				return AppLaunchModes.CLASSIC;
+			}
+			var linkRouter = (AppLinkRouter) DeepLinkHandler;
+			if (linkRouter != null)
+			{
+				// A file link passes only the query to the handler. An http link passes the whole
+				// uri string.
+				if (intent.Data.Scheme == "file")
+				{
+					if (DeepLinkHandler.TryHandle(intent.Data.Host, intent.Data.Query))
+					{
+						return AppLaunchModes.APP_LINK;
+					}
+				}
+			}
+			if (DeepLinkHandler != null)
+			{
+				if (intent.Data.Scheme == "http")
+				{
+					if (DeepLinkHandler.TryHandle(intent.Data.Host, intent.Data.ToString()))
+					{
+						return AppLaunchModes.APP_LINK;
+					}
+				}
+			}
+			return AppLaunchModes.CLASSIC;
+		}
+
+		private AppLaunchModes ProcessIncomingNotification(Intent intent)
+		{
+            if (intent == null)
+            {
+				return AppLaunchModes.CLASSIC;
+			}
+			if (MessagingHandler != null)
+			{
+				if (((PushNotificationService)MessagingHandler).TryShowNotification(intent.GetParcelableExtra("extras") as Bundle))
+				{
+					return AppLaunchModes.PUSH_NOTIFICATION;
+				}
+			}
+			return AppLaunchModes.CLASSIC;
+		}
+	}
+}
