@@ -243,9 +243,9 @@ internal class PfmCategoriesScreen : PfmBaseScreen
 		// The details area is 250 when enabled and 240 otherwise, passed through
 		// DimensionConverter.a before use.
 		if (pEnable)
-			SetViewHeight(Resource.Id.pfm_categories_details, DimensionConverter.a(250));
+			SetViewHeight(Resource.Id.pfm_categories_details, DimensionConverter.DpToPx(250));
 		else
-			SetViewHeight(Resource.Id.pfm_categories_details, DimensionConverter.a(240));
+			SetViewHeight(Resource.Id.pfm_categories_details, DimensionConverter.DpToPx(240));
 		ScreenView.FindViewById(Resource.Id.picto_list_unactive_pfm_tab).Visibility = pEnable ? ViewStates.Gone : ViewStates.Visible;
 		// goalsEmptyState is only assigned in PrepareGoalsSection, which must run before either
 		// toggle.
@@ -314,13 +314,13 @@ internal class PfmSettingsPage : SequentialPage<PfmSettingsPresenter>, IRefresha
 	public override void BlockForAction(int pAction)
 	{
 		base.BlockForAction(pAction);
-		n(true, false, true);
+		ToggleActionLoader(true, false, true);
 	}
 
 	public override void UnblockForAction(int pAction, bool pSuccess = true)
 	{
 		base.UnblockForAction(pAction, pSuccess);
-		n(false, false, false);
+		ToggleActionLoader(false, false, false);
 	}
 
 	public PfmSettingsPage()
@@ -355,20 +355,20 @@ internal class AccountManagementPage : SequentialPage<AccountManagementPresenter
 	public override void OnStop()
 	{
 		base.OnStop();
-		ai();
+		HideKeyboard();
 	}
 
 	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
 	{
 		// Reads the first menu item before the base call, so the menu must already hold at least
 		// one item.
-		this.uko = menu.GetItem(0);
+		this.ActionMenuItem = menu.GetItem(0);
 		base.OnCreateOptionsMenu(menu, inflater);
 	}
 
 	protected void SetTitleEmptyState(bool pOpenOrder)
 	{
-		t(Title, pOpenOrder, true);
+		SetActionButton(Title, pOpenOrder, true);
 	}
 
 	protected override void ActionButtonWasPressed()

@@ -101,6 +101,10 @@ internal partial class PushSchedule {
         return pPossibles.Where(str => AreSameData(md5, str)).ToArray();
     }
 
+    private bool AreSameData(System.Security.Cryptography.MD5 pMd5, string pValue) {
+        return Convert.ToBase64String(pMd5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(pValue))) == _b64Ref;
+    }
+
     /// <summary>
     /// Two nulls count as equal; one null never matches; otherwise type id and reference must both
     /// be equal.

@@ -52,6 +52,11 @@ internal class AccountAdapterBase : BaseAdapter
         return null;
     }
 
+    public override View GetView(int position, View convertView, ViewGroup parent)
+    {
+        return GetViewState(convertView, Products[position]);
+    }
+
     public override long GetItemId(int position)
     {
         return position;

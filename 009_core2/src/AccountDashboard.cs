@@ -531,7 +531,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, ag, IScreen, IR
 		if (this.accountId != null) {
 			category = Account.TypeToTechCategory(this.accountId.getType());
 		}
-		smobile.NavigationDispatcher.b(navigationEvent, base.Navigation.Source, category);
+		smobile.NavigationDispatcher.LogNavigationBySource(navigationEvent, base.Navigation.Source, category);
 	}
 
 	/// <summary>

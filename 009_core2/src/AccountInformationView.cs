@@ -52,7 +52,7 @@ internal class AccountInformationView : SwitchablePageBase
     {
         // Reports the screen with the account's technical category, so the account must be set
         // before this runs.
-        core2.smobile.NavigationDispatcher.e(core2.NavigationEvent.invokeAccountInformation, this.SelectedAccount.GetTechCategory());
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(core2.NavigationEvent.invokeAccountInformation, this.SelectedAccount.GetTechCategory());
         return;
     }
 }

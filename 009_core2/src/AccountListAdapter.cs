@@ -42,6 +42,11 @@ internal class AccountListAdapter : BaseAdapter
         return 0;
     }
 
+    public override View GetView(int position, View convertView, ViewGroup parent)
+    {
+        return convertView ?? context.LayoutInflater.Inflate(rowId, parent, false);
+    }
+
     /// <summary>
     /// The list is replaced rather than copied, and the view is refreshed at once.
     /// </summary>

@@ -9,12 +9,12 @@ using core2;
 /// <summary>
 /// Hosts a list of accounts. A row tap selects the record at the same position in the store.
 /// </summary>
-internal class AccountListScreen : TypedHostController<ProductStorePage2>
+internal class AccountListHostScreen : TypedHostController<ProductStorePage2>
 {
     private ListView mList;
     private AccountListAdapter mAdapter;
 
-    public AccountListScreen() : base(TranslationExtensions.Translate(StringTable.GetString(124337), Dict.Main))
+    public AccountListHostScreen() : base(TranslationExtensions.Translate(StringTable.GetString(124337), Dict.Main))
     {
 
     }

@@ -71,6 +71,6 @@ partial class AccountManagementPresenter : ScreenBase3<IAccountManagementView>, 
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePFMAccountManagement, Navigation.l, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePFMAccountManagement, Navigation.Source, null);
     }
 }

@@ -57,6 +57,6 @@ internal class AccountPickerPage : AccountPickerBase, hl, IAccountValidation, IS
     }
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.InvokeBMOldAccountPicker, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.InvokeBMOldAccountPicker, Navigation.Source, null);
     }
 }

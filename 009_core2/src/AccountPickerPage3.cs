@@ -55,6 +55,6 @@ internal partial class AccountPickerPage3 : ScreenBase3<ScreenModel>, IAccountSe
     }
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokeVPOPickAccount, Navigation.Label, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOPickAccount, Navigation.Source, null);
     }
 }

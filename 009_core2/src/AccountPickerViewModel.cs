@@ -123,6 +123,6 @@ partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IAccountPicke
 
 	protected override void CreateNavigationEvent()
 	{
-        smobile.NavigationDispatcher.Create (NavigationEvent.invokePYQAccount, base.Navigation.Title, null);
+        smobile.NavigationDispatcher.Create (NavigationEvent.invokePYQAccount, base.Navigation.Source, null);
 	}
 }

@@ -4,6 +4,14 @@ internal class AccountsOverviewAdapter : ExpandableListAdapterBase
     core2.AccountsOverview overview;
     System.Collections.Generic.List<core2.Account> allAccounts = null;
 
+    internal AccountsOverviewAdapter(Android.App.Activity activity, core2.AccountsOverview overview, System.Collections.Generic.List<core2.Account> accounts = null)
+        : base(activity)
+    {
+        this.activity = activity;
+        this.overview = overview;
+        this.allAccounts = accounts;
+    }
+
     public override Android.Views.View GetGroupView(
         int groupPosition, 
         bool isExpanded, 

@@ -36,7 +36,7 @@ class ActionNavigationPage : ScreenFragment
     /// </summary>
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.NavigateTo(core2.NavigationEvent.none, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(core2.NavigationEvent.none, null);
     }
 
     void OnCloseClicked(object garbage, EventArgs e)

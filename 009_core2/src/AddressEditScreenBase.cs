@@ -285,7 +285,7 @@ internal abstract partial class AddressEditScreenBase : StepControllerBase<IAtta
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.Raise(NavigationEvent.invokeCDUAddress, base.Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUAddress, base.Navigation.Source, null);
     }
 
     public override void OnFocus()

@@ -81,7 +81,7 @@ internal sealed partial class AdvancedSearchView : ScreenFragment
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.e(core2.NavigationEvent.invokeHistoryAdvancedSearch, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(core2.NavigationEvent.invokeHistoryAdvancedSearch, null);
         return;
     }
 

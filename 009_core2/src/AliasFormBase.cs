@@ -51,7 +51,7 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
         // Only action 1 changes these views; other actions only go through the base.
         if (pAction == 1)
         {
-            this.n(true, false, true);
+            this.ToggleActionLoader(true, false, true);
         }
         return;
     }
@@ -63,7 +63,7 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
         {
             // Reverses the state set in BlockForAction for action 1, whether or not the action
             // succeeded.
-            this.n(false, true, false);
+            this.ToggleActionLoader(false, true, false);
         }
         return;
     }

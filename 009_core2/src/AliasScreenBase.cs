@@ -42,10 +42,10 @@ internal abstract class AliasScreenBase : ScreenBase3<AliasScreenView>, IAliasAw
 		// Sends the current Alias for ProductId. A success goes to OnUpdateAliasSuccess, and
 		// business errors go to ShowBusinessError.
 		CreateServiceCall<wsChangeProductAliasIn, wsChangeProductAliasOut>()
-			.a(new Action<ServiceContext, core2.comcore.comcoreResultHandler<wsChangeProductAliasIn, wsChangeProductAliasOut>>(ChangeProductAlias))
-			.c(new Action<wsChangeProductAliasIn, wsChangeProductAliasOut>(OnUpdateAliasSuccess))
-			.e(new Action<wsBusinessError[]>(ShowBusinessError))
-			.g(1);
+			.SetStartAction(new Action<ServiceContext, core2.comcore.comcoreResultHandler<wsChangeProductAliasIn, wsChangeProductAliasOut>>(ChangeProductAlias))
+			.SetSuccessHandler(new Action<wsChangeProductAliasIn, wsChangeProductAliasOut>(OnUpdateAliasSuccess))
+			.SetBusinessErrorsHandler(new Action<wsBusinessError[]>(ShowBusinessError))
+			.Start(1);
 	}
 
 	private void ShowBusinessError(wsBusinessError[] errors)
@@ -96,7 +96,7 @@ internal abstract class AliasScreenBase : ScreenBase3<AliasScreenView>, IAliasAw
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeFinSitAliasHandler, Navigation.Source, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeFinSitAliasHandler, Navigation.Source, null);
 	}
 
 	private void ChangeProductAlias(ServiceContext context, core2.comcore.comcoreResultHandler<wsChangeProductAliasIn, wsChangeProductAliasOut> handler)

@@ -12,7 +12,6 @@ using Android.Support.V4.Content;
 using Android.Runtime;
 using Android.Text;
 using Android.Text.Style;
-using Android.Text.Method;
 using Android.OS;
 using Android.Webkit;
 using Android.Provider;
@@ -23,6 +22,16 @@ using Android.Util;
 
 sealed partial class AndroidPlatform : PlatformHost
 {
+    private const string FormFactor = "phone";
+
+    public AndroidPlatform(core2.smobile pMobile) : base(pMobile)
+    {
+    }
+
+    private static float PhoneDensity => Application.Context.Resources.DisplayMetrics.Density;
+
+    private static float TabletDensity => PhoneDensity;
+
     public bool IsMainThread { get { return Looper.MyLooper()== Looper.MainLooper; } }
 
     public override void EnterNetworkActivity()
@@ -43,7 +52,7 @@ sealed partial class AndroidPlatform : PlatformHost
         {
             // Failures are only logged, and only when a platform is set; the caller never sees the
             // exception.
-            core2.smobile.Platform?.WriteLogEntry(e.ToString());
+            core2.smobile.ApiUrls?.WriteLogEntry(e.ToString());
         }
 
     }
@@ -105,7 +114,7 @@ sealed partial class AndroidPlatform : PlatformHost
     public void ShowKeyboard(View focusedView, Activity activity)
     {
         focusedView.RequestFocus();
-        InputMethodManager MgrInput = (InputMethodManager)activity.GetSystemService(Context.InputMethodService);
+        InputMethodManager MgrInput = (InputMethodManager)activity.GetSystemService(Android.Content.Context.InputMethodService);
         MgrInput.ShowSoftInput(focusedView, ShowFlags.Forced);
         // Forced flags show the keyboard even when the view would not request it.
         MgrInput.ToggleSoftInput(ShowFlags.Forced, HideSoftInputFlags.ImplicitOnly);
@@ -118,7 +127,7 @@ sealed partial class AndroidPlatform : PlatformHost
         if (activity == null) return;
         if (focusedView == null) return;
 
-        InputMethodManager imm = (InputMethodManager)activity.GetSystemService(Context.InputMethodService);
+        InputMethodManager imm = (InputMethodManager)activity.GetSystemService(Android.Content.Context.InputMethodService);
         // Does nothing when either argument is null.
         imm.HideSoftInputFromWindow(focusedView.WindowToken, 0);
     }
@@ -128,6 +137,94 @@ sealed partial class AndroidPlatform : PlatformHost
         return MakeSelector(pColor, CreateLighterColorInt(pColor));
     }
     #endregion
+
+    private static StateListDrawable MakeSelector(Android.Graphics.Color pColor, int pPressedColor)
+    {
+        var selector = new StateListDrawable();
+        selector.AddState(new int[] { Android.Resource.Attribute.StatePressed }, new ColorDrawable(new Android.Graphics.Color(pPressedColor)));
+        selector.AddState(new int[] { }, new ColorDrawable(pColor));
+        return selector;
+    }
+
+    private static int CreateLighterColorInt(Android.Graphics.Color pColor)
+    {
+        return MixColors(pColor, Android.Graphics.Color.White, 0.3f);
+    }
+
+    private static Android.Graphics.Color MixColors(Android.Graphics.Color pColor, Android.Graphics.Color pOther, float pRatio)
+    {
+        return Android.Graphics.Color.Argb(pColor.A, (int)(pColor.R + (pOther.R - pColor.R) * pRatio), (int)(pColor.G + (pOther.G - pColor.G) * pRatio), (int)(pColor.B + (pOther.B - pColor.B) * pRatio));
+    }
+
+    public static Android.Graphics.Color DarkenColor(Android.Graphics.Color pColor)
+    {
+        return MixColors(pColor, Android.Graphics.Color.Black, 0.2f);
+    }
+
+    public static Android.Graphics.Color ToPressedColor(Android.Graphics.Color pColor)
+    {
+        return DarkenColor(pColor);
+    }
+
+    public static Android.Graphics.Color ToFramework(Android.Graphics.Color pColor)
+    {
+        return Android.Graphics.Color.Argb(255, pColor.R, pColor.G, pColor.B);
+    }
+
+    public static Android.Graphics.Color GetNavigationColor(Android.Graphics.Color pColor)
+    {
+        return Build.VERSION.SdkInt >= BuildVersionCodes.O ? pColor : Android.Graphics.Color.Black;
+    }
+
+    public static Android.Graphics.Color MixWithAccent(Android.Graphics.Color pColor)
+    {
+        return MixColors(pColor, new Android.Graphics.Color(ContextCompat.GetColor(Application.Context, Resource.Color.colorMain)), 0.1f);
+    }
+
+    protected override bool HasNetworkConnectivity()
+    {
+        var manager = (Android.Net.ConnectivityManager)Application.Context.GetSystemService(Android.Content.Context.ConnectivityService);
+        return manager.ActiveNetworkInfo != null && manager.ActiveNetworkInfo.IsConnected;
+    }
+
+    public override void SystemAlert(string pTitle, string pContent, string pButton, Action dismissedCB = null)
+    {
+        SystemPrompt(pTitle, pContent, pButton, null, dismissedCB);
+    }
+
+    public override void SystemPrompt(string pTitle, string pContent, string pOkButton, string pCancelButton, Action okCB = null, Action cancelCB = null)
+    {
+        RunOnUIThread(() =>
+        {
+            var builder = new AlertDialog.Builder(lu.telvevel.snetmobile.smobile.CurrentActivity).SetTitle(pTitle).SetMessage(pContent).SetCancelable(false);
+            builder.SetPositiveButton(pOkButton, (sender, args) => okCB?.Invoke());
+            if (pCancelButton != null)
+            {
+                builder.SetNegativeButton(pCancelButton, (sender, args) => cancelCB?.Invoke());
+            }
+            builder.Show();
+        });
+    }
+
+    public override string GetAppVersion()
+    {
+        return Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).VersionName;
+    }
+
+    public override DateTime GetBuildDate()
+    {
+        return System.IO.File.GetLastWriteTime(typeof(AndroidPlatform).Assembly.Location);
+    }
+
+    public override string GetBuildRef()
+    {
+        return Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).VersionCode.ToString();
+    }
+
+    public override void RunOnUIThread(Action pCB)
+    {
+        new Handler(Looper.MainLooper).Post(pCB);
+    }
 
     public override void UpdateApplication()
     {

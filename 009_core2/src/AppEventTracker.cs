@@ -49,7 +49,7 @@ internal partial class AppEventTracker : ControllerBase
 
     public void LogNavigationSimple(NavigationEvent navigationEvent, string target_id = null)
     {
-        if (navigationEvent == NavigationEvent.None)
+        if (navigationEvent == NavigationEvent.none)
         {
             return;
         }
@@ -210,7 +210,7 @@ internal partial class AppEventTracker : ControllerBase
 
         propertyList.AddRange(BuildSecurityInformationForEvent(paymentData.account, paymentData.beneficiary));
 
-        smobile.NavigationDispatcher.g(isRecurring ? ActionEvent.addRecurringPayment : ActionEvent.addNonrecurringPayment, null, propertyList.ToArray());
+        smobile.NavigationDispatcher.LogActionWithProperties(isRecurring ? ActionEvent.addRecurringPayment : ActionEvent.addNonrecurringPayment, null, propertyList.ToArray());
     }
 
     /// <summary>
@@ -228,7 +228,7 @@ internal partial class AppEventTracker : ControllerBase
         switch (orpeAction)
         {
             case OrpeActionEnum.ORPE_DELETE:
-                smobile.NavigationDispatcher.f(ActionEvent.deleteStandingOrder, null);
+                smobile.NavigationDispatcher.LogAction(ActionEvent.deleteStandingOrder, null);
                 return;
         }
 
@@ -236,17 +236,17 @@ internal partial class AppEventTracker : ControllerBase
         {
             if (orpeAction == OrpeActionEnum.ORPE_CHECK)
             {
-                smobile.NavigationDispatcher.g(ActionEvent.checkStandingOrder, null, securityEventProperties.ToArray());
+                smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.checkStandingOrder, null, securityEventProperties.ToArray());
             }
             if (orpeAction == OrpeActionEnum.ORPE_INSERT)
             {
-                smobile.NavigationDispatcher.g(ActionEvent.addStandingOrder, null, securityEventProperties.ToArray());
+                smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.addStandingOrder, null, securityEventProperties.ToArray());
             }
         }
 
         if (orpeAction == OrpeActionEnum.ORPE_UPDATE)
         {
-            smobile.NavigationDispatcher.g(ActionEvent.updateStandingOrder, null, securityEventProperties.ToArray());
+            smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.updateStandingOrder, null, securityEventProperties.ToArray());
         }
     }
 

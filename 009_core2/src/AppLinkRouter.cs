@@ -33,6 +33,15 @@ class AppLinkRouter : ControllerBase
 	public AppLinkRouter(core2.smobile session) : 
 			base(session)
 	{
+		links.Add(new core2.AppLink(LinkLuxFunds).Execute(OpenSecurityDetail));
+		links.Add(new core2.AppLink(LinkDigicash).Execute(HandleCurrentAccount));
+		links.Add(new core2.AppLink(LinkSpeedInvest).Execute(HandleLoan));
+		links.Add(new core2.AppLink(LinkPersonalLoan).Execute(HandleAuthority));
+		links.Add(new core2.AppLink(LinkProductStore).Execute(OpenProductStore));
+		links.Add(new core2.AppLink(LinkOpenBankAuth).Execute(OpenBankAuthorization));
+		links.Add(new core2.AppLink(LinkAppleWallet).Execute(OpenAppleWallet));
+		links.Add(new core2.AppLink(LinkOnboarding).Execute(HandleOnboarding));
+		links.Add(new core2.AppLink(LinkPayconiq).Execute(OpenPayconiq));
 	}
 	
 	/// <summary>
@@ -97,21 +106,21 @@ class AppLinkRouter : ControllerBase
 	private bool HandleCurrentAccount(core2.AppLink link, string parameters)
 	{
 		string message = "Works! CA " + link.Name + "\n" + parameters;
-		core2.smobile.Navigator.o(message);
+		core2.smobile.Navigator.SubmitVtsRequest(message);
 		return true;
 	}
 
 	private bool HandleLoan(core2.AppLink link, string parameters)
 	{
 		string message = "Works! Loan " + link.Name + "\n" + parameters;
-		core2.smobile.Navigator.p(message);
+		core2.smobile.Navigator.CancelVtsRequest(message);
 		return true;
 	}
 
 	private bool HandleAuthority(core2.AppLink link, string parameters)
 	{
 		string message = "Works! Authority " + link.Name + "\n" + parameters;
-		core2.smobile.Navigator.q(message);
+		core2.smobile.Navigator.ReportVtsError(message);
 		return true;
 	}
 
@@ -148,9 +157,9 @@ class AppLinkRouter : ControllerBase
 	{
 		// Navigation happens only when the router check passes, but the link counts as handled
 		// either way.
-		if (core2.smobile.eventRouter.c())
+		if (core2.smobile.eventRouter.IsSessionActive())
 		{
-			core2.smobile.Navigator.w();
+			core2.smobile.Navigator.OpenOnBoardingStep();
 		}
 
 		return true;

@@ -32,6 +32,62 @@ internal sealed partial class AppRedirector : IAppNavigator
         }
     }
 
+    /// <summary>
+    /// A failure to start the intent is reported to koCB with its message.
+    /// </summary>
+    public void OpenApplication(Intent intent, bool waitResult = false, Action<string> koCB = null)
+    {
+        try
+        {
+            lu.telvevel.snetmobile.smobile.CurrentActivity.StartActivity(intent);
+        }
+        catch (Exception e)
+        {
+            koCB?.Invoke(e.Message);
+        }
+    }
+
+    public void OpenPDF(string remote_url)
+    {
+        OpenLink(remote_url);
+    }
+
+    public void OpenLocalFileWithPrivateStorage(string pLocalPath)
+    {
+        var intent = new Intent(Intent.ActionView);
+        intent.SetDataAndType(new Java.IO.File(pLocalPath).ToContentUri(), "application/pdf");
+        intent.AddFlags(ActivityFlags.GrantReadUriPermission);
+        OpenApplication(intent);
+    }
+
+    public void ShareLocalFileWithPrivateStorage(string pLocalPath)
+    {
+        var intent = new Intent(Intent.ActionSend);
+        intent.SetType("application/pdf");
+        intent.PutExtra(Intent.ExtraStream, new Java.IO.File(pLocalPath).ToContentUri());
+        intent.AddFlags(ActivityFlags.GrantReadUriPermission);
+        OpenApplication(Intent.CreateChooser(intent, null));
+    }
+
+    public void ShareTextUrl(string pText, string pUrl)
+    {
+        var intent = new Intent(Intent.ActionSend);
+        intent.SetType("text/plain");
+        intent.PutExtra(Intent.ExtraSubject, pText);
+        intent.PutExtra(Intent.ExtraText, pUrl);
+        OpenApplication(Intent.CreateChooser(intent, pText));
+    }
+
+    public void RedirectToCDUDashboard(RedirectionState pContext)
+    {
+        new ProfileMenuPage().RedirectNavigation(pContext);
+    }
+
+    public void RedirectToOptions(int pOptionPage, RedirectionState pContext)
+    {
+        new lu.telvevel.snetmobile.MainMenuScreen().RedirectNavigation(pContext);
+    }
+
     public void AccessShortcut(string tag, Action pCallback)
     {
     }
@@ -75,7 +131,7 @@ internal sealed partial class AppRedirector : IAppNavigator
     {
         new AuthorizationStartScreen(pMailBoxId)
         {
-            ae = pMailId
+            PendingMailId = pMailId
         }.RedirectNavigation(pContext);
     }
 
@@ -135,7 +191,7 @@ internal sealed partial class AppRedirector : IAppNavigator
             new DashboardPresenter(new PfmOverviewScreen()).RedirectNavigation(pContext);
             return;
         }
-        new DashboardPresenter(new bbq()).RedirectNavigation(pContext);
+        new DashboardPresenter(new PfmCategoriesScreen()).RedirectNavigation(pContext);
     }
 
     public void OpenRoboSimulator(RedirectionState pContext)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using lu.telvevel.snetmobile;
 
 internal sealed partial class AppRouter : NavigationControllerBase
 {
@@ -38,6 +39,20 @@ internal sealed partial class AppRouter : NavigationControllerBase
     /// and off around their work.
     /// </summary>
     private bool isPendingRestore;
+    public AppRouter(core2.smobile pMobile) : base(pMobile)
+    {
+        navigationStack = new NavigationStack(this);
+        feedbackDialogStack = new DialogChain(this);
+        contextualViewStack = new NavigationRouter(this);
+        appNavigator = new AppRedirector();
+        pendingProcesses = new Stack<BasePresenter>();
+    }
+
+    /// <summary>
+    /// True while the rotator menu is open over the screens.
+    /// </summary>
+    public bool IsRotatorOpen => null != GetRotator() && GetRotator().IsOpen;
+
     public PanelFragment Coordinator
     {
         get { return coordinator; }
@@ -64,13 +79,13 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
     /// <summary>
     /// True when there is no top fragment, when the top is the dashboard, or when the top is a
-    /// contextual wrapper around the dashboard. It is always false while g is set.
+    /// contextual wrapper around the dashboard. It is always false while the rotator is open.
     /// </summary>
     public bool IsOnMainScreen
     {
         get
         {
-            if (this.g)
+            if (this.IsRotatorOpen)
             {
                 return false;
             }
@@ -208,14 +223,14 @@ internal sealed partial class AppRouter : NavigationControllerBase
         }
 
         var topScreen = core2.smobile.Navigator.Peek() as ScreenBase;
-        if (null != topScreen && topScreen.l())
+        if (null != topScreen && topScreen.IsBlocked)
         {
             return false;
         }
 
-        // This accepts immediately when g is clear, when a dialog is shown with ab set, or when on
+        // This accepts immediately when the rotator is closed, when a dialog is shown with ab set, or when on
         // the main screen. None of these paths update lastTapTime.
-        if (!this.g ||
+        if (!this.IsRotatorOpen ||
             (core2.smobile.AppSettings.ab && null != GetTopDialog()) ||
             this.IsOnMainScreen)
         {
@@ -261,15 +276,32 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void CatchEvent(core2.Event pE)
     {
-        // The base handler always runs first. k runs only when f does not claim the event.
+        // The base handler always runs first. The top screen gets the event only when no active
+        // process claims it.
         base.CatchEvent(pE);
 
-        if (this.f(pE))
+        if (this.ForwardToActiveProcess(pE))
         {
             return;
         }
 
-        this.k(pE);
+        this.ForwardToTopScreen(pE);
+    }
+
+    private bool ForwardToActiveProcess(core2.Event pE)
+    {
+        if (null == this.ActiveProcess)
+        {
+            return false;
+        }
+
+        this.ActiveProcess.CatchEvent(pE);
+        return true;
+    }
+
+    private void ForwardToTopScreen(core2.Event pE)
+    {
+        Peek()?.GetController()?.CatchEvent(pE);
     }
 
     public void SetSpinnerVisible(bool visible)
@@ -363,7 +395,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     {
         // This relies on navigationStack being the concrete NavigationStack. Another
         // INavigationStack implementation would make the cast yield null and throw.
-        return (this.navigationStack as NavigationStack).a<T>();
+        return (this.navigationStack as NavigationStack).PopTo<T>();
     }
 
     //@category override
@@ -866,7 +898,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
             case 3:
             {
-                new bbf(false).InvokeWithSourceAndCallback(pContext.Source, false, null);
+                new RoboInvestPerformanceHistoryScreen(false).InvokeWithSourceAndCallback(pContext.Source, false, null);
                 break;
             }
 
@@ -937,11 +969,11 @@ internal sealed partial class AppRouter : NavigationControllerBase
     public override void OpenPFMDashboard(core2.InvokationSource pSource = core2.InvokationSource.direct_access)
     {
         IViewPresenter pController;
-        // When af is set, both PFM dashboard overloads use PfmOverviewScreen, and otherwise bbq.
+        // When af is set, both PFM dashboard overloads use PfmOverviewScreen, and otherwise PfmCategoriesScreen.
         // Keep the two in step.
         if (!core2.smobile.AppSettings.af)
         {
-            pController = new bbq();
+            pController = new PfmCategoriesScreen();
         }
         else
         {
@@ -954,7 +986,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenPFMAccountsPicker()
     {
-        var presenter = new AccountManagementPresenter(new bbs());
+        var presenter = new AccountManagementPresenter(new AccountManagementPage());
         // With af set the picker opens with a callback, presumably as a modal. Otherwise it is
         // pushed as a normal navigation.
         if (core2.smobile.AppSettings.af)
@@ -1091,25 +1123,25 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void ReturnToSimulators()
     {
-        l(bl);
+        PopTo<ISimulatorScreen>();
     }
 
     //@category override
     public override void ReturnToRoboDetail()
     {
-        l(bm);
+        PopTo<IInvestmentOverviewView>();
     }
 
     //@category override
     public override void ReturnToFinancialSituation()
     {
-        l(bn);
+        PopTo<IProductsRefreshView>();
     }
 
     //@category override
     public override void ReturnToFinancialInstruments()
     {
-        l(bo);
+        PopTo<IOrderBookView>();
     }
 
     //@category override
@@ -1161,7 +1193,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         ISavingGoalView pController;
         if (!core2.smobile.AppSettings.af)
         {
-            pController = new bbq();
+            pController = new PfmCategoriesScreen();
         }
         else
         {
@@ -1343,7 +1375,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     }
 
     /// <summary>
-    /// Menu and store screens never host contextual flows. Elsewhere the result follows g.
+    /// Menu and store screens never host contextual flows. Elsewhere flows open only while the rotator is open.
     /// </summary>
     public bool CanOpenContextualFlow()
     {
@@ -1352,7 +1384,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             return false;
         }
 
-        return this.g;
+        return this.IsRotatorOpen;
     }
 
     /// <summary>
@@ -1372,6 +1404,234 @@ internal sealed partial class AppRouter : NavigationControllerBase
     public override void OpenVideo(IViewPresenter parent, string videoPath)
     {
         new FirstPageNavigator(videoPath).a();
+    }
+
+    //@category override
+    public override bool InvokeController(string tag)
+    {
+        switch (tag)
+        {
+            case InboxTag:
+                return OpenCommunicationInbox(null);
+            case EdocsTag:
+                return OpenCommunicationDocument(null);
+            case StandingOrdersTag:
+                return OpenRecurringPayment(null, DomiciliationPage.OrpeStatus.Pending);
+            case ChangeCardLimitTag:
+                return OpenCreditCardManagement();
+            case SimulatePersonalLoanTag:
+                return OpenPLSimulation(null);
+            case OpenCduTag:
+                return OpenCDUDashboard(null);
+            case FundsTag:
+                return OpenFundsDashboard(null);
+            case MiaOnboardingTag:
+                return OpenPFMOnBoarding(null);
+        }
+
+        return false;
+    }
+
+    //@category override
+    public override IConventionSwitch SwitchConvention(AuthenticationFlow pAuth, string[] pConventions)
+    {
+        return null;
+    }
+
+    //@category override
+    public override void ReturnToHome()
+    {
+        if (this.IsHomeReturnBlocked)
+        {
+            return;
+        }
+
+        ClearDialogs();
+        PopAll(true);
+    }
+
+    //@category override
+    public override void AuthorizeProcessSucceeded(InvocationContext pContext)
+    {
+        StopChain(true, new ContextRecoveryHandler {context = pContext, owner = this}.Invoke);
+    }
+
+    /// <summary>
+    /// A convention whose CGO is not accepted goes to the CGO page first, and one whose racine is
+    /// still pending closes the chain; only an active racine reaches the callback.
+    /// </summary>
+    public override void CheckRacineStatus(InvocationContext pContext, Action<InvocationContext> onRacineActiveCb)
+    {
+        var info = core2.smobile.eventRouter.GetConventionInfo();
+        if (!info.isCGOAccepted)
+        {
+            RedirectToOOCgo(pContext, true);
+            return;
+        }
+
+        if (info.racineStatus == core2.RacineStatus.pending)
+        {
+            StopChain(true, null);
+            return;
+        }
+
+        onRacineActiveCb(pContext);
+    }
+
+    //@category override
+    public override void StopChain(bool pModal = false, Action pAnimationDoneCB = null)
+    {
+        Pop(pModal);
+        pAnimationDoneCB?.Invoke();
+    }
+
+    //@category override
+    public override void RedirectTo(BasePresenter pC)
+    {
+        PopAll(false);
+        new ChainRedirectState {router = this, process = pC}.Invoke();
+    }
+
+    //@category override
+    public override bool OpenStandingOrderNew(RedirectionState pContext, bool pModal = false)
+    {
+        return CreateDefaultDebitProcess().InvokeWithRequest(pContext, pModal);
+    }
+
+    //@category override
+    public override bool OpenBankingMobility(core2.LinkedBankingMobilityDocumentEnum linkedBankingMobilityDocumentEnum,
+        RedirectionState pContext, bool pModal = false)
+    {
+        new DomiciliationState {router = this, documentType = linkedBankingMobilityDocumentEnum, isModal = pModal}.Open();
+        return true;
+    }
+
+    //@category override
+    public override void OpenBrowser(string pUrl)
+    {
+        OpenLink(pUrl);
+    }
+
+    //@category override
+    public override void OpenPFMIntroduction(core2.InvokationSource pSource)
+    {
+        new RotatorSectionScreen(new PlaceholderScreen()).InvokeWithSource(pSource, false);
+    }
+
+    //@category override
+    public override void RedirectToOOCgo(InvocationContext pContext = null, bool pModal = false)
+    {
+        new ReauthState {context = pContext, isModal = pModal}.Open();
+    }
+
+    //@category override
+    public override void ShowInterstitial(IFeatureNotice pHandler)
+    {
+        HandleAsyncResponse(new FeatureEventState {router = this, eventArgs = pHandler, coordinatorHandle = new FeatureTipView(pHandler)}.Show);
+    }
+
+    //@category override
+    public override void ShowPromoteModal(IEventPanel pHandler)
+    {
+        HandleAsyncResponse(new PopupState {router = this, popup = pHandler}.Show);
+    }
+
+    //@category override
+    public override void ShowPopup(IPopupActions pHandler)
+    {
+        HandleAsyncResponse(new CancelPopupState {router = this, popup = pHandler}.Show);
+    }
+
+    /// <summary>
+    /// The completion callback runs once the login ends, whether it succeeded or not.
+    /// </summary>
+    public override void ShowPinLogin(Action completionCB, core2.AuthenticationSource authSource)
+    {
+        var state = new AuthorizeState {router = this, onDone = completionCB};
+        Authenticate(new AuthenticationRequest
+        {
+            Source = authSource,
+            AuthType = core2.AuthenticationType.Weak,
+            OnSuccess = state.OnSucceeded,
+            OnFailure = state.OnFailed
+        });
+    }
+
+    //@category override
+    public override void ForceStrongAuthForAction(Action successCB, Action failureCB)
+    {
+        Authenticate(new AuthenticationRequest
+        {
+            AuthType = core2.AuthenticationType.Strong,
+            OnSuccess = pContext => successCB(),
+            OnFailure = pContext => failureCB()
+        });
+    }
+
+    /// <summary>
+    /// When the application cannot be opened, its store page is opened instead.
+    /// </summary>
+    internal override void OpenAppLink(string pApp2AppUrl, string pAppIdentifier)
+    {
+        OpenAppIntent(new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(pApp2AppUrl)), false,
+            new AtPathState {router = this, path = pAppIdentifier}.Open);
+    }
+
+    /// <summary>
+    /// The market scheme is tried first and the web store page is the fallback.
+    /// </summary>
+    internal override void OpenAppStoreFor(string pAppIdentifier)
+    {
+        OpenAppIntent(new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(MarketUrlPrefix + pAppIdentifier)), false,
+            pError => OpenLink(StoreUrlPrefix + pAppIdentifier));
+    }
+
+    //@category override
+    public override void OpenAgencies(bool pModal = false)
+    {
+        new LocationPresenter(new MapScreen()).InvokeNavigation(pModal);
+    }
+
+    //@category override
+    public override void OpenApplicationSettings()
+    {
+        OpenAppIntent(new Android.Content.Intent(Android.Provider.Settings.ActionApplicationDetailsSettings,
+            Android.Net.Uri.Parse("package:" + Android.App.Application.Context.PackageName)));
+    }
+
+    //@category override
+    public override BasePresenter BuildPayconiqPaymentChain(core2.PaymentType pType, double pMaxValue, bool pIsModal)
+    {
+        var state = new PayconiqRequestState {parentState = new PaymentTypeState {paymentType = pType, maxAmount = pMaxValue, isModal = pIsModal}};
+        return new PaymentAmountPicker(pType, null, pMaxValue, state.OnAmountPicked, new PinKeypadPage());
+    }
+
+    //@category override
+    public override BasePresenter BuildPayconiqRequestChain(double pMaxValue, bool pIsModal)
+    {
+        return new PaymentAmountPicker(core2.PaymentType.REQUEST, null, pMaxValue, new PayconiqAmountState {isModal = pIsModal}.OnAmountPicked,
+            new PinKeypadPage());
+    }
+
+    /// <summary>
+    /// A fixed amount goes straight to the payment page; otherwise the amount is picked first.
+    /// </summary>
+    public override void OpenPayconiqScanOverview(ShareContentModel pBeneficiary, AmountSummary pAmount, string pPaymentId,
+        string pPaymentAuthorizationId, IdentifyCreditor pCreditor, string pTargetIban, string pCommunication, bool pNeedCommunication,
+        core2.AmountOption pAmountOption, double pMaxValue)
+    {
+        var state = new PayconiqLinkState
+        {
+            amount = pBeneficiary, paymentLink = pPaymentId, shortLink = pPaymentAuthorizationId, creditor = pCreditor,
+            label = pTargetIban, reference = pCommunication, isModal = pNeedCommunication
+        };
+        if (pAmountOption == core2.AmountOption.FIXED)
+        {
+            state.OnAmountPicked(pAmount);
+            return;
+        }
+
+        new PaymentAmountPicker(core2.PaymentType.SEND, pBeneficiary, pMaxValue, state.OnAmountPicked, new PinKeypadPage()).InvokeNavigation(false);
     }
 
     private bool CanShowPopup()
@@ -1439,9 +1699,9 @@ internal sealed partial class AppRouter : NavigationControllerBase
     }
 
     //@category override
-    public override void OpenFinSitProductsAlias(core2.FinSitDashboardSection[] pGroups)
+    public override void OpenFinSitProductsAlias(FinSitDashboardSection[] pGroups)
     {
-        new DashboardSectionsScreen(pGroups, new bll()).InvokeNavigation(false);
+        new DashboardSectionsScreen(pGroups, new AliasSectionFragment()).InvokeNavigation(false);
     }
 
     //@category override
@@ -1478,7 +1738,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenCommunication(core2.ID pFolder, List<core2.ID> pAccountsToFilter, RedirectionState pContext)
     {
-        new AuthorizationStartScreen(new core2.ID("ATOM_83db367cab5d4e31a5c3b5f27e63c606", 2)) {ad = pAccountsToFilter}.InvokeWithSource(pContext.Source, false);
+        new AuthorizationStartScreen(new core2.ID("ATOM_83db367cab5d4e31a5c3b5f27e63c606", 2)) {AccountIds = pAccountsToFilter}.InvokeWithSource(pContext.Source, false);
     }
 
     //@category override
@@ -1552,7 +1812,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         // The rotator is closed before the page is pushed.
         core2.smobile.Navigator.GetRotator().Close();
 
-        new EmptyPage(new bpl()).InvokeNavigation(pModal);
+        new EmptyPage(new QuestionnaireTemplatePage()).InvokeNavigation(pModal);
     }
 
     //@category override
@@ -1586,12 +1846,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
         }
         else
         {
-            presenter = new PostQuestionnairePage(new bqp());
+            presenter = new PostQuestionnairePage(new QuestionnaireHost());
         }
 
-        // When g is set, the callback form is used, and otherwise the plain request form. Both
+        // While the rotator is open, the callback form is used, and otherwise the plain request form. Both
         // forward the same context and modal flag.
-        if (this.g)
+        if (this.IsRotatorOpen)
         {
             presenter.InvokeWithRequestAndCallback(pContext, pModal, null);
         }
@@ -1611,7 +1871,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     public override void OpenOOPostQuestion(core2.OoQuestionViewModel question, core2.OOBProfessionalData pData,
         bool pModal = false)
     {
-        new PostQuestionnairePage(question, pData, new bqp()).InvokeNavigation(pModal);
+        new PostQuestionnairePage(question, pData, new QuestionnaireHost()).InvokeNavigation(pModal);
     }
 
     //@category override
@@ -2165,8 +2425,8 @@ internal sealed partial class AppRouter : NavigationControllerBase
         public AppRouter owner;
 
         /// <summary>
-        /// The context is re-invoked only when present, when it carries a mode, and when g is set.
-        /// g is checked again afterwards because the invocation can change it. The rotator is
+        /// The context is re-invoked only when present, when it carries a mode, and while the rotator is open.
+        /// That is checked again afterwards because the invocation can change it. The rotator is
         /// closed only when no process is left pending.
         /// </summary>
         internal void Invoke()
@@ -2181,13 +2441,13 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 return;
             }
 
-            if (!owner.g)
+            if (!owner.IsRotatorOpen)
             {
                 return;
             }
 
             owner.InvokeFromContext(context);
-            if (!owner.g)
+            if (!owner.IsRotatorOpen)
             {
                 return;
             }
@@ -2237,6 +2497,13 @@ internal sealed partial class AppRouter : NavigationControllerBase
     private sealed partial class PaymentChainState
     {
         public core2.InvokationSource source;
+
+        internal bool a(core2.AccountPickedArgs args)
+        {
+            return new BeneficiaryInputModal(
+                new core2.BeneficiaryInputParams(core2.DestinationAccountModeEnum.DEST_MODE_NORMAL, args.accounts[0]),
+                new BeneficiaryPaymentState {accountPicked = args, chainState = this}.OnBeneficiaryPicked, new BasicInfoPage(true)).InvokeNavigation(false);
+        }
     }
 
     private sealed class BeneficiaryPaymentState
@@ -2261,6 +2528,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
         public core2.BeneficiaryAccountPickedArgs beneficiary;
 
         public BeneficiaryPaymentState parentState;
+
+        internal bool a(core2.AmountPickedArgs args)
+        {
+            return new CommunicationInputModal(new core2.CommunicationInputParams(beneficiary.beneficiary, null, false),
+                new CommunicationPaymentState {amount = args, parentState = this}.OnCommunicationPicked, new TwoFieldCommunicationPage(false)).InvokeNavigation(true);
+        }
     }
 
     private sealed class CommunicationPaymentState
@@ -2328,6 +2601,15 @@ internal sealed partial class AppRouter : NavigationControllerBase
             var filter = packageFilter ?? (packageFilter = this.b);
 
             return new PackageSelectionPage(2, order, filter, new bob()).InvokeNavigation(false);
+        }
+
+        internal bool b(core2.PackagePickedArgs args)
+        {
+            order.selectedPackage = args.selectedPackage;
+            order.selectedPackageCodePromo = args.codePromo;
+            order.selectedPackageName = args.selectedPackageName;
+
+            return new ProductCardPage(3, order, cardFilter ?? (cardFilter = this.c), new boa(), false).InvokeNavigation(false);
         }
 
         internal bool c(core2.CardPickedArgs args)
@@ -2441,6 +2723,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
         public core2.BeneficiaryAccountPickedArgs beneficiary;
 
         public BeneficiaryInvestState parentState;
+
+        internal bool a(core2.AmountPickedArgs args)
+        {
+            return new CommunicationInputModal(new core2.CommunicationInputParams(beneficiary.beneficiary, null, false),
+                new AmountCommunicationState {amount = args, parentState = this}.OnCommunicationPicked, new ThreeFieldCommunicationPage(false)).InvokeNavigation(true);
+        }
     }
 
     private sealed class AmountCommunicationState
@@ -2448,6 +2736,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
         public core2.AmountPickedArgs amount;
 
         public BeneficiaryAmountState parentState;
+
+        internal bool OnCommunicationPicked(core2.CommunicationPickedArgs args)
+        {
+            return new PeriodicityPicker(new core2.PeriodicityInputParams {begin = DateTime.Today},
+                new PeriodicityState {communication = args, parentState = this}.OnPeriodicityChanged, new MonthDialog()).InvokeNavigation(true);
+        }
     }
 
     private sealed class PeriodicityState
@@ -2605,7 +2899,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         {
             var questionnaire = args.questionnaire;
 
-            return new MifidChapterStep(questionnaire, iban, state, this.callbackU ?? (this.callbackU = this.g),
+            return new MifidChapterStep(questionnaire, iban, state, this.callbackU ?? (this.callbackU = this.h),
                     new QuestionScreenModel(true))
                 .InvokeWithSource(source, false);
         }
@@ -2623,7 +2917,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 return true;
             }
 
-            return new bbf(true).InvokeWithSource(source, false);
+            return new RoboInvestPerformanceHistoryScreen(true).InvokeWithSource(source, false);
         }
     }
 
@@ -2652,7 +2946,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         internal void Open(string value)
         {
-            router.at(this.path);
+            router.OpenAppStoreFor(this.path);
         }
     }
 
@@ -2677,6 +2971,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
         public core2.NamePickedArgs namePicked;
 
         public NamePickState parentState;
+
+        internal bool a(core2.ImagePickedArgs args)
+        {
+            return new CategoryPickerScreen(new CategoryPickState {parentState = this, imagePicked = args}.OnCategoryPicked, new CategoryPickerView(true))
+                .InvokeNavigation(false);
+        }
     }
 
     private sealed class CategoryPickState
@@ -2700,6 +3000,26 @@ internal sealed partial class AppRouter : NavigationControllerBase
         public core2.CategoryPickedArgs categoryPicked;
 
         public CategoryPickState parentState;
+
+        /// <summary>
+        /// The goal is built from every step of the chain; the editor's simulation then sets up
+        /// its standing order, which opens the goal's payment flow.
+        /// </summary>
+        internal bool a(core2.AmountPickedArgs args)
+        {
+            var naming = this.parentState.parentState;
+            var goal = new core2.PFMSavingGoal
+            {
+                name = naming.namePicked.name,
+                category = categoryPicked.category,
+                image = categoryPicked.image,
+                goalAmount = new core2.Amount(args.amount, args.currency),
+                linkedSavingsAccount = naming.parentState.account
+            };
+            return new SavingGoalEditorScreen(
+                pArgs => lu.telvevel.snetmobile.smobile.ActivityRouter.CreateSavingGoalProcess(goal, pArgs.orpe, naming.parentState.accounts, true).InvokeNavigation(false),
+                goal, false, new SimulationView()).InvokeNavigation(false);
+        }
     }
 
     private sealed class SavingGoalPaymentState
@@ -2723,6 +3043,14 @@ internal sealed partial class AppRouter : NavigationControllerBase
         public core2.AccountPickedArgs accountPicked;
 
         public SavingGoalPaymentState parentState;
+
+        internal bool a(core2.AmountPickedArgs args)
+        {
+            var data = this.parentState.paymentData;
+            data.account = accountPicked.accounts[0];
+            data.amount = new core2.Amount(args.amount, args.currency);
+            return new SavingGoalPaymentController(data, this.parentState.onDone).InvokeNavigation(false);
+        }
     }
 
     private sealed class SavingGoalAmountState
@@ -2777,7 +3105,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 router.IsPendingRestore = true;
             }
 
-            coordinatorHandle.a(router.MainFragment);
+            router.PushContextual(coordinatorHandle, router.MainFragment);
 
             if (this.eventArgs.EventType != typeof(StartedEvent))
             {
@@ -2837,7 +3165,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         internal void Authenticate()
         {
             // The restore lock is released only after the startup authentication has been started.
-            router.bd(this.onSuccess, core2.AuthenticationSource.Startup);
+            router.ShowPinLogin(this.onSuccess, core2.AuthenticationSource.Startup);
             router.IsPendingRestore = false;
         }
     }

@@ -27,7 +27,7 @@ internal class AuthenticationRequest
 		{
 			// The id passed for the plain open banking context is taken from the number formatter
 			// at call time.
-			string id = smobile.NumberFormatter.g();
+			string id = smobile.NumberFormatter.GetCurrentLanguage();
 			return Context.Route.a.GetLTContext(id);
 		}
 		// Returns null for any non-open-banking request.

@@ -11,7 +11,7 @@ internal sealed class BalanceRequest : RoboDetailScreen
     {
         get
         {
-            return DimensionConverter.a(40);
+            return DimensionConverter.DpToPx(40);
         }
     }
 }

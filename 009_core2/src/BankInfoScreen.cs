@@ -12,7 +12,7 @@ internal class BankInfoScreen : ScreenBase3<IBankBetaView>, IBankScreen, IScreen
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.AggregAccAddAccount, Navigation.Source, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.AggregAccAddAccount, Navigation.Source, null);
 	}
 
 	public override void CatchEvent(Event pE)

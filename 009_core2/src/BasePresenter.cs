@@ -17,6 +17,11 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 	private bool webActionPending;
 	private int stateCode;
 	private UserAction[] userActions;
+	protected BasePresenter(IViewPresenter pViewController)
+	{
+		this.ViewController = pViewController;
+		this.ServiceContext = ServiceContext.New;
+	}
 	public bool Destroyed
 	{
 		get
@@ -186,7 +191,7 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 	{
 		if (state != null && this.Navigation != null)
 		{
-			this.Navigation.c(state);
+			this.Navigation.ApplyRedirection(state);
 		}
 		return this.InvokeNavigation(alternate);
 	}
@@ -208,7 +213,7 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 	{
 		if (state != null && this.Navigation != null)
 		{
-			this.Navigation.c(state);
+			this.Navigation.ApplyRedirection(state);
 		}
 		smobile.Navigator.RedirectTo(this);
 	}
@@ -231,7 +236,7 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 	{
 		if (state != null && this.Navigation != null)
 		{
-			this.Navigation.c(state);
+			this.Navigation.ApplyRedirection(state);
 		}
 		return this.InvokeWithCallback(alternate, onCompleted);
 	}
@@ -249,6 +254,19 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 		this.Navigation = new PrimaryInvocationContext(origin, this);
 		return smobile.Navigator.InvokeFromContext(this.Navigation);
 	}
+	/// <summary>
+	/// Downloads the PDF at the given address and hands it to the view; returns whether the
+	/// download started.
+	/// </summary>
+	protected bool DownloadPDFFromWeb(string pUrl, IFilePresenter pVC)
+	{
+		return this.CreateServiceCall<rsDownloadWebPdfIn, rsDownloadWebPdfOut>()
+			.SetStartAction((context, handler) => smobile.comcore.rsDownloadWebPdf(context, new System.Uri(pUrl), handler))
+			.SetSuccessHandler((request, response) => this.DownloadPDFFromWebWithSuccess(response, pVC))
+			.SetBusinessErrorsHandler(null)
+			.Run();
+	}
+
 	protected virtual void DownloadPDFFromWebWithSuccess(rsDownloadWebPdfOut pResponse, IFilePresenter pVC)
 	{
 		if (pVC != null)
@@ -269,7 +287,7 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 		}
 		// The licence must be stored before the validity check, which reads it back through the
 		// app settings.
-		smobile.configStore.v(smobile.configStore.ac(), response.Licence);
+		smobile.configStore.StoreValue(StorageStateBase.ScanBotAndroid, response.Licence);
 		if (smobile.AppSettings.IsScanbotLicenceValid())
 		{
 			if (onSuccess != null)
@@ -304,11 +322,11 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 		}
 		if (this.NetworkActive)
 		{
-			this.x();
+			this.EndNetworkActivity();
 		}
 		if (this.WebActionPending)
 		{
-			this.y(false);
+			this.ReleaseWebAction(false);
 		}
 	}
 	/// <summary>
@@ -351,6 +369,73 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 		this.WebActionPending = false;
 		this.ReleaseWebAction(false);
 	}
+	/// <summary>
+	/// Refuses a second web action while one is pending; otherwise blocks the view for it.
+	/// </summary>
+	public bool PrepareWebAction(int pActionID)
+	{
+		if (this.WebActionPending)
+		{
+			return false;
+		}
+		this.WebActionPending = true;
+		this.IsBusy = true;
+		this.StateCode = pActionID;
+		this.BlockVCForAction(pActionID);
+		return true;
+	}
+	/// <summary>
+	/// Unblocks the view for the pending action; returns false when no action was pending.
+	/// </summary>
+	public bool ReleaseWebAction(bool pSuccess)
+	{
+		bool released = this.WebActionPending;
+		this.WebActionPending = false;
+		this.IsBusy = false;
+		this.UnblockVCForAction(this.StateCode, released && pSuccess);
+		return released;
+	}
+	/// <summary>
+	/// Starts a call that blocks nothing; refused while another such call runs.
+	/// </summary>
+	public bool StartNetworkActivity()
+	{
+		if (this.NetworkActive)
+		{
+			return false;
+		}
+		this.NetworkActive = true;
+		smobile.ApiUrls.EnterNetworkActivity();
+		return true;
+	}
+	/// <summary>
+	/// Counterpart of ProcessCallResponse for calls started by StartNetworkActivity.
+	/// </summary>
+	public bool ProcessNetworkResponse(smCallResponse response, bool handleErrors = true)
+	{
+		smobile.comcore.ReleaseService(this.ServiceContext);
+		this.EndNetworkActivity();
+		if (response.Aborted)
+		{
+			return false;
+		}
+		if (!response.HasTechnicalErrors)
+		{
+			return true;
+		}
+		if (handleErrors)
+		{
+			response.HandleTechnicalError();
+		}
+		return false;
+	}
+	protected void SetDataLoaded()
+	{
+		this.ViewController?.SetDataLoaded();
+	}
+	public virtual void CatchEvent(Event pE)
+	{
+	}
 	private void EndNetworkActivity()
 	{
 		this.NetworkActive = false;
@@ -361,6 +446,6 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 	}
 	protected void ReturnToHome()
 	{
-		this.y(false);
+		this.ReleaseWebAction(false);
 	}
 }

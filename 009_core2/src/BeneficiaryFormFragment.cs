@@ -125,7 +125,7 @@ internal sealed class BeneficiaryFormFragment : BeneficiaryEditorBase
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.InvokeNavigationEventForCurrent(NavigationEvent.invokeBeneficiaryDetails, null);
+        smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeBeneficiaryDetails, null);
     }
 
     void callUnSelected()

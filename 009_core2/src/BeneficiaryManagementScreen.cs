@@ -21,7 +21,7 @@ class BeneficiaryManagementScreen : OpenBankingRequestBase<IBeneficiaryView>, IB
         .Service(smobile.comcore.wsGetBeneficiaries)
         .OnResult(OnBeneficiariesLoaded)
         .OnError(null)
-        .Go();
+        .Start();
     }
     public void OnBeneficiariesLoaded(wsGetBeneficiariesIn pIn, wsGetBeneficiariesOut pOut)
     {
@@ -62,6 +62,6 @@ class BeneficiaryManagementScreen : OpenBankingRequestBase<IBeneficiaryView>, IB
     }
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.InvokeNavigation(NavigationEvent.invokeBeneficiaryManagement, Navigation.ANchannel, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeBeneficiaryManagement, Navigation.Source, null);
     }
 }

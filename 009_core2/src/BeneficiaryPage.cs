@@ -88,13 +88,13 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 		// The search uses the number typed into Tags[0]. It is started before the
 		// manual-beneficiary action is dispatched.
 		SearchUsers(UserActions.Tags[0]);
-		core2.smobile.NavigationDispatcher.f(core2.ActionEvent.ActionPYQManualBeneficiary,null);
+		core2.smobile.NavigationDispatcher.LogAction(core2.ActionEvent.ActionPYQManualBeneficiary,null);
 	}
 	internal void StopChain() {
 		core2.smobile.Navigator.StopChain(false,null);
 	}
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePYQBeneficiaries,Navigation.l,null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePYQBeneficiaries,Navigation.Source,null);
 	}
 	private sealed class ContactsCache {
 		public static Action<core2.ServiceContext,core2.comcore.comcoreResultHandler<core2.wsPayconiqSearchLatestContactsIn,core2.wsPayconiqSearchLatestContactsOut>> LatestContactsHandler;

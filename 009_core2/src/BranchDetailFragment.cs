@@ -33,7 +33,7 @@ sealed class BranchDetailFragment : ScreenFragment
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.e(NavigationEvent.invokeBranchDetails, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeBranchDetails, null);
     }
 
     /// <summary>
@@ -42,7 +42,7 @@ sealed class BranchDetailFragment : ScreenFragment
     /// </summary>
     public void AddToContacts()
     {
-        core2.smobile.NavigationDispatcher.f(ActionEvent.addBranchToContacts, null);
+        core2.smobile.NavigationDispatcher.LogAction(ActionEvent.addBranchToContacts, null);
         this.l(true, TranslationExtensions.Translate(StringTable.GetString(130135), Dict.Main), null, false);
     }
 
@@ -66,7 +66,7 @@ sealed class BranchDetailFragment : ScreenFragment
             this.l(false, TranslationExtensions.Translate(StringTable.GetString(130222), Dict.Main), null, false);
             return;
         }
-        core2.smobile.NavigationDispatcher.f(ActionEvent.callBranch, null);
+        core2.smobile.NavigationDispatcher.LogAction(ActionEvent.callBranch, null);
     }
 
     private void OnCloseClicked(object sender, EventArgs e)

@@ -67,7 +67,7 @@ internal abstract partial class BranchListPresenter : ScreenBase3<BranchModel>, 
 	}
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeBranches, this.Navigation.Source, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeBranches, this.Navigation.Source, null);
 	}
 	/// <summary>
 	/// Only repopulates when this screen's view is the one on top of the navigator; work then runs

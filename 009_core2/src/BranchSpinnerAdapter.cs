@@ -62,6 +62,13 @@ sealed partial class BranchSpinnerAdapter : BaseAdapter
         return position;
     }
 
+    public override View GetView(int position, View convertView, ViewGroup parent)
+    {
+        var row = convertView as TextView ?? new TextView(this.context);
+        row.Text = position == 0 ? this.FilterText : this.branches[position - 1].name;
+        return row;
+    }
+
     public override long GetItemId(int position)
     {
         return (long)position;

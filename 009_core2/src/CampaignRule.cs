@@ -50,11 +50,11 @@ internal abstract partial class CampaignRule<D> : FeatureRedirectAction<D>
 	{
 		// Example: if the stored key is "A" and the Identifier is "B", the counter goes to 0 and
 		// "B" is stored, so the next call finds a match and leaves the counter alone.
-		if (IsAutoResetCampaign && smobile.configStore.w(IdentifierKey) != Identifier)
+		if (IsAutoResetCampaign && smobile.configStore.RetrieveValue(IdentifierKey) != Identifier)
 		{
 			// The counter is cleared first, then the identifier is stored.
-			smobile.configStore.y(CounterKey, 0L);
-			smobile.configStore.v(IdentifierKey, Identifier);
+			smobile.configStore.SetLong(CounterKey, 0L);
+			smobile.configStore.StoreValue(IdentifierKey, Identifier);
 		}
 	}
 }

@@ -24,10 +24,10 @@ class CardAddressPage : DataScreenBase<IRefreshableScreen, wsGetCardHolderAddres
 	{
 		base.Init();
 		CreateServiceCall<wsGetCardHolderAddressIn, wsGetCardHolderAddressOut>()
-			.a(GetWebservice)
-			.c(FillData)
-			.e(FillFail)
-		.h();
+			.SetStartAction(GetWebservice)
+			.SetSuccessHandler(FillData)
+			.SetBusinessErrorsHandler(FillFail)
+		.Run();
 	}
 
 	/// <summary>
@@ -39,10 +39,10 @@ class CardAddressPage : DataScreenBase<IRefreshableScreen, wsGetCardHolderAddres
 		// in flight.
 		IsRefreshing = false;
 		CreateServiceCall<wsGetCardHolderAddressIn, wsGetCardHolderAddressOut>()
-			.a(RePopulateFillData)
-			.c(RePopulate)
-			.e(FillFail)
-			.g(1003);
+			.SetStartAction(RePopulateFillData)
+			.SetSuccessHandler(RePopulate)
+			.SetBusinessErrorsHandler(FillFail)
+			.Start(1003);
 	}
 
 	/// <summary>
@@ -100,10 +100,10 @@ class CardAddressPage : DataScreenBase<IRefreshableScreen, wsGetCardHolderAddres
 	internal void IsNavigationIdle()
 	{
 		CreateServiceCall<wsCardPinChangeIn, wsCardPinChangeOut>()
-			.a(CallCardPinChange)
-			.c(OnPinChanged)
-			.e(FillFail)
-			.g(3);
+			.SetStartAction(CallCardPinChange)
+			.SetSuccessHandler(OnPinChanged)
+			.SetBusinessErrorsHandler(FillFail)
+			.Start(3);
 	}
 
 	public void OnPinChanged(wsCardPinChangeIn pPostContent, wsCardPinChangeOut pAPIResult)
@@ -114,7 +114,7 @@ class CardAddressPage : DataScreenBase<IRefreshableScreen, wsGetCardHolderAddres
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeCardPinReedit, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCardPinReedit, Navigation.Source, null);
 	}
 
 	private void GetWebservice(ServiceContext pServiceContext, comcore.comcoreResultHandler<wsGetCardHolderAddressIn, wsGetCardHolderAddressOut> pResult)

@@ -124,8 +124,8 @@ internal sealed partial class CardConfigurationScreen : ScreenBase3<IOwnerNameSe
 		base.Init();
 		// Loads this order's card configuration as soon as the screen starts. Rows can only be
 		// built after that data arrives.
-		CreateServiceCall<wsVPOGetCardConfigurationDataIn, wsVPOGetCardConfigurationDataOut>().a(LoadCardConfiguration).c(a).e(null)
-			.h();
+		CreateServiceCall<wsVPOGetCardConfigurationDataIn, wsVPOGetCardConfigurationDataOut>().SetStartAction(LoadCardConfiguration).SetSuccessHandler(a).SetBusinessErrorsHandler(null)
+			.Run();
 	}
 
 	/// <summary>
@@ -293,7 +293,7 @@ internal sealed partial class CardConfigurationScreen : ScreenBase3<IOwnerNameSe
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOAddCard, base.Navigation.Source);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOAddCard, base.Navigation.Source);
 	}
 
 	/// <summary>

@@ -43,6 +43,6 @@ internal class CardDetailsScreen : FinSitSectionsScreen
 	/// </summary>
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.e(NavigationEvent.invokeCardDetailsInformation);
+		smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeCardDetailsInformation);
 	}
 }

@@ -42,7 +42,7 @@ class CardStatusPage : ScreenBase3<IActionButtonScreen>, ICardStatusPresenter, I
 		View.ShowFeedback(true, messageResult, FinishLockUnblock, false);
 		// Publishes the new status text so the card parameter action can refresh its temporarily
 		// locked state.
-		smobile.NavigationDispatcher.g(ActionEvent.actionCardParamTemporaryLocked, null, new Tuple<EventProperty, string>[] { new Tuple<EventProperty, string>(EventProperty.enable, cardStatus) });
+		smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.actionCardParamTemporaryLocked, null, new Tuple<EventProperty, string>[] { new Tuple<EventProperty, string>(EventProperty.enable, cardStatus) });
 		
 	}
 
@@ -68,7 +68,7 @@ class CardStatusPage : ScreenBase3<IActionButtonScreen>, ICardStatusPresenter, I
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeCardStatus, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCardStatus, Navigation.Source, null);
 	}
 
 	private void FinishLockUnblock()

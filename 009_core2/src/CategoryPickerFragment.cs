@@ -20,9 +20,9 @@ internal class CategoryPickerFragment : TypedDialogFragment<CategoryPicker>
         ViewGroup.LayoutParams panelParams = QuickInvestPanel.LayoutParameters;
         // Throws if the panel is not inside a FrameLayout.
         FrameLayout.LayoutParams frameParams = panelParams as FrameLayout.LayoutParams;
-        frameParams.TopMargin = DimensionConverter.a(90);
-        frameParams.BottomMargin = DimensionConverter.a(40);
-        frameParams.LeftMargin = frameParams.RightMargin = DimensionConverter.a(20);
+        frameParams.TopMargin = DimensionConverter.DpToPx(90);
+        frameParams.BottomMargin = DimensionConverter.DpToPx(40);
+        frameParams.LeftMargin = frameParams.RightMargin = DimensionConverter.DpToPx(20);
         QuickInvestPanel.LayoutParameters = panelParams;
 
         ViewGroup.LayoutParams contentParams = ContentPanel.LayoutParameters;

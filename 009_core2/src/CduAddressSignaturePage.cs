@@ -49,6 +49,6 @@ internal class CduAddressSignaturePage : SamlAuthPortal, ek, IScreen, ICancellab
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeCDUAddressSignature, ((BasePresenter)this).Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUAddressSignature, ((BasePresenter)this).Navigation.Source, null);
 	}
 }

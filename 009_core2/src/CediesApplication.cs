@@ -84,7 +84,7 @@ internal partial class CediesApplication : ScreenBase3<CediesView>, ICediesAppli
         {
             // The error is sent as an event with the first message before it is shown; pErrors[0]
             // is read without a null check here.
-            smobile.NavigationDispatcher.g(ActionEvent.GenerateCEDIESErrorMessage, null, new Tuple<EventProperty, string>(EventProperty.scanQRCode, pErrors[0].clientMsg));
+            smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.GenerateCEDIESErrorMessage, null, new Tuple<EventProperty, string>(EventProperty.scanQRCode, pErrors[0].clientMsg));
             clientMsg = pErrors[0]?.clientMsg;
         }
 
@@ -99,7 +99,7 @@ internal partial class CediesApplication : ScreenBase3<CediesView>, ICediesAppli
 
     public void UpdateMatricule()
     {
-        smobile.NavigationDispatcher.f(ActionEvent.ActionCEDIESUpdateMatricule, null);
+        smobile.NavigationDispatcher.LogAction(ActionEvent.ActionCEDIESUpdateMatricule, null);
     }
 
     public BeneficiaryViewData CreateBeneficiary()
@@ -109,6 +109,6 @@ internal partial class CediesApplication : ScreenBase3<CediesView>, ICediesAppli
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeCediesForm, this.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesForm, this.Navigation.Source, null);
     }
 }

@@ -19,7 +19,7 @@ internal class CediesQrScanIntro : SimpleFeatureScreen
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeCediesPublicity, this.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesPublicity, this.Navigation.Source, null);
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ internal class CediesQrScanIntro : SimpleFeatureScreen
     /// </summary>
     public override void RedirectToAction()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeCediesScanQRcode, this.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesScanQRcode, this.Navigation.Source, null);
         this.t(this.Scan, null);
     }
 

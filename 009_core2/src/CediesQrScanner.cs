@@ -50,14 +50,14 @@ class CediesQrScanner : ScannerPresenterBase
 
     void Validate()
     {
-        CreateServiceCall<wsCediesValidateScannedDataIn, wsCediesValidateScannedDataOut>().a((a, b) => smobile.comcore.wsCediesValidateScannedData(a, _CediesScannedData, b)
-        ).c(
+        CreateServiceCall<wsCediesValidateScannedDataIn, wsCediesValidateScannedDataOut>().SetStartAction((a, b) => smobile.comcore.wsCediesValidateScannedData(a, _CediesScannedData, b)
+        ).SetSuccessHandler(
             (result, _result) => OnScannedDataValidated(result, _result)
-        ).e(
+        ).SetBusinessErrorsHandler(
             errors => svcBUSINESS_ERROR_6(errors)
         ).d(
             errortype => svcCOMMUNICATION_ERROR_6(errortype), false
-        ).g(CurrentStep);
+        ).Start(CurrentStep);
     }
 
     public void OnScannedDataValidated(wsCediesValidateScannedDataIn qrcodein, wsCediesValidateScannedDataOut qrcodeout)
@@ -95,6 +95,6 @@ class CediesQrScanner : ScannerPresenterBase
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesQRScanner, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesQRScanner, Navigation.Source, null);
     }
 }

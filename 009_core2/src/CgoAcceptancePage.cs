@@ -104,6 +104,6 @@ internal partial class CgoAcceptancePage : ScreenBase3<AcceptanceViewModel>, IPa
     {
         // Registers this page under the OOB CGO navigation event with the current navigation
         // source.
-        core2.smobile.NavigationDispatcher.b(NavigationEvent.InvokeOOBCGO, this.Navigation.Source, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.InvokeOOBCGO, this.Navigation.Source, null);
     }
 }

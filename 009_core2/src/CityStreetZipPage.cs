@@ -38,10 +38,10 @@ internal class CityStreetZipPage : ScreenBase3<IZipCodeResultsView>, eo, IScreen
 		// not used here.
 		if (IsZipLengthValid(searchText.Length))
 		{
-			CreateServiceCall<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>().a((Action<ServiceContext, comcore.comcoreResultHandler<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>>)delegate(ServiceContext context, comcore.comcoreResultHandler<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut> handler)
+			CreateServiceCall<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>>)delegate(ServiceContext context, comcore.comcoreResultHandler<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut> handler)
 			{
 				smobile.comcore.wsCDUGetCityStreetList(context, searchText, handler);
-			}).c((Action<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>)OnCityStreetsLoaded).e(null).g(1);
+			}).SetSuccessHandler((Action<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>)OnCityStreetsLoaded).SetBusinessErrorsHandler(null).Start(1);
 		}
 		else
 		{

@@ -9,7 +9,7 @@ internal class ClassicModeAction : EventActionBase<StartedEvent> {
     /// linked accounts.
     /// </summary>
     public static bool HasLinkedAccounts() {
-        return smobile.eventRouter != null && smobile.eventRouter.a > 0;
+        return smobile.eventRouter != null && smobile.eventRouter.AuthType > 0;
     }
 
     public override bool CanExecute() {

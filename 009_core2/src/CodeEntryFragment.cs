@@ -17,9 +17,9 @@ internal class CodeEntryFragment : SequentialPage<TokenActivationScreen>, ICodeS
 
     public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
     {
-        uko = menu.GetItem(0);
+        ActionMenuItem = menu.GetItem(0);
         // The action is enabled only for a 7-character code; a missing input counts as not ready.
-        t(TranslationExtensions.Translate(StringTable.GetString(102163), core2.Dict.Main), CodeInput?.Text.Length == 7, true);
+        SetActionButton(TranslationExtensions.Translate(StringTable.GetString(102163), core2.Dict.Main), CodeInput?.Text.Length == 7, true);
         base.OnCreateOptionsMenu(menu, inflater);
     }
 
@@ -43,7 +43,7 @@ internal class CodeEntryFragment : SequentialPage<TokenActivationScreen>, ICodeS
     {
         base.BlockForAction(pAction);
         if (pAction == 1)
-            n(true, false, true);
+            ToggleActionLoader(true, false, true);
     }
 
     public override void UnblockForAction(int pAction, bool pSuccess = true)
@@ -51,7 +51,7 @@ internal class CodeEntryFragment : SequentialPage<TokenActivationScreen>, ICodeS
         base.UnblockForAction(pAction, pSuccess);
         // After action 1 the second flag of n is always true, whether the action succeeded or not.
         if (pAction == 1)
-            n(false, true, false);
+            ToggleActionLoader(false, true, false);
     }
 
 }

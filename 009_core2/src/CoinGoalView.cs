@@ -24,7 +24,7 @@ using Debug = System.Diagnostics.Debug;
 
 sealed class CoinGoalView : SavingGoalPresenter
 {
-	protected override float DefaultCoinSize { get { return DimensionConverter.ScreenScaled(40); } }
+	protected override float DefaultCoinSize { get { return DimensionConverter.DpToPx(40); } }
 
 	/// <summary>
 	/// Fixed value of 5 for this view type.

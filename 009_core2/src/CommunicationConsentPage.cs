@@ -7,12 +7,12 @@ using core2;
 /// </summary>
 internal class CommunicationConsentPage : GdprConsentPageBase
 {
-	internal CommunicationConsentPage(ny view)
+	internal CommunicationConsentPage(IConsentView view)
 		: base(view, null)
 	{
 	}
 
-	internal CommunicationConsentPage(ny view, wsGetGDPRConsentDataOut consentData)
+	internal CommunicationConsentPage(IConsentView view, wsGetGDPRConsentDataOut consentData)
 		: base(view, consentData)
 	{
 		ConsentData = consentData;
@@ -27,8 +27,8 @@ internal class CommunicationConsentPage : GdprConsentPageBase
 			SetDataLoaded();
 			return;
 		}
-		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().a((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).c((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).e(null)
-			.h();
+		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).SetBusinessErrorsHandler(null)
+			.Run();
 	}
 
 	public void OnConsentLoaded(wsGetGDPRConsentDataIn request, wsGetGDPRConsentDataOut response)
@@ -45,6 +45,6 @@ internal class CommunicationConsentPage : GdprConsentPageBase
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeGDPRCommunication, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeGDPRCommunication, Navigation.Source, null);
 	}
 }

@@ -53,7 +53,7 @@ internal class ComparisonFilterDialog : TypedDialogFragment<ComparisonFilterPage
 		// The top margin cast assumes the panel sits in a FrameLayout; other parent layouts would
 		// throw here.
 		var cadreLayout = QuickInvestPanel.LayoutParameters;
-		((FrameLayout.LayoutParams) cadreLayout).TopMargin = DimensionConverter.ToPixels(90);
+		((FrameLayout.LayoutParams) cadreLayout).TopMargin = DimensionConverter.DpToPx(90);
 		QuickInvestPanel.LayoutParameters = cadreLayout;
 
 		var buttonRowParams = ContentPanel.LayoutParameters;

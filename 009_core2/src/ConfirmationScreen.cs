@@ -31,6 +31,6 @@ internal class ConfirmationScreen : SequentialPage<SectionPage>, IConfirmable, I
             ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(120606), Dict.Main), null, false);
             return;
         }
-        core2.smobile.NavigationDispatcher.Dispatch(ActionEvent.callBranch, null);
+        core2.smobile.NavigationDispatcher.LogAction(ActionEvent.callBranch, null);
     }
 }

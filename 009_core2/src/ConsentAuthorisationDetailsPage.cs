@@ -16,10 +16,10 @@ abstract class ConsentAuthorisationDetailsPage : ScreenBase3<IConsentDetailsView
 	{
 		base.Init();
 		CreateServiceCall<wsOBGetConsentAuthorisationDetailsIn, wsOBGetConsentAuthorisationDetailsOut>()
-			.a(CallConsentDetails)
-			.c(OnDetailsLoaded)
-			.e(null)
-			.h();
+			.SetStartAction(CallConsentDetails)
+			.SetSuccessHandler(OnDetailsLoaded)
+			.SetBusinessErrorsHandler(null)
+			.Run();
 	}
 
 	private void OnDetailsLoaded(wsOBGetConsentAuthorisationDetailsIn pPostContent, wsOBGetConsentAuthorisationDetailsOut pAPIResult)
@@ -32,7 +32,7 @@ abstract class ConsentAuthorisationDetailsPage : ScreenBase3<IConsentDetailsView
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokePSD2ConsentAuthDetails, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePSD2ConsentAuthDetails, Navigation.Source, null);
 	}
 
 	private void CallConsentDetails(ServiceContext pServiceContext, comcore.comcoreResultHandler<wsOBGetConsentAuthorisationDetailsIn, wsOBGetConsentAuthorisationDetailsOut> pResult)

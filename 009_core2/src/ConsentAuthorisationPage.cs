@@ -14,7 +14,7 @@ internal class ConsentAuthorisationPage : ConsentAuthorisationDetailsPage
 
 	private void LoadFail(wsBusinessError[] pError) {
 		// Every business error gets the same message; the errors themselves are not shown.
-		VC.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(44770), Dict.Main), () => {
+		View.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(44770), Dict.Main), () => {
 			//Give back the control to the previous view.
 			smobile.Navigator.Pop(false);
 		}, false);

@@ -48,10 +48,10 @@ class ConsentAuthorisationsPage : DataScreenBase<IConsentAuthorisationsView, wsO
 	{
 		base.Init();
 		CreateServiceCall<wsOBGetConsentAuthorisationsIn, wsOBGetConsentAuthorisationsOut>()
-			.a(smobile.comcore.wsOBGetConsentAuthorisations)
-			.c(ConsentAutList)
-			.e(null)
-		.h();
+			.SetStartAction(smobile.comcore.wsOBGetConsentAuthorisations)
+			.SetSuccessHandler(ConsentAutList)
+			.SetBusinessErrorsHandler(null)
+		.Run();
 	}
 
 	private void ConsentAutList(wsOBGetConsentAuthorisationsIn pPostContent, wsOBGetConsentAuthorisationsOut pAPIResult)
@@ -66,10 +66,10 @@ class ConsentAuthorisationsPage : DataScreenBase<IConsentAuthorisationsView, wsO
 	public void Reload()
 	{
 		CreateServiceCall<wsOBGetConsentAuthorisationsIn, wsOBGetConsentAuthorisationsOut>()
-			.a(smobile.comcore.wsOBGetConsentAuthorisations)
-			.c(RePopulate)
-			.e(null)
-			.g(1003);
+			.SetStartAction(smobile.comcore.wsOBGetConsentAuthorisations)
+			.SetSuccessHandler(RePopulate)
+			.SetBusinessErrorsHandler(null)
+			.Start(1003);
 	}
 
 	public override bool BindData(wsOBGetConsentAuthorisationsIn pRequest, wsOBGetConsentAuthorisationsOut pResponse)
@@ -136,6 +136,6 @@ class ConsentAuthorisationsPage : DataScreenBase<IConsentAuthorisationsView, wsO
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokePSD2ConsentAuth, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePSD2ConsentAuth, Navigation.Source, null);
 	}
 }

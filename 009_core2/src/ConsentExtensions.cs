@@ -27,7 +27,7 @@ internal static class ConsentExtensions
     {
         switch (obj.status)
         {
-            case AccountStatusEnum.STATUS_ACTIVE:
+            case AccountStatusEnum.STATUS_ENABLED:
             case AccountStatusEnum.STATUS_BLOCKED_BY_THIRD: return SImages.Unlocked;
             default: return SImages.Locked;
         }
@@ -39,7 +39,7 @@ internal static class ConsentExtensions
     {
         switch (obj.status)
         {
-            case AccountStatusEnum.STATUS_ACTIVE:
+            case AccountStatusEnum.STATUS_ENABLED:
             case AccountStatusEnum.STATUS_BLOCKED_BY_THIRD: return ConsentAuthorisationAction.UNBLOCK;
             default: return ConsentAuthorisationAction.BLOCK;
         }

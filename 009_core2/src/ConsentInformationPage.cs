@@ -21,6 +21,6 @@ internal class ConsentInformationPage : BasePresenter, IInfoPage, IScreen, IWeak
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeOBConsentInformation, this.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeOBConsentInformation, this.Navigation.Source, null);
 	}
 }

@@ -4,7 +4,7 @@ using Android.Widget;
 
 partial class ConsentListPresenter : TypedHostController<ConsentAuthorizationPage>
 {
-	List<core.ConsentAutGroup> _groups;
+	List<core2.ConsentAutGroup> _groups;
 	ExpandableListView _listView;
 	RelativeLayout _emptyLayout;
 
@@ -22,7 +22,7 @@ partial class ConsentListPresenter : TypedHostController<ConsentAuthorizationPag
 		Page.OpenConsentForm(_groups[e.GroupPosition].AuthorizationList[e.ChildPosition], _groups[e.GroupPosition].ConsentType);
 	}
 
-	public void SetGroups(List<core.ConsentAutGroup> pGroups)
+	public void SetGroups(List<core2.ConsentAutGroup> pGroups)
 	{
 		_groups = pGroups;
 		// _groups must be kept in step with the adapter's data so click positions resolve to the

@@ -18,7 +18,7 @@ class ConsentMenuPage : ScreenBase3<IConsentMenuView>, IConsentMenuPresenter, IS
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeSnetConnect, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSnetConnect, Navigation.Source, null);
 
 	}
 

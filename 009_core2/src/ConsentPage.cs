@@ -44,7 +44,7 @@ internal abstract partial class ConsentPage<T> : SequentialPage<T>, IConsentView
         }
         if (pAction == 1)
         {
-            ShowProgress(true, false, false);
+            ToggleActionLoader(true, false, false);
         }
     }
 
@@ -59,7 +59,7 @@ internal abstract partial class ConsentPage<T> : SequentialPage<T>, IConsentView
         }
         if (pAction == 1)
         {
-            ShowProgress(false, true, false);
+            ToggleActionLoader(false, true, false);
         }
     }
 

@@ -22,17 +22,17 @@ internal abstract class ConsentPageBase : DataScreenBase<nx, wsGetGDPRConsentDat
 	public override void Init()
 	{
 		base.Init();
-		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().a((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).c((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).e(null)
-			.h();
+		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).SetBusinessErrorsHandler(null)
+			.Run();
 	}
 
 	private void ReloadConsent()
 	{
 		// Cleared first so the reload runs once per close request, not on every later focus.
 		pendingReload = null;
-		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().a((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).c((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)RePopulate)
-			.e(null)
-			.g(1003);
+		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)RePopulate)
+			.SetBusinessErrorsHandler(null)
+			.Start(1003);
 	}
 
 	public void OnConsentLoaded(wsGetGDPRConsentDataIn request, wsGetGDPRConsentDataOut response)
@@ -88,6 +88,6 @@ internal abstract class ConsentPageBase : DataScreenBase<nx, wsGetGDPRConsentDat
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeMyInfos, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeMyInfos, Navigation.Source, null);
 	}
 }

@@ -34,6 +34,6 @@ class ConsentRedirectScreen : ScreenBase3<ConsentRedirectModel>, IConsentScreen,
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeOBCreatePayment, Navigation.l, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeOBCreatePayment, Navigation.Source, null);
     }
 }

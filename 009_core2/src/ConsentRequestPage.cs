@@ -34,7 +34,7 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 		IsSpecificAccount = pContext.OpenBankResponse.IsSpecific;
 		Language = pContext.TokenValue;
 
-		base.Navigation.c(pContext);
+		base.Navigation.ApplyRedirection(pContext);
 
 		PageType = pType;
 		// The verified-context check runs only for the AISP processing page; every other page type
@@ -121,24 +121,24 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 
 	public void Cancel()
 	{
-		base.Navigation.n.e(this.GetVC(), false);
+		base.Navigation.Route.e(this.GetVC(), false);
 	}
 
 	void OnSubmitFailed(string pMessage)
 	{
 		// On a technical failure the view is blocked before leaving; a business error only leaves.
 		ViewController.Block();
-		base.Navigation.n.g(this.GetVC(), null);
+		base.Navigation.Route.g(this.GetVC(), null);
 	}
 
 	void OnSubmitError(wsBusinessError[] pErrors)
 	{
-		base.Navigation.n.g(this.GetVC(), null);
+		base.Navigation.Route.g(this.GetVC(), null);
 	}
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeOBConsentRequest, base.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeOBConsentRequest, base.Navigation.Source, null);
 	}
 
 	private void GetConsentRequest(ServiceContext pScSvc, comcoreResultHandler<wsOBGetConsentRequestIn, wsOBGetConsentRequestOut> pComHand)

@@ -147,7 +147,7 @@ internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.Raise(NavigationEvent.invokeCDUGlobalInfo, base.Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUGlobalInfo, base.Navigation.Source, null);
     }
 
     private void OnSaveFailed(wsBusinessError[] pErrors)

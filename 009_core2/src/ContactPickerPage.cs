@@ -76,7 +76,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 
 	public void DisplayContinueButton(bool pEnabled)
 	{
-		t(TranslationExtensions.Translate(StringTable.GetString(128412), Dict.Main), pEnabled, true);
+		SetActionButton(TranslationExtensions.Translate(StringTable.GetString(128412), Dict.Main), pEnabled, true);
 	}
 
 	public override void BlockForAction(int pAction)
@@ -86,7 +86,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 		// flags so the two calls undo each other.
 		if (pAction == 1)
 		{
-			n(true, false, true);
+			ToggleActionLoader(true, false, true);
 		}
 	}
 
@@ -95,7 +95,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 		base.UnblockForAction(pAction, pSuccess);
 		if (pAction == 1)
 		{
-			n(false, true, false);
+			ToggleActionLoader(false, true, false);
 		}
 	}
 

@@ -12,7 +12,7 @@ internal abstract class ControllerBase : IEventListener
     public ControllerBase(core2.smobile ev)
     {
         Session = ev;
-        var q = core2.smobile.i;
+        var q = core2.smobile.core;
     }
 
     public virtual void Init()

@@ -9,7 +9,7 @@ class ControllerWrapper : FeedbackDialogFragment, IViewPresenter
 		this.wrappedController = controller;
 		// Registers this dialog with the wrapped controller when it is built, before any view is
 		// created.
-		this.wrappedController.a(this);
+		this.wrappedController.SetWrapper(this);
 	}
 	protected override Android.Views.View InitContentView(Android.Views.ViewGroup childRoot)
 	{

@@ -16,11 +16,11 @@ internal class ConventionOptionsPromo : FeatureRedirectAction<ConventionEvent> {
 
     public override bool CanExecute() {
         if (!base.CanExecute()) return false;
-        var authenticationType = smobile.eventRouter.a;
+        var authenticationType = smobile.eventRouter.AuthType;
         // Only generic authentication qualifies; configStore.h also blocks it.
         if (authenticationType != AuthenticationType.GENERIC) return false;
         if (smobile.configStore.h()) return false;
-        var cduInformation = smobile.eventRouter.g().cduConventionInformation;
+        var cduInformation = smobile.eventRouter.GetConventionInfo().cduConventionInformation;
         // Requires CDU information with no solicitation type.
         if (cduInformation == null || cduInformation.type != CDUTypeSolliciationEnum.NONE) return false;
         if (smobile.m.er) return false;

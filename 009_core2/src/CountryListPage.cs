@@ -25,7 +25,7 @@ class CountryListPage : SearchableListFragment<CountryPickerPage>, ICountryListV
     {
         base.PrepareView(inflater, container);
         // The title prompt is added after base setup so it goes into the prepared view.
-        AddPromptForItem(DisplayMode.Pending, TranslationExtensions.Translate("dict_tc_location_dialog_title", Dict.Main), true);
+        SetHeader(DisplayMode.Pending, TranslationExtensions.Translate("dict_tc_location_dialog_title", Dict.Main), true);
     }
 
     protected override void PrepareSearchWidget(bool pHideHeader)

@@ -36,7 +36,7 @@ internal class CreditCardAccountsPage : ScreenBase3<ICreditCardView>, fm, IScree
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeCardManagement, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCardManagement, Navigation.Source, null);
     }
 
     public string GetRotatorSection()

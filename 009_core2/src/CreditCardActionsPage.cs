@@ -19,12 +19,12 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 		protected override void ManageData(){
 		}
 
-		void ManageCreditCardLabel(core.CreditCardInformation cardInfos) {
+		void ManageCreditCardLabel(core2.CreditCardInformation cardInfos) {
 			this.ManageNavigationTitle(DisplayMode.Rejected, cardInfos.cardTypeLabel, true);
 			labelCard = cardInfos.cardTypeLabel;
 		}
 
-		public void PopulateMoreInfosOnCard(bool pSuccess, core.CreditCardInformation pAdditionalInfos) {
+		public void PopulateMoreInfosOnCard(bool pSuccess, core2.CreditCardInformation pAdditionalInfos) {
             // Data is passed to the statement overlay only if it exists and is not already
             // running, so an open overlay is never rebound.
             if (mGlSelectStatementOverlayModal != null)
@@ -53,24 +53,24 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 		/// <summary>
 		/// Actions not listed here are ignored.
 		/// </summary>
-		void HandleOnMenuTouch(core.CreditCardsForParameterActionEnum action) {
+		void HandleOnMenuTouch(core2.CreditCardsForParameterActionEnum action) {
 			switch (action) {
-				case core.CreditCardsForParameterActionEnum.BLOCCARD:
+				case core2.CreditCardsForParameterActionEnum.BLOCCARD:
 					BlockCard();
 					break;
-				case core.CreditCardsForParameterActionEnum.LIMITCHANGE:
+				case core2.CreditCardsForParameterActionEnum.LIMITCHANGE:
 					ModifyDailyLimit();
 					break;
-				case core.CreditCardsForParameterActionEnum.PAYMENTPARAMETER:
+				case core2.CreditCardsForParameterActionEnum.PAYMENTPARAMETER:
 					ModifyPaymentMode();
 					break;
-				case core.CreditCardsForParameterActionEnum.PINCOPY:
+				case core2.CreditCardsForParameterActionEnum.PINCOPY:
 					CopyPin();
 					break;
-				case core.CreditCardsForParameterActionEnum.EXTERNALACCESS:
+				case core2.CreditCardsForParameterActionEnum.EXTERNALACCESS:
 					CallForInetcAcces();
 					break;
-				case core.CreditCardsForParameterActionEnum.MVTCARTE:
+				case core2.CreditCardsForParameterActionEnum.MVTCARTE:
 					Page.SendStatement();
 					break;
 			}
@@ -95,11 +95,11 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 			ShowFeedback(false, warn, null, false);
 		}
 		void BlockCard() {
-			core.CardBlockTypeEnum typeBlock = Page.CardInformation.cardBlockType;
+			core2.CardBlockTypeEnum typeBlock = Page.CardInformation.cardBlockType;
 			// Cards blocked at a branch or in the KO state cannot be changed here; the user gets a
 			// translated message and the status page is not opened.
-			if (typeBlock == core.CardBlockTypeEnum.Branch || typeBlock == core.CardBlockTypeEnum.KO) {
-				ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(128861), core.Dict.Main), null, false);
+			if (typeBlock == core2.CardBlockTypeEnum.Branch || typeBlock == core2.CardBlockTypeEnum.KO) {
+				ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(128861), core2.Dict.Main), null, false);
 				return;
 			}
 			

@@ -28,6 +28,6 @@ internal class CreditCardInformationScreen : SwitchablePageBase
     {
         // The event carries no payload. The screen relies on the dispatcher to supply the card
         // data.
-        core2.smobile.NavigationDispatcher.e(core2.NavigationEvent.invokeCreditCardInformation, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(core2.NavigationEvent.invokeCreditCardInformation, null);
     }
 }

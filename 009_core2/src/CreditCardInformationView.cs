@@ -78,7 +78,7 @@ internal partial class CreditCardInformationView : SwitchablePageBase
     protected override void CreateNavigationEvent()
     {
         // Reported without a category, unlike the account screen.
-        core2.smobile.NavigationDispatcher.e(core2.NavigationEvent.invokeCreditCardInformation, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(core2.NavigationEvent.invokeCreditCardInformation, null);
         return;
     }
 }

@@ -202,7 +202,7 @@ internal class CreditCardParametersPage : ScreenBase3<ICreditCardDetailsView>, f
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeCardParameters, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCardParameters, Navigation.Source, null);
     }
 
     /// <summary>

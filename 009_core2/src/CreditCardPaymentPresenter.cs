@@ -28,10 +28,10 @@ partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IPaym
         // The load runs once on Init; results go to OnPaymentParamsLoaded and failures to
         // OnLoadError.
         CreateServiceCall<core2.wsGetCreditCardsPaymentParamsIn, core2.wsGetCreditCardsPaymentParamsOut>()
-        .a(LoadPaymentParams)
-        .c(OnPaymentParamsLoaded)
-        .e(OnLoadError)
-        .h();
+        .SetStartAction(LoadPaymentParams)
+        .SetSuccessHandler(OnPaymentParamsLoaded)
+        .SetBusinessErrorsHandler(OnLoadError)
+        .Run();
     }
 
     private List<ListItem> BuildRows(List<core2.PaymentParameter> parameters)
@@ -200,7 +200,7 @@ partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IPaym
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeCardPaymentParameters, Navigation.l, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeCardPaymentParameters, Navigation.Source, null);
     }
 
     public string GetRotatorSection()

@@ -31,9 +31,9 @@ internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, ICreditCardH
         CardInformation = pCreditCardInformation;
         // The token fetch starts in the constructor, keyed by the card's IBAN and not by the card
         // number.
-        CreateServiceCall<wsGetCreditCardTokenIn, wsGetCreditCardTokenOut>().a((ServiceContext sc, comcore.comcoreResultHandler<wsGetCreditCardTokenIn, wsGetCreditCardTokenOut> sr) => smobile.comcore.wsGetCreditCardToken(sc, pCreditCardInformation.cardIban, sr)).c(wsGetCreditCardTokenCB)
-            .e(FetchGetCreditCardsTokenCBError)
-            .h();
+        CreateServiceCall<wsGetCreditCardTokenIn, wsGetCreditCardTokenOut>().SetStartAction((ServiceContext sc, comcore.comcoreResultHandler<wsGetCreditCardTokenIn, wsGetCreditCardTokenOut> sr) => smobile.comcore.wsGetCreditCardToken(sc, pCreditCardInformation.cardIban, sr)).SetSuccessHandler(wsGetCreditCardTokenCB)
+            .SetBusinessErrorsHandler(FetchGetCreditCardsTokenCBError)
+            .Run();
     }
 
     private void FetchGetCreditCardsTokenCBError(wsBusinessError[] error)
@@ -83,7 +83,7 @@ internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, ICreditCardH
                     if (lastTransactionDate.HasValue)
                     {
                         DateTime value = lastTransactionDate.GetValueOrDefault();
-                        obj3 = DateTimeExtensions.c(value, RelativeDate.ServerNow);
+                        obj3 = DateTimeExtensions.ToRelativeDateString(value, RelativeDate.ServerNow);
                     }
                     else
                     {
@@ -107,7 +107,7 @@ internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, ICreditCardH
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeCardTokenGestion, base.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCardTokenGestion, base.Navigation.Source, null);
     }
 
     public string GetRotatorSection()

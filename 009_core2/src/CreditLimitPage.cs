@@ -4,7 +4,7 @@ using System;
 /// Lets the customer pick a new credit limit from the allowed options, either passing it back
 /// through a callback or submitting it directly.
 /// </summary>
-class CreditLimitPage : LimitPageBase<ly>, ILimitSelection, IRevolvingWarning, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
+class CreditLimitPage : LimitPageBase<IDisclaimerToggleView>, ILimitSelection, IRevolvingWarning, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
 {
 	private LimitOptions availableLimits;
 	private readonly Action<core2.CreditCardLimitPickedArgs> onLimitPicked;
@@ -35,7 +35,7 @@ class CreditLimitPage : LimitPageBase<ly>, ILimitSelection, IRevolvingWarning, I
 		}
 	}
 	
-	public CreditLimitPage(Action<core2.CreditCardLimitPickedArgs> limitPicked, core2.CreditCardInformation cardInformation, iy presenter, bool isFinalPick) : 
+	public CreditLimitPage(Action<core2.CreditCardLimitPickedArgs> limitPicked, core2.CreditCardInformation cardInformation, IViewPresenter presenter, bool isFinalPick) : 
 			base(cardInformation, presenter)
 	{
 		this.onLimitPicked = limitPicked;
@@ -51,7 +51,7 @@ class CreditLimitPage : LimitPageBase<ly>, ILimitSelection, IRevolvingWarning, I
 	/// <summary>
 	/// Without a callback the page submits the limit itself through SubmitLimit, with no end date.
 	/// </summary>
-	public CreditLimitPage(core2.CreditCardInformation cardInformation, iy presenter) : 
+	public CreditLimitPage(core2.CreditCardInformation cardInformation, IViewPresenter presenter) : 
 			base(cardInformation, presenter)
 	{
 		this.SubmitsToService = false;

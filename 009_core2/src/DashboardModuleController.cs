@@ -46,6 +46,18 @@ class DashboardSectionPage : TypedHostController<FinSitDashboardFragment>
         Navigation = pNav;
     }
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Layout, container, false);
+        list = ScreenView.FindViewById<RecyclerView>(Resource.Id.list_view);
+        refresher = ScreenView.FindViewById<SwipeRefreshLayout>(Resource.Id.refresher);
+        emptyView = ScreenView.FindViewById(Resource.Id.empty_view);
+        list.SetLayoutManager(new LinearLayoutManager(Context));
+        SetupView();
+        ManageView();
+        ManageRefreshView();
+    }
+
     /// <summary>
     /// Null or empty sections leave the adapter null, so every adapter call below must allow for
     /// that. The view is set up only once the list exists.
@@ -56,7 +68,7 @@ class DashboardSectionPage : TypedHostController<FinSitDashboardFragment>
 
         if (Sections == null || !Sections.Any())
             hasData = true;
-        else adapter = new FinSitProductsAdapter(Parent.Activity, Sections.ToList(), Parent.Dashboard.SessionFlag);
+        else adapter = new FinSitProductsAdapter(Container.Activity, Sections.ToList(), Container.Page.SessionFlag);
 
         if (list != null)
             SetupView();
@@ -89,7 +101,7 @@ class DashboardSectionPage : TypedHostController<FinSitDashboardFragment>
     /// </summary>
     void OnRefreshRequested(object sender, EventArgs e)
     {
-        Parent.StartRefresh();
+        Container.StartRefresh();
     }
 
     /// <summary>

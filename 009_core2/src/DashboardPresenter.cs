@@ -74,11 +74,38 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
             Start(SavingGoalsRequestCode);
     }
 
+    void OnAccountsLoaded(wsPFMGetDebitAndSavingGoalAccountsIn request, wsPFMGetDebitAndSavingGoalAccountsOut response)
+    {
+        IsBusy = response.debitAccounts;
+        SavingGoalAccounts = response.savingGoalAccounts;
+        SetDataLoaded();
+        DoReload();
+    }
+
+    public DateTime PeriodEndDate { get; private set; }
+    public string CurrentChargesInfo { get; private set; }
+
+    void UpdateCurrentPeriodInfo(DateTime periodEndDate, string currentChargesInfo)
+    {
+        PeriodEndDate = periodEndDate;
+        CurrentChargesInfo = currentChargesInfo;
+        VC.UpdatePFMInformation();
+    }
+
+    /// <summary>
+    /// Moves to the next stage and shows its message.
+    /// </summary>
+    void ShowNext()
+    {
+        Stage++;
+        VC.ShowNextMessage();
+    }
+
     void DoReload()
     {
         // Goal creation is offered on reload only when the screen was reached for the convention
         // presentation and the user has already opted in.
-        if (base.Navigation.q == RedirectionTarget.conventionPresentation && core2.smobile.eventRouter.g().pfmConventionInformation.isOptIn)
+        if (base.Navigation.Target == RedirectionTarget.conventionPresentation && core2.smobile.eventRouter.GetConventionInfo().pfmConventionInformation.isOptIn)
         {
             ShowSavingAccountsOrGoal();
         }
@@ -210,7 +237,7 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
     }
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePFMDashboard, base.Navigation.l, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePFMDashboard, base.Navigation.Source, null);
     }
 }
 

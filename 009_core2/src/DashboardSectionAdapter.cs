@@ -10,6 +10,11 @@ internal abstract class DashboardSectionAdapter : SectionAdapterBase
 {
     protected List<FinSitDashboardSection> sections;
 
+    protected DashboardSectionAdapter(Android.Content.Context pContext, List<FinSitDashboardSection> pSections) : base(pContext)
+    {
+        sections = pSections;
+    }
+
     protected virtual bool IsCardClickable {
         get{return true;}
     }

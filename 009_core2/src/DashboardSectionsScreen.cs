@@ -31,6 +31,6 @@ internal class DashboardSectionsScreen : ScreenBase3<IAliasView>, IDashboardScre
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeFinSitAliasHandler, Navigation.Source, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeFinSitAliasHandler, Navigation.Source, null);
 	}
 }

@@ -86,6 +86,13 @@ internal class ImageActionData : TaggedItem
 	public string Label;
 	public SImages Images;
 	public Action OnSelected;
+
+	public ImageActionData(string label, SImages images, Action onSelected, bool isVisible = true) : base(-1, isVisible)
+	{
+		Label = label;
+		Images = images;
+		OnSelected = onSelected;
+	}
 }
 
 /// <summary>
@@ -97,6 +104,10 @@ internal class ExtendedImageActionData : ImageActionData
 	public string Description;
 	public SImages ExtraImages;
 	public Action OnConfirmed;
+
+	public ExtendedImageActionData(string label, SImages images, Action onSelected, bool isVisible = true) : base(label, images, onSelected, isVisible)
+	{
+	}
 }
 
 /// <summary>
@@ -112,6 +123,10 @@ internal sealed class PhoneNumberFormData : IdItem
 	public string Prefix;
 	public string Number2;
 	public bool IsMobile;
+
+	public PhoneNumberFormData(ID identifier, string subtitle, string detail, int number, bool isVisible = true) : base(identifier, subtitle, detail, number, isVisible)
+	{
+	}
 }
 
 /// <summary>
@@ -125,6 +140,19 @@ internal class AccountAddressData : ToggleItem
 	public string City;
 	public CDUTypeAccountAddress AddressType;
 	public string Country;
+
+	public AccountAddressData(string title, string name, string street, CDUTypeAccountAddress addressType, string city, string country, bool hasPostalBox, bool isChecked, Action<bool> checkedChanged, bool isVisible = true) : base(title, name, isChecked, checkedChanged, isVisible)
+	{
+		Street = street;
+		AddressType = addressType;
+		City = city;
+		Country = country;
+		HasPostalBox = hasPostalBox;
+	}
+
+	public AccountAddressData(string title, string name, string street, CDUTypeAccountAddress addressType, string city, string country, bool isVisible = true) : this(title, name, street, addressType, city, country, false, false, null, isVisible)
+	{
+	}
 }
 
 /// <summary>
@@ -135,6 +163,10 @@ internal sealed class SignatureImageData : TaggedItem
 	public byte[] SignatureBytes;
 	public SImages Images;
 	public Action OnCompleted;
+
+	public SignatureImageData(int number, bool isVisible = true) : base(number, isVisible)
+	{
+	}
 }
 
 /// <summary>
@@ -145,6 +177,13 @@ internal class ToggleConfirmationData : TaggedItem
 	public bool IsConfirmed;
 	public string Message;
 	public Action<bool> OnAnswered;
+
+	public ToggleConfirmationData(string message, bool isConfirmed, Action<bool> onAnswered, int number, bool isVisible = true) : base(number, isVisible)
+	{
+		Message = message;
+		IsConfirmed = isConfirmed;
+		OnAnswered = onAnswered;
+	}
 }
 
 /// <summary>
@@ -608,7 +647,14 @@ internal enum DisplayMode
 	Rejected,
 	Expired,
 	Cancelled,
-	Completed
+	Completed,
+	Detail,
+	Hidden2,
+	Home,
+	Modal,
+	Plain,
+	Profile,
+	Search
 }
 
 /// <summary>
@@ -635,6 +681,10 @@ internal interface ITextQueryHost : IScreen, IRotatorSectionProvider, IRemoteWit
 internal partial class AmountChangeListener : Java.Lang.Object, Android.Views.View.IOnClickListener
 {
     private Action<double, bool> OnClosing;
+
+    public void OnClick(Android.Views.View v)
+    {
+    }
 }
 
 /// <summary>
@@ -696,6 +746,12 @@ internal partial class PrimaryRowHolder : BaseRowHolder
 {
 	public Android.Widget.TextView PrimaryLabel;
 	public Android.Widget.TextView SecondaryLabel;
+
+	public PrimaryRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		PrimaryLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.primary_label);
+		SecondaryLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.secondary_label);
+	}
 }
 
 internal abstract partial class BaseRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -707,6 +763,17 @@ internal abstract partial class BaseRowHolder : Android.Support.V7.Widget.Recycl
     public Android.Widget.ImageView IconImage;
     public Android.Widget.ImageView ArrowImage;
     public Android.Widget.ImageView BadgeImage;
+
+	protected BaseRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		NameLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.name_label);
+		AmountLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.amount_label);
+		DateLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.date_label);
+		StatusLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.status_label);
+		IconImage = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon_image);
+		ArrowImage = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.arrow_image);
+		BadgeImage = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.badge_image);
+	}
 }
 
 /// <summary>
@@ -749,6 +816,16 @@ internal partial class QuoteRowHolder : Android.Support.V7.Widget.RecyclerView.V
 	public Android.Widget.TextView VolumeLabel;
 	public Android.Widget.ImageView TrendIcon;
 	public Android.Widget.ImageView FavoriteIcon;
+
+	public QuoteRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		SymbolLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.symbol_label);
+		PriceLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.price_label);
+		ChangeLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.change_label);
+		VolumeLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.volume_label);
+		TrendIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.trend_icon);
+		FavoriteIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.favorite_icon);
+	}
 }
 
 internal partial class IconTextRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -756,6 +833,13 @@ internal partial class IconTextRowHolder : Android.Support.V7.Widget.RecyclerVie
 	public Android.Views.View Container;
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.ImageView Icon;
+
+	public IconTextRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Container = itemView.FindViewById<Android.Views.View>(Resource.Id.container);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+	}
 }
 
 internal partial class InputRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -764,18 +848,38 @@ internal partial class InputRowHolder : Android.Support.V7.Widget.RecyclerView.V
 	public Android.Widget.TextView LabelText;
 	public Android.Widget.EditText InputField;
 	public Android.Widget.ImageView ClearIcon;
+
+	public InputRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Container = itemView.FindViewById<Android.Views.View>(Resource.Id.container);
+		LabelText = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.label_text);
+		InputField = itemView.FindViewById<Android.Widget.EditText>(Resource.Id.input_field);
+		ClearIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.clear_icon);
+	}
 }
 
 internal partial class TitleValueRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
 {
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView ValueLabel;
+
+	public TitleValueRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+	}
 }
 
 internal partial class SubtitleRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
 {
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView SubtitleLabel;
+
+	public SubtitleRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+	}
 }
 
 internal partial class ThumbnailRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -784,6 +888,14 @@ internal partial class ThumbnailRowHolder : Android.Support.V7.Widget.RecyclerVi
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Widget.ImageView Thumbnail;
+
+	public ThumbnailRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Container = itemView.FindViewById<Android.Views.View>(Resource.Id.container);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Thumbnail = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.thumbnail);
+	}
 }
 
 internal partial class OrderFormRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -793,6 +905,15 @@ internal partial class OrderFormRowHolder : Android.Support.V7.Widget.RecyclerVi
 	public Android.Widget.ImageView RightIcon;
 	public Android.Widget.Spinner TypeSpinner;
 	public Android.Widget.EditText ValueInput;
+
+	public OrderFormRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		LabelText = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.label_text);
+		LeftIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.left_icon);
+		RightIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.right_icon);
+		TypeSpinner = itemView.FindViewById<Android.Widget.Spinner>(Resource.Id.type_spinner);
+		ValueInput = itemView.FindViewById<Android.Widget.EditText>(Resource.Id.value_input);
+	}
 }
 
 internal partial class IconLabelRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -801,6 +922,14 @@ internal partial class IconLabelRowHolder : Android.Support.V7.Widget.RecyclerVi
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView ValueLabel;
 	public Android.Widget.ImageView Icon;
+
+	public IconLabelRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Container = itemView.FindViewById<Android.Views.View>(Resource.Id.container);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+	}
 }
 
 internal partial class SectionRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -808,6 +937,13 @@ internal partial class SectionRowHolder : Android.Support.V7.Widget.RecyclerView
 	public Android.Views.View Container;
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView ValueLabel;
+
+	public SectionRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Container = itemView.FindViewById<Android.Views.View>(Resource.Id.container);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+	}
 }
 
 /// <summary>
@@ -825,6 +961,14 @@ internal partial class AmountInputHolder : Android.Support.V7.Widget.RecyclerVie
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Widget.EditText AmountInput;
 	public Android.Widget.ImageView ClearIcon;
+
+	public AmountInputHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		AmountInput = itemView.FindViewById<Android.Widget.EditText>(Resource.Id.amount_input);
+		ClearIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.clear_icon);
+	}
 }
 
 internal interface IPinDeactivation : IScreen, IRotatorSectionProvider
@@ -837,6 +981,12 @@ internal partial class AmountFocusListener : Java.Lang.Object, Android.Views.Vie
 	private AmountInputHolder mHolder;
 	private Action<Android.Views.View> mCallback;
 	private Amount mAmount;
+
+	public void OnFocusChange(Android.Views.View v, bool hasFocus)
+	{
+		if (!hasFocus)
+			mCallback?.Invoke(v);
+	}
 }
 
 internal partial class SwipeRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -848,6 +998,17 @@ internal partial class SwipeRowHolder : Android.Support.V7.Widget.RecyclerView.V
 	public Android.Widget.ImageView RightIcon;
 	public Android.Widget.TextView PrimaryLabel;
 	public Android.Widget.TextView SecondaryLabel;
+
+	public SwipeRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		SwipeContainer = itemView.FindViewById<AndroidSwipeLayout.SwipeLayout>(Resource.Id.swipe_container);
+		ActionsLayout = itemView.FindViewById<Android.Widget.LinearLayout>(Resource.Id.actions_layout);
+		ContentLayout = itemView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.content_layout);
+		LeftIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.left_icon);
+		RightIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.right_icon);
+		PrimaryLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.primary_label);
+		SecondaryLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.secondary_label);
+	}
 }
 
 internal partial class IconTextHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -856,6 +1017,13 @@ internal partial class IconTextHolder : Android.Support.V7.Widget.RecyclerView.V
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView SubtitleLabel;
 	public bool IsSelected;
+
+	public IconTextHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+	}
 }
 
 internal interface IFullScreenMode : IScreen
@@ -880,6 +1048,19 @@ internal partial class CardRowHolder : Android.Support.V7.Widget.RecyclerView.Vi
 	public Android.Widget.TextView DetailLabel;
 	public Android.Widget.ImageView Logo;
 	public Android.Widget.TextView BadgeLabel;
+
+	public CardRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Card = itemView.FindViewById<Android.Support.V7.Widget.CardView>(Resource.Id.card);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		AmountLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.amount_label);
+		DateLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.date_label);
+		StatusLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.status_label);
+		DetailLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.detail_label);
+		Logo = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.logo);
+		BadgeLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.badge_label);
+	}
 }
 
 internal partial class ProgressRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -889,6 +1070,15 @@ internal partial class ProgressRowHolder : Android.Support.V7.Widget.RecyclerVie
 	public Android.Widget.ImageView LeftIcon;
 	public Android.Widget.ImageView RightIcon;
 	public Android.Widget.ImageView StatusIcon;
+
+	public ProgressRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		ProgressBar = itemView.FindViewById<Android.Widget.ProgressBar>(Resource.Id.progress_bar);
+		LeftIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.left_icon);
+		RightIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.right_icon);
+		StatusIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.status_icon);
+	}
 }
 
 /// <summary>
@@ -921,6 +1111,15 @@ internal partial class IconRowHolder : Android.Support.V7.Widget.RecyclerView.Vi
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Widget.TextView ValueLabel;
 	public Android.Widget.ImageView ActionIcon;
+
+	public IconRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+		ActionIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.action_icon);
+	}
 }
 
 internal partial class IconDetailRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -929,6 +1128,14 @@ internal partial class IconDetailRowHolder : Android.Support.V7.Widget.RecyclerV
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Widget.TextView ValueLabel;
+
+	public IconDetailRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+	}
 }
 
 internal partial class RichRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -942,11 +1149,29 @@ internal partial class RichRowHolder : Android.Support.V7.Widget.RecyclerView.Vi
 	public Android.Widget.ImageView ArrowIcon;
 	public Android.Widget.RelativeLayout TopPanel;
 	public Android.Widget.RelativeLayout BottomPanel;
+
+	public RichRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Thumbnail = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.thumbnail);
+		AmountLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.amount_label);
+		DateLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.date_label);
+		StatusIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.status_icon);
+		ArrowIcon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.arrow_icon);
+		TopPanel = itemView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.top_panel);
+		BottomPanel = itemView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.bottom_panel);
+	}
 }
 
 internal partial class TitleOnlyHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
 {
 	public Android.Widget.TextView TitleLabel;
+
+	public TitleOnlyHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+	}
 }
 
 internal partial class ImageRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -954,6 +1179,13 @@ internal partial class ImageRowHolder : Android.Support.V7.Widget.RecyclerView.V
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.ImageView Icon;
 	public Android.Views.View Divider;
+
+	public ImageRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		Divider = itemView.FindViewById<Android.Views.View>(Resource.Id.divider);
+	}
 }
 
 /// <summary>
@@ -970,6 +1202,13 @@ internal partial class TitleSubtitleIconHolder : Android.Support.V7.Widget.Recyc
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Widget.ImageView Icon;
+
+	public TitleSubtitleIconHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+	}
 }
 
 internal partial class LabelledIconHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -977,6 +1216,13 @@ internal partial class LabelledIconHolder : Android.Support.V7.Widget.RecyclerVi
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Widget.ImageView Icon;
+
+	public LabelledIconHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+	}
 }
 
 internal partial class LayoutIconHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -984,6 +1230,13 @@ internal partial class LayoutIconHolder : Android.Support.V7.Widget.RecyclerView
 	public Android.Widget.ImageView Icon;
 	public Android.Widget.RelativeLayout Container;
 	public Android.Widget.TextView TitleLabel;
+
+	public LayoutIconHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		Container = itemView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.container);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+	}
 }
 
 internal partial class FrameRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -993,6 +1246,14 @@ internal partial class FrameRowHolder : Android.Support.V7.Widget.RecyclerView.V
 	public Android.Widget.TextView ValueLabel;
 	public Android.Widget.ImageView Icon;
 	public Android.Widget.FrameLayout Frame;
+
+	public FrameRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		Frame = itemView.FindViewById<Android.Widget.FrameLayout>(Resource.Id.frame);
+	}
 }
 
 /// <summary>
@@ -1012,6 +1273,12 @@ internal partial class TitleValueHolder : Android.Support.V7.Widget.RecyclerView
 {
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView ValueLabel;
+
+	public TitleValueHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+	}
 }
 
 internal partial class TitleIconValueHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -1019,6 +1286,13 @@ internal partial class TitleIconValueHolder : Android.Support.V7.Widget.Recycler
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.ImageView Icon;
 	public Android.Widget.TextView ValueLabel;
+
+	public TitleIconValueHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+	}
 }
 
 internal partial class SpinnerInputHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -1026,6 +1300,13 @@ internal partial class SpinnerInputHolder : Android.Support.V7.Widget.RecyclerVi
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.Spinner TypeSpinner;
 	public Android.Widget.EditText ValueInput;
+
+	public SpinnerInputHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		TypeSpinner = itemView.FindViewById<Android.Widget.Spinner>(Resource.Id.type_spinner);
+		ValueInput = itemView.FindViewById<Android.Widget.EditText>(Resource.Id.value_input);
+	}
 }
 
 internal partial class InputDividerHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -1033,6 +1314,13 @@ internal partial class InputDividerHolder : Android.Support.V7.Widget.RecyclerVi
 	public Android.Widget.EditText ValueInput;
 	public Android.Widget.TextView LabelText;
 	public Android.Views.View Divider;
+
+	public InputDividerHolder(Android.Views.View itemView) : base(itemView)
+	{
+		ValueInput = itemView.FindViewById<Android.Widget.EditText>(Resource.Id.value_input);
+		LabelText = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.label_text);
+		Divider = itemView.FindViewById<Android.Views.View>(Resource.Id.divider);
+	}
 }
 
 internal partial class ConstraintRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -1042,6 +1330,15 @@ internal partial class ConstraintRowHolder : Android.Support.V7.Widget.RecyclerV
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Support.Constraints.ConstraintLayout Layout;
 	public Android.Views.View Divider;
+
+	public ConstraintRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Layout = itemView.FindViewById<Android.Support.Constraints.ConstraintLayout>(Resource.Id.layout);
+		Divider = itemView.FindViewById<Android.Views.View>(Resource.Id.divider);
+	}
 }
 
 internal partial class TitleSubtitleImageHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -1049,6 +1346,13 @@ internal partial class TitleSubtitleImageHolder : Android.Support.V7.Widget.Recy
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Widget.ImageView Icon;
+
+	public TitleSubtitleImageHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+	}
 }
 
 internal partial class TitleSubtitleIconHolder2 : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -1056,6 +1360,13 @@ internal partial class TitleSubtitleIconHolder2 : Android.Support.V7.Widget.Recy
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView SubtitleLabel;
 	public Android.Widget.ImageView Icon;
+
+	public TitleSubtitleIconHolder2(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+	}
 }
 
 internal partial class DetailedRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -1066,6 +1377,16 @@ internal partial class DetailedRowHolder : Android.Support.V7.Widget.RecyclerVie
 	public Android.Widget.LinearLayout Container;
 	public Android.Widget.TextView AmountLabel;
 	public Android.Widget.TextView StatusLabel;
+
+	public DetailedRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+		Container = itemView.FindViewById<Android.Widget.LinearLayout>(Resource.Id.container);
+		AmountLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.amount_label);
+		StatusLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.status_label);
+	}
 }
 
 internal partial class MultiLabelRowHolder : SwipeViewHolder
@@ -1077,6 +1398,17 @@ internal partial class MultiLabelRowHolder : SwipeViewHolder
 	public Android.Widget.RelativeLayout RightPanel;
 	public Android.Widget.TextView AmountLabel;
 	public Android.Widget.TextView DateLabel;
+
+	public MultiLabelRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+		LeftPanel = itemView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.left_panel);
+		RightPanel = itemView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.right_panel);
+		AmountLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.amount_label);
+		DateLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.date_label);
+	}
 }
 
 internal partial class ActionRowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
@@ -1085,6 +1417,13 @@ internal partial class ActionRowHolder : Android.Support.V7.Widget.RecyclerView.
 	public Android.Widget.TextView SubtitleLabel;
 	public System.Action Action;
 	public Android.Widget.ImageView Icon;
+
+	public ActionRowHolder(Android.Views.View itemView) : base(itemView)
+	{
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		SubtitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.subtitle_label);
+		Icon = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.icon);
+	}
 }
 
 internal interface IAmountPicker : IScreen
@@ -1098,6 +1437,13 @@ internal partial class ContentSwitcherHolder : Android.Support.V7.Widget.Recycle
     public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView ValueLabel;
     private Action onClickListener;
+
+	public ContentSwitcherHolder(Android.Views.View itemView) : base(itemView)
+	{
+		ContentSwitcher = itemView.FindViewById<Android.Widget.ViewSwitcher>(Resource.Id.content_switcher);
+		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+	}
 }
 
 internal interface ICommunicationPicker : IScreen

@@ -23,7 +23,7 @@ internal class DatePickerPage : SequentialPage<MaturityDatePicker>, IDatePickerM
     public void OnDateChanged(Android.Widget.DatePicker view, int year, int monthOfYear, int dayOfMonth)
     {
         selectedDate = new DateTime(year, monthOfYear + 1, dayOfMonth);
-        dateText.Text = DateTimeExtensions.c(selectedDate, core2.RelativeDate.ServerNow);
+        dateText.Text = DateTimeExtensions.ToRelativeDateString(selectedDate, core2.RelativeDate.ServerNow);
     }
     
     protected override void ActionButtonWasPressed()

@@ -38,7 +38,7 @@ sealed class DateSelectionPage : SequentialPage<DateRangePicker>, IDatePickerMar
 		selectedDate = new DateTime(year, monthOfYear + 1, dayOfMonth);
 		// The label is null until a view assigns it, so this callback needs the layout bound
 		// first.
-		selectedDateLabel.Text = DateTimeExtensions.FormatDateYears(selectedDate, RelativeDate.ServerNow);
+		selectedDateLabel.Text = DateTimeExtensions.ToRelativeDateString(selectedDate, RelativeDate.ServerNow);
 	}
 
 	protected override void ActionButtonWasPressed()

@@ -30,6 +30,13 @@ abstract partial class ChoiceScreenBase<D> : ScreenFragment
 
 	protected override int Layout => 2131493467;
 
+	protected ChoiceScreenBase(Action closeCallback, Action<D> selectionChanged, List<D> items, D selected) : base(closeCallback)
+	{
+		this.selectionChanged = selectionChanged;
+		this.items = items;
+		this.selected = selected;
+	}
+
 	protected override void CreateNavigationEvent()
 	{
 	}

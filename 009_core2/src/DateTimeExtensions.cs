@@ -23,7 +23,8 @@ static partial class DateTimeExtensions
 
     public static string ToMonthYearShortName(this DateTime date)
     {
-        return Utilities2.a(date.Month) + " " + date.Year;
+        string month = Utilities2.GetMonthName(date.Month);
+        return month.Substring(0, Math.Min(3, month.Length)) + " " + date.Year;
     }
 
     public static string ToNumericMonthYear(this DateTime date)
@@ -33,7 +34,16 @@ static partial class DateTimeExtensions
 
     public static string ToFullRelativeString(this DateTime date, core2.RelativeDate relative = core2.RelativeDate.ServerNow)
     {
-        return c(date, relative) + StringTable.GetString(55681) + TranslationExtensions.Translate("1643label_separator_date_hour", core2.Dict.Main) + StringTable.GetString(55681) + date.ToTimeString();
+        return date.ToRelativeDateString(relative) + StringTable.GetString(55681) + TranslationExtensions.Translate("1643label_separator_date_hour", core2.Dict.Main) + StringTable.GetString(55681) + date.ToTimeString();
+    }
+
+    /// <summary>
+    /// The date as shown to the user, dd/MM/yyyy; the texts for dates relative to the server day
+    /// are not in the app.
+    /// </summary>
+    public static string ToRelativeDateString(this DateTime date, core2.RelativeDate relative = core2.RelativeDate.ServerNow)
+    {
+        return date.ToDateString();
     }
 
     /// <summary>

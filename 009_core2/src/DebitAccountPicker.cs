@@ -42,6 +42,25 @@ internal abstract partial class DebitAccountPicker : AccountPickerBase, bp, IAcc
 		}
 	}
 
+	protected DebitAccountPicker(DebitAccountModeEnum pMode, Account pStartingDebitAccount, Func<AccountPickedArgs, bool> pAccountPicked, InvokationSource pInvokationSource, bool pDisplayCashyTransitRecharge, IViewPresenter pCaller)
+		: base(pAccountPicked, new List<Account> { pStartingDebitAccount }, pCaller)
+	{
+		Overview = pMode;
+	}
+
+	protected DebitAccountPicker(DebitAccountModeEnum pMode, Account pStartingDebitAccount, Account[] pLoadedAccounts, Func<AccountPickedArgs, bool> pAccountPicked, InvokationSource pInvokationSource, bool pDisplayCashyTransitRecharge, IViewPresenter pCaller)
+		: this(pMode, pStartingDebitAccount, pAccountPicked, pInvokationSource, pDisplayCashyTransitRecharge, pCaller)
+	{
+		base.Overview = new AccountTypesOverview(pLoadedAccounts);
+	}
+
+	private void OnDebitAccountsLoaded(wsGetDebitAccountsIn pRequest, wsGetDebitAccountsOut pResponse)
+	{
+		ClearUnmatchedAccounts(pResponse.accounts);
+		base.Overview = new AccountTypesOverview(pResponse.accounts);
+		SetDataLoaded();
+	}
+
 	public override bool AreValidAccounts(List<Account> pAccounts)
 	{
 		// Only the first account decides whether the preselection is valid.
@@ -61,13 +80,13 @@ internal abstract partial class DebitAccountPicker : AccountPickerBase, bp, IAcc
 			SetDataLoaded();
 			return;
 		}
-		CreateServiceCall<wsGetDebitAccountsIn, wsGetDebitAccountsOut>().a((ServiceContext pContext, comcore.comcoreResultHandler<wsGetDebitAccountsIn, wsGetDebitAccountsOut> pHandler) =>
+		CreateServiceCall<wsGetDebitAccountsIn, wsGetDebitAccountsOut>().SetStartAction((ServiceContext pContext, comcore.comcoreResultHandler<wsGetDebitAccountsIn, wsGetDebitAccountsOut> pHandler) =>
 		{
 			// The mode goes with the request, so Default and filtered pickers can get different
 			// lists.
 			smobile.comcore.wsGetDebitAccounts(pContext, pHandler, Overview);
-		}).c(OnDebitAccountsLoaded).e(null)
-		.h();
+		}).SetSuccessHandler(OnDebitAccountsLoaded).SetBusinessErrorsHandler(null)
+		.Run();
 	}
 
 	protected void ClearUnmatchedAccounts(Account[] pAccounts)
@@ -97,6 +116,6 @@ internal abstract partial class DebitAccountPicker : AccountPickerBase, bp, IAcc
 			return;
 		}
 		NavigationEvent navigationEvent = (Overview == DebitAccountModeEnum.Default) ? NavigationEvent.invokeDebitAccountPicker : NavigationEvent.invokeFilteredDebitAccountPicker;
-		smobile.NavigationDispatcher.b(navigationEvent, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(navigationEvent, Navigation.Source, null);
 	}
 }

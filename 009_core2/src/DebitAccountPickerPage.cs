@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using core2.comcore;
+using static core2.comcore;
 using core2;
 
 /// <summary>
@@ -58,6 +58,6 @@ internal sealed class DebitAccountPickerPage : AccountPickerBase, IAccountValida
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeOBPickAccount, this.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeOBPickAccount, this.Navigation.Source, null);
 	}
 }

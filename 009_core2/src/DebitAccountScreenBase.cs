@@ -31,7 +31,7 @@ internal abstract class DebitAccountScreenBase<TPresenter> : SequentialPage<TPre
 
     public void EnableAction(bool pEnable)
     {
-        this.t(TranslationExtensions.Translate(StringTable.GetString(124256), Dict.Main), pEnable, true);
+        this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(124256), Dict.Main), pEnable, true);
     }
 
     protected override void ActionButtonWasPressed()
@@ -52,10 +52,10 @@ internal abstract class DebitAccountScreenBase<TPresenter> : SequentialPage<TPre
     {
         base.OnResume();
         // The menu is restored only when the page is in state 0.
-        if (uko != null && base.Page.StateCode == 0)
+        if (ActionMenuItem != null && base.Page.StateCode == 0)
         {
             base.HasOptionsMenu = true;
-            this.n(false, true, false);
+            this.ToggleActionLoader(false, true, false);
         }
     }
 
@@ -66,7 +66,7 @@ internal abstract class DebitAccountScreenBase<TPresenter> : SequentialPage<TPre
         {
             // While action 3 runs, n is switched to its busy state. When action 3 ends, the second
             // argument depends on whether the action succeeded.
-            this.n(true, false, true);
+            this.ToggleActionLoader(true, false, true);
         }
     }
 
@@ -75,7 +75,7 @@ internal abstract class DebitAccountScreenBase<TPresenter> : SequentialPage<TPre
         base.UnblockForAction(pAction, pSuccess);
         if (pAction == 3)
         {
-            this.n(false, !pSuccess, false);
+            this.ToggleActionLoader(false, !pSuccess, false);
         }
     }
 }

@@ -152,10 +152,10 @@ abstract partial class DocumentListPage :
             this.IsBusy.Clear();
 
 			this.CreateServiceCall<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut>()
-			.DoAction((c, q) => this.FillReloadParameters(c, q))
-			.ToExecuteOnSuccess((a, r) => this.OnDocumentsReloaded(a, r))
-			.CatchBusinessErrors(null)
-			.Run(1);
+			.SetStartAction((c, q) => this.FillReloadParameters(c, q))
+			.SetSuccessHandler((a, r) => this.OnDocumentsReloaded(a, r))
+			.SetBusinessErrorsHandler(null)
+			.Start(1);
 		}
 
 		// The current range and excluded accounts are copied into the Since/Until and secondary
@@ -199,10 +199,10 @@ abstract partial class DocumentListPage :
 		core2.smobile.DispatchEvent(new ReloadRequestedEvent());
 
 		this.CreateServiceCall<core2.wsMarkMailReadIn, core2.wsMarkMailReadOut>()
-		.DoAction((q, w) => core2.smobile.comcore.wsMarkMailRead(q, mailIds.ToArray(), w, true))
-		.ToExecuteOnSuccess((e, r) => this.CallbackACTION_fill_WasRead(e, r))
-		.CatchBusinessErrors(null)
-		.Run(4);
+		.SetStartAction((q, w) => core2.smobile.comcore.wsMarkMailRead(q, mailIds.ToArray(), w, true))
+		.SetSuccessHandler((e, r) => this.CallbackACTION_fill_WasRead(e, r))
+		.SetBusinessErrorsHandler(null)
+		.Start(4);
 	}
 	#endregion
 
@@ -245,10 +245,10 @@ abstract partial class DocumentListPage :
     public void LoadFirstPage()
     {
         this.CreateServiceCall<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut>()
-        .DoAction((c, q) => this.Callback_call_for_load_without_dates(c, q))
-        .ToExecuteOnSuccess((a, r) => this.OnFirstPageLoaded(a, r))
-        .CatchBusinessErrors(null)
-        .Run(PageOperation);
+        .SetStartAction((c, q) => this.Callback_call_for_load_without_dates(c, q))
+        .SetSuccessHandler((a, r) => this.OnFirstPageLoaded(a, r))
+        .SetBusinessErrorsHandler(null)
+        .Start(PageOperation);
     }
     /// <summary>
     /// Requests page PageIndex+1 only while it stays within UserActions and no load-more is
@@ -263,10 +263,10 @@ abstract partial class DocumentListPage :
         this.isLoadingMore = true;
 
         this.CreateServiceCall<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut>()
-        .DoAction((q, w) => this.Callback_for_loading_with_dates(q, w))
-        .ToExecuteOnSuccess((e, r) => this.OnNextPageLoaded(e, r))
-        .CatchBusinessErrors((r) => this.ErrorCallback(r))
-        .Run(LoadMoreOperation);
+        .SetStartAction((q, w) => this.Callback_for_loading_with_dates(q, w))
+        .SetSuccessHandler((e, r) => this.OnNextPageLoaded(e, r))
+        .SetBusinessErrorsHandler((r) => this.ErrorCallback(r))
+        .Start(LoadMoreOperation);
     }
 
     private void ErrorCallback(core2.wsBusinessError[] errors)
@@ -278,7 +278,7 @@ abstract partial class DocumentListPage :
 	#region derived
 	protected override void CreateNavigationEvent()
 	{
-		core2.smobile.NavigationDispatcher.Navigate(core2.NavigationEvent.invokeEDocuments, base.Navigation.NavigationContext, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeEDocuments, base.Navigation.NavigationContext, null);
 	}
 
     public string GetRotatorSection()
@@ -379,9 +379,9 @@ partial class MailDetailPage : ScreenBase3<ICorrespondanceDetailS>, ICorresponda
 		base.Init();
 
         this.CreateServiceCall<core2.wsGetMailIn, core2.wsGetMailOut>()
-        .DoAction((q, w) => this.FillWsGetMailResults(q, w))
-        .ToExecuteOnSuccess((e, r) => this.OnMailLoaded(e, r))
-        .CatchBusinessErrors(null)
+        .SetStartAction((q, w) => this.FillWsGetMailResults(q, w))
+        .SetSuccessHandler((e, r) => this.OnMailLoaded(e, r))
+        .SetBusinessErrorsHandler(null)
         .RunAndMonitor();
     }
 
@@ -397,10 +397,10 @@ partial class MailDetailPage : ScreenBase3<ICorrespondanceDetailS>, ICorresponda
 	public void CanReturn()
 	{
         this.CreateServiceCall<core2.wsGetPDFEmailWithAttachmentsIn, core2.wsGetPDFEmailWithAttachmentsOut>()
-        .DoAction((q, w) => this.CallbackMAC_CallForMail(q, w))
-        .ToExecuteOnSuccess((e, r) => this.CallbackMAC_FillAfterwards(e, r))
-        .CatchBusinessErrors(null)
-        .Run(1);
+        .SetStartAction((q, w) => this.CallbackMAC_CallForMail(q, w))
+        .SetSuccessHandler((e, r) => this.CallbackMAC_FillAfterwards(e, r))
+        .SetBusinessErrorsHandler(null)
+        .Start(1);
     }
 
 	public bool CanRefresh()

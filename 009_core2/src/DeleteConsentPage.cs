@@ -1,5 +1,5 @@
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 /// <summary>
 /// Context of the deletion of a PSD2 consent.
@@ -31,7 +31,7 @@ internal class DeleteConsentPage : ConsentAuthorisationDetailsPage
 		smobile.DispatchEvent(new SaveRequestedEvent());
 		// Both outcomes show feedback and then leave through the revoked-consent redirection.
 		string message = pOutput.isSuccess ? TranslationExtensions.Translate(StringTable.GetString(44683), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(44722), Dict.Main);
-		VC.ShowFeedback(true, message, () => {
+		View.ShowFeedback(true, message, () => {
 			smobile.Navigator.RedirectToSitFin(new RedirectionState(InvokationSource.consent_revoked_redirect, RedirectionTarget.none, null));
 		}, false);
 	}

@@ -84,6 +84,23 @@ internal partial class DetailListAdapter : Adapter
 		}
 	}
 
+    /// <summary>
+    /// A card row shows the product's name, description, price and status; a tap selects the product.
+    /// </summary>
+    private void BindCard(ViewHolder holder, int position)
+    {
+        DetailItemHolder card = (DetailItemHolder)holder;
+        ProductCardDataItem item = (items[position] as ProductCardWrapperItem).Card;
+        card.Title.Text = item.Name;
+        card.Subtitle.Text = item.Description;
+        card.Amount.Text = item.Price;
+        card.Caption.Text = item.Brand;
+        card.Value.Text = item.Status;
+        card.Container.Click -= card.OnContainerClick;
+        card.Item = item;
+        card.Container.Click += card.OnContainerClick;
+    }
+
     private void BindHeader(ViewHolder holder, int position) => (holder as TitleIconHolder).Title.Text = (items[position] as HeaderItem).Header;
     /// <summary>
     /// Every content row shows the same translated string table text, whatever the item holds.
@@ -130,5 +147,22 @@ internal partial class DetailListAdapter : Adapter
 		public TextView Caption;
 		public TextView Value;
 		public ConstraintLayout Container;
+		public ProductCardDataItem Item;
+
+		public DetailItemHolder(View view) : base(view)
+		{
+			Title = view.FindViewById<TextView>(Resource.Id.title_label);
+			Subtitle = view.FindViewById<TextView>(Resource.Id.subtitle_label);
+			Amount = view.FindViewById<TextView>(Resource.Id.amount_label);
+			Icon = view.FindViewById<ImageView>(Resource.Id.icon);
+			Caption = view.FindViewById<TextView>(Resource.Id.caption_label);
+			Value = view.FindViewById<TextView>(Resource.Id.value_label);
+			Container = view.FindViewById<ConstraintLayout>(Resource.Id.container);
+		}
+
+		internal void OnContainerClick(object sender, EventArgs e)
+		{
+			Item?.OnSelect?.Invoke(Item.Id);
+		}
 	}
 }

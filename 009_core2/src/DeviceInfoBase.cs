@@ -72,6 +72,56 @@ internal abstract class DeviceInfoBase : ControllerBase
 
     public bool af;
 
+    public bool IsTablet { get; protected set; }
+
+    public bool IsPhone => !IsTablet;
+
+    public bool IsLollipopOrLater => Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop;
+
+    public int ScreenSize => GetWidth();
+
+    public bool IsNotchDevice { get; set; }
+
+    public bool IsLargeNotchDevice { get; set; }
+
+    public bool IsMasterDetail { get; set; }
+
+    public bool IsGraphicalMode { get; set; }
+
+    public bool IsRestrictedMode { get; set; }
+
+    public bool IsNavigationPurged { get; set; }
+
+    public bool IsPushRequestPending { get; set; }
+
+    public bool InBetweenSessionIsActive { get; set; }
+
+    public bool HasCallCenterToken { get; set; }
+
+    public bool ReconnectEnable { get; set; }
+
+    public bool ShowOrderTitles { get; set; }
+
+    public bool SkipAnimations { get; set; }
+
+    public bool PopTarget { get; set; }
+
+    public bool InitialScreen { get; set; }
+
+    public bool SPensionSimulationDone { get; set; }
+
+    public bool UseWebFlow { get; set; }
+
+    public bool UseRoboPaymentScreen { get; set; }
+
+    public bool UseResourcesSQLite { get; set; }
+
+    public bool UseHeatmapCoordinates { get; set; }
+
+    public bool UseDemoHooks { get; set; }
+
+    public bool UseChoicePages { get; set; }
+
     public abstract bool IsKeyboardOpen();
 
     public abstract float GetKeyboardHeight();

@@ -25,6 +25,15 @@ internal partial class BarcodeScannerPage : SequentialPage<ScannerPresenterBase>
 		return true;
 	}
 
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.barcode_scanner, container, false);
+		this.container = ScreenView.FindViewById<FrameLayout>(Resource.Id.scanner_container);
+		this.scanbotCameraView = ScreenView.FindViewById<ScanbotCameraView>(Resource.Id.scanbot_camera_view);
+		ScreenView.FindViewById(Resource.Id.close_button).Click += OnCloseClicked;
+		ScreenView.FindViewById(Resource.Id.enter_manually_button).Click += OnEnterManuallyClicked;
+	}
+
 	protected override void ManageData()
 	{
 	}
@@ -89,12 +98,12 @@ internal partial class BarcodeScannerPage : SequentialPage<ScannerPresenterBase>
 	private void OnIncompleteScan(object sender, EventArgs e)
 	{
 		string message = StringTable.GetString(102299);
-		c(message);
+		OnErrorReceived(message);
 	}
 
 	private void OnUnrecognizedScan(object sender, EventArgs e)
 	{
-		c(StringTable.GetString(101488));
+		OnErrorReceived(StringTable.GetString(101488));
 	}
 
 	private void OnEnterManuallyClicked(object sender, EventArgs e)
@@ -113,7 +122,7 @@ internal partial class BarcodeScannerPage : SequentialPage<ScannerPresenterBase>
 		/// </summary>
 		internal void ReportFirstBarcode()
 		{
-			owner.c(scanResult.BarcodeItems[0].Text);
+			owner.Page.OnQRCodeReceived(scanResult.BarcodeItems[0].Text);
 		}
 	}
 }

@@ -22,6 +22,18 @@ internal sealed partial class DialogChain : IFeedbackDialogStack
     /// <param name="entry">The <see cref="ControllerWrapper" /> to be stacked.</param>
     public void Add(ControllerWrapper entry) => dialogs.Add((FeedbackDialogFragment) entry);
 
+    private Android.Support.V4.App.FragmentManager Manager => lu.telvevel.snetmobile.smobile.CurrentActivity.SupportFragmentManager;
+
+    /// <summary>
+    /// Shows a feedback message in place of the one shown before.
+    /// </summary>
+    public void FeedbackPush(MessageDialogFragment alert)
+    {
+        KillFeedback();
+        feedbackDialog = alert;
+        alert.Show(Manager, alert.ToString());
+    }
+
     /// <summary>
     /// Peeks the dialog chain.
     /// </summary>

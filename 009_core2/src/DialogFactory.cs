@@ -20,6 +20,17 @@ internal partial class DialogFactory
 		return createAlert;
 	}
 
+	/// <summary>
+	/// Builds the standard alert; a sticky alert cannot be cancelled.
+	/// </summary>
+	public static MessageDialogFragment CreateAlert(bool pBlocked, string pMessage, Action pContinueCallback, bool pSticky, bool pAllowAutoDismiss)
+	{
+		return new MessageDialogFragment(pBlocked, pMessage, pContinueCallback, !pSticky)
+		{
+			IsDismissed = pAllowAutoDismiss
+		};
+	}
+
 	public static MessageDialogFragment CreateCustom(
 		bool pBlocked, IMessageIterator message, Action pContinueCallback, 
 		bool mustAdvertiseForDomiciliationState, bool allowAutoDismiss)

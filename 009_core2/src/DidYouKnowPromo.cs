@@ -17,9 +17,9 @@ internal class DidYouKnowPromo : ImpressionLimitedAction<ItemEvent> {
     /// identifier stored.
     /// </summary>
     public override bool CanExecute() {
-        if (smobile.configStore.w(StringTable.GetString(55274)) != Identifier) {
-            smobile.configStore.y(StringTable.GetString(55285), 0L);
-            smobile.configStore.v(StringTable.GetString(55274), Identifier);
+        if (smobile.configStore.RetrieveValue(StringTable.GetString(55274)) != Identifier) {
+            smobile.configStore.SetLong(StringTable.GetString(55285), 0L);
+            smobile.configStore.StoreValue(StringTable.GetString(55274), Identifier);
         }
         return base.CanExecute();
     }

@@ -31,7 +31,7 @@ internal abstract class DigicashAccountsScreen : ScreenBase3<IAccountListPresent
         base.Init();
         // The first load marks the screen as loaded, while a reload through CanReturn refreshes
         // the view instead.
-        this.CreateServiceCall<core2.wsDigicashGetAccountsIn, core2.wsDigicashGetAccountsOut>().a(core2.smobile.comcore.wsDigicashGetAccounts).c(this.OnAccountsLoaded).e(null).h();
+        this.CreateServiceCall<core2.wsDigicashGetAccountsIn, core2.wsDigicashGetAccountsOut>().SetStartAction(core2.smobile.comcore.wsDigicashGetAccounts).SetSuccessHandler(this.OnAccountsLoaded).SetBusinessErrorsHandler(null).Run();
     }
 
     public void OnAccountsLoaded(core2.wsDigicashGetAccountsIn pIn, core2.wsDigicashGetAccountsOut pOut)
@@ -42,7 +42,7 @@ internal abstract class DigicashAccountsScreen : ScreenBase3<IAccountListPresent
 
     public void CanReturn()
     {
-        this.CreateServiceCall<core2.wsDigicashGetAccountsIn, core2.wsDigicashGetAccountsOut>().a(core2.smobile.comcore.wsDigicashGetAccounts).c(this.OnAccountsReloaded).e(null).g(1);
+        this.CreateServiceCall<core2.wsDigicashGetAccountsIn, core2.wsDigicashGetAccountsOut>().SetStartAction(core2.smobile.comcore.wsDigicashGetAccounts).SetSuccessHandler(this.OnAccountsReloaded).SetBusinessErrorsHandler(null).Start(1);
     }
 
     public void OnAccountsReloaded(core2.wsDigicashGetAccountsIn pIn, core2.wsDigicashGetAccountsOut pOut)
@@ -81,6 +81,6 @@ internal abstract class DigicashAccountsScreen : ScreenBase3<IAccountListPresent
     }
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeDigicashSetup, this.Navigation.l);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeDigicashSetup, this.Navigation.Source);
     }
 }

@@ -18,6 +18,6 @@ internal abstract class DigicashAddToAccountScreen : ScreenBase3<IAddAccountPres
     }
 
     protected override void CreateNavigationEvent() {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeAddDigicashToAccount, Navigation.l);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeAddDigicashToAccount, Navigation.Source);
     }
 }

@@ -38,7 +38,7 @@ internal abstract class DigicashInscriptionScreen : ScreenBase3<IInscriptionPres
 
     public void StartInscription(core2.ID pDigicashId)
     {
-        this.CreateServiceCall<core2.wsDigicashInscriptionIn, core2.wsDigicashInscriptionOut>().a(RequestInscription).c(OnInscriptionCompleted).e(null).g(1);
+        this.CreateServiceCall<core2.wsDigicashInscriptionIn, core2.wsDigicashInscriptionOut>().SetStartAction(RequestInscription).SetSuccessHandler(OnInscriptionCompleted).SetBusinessErrorsHandler(null).Start(1);
     }
 
     public void OnInscriptionCompleted(core2.wsDigicashInscriptionIn pIn, core2.wsDigicashInscriptionOut pOut)
@@ -69,7 +69,7 @@ internal abstract class DigicashInscriptionScreen : ScreenBase3<IInscriptionPres
 
     public bool CanRefresh()
     {
-        return this.q("MenCardR", View);
+        return this.DownloadPDFFromWeb("MenCardR", View);
     }
 
     protected override void CreateNavigationEvent()

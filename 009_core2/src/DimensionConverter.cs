@@ -4,7 +4,7 @@ using core2;
 
 #endregion
 
-internal static class DimensionConverter
+internal static partial class DimensionConverter
 {
     /// <summary>
     /// Negative numbers map to one colour resource. Zero and positive numbers map to the other.

@@ -25,8 +25,19 @@ internal sealed class DocumentDetailFragment : ScreenFragment {
         this.onOpenDocument = onOpenDocument;
     }
 
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v) {
+        this.titleLabel = v.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
+        this.dateLabel = v.FindViewById<Android.Widget.TextView>(Resource.Id.date_label);
+        this.categoryLabel = v.FindViewById<Android.Widget.TextView>(Resource.Id.category_label);
+        this.accountLabel = v.FindViewById<Android.Widget.TextView>(Resource.Id.account_label);
+        this.viewSwitcher = v.FindViewById<Android.Widget.ViewSwitcher>(Resource.Id.view_switcher);
+        this.openButton = v.FindViewById(Resource.Id.open_button);
+        this.dateLabel.Text = this.document.creationDate.ToDateString();
+        this.openButton.Click += this.OnOpenClick;
+    }
+
     protected override void CreateNavigationEvent() {
-        core2.smobile.NavigationDispatcher.e(NavigationEvent.invokeEDocumentDetail, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeEDocumentDetail, null);
     }
 
     private void OnOpenClick(object sender, EventArgs e) {

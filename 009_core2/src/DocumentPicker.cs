@@ -19,6 +19,21 @@ internal sealed partial class DocumentPicker
 
 	public File SelectedFile { get; private set; }
 
+	public DocumentPicker(ScreenBase pOwner, System.Action<Intent, int> pStartGallery, System.Action<Intent, int> pStartCamera)
+	{
+		this.owner = pOwner;
+		this.Ios_Media_StartGallery = pStartGallery;
+		this.Ios_Media_StartCamera = pStartCamera;
+	}
+
+	/// <summary>
+	/// Runs the pending transfer once the app may read the user's pictures.
+	/// </summary>
+	private void manageGalleryCameraPermission()
+	{
+		core2.smobile.CameraHelper.RequestCameraAccess(this.attemptDocumentTransfer, this.ShowUploadError);
+	}
+
 	/// <summary>
 	/// Builds a chooser intent; the type filter is added only when a non-empty selection type is
 	/// set.
@@ -44,7 +59,7 @@ internal sealed partial class DocumentPicker
 	/// </summary>
 	public void BeginPick()
 	{
-		this.attemptDocumentTransfer = new System.Action(this.pickFromGallery);
+		this.attemptDocumentTransfer = new System.Action(this.takePhotoFromGalerry);
 		this.manageGalleryCameraPermission();
 	}
 

@@ -21,9 +21,17 @@ internal sealed class DomiciliationDialog : ScreenFragment
 		_statusChanged = statusChanged;
 	}
 
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v)
+	{
+		_list = v.FindViewById<ListView>(Resource.Id.list_view);
+		v.FindViewById<TextView>(Resource.Id.status_label).Text = GetStatusText(_domiciliation.status);
+		v.FindViewById(Resource.Id.close_button).Click += OnCloseClick;
+		SetupActions();
+	}
+
 	protected override void CreateNavigationEvent()
 	{
-		core2.smobile.NavigationDispatcher.Dispatch(NavigationEvent.invokeDOMDetail, null);
+		core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeDOMDetail, null);
 	}
 
 	private void SetupActions()

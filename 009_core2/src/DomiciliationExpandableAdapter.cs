@@ -46,4 +46,26 @@ internal sealed class DomiciliationExpandableAdapter : GroupedListAdapter<DomLis
     /// No null or range check here; callers must pass positions that GetChildrenCount allows.
     /// </summary>
     public override Domiciliation GetChildAt(int groupPosition, int childPosition) => Groups[groupPosition].domList[childPosition];
+
+    public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+    {
+        if (convertView == null)
+        {
+            convertView = activity.LayoutInflater.Inflate(Resource.Layout.domiciliation_row, null);
+            convertView.Tag = new DomRowViewHolder
+            {
+                Title = convertView.FindViewById<TextView>(Resource.Id.dom_title),
+                Subtitle = convertView.FindViewById<TextView>(Resource.Id.dom_subtitle),
+                Amount = convertView.FindViewById<TextView>(Resource.Id.dom_amount),
+                Status = convertView.FindViewById<TextView>(Resource.Id.dom_status)
+            };
+        }
+        var holder = (DomRowViewHolder)convertView.Tag;
+        Domiciliation dom = GetChildAt(groupPosition, childPosition);
+        holder.Title.Text = dom.beneficiary?.name;
+        holder.Subtitle.Text = dom.reference;
+        holder.Amount.Text = dom.limitAmountValue.HasValue ? core2.smobile.NumberFormatter.FormatAmount((double)dom.limitAmountValue.Value) : string.Empty;
+        holder.Status.Text = dom.GetNiceStatus();
+        return convertView;
+    }
 }

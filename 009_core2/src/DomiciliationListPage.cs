@@ -38,7 +38,7 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
         // Index 1 is the active-status entry from InitFilters. It starts unselected when the list
         // was opened from the notification centre, so reordering InitFilters changes which filter
         // this touches.
-        filters[filterKey].ElementAt(1).IsSelected = a.orpeLists.m.l != InvokationSource.notification_center;
+        filters[filterKey].ElementAt(1).IsSelected = Container.Page.Navigation.Source != InvokationSource.notification_center;
 
         if ((GetAdapter() as DomiciliationExpandableAdapter).IsInitialized)
         {
@@ -48,7 +48,7 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
 
     internal override GroupedListAdapter<DomListByAccount, Domiciliation> GetAdapter()
     {
-        return adapter ?? new DomiciliationExpandableAdapter(a.Activity, items);
+        return adapter ?? (adapter = new DomiciliationExpandableAdapter(Container.Activity, items));
     }
 
     private void OnStatusChanged(Domiciliation p, DomStatusTypeEnum newValue)
@@ -127,11 +127,11 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
     private void ApplyFilters()
     {
         // Does nothing until the page is attached to a or while the filter list is missing.
-        if (a == null || filters == null || !filters.ContainsKey(filterKey))
+        if (Container == null || filters == null || !filters.ContainsKey(filterKey))
             return;
 
         List<string> activeFilters = FilterItem.GetActiveFilters(filters[filterKey]);
-        a.orpeLists.h(activeFilters);
+        Container.Page.ApplyDomFilter(activeFilters);
     }
 
     internal override void OpenDetails(Domiciliation item)

@@ -54,21 +54,39 @@ internal partial class DomiciliationPage : ScreenBase3<IOrpeView>, ax, IScreen ,
         // validation, otherwise by Pending.
         if (Status == OrpeStatus.Blocked)
         {
-            Status = smobile.eventRouter.g().nbrMandateToBeValidated > 0 ? OrpeStatus.Ready : OrpeStatus.Pending;
+            Status = smobile.eventRouter.GetConventionInfo().nbrMandateToBeValidated > 0 ? OrpeStatus.Ready : OrpeStatus.Pending;
         }
         CreateServiceCall<wsRequest, wsGetAllRecurrentPaymentsOut>()
-            .a(smobile.comcore.wsGetAllRecurrentPayments)
-            .c(OnRecurrentPaymentsLoaded)
-            .e(null)
-            .h();
+            .SetStartAction(smobile.comcore.wsGetAllRecurrentPayments)
+            .SetSuccessHandler(OnRecurrentPaymentsLoaded)
+            .SetBusinessErrorsHandler(null)
+            .Run();
     }
 
     public bool SubmitOrpeCancel(Orpe orpe)
     {
         return CreateServiceCall<wsHandleOrpeIn, wsHandleOrpeOut>()
-            .a((context, resultHandler) => smobile.comcore.wsHandleOrpe(context, orpe, OrpeActionEnum.ORPE_CANCEL, string.Empty,
+            .SetStartAction((context, resultHandler) => smobile.comcore.wsHandleOrpe(context, orpe, OrpeActionEnum.ORPE_CANCEL, string.Empty,
                 resultHandler))
-            .c(OnOrpeCancelled).e(null).g(OperationDialog.CANCELLATION);
+            .SetSuccessHandler(OnOrpeCancelled).SetBusinessErrorsHandler(null).Start(OperationDialog.CANCELLATION);
+    }
+
+    private void OnRecurrentPaymentsLoaded(wsRequest pRequest, wsGetAllRecurrentPaymentsOut pResponse)
+    {
+        OrpeListsByAccount = pResponse.orpeListsByAccount;
+        DomListsByAccount = pResponse.domListsByAccount;
+        SortOrpeList(true);
+        SortDomList();
+        SetDataLoaded();
+    }
+
+    /// <summary>
+    /// The cancelled standing order goes once the list is loaded again.
+    /// </summary>
+    private void OnOrpeCancelled(wsHandleOrpeIn pRequest, wsHandleOrpeOut pResponse)
+    {
+        View.OrpeDeletionOK();
+        Init();
     }
 
     private void SortDomList()
@@ -143,13 +161,13 @@ internal partial class DomiciliationPage : ScreenBase3<IOrpeView>, ax, IScreen ,
 
         // From the notification centre a single to-be-validated filter is already the view the
         // user arrived at, so no filter event is sent.
-        if (base.Navigation.l == InvokationSource.notification_center && filters.Count == 1 &&
+        if (base.Navigation.Source == InvokationSource.notification_center && filters.Count == 1 &&
             filters[0] == DomStatusTypeEnum.TYPE_DOM_STATUS_TO_BE_VALIDATED.ToString())
         {
             return;
         }
 
-        smobile.NavigationDispatcher.f(ActionEvent.applyDomFilter, null);
+        smobile.NavigationDispatcher.LogAction(ActionEvent.applyDomFilter, null);
     }
 
     public string GetRotatorSection()
@@ -160,13 +178,13 @@ internal partial class DomiciliationPage : ScreenBase3<IOrpeView>, ax, IScreen ,
     protected override void CreateNavigationEvent()
     {
         // Navigation from the support centre is not reported.
-        if (base.Navigation.l != InvokationSource.support_center)
+        if (base.Navigation.Source != InvokationSource.support_center)
         {
             // A missing eventRouter sends a badge of -1, which keeps it apart from a real count of
             // zero.
-            var domToBeValidated = smobile.eventRouter != null ? smobile.eventRouter.g().nbrMandateToBeValidated : -1;
+            var domToBeValidated = smobile.eventRouter != null ? smobile.eventRouter.GetConventionInfo().nbrMandateToBeValidated : -1;
 
-            smobile.NavigationDispatcher.c(NavigationEvent.invokeOPDOM, base.Navigation.l,
+            smobile.NavigationDispatcher.LogNavigationWithProperties(NavigationEvent.invokeOPDOM, base.Navigation.Source,
                 new Tuple<EventProperty, string>(EventProperty.opdomBadge, domToBeValidated.ToString())
             );
         }

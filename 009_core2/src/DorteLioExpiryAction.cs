@@ -8,15 +8,15 @@ internal class DorteLioExpiryAction : EventActionBase<ConventionEvent> {
     /// checking it.
     /// </summary>
     public override bool CanExecute() {
-        var conventionInformation = smobile.eventRouter.g();
+        var conventionInformation = smobile.eventRouter.GetConventionInfo();
         return conventionInformation != null && conventionInformation.dortelioExpirationDate.HasValue;
     }
 
     public override void Execute(Action stopCB, Action continueCB) {
-        var conventionInformation = smobile.eventRouter.g();
-        smobile.Navigator.u(
-            TranslationExtensions.Translate("ELXTRUST_POPUP_MESSAGE", Dict.Main).Replace("[DATE]", conventionInformation.dortelioExpirationDate.Value.GetRelative(RelativeDate.ServerNow)),
-            continueCB);
+        var conventionInformation = smobile.eventRouter.GetConventionInfo();
+        smobile.Navigator.Peek().ShowFeedback(true,
+            TranslationExtensions.Translate("ELXTRUST_POPUP_MESSAGE", Dict.Main).Replace("[DATE]", conventionInformation.dortelioExpirationDate.Value.ToRelativeDateString(RelativeDate.ServerNow)),
+            continueCB, true);
     }
 
 }

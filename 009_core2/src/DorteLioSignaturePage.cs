@@ -11,7 +11,7 @@ internal class DorteLioSignaturePage : NewsRequestPageBase, hh, IPageHeader, ISc
     public const int DefaultStep = 5;
     public OOBTypePDF PdfType;
     private readonly ID requestId;
-    public DorteLioSignaturePage(ID id, OOBTypePDF pdfType, qd presenter) : base(presenter)
+    public DorteLioSignaturePage(ID id, OOBTypePDF pdfType, ISignatureView presenter) : base(presenter)
     {
         requestId = id;
         PdfType = pdfType;
@@ -33,6 +33,6 @@ internal class DorteLioSignaturePage : NewsRequestPageBase, hh, IPageHeader, ISc
     protected override void CreateNavigationEvent()
     {
         // The PDF type is logged as a document property on the navigation event.
-        smobile.NavigationDispatcher.c(NavigationEvent.InvokeOOBWithDorteLio, Navigation.Source, new Tuple<EventProperty, string>(EventProperty.document, PdfType.ToString()));
+        smobile.NavigationDispatcher.LogNavigationWithProperties(NavigationEvent.InvokeOOBWithDorteLio, Navigation.Source, new Tuple<EventProperty, string>(EventProperty.document, PdfType.ToString()));
     }
 }

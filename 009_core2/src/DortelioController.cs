@@ -33,7 +33,7 @@ class DortelioController
 	public DortelioController(ICancellable cancellable, AuthenticationRequest request)
 	{
 		this.serviceContext = ServiceContext.New;
-		this.Flow = new WebActionController(cancellable, request);
+		this.Flow = new WebActionController((IScreen)cancellable, request);
 	}
 	
 	public void StartDortelioRequest(string method, comcore.comcoreResultHandler<wsRequest, SGSAMLRequest> callback, string requestId, LTProduct product)
@@ -71,7 +71,7 @@ class DortelioController
 		}
 		if(response.isBad())
 		{
-			this.Flow.d(response);
+			this.Reject(response);
 			return false;
 		}
 		return true;
@@ -85,10 +85,28 @@ class DortelioController
 		}
 		if(response.isBad())
 		{
-			this.Flow.d(response);
+			this.Reject(response);
 			return;
 		}
 		this.Flow.ReleaseAccepted();
+	}
+
+	/// <summary>
+	/// Verifies the PIN against a challenge from the server; the flow is accepted when it matches.
+	/// </summary>
+	public void VerifyPin(string pin, comcore.comcoreResultHandler<wsVerifyPINIn, wsVerifyPINOut> callback = null)
+	{
+		PinVerificationContext context = new PinVerificationContext { owner = this, pin = pin, verifyCallback = callback };
+		smobile.comcore.wsGetPINChallenge(this.serviceContext, context.OnPinChallenge);
+	}
+
+	/// <summary>
+	/// Reports the failed response and refuses the flow.
+	/// </summary>
+	private void Reject(smCallResponse response)
+	{
+		response.HandleTechnicalError();
+		this.Flow.ReleaseRejected();
 	}
 
 	private sealed class PinVerificationContext
@@ -104,12 +122,12 @@ class DortelioController
 			smobile.comcore.ReleaseService(owner.serviceContext);
 			if (!response.isOk())
 			{
-				owner.Flow.d(response);
+				owner.Reject(response);
 				return;
 			}
 			string challenge = response.Result.challenge;
 			string deviceKey = smobile.configStore.d();
-			string encryptedPin = smobile.ApiUrls.e(pin);
+			string encryptedPin = smobile.ApiUrls.ComputeSaltedHash(pin);
 			string mid = smobile.configStore.g();
 			// The hash joins device key, mid, encrypted PIN and challenge in this order; any
 			// change in order gives a different hash.
@@ -130,7 +148,7 @@ class DortelioController
 				owner.Flow.ReleaseAccepted();
 				return;
 			}
-			owner.Flow.d(response);
+			owner.Reject(response);
 		}
 	}
 }

@@ -25,8 +25,8 @@ class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView
     /// Animation length and vertical offset both depend on the same app setting, so the two values
     /// switch together.
     /// </summary>
-    private readonly int AnimationLength = (smobile.AppSettings.af ? DimensionConverter.a(350) : DimensionConverter.a(45));
-    private readonly int transY = (smobile.AppSettings.af ? DimensionConverter.a(40) : -DimensionConverter.a(15));
+    private readonly int AnimationLength = (smobile.AppSettings.af ? DimensionConverter.DpToPx(350) : DimensionConverter.DpToPx(45));
+    private readonly int transY = (smobile.AppSettings.af ? DimensionConverter.DpToPx(40) : -DimensionConverter.DpToPx(15));
 
     private GoalOverviewPagerAdapter goalsAdapter;
     private TextView nonAffectedAmountTextView;
@@ -62,7 +62,7 @@ class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView
 
     protected void SetValidation(bool enable)
     {
-        t(Title, enable, true);
+        SetActionButton(Title, enable, true);
     }
     #endregion
 
@@ -98,7 +98,7 @@ class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView
                 {
                     base.BlockForAction(pAction);
 
-                    n(true, false, true);
+                    ToggleActionLoader(true, false, true);
                     break;
                 }
         }
@@ -111,7 +111,7 @@ class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView
             case 1:
                 {
                     base.UnblockForAction(pAction, pSuccess);
-                    n(false, true, false);
+                    ToggleActionLoader(false, true, false);
                     break;
                 }
         }
@@ -345,7 +345,7 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
         {
             case 4:
                 {
-                    n(true, false, false);
+                    ToggleActionLoader(true, false, false);
                     break;
                 }
         }

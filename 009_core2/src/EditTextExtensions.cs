@@ -8,19 +8,12 @@ using Android.Support.V4.View;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
 using Android.Graphics;
-using Android.Text.Method;
 using Android.Views.Animations;
 using Android.Views.InputMethods;
 
 using core2;
-using data;
-using core2.Entities;
-using interfaces.entity;
-using extensions;
 
 using static core2.smobile;
-using static extensions.UbiqUtils;
-using static extensions.XUtils;
 
 /// <summary>
 /// Classes helper for common methods

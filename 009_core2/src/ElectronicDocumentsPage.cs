@@ -57,7 +57,7 @@ internal class ElectronicDocumentsPage : ScreenBase3<IRefreshableFeedback>, IPag
 
 	public bool IsNavigationIdle()
 	{
-		return base.q(this.documents.documentUrl, this.View);
+		return base.DownloadPDFFromWeb(this.documents.documentUrl, this.View);
 	}
 
 	public string GetRotatorSection()
@@ -67,7 +67,7 @@ internal class ElectronicDocumentsPage : ScreenBase3<IRefreshableFeedback>, IPag
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeElectronicDocuments, this.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeElectronicDocuments, this.Navigation.Source, null);
 	}
 
 	/// <summary>

@@ -13,7 +13,7 @@ internal class ElectronicStatementsPromo : FeatureRedirectAction<ConventionEvent
 
     public override bool CanExecute() {
         if (!base.CanExecute()) return false;
-        var cduInformation = smobile.eventRouter.g().cduConventionInformation;
+        var cduInformation = smobile.eventRouter.GetConventionInfo().cduConventionInformation;
         // Only type 0 qualifies; a missing CDU information blocks the promo.
         if (cduInformation == null || cduInformation.type != 0) return false;
         if (smobile.m.er) return false;

@@ -72,6 +72,14 @@ internal sealed partial class ElementListAdapter : BaseAdapter
 		return row;
 	}
 
+	/// <summary>
+	/// Shows the row's selector as selected.
+	/// </summary>
+	private void HighlightRow(View row)
+	{
+		row.FindViewById<ImageView>(2131298276)?.SetBackgroundResource(2131231306);
+	}
+
 	public core2.CDUElement GetElement(int position)
 	{
 		return Elements[position];

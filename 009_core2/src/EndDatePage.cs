@@ -4,7 +4,7 @@ using System;
 /// Lets the customer choose an end date for a temporary limit raise, within about six months of the
 /// start.
 /// </summary>
-class EndDatePage : LimitPageBase<lz>, IEndDateSelection, IRevolvingWarning, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
+class EndDatePage : LimitPageBase<IDisclaimerToggleView>, IEndDateSelection, IRevolvingWarning, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
 {
 	private DateTime endDate;
 	private DateTime startDate;
@@ -46,7 +46,7 @@ class EndDatePage : LimitPageBase<lz>, IEndDateSelection, IRevolvingWarning, ISc
 		}
 	}
 	
-	public EndDatePage(core2.CreditCardInformation cardInformation, core2.Amount selectedLimit, iy presenter, bool isFinalPick) : 
+	public EndDatePage(core2.CreditCardInformation cardInformation, core2.Amount selectedLimit, IViewPresenter presenter, bool isFinalPick) : 
 			base(cardInformation, presenter)
 	{
 		this.SubmitsToService = true;

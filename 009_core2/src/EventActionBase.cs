@@ -6,6 +6,10 @@ internal abstract class EventActionBase<T> : IPostEventAction where T : Event {
     public T TriggerEvent { get; set; }
     public Type EventType { get { return typeof(T); } }
 
+    public void SetEvent(Event pEvent) {
+        TriggerEvent = (T)pEvent;
+    }
+
     /// <summary>
     /// In classic launch mode only a StartedEvent may trigger actions; every other mode allows any
     /// event.

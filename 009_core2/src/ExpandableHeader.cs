@@ -66,19 +66,60 @@ internal partial class ExpandableHeader
 			{
 				if (!isListening)
 				{
-					listView.Scroll += new System.EventHandler<AbsListView.ScrollEventArgs>(a);
-					listView.Touch += new System.EventHandler<View.TouchEventArgs>(b);
+					listView.Scroll += new System.EventHandler<AbsListView.ScrollEventArgs>(OnListScroll);
+					listView.Touch += new System.EventHandler<View.TouchEventArgs>(OnListTouch);
 				}
 				else
 				{
 					// Removal works because delegates built from the same method on the same
 					// instance compare equal.
-					listView.Scroll -= new System.EventHandler<AbsListView.ScrollEventArgs>(a);
-					listView.Touch -= new System.EventHandler<View.TouchEventArgs>(b);
+					listView.Scroll -= new System.EventHandler<AbsListView.ScrollEventArgs>(OnListScroll);
+					listView.Touch -= new System.EventHandler<View.TouchEventArgs>(OnListTouch);
 				}
 			}
 			isListening = value;
 		}
+	}
+
+	public ExpandableHeader(Android.Widget.ListView listView, IExpandableHeader header, int headerHeight)
+	{
+		this.listView = listView;
+		this.header = header;
+		this.headerHeight = headerHeight;
+		header.InitExpandableHeader();
+	}
+
+	/// <summary>
+	/// The header is reduced once the list scrolls past its first item and expanded again when the
+	/// first item comes back.
+	/// </summary>
+	private void OnListScroll(object sender, AbsListView.ScrollEventArgs e)
+	{
+		visibleItemCount = e.VisibleItemCount;
+		scrollOffset = e.FirstVisibleItem;
+		if (!setupDone)
+		{
+			setupDone = true;
+			return;
+		}
+		if (e.FirstVisibleItem > 0 && !isReduced)
+		{
+			isReduced = true;
+			header.ReduceHeader();
+		}
+		else if (e.FirstVisibleItem == 0 && isReduced)
+		{
+			isReduced = false;
+			header.ExpandHeader();
+		}
+	}
+
+	/// <summary>
+	/// Touches go on to the list.
+	/// </summary>
+	private void OnListTouch(object sender, View.TouchEventArgs e)
+	{
+		e.Handled = false;
 	}
 
 	/// <summary>

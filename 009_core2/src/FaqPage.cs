@@ -33,13 +33,18 @@ internal partial class FaqPage : ScreenBase3<FaqScreenModel>, IFaqScreen, IScree
         SetDataLoaded();
     }
 
+    private void SetQuestions(NewsItem[] questions)
+    {
+        FaqItems = questions == null ? new List<NewsItem>() : new List<NewsItem>(questions);
+    }
+
     /// <summary>
     /// The click is tracked before navigating. detailType is ignored, and the detail page opens
     /// from the link alone.
     /// </summary>
     public void OpenFaq(NewsDetailType detailType, string link, string faqId)
     {
-        smobile.NavigationDispatcher.TrackActionEvent(ActionEvent.ActionShortcutClick, null,
+        smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.ActionShortcutClick, null,
                                       new Tuple<EventProperty, string>[] { new Tuple<EventProperty, string>(EventProperty.FaqId, faqId) });
 
         smobile.Navigator.OpenNewsDetail(this, null, link, false);
@@ -47,6 +52,6 @@ internal partial class FaqPage : ScreenBase3<FaqScreenModel>, IFaqScreen, IScree
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokeShortcuts, Navigation.Label, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeShortcuts, Navigation.Source, null);
     }
 }

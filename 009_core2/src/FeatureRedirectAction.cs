@@ -12,12 +12,12 @@ internal abstract class FeatureRedirectAction<T> : ImpressionLimitedAction<T>, I
     public override bool CanExecute() {
         // Hidden while racine status is pending or the CGO is not accepted, before impression
         // limits are checked.
-        if (smobile.eventRouter.g().racineStatus == RacineStatus.pending || !smobile.eventRouter.g().isCGOAccepted) return false;
+        if (smobile.eventRouter.GetConventionInfo().racineStatus == RacineStatus.pending || !smobile.eventRouter.GetConventionInfo().isCGOAccepted) return false;
         return base.CanExecute();
     }
 
     public String GetPathToImage() {
-        var root = smobile.NumberFormatter.g().ToUpper();
+        var root = smobile.NumberFormatter.GetCurrentLanguage().ToUpper();
         var direction = (smobile.AppSettings.IsHorizontal() ? "L" : "P");
         // Index {3} is passed a literal "{0}" but never used by the format, so the path ends with
         // direction then density.
@@ -31,6 +31,16 @@ internal abstract class FeatureRedirectAction<T> : ImpressionLimitedAction<T>, I
     }
 
     protected abstract void Redirect();
+
+    /// <summary>
+    /// Shows the feature notice; following its redirect ends the queue of actions, ignoring it lets
+    /// the next one run.
+    /// </summary>
+    public override void Execute(Action stopCB, Action continueCB) {
+        onRedirect = stopCB;
+        onIgnored = continueCB;
+        smobile.Navigator.ShowInterstitial(this);
+    }
 
     public void OnFeatureIgnored() {
         onIgnored?.Invoke();

@@ -28,6 +28,56 @@ internal sealed partial class FeatureTipView : ScreenFragment
         // The image is loaded in the constructor, before the view exists, so notice must not be
         // null.
         image = LoadImage(notice.GetPathToImage());
+        CloseCallback = Close;
+    }
+
+    /// <summary>
+    /// The notice's image comes from the files of the app; without one, no image is shown.
+    /// </summary>
+    private static Android.Graphics.Bitmap LoadImage(string path)
+    {
+        byte[] data = core2.smobile.configStore.GetRawFileContents(path);
+        return data == null ? null : Android.Graphics.BitmapFactory.DecodeByteArray(data, 0, data.Length);
+    }
+
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, View v)
+    {
+        v.FindViewById<Android.Widget.ImageView>(Resource.Id.feature_image).SetImageBitmap(image);
+        Android.Widget.TextView redirect = v.FindViewById<Android.Widget.TextView>(Resource.Id.feature_redirect);
+        redirect.Text = featureNotice.RedirectLabel;
+        redirect.Click += OnRedirectClicked;
+        v.FindViewById(Resource.Id.close_button).Click += OnCloseClicked;
+    }
+
+    private void OnEnterAnimation()
+    {
+        featureNotice.OnPresent();
+    }
+
+    private void OnExitAnimationEnd(object sender, Animation.AnimationEndEventArgs e)
+    {
+        image = null;
+    }
+
+    /// <summary>
+    /// Closing without following the notice lets the next action run.
+    /// </summary>
+    private void Close()
+    {
+        if (isClosing)
+            return;
+        isClosing = true;
+        lu.telvevel.snetmobile.smobile.ActivityRouter.PopContextual();
+        featureNotice.OnFeatureIgnored();
+    }
+
+    private void OnRedirectClicked(object sender, EventArgs e)
+    {
+        if (isClosing)
+            return;
+        isClosing = true;
+        lu.telvevel.snetmobile.smobile.ActivityRouter.PopContextual();
+        featureNotice.OnFeatureRedirect();
     }
 
     protected override void CreateNavigationEvent()

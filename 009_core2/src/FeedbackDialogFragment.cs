@@ -8,7 +8,6 @@ using Android.Widget;
 using lu.telvevel.snetmobile;
 using core2;
 using View = Android.Views.View;
-using core2.smobile;
 
 /// <summary>
 /// Parent class of all SDialogs fragments.
@@ -22,6 +21,7 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
 	private bool isSticky;
 	private GravityFlags gravity;
 	private bool isSuppressed;
+	private int showCount;
 
 	protected GravityAttribute placement;
 
@@ -130,9 +130,8 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
 	{
 		get
 		{
-			// Active means the member y is non-zero; an unset or zero y reports the dialog as
-			// inactive.
-			return this.y != 0;
+			// Active means the dialog has been shown and not dismissed since.
+			return this.showCount != 0;
 		}
 	}
 
@@ -153,6 +152,7 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
         // Attributes are read after the base Show queues the transaction, so placement is resolved
         // once the dialog is scheduled.
         base.Show(manager, tag);
+        this.showCount++;
         this.GetAttrs();
 	}
 
@@ -161,6 +161,7 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
         // Here placement is read before the transaction is built, unlike Show, which reads it
         // after.
         this.GetAttrs();
+        this.showCount++;
         Android.Support.V4.App.FragmentTransaction transaction = manager.BeginTransaction();
         transaction.Add(this, tag);
         // Committing while allowing state loss lets the dialog be added after the host saved its
@@ -173,6 +174,7 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
         // The flag is set before the base call so code reacting to the dismissal already sees
         // IsDismissed as true.
         this.IsDismissed = true;
+        this.showCount = 0;
         base.OnDismiss(dialog);
     }
 
@@ -190,38 +192,38 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
     {
         // Every feedback helper builds its dialog through DialogFactory and shows it at once with
         // c(), passing true as the fifth argument.
-        DialogFactory.e(pSuccess, pText, pCB, pSticky, true).c();
+        DialogFactory.CreateAlert(pSuccess, pText, pCB, pSticky, true).Show();
     }
 
     public void ShowFeedbackChain(bool pSuccess, IMessageIterator pHandler, Action pCB, bool pSticky)
     {
-        DialogFactory.CreateCustom(pSuccess, pHandler, pCB, pSticky, true).c();
+        DialogFactory.CreateCustom(pSuccess, pHandler, pCB, pSticky, true).Show();
     }
 
     public void ShowFeedbackImage(bool pSuccess, core2.SImages pImg, string pText, Action pCB = null, bool pSticky = false)
     {
-        DialogFactory.CreateWithImages(pSuccess, pText, pCB, pSticky, true, pImg).c();
+        DialogFactory.CreateWithImages(pSuccess, pText, pCB, pSticky, true, pImg).Show();
     }
 
     public void ShowPrompt(string pText, Action pOkCB, Action pKoCB)
     {
-        DialogFactory.CreateConfirm(pText, pOkCB, pKoCB, true).c();
+        DialogFactory.CreateConfirm(pText, pOkCB, pKoCB, true).Show();
     }
 
     public void ShowPrompt(string pText, string confirmNo, string confirmYes, Action pOkCB, Action pKoCB)
     {
-        DialogFactory.CreateYesNo(pText, confirmNo, confirmYes, pOkCB, pKoCB, true).c();
+        DialogFactory.CreateYesNo(pText, confirmNo, confirmYes, pOkCB, pKoCB, true).Show();
     }
 
     public void ShowFeedbackAction(bool pSuccess, string pText, string pBtnText, Action pCB, Action pButtonCB, bool Sticky)
     {
         // pButtonCB and Sticky are accepted but not passed on; only pCB reaches the factory.
-        DialogFactory.CreateOptions(pSuccess, pText, pBtnText, pCB, true).c();
+        DialogFactory.CreateOptions(pSuccess, pText, pBtnText, pCB, true).Show();
     }
 
     public void ShowPromptChain(IConfirmationDialog pHandler)
     {
-        DialogFactory.CreateForDomiciliation(pHandler, true).c();
+        DialogFactory.CreateForDomiciliation(pHandler, true).Show();
     }
 
     // ---------------------------------------------
@@ -287,9 +289,46 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
 
 		public void Run()
         {
-            this.Owner.g(this.Panel);
+            this.Owner.RefreshPanel(this.Panel);
         }
 	}
+
+    private void RefreshPanel(RelativeLayout panel)
+    {
+        panel.RequestLayout();
+    }
+
+    /// <summary>
+    /// Reads where the dialog goes on the screen from its placement attribute.
+    /// </summary>
+    private void GetAttrs()
+    {
+        this.placement = this.GetPlacementAttribute();
+        this.Gravity = this.placement.Value;
+    }
+
+    public override Dialog OnCreateDialog(Bundle savedInstanceState)
+    {
+        this.ContentDialog = base.OnCreateDialog(savedInstanceState);
+        this.ContentDialog.SetCancelable(!this.IsSticky);
+        return this.ContentDialog;
+    }
+
+    /// <summary>
+    /// The dialog shows its title and subtitle above the content the subclass builds.
+    /// </summary>
+    public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+    {
+        LinearLayout root = new LinearLayout(this.Activity) { Orientation = Orientation.Vertical };
+        this.TitleText = new TextView(this.Activity) { Text = this.Title };
+        this.MessageText = new TextView(this.Activity) { Text = this.Subtitle };
+        root.AddView(this.TitleText);
+        root.AddView(this.MessageText);
+        this.ContentView = this.InitContentView(root);
+        if (this.ContentView != null && this.ContentView.Parent == null)
+            root.AddView(this.ContentView);
+        return root;
+    }
 
     // ---------------------------------------------
     // ACTIONS' FEEDBACK

@@ -41,6 +41,12 @@ internal class FilterDialogFragment : ScreenFragment
         e.Handled = true;
     }
 
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        listView = v.FindViewById<ExpandableListView>(Resource.Id.list_view);
+        listView.Touch += BlockTouch;
+    }
+
     protected override void CreateNavigationEvent()
     {
     }

@@ -35,7 +35,7 @@ internal sealed class FilterListAdapter : ExpandableListAdapterBase
     {
         if (header == null)
         {
-            header = activity.LayoutInflater.Inflate(2131493470, null);
+            header = HostActivity.LayoutInflater.Inflate(2131493470, null);
         }
         var title = header.FindViewById<TextView>(2131298641);
         title.Clickable = title.Focusable = true;
@@ -53,7 +53,7 @@ internal sealed class FilterListAdapter : ExpandableListAdapterBase
         int layout = hasDetails ? 2131493088 : 2131493087;
         // Always inflates a new row and ignores the recycled one, because the layout changes per
         // item.
-        row = activity.LayoutInflater.Inflate(layout, null);
+        row = HostActivity.LayoutInflater.Inflate(layout, null);
         row.FindViewById<TextView>(2131297031).Text = item.Name;
         if (hasDetails)
         {

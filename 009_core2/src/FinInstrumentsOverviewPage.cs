@@ -20,14 +20,14 @@ internal class FinInstrumentsOverviewPage : OrderBookPageBase
             this.categories = value;
         }
     }
-    public FinInstrumentsOverviewPage(core2.FinInstrumentsPage page, iy presenter, core2.ID bookId = null) : base(page, presenter, bookId)
+    public FinInstrumentsOverviewPage(core2.FinInstrumentsPage page, IViewPresenter presenter, core2.ID bookId = null) : base(page, presenter, bookId)
     {
     }
     public override void Init()
     {
         base.Init();
         // Data is marked loaded only in the callback, after the response has been bound.
-        this.CreateServiceCall<core2.wsSecuritiesFinancialInstrumentsOverviewIn, core2.wsSecuritiesFinancialInstrumentsOverviewOut>().a(core2.smobile.comcore.wsSecuritiesFinancialInstrumentsOverview).c(new System.Action<core2.wsSecuritiesFinancialInstrumentsOverviewIn, core2.wsSecuritiesFinancialInstrumentsOverviewOut>(this.OnOverviewLoaded)).h();
+        this.CreateServiceCall<core2.wsSecuritiesFinancialInstrumentsOverviewIn, core2.wsSecuritiesFinancialInstrumentsOverviewOut>().SetStartAction(core2.smobile.comcore.wsSecuritiesFinancialInstrumentsOverview).SetSuccessHandler(new System.Action<core2.wsSecuritiesFinancialInstrumentsOverviewIn, core2.wsSecuritiesFinancialInstrumentsOverviewOut>(this.OnOverviewLoaded)).Run();
     }
     public void OnOverviewLoaded(core2.wsSecuritiesFinancialInstrumentsOverviewIn request, core2.wsSecuritiesFinancialInstrumentsOverviewOut response)
     {
@@ -39,7 +39,7 @@ internal class FinInstrumentsOverviewPage : OrderBookPageBase
         {
             VC.OpenOrderDetailsInOrderbook(this.BookId, false);
         }
-        if (this.Navigation.q == core2.RedirectionTarget.instrument_store_listing)
+        if (this.Navigation.Target == core2.RedirectionTarget.instrument_store_listing)
         {
             // The store category is found by type 154. If none has it, the redirect is made with a
             // null category id.
@@ -61,6 +61,6 @@ internal class FinInstrumentsOverviewPage : OrderBookPageBase
     {
         // Reloads through RePopulate instead of OnOverviewLoaded, so a refresh does not repeat the
         // redirects.
-        this.CreateServiceCall<core2.wsSecuritiesFinancialInstrumentsOverviewIn, core2.wsSecuritiesFinancialInstrumentsOverviewOut>().a(core2.smobile.comcore.wsSecuritiesFinancialInstrumentsOverview).c(new System.Action<core2.wsSecuritiesFinancialInstrumentsOverviewIn, core2.wsSecuritiesFinancialInstrumentsOverviewOut>(this.RePopulate)).e(null).g(1003);
+        this.CreateServiceCall<core2.wsSecuritiesFinancialInstrumentsOverviewIn, core2.wsSecuritiesFinancialInstrumentsOverviewOut>().SetStartAction(core2.smobile.comcore.wsSecuritiesFinancialInstrumentsOverview).SetSuccessHandler(new System.Action<core2.wsSecuritiesFinancialInstrumentsOverviewIn, core2.wsSecuritiesFinancialInstrumentsOverviewOut>(this.RePopulate)).SetBusinessErrorsHandler(null).Start(1003);
     }
 }

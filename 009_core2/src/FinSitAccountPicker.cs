@@ -84,9 +84,9 @@ internal sealed partial class FinSitAccountPicker : ScreenBase3<lc>, ca, IScreen
 		{
 			isCreditCard = true;
 		}
-		CreateServiceCall<wsVPOGetPackageAccountsIn, wsVPOGetPackageAccountsOut>().a(LoadPackageAccounts).c(a)
-			.e(null)
-			.h();
+		CreateServiceCall<wsVPOGetPackageAccountsIn, wsVPOGetPackageAccountsOut>().SetStartAction(LoadPackageAccounts).SetSuccessHandler(a)
+			.SetBusinessErrorsHandler(null)
+			.Run();
 	}
 
 	/// <summary>
@@ -105,7 +105,7 @@ internal sealed partial class FinSitAccountPicker : ScreenBase3<lc>, ca, IScreen
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOPickAccount, base.Navigation.Source);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOPickAccount, base.Navigation.Source);
 	}
 
 	private void LoadPackageAccounts(ServiceContext context, comcore.comcoreResultHandler<wsVPOGetPackageAccountsIn, wsVPOGetPackageAccountsOut> handler)

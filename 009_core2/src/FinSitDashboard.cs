@@ -73,7 +73,15 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
             loadAction = (FinSitDashboard.DashboardCallbacks.LoadDashboardAction = new Action<ServiceContext, comcore.comcoreResultHandler<wsFinSitDashboardIn, wsFinSitDashboardOut>>(FinSitDashboard.DashboardCallbacks.Instance.LoadDashboard));
         }
         // Business errors get no handler here; only a successful load reaches this.b.
-        this.CreateServiceCall<wsFinSitDashboardIn, wsFinSitDashboardOut>().SetStartAction(loadAction).SetSuccessHandler(new Action<wsFinSitDashboardIn, wsFinSitDashboardOut>(this.b)).SetBusinessErrorsHandler(null).Run();
+        this.CreateServiceCall<wsFinSitDashboardIn, wsFinSitDashboardOut>().SetStartAction(loadAction).SetSuccessHandler(new Action<wsFinSitDashboardIn, wsFinSitDashboardOut>(this.OnDashboardLoaded)).SetBusinessErrorsHandler(null).Run();
+    }
+
+    /// <summary>
+    /// Loads the dashboard again; the view is repopulated from the new response.
+    /// </summary>
+    public void RefreshFinSitDashboard(bool pManual)
+    {
+        this.CreateServiceCall<wsFinSitDashboardIn, wsFinSitDashboardOut>().SetStartAction(FinSitDashboard.DashboardCallbacks.LoadDashboardAction ?? FinSitDashboard.DashboardCallbacks.Instance.LoadDashboard).SetSuccessHandler(this.RePopulate).SetBusinessErrorsHandler(null).Start(1003);
     }
 
     private void BuildUserActions()
@@ -98,6 +106,18 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
             new UserAction(TranslationExtensions.Translate(StringTable.GetString(20245), Dict.Main), SImages.vpo, openVpoStore),
             new UserAction(TranslationExtensions.Translate(StringTable.GetString(20329), Dict.Main), SImages.Credit, openCreditCard)
         };
+    }
+
+    public override bool BindData(wsFinSitDashboardIn pRequest, wsFinSitDashboardOut pResponse)
+    {
+        this.Pages = pResponse.pages == null ? new List<FinSitDashboardPage>() : pResponse.pages.ToList();
+        return true;
+    }
+
+    private void OnDashboardLoaded(wsFinSitDashboardIn pRequest, wsFinSitDashboardOut pResponse)
+    {
+        this.BindData(pRequest, pResponse);
+        this.SetDataLoaded();
     }
 
     /// <summary>
@@ -217,7 +237,7 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
                 screenName = StringTable.GetString(20363);
             }
         }
-        core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeFinSit, this.Navigation.l, screenName);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeFinSit, this.Navigation.Source, screenName);
     }
 
     /// <summary>

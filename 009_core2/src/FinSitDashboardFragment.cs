@@ -11,6 +11,7 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 	private RelativeLayout infoBoxLayout;
 	private LayoutInflater layoutInflater;
 	private const int MaxItems = 30;
+	private bool canRefresh;
 
 	const int REQUEST_SPEEDINVEST_REFRESH = 1003;
 
@@ -56,23 +57,23 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 
 	protected override NavigationEvent GetEvent (SearchPage page)
 	{
-		return (page as DashboardSectionPage).NavigationEvent;
+		return (page as DashboardSectionPage).Navigation;
 	}
 
 	public void Refresh ()
 	{
 		if (accountsAdapter != null)
-			accountsAdapter.Refresh ();
+			accountsAdapter.NotifyAdapter ();
 		if (cardsAdapter != null)
-			cardsAdapter.Refresh ();
+			cardsAdapter.NotifyAdapter ();
 	}
 
 	public void DiscreteModeRefresh ()
 	{
 		if (accountsAdapter != null)
-			accountsAdapter.SetDiscreteMode (Page.SessionFlag);
+			accountsAdapter.SetAdapterFlag (Page.SessionFlag);
 		if (cardsAdapter != null)
-			cardsAdapter.SetDiscreteMode (Page.SessionFlag);
+			cardsAdapter.SetAdapterFlag (Page.SessionFlag);
 	}
 
 	/// <summary>
@@ -113,7 +114,7 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 
 	public void GoToProductsAlias ()
 	{
-		core2.smobile.Navigator.OpenFinSitProductsAlias ((SelectedPage as DashboardSectionPage).PageData);
+		core2.smobile.Navigator.OpenFinSitProductsAlias ((SelectedPage as DashboardSectionPage).Sections);
 	}
 
 	/// <summary>
@@ -126,9 +127,9 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 		}
 		IsRefreshing = true;
 		if (accountsAdapter != null)
-			accountsAdapter.StartRefresh ();
+			accountsAdapter.BeginRefresh ();
 		if (cardsAdapter != null)
-			cardsAdapter.StartRefresh ();
+			cardsAdapter.BeginRefresh ();
 		Page.RefreshFinSitDashboard (true);
 	}
 
@@ -142,9 +143,9 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 		}
 		IsRefreshing = false;
 		if (accountsAdapter != null)
-			accountsAdapter.StopRefresh ();
+			accountsAdapter.EndRefresh ();
 		if (cardsAdapter != null)
-			cardsAdapter.StopRefresh ();
+			cardsAdapter.EndRefresh ();
 	}
 
 	/// <summary>
@@ -157,11 +158,11 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 		base.BlockForAction (pAction);
 		if (pAction == REQUEST_SPEEDINVEST_REFRESH) {
 			if (!IsRefreshing) {
-				SetRefreshActionsVisible (false, false, true);
+				ToggleActionLoader (false, false, true);
 				canRefresh = true;
 			}
 			if (IsRefreshing) {
-				SetRefreshActionsVisible (false, false, true);
+				ToggleActionLoader (false, false, true);
 			}
 		}
 		SetFilterButtonEnabled (false);
@@ -176,12 +177,12 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 		base.UnblockForAction (pAction, pSuccess);
 		if (pAction == REQUEST_SPEEDINVEST_REFRESH) {
 			if (!IsRefreshing) {
-				SetRefreshActionsVisible (false, true, false);
+				ToggleActionLoader (false, true, false);
 				canRefresh = false;
 			}
 
 			if (IsRefreshing) {
-				SetRefreshActionsVisible (false, true, false);
+				ToggleActionLoader (false, true, false);
 			}
 		}
 		SetFilterButtonEnabled (true);
@@ -189,6 +190,51 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 
 	public FinSitDashboardFragment ()
 	{
+	}
+
+	/// <summary>
+	/// The dashboard shows the main accounts and the other accounts on two pages.
+	/// </summary>
+	protected override void InitView (LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
+	{
+		layoutInflater = inflater;
+		accountsAdapter = new DashboardSectionPage (StringTable.GetString (20363), NavigationEvent.invokeFinSitMainAccounts);
+		cardsAdapter = new DashboardSectionPage (StringTable.GetString (20372), NavigationEvent.invokeFinSitOtherAccounts);
+		AddPage (accountsAdapter);
+		AddPage (cardsAdapter);
+		base.InitView (inflater, container, savedInstanceState);
+	}
+
+	internal override bool OnPageChanged (SearchPage source, SearchPage target)
+	{
+		this.SetHeader (DisplayMode.Accepted, target.Title, true);
+		return true;
+	}
+
+	/// <summary>
+	/// The dashboard's menu comes back each time the screen is shown.
+	/// </summary>
+	private void InitSlidingView ()
+	{
+		HasOptionsMenu = true;
+	}
+
+	private void ShowFilterIcon ()
+	{
+		ActionMenuItem?.SetVisible (true);
+	}
+
+	/// <summary>
+	/// The header follows the selected page.
+	/// </summary>
+	private void InitUiLogic (LayoutInflater inflater, SearchPage page)
+	{
+		SetHeader (DisplayMode.Accepted, page.Title, true);
+	}
+
+	private void SetFilterButtonEnabled (bool enabled)
+	{
+		ActionMenuItem?.SetEnabled (enabled);
 	}
 
 	private void OnInfoBoxClick (object sender, EventArgs e)

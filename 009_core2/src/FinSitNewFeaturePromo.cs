@@ -22,7 +22,7 @@ internal class FinSitNewFeaturePromo : PromoScreenBase<ItemOnlyEvent>, IImagePat
 	/// </summary>
 	public string GetPathToImage()
 	{
-		string language = smobile.NumberFormatter.g().ToUpper();
+		string language = smobile.NumberFormatter.GetCurrentLanguage().ToUpper();
 		bool isHorizontal = smobile.AppSettings.IsHorizontal();
 		string orientation = isHorizontal ? StringTable.GetString(43349) : StringTable.GetString(43351);
 		int density = smobile.AppSettings.GetDensityIndicator();

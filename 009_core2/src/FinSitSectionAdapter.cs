@@ -9,6 +9,11 @@ internal sealed class FinSitSectionAdapter : SectionAdapterBase
 {
     List<FinSitDashboardSection> sections;
 
+    public FinSitSectionAdapter(Android.Content.Context pContext, List<FinSitDashboardSection> pSections) : base(pContext)
+    {
+        sections = pSections;
+    }
+
     public override int GetSectionsCount()
     {
         return sections.Count;

@@ -21,6 +21,13 @@ internal abstract class FinSitSectionsScreen : ScreenFragment
         get { return 2131493573; }
     }
 
+    protected FinSitSectionsScreen(System.Action onClose, List<ListItem> items, ProductCardDataItem product, System.Action onAction) : base(onClose)
+    {
+        products = items;
+        dataSource = product;
+        productDetailTouchAction = onAction;
+    }
+
     /// <summary>
     /// Items are kept even when the adapter does not exist yet.
     /// </summary>

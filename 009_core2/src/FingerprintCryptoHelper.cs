@@ -26,6 +26,21 @@ internal partial class FingerprintCryptoHelper
     private static readonly string ENCRYPTION_PADDING;
     private static readonly string CIPHER_TRANSFORMATION;
 
+    /// <summary>
+    /// Config store key of the IV, kept in Base64.
+    /// </summary>
+    private const string IV_PREFS_KEY = "fingerprintIV";
+
+    static FingerprintCryptoHelper()
+    {
+        KEY_ALIAS = "fingerprintKey";
+        ANDROID_KEY_STORE = "AndroidKeyStore";
+        KEY_ALGORITHM = "AES";
+        BLOCK_MODE = "CBC";
+        ENCRYPTION_PADDING = "PKCS7Padding";
+        CIPHER_TRANSFORMATION = KEY_ALGORITHM + "/" + BLOCK_MODE + "/" + ENCRYPTION_PADDING;
+    }
+
     private Javax.Crypto.CipherMode mCipherMode;
 
     /// <summary>
@@ -69,7 +84,7 @@ internal partial class FingerprintCryptoHelper
         // The mode is stored before the cipher is built, so the cipher factory reads the mode
         // asked for here.
         Mode = pCipherMode;
-        return new FingerprintManagerCompat.CryptoObject(c());
+        return new FingerprintManagerCompat.CryptoObject(CreateCipher());
     }
 
     /// <summary>
@@ -90,17 +105,17 @@ internal partial class FingerprintCryptoHelper
         }
         catch (Android.Security.Keystore.KeyPermanentlyInvalidatedException ex)
         {
-            core2.smobile.f.c(null, null, true);
+            core2.smobile.biometricStore.DisableBiometrics(null, null, true);
             return false;
         }
         catch (Java.Security.InvalidKeyException exc)
         {
-            core2.smobile.f.c(null, null, true);
+            core2.smobile.biometricStore.DisableBiometrics(null, null, true);
             return false;
         }
         catch (Java.Security.UnrecoverableKeyException exce)
         {
-            core2.smobile.f.c(null, null, true);
+            core2.smobile.biometricStore.DisableBiometrics(null, null, true);
             return false;
         }
     }
@@ -118,12 +133,22 @@ internal partial class FingerprintCryptoHelper
 
     #region Private Methods
     /// <summary>
+    /// Starts a cipher with the stored key in the current mode; decrypting also needs the stored IV.
+    /// </summary>
+    private Javax.Crypto.Cipher CreateCipher()
+    {
+        Javax.Crypto.Cipher lCipher = Javax.Crypto.Cipher.GetInstance(CIPHER_TRANSFORMATION);
+        lCipher.Init(Mode, GetKey(), Mode == Javax.Crypto.CipherMode.DecryptMode ? new IvParameterSpec(GetIV()) : null);
+        return lCipher;
+    }
+
+    /// <summary>
     /// Returns the IV associated.
     /// </summary>
     /// <returns>The IV.</returns>
     private byte[] GetIV()
     {
-        string IVString = core2.smobile.configStore.RetrieveValue(EncryptedPrefsKeys.fo);
+        string IVString = core2.smobile.configStore.RetrieveValue(IV_PREFS_KEY);
         // A missing IV means no fingerprint setup was stored, so this fails loudly instead of
         // decoding null.
         if (IVString == null)

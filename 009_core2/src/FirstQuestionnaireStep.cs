@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 using smobile.connector;
 using smobile.platform.comcore.@out;

@@ -17,7 +17,7 @@ internal class FirstSalarySolicitation : PopupActionBase<ConventionEvent>
 	public override bool CanExecute()
 	{
 		// No convention information means the popup is not shown.
-		CDUConventionInformation cduConventionInformation = smobile.eventRouter.g()?.cduConventionInformation;
+		CDUConventionInformation cduConventionInformation = smobile.eventRouter.GetConventionInfo()?.cduConventionInformation;
 		if (cduConventionInformation == null)
 		{
 			return false;

@@ -21,6 +21,13 @@ internal sealed class FixedPagesAdapter : PagerAdapter
 	}
 
 	/// <summary>
+	/// The pages belong to the pager, so none is removed.
+	/// </summary>
+	public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object objectValue)
+	{
+	}
+
+	/// <summary>
 	/// Fixed at six pages.
 	/// </summary>
 	public override int Count => 6;

@@ -21,7 +21,7 @@ internal class FlagBlockingFragment : SequentialPage<ConsentRedirectScreen>, Con
 
         if (pAction == 1)
 		{
-			this.ac = true;
+			this.IsBlocked = true;
 		}
 	}
 
@@ -31,7 +31,7 @@ internal class FlagBlockingFragment : SequentialPage<ConsentRedirectScreen>, Con
 
         if (pAction == 1)
 		{
-			this.ac = false;
+			this.IsBlocked = false;
 		}
 	}
 }

@@ -7,12 +7,12 @@ using core2;
 /// </summary>
 internal class FmcConsentEditPage : GdprConsentPageBase
 {
-	internal FmcConsentEditPage(ny view)
+	internal FmcConsentEditPage(IConsentView view)
 		: base(view, null)
 	{
 	}
 
-	internal FmcConsentEditPage(ny view, wsGetGDPRConsentDataOut consentData)
+	internal FmcConsentEditPage(IConsentView view, wsGetGDPRConsentDataOut consentData)
 		: base(view, consentData)
 	{
 		ConsentData = consentData;
@@ -27,8 +27,8 @@ internal class FmcConsentEditPage : GdprConsentPageBase
 			SetDataLoaded();
 			return;
 		}
-		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().a((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).c((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).e(null)
-			.h();
+		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).SetBusinessErrorsHandler(null)
+			.Run();
 	}
 
 	public void OnConsentLoaded(wsGetGDPRConsentDataIn request, wsGetGDPRConsentDataOut response)
@@ -47,12 +47,12 @@ internal class FmcConsentEditPage : GdprConsentPageBase
 	{
 		// Updates the cached opt-in before the base class pops the screen, so later screens see
 		// the new value.
-		smobile.eventRouter.g().pfmConventionInformation.isOptIn = request.Activate;
+		smobile.eventRouter.GetConventionInfo().pfmConventionInformation.isOptIn = request.Activate;
 		base.OnSaveSuccess(request, response);
 	}
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeGDPPRfmCategorisation, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeGDPPRfmCategorisation, Navigation.Source, null);
 	}
 }

@@ -30,7 +30,7 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
 
   private void BuildNavbar(SearchPage page)
   {
-    this.c(DisplayMode.Accepted, page.ay_, true);
+    this.SetHeader(DisplayMode.Accepted, page.ay_, true);
     HasOptionsMenu = true;
   }
 

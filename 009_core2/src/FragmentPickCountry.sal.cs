@@ -30,7 +30,7 @@ internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPa
 
     public override bool OnOptionsItemSelected(IMenuItem item)
     {
-        if (item == uko)
+        if (item == ActionMenuItem)
         {
             Page.IsNavigationIdle();
         }

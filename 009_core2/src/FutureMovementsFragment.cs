@@ -9,12 +9,12 @@ using Android.Support.V4.Content;
 using Android.Support.V4.View;
 using Android.Support.V4.Widget;
 using Android.Support.V7.Widget;
-using arc = core.comcore;
+using arc = core2.comcore;
 using Java.Lang;
 using Java.Util;
 using System;
 using System.Collections.Generic;
-using core;
+using core2;
 
 internal sealed class FutureMovementsFragment : TransactionHistoryBase
 {
@@ -65,7 +65,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
     // A preselected filter is applied at once, but only when info is included.
     if (this.HasIncludedInfo && this.isFilterPreselected)
       this.c();
-    if (core.smobile.AppSettings.af)
+    if (core2.smobile.AppSettings.af)
       this.ContentContainer.Visibility = Android.Views.ViewStates.Invisible;
   }
 

@@ -4,7 +4,7 @@ using core2;
 /// Base for pages that edit a single GDPR consent flag; subclasses choose the flag and compare the
 /// toggle against it.
 /// </summary>
-internal abstract class GdprConsentPageBase : ScreenBase3<ny>, IGdprConsent, IScreen, IRotatorSectionProvider, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
+internal abstract class GdprConsentPageBase : ScreenBase3<IConsentView>, IGdprConsent, IScreen, IRotatorSectionProvider, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
 {
 	private sealed class ConsentSaveRequest
 	{
@@ -28,15 +28,21 @@ internal abstract class GdprConsentPageBase : ScreenBase3<ny>, IGdprConsent, ISc
 
 	public abstract bool HasToggleValueChanged(bool newValue);
 
-	internal GdprConsentPageBase(ny view, wsGetGDPRConsentDataOut consentData)
+	internal GdprConsentPageBase(IConsentView view, wsGetGDPRConsentDataOut consentData)
 		: base(view)
 	{
 		ConsentData = consentData;
 	}
 
+	public void Save(bool newValue, GDPRConsentDataTypeEnum type)
+	{
+		ConsentSaveRequest request = new ConsentSaveRequest { DataType = type, Activate = newValue };
+		CreateServiceCall<wsSetGDPRConsentDataIn, wsSetGDPRConsentDataOut>().SetStartAction(request.SaveConsent).SetSuccessHandler(OnSaveSuccess).SetBusinessErrorsHandler(null).Start(DefaultLevel);
+	}
+
 	public void OpenDataProtectionPDF()
 	{
-		q(TranslationExtensions.Translate(StringTable.GetString(35266), Dict.Main), View);
+		DownloadPDFFromWeb(TranslationExtensions.Translate(StringTable.GetString(35266), Dict.Main), View);
 	}
 
 	protected virtual void OnSaveSuccess(wsSetGDPRConsentDataIn request, wsSetGDPRConsentDataOut response)

@@ -14,7 +14,7 @@ class GoalEditView : EditScreenBase
 	
 	protected override int contentLayout { get { return 2131493312; } }
 	
-	protected override int dateWrapperPaddingBottom { get { return DimensionConverter.ScreenScaled(10); } }
+	protected override int dateWrapperPaddingBottom { get { return DimensionConverter.DpToPx(10); } }
 
 	protected override int indicatorBubbleDivision { get { return 1; } }
 

@@ -17,9 +17,14 @@ internal sealed class GroupedListAdapter3 : GroupedListAdapter2<PromptNode>
 	/// Groups and children use the layouts given below.
 	/// </summary>
 	internal GroupedListAdapter3(Activity pActivity, List<PromptNode> pNodes) : base(pActivity, pNodes) { }
+	protected override View PrepareGroupView(int groupPosition, bool isExpanded, View header, ViewGroup parent)
+	{
+		header.FindViewById<TextView>(2131297888).Text = GetGroupHeader(groupPosition);
+		return header;
+	}
 	protected override View PrepareChildView(int groupPosition, int childPosition, bool isLastChild, View child, ViewGroup parent)
 	{
-		PromptNode node = GetChildItem(groupPosition, childPosition);
+		PromptNode node = FindChildItem(groupPosition, childPosition);
 		child.FindViewById<TextView>(2131297888).Text = node.Name;
 		// The background shows whether this node is selected.
 		child.FindViewById(2131298276).SetBackgroundResource(node.IsSelected ? 2131231306 : 2131231136);

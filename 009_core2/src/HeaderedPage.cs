@@ -22,7 +22,7 @@ internal class HeaderedPage : GoalsOverviewScreen
 	protected override int HeaderTopPadding {
 		get {
 			// 20 converted from dp to pixels for the current screen density.
-			return DimensionConverter.ConvertDp(20);
+			return DimensionConverter.DpToPx(20);
 		}
 	}
 }

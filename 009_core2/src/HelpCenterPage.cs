@@ -12,6 +12,6 @@ internal class HelpCenterPage : ScreenBase3<HelpCenterModel>, IHelpCenterScreen,
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokeHelpCenter, Navigation.Label, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeHelpCenter, Navigation.Source, null);
     }
 }

@@ -3,9 +3,9 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Support.V4.Content;
-using core;
-using arc = core.comcore;
-using core.comcore;
+using core2;
+using arc = core2.comcore;
+using static core2.comcore;
 using Object = Java.Lang.Object;
 using Android.Views.Animations;
 

@@ -12,7 +12,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 			// Every localized getter follows the same pattern: read the current language, compare
 			// it with two table entries, and fall back to a third entry for any other value,
 			// including null.
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(20439))
 			{
 				return StringTable.GetString(20441);
@@ -29,7 +29,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		get
 		{
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(19532))
 			{
 				return StringTable.GetString(19542);
@@ -46,7 +46,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		get
 		{
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(19657))
 			{
 				return StringTable.GetString(19667);
@@ -63,7 +63,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		get
 		{
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(19782))
 			{
 				return StringTable.GetString(19784);
@@ -80,7 +80,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		get
 		{
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(19907))
 			{
 				return StringTable.GetString(19909);
@@ -97,7 +97,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		get
 		{
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(19064))
 			{
 				return StringTable.GetString(19010);
@@ -114,7 +114,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		get
 		{
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(19184))
 			{
 				return StringTable.GetString(19194);
@@ -131,7 +131,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		get
 		{
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(19304))
 			{
 				return StringTable.GetString(19314);
@@ -148,7 +148,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		get
 		{
-			string language = core2.smobile.NumberFormatter.g();
+			string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
 			if (language == StringTable.GetString(19427))
 			{
 				return StringTable.GetString(19429);
@@ -243,6 +243,22 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 			return;
 		}
 		this.SwitchToAnonymous();
+	}
+
+	/// <summary>
+	/// Shows the signed-in convention and fetches its profile picture.
+	/// </summary>
+	public void SwitchToConvention(conventionInformation pCI)
+	{
+		this.convention = pCI;
+		CreateServiceCall<wsCDUGetProfilePictureIn, wsCDUGetProfilePictureOut>().SetStartAction(core2.smobile.comcore.wsCDUGetProfilePicture).SetSuccessHandler(this.OnProfilePictureLoaded).SetBusinessErrorsHandler(null).Run();
+		SetDataLoaded();
+	}
+
+	public void SwitchToAnonymous()
+	{
+		this.convention = null;
+		SetDataLoaded();
 	}
 
 	public override void OnFocus()

@@ -31,7 +31,52 @@ sealed partial class HousingLoanFragment : SequentialPage<HousingLoanRotatorItem
 	private void OpenMonthlyInstalmentModification()
 	{
 		// Monthly instalment entry is limited to 5 digits.
-		OpenContextualView(mModifyHandler = new KeypadView(CloseContextualView, s => HousingLoan.IsValidInstalement(s), SetMonthlyPaymentValue, TranslationExtensions.Translate(StringTable.GetString(76026), Dict.Main), StringTable.GetString(75974), mLoan.MonthlyInstalment, 5), false);
+		OpenContextualView(mModifyHandler = new KeypadView(CloseContextualView, (double s) => HousingLoan.IsValidInstalement(s), SetMonthlyPaymentValue, TranslationExtensions.Translate(StringTable.GetString(76026), Dict.Main), StringTable.GetString(75974), mLoan.MonthlyInstalment, 5), false);
+	}
+
+	/// <summary>
+	/// True once the views are found; contextual views opened before that leave the editing area
+	/// alone.
+	/// </summary>
+	private bool mConfigured;
+
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = mRootView = (ViewGroup)inflater.Inflate(Resource.Layout.housing_loan_fragment, container, false);
+		mModificationView = mRootView.FindViewById(Resource.Id.modification_view);
+		mAmountTV = mRootView.FindViewById<TextView>(Resource.Id.amount_label);
+		mDurationTV = mRootView.FindViewById<TextView>(Resource.Id.duration_label);
+		mInterestRateTV = mRootView.FindViewById<TextView>(Resource.Id.interest_rate_label);
+		mMonthlyInstalmentTV = mRootView.FindViewById<TextView>(Resource.Id.monthly_instalment_label);
+		mAmountSD = mRootView.FindViewById<SeekBar>(Resource.Id.amount_seekbar);
+		mDurationSD = mRootView.FindViewById<SeekBar>(Resource.Id.duration_seekbar);
+		mInterestRateSD = mRootView.FindViewById<SeekBar>(Resource.Id.interest_rate_seekbar);
+		mMonthlyInstalmentSD = mRootView.FindViewById<SeekBar>(Resource.Id.monthly_instalment_seekbar);
+		mAmountTV.Click += OnAmountTouched;
+		mMonthlyInstalmentTV.Click += OnMonthlyInstalmentTouched;
+		mRootView.FindViewById(Resource.Id.info_button).Click += OnInfoTouched;
+		mAmountSD.ProgressChanged += OnAmountChanged;
+		mDurationSD.ProgressChanged += OnDurationChanged;
+		mInterestRateSD.ProgressChanged += OnInterestRateChanged;
+		mMonthlyInstalmentSD.ProgressChanged += OnMonthlyInstalmentChanged;
+		mConfigured = true;
+	}
+
+	/// <summary>
+	/// A value typed on the keypad is applied to the loan and the keypad closes.
+	/// </summary>
+	private void SetAmountValue(int pAmount, bool pStandard)
+	{
+		mLoan.CalculateForAmount(pAmount);
+		CloseContextualView();
+		UpdateValues();
+	}
+
+	private void SetMonthlyPaymentValue(double pInstalment, bool pStandard)
+	{
+		mLoan.CalculateForMonthlyInstalment(pInstalment);
+		CloseContextualView();
+		UpdateValues();
 	}
 
 	#region SequentialPage
@@ -83,7 +128,7 @@ sealed partial class HousingLoanFragment : SequentialPage<HousingLoanRotatorItem
 		if (pSender != mDurationSD) mDurationSD.Progress = mLoan.DurationToPickerPos();
 		mInterestRateTV.Text = mLoan.InterestRate.ToString(StringTable.GetString(76144)) + StringTable.GetString(76150);
 		if (pSender != mInterestRateSD) mInterestRateSD.Progress = mLoan.RateToPickerPos();
-		mMonthlyInstalmentTV.Text = core2.smobile.NumberFormatter.Format(mLoan.MonthlyInstalment, DecimalFormat.Fixed2Decimals) + StringTable.GetString(76052);
+		mMonthlyInstalmentTV.Text = core2.smobile.NumberFormatter.FormatAmount(mLoan.MonthlyInstalment, DecimalFormat.Fixed2Decimals) + StringTable.GetString(76052);
 		if (pSender != mMonthlyInstalmentSD) mMonthlyInstalmentSD.Progress = mLoan.MonthlyInstalmentToPickerPos();
 	}
 

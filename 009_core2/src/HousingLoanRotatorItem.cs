@@ -13,5 +13,5 @@ internal class HousingLoanRotatorItem : ScreenBase3<IContextualHost>, ICardSourc
 	/// Opens the loan simulator with this loan's context, so the target screen can pick the
 	/// matching simulator.
 	/// </summary>
-	protected override void CreateNavigationEvent() => core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeLoanSimulator, Navigation.l, Loan.Context);
+	protected override void CreateNavigationEvent() => core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeLoanSimulator, Navigation.Source, Loan.Context);
 }

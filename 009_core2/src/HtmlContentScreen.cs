@@ -3,6 +3,14 @@
 /// </summary>
 internal class HtmlContentScreen : SequentialPage<FeedbackScreenBase>, IHtmlView, IViewPresenter
 {
+    private lu.telvevel.snetmobile.SmobileWebView htmlView;
+
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.html_content_screen, container, false);
+        htmlView = ScreenView.FindViewById<lu.telvevel.snetmobile.SmobileWebView>(Resource.Id.html_view);
+    }
+
     protected override void ManageData()
     {
         

@@ -42,6 +42,29 @@ static partial class ImageExtensions
         view.SetImageData(data, doneDelegate, newWidth);
     }
 
+    /// <summary>
+    /// Shows an image from its encoded bytes, scaled to newWidth when one is given; done runs
+    /// afterwards.
+    /// </summary>
+    public static void SetImageData(this ImageView view, byte[] data, Action done, int newWidth)
+    {
+        Bitmap bitmap = data == null ? null : BitmapFactory.DecodeByteArray(data, 0, data.Length);
+        if (bitmap != null && newWidth > 0)
+        {
+            bitmap = Bitmap.CreateScaledBitmap(bitmap, newWidth, bitmap.Height * newWidth / bitmap.Width, true);
+        }
+        view.SetImageBitmap(bitmap);
+        done?.Invoke();
+    }
+
+    /// <summary>
+    /// Downloads the image and shows it on the UI thread; done runs once it is shown.
+    /// </summary>
+    public static void SetImageURL(this ImageView view, string url, bool useCache, bool rounded, Action done)
+    {
+        core2.ImageCache.GetNoCache(url, data => core2.smobile.ApiUrls.RunOnUIThread(() => view.SetImageData(data, done, 0)));
+    }
+
     public static void SetImageFromResource(this ImageView view, Context context, int resId)
     {
         view.SetImageDrawable(ContextCompat.GetDrawable(context, resId));

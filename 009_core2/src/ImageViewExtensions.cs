@@ -19,10 +19,10 @@ internal static class ImageViewExtensions
 					imageView.SetImageDrawable(alternateImage);
 					break;
 				case ImageTypeEnum.BYTE_ARRAY:
-					imageView.fetchImage(imageContent.imageByteArray, null, 0);
+					imageView.SetImageData(imageContent.imageByteArray, null, 0);
 					break;
 				case ImageTypeEnum.URL:
-					imageView.fetchImage(imageContent.imageURL, true, true, null);
+					imageView.SetImageURL(imageContent.imageURL, true, true, null);
 					break;
 			}
 		}

@@ -12,7 +12,7 @@ internal abstract class ImpressionLimitedAction<T> : EventActionBase<T> where T 
         if (smobile.ApiUrls.IsVoiceOverActive()) return false;
         // A missing counter reads as 0, so an action shows until MaxImpressions impressions are
         // recorded.
-        if (smobile.configStore.x(CounterKey, 0L) >= MaxImpressions) return false;
+        if (smobile.configStore.GetLong(CounterKey, 0L) >= MaxImpressions) return false;
         return true;
     }
 
@@ -21,7 +21,7 @@ internal abstract class ImpressionLimitedAction<T> : EventActionBase<T> where T 
     /// passes.
     /// </summary>
     protected void RecordImpression() {
-        smobile.configStore.y(CounterKey, smobile.configStore.x(CounterKey, 0L) + 1L);
+        smobile.configStore.SetLong(CounterKey, smobile.configStore.GetLong(CounterKey, 0L) + 1L);
     }
 
 }

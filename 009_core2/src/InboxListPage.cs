@@ -50,7 +50,7 @@ internal sealed class InboxListPage : MessageListView
 	{
 		base.OnFilter();
 		if(MailAdapter.IsBusy)
-			core2.smobile.NavigationDispatcher.f(core2.ActionEvent.applyMailboxFilter, StringTable.GetString(119417));
+			core2.smobile.NavigationDispatcher.LogAction(core2.ActionEvent.applyMailboxFilter, StringTable.GetString(119417));
 	}
 
 	protected override void BindAdapter()

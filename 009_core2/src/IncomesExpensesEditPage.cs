@@ -96,7 +96,7 @@ internal class IncomesExpensesEditPage : ScreenBase3<IActionEnablerView>, IIncom
 	protected override void CreateNavigationEvent ()
 	{
 		var navigationEvent = workingData.isIncomes? "modifyPLRent": "modifyPLCredit";
-		smobile.NavigationDispatcher.TrackNavigationEvent (NavigationEvent.invokePLIncomesExpensesEdit, Navigation.DestinationId, navigationEvent);
+		smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.invokePLIncomesExpensesEdit, Navigation.Source, navigationEvent);
 	}
 
 	private void SaveIncomesExpensesData(ServiceContext pContext, comcore.comcoreResultHandler<wsPLSaveIncomesExpensesIn, wsPLSaveIncomesExpensesOut> pCallback){

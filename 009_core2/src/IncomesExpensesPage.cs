@@ -1,5 +1,5 @@
 using core2;
-using core2.comcore;
+using static core2.comcore;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -220,7 +220,7 @@ internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPF
 		base.OnFocus();
 		if (notAtAll != null)
 			notAtAll();
-		if (Navigation.q == RedirectionTarget.pfm_categories)
+		if (Navigation.Target == RedirectionTarget.pfm_categories)
 			ActiveMode = ModeCategories;
 	}
 	/// <summary>
@@ -272,7 +272,7 @@ internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPF
 	}
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokePFMIncomesOutcomes, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePFMIncomesOutcomes, Navigation.Source, null);
 	}
 	void LoadSelectedMonth(ServiceContext context, comcoreResultHandler<wsPFMGetIncomesAndExpensesIn, wsPFMGetIncomesAndExpensesOut> handler)
 	{

@@ -78,7 +78,7 @@ internal abstract class IncomesExpensesPage2 : DataScreenBase<IIncomesExpensesVi
 	/// Called when clicking a payment box
 	/// </summary>
 	public void OpenIncomesExpensesEditor(bool isIncome){
-		smobile.NavigationDispatcher.TrackActionEvent (ActionEvent.modifyPLIncomesExpenses,isIncome? "recette-tap": "depense-tap");
+		smobile.NavigationDispatcher.LogAction (ActionEvent.modifyPLIncomesExpenses,isIncome? "recette-tap": "depense-tap");
 		// The editor receives the current incomes or expenses object, chosen by the flag.
 		RedirectToEditIncomesExpenses (isIncome? incomes: expenses);
 	}
@@ -91,7 +91,7 @@ internal abstract class IncomesExpensesPage2 : DataScreenBase<IIncomesExpensesVi
 	/// </summary>
 	protected override void CreateNavigationEvent ()
 	{
-		smobile.NavigationDispatcher.TrackNavigationEvent (NavigationEvent.invokePLIncomesExpenses, Navigation.DestinationId, null);
+		smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.invokePLIncomesExpenses, Navigation.Source, null);
 	}
 
 	public abstract bool OnContinue();

@@ -11,7 +11,7 @@ internal sealed class InfoPage : SequentialPage<PinInformationPage>, IPinInforma
 
 		// The page title and the body text both depend on whether biometrics is available, and
 		// each picks its own string for that case.
-		if ( core2.smobile.Biometrics.IsAvailable )
+		if ( core2.smobile.biometricStore.IsAvailable )
 		{
 			extTitle = TranslationExtensions.Translate(StringTable.GetString(68152), core2.Dict.Main);
 		}
@@ -21,12 +21,12 @@ internal sealed class InfoPage : SequentialPage<PinInformationPage>, IPinInforma
 		}
 
 		// The extension header is set before the layout is inflated.
-		this.NewExtensionSimple(DisplayMode.Rejected, extTitle, true);
+		this.SetHeader(DisplayMode.Rejected, extTitle, true);
 
 		ScreenView = inflater.Inflate(2131492912, container, false);
 
 		TextView TextView_Extended = ScreenView.FindViewById<TextView>(2131296586);
-		TextView_Extended.Text = core2.smobile.Biometrics.IsAvailable
+		TextView_Extended.Text = core2.smobile.biometricStore.IsAvailable
 			? TranslationExtensions.Translate(StringTable.GetString(68203), core2.Dict.Main)
 			: TranslationExtensions.Translate(StringTable.GetString(68112), core2.Dict.Main);
 	}

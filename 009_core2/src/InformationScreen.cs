@@ -32,12 +32,28 @@ internal sealed partial class InformationScreen : AuthenticationScreen<Informati
         // Base stop runs before ai so the platform lifecycle completes first.
         base.OnStop();
 
-        this.ai();
+        this.HideKeyboard();
+    }
+
+    /// <summary>
+    /// Shows the step's title for the document being signed.
+    /// </summary>
+    public void ManageInformations()
+    {
+        SetHeader(DisplayMode.Pending, GetTitle(), true);
+    }
+
+    /// <summary>
+    /// Clears the loading state before the next document is signed.
+    /// </summary>
+    public void ResetOrely()
+    {
+        this.ToggleActionLoader(false, false, false);
     }
 
     public void ManageResult(bool pSuccess)
     {
         // pSuccess is ignored; the same n call runs on success and failure.
-        this.n(false, false, false);
+        this.ToggleActionLoader(false, false, false);
     }
 }

@@ -26,7 +26,7 @@ class InitialStepView : DialogPageBase
     {
         base.PrepareView(inflater, container);
         // The title prompt is added after base setup so it goes into the prepared view.
-        AddPromptForItem(DisplayMode.Pending, GetTitle(), true);
+        SetHeader(DisplayMode.Pending, GetTitle(), true);
         // The instruction row is added only when this first step belongs to a sequence.
         if (IsFirstStep && IsSequential)
         {

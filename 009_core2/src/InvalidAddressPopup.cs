@@ -29,7 +29,7 @@ internal class InvalidAddressPopup : IDualChoiceDialog, IBannerContent
 				null
 			};
 			// Unlike CanExecute, this assumes g() returns a value, and a null there throws.
-			CDUConventionInformation cduConventionInformation = smobile.eventRouter.g().cduConventionInformation;
+			CDUConventionInformation cduConventionInformation = smobile.eventRouter.GetConventionInfo().cduConventionInformation;
 			// A missing convention leaves the last part null, which string.Concat treats as empty,
 			// so the description still builds.
 			parts[4] = cduConventionInformation == null ? null : cduConventionInformation.actualAddressToCheck.Replace(StringTable.GetString(34440), StringTable.GetString(34445));

@@ -18,7 +18,7 @@ internal class InvalidAddressSolicitation : PopupActionBase<ConventionEvent>
 	public override bool CanExecute()
 	{
 		// Returns false when there is no convention information.
-		CDUConventionInformation cduConventionInformation = smobile.eventRouter.g()?.cduConventionInformation;
+		CDUConventionInformation cduConventionInformation = smobile.eventRouter.GetConventionInfo()?.cduConventionInformation;
 		if (cduConventionInformation == null)
 		{
 			return false;
@@ -38,6 +38,6 @@ internal class InvalidAddressSolicitation : PopupActionBase<ConventionEvent>
 
 	public override void OnValidated()
 	{
-		smobile.eventRouter.i();
+		smobile.eventRouter.SaveAddressForValidation();
 	}
 }

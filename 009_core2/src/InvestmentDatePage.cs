@@ -34,7 +34,7 @@ internal class InvestmentDatePage : SequentialPage<SPensionSimulationPage>, IAcc
         
         if (pAction == 1)
         {
-            n(true, false, true);
+            ToggleActionLoader(true, false, true);
         }
     }
     
@@ -44,6 +44,6 @@ internal class InvestmentDatePage : SequentialPage<SPensionSimulationPage>, IAcc
     public override void UnblockForAction(int pAction, bool pSuccess = true)
     {
         base.UnblockForAction(pAction, pSuccess);
-        n(false, true, false);
+        ToggleActionLoader(false, true, false);
     }
 }

@@ -14,7 +14,7 @@ class InvestmentEditScreen : EditScreenBase
     protected override int contentLayout => Resource.Layout.savings_challenge_dialog_content;
 
     // The bottom padding for datasWrapper must have a different value for savings challenges
-    protected override int dateWrapperPaddingBottom => DimensionConverter.a(0);
+    protected override int dateWrapperPaddingBottom => DimensionConverter.DpToPx(0);
 
     // Split indicator bubble by 2, because half of it is outside the widget.
     protected override int indicatorBubbleDivision => 2;
@@ -42,7 +42,7 @@ class InvestmentEditScreen : EditScreenBase
         RelativeLayout.LayoutParams completionIndicatorBody = datesIndicatorWrapper.LayoutParameters as RelativeLayout.LayoutParams;
         // The wrapper is widened to the converted size of 400; it must sit in a RelativeLayout or
         // the cast yields null.
-        completionIndicatorBody.Width = DimensionConverter.a(400);
+        completionIndicatorBody.Width = DimensionConverter.DpToPx(400);
         datesIndicatorWrapper.LayoutParameters = completionIndicatorBody;
     }
 

@@ -17,10 +17,10 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
     {
         base.Init();
         CreateServiceCall<core2.rsRoboSimulationIn, core2.rsRoboSimulationOut>()
-            .a(core2.smobile.comcore.rsRoboSimulation)
-            .c(CalculationWorkingConclusion)
-            .e(null)
-            .h();
+            .SetStartAction(core2.smobile.comcore.rsRoboSimulation)
+            .SetSuccessHandler(CalculationWorkingConclusion)
+            .SetBusinessErrorsHandler(null)
+            .Run();
     }
 
     /// <summary>
@@ -33,12 +33,12 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
             ExecuteSimulationRequest();
             return;
         }
-        core2.smobile.NavigationDispatcher.f(core2.ActionEvent.recalculateRoboSimulation, null);
+        core2.smobile.NavigationDispatcher.LogAction(core2.ActionEvent.recalculateRoboSimulation, null);
         CreateServiceCall<core2.rsRoboSimulationIn, core2.rsRoboSimulationOut>()
-            .a(RequestSimulation)
-            .c(RecalculationWorkingConclusion)
-            .e(null)
-            .g(1);
+            .SetStartAction(RequestSimulation)
+            .SetSuccessHandler(RecalculationWorkingConclusion)
+            .SetBusinessErrorsHandler(null)
+            .Start(1);
     }
 
     /// <summary>
@@ -59,7 +59,7 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
     /// </summary>
     private void ExecuteSimulationRequest()
     {
-        if(core2.smobile.eventRouter.a == 0)
+        if(core2.smobile.eventRouter.AuthType == 0)
         {
             OpenModalChain();
         } else
@@ -86,7 +86,7 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeRoboSimulator, Navigation.Source, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeRoboSimulator, Navigation.Source, null);
     }
 
     public string GetRotatorSection()

@@ -59,6 +59,20 @@ internal class InvocationContext
   }
 
   /// <summary>
+  /// Takes source, target and bundle of the redirection; an open bank response also becomes the route.
+  /// </summary>
+  public void ApplyRedirection(RedirectionState pState)
+  {
+    this.Source = pState.Source;
+    this.Target = pState.Target;
+    this.Bundle = pState.Bundle;
+    if (pState is OpenBankResponseHandler route)
+    {
+      this.Route = route;
+    }
+  }
+
+  /// <summary>
   /// OptionA means no mode; any other value counts as set.
   /// </summary>
   public bool HasMode()

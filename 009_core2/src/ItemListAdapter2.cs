@@ -38,6 +38,14 @@ class ItemListAdapter2 : BaseAdapter
     public override int Count
         => this.items.Count;
 
+    public override View GetView(int position, View convertView, ViewGroup parent)
+    {
+        View row = convertView ?? LayoutInflater.From(parent.Context).Inflate(Resource.Layout.pair_item_row, parent, false);
+        row.FindViewById<TextView>(Resource.Id.key_label).Text = this.items[position].Key;
+        row.FindViewById<TextView>(Resource.Id.value_label).Text = this.items[position].Value;
+        return row;
+    }
+
     /// <summary>
     /// Replaces the whole list reference rather than copying, then refreshes the attached view.
     /// </summary>

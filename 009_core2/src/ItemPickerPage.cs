@@ -19,7 +19,7 @@ internal class ItemPickerPage : DialogPageBase
     {
         if (core2.smobile.AppSettings.ac)
         {
-            c(this.simulationSynthesis, this.description, true);
+            SetHeader(this.simulationSynthesis, this.description, true);
         }
         
         base.PrepareView(inflater, container);

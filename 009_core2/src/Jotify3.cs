@@ -40,6 +40,22 @@ internal sealed class DocumentsFilterFragment : ScreenFragment {
         return l_ViewConent;
     }
 
+    protected override void PrepareView(LayoutInflater inflater, View v) {
+        this.container = v.FindViewById(Resource.Id.container);
+        this.lblForm = v.FindViewById<TextView>(Resource.Id.lbl_form);
+        this.selectFormLayout = v.FindViewById(Resource.Id.select_form_layout);
+        this.separatorView = v.FindViewById(Resource.Id.separator_view);
+        this.fromErrorView = v.FindViewById<TextView>(Resource.Id.from_error_view);
+        this.toErrorView = v.FindViewById<TextView>(Resource.Id.to_error_view);
+        this.fromDateInput = v.FindViewById<TextView>(Resource.Id.from_date_input);
+        this.toDateInput = v.FindViewById<TextView>(Resource.Id.to_date_input);
+        this.warningText = v.FindViewById<TextView>(Resource.Id.warning_text);
+        this.accountsList = v.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.accounts_list);
+        this.accountsAdapter = new BankAccountsAdapter(this.criteria.PrimaryAccounts, this.criteria.ExcludedAccounts, this.SetExcludedAccounts);
+        this.accountsList.SetAdapter(this.accountsAdapter);
+        this.UpdateDateInputs();
+    }
+
     private void SetExcludedAccounts(System.Collections.Generic.List<core2.BankAccount> accounts) {
         this.criteria.ExcludedAccounts = accounts;
     }
@@ -76,7 +92,7 @@ internal sealed class DocumentsFilterFragment : ScreenFragment {
     }
 
     protected override void CreateNavigationEvent() {
-        core2.smobile.NavigationDispatcher.e(NavigationEvent.invokeEDocumentsFilter, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeEDocumentsFilter, null);
     }
 }
 
@@ -87,6 +103,12 @@ internal class BankAccountsAdapter : Android.Support.V7.Widget.RecyclerView.Adap
     /// </summary>
     private System.Collections.Generic.List<core2.BankAccount> selectedAccounts;
     private Action<System.Collections.Generic.List<core2.BankAccount>> onSelectionChanged;
+
+    public BankAccountsAdapter(System.Collections.Generic.List<core2.BankAccount> accounts, System.Collections.Generic.List<core2.BankAccount> selectedAccounts, Action<System.Collections.Generic.List<core2.BankAccount>> onSelectionChanged) {
+        this.accounts = accounts;
+        this.selectedAccounts = selectedAccounts ?? new System.Collections.Generic.List<core2.BankAccount>();
+        this.onSelectionChanged = onSelectionChanged;
+    }
 
     public override int ItemCount {
         get {
@@ -106,6 +128,22 @@ internal class BankAccountsAdapter : Android.Support.V7.Widget.RecyclerView.Adap
         } else {
             return new IconTextHolder(Android.Views.LayoutInflater.From(parent.Context).Inflate(2131492914, parent, false));
         }
+    }
+
+    /// <summary>
+    /// The selected accounts are the ones left out of the filter.
+    /// </summary>
+    public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position) {
+        if (position == 0) {
+            holder.ItemView.Click -= this.OnSelectAllClick;
+            holder.ItemView.Click += this.OnSelectAllClick;
+            return;
+        }
+        var l_Holder = (IconTextHolder)holder;
+        var l_Account = this.accounts[position - 1];
+        l_Holder.IsSelected = this.selectedAccounts.Contains(l_Account);
+        l_Holder.TitleLabel.Text = l_Account.id?.key;
+        l_Holder.Icon.SetBackgroundResource(l_Holder.IsSelected ? 2131231136 : 2131231306);
     }
 
     private void OnSelectAllClick(object sender, EventArgs e) {

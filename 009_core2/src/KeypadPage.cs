@@ -8,6 +8,12 @@ internal sealed partial class KeypadPage : ScreenFragment, View.IOnClickListener
     private Action<double> valueCallback;
     private bool hideExtraKey;
 
+    public KeypadPage(Action closeCallback, Action<double> valueCallback, bool hideExtraKey = false) : base(closeCallback)
+    {
+        this.valueCallback = valueCallback;
+        this.hideExtraKey = hideExtraKey;
+    }
+
     protected override int Layout
     {
         get
@@ -36,7 +42,7 @@ internal sealed partial class KeypadPage : ScreenFragment, View.IOnClickListener
                 2131296676,
                 2131296677
         };
-        this.a(obj, array);
+        this.SetKeyListeners(obj, array);
         // When hideExtraKey is set, that key is blanked and disabled, so no press can come from
         // it.
         if (this.hideExtraKey)
@@ -50,6 +56,25 @@ internal sealed partial class KeypadPage : ScreenFragment, View.IOnClickListener
     {
     }
     
+    private void SetKeyListeners(View root, int[] keyIds)
+    {
+        foreach (int id in keyIds)
+        {
+            root.FindViewById(id).SetOnClickListener(this);
+        }
+    }
+
+    /// <summary>
+    /// Only keys that show a number report a value.
+    /// </summary>
+    public void OnClick(View v)
+    {
+        if (v is TextView key && double.TryParse(key.Text, out double value))
+        {
+            this.valueCallback?.Invoke(value);
+        }
+    }
+
     private void OnCloseClick(object sender, EventArgs e)
     {
         this.CloseCallback.Invoke();

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Android.Views;
 using Android.Widget;
 
@@ -30,6 +31,82 @@ internal partial class KeypadView : ScreenFragment, View.IOnClickListener
 	readonly int maxLengthLimit;
 
 	bool standardValueSelected;
+
+	KeypadValue Editable;
+
+	KeypadView(Action closeCallback, string value, string warningMessage, double baseCommission) : base(closeCallback)
+	{
+		baseValue = value;
+		baseMessage = warningMessage;
+		this.baseCommission = baseCommission;
+	}
+
+	protected override void PrepareView(LayoutInflater inflater, View v)
+	{
+		TextView_warning = v.FindViewById<TextView>(Resource.Id.keypad_warning);
+		v.FindViewById<TextView>(Resource.Id.keypad_title).Text = baseValue;
+		Editable = new KeypadValue(v.FindViewById<TextView>(Resource.Id.keypad_value), maxLengthLimit, baseCommission > 0 ? ((long)baseCommission).ToString(CultureInfo.InvariantCulture) : string.Empty);
+		int[] keys = { 2131296674, 2131296675, 2131296676, 2131296677, 2131296678, 2131296679, 2131296680, 2131296681, 2131296682, 2131296683, 2131296684, 2131296685 };
+		foreach (int key in keys)
+			v.FindViewById(key).SetOnClickListener(this);
+		v.FindViewById(Resource.Id.keypad_validate).Click += HandleImageButtonValidate_Click;
+		v.FindViewById(Resource.Id.keypad_information).Click += HandleImageButtonGoToInformation_Click;
+		Editable.SetText();
+		ManageView();
+	}
+
+	/// <summary>
+	/// The warning shows while the typed value fails the test it was given.
+	/// </summary>
+	void ManageView()
+	{
+		bool valid = autoSubmit ? isValidDigit((int)Editable.Value) : double_TEST(Editable.Value);
+		if (valid)
+			HideText();
+		else
+			ShowText(baseMessage);
+	}
+
+	/// <summary>
+	/// The digits typed on the keypad, shown in a text view and read as a number.
+	/// </summary>
+	sealed class KeypadValue
+	{
+		readonly TextView display;
+		readonly int maxLength;
+		string digits;
+
+		public KeypadValue(TextView display, int maxLength, string initial)
+		{
+			this.display = display;
+			this.maxLength = maxLength;
+			digits = initial ?? string.Empty;
+		}
+
+		public double Value => digits.Length == 0 ? 0 : double.Parse(digits, CultureInfo.InvariantCulture);
+
+		public void HandleInput(int digit)
+		{
+			if (digits.Length < maxLength)
+				digits = (digits == "0" ? string.Empty : digits) + digit;
+		}
+
+		public void Delete()
+		{
+			if (digits.Length > 0)
+				digits = digits.Substring(0, digits.Length - 1);
+		}
+
+		public void Clear()
+		{
+			digits = string.Empty;
+		}
+
+		public void SetText()
+		{
+			display.Text = digits;
+		}
+	}
 
 	/// <summary>
 	/// Integer mode defaults to eight digits and enables autoSubmit, which disables the delete key
@@ -110,7 +187,7 @@ internal partial class KeypadView : ScreenFragment, View.IOnClickListener
 	}
 
 	protected override void CreateNavigationEvent(){
-		core2.smobile.NavigationDispatcher.Dispatch(core2.NavigationEvent.invokeLoanSimulatorUserValue, null);
+		core2.smobile.NavigationDispatcher.LogNavigationSimple(core2.NavigationEvent.invokeLoanSimulatorUserValue, null);
 	}
 
 	void HandleImageButtonGoToInformation_Click(object sender, EventArgs e)

@@ -7,6 +7,15 @@ internal partial class LabelScreen : SequentialPage<CardStatusPage>, IActionButt
 {
     private TextView sectionTitle;
     private TextView radioHelper;
+    private CheckBox Checkbox;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.label_screen, container, false);
+        sectionTitle = ScreenView.FindViewById<TextView>(Resource.Id.section_title);
+        radioHelper = ScreenView.FindViewById<TextView>(Resource.Id.radio_helper);
+        Checkbox = ScreenView.FindViewById<CheckBox>(Resource.Id.checkbox);
+    }
 
     internal override bool HasNavigationBar { get { return true; } }
 

@@ -16,12 +16,32 @@ internal partial class LightAuthFragment : SequentialPage<PinVerificationScreen2
     /// </summary>
     private ViewGroup LoginScreen;
 
+    private EditText PinInput;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.light_auth, container, false);
+        LoginScreen = ScreenView.FindViewById<ViewGroup>(Resource.Id.login_screen);
+        PinInput = ScreenView.FindViewById<EditText>(Resource.Id.pin_input);
+        ScreenView.FindViewById(Resource.Id.biometric_button).Click += BiometricButton_Click;
+        SetHeader(DisplayMode.Pending, Page.Title, true);
+        SetActionButton(Page.Title, true, true);
+    }
+
+    /// <summary>
+    /// The typed PIN is sent for verification.
+    /// </summary>
+    protected override void ActionButtonWasPressed()
+    {
+        Page.VerifyPin(PinInput.Text);
+    }
+
     public override void OnResume()
     {
         base.OnResume();
         core2.smobile.configStore.RequestBiometricsPrompt(this);
 
-        if (!core2.smobile.f.a)
+        if (!core2.smobile.biometricStore.CanUseBiometrics)
             return;
 
         // The login screen is shown only when a PIN is required; otherwise it stays as laid out.
@@ -54,11 +74,21 @@ internal partial class LightAuthFragment : SequentialPage<PinVerificationScreen2
             return;
 
         base.BlockForAction(pAction);
-        n(true, false, true);
+        ToggleActionLoader(true, false, true);
     }
 
     private void BiometricButton_Click(object sender, EventArgs e)
     {
-        core2.smobile.f.a(this, a);
+        core2.smobile.biometricStore.RequestAccess(this, Page.VerifyPin);
+    }
+
+    /// <summary>
+    /// Ends the loading state; the callback runs once the wrong PIN is shown.
+    /// </summary>
+    public void WrongPin(Action pRenderDoneCB = null)
+    {
+        UnblockForAction(1, false);
+        ToggleActionLoader(false, true, true);
+        pRenderDoneCB?.Invoke();
     }
 }

@@ -71,7 +71,7 @@ abstract partial class LimitPageBase<T0> : ScreenBase3<T0>, IRevolvingWarning, I
 		}
 	}
 	
-	protected LimitPageBase(core2.CreditCardInformation cardInformation, iy presenter) : 
+	protected LimitPageBase(core2.CreditCardInformation cardInformation, IViewPresenter presenter) : 
 			base(presenter)
 	{
 		this.CardInformation = cardInformation;
@@ -88,11 +88,25 @@ abstract partial class LimitPageBase<T0> : ScreenBase3<T0>, IRevolvingWarning, I
 	/// </summary>
 	protected void SubmitLimit(core2.Amount amount, DateTime? date)
 	{
-		if (e())
+		if (IsBusy)
 		{
 			return;
 		}
-		this.b(amount, date, this.IsFinalPick);
+		this.SendLimit(amount, date, this.IsFinalPick);
+	}
+
+	public void AcceptRevolvingWarning(bool hasAccepted)
+	{
+		this.IsConfirmed = hasAccepted;
+	}
+
+	private void SendLimit(core2.Amount amount, DateTime? date, bool dppAccepted)
+	{
+		CreateServiceCall<core2.wsHandleCreditCardLimitIn, core2.wsHandleCreditCardLimitOut>()
+			.SetStartAction((context, handler) => core2.smobile.comcore.wsHandleCreditCardLimit(context, this.CardInformation.cardID, amount, date, dppAccepted, handler))
+			.SetSuccessHandler((request, response) => Exit())
+			.SetBusinessErrorsHandler(ShowBusinessErrors)
+			.Start(DefaultStep);
 	}
 	
 	/// <summary>

@@ -42,6 +42,13 @@ internal partial class LiquidationPage : ScreenBase3<LiquidationView>, ILiquidat
                 .Run();
     }
 
+    private void OnLiquidationLoaded(wsPLLiquidationIn pIn, wsPLLiquidationOut pOut)
+    {
+        Liquidation = pOut.liquidation;
+        IsCompleted = pOut.isCompleted;
+        SetDataLoaded();
+    }
+
     /// <summary>
     /// The first error's client message is shown when it is present and not empty. Otherwise,
     /// including for a null array, an empty array or a null first error, a default text is used.
@@ -68,6 +75,6 @@ internal partial class LiquidationPage : ScreenBase3<LiquidationView>, ILiquidat
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokePLLiquidation, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLLiquidation, Navigation.Source, null);
     }
 }

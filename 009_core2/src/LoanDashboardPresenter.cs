@@ -46,10 +46,18 @@ partial class LoanDashboardPresenter : TransactionHistoryPageBase
             CurrentAccount = smobile.comcore.cache.GetAccountByID(mStarterProductId);
         }
 
-        CreateServiceCall<wsCediesGetDashboardIn, wsCediesGetDashboardOut>().a((A, B) =>
+        CreateServiceCall<wsCediesGetDashboardIn, wsCediesGetDashboardOut>().SetStartAction((A, B) =>
             smobile.comcore.wsCediesGetDashboard(A, CurrentProduct.id, B)
-        ).c((req, resp) => OnDashboardLoaded(req, resp)
-        ).e(null).h();
+        ).SetSuccessHandler((req, resp) => OnDashboardLoaded(req, resp)
+        ).SetBusinessErrorsHandler(null).Run();
+    }
+
+    private void OnDashboardLoaded(wsCediesGetDashboardIn pIn, wsCediesGetDashboardOut pOut)
+    {
+        Loan = pOut.loanData;
+        LoanNumber = pOut.loanNumber;
+        TotalAmount = pOut.totalAmount;
+        SetDataLoaded();
     }
 
     /// <summary>
@@ -57,16 +65,16 @@ partial class LoanDashboardPresenter : TransactionHistoryPageBase
     /// </summary>
     public void CanReturn()
     {
-        CreateServiceCall<wsCediesStartApplicationIn, wsCediesStartApplicationOut>().a((A, B) =>
+        CreateServiceCall<wsCediesStartApplicationIn, wsCediesStartApplicationOut>().SetStartAction((A, B) =>
             smobile.comcore.wsCediesStartApplication(A, B)
-        ).c((_, resp) =>
+        ).SetSuccessHandler((_, resp) =>
         {
             smobile.Navigator.OpenCediesPublicity(resp, false);
-        }).e(null).g(ServiceTimeout);
+        }).SetBusinessErrorsHandler(null).Start(ServiceTimeout);
     }
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesHistory, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesHistory, Navigation.Source, null);
     }
 }

@@ -61,7 +61,7 @@ internal sealed class LoanRecordCreatePage : ScreenBase3<ILoanRecordCreateView>,
 
 	protected override void CreateNavigationEvent ()
 	{
-		smobile.NavigationDispatcher.TrackNavigationEvent (NavigationEvent.invokePLLoading, Navigation.DestinationId, null);
+		smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.invokePLLoading, Navigation.Source, null);
 	}
 
 	private void createPersonalLoan(ServiceContext pCtx, comcore.comcoreResultHandler<wsPLCreateLoanRecordIn, wsPLCreateLoanRecordOut> pCallback){

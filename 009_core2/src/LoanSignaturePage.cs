@@ -54,11 +54,11 @@ internal abstract class LoanSignaturePage : ScreenBase3<IDocumentSignatureView>,
     {
         if (pDocumentID.Equals(SignatureOutput.pdfContract))
         {
-            smobile.NavigationDispatcher.TrackNavigation(NavigationEvent.invokePLContract, null);
+            smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokePLContract, null);
         }
         else
         {
-            smobile.NavigationDispatcher.TrackNavigation(NavigationEvent.invokePLLoanSchedule, null);
+            smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokePLLoanSchedule, null);
         }
         return InvokeDocument(pDocumentID, View);
     }
@@ -97,6 +97,6 @@ internal abstract class LoanSignaturePage : ScreenBase3<IDocumentSignatureView>,
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokePLDocuments, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLDocuments, Navigation.Source, null);
     }
 }

@@ -55,5 +55,5 @@ internal sealed class LoanSimulatorInfoPanel : ScreenFragment
     }
 
     protected override void CreateNavigationEvent()
-        => core2.smobile.NavigationDispatcher.e(NavigationEvent.invokeLoanSimulatorInformation, null);
+        => core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeLoanSimulatorInformation, null);
 }

@@ -40,7 +40,7 @@ internal class LottieActionScreen : SequentialPage<RiskQuestionnaireStep>, IDisc
   public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
   {
     // Keeps the first menu item before the base call runs; a menu with no items throws here.
-    this.uko = menu.GetItem(0);
+    this.ActionMenuItem = menu.GetItem(0);
     base.OnCreateOptionsMenu(menu, inflater);
   }
 
@@ -54,7 +54,7 @@ internal class LottieActionScreen : SequentialPage<RiskQuestionnaireStep>, IDisc
       return;
     // Blocking for action 10 passes true first, and unblocking passes it in the second slot, so
     // the argument order matters.
-    this.n(true, false, false);
+    this.ToggleActionLoader(true, false, false);
   }
 
   public override void UnblockForAction(int pAction, bool pSuccess)
@@ -64,7 +64,7 @@ internal class LottieActionScreen : SequentialPage<RiskQuestionnaireStep>, IDisc
       return;
     // Unblocking runs after the base handler, with the flags in the reverse position from
     // blocking.
-    this.n(false, true, false);
+    this.ToggleActionLoader(false, true, false);
   }
 
   private void OnActionClicked(object sender, EventArgs e) => this.Page.RedirectToAction();

@@ -362,7 +362,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
 
     public void OpenFaqDetail(NewsDetailType detailType, string title, string faqId)
     {
-        smobile.NavigationDispatcher.g(
+        smobile.NavigationDispatcher.LogActionWithProperties(
             ActionEvent.ActionShortcutClick,
             null,
             new Tuple<EventProperty, string>[]
@@ -415,7 +415,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
         List<Document> documents = Attachments.Documents;
         documents.Add(
             document);
-        Attachments = smobile.m.a(
+        Attachments = smobile.mailDocuments.ProcessDocuments(
             SD_ACTION.SEND_MAIL,
             Attachments.Documents,
             false);
@@ -516,7 +516,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
 
     public string GetRotatorSection()
     {
-        if (HasMailboxState && !smobile.m.er)
+        if (HasMailboxState && !smobile.mailDocuments.MailSent)
         {
             return StringTable.GetString(40388);
         }
@@ -531,7 +531,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
             SessionState session = smobile.eventRouter;
             // -1 is reported as the badge value when there is no session.
             int unreadMessages = (session == null ? -1 : smobile.eventRouter.GetConventionInfo().unreadMessages);
-            smobile.NavigationDispatcher.c(
+            smobile.NavigationDispatcher.LogNavigationWithProperties(
                 NavigationEvent.invokeMessages,
                 Navigation.Source,
                 new Tuple<EventProperty, string>[]
@@ -543,7 +543,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
         }
         if (mailboxState == MailboxState.Aggregated)
         {
-            smobile.NavigationDispatcher.b(
+            smobile.NavigationDispatcher.LogNavigationBySource(
                 NavigationEvent.AggregAccOtherBank,
                 Navigation.Source,
                 null);

@@ -79,7 +79,7 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 
 	protected override void CreateNavigationEvent()
 	{
-		core2.smobile.NavigationDispatcher.e(NavigationEvent.invokeNewMessage, null);
+		core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeNewMessage, null);
 	}
 
 	private void OnSubjectTextChanged(Object sender, TextChangedEventArgs args)

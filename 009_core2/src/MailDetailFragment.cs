@@ -63,7 +63,7 @@ sealed partial class MailDetailFragment : ScreenFragment
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.e(NavigationEvent.invokeMessageDetail, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeMessageDetail, null);
     }
 
     /// <summary>

@@ -54,7 +54,7 @@ sealed class MailGroupAdapter : ExpandableListAdapterBase {
 			header = uef.LayoutInflater.Inflate(Resource.Layout.list_header, null);
 			// Headers are indented by 10 only when that setting is on.
 			if (core2.smobile.AppSettings.ab) {
-				header.SetPadding(DimensionConverter.a(10), 0, 0, 0);
+				header.SetPadding(DimensionConverter.DpToPx(10), 0, 0, 0);
 			}
 		}
 		var tv_header = header.FindViewById<TextView>(Resource.Id.header_item);

@@ -104,7 +104,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         // The documents tab takes categories, not groups, and renders its title in accepted mode.
         if ((object)base.SelectedPage is DocumentCategoryPage)
         {
-            this.c(DisplayMode.Accepted, base.SelectedPage.Title, true);
+            this.SetHeader(DisplayMode.Accepted, base.SelectedPage.Title, true);
             ((object)base.SelectedPage as DocumentCategoryPage).SetCategories(base.Page.MailsAndDocumentCategoriesResult.documentCategories);
         }
         this.ac = false;

@@ -53,7 +53,7 @@ partial class MapReadyCallback : Java.Lang.Object, IOnMapReadyCallback, Android.
 		{
 			action(this.Map = googleMap);
 		}
-		this.b();
+		this.RunPendingActions();
 	}
 
 	/// <summary>

@@ -34,7 +34,7 @@ internal partial class MatriculeFormView : SequentialPage<CediesApplication>, Ce
     public override bool OnOptionsItemSelected(IMenuItem item)
     {
         // Clearing focus first lets the keyboard close before the entered text is submitted.
-        if (item == uko)
+        if (item == ActionMenuItem)
         {
             searchInformationSubtitle.ClearFocus();
             Page.Submit(searchInformationSubtitle.Text);

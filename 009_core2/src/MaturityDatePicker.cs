@@ -36,6 +36,13 @@ internal partial class MaturityDatePicker : DatePicker2
 		}
 	}
 
+	public MaturityDatePicker(DateTime pDate, DateTime pMinDate, DateTime pMaxDate, Func<DateChangeArgs, bool> pCallback, string pCaption, IViewPresenter pPresenter) : base(pDate, pCallback, pPresenter)
+	{
+		MinDate = pMinDate;
+		MaxDate = pMaxDate;
+		Caption = pCaption;
+	}
+
 	/// <summary>
 	/// This chains to another constructor that sets the dates and caption; the hint is set last.
 	/// </summary>

@@ -17,7 +17,7 @@ internal class MenuOrderScreen : ScreenBase3<IBulletPresenter>, IMenuOrderView, 
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeChangeMenuOrder, this.Navigation.l);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeChangeMenuOrder, this.Navigation.Source);
     }
 
 }

@@ -2,7 +2,7 @@ using System;
 using Android.Widget;
 using core2;
 
-internal class MessageDetailFragment : SequentialPage<MailDetailPage>, op, IViewPresenter, IFilePresenter {
+internal class MessageDetailFragment : SequentialPage<MailDetailPage>, ICorrespondanceDetailS, IViewPresenter, IFilePresenter {
     private RelativeLayout replyLayout;
 
     private TextView subjectLabel;
@@ -26,7 +26,7 @@ internal class MessageDetailFragment : SequentialPage<MailDetailPage>, op, IView
 
     private void BindMail() {
         this.subjectLabel.Text = Page.Mail.subject;
-        this.dateLabel.Text = DateTimeExtensions.c(Page.Mail.timestamp, RelativeDate.ServerNow).ToUpper();
+        this.dateLabel.Text = DateTimeExtensions.ToRelativeDateString(Page.Mail.timestamp, RelativeDate.ServerNow).ToUpper();
 
         // Handlers are added on each bind, so binding the same view twice would fire a tap twice.
         attachmentView.Click += this.OnAttachmentClick;

@@ -10,6 +10,11 @@ internal sealed class MessageDialog : MessageDialogFragment
 {
     private IMessageIterator messages;
 
+    internal MessageDialog(bool useAlertStyle, IMessageIterator messages, Action dismissCallback, bool isCancelable) : base(useAlertStyle, messages.Message, dismissCallback, isCancelable)
+    {
+        this.messages = messages;
+    }
+
     public override void Dismiss(Action cb)
     {
         if (!this.ShowNextMessage())

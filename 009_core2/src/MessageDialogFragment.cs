@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.OS;
 using Android.Text;
-using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 using Android.Support.V4.App;
@@ -115,6 +114,30 @@ internal partial class MessageDialogFragment : DialogFragment
         }
     }
 
+    protected MessageDialogFragment()
+    {
+    }
+
+    /// <summary>
+    /// An alert-style message closes on its own after a delay; a cancelable one also closes when
+    /// cancelled.
+    /// </summary>
+    internal MessageDialogFragment(bool useAlertStyle, string message, System.Action dismissCallback, bool isCancelable)
+    {
+        UseAlertStyle = useAlertStyle;
+        Message = message;
+        DismissCallback = dismissCallback;
+        IsCancelable = isCancelable;
+    }
+
+    /// <summary>
+    /// Shows the message over the current screen.
+    /// </summary>
+    internal void Show()
+    {
+        lu.telvevel.snetmobile.smobile.ActivityRouter.PushFeedback(this);
+    }
+
     public void SetImages(SImages good)
     {
         Images = good;
@@ -173,7 +196,7 @@ internal partial class MessageDialogFragment : DialogFragment
 
     protected void ScheduleAutoDismiss()
     {
-        ShowMessage(Message);
+        SetMessage(Message);
         // DismissDelay is never set here, so it stays 0 unless a subclass assigns it.
         smobile.ApiUrls.DelayedExecution(DismissDelay, delegate { Dismiss(doAfterRotate); });
     }

@@ -156,7 +156,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 		get
 		{
 			bool flag = this.MailAdapter.HasSelectedMails;
-			int selectionOffset = flag ? DimensionConverter.a(40) : 0;
+			int selectionOffset = flag ? DimensionConverter.DpToPx(40) : 0;
 			bool compact = core2.smobile.AppSettings.ac;
 			return (compact ? 70 : 156) + selectionOffset;
 		}
@@ -176,7 +176,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	/// </summary>
 	public void OpenDocumentAt(int index)
 	{
-		base.a.Page.RemoveAttachment(base.a.Page.Attachments.Documents[index]);
+		Container.Page.RemoveAttachment(Container.Page.Attachments.Documents[index]);
 	}
 
 	public void CloseMailDetail()
@@ -189,12 +189,12 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	public void ArchiveMail(core2.MailMetaInformation mail)
 	{
-		base.a.Page.OpenNewsDetail(mail.ID);
+		Container.Page.OpenNewsDetail(mail.ID);
 	}
 
 	public void DeleteMail(core2.MailMetaInformation mail)
 	{
-		base.a.Page.aa(new core2.ID[]
+		Container.Page.aa(new core2.ID[]
 		{
 			mail.ID
 		});
@@ -202,12 +202,12 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	public void StarMail(core2.MailMetaInformation mail)
 	{
-		base.a.Page.k(mail.ID);
+		Container.Page.k(mail.ID);
 	}
 
 	public void DiscardMailId(core2.ID id)
 	{
-		base.a.Page.ae(id);
+		Container.Page.ae(id);
 	}
 
 	/// <summary>
@@ -218,17 +218,17 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	{
 		if (option == 0)
 		{
-			base.a.PageStateValue.a(StringTable.GetString(119544));
+			Container.PageStateValue.a(StringTable.GetString(119544));
 			return;
 		}
 		if (option == 2)
 		{
-			base.a.PageStateValue.a(StringTable.GetString(119496));
+			Container.PageStateValue.a(StringTable.GetString(119496));
 			return;
 		}
 		if (option == 1)
 		{
-			base.a.PageStateValue.BeginPick();
+			Container.PageStateValue.BeginPick();
 		}
 	}
 
@@ -259,7 +259,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	private void OnNavigationCheckClicked(object sender, EventArgs e)
 	{
-		base.a.Page.IsNavigationIdle();
+		Container.Page.IsNavigationIdle();
 	}
 
 	/// <summary>

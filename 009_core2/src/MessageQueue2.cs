@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 /// <summary>
-/// Exposes the first message without removing it; consumedMessages starts empty and the shown code
-/// never fills it.
+/// Exposes the first message without removing it; MoveToNext moves it to consumedMessages.
 /// </summary>
 internal class MessageQueue2 : IMessageIterator
 {
@@ -32,6 +31,12 @@ internal class MessageQueue2 : IMessageIterator
     public bool HasNext()
     {
         return Message != null;
+    }
+
+    public void MoveToNext()
+    {
+        consumedMessages.Add(messages[0]);
+        messages.RemoveAt(0);
     }
 
     /// <summary>

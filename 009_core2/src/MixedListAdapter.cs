@@ -73,6 +73,14 @@ internal sealed partial class MixedListAdapter : RecyclerView.Adapter
         (pHolder as BodyTextHolder).BodyText.Text = (Datas[pPosition] as NamedItem).Name;
     }
 
+    private void BindSelectableItem(RecyclerView.ViewHolder pHolder, int pPosition)
+    {
+        TitleIconHolder tHolder = pHolder as TitleIconHolder;
+        tHolder.TitleText.Text = (Datas[pPosition] as SelectableItem).Name;
+        tHolder.ItemView.Tag = pPosition;
+        tHolder.ItemView.Click += SelectableClick;
+    }
+
     /// <summary>
     /// The tapped view's Tag must be the position of a SelectableItem; another item type leaves
     /// tItem null and throws.

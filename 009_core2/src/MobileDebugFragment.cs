@@ -4,7 +4,7 @@ using Android.Views;
 using System.IO;
 using core2;
 
-internal class MobileDebugFragment : SequentialPage<akp>, qi, IViewPresenter
+internal class MobileDebugFragment : SequentialPage<ScreenshotSendFragment>, CDUMainActivity, IViewPresenter
 {
 	private EditText mailToInput;
 
@@ -65,7 +65,7 @@ internal class MobileDebugFragment : SequentialPage<akp>, qi, IViewPresenter
 
         if (pAction == 1)
 		{
-			this.n(true, false, true);
+			this.ToggleActionLoader(true, false, true);
 		}
 	}
 
@@ -75,7 +75,7 @@ internal class MobileDebugFragment : SequentialPage<akp>, qi, IViewPresenter
 
         if (pAction == 1)
 		{
-			this.n(false, true, false);
+			this.ToggleActionLoader(false, true, false);
 		}
 	}
 }

@@ -55,7 +55,7 @@ class MaritalStatusDialog : TypedDialogFragment<MaritalStatusPicker>
 		// layoutParams is null and the next line throws.
 		var layoutParams = FragmentView.LayoutParameters as FrameLayout.LayoutParams;
 		// A 40 dp bottom margin is converted to pixels for the current screen density.
-		layoutParams.BottomMargin = DimensionConverter.DpToPixels(40);
+		layoutParams.BottomMargin = DimensionConverter.DpToPx(40);
 		FragmentView.LayoutParameters = layoutParams;
 
 		// Removing the button

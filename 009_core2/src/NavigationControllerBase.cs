@@ -1074,7 +1074,7 @@ abstract class NavigationControllerBase : ControllerBase
         // A restricted user is refused silently for any controller that needs authentication, even
         // one without the block marker. The alert raised in CheckNetworkAvailable covers only
         // marked controllers.
-        if (RequiresAuthentication(lController) && core2.smobile.eventRouter.IsUserRestricted())
+        if (RequiresAuthentication(lController) && core2.smobile.eventRouter.HasUserPin())
             return false;
 
         // The current top screen is told it will lose focus before the new controller is
@@ -1127,7 +1127,7 @@ abstract class NavigationControllerBase : ControllerBase
         // others pass even when offline.
         if (!(pController is IInternetServiceBound))
             return true;
-        if (core2.smobile.ApiUrls.HasNetwork())
+        if (core2.smobile.ApiUrls.IsNetworkAvailable())
             return true;
 
         // Offline invocation of a bound controller shows a system alert and is cancelled. Nothing
@@ -1158,7 +1158,7 @@ abstract class NavigationControllerBase : ControllerBase
     {
         // The check passes unless the user is restricted AND the controller carries the block
         // marker. Both must hold for the alert and the refusal.
-        if (!core2.smobile.eventRouter.IsUserRestricted() || !IsRestrictedUser(pController))
+        if (!core2.smobile.eventRouter.HasUserPin() || !IsRestrictedUser(pController))
             return true;
         core2.smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(17548), Dict.Main),
             TranslationExtensions.Translate(StringTable.GetString(17634), Dict.Main),
@@ -1205,7 +1205,7 @@ abstract class NavigationControllerBase : ControllerBase
         // RequiresAuthentication, so it applies to controllers that declare no auth interface.
         if (ForceAuthentificationFromAppLink(pController) && pCurrent == AuthenticationType.None)
         {
-            if (core2.smobile.configStore.IsUsingBiometrics())
+            if (core2.smobile.configStore.IsBiometricsConfigured())
             {
                 return AuthenticationType.Weak;
             }
@@ -1264,7 +1264,7 @@ abstract class NavigationControllerBase : ControllerBase
         // Strong.
         if (pController is IWeakAuthentificationC)
         {
-            if (core2.smobile.configStore.IsUsingBiometrics())
+            if (core2.smobile.configStore.IsBiometricsConfigured())
             {
                 return AuthenticationType.Weak;
             }
@@ -1304,16 +1304,16 @@ abstract class NavigationControllerBase : ControllerBase
         // active, some level is cached, and the comcore confirms a real timeout. If any of them
         // fails, the cached level is kept, so a session that merely looks idle does not force a
         // new login.
-        if (!core2.smobile.eventRouter.IsSessionProbablyActive() &&
-            core2.smobile.eventRouter.CachedAuthState != AuthenticationType.None &&
+        if (!core2.smobile.eventRouter.IsSessionActive() &&
+            core2.smobile.eventRouter.AuthType != AuthenticationType.None &&
             core2.smobile.comcore.DidSessionReallyTimeOut())
         {
-            core2.smobile.eventRouter.CachedAuthState = AuthenticationType.None;
+            core2.smobile.eventRouter.SetAuthType(AuthenticationType.None);
         }
 
         // The expected level is worked out from the cached level after any timeout reset above.
         // Moving this call before the reset would base the check on a stale level.
-        AuthenticationType lExpect = GetContextualAuthentication(core2.smobile.eventRouter.CachedAuthState, pController);
+        AuthenticationType lExpect = GetContextualAuthentication(core2.smobile.eventRouter.AuthType, pController);
 
         // None means the current level already satisfies the controller, so invocation goes on at
         // once. Any other value starts an async login and reports false to the caller.
@@ -1321,13 +1321,12 @@ abstract class NavigationControllerBase : ControllerBase
             return true;
         else
         {
-            // The source is calnedor_buffer when the controller can already navigate, and
-            // direct_access otherwise. On success AuthorizeProcessSucceeded resumes the
+            // The source is App when the controller can already navigate, and User otherwise. On success AuthorizeProcessSucceeded resumes the
             // invocation. On failure the modal chain is closed through the global Navigator, not
             // through this instance.
             AuthenticationRequest lContext = new AuthenticationRequest
             {
-                Source = pController.CanNavigateTo() ? AuthenticationSource.calnedor_buffer : AuthenticationSource.direct_access,
+                Source = pController.CanNavigateTo() ? AuthenticationSource.App : AuthenticationSource.User,
                 AuthType = lExpect,
                 Context = pController.Navigation,
                 OnSuccess = AuthorizeProcessSucceeded,
@@ -1335,12 +1334,24 @@ abstract class NavigationControllerBase : ControllerBase
             };
 
             /* Trigger a login task */
-            RunAuthProcess(lContext);
+            Authenticate(lContext);
 
             // False here does not mean the request was refused. The invocation is deferred until
             // the login callback runs.
             return false;
         }
+    }
+
+    /// <summary>
+    /// Starts the login screen that the request's auth type calls for, in the mode the request
+    /// asks for; a type with no login screen starts nothing.
+    /// </summary>
+    public void Authenticate(AuthenticationRequest pContext)
+    {
+        if (!(GetAuthController(pContext) is BasePresenter lController))
+            return;
+        lController.Navigation.SetMode(GetAuthInvokationMode(pContext));
+        InvokeFromContext(lController.Navigation);
     }
 
     #endregion Protected routing method definitions
@@ -1369,7 +1380,7 @@ abstract class NavigationControllerBase : ControllerBase
     {
         // Any cached auth level, weak or strong, is enough to open the budget entry without a new
         // login.
-        if (core2.smobile.eventRouter.CachedAuthState != AuthenticationType.None)
+        if (core2.smobile.eventRouter.AuthType != AuthenticationType.None)
         {
             OpenPfmEntry(InvokationSource.direct_access);
         }
@@ -1384,13 +1395,13 @@ abstract class NavigationControllerBase : ControllerBase
                 OnFailure = pZV => core2.smobile.Navigator.StopModalChain()
             };
             /* Trigger a login task */
-            RunAuthProcess(lContext);
+            Authenticate(lContext);
         }
     }
 
     public void OpenPfmEntry(InvokationSource pSource = InvokationSource.direct_access)
     {
-        PFMConventionInformation currentInfo = core2.smobile.eventRouter.GetCachedWebResult().pfmConventionInformation;
+        PFMConventionInformation currentInfo = core2.smobile.eventRouter.GetConventionInfo().pfmConventionInformation;
 
         // Explicit ineligibility shows a feedback message and opens nothing. An unknown
         // eligibility, with no value, is treated as eligible and moves on to the next checks.
@@ -1449,7 +1460,7 @@ abstract class NavigationControllerBase : ControllerBase
     {
         // The context identifier is turned into an order ID. The type value 170 is kept as given
         // for the order detail route.
-        ID lOrderId = new ID {key = pContext.Context.Identifier, type = 170};
+        ID lOrderId = new ID {key = pContext.Context.Id.key, type = 170};
         RedirectToOrderDetail(lOrderId, pContext);
     }
 
@@ -1460,7 +1471,7 @@ abstract class NavigationControllerBase : ControllerBase
     public void RedirectToTransactionDetailFromContext(RedirectWithContext pContext)
     {
         // The transaction detail is opened with no account. The ID type 15 is kept as given.
-        ID lTransactionId = new ID(pContext.Context.Identifier, 15);
+        ID lTransactionId = new ID(pContext.Context.Id.key, 15);
         RedirectToTransactionDetail(null, lTransactionId, pContext);
     }
 
@@ -1563,7 +1574,7 @@ abstract class NavigationControllerBase : ControllerBase
     public bool TryOpenOnBoardingFlow()
     {
         // Once the stored key exists, onboarding is never reopened, and the caller gets false.
-        if (core2.smobile.configStore.HasKey(StringTable.GetString(17722)))
+        if (core2.smobile.configStore.RetrieveValue(StringTable.GetString(17722)) != null)
         {
             return false;
         }
@@ -1579,7 +1590,7 @@ abstract class NavigationControllerBase : ControllerBase
     {
         // A missing stored step reads as -1, which falls to the default case and opens the
         // presentation page. Any other unknown value does the same.
-        long lValue = core2.smobile.configStore.GetCachedLongPref(StringTable.GetString(17674), -1L);
+        long lValue = core2.smobile.configStore.GetLong(StringTable.GetString(17674), -1L);
 
         switch (lValue)
         {
@@ -1608,7 +1619,7 @@ abstract class NavigationControllerBase : ControllerBase
     public void OpenPayconiqEntry()
     {
         // As with the budget dashboard, any cached level opens the payment dashboard at once.
-        if (core2.smobile.eventRouter.CachedAuthState != AuthenticationType.None)
+        if (core2.smobile.eventRouter.AuthType != AuthenticationType.None)
         {
             OpenPayconiqDashboard(new RedirectionState(InvokationSource.direct_access, RedirectionTarget.none, null),
                 false);
@@ -1621,7 +1632,7 @@ abstract class NavigationControllerBase : ControllerBase
                 OnFailure = pZV => core2.smobile.Navigator.StopModalChain()
             };
             /* Trigger a login task */
-            RunAuthProcess(lContext);
+            Authenticate(lContext);
         }
     }
 

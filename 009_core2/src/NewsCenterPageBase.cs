@@ -34,7 +34,7 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
     {
         get
         {
-            return smobile.eventRouter.g().gdprConventionInformation.allowPublicity;
+            return smobile.eventRouter.GetConventionInfo().gdprConventionInformation.allowPublicity;
         }
     }
 
@@ -190,7 +190,7 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
         // without waiting for the server.
         pNews.StatusLecture = NewsMessageReadStatus.Read;
 
-        smobile.NavigationDispatcher.g(
+        smobile.NavigationDispatcher.LogActionWithProperties(
             ActionEvent.openNews,
             null,
             new Tuple<EventProperty, string>[] { new Tuple<EventProperty, string>(EventProperty.newsId, pNews.NewsId.key) });
@@ -200,7 +200,7 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeNewsCenter, base.Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeNewsCenter, base.Navigation.Source, null);
     }
 
     public string GetHeaderText()

@@ -40,6 +40,12 @@ internal partial class NewsDetailPage : ScreenBase3<IErrorStateView>, IDetailCon
             .Run();
     }
 
+    private void OnDetailLoaded(wsGetNewsDetailIn pRequest, wsGetNewsDetailOut pResponse)
+    {
+        this.message = pResponse.message;
+        SetDataLoaded();
+    }
+
     private void ManageErrorDisplay(wsBusinessError[] pEE)
     {
         string l_strErr = null;

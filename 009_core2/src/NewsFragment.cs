@@ -7,7 +7,6 @@ using Android.Runtime;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using AndroidSwipeLayout.Adapters;
 using Com.Bumptech.Glide;
 using Com.Bumptech.Glide.Request;
 using core2;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Android.Views;
 using Android.Widget;
-using core;
+using core2;
 
 /// <summary>
 /// List of debit Accounts

@@ -7,7 +7,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using core2;
-using Java.Text;
 
 /// <summary>
 /// Push-notification settings page: shows either the settings list or the switch button, never
@@ -78,7 +77,7 @@ internal class NotificationsFragment : SequentialPage<PushSettingsPage>, INotifi
 		{
 			// Only action 1002 shows the busy state; other actions get just the base blocking.
 			case 1002:
-				SetBusy(true, false, false);
+				ToggleActionLoader(true, false, false);
 				break;
 		}
 	}
@@ -90,7 +89,7 @@ internal class NotificationsFragment : SequentialPage<PushSettingsPage>, INotifi
 		{
 			case 1002:
 				// Unblocking 1002 clears the busy state whether or not the action succeeded.
-				SetBusy(false, true, false);
+				ToggleActionLoader(false, true, false);
 				break;
 		}
 	}

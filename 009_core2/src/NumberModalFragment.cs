@@ -51,7 +51,7 @@ class IntegerChoiceDialog : TypedDialogFragment<IntegerChoicePicker>
 
 		// This requires a FrameLayout parent, as in the marital-status dialog.
 		var layoutParams = FragmentView.LayoutParameters as FrameLayout.LayoutParams;
-		layoutParams.BottomMargin = DimensionConverter.DpToPixels(40);
+		layoutParams.BottomMargin = DimensionConverter.DpToPx(40);
 		FragmentView.LayoutParameters = layoutParams;
 
 		// Removing the button

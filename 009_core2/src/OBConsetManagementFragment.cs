@@ -3,7 +3,7 @@ using System.Text;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using core;
+using core2;
 
 /// <summary>
 /// Management Information
@@ -42,7 +42,7 @@ class ConsentProductsScreen : SequentialPage<ConsentRequestPage>, IActionSwitchV
 
 	public void EnableAction(bool pEnable)
 	{
-		setActionButtonStyle(TranslationExtensions.Translate(StringTable.GetString(119954), core.Dict.Main), pEnable, true);
+		setActionButtonStyle(TranslationExtensions.Translate(StringTable.GetString(119954), core2.Dict.Main), pEnable, true);
 	}
 
     public override void BlockForAction(int pAction)
@@ -64,7 +64,7 @@ class ConsentProductsScreen : SequentialPage<ConsentRequestPage>, IActionSwitchV
 			setBlockScreen(false, !pSuccess, false);
 		}
 	}
-	private void MOnProduct_Click(core.OpenBankProduct pProduct)
+	private void MOnProduct_Click(core2.OpenBankProduct pProduct)
 	{
 		Page.ToggleProduct(pProduct);
 	}

@@ -9,6 +9,14 @@ using System;
 /// </summary>
 internal class OkAlertDialog : MessageDialogFragment
 {
+    /// <summary>
+    /// The title labels the single button.
+    /// </summary>
+    internal OkAlertDialog(bool useAlertStyle, string title, string message, Action okCallback) : base(useAlertStyle, message, okCallback, true)
+    {
+        ButtonText = title;
+    }
+
     internal override int Layout { get => 2131493041; }
     internal override bool CancelOnTouchOutside { get => true; }
 

@@ -1,5 +1,5 @@
 using core2;
-using core2.comcore;
+using static core2.comcore;
 using System;
 
 class OnboardingWelcomeRule : ImpressionLimitedAction<ToggleEvent>

@@ -38,19 +38,19 @@ internal class OnlineSolicitationPrompt : FeatureRedirectAction<ConventionEvent>
 
         // A missing value reads as 0, which hides the prompt. The value must be at least 1 for the
         // prompt to appear.
-        if (smobile.configStore.x(StringTable.GetString(33731), 0L) < 1L)
+        if (smobile.configStore.GetLong(StringTable.GetString(33731), 0L) < 1L)
         {
             return false;
         }
 
-        if (!smobile.eventRouter.g().isPPOnlineSolicitationActivated)
+        if (!smobile.eventRouter.GetConventionInfo().isPPOnlineSolicitationActivated)
         {
             return false;
         }
 
         // Any one failing condition suppresses the prompt. The base check runs first and runs
         // again at the end.
-        if (smobile.m.er)
+        if (smobile.mailDocuments.MailSent)
         {
             return false;
         }

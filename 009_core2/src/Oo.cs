@@ -182,7 +182,7 @@ partial class UploadDocumentsPage : ScreenBase3<IReloadableView>, IUploadView, I
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(NavigationEvent.InvokeOOBDocumentToUpload, this.Navigation.Source, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.InvokeOOBDocumentToUpload, this.Navigation.Source, null);
     }
 }
 
@@ -376,7 +376,7 @@ class SmsValidationPage : ScreenBase3<ICodeRemovalView>, ISmsView, IScreen, IDat
             .SetSuccessHandler((i, o) =>
             {
                 SetDataLoaded();
-                core2.smobile.NavigationDispatcher.o(this, PublicAppEvent.InvokeOOBValidationCode);
+                core2.smobile.NavigationDispatcher.PublishEvent(this, PublicAppEvent.InvokeOOBValidationCode);
             })
             .SetBusinessErrorsHandler(null)
             .Run();

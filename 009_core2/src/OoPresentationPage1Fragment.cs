@@ -87,12 +87,12 @@ internal class PresentationHostPage : TypedTabbedPageContainer<TranslationsPage>
     #region COMUNICATION
     #region STEP
     /// <summary>
-    /// The uko menu item opens the consent screen, then still passes the selection on to the base
+    /// The ActionMenuItem menu item opens the consent screen, then still passes the selection on to the base
     /// handler.
     /// </summary>
     public override bool OnOptionsItemSelected(IMenuItem item)
     {
-        if (item == uko)
+        if (item == ActionMenuItem)
         {
             core2.smobile.Navigator.OpenOOConsent(true);
         }

@@ -1,4 +1,3 @@
-using core2.nanoLog;
 using core2;
 
 class OpenBankPage : ScreenBase3<IScreenContent2>, gc, IScreen, IModalSmall
@@ -30,7 +29,7 @@ class OpenBankPage : ScreenBase3<IScreenContent2>, gc, IScreen, IModalSmall
 	
 	protected override void CreateNavigationEvent ()
 	{		
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeOBProcessing, this.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeOBProcessing, this.Navigation.Source, null);
 	}
 	
 	void ExecMobileApiSmCall(

@@ -1,4 +1,3 @@
-using Android.Support.Transitions;
 using Android.Views;
 using Android.Widget;
 using core2;

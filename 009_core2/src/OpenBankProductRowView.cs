@@ -1,6 +1,5 @@
 using Android.Views;
 using Android.Widget;
-using Android.Support.Transitions;
 using core2;
 using Android.Content;
 using Android.Support.V7.Widget;

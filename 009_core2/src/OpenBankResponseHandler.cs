@@ -19,6 +19,15 @@ internal partial class OpenBankResponseHandler : RedirectionState {
 	public string TokenValue { get; private set; } = null;
 	#endregion
 
+	public OpenBankResponseHandler(string pReference, string pContextId, string pPaymentId, string pTokenValue)
+		: base(InvokationSource.open_banking, RedirectionTarget.none, null)
+	{
+		Reference = pReference;
+		ContextId = pContextId;
+		PaymentId = pPaymentId;
+		TokenValue = pTokenValue;
+	}
+
 	#region Popup context determination
 	/// <summary>
 	/// Page type of the current response.
@@ -85,6 +94,13 @@ internal partial class OpenBankResponseHandler : RedirectionState {
 		// When the setting af is off, no view counts as handled.
 		if (!smobile.AppSettings.af) return false;
 		return pVC is IActionSwitchView || pVC is IActionToggleView || pVC is IActionControlView;
+	}
+
+	/// <summary>
+	/// Shows the page description on pVC; dismissing it goes on through OpenLink.
+	/// </summary>
+	private void ShowResult(IViewPresenter pVC, string pLink) {
+		pVC.ShowFeedback(true, GetDescription(), () => OpenLink(pLink), false);
 	}
 
 	/// <summary>

@@ -14,7 +14,7 @@ partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, di, IScreen, I
     {
         // The opt-in flag is read once when the presenter is built and is not refreshed
         // afterwards.
-        IsOptIn = core2.smobile.eventRouter.g().pfmConventionInformation.isOptIn;
+        IsOptIn = core2.smobile.eventRouter.GetConventionInfo().pfmConventionInformation.isOptIn;
         CurrentIndex = -1;
         Init_BuilderMessage();
     }
@@ -59,7 +59,7 @@ partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, di, IScreen, I
 
     internal bool ShouldShowIntro()
     {
-        return q(TranslationExtensions.Translate(StringTable.GetString(59823), core2.Dict.Main), View);
+        return DownloadPDFFromWeb(TranslationExtensions.Translate(StringTable.GetString(59823), core2.Dict.Main), View);
     }
 
     internal void MarkAllShown()
@@ -99,9 +99,18 @@ partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, di, IScreen, I
         PFM_Convention_Accepted();
     }
 
+    /// <summary>
+    /// The session now counts as opted in, and the budget dashboard opens.
+    /// </summary>
+    void PFM_Convention_Accepted()
+    {
+        core2.smobile.eventRouter.GetConventionInfo().pfmConventionInformation.isOptIn = true;
+        core2.smobile.Navigator.OpenPFMDashboard(Navigation.Source);
+    }
+
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePFMPresentation, Navigation.l, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePFMPresentation, Navigation.Source, null);
     }
 
     public String GetRotatorSection()

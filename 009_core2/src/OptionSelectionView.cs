@@ -8,11 +8,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using core2;
-using core2.Entities;
-using static core2.gms;
-using static extensions.UbiqUtils;
-using ui.extensions;
-using static extensions.XUtils;
 
 class OptionSelectionView : AccountPickerBase2
 {

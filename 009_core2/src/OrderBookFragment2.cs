@@ -64,7 +64,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
             data = result.orderBookMonthDataRecords;
             base.b = true;
         }
-        adapter = new SecuritiesOrderBookAdapter(base.a.Activity, data);
+        adapter = new SecuritiesOrderBookAdapter(Container.Activity, data);
         // If the view is not created yet, only the adapter is prepared; showing waits for the
         // view.
         if (expandableListView == null)
@@ -72,10 +72,10 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
             return;
         }
         this.ShowOrderBook();
-        if (base.a.Pages)
+        if (Container.Pages)
         {
             // Page reset is posted so it runs after the list has laid out the new adapter.
-            expandableListView.Post(new System.Action(base.a.ResetPages));
+            expandableListView.Post(new System.Action(Container.ResetPages));
         }
     }
 
@@ -104,7 +104,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
         noDataZone.Visibility = Android.Views.ViewStates.Visible;
         // The empty message depends on a flag of the host's model, choosing between two translated
         // texts.
-        textNoResult.Text = base.a.a.h ? TranslationExtensions.Translate(StringTable.GetString(127129), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(127161), core2.Dict.Main);
+        textNoResult.Text = Container.a.h ? TranslationExtensions.Translate(StringTable.GetString(127129), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(127161), core2.Dict.Main);
         // Pull to refresh is turned off while the empty state is shown.
         refreshLayout.Enabled = false;
     }
@@ -172,21 +172,21 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
             this.CloseContextualView();
             return;
         }
-        base.a.f(0);
+        Container.f(0);
     }
 
     void Refresh_Click(object sender, EventArgs e)
     {
-        base.a.StartRefresh();
+        Container.StartRefresh();
     }
 
     void OnIdSelected(core2.ID id)
     {
-        base.a.a.c(id);
+        Container.a.c(id);
     }
 
     void OnIdCleared(core2.ID id)
     {
-        base.a.a.d(id);
+        Container.a.d(id);
     }
 }

@@ -107,11 +107,11 @@ internal abstract partial class OrderBookPageBase : PanelBase<IOrderBookView>, I
 
 	public bool CancelOrder(ID orderId)
 	{
-		return this.CreateServiceCall<wsSecuritiesCancelOrderBookIn, wsSecuritiesCancelOrderBookOut>().a(delegate(ServiceContext context, comcore.comcoreResultHandler<wsSecuritiesCancelOrderBookIn, wsSecuritiesCancelOrderBookOut> handler)
+		return this.CreateServiceCall<wsSecuritiesCancelOrderBookIn, wsSecuritiesCancelOrderBookOut>().SetStartAction(delegate(ServiceContext context, comcore.comcoreResultHandler<wsSecuritiesCancelOrderBookIn, wsSecuritiesCancelOrderBookOut> handler)
 		{
 			smobile.comcore.wsSecuritiesCancelOrderBook(context, orderId, handler);
-		}).c(OnOrderCancelled).e(OnCancelOrderFailed)
-			.g(3);
+		}).SetSuccessHandler(OnOrderCancelled).SetBusinessErrorsHandler(OnCancelOrderFailed)
+			.Start(3);
 	}
 
 	private void OnOrderCancelled(wsSecuritiesCancelOrderBookIn request, wsSecuritiesCancelOrderBookOut response)
@@ -157,7 +157,7 @@ internal abstract partial class OrderBookPageBase : PanelBase<IOrderBookView>, I
 		FinInstrumentsPage finInstrumentsPage = InstrumentsPage;
 		// STORE picks one navigation key and every other page picks the other.
 		string pageKey = ((!(finInstrumentsPage == FinInstrumentsPage.STORE)) ? StringTable.GetString(14922) : StringTable.GetString(14928));
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeInstrumentsFin, base.Navigation.l, pageKey);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeInstrumentsFin, base.Navigation.Source, pageKey);
 	}
 
 	public override void CatchEvent(Event pE)

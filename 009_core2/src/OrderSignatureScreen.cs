@@ -55,10 +55,10 @@ internal partial class OrderSignatureScreen : SignaturePageBase, dx, dw, IScreen
 	public override void Init()
 	{
 		base.Init();
-		CreateServiceCall<wsVPOGetOrderSignatureIn, wsVPOGetOrderSignatureOut>().a(smobile.comcore.wsVPOGetOrderSignature).c(a)
-			.d(OnSignatureError, false)
-			.e(ShowServiceError)
-			.h();
+		CreateServiceCall<wsVPOGetOrderSignatureIn, wsVPOGetOrderSignatureOut>().SetStartAction(smobile.comcore.wsVPOGetOrderSignature).SetSuccessHandler(a)
+			.SetErrorHandler(OnSignatureError, false)
+			.SetBusinessErrorsHandler(ShowServiceError)
+			.Run();
 	}
 
 	/// <summary>
@@ -76,15 +76,15 @@ internal partial class OrderSignatureScreen : SignaturePageBase, dx, dw, IScreen
 		{
 			navigationEvent = NavigationEvent.VPOOrderSigned;
 		}
-		smobile.NavigationDispatcher.e(navigationEvent);
-		return r(pdf.pdfId, VC);
+		smobile.NavigationDispatcher.LogNavigationSimple(navigationEvent);
+		return r(pdf.pdfId, View);
 	}
 
 	private void ValidateOrder()
 	{
-		CreateServiceCall<wsVPOValidateOrderIn, wsVPOValidateOrderOut>().a(smobile.comcore.wsVPOValidateOrder).c(OnOrderValidated)
-			.e(null)
-			.g(11);
+		CreateServiceCall<wsVPOValidateOrderIn, wsVPOValidateOrderOut>().SetStartAction(smobile.comcore.wsVPOValidateOrder).SetSuccessHandler(OnOrderValidated)
+			.SetBusinessErrorsHandler(null)
+			.Start(11);
 	}
 
 	/// <summary>
@@ -102,7 +102,7 @@ internal partial class OrderSignatureScreen : SignaturePageBase, dx, dw, IScreen
 		{
 			message = TranslationExtensions.Translate(StringTable.GetString(43954), Dict.Main);
 		}
-		IViewPresenter view = VC;
+		IViewPresenter view = View;
 		view.ShowFeedback(true, message, delegate
 		{
 			smobile.Navigator.RedirectToProductStore(new RedirectionState(InvokationSource.direct_access, RedirectionTarget.none, null), StorePageType.Orders);
@@ -125,7 +125,7 @@ internal partial class OrderSignatureScreen : SignaturePageBase, dx, dw, IScreen
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOAccessSignContract, Navigation.Source);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOAccessSignContract, Navigation.Source);
 	}
 
 	/// <summary>

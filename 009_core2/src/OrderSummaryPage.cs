@@ -147,7 +147,7 @@ internal partial class OrderSummaryPage : ScreenBase3<IOrderSummaryView>, IOrder
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOAccessSummaryOrder, this.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOAccessSummaryOrder, this.Navigation.Source, null);
 	}
 
 	private void CallGetOrdersSummary(ServiceContext context, comcore.comcoreResultHandler<wsVPOGetOrdersSummaryIn, wsVPOGetOrdersSummaryOut> handler)

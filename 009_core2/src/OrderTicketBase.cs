@@ -34,7 +34,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     private IMenu optionsMenu;
     private bool validationShown;
     private bool uiBlocked;
-    private xt labels;
+    private TextRecord labels;
     private ScrollView scrollContent;
     private View designationSection;
     private View unitsSection;
@@ -55,7 +55,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
 
     public string GetTitle()
     {
-        return base.Page.w.Description;
+        return base.Page.Order.Description;
     }
 
     public IOrderFormView Strategy
@@ -126,7 +126,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
         
     }
 
-    public xt VCLabels
+    public TextRecord VCLabels
     {
         get
         {
@@ -304,9 +304,9 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     /// </summary>
     public void UpdateActionButton()
     {
-        bool flag = base.Page.w != null && base.Page.w.CanSubmit();
-        this.t((!base.Page.v ? 0 : 1) != 0 ? TranslationExtensions.Translate("449", Dict.Main) : TranslationExtensions.Translate("684", Dict.Main), flag, true);
-        uko.SetEnabled(flag);
+        bool flag = base.Page.Order != null && base.Page.Order.CanSubmit();
+        this.SetActionButton((!base.Page.v ? 0 : 1) != 0 ? TranslationExtensions.Translate("449", Dict.Main) : TranslationExtensions.Translate("684", Dict.Main), flag, true);
+        ActionMenuItem.SetEnabled(flag);
     }
 
     /// <summary>
@@ -383,7 +383,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
         switch (pAction)
         {
             case 1:
-                this.n(false, true, false);
+                this.ToggleActionLoader(false, true, false);
                 break;
             case 2:
                 this.n(false, !pSuccess, false);
@@ -398,17 +398,17 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     {
         // Quantity is shown unsigned with at most 4 decimals, e.g. 12.5 stays "12.5" and never
         // shows a sign.
-        this.unitsText.Text = base.Page.w.Quantity.GetPrettyUnsigned(DecimalFormat.UpTo4Decimals);
+        this.unitsText.Text = base.Page.Order.Quantity.GetPrettyUnsigned(DecimalFormat.UpTo4Decimals);
     }
 
     public void UpdateMarketPrice()
     {
-        this.totalAmountText.Text = base.Page.w.TotalAmount.GetPrettyUnsigned();
+        this.totalAmountText.Text = base.Page.Order.TotalAmount.GetPrettyUnsigned();
     }
 
     public void UpdateTotalAmount()
     {
-        this.priceText.Text = base.Page.w.FormatPriceWithCurrency();
+        this.priceText.Text = base.Page.Order.FormatPriceWithCurrency();
     }
 
     /// <summary>
@@ -417,8 +417,8 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     virtual protected View PrepareDesignationSection()
     {
         View widget = ukn.FindViewById(2131297514);
-        widget.FindViewById<TextView>(2131297512).Text = base.Page.w.OperationId;
-        widget.FindViewById<TextView>(2131297513).Text = string.IsNullOrEmpty(base.Page.w.ReferenceNumber) ? StringTable.GetString(66631) : base.Page.w.ReferenceNumber;
+        widget.FindViewById<TextView>(2131297512).Text = base.Page.Order.OperationId;
+        widget.FindViewById<TextView>(2131297513).Text = string.IsNullOrEmpty(base.Page.Order.ReferenceNumber) ? StringTable.GetString(66631) : base.Page.Order.ReferenceNumber;
         return widget;
     }
 

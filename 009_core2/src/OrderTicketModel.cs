@@ -18,7 +18,7 @@ sealed class OrderTicketModel : OrderScreenBase
     // required, else 2. Otherwise DisplayMode stays 0.
     if (smobile.AppSettings.ac)
     {
-      aza disclaimerView = new aza(securityType);
+      TradingOrderView disclaimerView = new TradingOrderView(securityType);
       return new OrderTicketModel(order, navigationBackward, disclaimerView, useBackButtonOnly)
       {
         DisplayMode = order.RequiresInformationDocument()

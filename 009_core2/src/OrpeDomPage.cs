@@ -17,7 +17,7 @@ internal class OrpeDomPage : TypedSearchPageContainer<OrpeDetailPage>, IOrpeView
 	internal override bool OnPageChanged(SearchPage source, SearchPage target)
 	{
 		// The header title follows the target page on every change.
-		this.NewExtensionSimple(DisplayMode.Accepted, target.Title, true);
+		this.SetHeader(DisplayMode.Accepted, target.Title, true);
 		return true;
 	}
 

@@ -109,9 +109,9 @@ internal abstract partial class OrpePaymentBase : PaymentFlowBase<jx>, IExitable
         {
             var orpeActionEnum = IsEditMode ? OrpeActionEnum.ORPE_UPDATE : OrpeActionEnum.ORPE_CREATE;
             return CreateServiceCall<wsHandleOrpeIn, wsHandleOrpeOut>()
-                .a((context, resultHandler) => smobile.comcore.wsHandleOrpe(context, CurrentOrpe, orpeActionEnum, ErrorMessage, resultHandler))
-                .c(OnOrpeHandled)
-                .e(HandleBusinessErrors).g(OperationDialog.INSTALLMENT_PAYMENT);
+                .SetStartAction((context, resultHandler) => smobile.comcore.wsHandleOrpe(context, CurrentOrpe, orpeActionEnum, ErrorMessage, resultHandler))
+                .SetSuccessHandler(OnOrpeHandled)
+                .SetBusinessErrorsHandler(HandleBusinessErrors).Start(OperationDialog.INSTALLMENT_PAYMENT);
         }
     }
 
@@ -145,7 +145,7 @@ internal abstract partial class OrpePaymentBase : PaymentFlowBase<jx>, IExitable
     protected override void CreateNavigationEvent()
     {
         NavigationEvent navigationEvent = IsEditMode ? NavigationEvent.installment_update_beginOfFlow : NavigationEvent.installment_create_beginOfFlow;
-        smobile.NavigationDispatcher.b(navigationEvent, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(navigationEvent, Navigation.Source, null);
     }
 
     private void CheckOrpe(ServiceContext context, comcore.comcoreResultHandler<wsHandleOrpeIn, wsHandleOrpeOut> resultHandler)

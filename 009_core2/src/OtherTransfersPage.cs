@@ -32,6 +32,15 @@ internal class OtherTransfersPage : ScreenBase3<OtherTransfersModel>, IOtherTran
         SetDataLoaded();
     }
 
+    public void DownloadRIB(string pIban)
+    {
+        CreateServiceCall<wsGetRIBIn, wsGetRIBOut>().
+            SetStartAction((ctx, callback) => core2.smobile.comcore.wsGetPDFRib(ctx, pIban, callback)).
+            SetSuccessHandler(SendRIBRequestCallBack).
+            SetBusinessErrorsHandler(null).
+            Run();
+    }
+
     /// <summary>
     /// Saves the PDF and then presents it. The write result is not checked, so the presenter is
     /// called even if the write failed.
@@ -56,6 +65,6 @@ internal class OtherTransfersPage : ScreenBase3<OtherTransfersModel>, IOtherTran
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokeRibShortcut, Navigation.Label, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRibShortcut, Navigation.Source, null);
     }
 }

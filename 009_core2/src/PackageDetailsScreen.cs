@@ -45,6 +45,6 @@ internal class PackageDetailsScreen : FinSitSectionsScreen
 	/// </summary>
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.e(NavigationEvent.invokePackageDetailsInformation);
+		smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokePackageDetailsInformation);
 	}
 }

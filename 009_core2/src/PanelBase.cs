@@ -62,6 +62,20 @@ internal abstract class PanelBase<VC> : DataScreenBase<VC, wsRequest, wsResponse
         vc.PopulateTextSearch(pSearchOut.securities, pSearchOut.isMaxResultExceeded);
     }
 
+    /// <summary>
+    /// Searches the securities of the category the search priority names; its key is the
+    /// category's type name.
+    /// </summary>
+    public bool ExecuteTextQuery(string pQuery)
+    {
+        SecuritiesTypeEnum lType = (SecuritiesTypeEnum)System.Enum.Parse(typeof(SecuritiesTypeEnum), GetSearchPriority().key);
+        return CreateServiceCall<wsSecuritiesSearchSecuritiesIn, wsSecuritiesSearchSecuritiesOut>()
+            .SetStartAction((pContext, pHandler) => smobile.comcore.wsSecuritiesSearchSecurities(pContext, lType, pQuery, pHandler))
+            .SetSuccessHandler(PopulateTextSearch)
+            .SetBusinessErrorsHandler(pErrors => PopulateErrorMaintenance(pErrors?.Length > 0 ? pErrors[0] : null))
+            .Run();
+    }
+
     protected virtual ID GetSearchPriority()
     {
         // The preferred id wins when set; the two-argument constructor leaves it null, so the

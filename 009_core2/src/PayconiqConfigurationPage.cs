@@ -63,6 +63,6 @@ internal partial class PayconiqConfigurationPage : ScreenBase3<IUiRefreshView>, 
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePYQConfiguration, this.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQConfiguration, this.Navigation.Source, null);
     }
 }

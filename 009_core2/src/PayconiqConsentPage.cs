@@ -30,6 +30,6 @@ internal class PayconiqConsentPage : ScreenBase3<PayconiqConsentHostView>, IPayc
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePYQConsent, this.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQConsent, this.Navigation.Source, null);
     }
 }

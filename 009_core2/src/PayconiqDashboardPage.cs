@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 partial class PayconiqDashboardPage : ScreenBase3<IPaymentRequestView>, IPayconiqHost, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IRotatorSectionProvider
 {
@@ -136,7 +136,7 @@ partial class PayconiqDashboardPage : ScreenBase3<IPaymentRequestView>, IPayconi
     /// </summary>
     private void OnUnregisterSucceeded(wsPayconiqUnregisterIn request,wsPayconiqUnregisterOut response)
     {
-        core2.smobile.NavigationDispatcher.f(ActionEvent.ActionPYQUnRegister,null);
+        core2.smobile.NavigationDispatcher.LogAction(ActionEvent.ActionPYQUnRegister,null);
         IViewPresenter presenter = View;
         presenter.ShowFeedback(true,PYQPresentation.ConfDeaSuccess,() => core2.smobile.Navigator.ReturnToHome(),false);
     }
@@ -184,7 +184,7 @@ partial class PayconiqDashboardPage : ScreenBase3<IPaymentRequestView>, IPayconi
     }
     public void HandleRedirection()
     {
-        RedirectionTarget target = base.Navigation.q;
+        RedirectionTarget target = base.Navigation.Target;
         switch(target)
         {
             case RedirectionTarget.PaymentRequest:
@@ -234,7 +234,7 @@ partial class PayconiqDashboardPage : ScreenBase3<IPaymentRequestView>, IPayconi
     }
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(NavigationEvent.invokePYQDashboard,base.Navigation.l,null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQDashboard,base.Navigation.Source,null);
     }
     private void LoadHistory() => CreateHistoryCall(OnHistoryLoaded,OnBusinessErrors).Start(1);
     private void LoadDashboardRequests() => CreateDashboardRequestCall(OnDashboardRequestsLoaded,OnBusinessErrors).Start(2);

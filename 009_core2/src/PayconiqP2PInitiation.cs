@@ -63,10 +63,10 @@ internal partial class PayconiqP2PInitiation : ScreenBase3<IRefreshableContentVi
     {
         base.Init();
         this.CreateServiceCall<wsPayconiqUserAccountsIn, wsPayconiqUserAccountsOut>()
-            .Action((pSource, pHandler) => smobile.comcore.wsPayconiqUserAccounts(pSource, pHandler))
-            .Success((pRequest, pResponse) => this.OnAccountsLoaded(pRequest, pResponse))
-            .Failure(this.ShowPaymentError)
-            .Execute();
+            .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqUserAccounts(pSource, pHandler))
+            .SetSuccessHandler((pRequest, pResponse) => this.OnAccountsLoaded(pRequest, pResponse))
+            .SetBusinessErrorsHandler(this.ShowPaymentError)
+            .Run();
     }
 
     /// <summary>
@@ -91,10 +91,28 @@ internal partial class PayconiqP2PInitiation : ScreenBase3<IRefreshableContentVi
     public new void CanReturn()
     {
         this.CreateServiceCall<wsPayconiqP2PInitiatePaymentIn, wsPayconiqP2PInitiatePaymentOut>()
-            .Action((pSource, pHandler) => smobile.comcore.wsPayconiqP2PInitiatePayment(pSource, this.RequestData.Label, pHandler))
-            .Success((pRequest, pResponse) => this.OnPaymentInitiated(pRequest, pResponse))
-            .Failure(this.ShowPaymentError)
-            .Execute(1);
+            .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqP2PInitiatePayment(pSource, this.RequestData.Label, pHandler))
+            .SetSuccessHandler((pRequest, pResponse) => this.OnPaymentInitiated(pRequest, pResponse))
+            .SetBusinessErrorsHandler(this.ShowPaymentError)
+            .Start(1);
+    }
+
+    /// <summary>
+    /// The initiated payment and what this screen holds make up the draft handed on for sending.
+    /// </summary>
+    private void OnPaymentInitiated(wsPayconiqP2PInitiatePaymentIn pRequest, wsPayconiqP2PInitiatePaymentOut pResponse)
+    {
+        this.m_draftFilter(new BankTransferDraft
+        {
+            Rank = this.IsBusy,
+            Reference = pResponse.Reference,
+            Description = this.RecipientName,
+            Account = this.SelectedAccount,
+            Date = this.StartedAt,
+            Status = this.RequestData,
+            Kind = this.Navigation,
+            Note = this.RecipientMessage
+        });
     }
 
     /// <summary>
@@ -118,6 +136,6 @@ internal partial class PayconiqP2PInitiation : ScreenBase3<IRefreshableContentVi
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePYQSendPreOverview, base.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQSendPreOverview, base.Navigation.Source, null);
     }
 }

@@ -11,6 +11,15 @@ internal sealed partial class PayconiqP2PPayment : PayconiqRequestBase
     private string m_comment;
 
     public override string Title => core2.PYQPresentation.SendTitle;
+
+    public PayconiqP2PPayment(BankTransferDraft pDraft, IViewPresenter pView) : base(pDraft.Status, pDraft.Kind, pDraft.Rank, pView)
+    {
+        this.Account = pDraft.Account;
+        this.CreatedAt = pDraft.Date;
+        this.Reference = pDraft.Reference;
+        this.Message = pDraft.Description;
+        this.Comment = pDraft.Note;
+    }
     public string Reference
     {
         get { return this.m_reference; }
@@ -32,10 +41,10 @@ internal sealed partial class PayconiqP2PPayment : PayconiqRequestBase
         // Uses the first tag of the payment info as the recipient, so Tags must hold at least one
         // entry.
         this.CreateServiceCall<wsPayconiqP2PPaymentIn, wsPayconiqP2PPaymentOut>()
-           .Action((pSource, pHandler) => smobile.comcore.wsPayconiqP2PPayment(pSource, base.PaymentInfo.Tags[0], base.PaymentInfo.Label, this.Account, this.CreatedAt, base.Navigation.Price, base.PaymentInfo.Rank.imageURL, this.IsBusy, this.Reference, this.Message, this.Comment, base.PaymentInfo.Title, pHandler))
-           .Success((pRequest, pResponse) => this.SuccessAction(pRequest, pResponse))
-           .Failure(this.OnBusinessError)
-           .Execute(1);
+           .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqP2PPayment(pSource, base.PaymentInfo.Tags[0], base.PaymentInfo.Label, this.Account, this.CreatedAt, base.Navigation.Price, base.PaymentInfo.Rank.imageURL, this.IsBusy, this.Reference, this.Message, this.Comment, base.PaymentInfo.Title, pHandler))
+           .SetSuccessHandler((pRequest, pResponse) => this.SuccessAction(pRequest, pResponse))
+           .SetBusinessErrorsHandler(this.OnBusinessError)
+           .Start(1);
     }
     /// <summary>
     /// Same pattern as the scan payment: the first server error message overrides the generic text,
@@ -54,6 +63,6 @@ internal sealed partial class PayconiqP2PPayment : PayconiqRequestBase
     
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePYQSendOverview, ((BasePresenter)this).Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQSendOverview, ((BasePresenter)this).Navigation.Source, null);
     }
 }

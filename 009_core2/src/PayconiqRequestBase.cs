@@ -1,7 +1,7 @@
 using System;
 using Android.OS;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 /// <summary>
 /// Shared state of a payment request; the IsBusy property holds the request reference string and

@@ -39,10 +39,10 @@ internal sealed partial class PayconiqScanPayment : PayconiqRequestBase
     {
         base.Init();
         this.CreateServiceCall<wsPayconiqUserAccountsIn, wsPayconiqUserAccountsOut>()
-            .Action((pSource, pHandler) => smobile.comcore.wsPayconiqUserAccounts(pSource, pHandler))
-            .Success((pRequest, pResponse) => this.OnAccountsLoaded(pRequest, pResponse))
-            .Failure(OnBusinessError)
-            .Execute();
+            .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqUserAccounts(pSource, pHandler))
+            .SetSuccessHandler((pRequest, pResponse) => this.OnAccountsLoaded(pRequest, pResponse))
+            .SetBusinessErrorsHandler(OnBusinessError)
+            .Run();
     }
 
     public void OnAccountsLoaded(wsPayconiqUserAccountsIn pRequest, wsPayconiqUserAccountsOut pResponse)
@@ -63,10 +63,10 @@ internal sealed partial class PayconiqScanPayment : PayconiqRequestBase
        // Sends the payment with the account picked when accounts loaded, so Execute must not run
        // before Init's call has succeeded.
        this.CreateServiceCall<wsPayconiqPaymentIn, wsPayconiqPaymentOut>()
-          .Action((pSource, pHandler) => smobile.comcore.wsPayconiqPayment(pSource, this.Reference, this.Message, this.Creditor, base.Navigation.Price, this.Account.Iban, base.IsBusy, this.Comment, this.CreatedAt, pHandler))
-          .Success((request,result) => SuccessAction(request, result))
-          .Failure(OnBusinessError)
-          .Execute(1);
+          .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqPayment(pSource, this.Reference, this.Message, this.Creditor, base.Navigation.Price, this.Account.Iban, base.IsBusy, this.Comment, this.CreatedAt, pHandler))
+          .SetSuccessHandler((request,result) => SuccessAction(request, result))
+          .SetBusinessErrorsHandler(OnBusinessError)
+          .Start(1);
     }
 
     /// <summary>
@@ -87,6 +87,6 @@ internal sealed partial class PayconiqScanPayment : PayconiqRequestBase
     }
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePYQScanOverview, ((BasePresenter)this).Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQScanOverview, ((BasePresenter)this).Navigation.Source, null);
     }
 }

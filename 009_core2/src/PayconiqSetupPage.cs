@@ -48,6 +48,15 @@ internal partial class PayconiqSetupPage:ScreenBase3<IDataDisplayView>, IPayconi
 			.Start(1);
 	}
 	/// <summary>
+	/// The loaded lists replace the old ones, then selections they no longer hold are dropped.
+	/// </summary>
+	void OnAccountsAndPhonesLoaded(core2.wsPayconiqUserAccountsAndPhoneNumbersIn request, core2.wsPayconiqUserAccountsAndPhoneNumbersOut response) {
+		phoneNumbers = new List<core2.PhoneNumber>(response.PhoneNumbers);
+		accounts = new List<core2.PayconiqAccount>(response.Accounts);
+		ValidateSelections();
+		SetDataLoaded();
+	}
+	/// <summary>
 	/// Drops any selection that is no longer present in the freshly loaded lists. Both lists must
 	/// already be loaded, because a null list throws here.
 	/// </summary>
@@ -92,7 +101,7 @@ internal partial class PayconiqSetupPage:ScreenBase3<IDataDisplayView>, IPayconi
 		core2.smobile.Navigator.OpenPayconiqContact();
 	}
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePYQSetup,Navigation.l,null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePYQSetup,Navigation.Source,null);
 	}
 	/// <summary>
 	/// A phone matches when its prefix equals Code and its number equals Reference, using string

@@ -22,6 +22,13 @@ internal partial class PayconiqTokenPage:ScreenBase3<ITokenLockView>, IPayconiqT
 		CreateServiceCall<core2.wsPayconiqValidateSmsIn,core2.wsPayconiqValidateSmsOut>().SetStartAction((context,handler) => 
 			{core2.smobile.comcore.wsPayconiqValidateSms(context,smsCode,handler);}).SetSuccessHandler(OnSmsValidated).SetBusinessErrorsHandler(HandleBusinessErrors).Start(1);
 	}
+	/// <summary>
+	/// A validated code locks the token entry and closes the page.
+	/// </summary>
+	void OnSmsValidated(core2.wsPayconiqValidateSmsIn request, core2.wsPayconiqValidateSmsOut response) {
+		View.LockToken();
+		ClosePage();
+	}
 	void HandleBusinessErrors(core2.wsBusinessError[] errors) {
 		// An empty or missing error list shows a generic translated message. A first error with no
 		// client message shows nothing.
@@ -51,7 +58,7 @@ internal partial class PayconiqTokenPage:ScreenBase3<ITokenLockView>, IPayconiqT
 		View.ResetToken();
 	}
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePYQToken,Navigation.l,null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePYQToken,Navigation.Source,null);
 	}
 	void ClosePage() {core2.smobile.Navigator.Pop(CanReturn());}
 	void CloseAfterError() {core2.smobile.Navigator.Pop(CanReturn());}

@@ -1,6 +1,6 @@
 using System;
 
-internal class PaymentAmountPicker : ScreenBase3<rc>, ib, IScreen
+internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, ib, IScreen
 {
 	private Func<AmountSummary, bool> amountCallback;
 	private ShareContentModel source;
@@ -117,6 +117,6 @@ internal class PaymentAmountPicker : ScreenBase3<rc>, ib, IScreen
 
 	protected override void CreateNavigationEvent()
 	{
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePYQAmountPicker, base.Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePYQAmountPicker, base.Navigation.Source, null);
 	}
 }

@@ -28,8 +28,8 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 	/// </summary>
 	protected PaymentController2(PaymentData pPaymentData, RedirectionState pInput, IViewPresenter di) : this(pPaymentData, pInput.Source, di)
 	{
-		Navigation.d(pInput.Target);
-		Navigation.e(pInput.Bundle);
+		Navigation.SetTarget(pInput.Target);
+		Navigation.SetBundle(pInput.Bundle);
 		if (pInput.Target == RedirectionTarget.payment_benef_locked || pInput.Source == InvokationSource.spension)
 		{
 			isAccountBased = (isAccountPreselected = false);
@@ -332,7 +332,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 				if (num == 0)
 				{
-					((IViewPresenter) VC).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(18424)), null, true);
+					((IViewPresenter) View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(18424)), null, true);
 					return false;
 				}
 			}
@@ -349,7 +349,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 			if (num == 0)
 			{
-				((IViewPresenter) VC).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(18382)), null, true);
+				((IViewPresenter) View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(18382)), null, true);
 				return false;
 			}
 
@@ -364,7 +364,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 			if (num == 0)
 			{
-				((IViewPresenter) VC).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(17441)), null, true);
+				((IViewPresenter) View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(17441)), null, true);
 				return false;
 			}
 		}
@@ -431,12 +431,12 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 		// screen.
 		if (num == 0)
 		{
-			((IViewPresenter) VC).ShowPrompt(pResult.alertMessage, (System.Action) null, new System.Action(OnAlertDismissed));
+			((IViewPresenter) View).ShowPrompt(pResult.alertMessage, (System.Action) null, new System.Action(OnAlertDismissed));
 		}
 
 		if ((pResult == null ? 1 : 0) == 0)
 		{
-			((IBillPaymentView) VC).HandleVerifyResponse(pResult.errors);
+			((IBillPaymentView) View).HandleVerifyResponse(pResult.errors);
 			// A redirect HTML stored here makes the next ExecutePayment open the TPP creation
 			// screen instead of calling the service.
 			StatusText = pResult.redirectHTML;
@@ -459,7 +459,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 		// verify flag false.
 		if (num != 0)
 		{
-			((IBillPaymentView)(VC)).OpenBottomSheetPayment();
+			((IBillPaymentView)(View)).OpenBottomSheetPayment();
 		}
 		else
 		{
@@ -502,7 +502,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 	private void ShowSuccessAndExit(string pMessage)
 	{
-		((IViewPresenter) VC).ShowFeedback(true, pMessage, new System.Action(OnFeedbackClosed), true);
+		((IViewPresenter) View).ShowFeedback(true, pMessage, new System.Action(OnFeedbackClosed), true);
 	}
 
 	public override void OnFocus()
@@ -544,7 +544,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeTransferOverview, Navigation.l);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeTransferOverview, Navigation.Source);
 	}
 
 	private void RequestPaymentCheck(ServiceContext pContext, comcore.comcoreResultHandler<wsHandlePaymentIn, wsHandlePaymentOut> pHandler)
@@ -555,7 +555,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 	private void OnAlertDismissed()
 	{
-		VC.ResetToCheckScreen();
+		View.ResetToCheckScreen();
 	}
 
 	private void RequestPaymentExecution(ServiceContext pContext, comcore.comcoreResultHandler<wsHandlePaymentIn, wsHandlePaymentOut> pHandler)

@@ -47,21 +47,21 @@ internal abstract partial class PaymentFlowBase<T> : OpenBankingRequestBase<IVer
 			}
 			if (error.code == StringTable.GetString(86312))
 			{
-				((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(86282), Dict.Main), delegate
+				((IViewPresenter)View).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(86282), Dict.Main), delegate
 				{
 					// If the user confirms, the view gets an empty error list, which counts as a
 					// check with no errors; if the user declines, it goes back to the check
 					// screen.
-					VC.HandleVerifyResponse(new wsBusinessError[0]);
-				}, VC.ResetToCheckScreen);
+					View.HandleVerifyResponse(new wsBusinessError[0]);
+				}, View.ResetToCheckScreen);
 				return;
 			}
 			if (error.code == StringTable.GetString(86383))
 			{
 				// The view is reset first, and the feedback is then shown on top of the check
 				// screen.
-				VC.ResetToCheckScreen();
-				((IViewPresenter)VC).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(86336), Dict.Main), delegate
+				View.ResetToCheckScreen();
+				((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(86336), Dict.Main), delegate
 				{
 				}, true);
 				return;
@@ -78,14 +78,14 @@ internal abstract partial class PaymentFlowBase<T> : OpenBankingRequestBase<IVer
 		{
 			text = error.clientMsg;
 		}
-		IVerifyResponseView view = VC;
+		IVerifyResponseView view = View;
 		// The view may already be gone; in that case the error is dropped without showing
 		// anything.
 		if (view == null)
 		{
 			return;
 		}
-		((IViewPresenter)view).ShowFeedback(false, text, VC.ResetToCheckScreen, true);
+		((IViewPresenter)view).ShowFeedback(false, text, View.ResetToCheckScreen, true);
 	}
 
 	public void UpgradeDorteLioToVerify()

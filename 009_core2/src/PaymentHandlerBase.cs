@@ -1,6 +1,6 @@
 using System.Linq;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 /// <summary>
 /// Base of the view-controller managing the open bank payment.
@@ -44,7 +44,7 @@ internal abstract partial class PaymentHandlerBase<X, Q, R> : ScreenBase3<X>, IT
 		this.ConsentToken = pContext.TokenValue;
 
 		//Consent relative informations.
-		Navigation.c(pContext);
+		Navigation.ApplyRedirection(pContext);
 	}
 
 	/// <summary>
@@ -57,10 +57,10 @@ internal abstract partial class PaymentHandlerBase<X, Q, R> : ScreenBase3<X>, IT
 			// A non-successful response with no business error still reaches the error screen,
 			// with no message.
 			if (response.isSuccess) {
-				Navigation.n.f(GetVC(), response.response_token_OK, response.responseMessage);
+				Navigation.Route.f(GetVC(), response.response_token_OK, response.responseMessage);
 			} else {
 				//Error case.
-				Navigation.n.g(GetVC(), null);
+				Navigation.Route.g(GetVC(), null);
 			}
 		})
 		.SetBusinessErrorsHandler(errors => {
@@ -73,7 +73,7 @@ internal abstract partial class PaymentHandlerBase<X, Q, R> : ScreenBase3<X>, IT
 				AuthorizeAndRun(Validate);
 			} else {
 				string message = wsBusinessError.GetPaymentError(error);
-				Navigation.n.g(GetVC(), message);
+				Navigation.Route.g(GetVC(), message);
 			}
 		})
 		.SetErrorHandler(HandleFailure, true)
@@ -88,17 +88,17 @@ internal abstract partial class PaymentHandlerBase<X, Q, R> : ScreenBase3<X>, IT
 	}
 
 	public void OnExitProcess() {
-		Navigation.n.e(GetVC(), false);
+		Navigation.Route.e(GetVC(), false);
 	}
 
 	protected void HandleFailure(string pMessage) {
 		// The UI is blocked before the error screen is shown.
 		UiBlocker.Block();
-		Navigation.n.g(GetVC(), null);
+		Navigation.Route.g(GetVC(), null);
 	}
 
 	protected override void CreateNavigationEvent() {
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeOBPayment, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeOBPayment, Navigation.Source, null);
 	}
 
 	private void LoadPayment(ServiceContext pContext, comcoreResultHandler<wsOBHandlePaymentIn, wsOBHandlePaymentOut> pHandler) {

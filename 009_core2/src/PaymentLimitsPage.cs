@@ -1,11 +1,11 @@
 using System;
 using core2;
 
-internal class PaymentLimitsPage : ScreenBase3<kl>, bk, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
+internal class PaymentLimitsPage : ScreenBase3<IPaymentLimitsView>, IPaymentLimitsScreen, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
 {
     public core2.wsGetLimitsOut Limits;
 
-    public PaymentLimitsPage(kl aView) : base(aView)
+    public PaymentLimitsPage(IPaymentLimitsView aView) : base(aView)
     {
     }
 
@@ -13,7 +13,7 @@ internal class PaymentLimitsPage : ScreenBase3<kl>, bk, IScreen, IRotatorSection
     {
         base.Init();
         // Loads limits once on Init; failures have no handler of their own.
-        CreateServiceCall<core2.wsRequest, core2.wsGetLimitsOut>().a(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsRequest, core2.wsGetLimitsOut>>(core2.smobile.comcore.wsGetLimits)).c(new Action<core2.wsRequest, core2.wsGetLimitsOut>(OnLimitsLoaded)).e(null).h();
+        CreateServiceCall<core2.wsRequest, core2.wsGetLimitsOut>().SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsRequest, core2.wsGetLimitsOut>>(core2.smobile.comcore.wsGetLimits)).SetSuccessHandler(new Action<core2.wsRequest, core2.wsGetLimitsOut>(OnLimitsLoaded)).SetBusinessErrorsHandler(null).Run();
     }
 
     public void OnLimitsLoaded(core2.wsRequest aRequest, core2.wsGetLimitsOut aResponse)
@@ -30,6 +30,6 @@ internal class PaymentLimitsPage : ScreenBase3<kl>, bk, IScreen, IRotatorSection
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePaymentLimits, Navigation.l, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePaymentLimits, Navigation.Source, null);
     }
 }

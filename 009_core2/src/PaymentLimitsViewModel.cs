@@ -36,7 +36,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
     public override void Init()
     {
         base.Init();
-        this.CreateServiceCall<wsPayconiqGetBankTransferLimitsIn, wsPayconiqGetBankTransferLimitsOut>().restCall(smobile.comcore.wsPayconiqGetBankTransferLimits).success(new Action<wsPayconiqGetBankTransferLimitsIn, wsPayconiqGetBankTransferLimitsOut>(this.OnLimitsLoaded)).error(new Action<wsBusinessError[]>(this.ShowServiceError)).execute();
+        this.CreateServiceCall<wsPayconiqGetBankTransferLimitsIn, wsPayconiqGetBankTransferLimitsOut>().SetStartAction(smobile.comcore.wsPayconiqGetBankTransferLimits).SetSuccessHandler(new Action<wsPayconiqGetBankTransferLimitsIn, wsPayconiqGetBankTransferLimitsOut>(this.OnLimitsLoaded)).SetBusinessErrorsHandler(new Action<wsBusinessError[]>(this.ShowServiceError)).Run();
     }
 
     public void SetSelectedLimit(int newLimitSetUp)
@@ -60,7 +60,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.Create(NavigationEvent.invokePYQPaymentLimits, base.Navigation.Title, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQPaymentLimits, base.Navigation.Source, null);
     }
 
     /// <summary>
@@ -104,11 +104,11 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
 
     internal void UpdateLimits()
     {
-        this.CreateServiceCall<wsPayconiqUpdateBankTransferLimitsIn, wsPayconiqUpdateBankTransferLimitsOut>().restCall(delegate (ServiceContext context, comcore.comcoreResultHandler<wsPayconiqUpdateBankTransferLimitsIn, wsPayconiqUpdateBankTransferLimitsOut> resultHandler)
+        this.CreateServiceCall<wsPayconiqUpdateBankTransferLimitsIn, wsPayconiqUpdateBankTransferLimitsOut>().SetStartAction(delegate (ServiceContext context, comcore.comcoreResultHandler<wsPayconiqUpdateBankTransferLimitsIn, wsPayconiqUpdateBankTransferLimitsOut> resultHandler)
         {
             // The picked limit is sent as both limit arguments of the update.
             smobile.comcore.wsPayconiqUpdateBankTransferLimits(context, SelectedLimit, SelectedLimit, resultHandler);
-        }).success(new Action<wsPayconiqUpdateBankTransferLimitsIn, wsPayconiqUpdateBankTransferLimitsOut>(this.OnUpdateLimitsCompleted)).error(new Action<wsBusinessError[]>(this.ShowServiceError)).execute(1);
+        }).SetSuccessHandler(new Action<wsPayconiqUpdateBankTransferLimitsIn, wsPayconiqUpdateBankTransferLimitsOut>(this.OnUpdateLimitsCompleted)).SetBusinessErrorsHandler(new Action<wsBusinessError[]>(this.ShowServiceError)).Start(1);
     }
 
     public void OnUpdateLimitsCompleted(wsPayconiqUpdateBankTransferLimitsIn In, wsPayconiqUpdateBankTransferLimitsOut Out)

@@ -2,7 +2,7 @@ using System;
 using Android.Content;
 using Android.Util;
 using core2;
-using core2.smobile;
+using static core2.smobile;
 using Android.Net;
 using Android.Graphics.Drawables;
 using Android.Content.Res;
@@ -104,7 +104,7 @@ internal class PaymentOrderScreen : AlternateScreenBase<PaymentFlow>
         // on.
         if (pAction == 4)
         {
-            this.n(true, false, false);
+            this.ToggleActionLoader(true, false, false);
         }
 	}
 

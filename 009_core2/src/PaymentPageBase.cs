@@ -216,7 +216,7 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     
     protected virtual void ToggleOptionsMenu(bool isEnabled)
     {
-        this.t(TranslationExtensions.Translate(StringTable.GetString(127988), core2.Dict.Main), isEnabled, true);
+        this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(127988), core2.Dict.Main), isEnabled, true);
     }
 
     public void ExpandAndClose()

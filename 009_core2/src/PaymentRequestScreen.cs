@@ -1,7 +1,7 @@
 using System;
 using Android.OS;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 ///<summary>
 ///Class to handle request
@@ -49,15 +49,24 @@ internal sealed partial class PaymentRequestScreen : PayconiqRequestBase
 	public override void Execute ()
 	{
 		this.CreateServiceCall<wsPayconiqCreateRequestIn, wsPayconiqCreateRequestOut> ()
-			.a (StartCreateRequest)
-			.c (this.a)
-			.e (OnBusinessError)
-			.g (1);
+			.SetStartAction (StartCreateRequest)
+			.SetSuccessHandler (this.OnRequestCreated)
+			.SetBusinessErrorsHandler (OnBusinessError)
+			.Start (1);
+	}
+
+	/// <summary>
+	/// The created request's links are kept and offered to share.
+	/// </summary>
+	private void OnRequestCreated (wsPayconiqCreateRequestIn request, wsPayconiqCreateRequestOut response)
+	{
+		this.Links = response.Links;
+		View.DisplayRequestShareBottomSheet (this.Links);
 	}
 
 	protected override void CreateNavigationEvent ()
 	{
-		core2.smobile.NavigationDispatcher.b (NavigationEvent.invokePYQRequestOverview, ((BasePresenter)this).Navigation.Source, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.invokePYQRequestOverview, ((BasePresenter)this).Navigation.Source, null);
 	}
 
 	/// <summary>
@@ -65,7 +74,7 @@ internal sealed partial class PaymentRequestScreen : PayconiqRequestBase
 	/// </summary>
 	public void CanReturn ()
 	{
-		core2.smobile.NavigationDispatcher.g (ActionEvent.ActionPYQRequestShare, null, new Tuple<EventProperty, string>[] {
+		core2.smobile.NavigationDispatcher.LogActionWithProperties (ActionEvent.ActionPYQRequestShare, null, new Tuple<EventProperty, string>[] {
 			new Tuple<EventProperty, string> (EventProperty.requestAmount, this.Navigation.Price.GetPretty ())
 		});
 	}

@@ -37,6 +37,6 @@ internal class PaymentSummaryStep : DialogPageBase
     {
         base.PrepareView(inflater, container);
         // Like the verify step, this is shown as pending once its view exists.
-        c(DisplayMode.Pending, GetTitle(), true);
+        SetHeader(DisplayMode.Pending, GetTitle(), true);
     }
 }

@@ -27,6 +27,18 @@ internal class PensionTransactionView : ScreenFragment
         this.ot = selectedTrx;
     }
 
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v)
+    {
+        subscription = v.FindViewById<Android.Widget.TextView>(Resource.Id.pension_transaction_subscription);
+        historyType = v.FindViewById<Android.Widget.TextView>(Resource.Id.pension_transaction_type);
+        operationDate = v.FindViewById<Android.Widget.TextView>(Resource.Id.pension_transaction_date);
+        orderDetails = v.FindViewById<Android.Widget.ListView>(Resource.Id.pension_transaction_details);
+        subscription.Text = ot.Name;
+        historyType.Text = ot.CompartmentCode;
+        operationDate.Text = ot.TransactionDate.ToDateString();
+        orderDetails.Adapter = new SectionTupleAdapter(Activity, ot.GetInformations(), false);
+    }
+
     protected override void CreateNavigationEvent()
     {
     }

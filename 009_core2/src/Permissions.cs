@@ -21,6 +21,12 @@ internal sealed partial class PermissionRequester : ControllerBase
     public readonly int Group3RequestCode;
     readonly string[] group3Permissions;
 
+    public PermissionRequester(core2.smobile pApp) : base(pApp)
+    {
+    }
+
+    bool IsPermissionGranted(string permission) => Android.Support.V4.Content.ContextCompat.CheckSelfPermission(Android.App.Application.Context, permission) == Permission.Granted;
+
     /// <summary>
     /// True for an empty array because All on no elements is true.
     /// </summary>
@@ -110,5 +116,16 @@ class ConditionalCommand : EventActionBase<StartedEvent>
     {
         // Always executable; the stored grant check is not consulted here.
         return true;
+    }
+
+    /// <summary>
+    /// Runs the stored check once: when it reports true the chain stops here, otherwise it goes on.
+    /// </summary>
+    public override void Execute(Action stopCB, Action continueCB)
+    {
+        if (_permissionHasBeenGranted())
+            stopCB?.Invoke();
+        else
+            continueCB?.Invoke();
     }
 }

@@ -58,7 +58,7 @@ internal class PersonalDataScreen : ScreenBase3<PersonalDataViewContext>, IPerso
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.Raise(NavigationEvent.invokeCDUGlobalInfo, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUGlobalInfo, Navigation.Source, null);
     }
 
     #endregion

@@ -121,6 +121,15 @@ internal class PersonalLoanContactPage : ScreenBase3<PageView>, ISignatureContra
 		SetDataLoaded();
 	}
 
+	public void SelectContact(PersonalLoanContactEnum pContact)
+	{
+		CreateServiceCall<wsPLSaveContactPreferenceIn, wsPLSaveContactPreferenceOut>()
+			.SetStartAction((pContext, pHandler) => smobile.comcore.wsPLSaveContactPreference(pContext, pContact, pHandler))
+			.SetSuccessHandler(OnContactPreferenceSaved)
+			.SetBusinessErrorsHandler(null)
+			.Run();
+	}
+
 	/// <summary>
 	/// Whatever the save returns, the user sees the unavailable message and is sent back to the
 	/// product store once the feedback is dismissed.
@@ -135,6 +144,6 @@ internal class PersonalLoanContactPage : ScreenBase3<PageView>, ISignatureContra
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokePLStatus, Navigation.Source, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLStatus, Navigation.Source, null);
 	}
 }

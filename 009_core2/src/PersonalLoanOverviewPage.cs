@@ -68,7 +68,7 @@ internal abstract partial class PersonalLoanOverviewPage : DataScreenBase<IMarit
 		string actionType = insuranceSubscribed ? "ga_personalLoanInsurance" : "ga_personalLoanInsuranceInfoBubble";
 
 		// Tracked after the toggle, so the properties describe the new state.
-		smobile.NavigationDispatcher.TrackActionEventWithProperties(ActionEvent.actionPLInsurance, actionType, new[] { Tuple.Create (EventProperty.enable, enableVal) });
+		smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.actionPLInsurance, actionType, new[] { Tuple.Create (EventProperty.enable, enableVal) });
 	}
 
 	///Called when Feindocument button in final screen is pressed.
@@ -76,7 +76,7 @@ internal abstract partial class PersonalLoanOverviewPage : DataScreenBase<IMarit
 	/// Called when Feindocument button in final screen is pressed.
 	/// </summary>
 	public bool RequestFeinDocument(){
-		smobile.NavigationDispatcher.GTrackNavigationEvent(NavigationEvent.invokePLFeinDocument, null);
+		smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokePLFeinDocument, null);
 		// The document requested depends on the current insurance choice, so it follows any toggle
 		// made earlier.
 		return OpenFeinDocumentWithId(locals.loanDataSummary.pLoandataSummarySubscribeInsurance ? new ID(0, 310) : new ID(0, 313), VC);
@@ -101,7 +101,7 @@ internal abstract partial class PersonalLoanOverviewPage : DataScreenBase<IMarit
 	/// </summary>
 	protected override void CreateNavigationEvent ()
 	{
-		smobile.NavigationDispatcher.TrackNavigationEvent (NavigationEvent.invokePLRequestOverview, Navigation.DestinationId, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLRequestOverview, Navigation.Source, null);
 	}
 
     public bool HasFamilyDetails

@@ -149,7 +149,7 @@ internal abstract partial class LoanDemandPage : ScreenBase3<LoanDemandView>, IL
 	/// </summary>
 	public void SetApplyFirstDate(DateTime pDate)
 	{
-		smobile.NavigationDispatcher.TrackActionEvent(ActionEvent.applyPLFirstDate, null, new Tuple<EventProperty, string>[] { Tuple.Create(EventProperty.date, DateTimeExtensions.ToDateString(pDate)) });
+		smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.applyPLFirstDate, null, new Tuple<EventProperty, string>[] { Tuple.Create(EventProperty.date, DateTimeExtensions.ToDateString(pDate)) });
 		LoanRecord.periodicity = pDate;
 	}
 
@@ -182,7 +182,7 @@ internal abstract partial class LoanDemandPage : ScreenBase3<LoanDemandView>, IL
 
 	public bool SubmitInsuranceChoice()
 	{
-		smobile.NavigationDispatcher.TrackNavigation(NavigationEvent.invokePLFeinDocument, null);
+		smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokePLFeinDocument, null);
 		// The document ID depends on whether the summary says insurance is subscribed.
 		return InvokeDocument(LoanRecord.loanDataSummary.pLoandataSummarySubscribeInsurance ? new ID(0, 310) : new ID(0, 313), View);
 	}
@@ -212,7 +212,7 @@ internal abstract partial class LoanDemandPage : ScreenBase3<LoanDemandView>, IL
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokePLFinancialOffer, base.Navigation.Source, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLFinancialOffer, base.Navigation.Source, null);
 	}
 
 	private void SaveLoanRecord(ServiceContext pServerCtx, core2.comcore.comcoreResultHandler<wsPLSaveLoanRecordIn, wsPLSaveLoanRecordOut> pHandler)

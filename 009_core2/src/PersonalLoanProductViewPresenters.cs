@@ -35,7 +35,7 @@ internal class CreditCardLimitPage : LimitPageBase<CreditCardLimitView>, IDppAcc
     {
         // The web page address comes from the translation table.
         string uRL = TranslationExtensions.Translate(StringTable.GetString(33523), Dict.Main);
-        InvokeWebPage(uRL, VC);
+        InvokeWebPage(uRL, View);
     }
 
     protected override void CreateNavigationEvent()
@@ -125,12 +125,12 @@ internal partial class CoBorrowerPage : ScreenBase3<IDataListView>, ICoBorrowerC
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokePLCoBorrower, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLCoBorrower, Navigation.Source, null);
     }
 
     internal void AddCoBorrower()
     {
-        smobile.NavigationDispatcher.TrackAction(ActionEvent.addPLCoBorrower, null);
+        smobile.NavigationDispatcher.LogAction(ActionEvent.addPLCoBorrower, null);
         smobile.DispatchEvent(new CoBorrowerSelectedEvent { CoBorrower = coBorrower });
     }
 }

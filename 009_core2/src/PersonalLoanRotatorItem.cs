@@ -10,9 +10,18 @@ internal partial class PersonalLoanRotatorItem : ScreenBase3<IContextualHost>, I
 		: base(pOnDataChanged)
 	{
 		LoanOptions = pLoans;
-		// Selection is set through a(pLoan) after LoanOptions is assigned, so that call can search
-		// the options.
-		a(pLoan);
+		// Selection is set through SelectLoan(pLoan) after LoanOptions is assigned, so that call can
+		// search the options.
+		SelectLoan(pLoan);
+	}
+
+	/// <summary>
+	/// The index is that of the loan among the options, -1 when it is not one of them.
+	/// </summary>
+	public void SelectLoan(core2.PersonalLoan pLoan)
+	{
+		SingleLoan = pLoan;
+		SelectedIndex = System.Array.IndexOf(LoanOptions, pLoan);
 	}
 
 	public string GetRotatorSection() => StringTable.GetString(54425);
@@ -20,5 +29,5 @@ internal partial class PersonalLoanRotatorItem : ScreenBase3<IContextualHost>, I
 	/// <summary>
 	/// SingleLoan must be set by the constructor before navigation, as its Context is read here.
 	/// </summary>
-	protected override void CreateNavigationEvent() => core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeLoanSimulator, Navigation.l, SingleLoan.Context);
+	protected override void CreateNavigationEvent() => core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeLoanSimulator, Navigation.Source, SingleLoan.Context);
 }

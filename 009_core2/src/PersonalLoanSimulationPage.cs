@@ -138,7 +138,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 		}
 		// A close request only queues the simulation when the session is opted in; the action runs
 		// on the next OnFocus rather than immediately.
-		if (pE is CloseRequestedEvent && smobile.eventRouter.GetSession().pfmConventionInformation.isOptIn) {
+		if (pE is CloseRequestedEvent && smobile.eventRouter.GetConventionInfo().pfmConventionInformation.isOptIn) {
 			action = EffortSimulation;
 		}
 	}
@@ -255,7 +255,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 	/// </summary>
 	protected override void CreateNavigationEvent ()
 	{
-		smobile.NavigationDispatcher.TrackNavigationEvent (NavigationEvent.invokePLSimulation, Navigation.DestinationId, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLSimulation, Navigation.Source, null);
 	}
 
 	protected abstract void SaveSimulationSuccess (wsPLSaveLoanSimulationIn pRequest, wsPLSaveLoanSimulationOut pResponse);

@@ -59,6 +59,16 @@ partial class PfmSettingsPresenter : ScreenBase3<IRefreshableView>, cv, IScreen,
         Start(ServiceRequestCode);
     }
 
+    /// <summary>
+    /// Once the opt-out is recorded the session no longer counts as opted in, and the user goes
+    /// home.
+    /// </summary>
+    void PFM_Restricted_Done(core2.wsPFMSetOptInStatusIn request, core2.wsPFMSetOptInStatusOut response)
+    {
+        core2.smobile.eventRouter.GetConventionInfo().pfmConventionInformation.isOptIn = false;
+        core2.smobile.Navigator.ReturnToHome();
+    }
+
     public string GetRotatorSection()
     {
         return StringTable.GetString(59868);
@@ -67,6 +77,6 @@ partial class PfmSettingsPresenter : ScreenBase3<IRefreshableView>, cv, IScreen,
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePFMManagement, Navigation.l, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePFMManagement, Navigation.Source, null);
     }
 }

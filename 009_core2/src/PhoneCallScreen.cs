@@ -37,7 +37,7 @@ internal sealed class PhoneCallScreen : SequentialPage<AdvisorPage>, IUiRefresha
 
         if (((AppFlags)core2.smobile.AppSettings).IsCallable(phone))
         {
-            core2.smobile.NavigationDispatcher.Dispatch(ActionEvent.callBranch, null);
+            core2.smobile.NavigationDispatcher.LogAction(ActionEvent.callBranch, null);
         }
     }
 

@@ -130,7 +130,7 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeSettings, Navigation.l);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSettings, Navigation.Source);
     }
 
     public string GetRotatorSection()

@@ -35,7 +35,7 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 
 	private void UpdateSourceIcon()
 	{
-		if (Page.Kind == core.PaymentType.REQUEST)
+		if (Page.Kind == core2.PaymentType.REQUEST)
 		{
 			IconView.SetDrawable(2131231309, false);
 			return;

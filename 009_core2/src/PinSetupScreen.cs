@@ -45,7 +45,7 @@ class PinSetupScreen : ScreenBase3<IPinSetupView>, IPinSetupController, IScreen,
     {
         if (pinMode == ModeCreate)
         {
-            smobile.NavigationDispatcher.InvokeNavigation(NavigationEvent.invokePinSetup, Navigation.ANchannel, null);
+            smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePinSetup, Navigation.Source, null);
 
         }
     }

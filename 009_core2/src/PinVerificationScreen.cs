@@ -9,14 +9,14 @@ internal class PinVerificationScreen : PinVerificationScreen2
 	{
 		// When the activation service is unavailable, a correct PIN still reports false to the
 		// caller.
-		if (!smobile.f.IsAvailable)
+		if (!smobile.biometricStore.IsAvailable)
 		{
 			completion(false);
 			return;
 		}
 		// Reports the activation result in place of the PIN result. completion must be set before
 		// any verification outcome arrives, because it is called without a null check.
-		smobile.f.b(View, new Action<bool>(OnActivationFinished), pin, true);
+		smobile.biometricStore.EnableBiometrics(View, new Action<bool>(OnActivationFinished), pin, true);
 	}
 
 	protected override void OnPinVerificationFailed(InvocationContext pContext)

@@ -1,7 +1,7 @@
 using System;
 using Android.OS;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 using Newtonsoft.Json;
 
 internal partial class PinVerificationScreen2 : ScreenBase3<IPinView2>, ICancellable, ISubtitledView, IScreen, IInternetServiceBound, IRemoteWithSessionC, IDataBound, IModalSmall
@@ -91,6 +91,14 @@ internal partial class PinVerificationScreen2 : ScreenBase3<IPinView2>, ICancell
 		SetDataLoaded ();
 	}
 
+	/// <summary>
+	/// Checks the PIN the user gave, typed or released by biometrics.
+	/// </summary>
+	public void VerifyPin (string pPin)
+	{
+		pinFlow.VerifyPin (pPin);
+	}
+
 	protected virtual void OnPinVerificationSucceeded (InvocationContext pContext)
 	{
 		return;
@@ -142,15 +150,15 @@ internal partial class PinVerificationScreen2 : ScreenBase3<IPinView2>, ICancell
 	/// </summary>
 	private void HandleWrongPin ()
 	{
-		if (core2.smobile.eventRouter.a == AuthenticationType.Weak)
+		if (core2.smobile.eventRouter.AuthType == AuthenticationType.Weak)
 		{
 			View.ShowFeedback (false, TranslationExtensions.Translate (StringTable.GetString (92956), Dict.Main), () => {
-				core2.smobile.eventRouter.a = AuthenticationType.None;
+				core2.smobile.eventRouter.SetAuthType(AuthenticationType.None);
 				core2.smobile.Navigator.ReturnToHome ();
 			}, false);
 			return;
 		}
-		if (core2.smobile.eventRouter.a == AuthenticationType.Strong)
+		if (core2.smobile.eventRouter.AuthType == AuthenticationType.Strong)
 		{
 			View.ShowFeedback (false, TranslationExtensions.Translate (StringTable.GetString (92956), Dict.Main), new Action (this.CanReturn), false);
 		}

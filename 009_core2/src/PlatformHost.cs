@@ -86,7 +86,7 @@ abstract class PlatformHost: ControllerBase
         // from Encoding.UTF8.GetBytes.
         SHA512 sha = new SHA512Managed();
         byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(pValue));
-        return Utilities2.ToHexString(hash);
+        return core2.encryption.ByteArrayToString(hash);
     }
     public string ComputeSaltedHash(string pValue)
     {
@@ -325,7 +325,7 @@ abstract class PlatformHost: ControllerBase
     /// </summary>
     public string GetAppLineCode()
     {
-        string language = core2.smobile.NumberFormatter.GetLanguage();
+        string language = core2.smobile.NumberFormatter.GetCurrentLanguage();
         if(language == StringTable.GetString(23421))
         {
             language = StringTable.GetString(23421);
@@ -354,7 +354,7 @@ abstract class PlatformHost: ControllerBase
     /// </summary>
     public string BuildLineUrl(string pPath)
     {
-        string suffix = core2.smobile.NumberFormatter.GetLanguage();
+        string suffix = core2.smobile.NumberFormatter.GetCurrentLanguage();
         if(suffix == StringTable.GetString(23463))
         {
             suffix = StringTable.GetString(23470);
@@ -483,7 +483,7 @@ abstract class PlatformHost: ControllerBase
     /// </summary>
     public string GetDebugInfo()
     {
-        string suffix = core2.smobile.NumberFormatter.GetLanguage();
+        string suffix = core2.smobile.NumberFormatter.GetCurrentLanguage();
         if(suffix == StringTable.GetString(22908))
         {
             suffix = StringTable.GetString(22859);
@@ -559,7 +559,7 @@ abstract class PlatformHost: ControllerBase
     {
         core2.smobile.ApiUrls.DelayedExecution(pMilliSeconds, () =>
         {
-            core2.smobile.eventRouter.SetAuthenticationType(AuthenticationType.None);
+            core2.smobile.eventRouter.SetAuthType(AuthenticationType.None);
             core2.smobile.Navigator.ReturnToHome();
         }
         );

@@ -55,13 +55,13 @@ internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoVie
     {
         // Refresh request passes true to wsGetPortfolio, unlike RequestPortfolio, and repopulates
         // the screen on success.
-        CreateServiceCall<core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>().a(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>>(RequestPortfolioRefresh)).c(RePopulate).e(null).g(1003);
+        CreateServiceCall<core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>().SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>>(RequestPortfolioRefresh)).SetSuccessHandler(RePopulate).SetBusinessErrorsHandler(null).Start(1003);
     }
 
     public bool CanRefresh()
     {
         // Request code 4 matches ServiceRequestCode.
-        return CreateServiceCall<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>().a(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>>(RequestAccountInformation)).c(OnAccountInformationLoaded).e(OnAccountInformationFailed).g(4);
+        return CreateServiceCall<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>().SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>>(RequestAccountInformation)).SetSuccessHandler(OnAccountInformationLoaded).SetBusinessErrorsHandler(OnAccountInformationFailed).Start(4);
     }
 
     private void OnAccountInformationLoaded(core2.wsGetAccountInformationIn aRequest, core2.wsGetAccountInformationOut aResponse)
@@ -161,7 +161,7 @@ internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoVie
         if (id != null)
         {
             string category = core2.Account.TypeToTechCategory(Product.id.getType());
-            smobile.NavigationDispatcher.b(core2.NavigationEvent.invokePortfolio, base.Navigation.l, category);
+            smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePortfolio, base.Navigation.Source, category);
         }
     }
 

@@ -32,7 +32,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     /// <summary>
     /// Header height in density-independent units, converted to pixels by the shared converter.
     /// </summary>
-    public int FlexibleSpaceHeight { get { return DimensionConverter.a(120); } }
+    public int FlexibleSpaceHeight { get { return DimensionConverter.DpToPx(120); } }
 
     public bool HasData { get; private set; }
     private List<core2.SecurityPositionsGroup> PositionGroups { get; set; }
@@ -100,12 +100,12 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     public void TryRefresh()
     {
         // Refresh is skipped unless the check on the current account passes.
-        if (!l(base.a.a.qwq))
+        if (!l(Container.a.qwq))
         {
             return;
         }
 
-        base.a.a.c();
+        Container.a.c();
     }
 
     private void OnContextualActionClicked(object pSender, EventArgs pEvent)
@@ -115,7 +115,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     private void OpenAccount(core2.Account pAccount)
     {
         CloseContextualView();
-        base.a.a.a(pAccount);
+        Container.a.a(pAccount);
     }
 
     /// <summary>
@@ -190,7 +190,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     {
         // Group and child positions index straight into the portfolio securities, so the adapter
         // groups must stay in the same order as Portfolio.securities.
-        new SecurityDetailPage(Portfolio.securities[pEvent.GroupPosition].securities[pEvent.ChildPosition], base.a.a.qwq, null, new DefaultFilterSink())
+        new SecurityDetailPage(Portfolio.securities[pEvent.GroupPosition].securities[pEvent.ChildPosition], Container.a.qwq, null, new DefaultFilterSink())
             .InvokeNavigation(false);
 
         // Marks the click consumed so the list does not apply its own default handling.
@@ -228,7 +228,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
 
     private void OnRefreshRequested(object pSender, EventArgs pEvent)
     {
-        base.a.StartRefresh();
+        Container.StartRefresh();
     }
 
     private void OnOrderBookClicked(object pSender, EventArgs pEvent)

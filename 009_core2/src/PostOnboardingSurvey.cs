@@ -1,5 +1,5 @@
 using core2;
-using core2.comcore;
+using static core2.comcore;
 using static core2.Dict;
 
 /// <summary>
@@ -116,6 +116,6 @@ internal class PostOnboardingSurvey : QuestionnaireBase, hb, ISummaryView, IScre
     }
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.InvokeOOBPostSummary, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.InvokeOOBPostSummary, Navigation.Source, null);
     }
 }

@@ -57,16 +57,16 @@ internal sealed class PostQuestionnairePage : QuestionnaireScreenBase, IScreen, 
              switch (fStep)
              {
                  case core2.OOBStep.UPLOADAFTERSIGNATURE:
-                     smobile.g.OpenOODocumentToUpload(null, true, false);
+                     smobile.Navigator.OpenOODocumentToUpload(null, true, false);
                      break;
                  case core2.OOBStep.UPLOADBEFORESIGNATURE:
-                     smobile.g.OpenOODocumentToUpload(null, false, false);
+                     smobile.Navigator.OpenOODocumentToUpload(null, false, false);
                      break;
                  case core2.OOBStep.SIGNATURE:
-                     smobile.g.OpenOOConvention();
+                     smobile.Navigator.OpenOOConvention();
                      break;
                  case core2.OOBStep.PROCESSCOMPLETED:
-                     smobile.g.ReturnToHome();
+                     smobile.Navigator.ReturnToHome();
                      break;
                 default:
                     // The base Init and CanNavigateTo run only in the default case; every other
@@ -124,7 +124,7 @@ internal sealed class PostQuestionnairePage : QuestionnaireScreenBase, IScreen, 
     internal void OpenSummary()
         {
         // Abrimos el resumen de la OOB
-        smobile.g.OpenOOPostSummary(field.Survey, field.ProfessionalData, _ProfessionalData, countries, false);
+        smobile.Navigator.OpenOOPostSummary(field.Survey, field.ProfessionalData, _ProfessionalData, countries, false);
         }
     /// <summary>
     /// Recarga las preguntas
@@ -132,7 +132,7 @@ internal sealed class PostQuestionnairePage : QuestionnaireScreenBase, IScreen, 
     private void UpdateCDUDependentQuestions()
         {
         // Volvemos atrás y refrescamos la página si hace falta
-        smobile.g.Pop(smobile.e.af);
+        smobile.Navigator.Pop(smobile.AppSettings.af);
         // The page is reloaded only when the proposals could not be refreshed in place.
         if(!ReloadProposals())
         {
@@ -203,7 +203,7 @@ internal sealed class PostQuestionnairePage : QuestionnaireScreenBase, IScreen, 
     /// </summary>
     protected override void CreateNavigationEvent()
         {
-        smobile.j.b(core2.NavigationEvent.InvokeOOBPostSurvey, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.InvokeOOBPostSurvey, Navigation.Source, null);
         }
 
     //

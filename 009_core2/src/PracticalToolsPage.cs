@@ -92,12 +92,12 @@ internal class PracticalToolsPage : ScreenBase3<ToolsScreenModel>, IRotatorConte
         }
         // Tracking runs after navigation has been requested and happens for every index.
         var tuple = new Tuple<EventProperty, string>[] { new Tuple<EventProperty, string>(EventProperty.PracticalToolsRedirection, redirection) };
-        smobile.NavigationDispatcher.TrackActionEvent(ActionEvent.ActionShortcutClick, null, tuple);
+        smobile.NavigationDispatcher.LogActionWithProperties(ActionEvent.ActionShortcutClick, null, tuple);
     }
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokePracticalTools, Navigation.Label, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePracticalTools, Navigation.Source, null);
     }
 
     public string GetRotatorSection()

@@ -59,7 +59,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         {
         // The saved answers come back as JSON from the config store; a null result means nothing
         // has been stored yet.
-        System.String jsonData = smobile.configStore.w(StringTable.GetString(84183));
+        System.String jsonData = smobile.configStore.RetrieveValue(StringTable.GetString(84183));
         // Inicializamos los settings
         _jsonSerializer = new JsonSerializerSettings
         {
@@ -87,15 +87,15 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         // review mode, so reopening from a summary or a review leaves the stored step unchanged.
         if (Navigation != null && Navigation.Target == RedirectionTarget.none && !isReviewMode)
         {
-        smobile.configStore.y(StringTable.GetString(84258), 2L);
+        smobile.configStore.SetLong(StringTable.GetString(84258), 2L);
         }
         // Translations are fetched only once per session; when they are already cached, navigation
         // continues straight away without a service call.
-        if (smobile.h.dd == null)
+        if (smobile.NumberFormatter.Translations == null)
         {
         // Cargamos las traducciones y guardamos el resultado
         CreateServiceCall<rsPublicRequest, rsOoWordBookOut>()
-         .SetStartAction((c, rh) => smobile.comcore.rsGetOoWordBook(c, smobile.d.GetAppLineCode(), rh))
+         .SetStartAction((c, rh) => smobile.comcore.rsGetOoWordBook(c, smobile.ApiUrls.GetAppLineCode(), rh))
          .SetSuccessHandler(OnWordBookLoaded)
          .SetBusinessErrorsHandler(null)
          .Run();
@@ -112,7 +112,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         {
         // Translations are cached before navigation continues, so the next Init takes the branch
         // that skips the service call.
-        smobile.h.dd = pResponse.Translations;
+        smobile.NumberFormatter.Translations = pResponse.Translations;
         base.CanNavigateTo();
         }
     /// <summary>
@@ -179,7 +179,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
     /// </summary>
     internal void CanRefresh()
         {
-        smobile.g.OpenOOPreSummary(_postQ1, countries, false);
+        smobile.Navigator.OpenOOPreSummary(_postQ1, countries, false);
         }
 
     /// <summary>
@@ -228,7 +228,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
     private void UpdateDependentQuestions()
         {
         // The pop is animated only when the flag is false, which is the reverse of the Post page.
-        smobile.g.Pop(!smobile.e.af);
+        smobile.Navigator.Pop(!smobile.AppSettings.af);
         // The whole page is reloaded only when the proposals could not be refreshed in place.
         if (!ReloadProposals())
         {
@@ -245,7 +245,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         {
         // When the flag is off, the return is deferred to OnFocus, which runs it once this screen
         // is back in front after the pop.
-        if (smobile.e.af)
+        if (smobile.AppSettings.af)
         {
         ReturnToQuestion();
         }
@@ -253,7 +253,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         {
         pendingAction = ReturnToQuestion;
         }
-        smobile.g.Pop(true);
+        smobile.Navigator.Pop(true);
         }
         }
     /// <summary>
@@ -266,13 +266,13 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         {
         smobile.DispatchEvent(new PreResponsesEvent(_postQ1));
         // The 200 ms delay lets the dispatched event be handled before the screen is popped.
-        smobile.d.DelayedExecution(200d, () => smobile.g.Pop(false));
+        smobile.ApiUrls.DelayedExecution(200d, () => smobile.Navigator.Pop(false));
         return;
         }
         // The index moves one step forward before the delayed redraw, so the redraw shows the
         // following question.
         CurrentIndex++;
-        smobile.d.DelayedExecution(200d, DisplayCurrentQuestion);
+        smobile.ApiUrls.DelayedExecution(200d, DisplayCurrentQuestion);
         }
     /// <summary>
     /// Al volver a esta pantalla ejecutamos la acción pendiente

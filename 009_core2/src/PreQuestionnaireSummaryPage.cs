@@ -64,12 +64,12 @@ internal class PreQuestionnaireSummaryPage : QuestionnaireBase, IQuestionnaireVi
 		base.OnBottomReach();
 		// The continue button is enabled only once the user scrolls to the bottom and the answers
 		// pass IsDataValid.
-		VC.ManageContinueButton(IsDataValid());
+		View.ManageContinueButton(IsDataValid());
 	}
 
 	public override void QuitQuestionnaire()
 	{
-		((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84132), Dict.Oo), new Action(CanRefresh), (Action)null);
+		((IViewPresenter)View).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84132), Dict.Oo), new Action(CanRefresh), (Action)null);
 	}
 
 	public void CanRefresh()

@@ -245,7 +245,7 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOSelectedCard, base.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOSelectedCard, base.Navigation.Source, null);
 	}
 
 	private void CallGetProductCard(ServiceContext context, comcore.comcoreResultHandler<wsVPOGetProductCardIn, wsVPOGetProductCardOut> handler)

@@ -16,7 +16,7 @@ internal abstract class ProductListScreen2<TPage> : SequentialPage<TPage>, Chain
         // Toggling a product refreshes the details area with a translated title and whether any
         // product is still active.
         Page.ToggleProductActive(wealthProduct);
-        ShowDetailsFor(TranslationExtensions.Translate(StringTable.GetString(123672), Dict.Main), Page.HasActiveProducts, true);
+        SetActionButton(TranslationExtensions.Translate(StringTable.GetString(123672), Dict.Main), Page.HasActiveProducts, true);
     }
 
     private void BranchClick(object sender, EventArgs e)

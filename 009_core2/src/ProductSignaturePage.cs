@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 using static core2.Dict;
 
 internal partial class ProductSignaturePage : SignaturePageBase, hg, dw, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
@@ -94,6 +94,6 @@ internal partial class ProductSignaturePage : SignaturePageBase, hg, dw, IScreen
     }
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.InvokeOOBAccessSignContract, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.InvokeOOBAccessSignContract, Navigation.Source, null);
     }
 }

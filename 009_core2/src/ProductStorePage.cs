@@ -535,7 +535,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 
 	protected override void CreateNavigationEvent()
 	{
-		core2.smobile.NavigationDispatcher.RaiseNavigationEvent(core2.NavigationEvent.invokeProductStore, base.Navigation.Source, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeProductStore, base.Navigation.Source, null);
 	}
 
 	private void ReturnHomeForOrder(core2.ID orderId)

@@ -231,7 +231,7 @@ internal abstract partial class ProfessionalInfoPage : StepControllerBase<IPageC
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeCDUProfessionnalInfo, base.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUProfessionnalInfo, base.Navigation.Source, null);
 	}
 
 	/// <summary>

@@ -131,7 +131,7 @@ internal sealed class ProfessionalListPage : ScreenBase3<IFilteredResultsView>, 
 		/// </summary>
 		internal void SearchProfessionalData(ServiceContext context, comcore.comcoreResultHandler<wsCDUProfessionalDataSearchIn, wsCDUProfessionalDataSearchOut> handler)
 		{
-			smobile.comcore.wsCDUProfessionalDataSearch(context, smobile.eventRouter.g().isFemale, SearchName, Owner.filterId == null ? null : Owner.filterId.key, Owner.subFilterId == null ? null : Owner.subFilterId.key, Owner.professionalListType, handler);
+			smobile.comcore.wsCDUProfessionalDataSearch(context, smobile.eventRouter.GetConventionInfo().isFemale, SearchName, Owner.filterId == null ? null : Owner.filterId.key, Owner.subFilterId == null ? null : Owner.subFilterId.key, Owner.professionalListType, handler);
 		}
 	}
 }

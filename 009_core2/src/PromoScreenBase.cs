@@ -9,6 +9,17 @@ internal abstract class PromoScreenBase<TEvent> : ImpressionLimitedAction<TEvent
 	protected abstract void Redirect();
 
 	/// <summary>
+	/// Shows the promotion; following it ends the queue of actions, dismissing it lets the next one
+	/// run.
+	/// </summary>
+	public override void Execute(System.Action stopCB, System.Action continueCB)
+	{
+		redirectAction = stopCB;
+		dismissAction = continueCB;
+		smobile.Navigator.ShowPromoteModal(this);
+	}
+
+	/// <summary>
 	/// Each show records an impression, which counts toward MaxImpressions.
 	/// </summary>
 	public void OnShow()

@@ -24,7 +24,7 @@ class Psd2SolicitationPrompt : FeatureRedirectAction<ConventionEvent>
         if (!base.CanExecute())
             return false;
 
-        return core2.smobile.eventRouter.g().isPSD2SolicitationActivated;
+        return core2.smobile.eventRouter.GetConventionInfo().isPSD2SolicitationActivated;
     }
 
     protected override void Redirect()

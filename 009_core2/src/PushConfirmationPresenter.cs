@@ -42,13 +42,24 @@ partial class PushConfirmationPresenter : ScreenBase3<IPushSettingsView>, @is, I
 
     private void LoadPushConfiguration()
     {
-        CreateServiceCall<wsGetPushConfigurationIn, wsGetPushConfigurationOut>().a((a, b) =>
+        CreateServiceCall<wsGetPushConfigurationIn, wsGetPushConfigurationOut>().SetStartAction((a, b) =>
              smobile.comcore.wsGetPushConfiguration(a, b)
-        ).c(
+        ).SetSuccessHandler(
             (a, b) => LoadConfiguration(a, b)
-        ).e(
+        ).SetBusinessErrorsHandler(
           null
-        ).h();
+        ).Run();
+    }
+
+    private void LoadConfiguration(wsGetPushConfigurationIn pRequest, wsGetPushConfigurationOut pResponse)
+    {
+        PushParameters = pResponse.configuration;
+        SetDataLoaded();
+    }
+
+    private void UpdatePushParameter(bool pValue)
+    {
+        FindConfigurationParameter().enabled = pValue;
     }
 
     private PushParameter FindConfigurationParameter()
@@ -67,22 +78,22 @@ partial class PushConfirmationPresenter : ScreenBase3<IPushSettingsView>, @is, I
         // PushParameters array.
         UpdatePushParameter(pValue);
 
-        return CreateServiceCall<wsSetPushConfigurationIn, wsSetPushConfigurationOut>().a((a, b) => smobile.comcore.wsSetPushConfiguration(a, PushParameters, b)).
-            c((result, _result) =>
+        return CreateServiceCall<wsSetPushConfigurationIn, wsSetPushConfigurationOut>().SetStartAction((a, b) => smobile.comcore.wsSetPushConfiguration(a, PushParameters, b)).
+            SetSuccessHandler((result, _result) =>
                 {
                     ((IViewPresenter)View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(91218), Dict.Main), null, false);
                 }
-            ).e(
+            ).SetBusinessErrorsHandler(
                 errors =>
                 {
                     ((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(91301), Dict.Main), null, false);
                 }
-            ).g(1002);
+            ).Start(1002);
     }
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesConfirmation, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesConfirmation, Navigation.Source, null);
     }
 
     public void GoHome()

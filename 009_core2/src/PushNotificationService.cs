@@ -4,6 +4,8 @@ using Android.OS;
 using Android.App;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
+using Firebase.Iid;
+using Notification = Android.App.Notification;
 
 /// <summary>
 /// Handles push-token registration and shows incoming push messages as notifications.
@@ -25,6 +27,28 @@ internal sealed class PushNotificationService: PushRegistrationBase
     private const string ProdStorageBucket = "storage-prod.example";
     private const string TestStorageBucket = "storage-test.example";
     public const string DefaultChannelId = "channel1";
+
+    public PushNotificationService(smobile pApp) : base(pApp)
+    {
+    }
+
+    /// <summary>
+    /// A token the device already holds is registered at once; otherwise PushTokenService
+    /// registers it when Firebase delivers one.
+    /// </summary>
+    public override void RequestPushToken()
+    {
+        string lToken = FirebaseInstanceId.Instance.Token;
+        if (!string.IsNullOrEmpty(lToken))
+        {
+            RegisterPushToken(lToken);
+        }
+    }
+
+    protected override void DisplayPopup(IBannerContent pInfos)
+    {
+        core2.smobile.Navigator.Peek()?.ShowInformativePopup(pInfos);
+    }
 
     /// <summary>
     /// Push counts as enabled after both success and failure. AreNotificationsEnabled still
@@ -72,12 +96,12 @@ internal sealed class PushNotificationService: PushRegistrationBase
     }
 
     /// <summary>
-    /// All three checks must pass: DisablePush(null) must return true, push must be enabled, and a
-    /// token must be present.
+    /// All three checks must pass: notifications must be allowed on the device, push must be
+    /// enabled, and a token must be present.
     /// </summary>
     public override bool AreNotificationsEnabled()
     {
-        if(!base.DisablePush(null))
+        if(!NotificationManagerCompat.From(Application.Context).AreNotificationsEnabled())
         {
             return false;
         }

@@ -52,11 +52,21 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
         // can be saved.
         CreateServiceCall<wsGetPushConfigurationIn, wsGetPushConfigurationOut>()
 
-            .ServiceCall(smobile.comcore.wsGetPushConfiguration)
+            .SetStartAction(smobile.comcore.wsGetPushConfiguration)
 
-            .OK(OnConfigurationLoaded)
-            .BusinessError(null)
-            .Catch();
+            .SetSuccessHandler(OnConfigurationLoaded)
+            .SetBusinessErrorsHandler(null)
+            .Run();
+    }
+
+    /// <summary>
+    /// The loaded configuration is kept for the toggles, then the view is brought up to date.
+    /// </summary>
+    private void OnConfigurationLoaded(wsGetPushConfigurationIn pRequest, wsGetPushConfigurationOut pResponse)
+    {
+        this.PushParameters = pResponse.configuration;
+        updateView();
+        SetDataLoaded();
     }
 
     /// <summary>
@@ -128,9 +138,9 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
         // but only once the feedback is dismissed.
         return CreateServiceCall<wsSetPushConfigurationIn, wsSetPushConfigurationOut>()
 
-        .ServiceCall(setPushConfiguration)
+        .SetStartAction(setPushConfiguration)
 
-        .OK((input, output) =>
+        .SetSuccessHandler((input, output) =>
         {
             View.ShowFeedback(true, TranslationExtensions.Translate("10651", Dict.Main), () =>
             {
@@ -138,7 +148,7 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
             }, false);
         })
 
-        .BusinessError(bes =>
+        .SetBusinessErrorsHandler(bes =>
         {
             View.ShowFeedback(false, TranslationExtensions.Translate("8953", Dict.Main), () =>
             {
@@ -146,7 +156,7 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
             }, false);
         })
 
-        .Catch(RequestCode);
+        .Start(RequestCode);
     }
 
     /// <summary>
@@ -161,7 +171,7 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePushSettings, Navigation.sectionID, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePushSettings, Navigation.Source, null);
     }
     #region Private Comms Methods
 

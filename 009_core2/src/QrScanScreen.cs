@@ -1,6 +1,6 @@
 using Android.OS;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 internal class QrScanScreen : ScreenBase3<IQrScanView>, IPayconiqCC, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
@@ -41,12 +41,12 @@ internal class QrScanScreen : ScreenBase3<IQrScanView>, IPayconiqCC, IScreen, IR
 		}
 		this.IsBusy2 = true;
 		this.CreateServiceCall<wsPayconiqScanQrCodeIn, wsPayconiqScanQrCodeOut> ()
-			.a (delegate (ServiceContext context, comcoreResultHandler<wsPayconiqScanQrCodeIn, wsPayconiqScanQrCodeOut> handler) {
+			.SetStartAction (delegate (ServiceContext context, comcoreResultHandler<wsPayconiqScanQrCodeIn, wsPayconiqScanQrCodeOut> handler) {
 				core2.smobile.comcore.wsPayconiqScanQrCode (context, qrCode, handler);
 			})
-			.c (OnQrCodeScanned)
-			.e (OnScanError)
-			.g (1);
+			.SetSuccessHandler (OnQrCodeScanned)
+			.SetBusinessErrorsHandler (OnScanError)
+			.Start (1);
 	}
 
 	/// <summary>
@@ -97,6 +97,6 @@ internal class QrScanScreen : ScreenBase3<IQrScanView>, IPayconiqCC, IScreen, IR
 
 	protected override void CreateNavigationEvent ()
 	{
-		core2.smobile.NavigationDispatcher.b (NavigationEvent.invokePYQScan, this.Navigation.Source, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.invokePYQScan, this.Navigation.Source, null);
 	}
 }

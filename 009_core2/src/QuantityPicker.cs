@@ -112,7 +112,7 @@ class QuantityPicker : ScreenBase3<IEstimationView>, ISecurityQuantityInput, ISc
         {
             string securityType = this.Order.Security.securityType.ToString();
             NavigationEvent eventCode = (OrderTypeExtensions.IsBuy(Direction) ? NavigationEvent.TradePassBuyQuantity : NavigationEvent.TradePassSellQuantity);
-            core2.smobile.NavigationDispatcher.RegisterEvent(eventCode, Navigation.CurrentView, new[] { new Tuple<EventProperty, string>(EventProperty.context, securityType) });
+            core2.smobile.NavigationDispatcher.LogNavigationWithProperties(eventCode, Navigation.Source, new[] { new Tuple<EventProperty, string>(EventProperty.context, securityType) });
         }
     }
 }

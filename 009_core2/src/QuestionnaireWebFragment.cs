@@ -21,7 +21,7 @@ internal class QuestionnaireWebFragment : SequentialPage<CgoAcceptancePage>, Acc
     private void OnPageLoaded()
     {
         ac = false;
-        t(Page.ConsentSubtitle, true, true);
+        SetActionButton(Page.ConsentSubtitle, true, true);
     }
 
     protected override void ManageData()
@@ -54,13 +54,13 @@ internal class QuestionnaireWebFragment : SequentialPage<CgoAcceptancePage>, Acc
     {
         base.BlockForAction(pAction);
         if (pAction == CgoAcceptancePage.RequestCount)
-            n(true, false, true);
+            ToggleActionLoader(true, false, true);
     }
 
     public override void UnblockForAction(int pAction, bool pSuccess = true)
     {
         base.UnblockForAction(pAction, pSuccess);
         if (pAction == CgoAcceptancePage.RequestCount)
-            n(false, true, false);
+            ToggleActionLoader(false, true, false);
     }
 }

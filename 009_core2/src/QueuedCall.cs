@@ -15,6 +15,18 @@ internal class QueuedCall
 
 	public bool isHandled;
 
+	/// <summary>
+	/// A background call does not hold the queue while it runs.
+	/// </summary>
+	public readonly bool Background;
+
+	public QueuedCall(ServiceContext context, Action action, bool background)
+	{
+		this.Context = context;
+		this.action = action;
+		this.Background = background;
+	}
+
 	public ServiceContext Context
 	{
 		get

@@ -1,4 +1,4 @@
-using core2.comcore;
+using static core2.comcore;
 using core2;
 
 internal class RecurringPaymentPage : PaymentHandlerBase<IActionControlView, wsOBGetRecurringPaymentIn, wsOBGetRecurringPaymentOut>, IRecurringPage, ITppOperation, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IContextualAuthenticationC, IStrongAuthentificationC
@@ -54,7 +54,7 @@ internal class RecurringPaymentPage : PaymentHandlerBase<IActionControlView, wsO
 	public override void SetAccountToDebit(Account account)
 	{
 		this.RecurringPayment.orderingCustomerAccount = account;
-		VC.EnableAction(account != null);
+		View.EnableAction(account != null);
 	}
 
 	public override Account GetAccountToDebit()

@@ -11,4 +11,15 @@ class RedirectionState
     public InvokationSource Source { get; private set; }
     public RedirectionTarget Target { get; private set; }
     public RedirectionBundle Bundle { get; private set; }
+
+    public RedirectionState(InvokationSource pSource, RedirectionTarget pTarget, RedirectionBundle pBundle)
+    {
+        Source = pSource;
+        Target = pTarget;
+        Bundle = pBundle;
+    }
+
+    public RedirectionState(InvokationSource pSource) : this(pSource, RedirectionTarget.none, null)
+    {
+    }
 }

@@ -26,11 +26,22 @@ internal abstract class PushRegistrationBase : ControllerBase
 		{
 			get
 			{
-				return core2.smobile.configStore.w(StringTable.GetString(14397));
+				return core2.smobile.configStore.RetrieveValue(StringTable.GetString(14397));
 			}
 			private set
 			{
-				core2.smobile.configStore.v(StringTable.GetString(14346), value);
+				core2.smobile.configStore.StoreValue(StringTable.GetString(14346), value);
+			}
+		}
+
+		/// <summary>
+		/// Registration has happened once the device holds a push token.
+		/// </summary>
+		public Boolean didRegisterForRemoteNotifications
+		{
+			get
+			{
+				return !String.IsNullOrEmpty(this.PushToken);
 			}
 		}
 
@@ -38,11 +49,11 @@ internal abstract class PushRegistrationBase : ControllerBase
 		{
 			get
 			{
-				return core2.smobile.configStore.aa(StringTable.GetString(14359), 0);
+				return core2.smobile.configStore.GetDouble(StringTable.GetString(14359), 0);
 			}
 			set
 			{
-				core2.smobile.configStore.z(StringTable.GetString(14439), value);
+				core2.smobile.configStore.SetDouble(StringTable.GetString(14439), value);
 			}
 		}
 
@@ -50,12 +61,12 @@ internal abstract class PushRegistrationBase : ControllerBase
 		{
 			get
 			{
-				return core2.smobile.configStore.s(StringTable.GetString(14455));
+				return core2.smobile.configStore.GetFlag(StringTable.GetString(14455));
 			}
 			protected set
 			{
 
-				core2.smobile.configStore.t(StringTable.GetString(14418), value);
+				core2.smobile.configStore.SetFlag(StringTable.GetString(14418), value);
 			}
 		}
 		
@@ -78,8 +89,8 @@ internal abstract class PushRegistrationBase : ControllerBase
 		
 		/// <summary>
 		/// Inactive pushes are dropped. pSkipPopup redirects straight away. The editable popup is
-		/// used only if the push info passes a(), and then either eventRouter.c() is false or d()
-		/// accepts the info; every other case gets a plain alert.
+		/// used only for a push that leads somewhere, and then either no session is active or the
+		/// push matches the session's convention; every other case gets a plain alert.
 		/// </summary>
 		public void ShowNotificationPrompt(RedirectablePush pData, Boolean pSkipPopup)
 		{
@@ -92,24 +103,32 @@ internal abstract class PushRegistrationBase : ControllerBase
 				pData.NotifyRedirect();
 				return;
 			}
-			if (!pData.PushInfo.a())
+			if (!LeadsSomewhere(pData.PushInfo))
 			{
-				this.DisplayPopup(new AlertNotification(pData));
+				this.DisplayPopup(new AlertNotification { Title = pData.PushId, Description = pData.Title });
 				return;
 			}
-			if (!core2.smobile.eventRouter.c())
+			if (!core2.smobile.eventRouter.IsSessionActive())
 			{
 				this.DisplayPopup(new EditableAlertNotification(pData, null));
 				return;
 			}
-			if (!core2.smobile.eventRouter.d(pData.PushInfo))
+			if (!core2.smobile.eventRouter.IsConventionMatch(pData.PushInfo))
 			{
-				this.DisplayPopup(new AlertNotification(pData));
+				this.DisplayPopup(new AlertNotification { Title = pData.PushId, Description = pData.Title });
 				return;
 			}
 			this.DisplayPopup(new EditableAlertNotification(pData, null));
 		}
 		
+		/// <summary>
+		/// A DEFAULT push carries no screen of its own to open.
+		/// </summary>
+		private static Boolean LeadsSomewhere(PushInfo pInfo)
+		{
+			return pInfo.PushType != core2.PushTypeEnum.DEFAULT;
+		}
+
 		public void EnablePush(String pKey)
 		{
 			// The token is requested before the setting is sent, so enabling can also start device

@@ -1,5 +1,5 @@
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 /// <summary>
 /// View associated to the re-new Psd2 consent.
@@ -22,8 +22,17 @@ internal partial class RenewConsentPage : FeedbackScreenBase
 			.Run();
 	}
 
+	/// <summary>
+	/// As for a new consent, the redirect HTML reaches the view through Title before the data is
+	/// marked loaded.
+	/// </summary>
+	private void LoadSucceed(wsTPPReNewConsentIn pRequest, wsTPPReNewConsentOut pResponse) {
+		Title = pResponse.redirectHtml;
+		SetDataLoaded();
+	}
+
 	protected override void CreateNavigationEvent() {
-		smobile.NavigationDispatcher.b(NavigationEvent.invokePSD2ConsentRenew, Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePSD2ConsentRenew, Navigation.Source, null);
 	}
 
 	private void LoadConsentRefresh(ServiceContext pContext, comcoreResultHandler<wsTPPReNewConsentIn, wsTPPReNewConsentOut> pHandler) {

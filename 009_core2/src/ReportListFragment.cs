@@ -13,7 +13,7 @@ internal sealed class ReportListFragment : SequentialPage<WorkflowOptionsScreen>
             return;
 
         base.BlockForAction(pAction);
-        n(true, false, true);
+        ToggleActionLoader(true, false, true);
     }
 
     public override void UnblockForAction(int pAction, bool pSuccess = true)

@@ -5,15 +5,15 @@ using System;
 /// Screen for choosing the display language; the current language falls back to a fixed
 /// string-table entry when the formatter reports none.
 /// </summary>
-internal sealed class LanguagePage : ScreenBase3<lw>, cs, IScreen, IRotatorSectionProvider
+internal sealed class LanguagePage : ScreenBase3<ILanguageView>, cs, IScreen, IRotatorSectionProvider
 {
     internal string CurrentLanguage { get; private set; }
     public StringPairList Preferences { get; private set; }
 
-    internal LanguagePage(lw aView) : base(aView)
+    internal LanguagePage(ILanguageView aView) : base(aView)
     {
-        Preferences = smobile.NumberFormatter.a();
-        CurrentLanguage = smobile.NumberFormatter.c();
+        Preferences = smobile.NumberFormatter.BuildLanguageTable();
+        CurrentLanguage = smobile.NumberFormatter.GetStoredLanguage();
         if (string.IsNullOrEmpty(CurrentLanguage))
         {
             CurrentLanguage = StringTable.GetString(16023);
@@ -27,11 +27,11 @@ internal sealed class LanguagePage : ScreenBase3<lw>, cs, IScreen, IRotatorSecti
     internal bool ApplyLanguage(string aMode)
     {
         string lMessage;
-        // One mode value is handled by a separate formatter call instead of being passed to d as a
+        // One mode value is handled by a separate formatter call instead of being passed to ChangeLanguage as a
         // language.
         if (aMode.Equals(StringTable.GetString(16026)))
         {
-            if (smobile.NumberFormatter.e())
+            if (smobile.NumberFormatter.ClearStoredLanguage())
             {
                 lMessage = TranslationExtensions.Translate(StringTable.GetString(16029), Dict.Main);
             }
@@ -42,7 +42,7 @@ internal sealed class LanguagePage : ScreenBase3<lw>, cs, IScreen, IRotatorSecti
         }
         else
         {
-            if (smobile.NumberFormatter.d(aMode, true))
+            if (smobile.NumberFormatter.ChangeLanguage(aMode, true))
             {
                 lMessage = TranslationExtensions.Translate(StringTable.GetString(16113), Dict.Main);
             }
@@ -65,11 +65,11 @@ internal sealed class LanguagePage : ScreenBase3<lw>, cs, IScreen, IRotatorSecti
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeChangeLanguage, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeChangeLanguage, Navigation.Source, null);
     }
 }
 
-internal class PinInformationPage : ScreenBase3<ln>, cu, IScreen, IRotatorSectionProvider
+internal class PinInformationPage : ScreenBase3<IPinInformationView>, cu, IScreen, IRotatorSectionProvider
 {
     public PinInformationPage(IViewPresenter aView) : base(aView)
     {
@@ -82,7 +82,7 @@ internal class PinInformationPage : ScreenBase3<ln>, cu, IScreen, IRotatorSectio
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePinInformation, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePinInformation, Navigation.Source, null);
     }
 }
 
@@ -147,7 +147,7 @@ internal abstract partial class BiometricSecretStore : ControllerBase {
     {
         // The failure text is picked by app setting s first, then by Face ID availability, so the
         // message matches the sensor the user was asked to use.
-        string mFailedRetrieveMode = (!smobile.AppSettings.s) ? ((!smobile.f.IsFaceIdAvailable) ? TranslationExtensions.Translate(StringTable.GetString(16081), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(16166), Dict.Main)) : TranslationExtensions.Translate(StringTable.GetString(16180), Dict.Main);
+        string mFailedRetrieveMode = (!smobile.AppSettings.s) ? ((!smobile.biometricStore.IsFaceIdAvailable) ? TranslationExtensions.Translate(StringTable.GetString(16081), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(16166), Dict.Main)) : TranslationExtensions.Translate(StringTable.GetString(16180), Dict.Main);
         AccessSecret(aOnAccessed, delegate (string aError)
         {
             // Any access failure marks biometrics as no longer configured, so the user must set
@@ -158,7 +158,60 @@ internal abstract partial class BiometricSecretStore : ControllerBase {
     }
 
     /// <summary>
-    /// On a ClosedEvent the store calls c with a callback that ignores its result; nothing is done
+    /// Reads the biometric secret; aOnDone learns whether the user was recognised, and on failure
+    /// the view shows the error when aNotify is set.
+    /// </summary>
+    public void Authenticate(IViewPresenter aView, Action<bool> aOnDone, bool aNotify)
+    {
+        AccessSecret(delegate (string aSecret)
+        {
+            aOnDone(true);
+        }, delegate (string aError)
+        {
+            if (aNotify)
+                aView.ShowFeedback(false, aError, null, false);
+            aOnDone(false);
+        });
+    }
+
+    /// <summary>
+    /// Stores the PIN as the biometric secret and marks biometrics configured; on failure the
+    /// view shows the error when aNotify is set.
+    /// </summary>
+    public void EnableBiometrics(IViewPresenter aView, Action<bool> aOnDone, string aPin, bool aNotify)
+    {
+        StoreSecret(aPin, delegate
+        {
+            smobile.configStore.SetBiometricsConfigured(true);
+            aOnDone(true);
+        }, delegate (string aError)
+        {
+            if (aNotify)
+                aView.ShowFeedback(false, aError, null, false);
+            aOnDone(false);
+        });
+    }
+
+    /// <summary>
+    /// Deletes the biometric secret and marks biometrics no longer configured; on failure the view
+    /// shows the error when aNotify is set.
+    /// </summary>
+    public void DisableBiometrics(IViewPresenter aView, Action<bool> aOnDone, bool aNotify)
+    {
+        DeleteSecret(delegate
+        {
+            smobile.configStore.SetBiometricsConfigured(false);
+            aOnDone(true);
+        }, delegate (string aError)
+        {
+            if (aNotify)
+                aView.ShowFeedback(false, aError, null, false);
+            aOnDone(false);
+        });
+    }
+
+    /// <summary>
+    /// On a ClosedEvent the store calls DisableBiometrics with a callback that ignores its result; nothing is done
     /// when biometrics are unavailable.
     /// </summary>
     public override void CatchEvent(Event pE)
@@ -170,7 +223,7 @@ internal abstract partial class BiometricSecretStore : ControllerBase {
         }
         if (pE is ClosedEvent)
         {
-            this.c(null, delegate (bool aIgnored)
+            this.DisableBiometrics(null, delegate (bool aIgnored)
             {
             }, false);
         }

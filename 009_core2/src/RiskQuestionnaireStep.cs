@@ -32,7 +32,7 @@ internal partial class RiskQuestionnaireStep : FeatureScreen<IDisclaimerPresente
 
 	public void HandleDisclaimer(bool updateSpendingLimits)
 	{
-		IDisclaimerPresenter VC = this.VC;
+		IDisclaimerPresenter VC = this.View;
 		// The disclaimer is hidden and the flag cleared before the service call, so a second
 		// redirect starts the update path.
 		VC.HideDisclaimer();
@@ -48,6 +48,6 @@ internal partial class RiskQuestionnaireStep : FeatureScreen<IDisclaimerPresente
 	}
 
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeSpeedInvestRisksInfo, this.Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeSpeedInvestRisksInfo, this.Navigation.Source, null);
 	}
 }

@@ -219,10 +219,10 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 		smobile.NavigationDispatcher.LogAction(ActionEvent.closeRoboContract, null);
 
 		return CreateServiceCall<wsHandleRoboLifecycleIn, wsHandleRoboLifecycleOut>()
-			.a(RequestClose)
-			.c(k)
-			.e(OnCloseError)
-			.g(CloseRequestCode);
+			.SetStartAction(RequestClose)
+			.SetSuccessHandler(k)
+			.SetBusinessErrorsHandler(OnCloseError)
+			.Start(CloseRequestCode);
 	}
 
 	/// <summary>
@@ -295,10 +295,10 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 		}
 
 		return CreateServiceCall<wsHandleRoboPaymentIn, wsHandleRoboPaymentOut>()
-			.a(RequestInvest)
-			.c(OnInvestResponse)
-			.e(OnPaymentError)
-			.g(InvestRequestCode);
+			.SetStartAction(RequestInvest)
+			.SetSuccessHandler(OnInvestResponse)
+			.SetBusinessErrorsHandler(OnPaymentError)
+			.Start(InvestRequestCode);
 	}
 
 	private void OnInvestResponse(wsHandleRoboPaymentIn request, wsHandleRoboPaymentOut response)
@@ -321,10 +321,10 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 		smobile.NavigationDispatcher.LogAction(ActionEvent.executeRoboPayment, null);
 
 		return CreateServiceCall<wsHandleRoboPaymentIn, wsHandleRoboPaymentOut>()
-			.a(RequestPayment)
-			.c(OnPaymentResponse)
-			.e(OnPaymentError)
-			.g(ExecuteRequestCode);
+			.SetStartAction(RequestPayment)
+			.SetSuccessHandler(OnPaymentResponse)
+			.SetBusinessErrorsHandler(OnPaymentError)
+			.Start(ExecuteRequestCode);
 	}
 
 	private void OnPaymentResponse(wsHandleRoboPaymentIn request, wsHandleRoboPaymentOut response)
@@ -430,10 +430,10 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 	private void Reload()
 	{
 		CreateServiceCall<wsGetRoboDetailIn, wsGetRoboDetailOut>()
-			.a(RequestDetailReload)
-			.c(RePopulate)
-			.e(null)
-			.g(RoboDetailScreen.ReloadRequestCode);
+			.SetStartAction(RequestDetailReload)
+			.SetSuccessHandler(RePopulate)
+			.SetBusinessErrorsHandler(null)
+			.Start(RoboDetailScreen.ReloadRequestCode);
 
 		// Cleared so the reload runs once per request, not on every later focus.
 		refreshAction = null;
@@ -445,10 +445,10 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 	public bool CancelOrpe(Orpe orpe)
 	{
 		return CreateServiceCall<wsHandleOrpeIn, wsHandleOrpeOut>()
-			.a((context, handler) => smobile.comcore.wsHandleOrpe(context, orpe, OrpeActionEnum.ORPE_CANCEL, string.Empty, handler))
-			.c(OnOrpeResponse)
-			.e(null)
-			.g(1);
+			.SetStartAction((context, handler) => smobile.comcore.wsHandleOrpe(context, orpe, OrpeActionEnum.ORPE_CANCEL, string.Empty, handler))
+			.SetSuccessHandler(OnOrpeResponse)
+			.SetBusinessErrorsHandler(null)
+			.Start(1);
 	}
 
 	/// <summary>
@@ -487,7 +487,7 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 	/// </summary>
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboDetail, base.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboDetail, base.Navigation.Source, null);
 	}
 
 	/// <summary>

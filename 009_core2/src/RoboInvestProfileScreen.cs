@@ -4,7 +4,7 @@ using core2;
 /// <summary>
 /// Abstract RoboInvest overview presenter.
 /// </summary>
-internal abstract partial class RoboInvestProfileScreen : ScreenBase3<mg>, db, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal abstract partial class RoboInvestProfileScreen : ScreenBase3<IChartRefresher>, db, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 	/// <summary>
 	/// Investment profile.
@@ -114,10 +114,24 @@ internal abstract partial class RoboInvestProfileScreen : ScreenBase3<mg>, db, I
 		// The load starts on Init, so the profile is requested every time the screen is
 		// initialised.
 		CreateServiceCall<wsGetRoboInvestProfileIn, wsGetRoboInvestProfileOut>()
-			.a(smobile.comcore.wsGetRoboInvestProfile)
-			.c(a)
-			.e(OnProfileError)
-			.h();
+			.SetStartAction(smobile.comcore.wsGetRoboInvestProfile)
+			.SetSuccessHandler(OnProfileLoaded)
+			.SetBusinessErrorsHandler(OnProfileError)
+			.Run();
+	}
+
+	/// <summary>
+	/// Keeps the loaded profile and its simulations, then redraws the chart.
+	/// </summary>
+	private void OnProfileLoaded(wsGetRoboInvestProfileIn request, wsGetRoboInvestProfileOut response)
+	{
+		InvestProfile = response.investProfile;
+		Simulations = response.simulations;
+		ProfileDate = response.profileDate;
+		ProfileAmount = response.profileAmount;
+		ProfileLimit = response.profileLimit;
+		SetDataLoaded();
+		View.RefreshChart();
 	}
 
 	private void OnProfileError(wsBusinessError[] errors)
@@ -138,12 +152,12 @@ internal abstract partial class RoboInvestProfileScreen : ScreenBase3<mg>, db, I
 
 		// Errors are shown through a dialog with title, message and button text instead of inline
 		// feedback.
-		smobile.ApiUrls.c(TranslationExtensions.Translate(StringTable.GetString(59980), Dict.Main), message, TranslationExtensions.Translate(StringTable.GetString(60066), Dict.Main));
+		smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(59980), Dict.Main), message, TranslationExtensions.Translate(StringTable.GetString(60066), Dict.Main));
 	}
 
 	public void IsNavigationIdle()
 	{
-		smobile.Navigator.r(base.Navigation.l);
+		smobile.Navigator.r(base.Navigation.Source);
 	}
 
 	/// <summary>
@@ -151,6 +165,6 @@ internal abstract partial class RoboInvestProfileScreen : ScreenBase3<mg>, db, I
 	/// </summary>
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboSubscriptionOverview, base.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboSubscriptionOverview, base.Navigation.Source, null);
 	}
 }

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using core2;
-using core2.comcore;
-using smobile.connector;
-using smobile.platform.comcore.@out;
+using static core2.comcore;
 
 internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireView2>, IStepView, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC {
 
@@ -161,9 +159,9 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 	protected override void CreateNavigationEvent() {
 		// The edit state dispatches a different navigation event than the creation flow.
 		if (this.QuestionnaireState == RoboQuestionnaireState.edit_all_quest) {
-			core2.smobile.NavigationDispatcher.Dispatch(NavigationEvent.invokeRoboQuestionnaireEdition, base.Navigation.Context, null);
+			core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboQuestionnaireEdition, base.Navigation.Context, null);
 			return;
 		}
-		core2.smobile.NavigationDispatcher.Dispatch(NavigationEvent.invokeRoboQuestionnaire, base.Navigation.Context, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboQuestionnaire, base.Navigation.Context, null);
 	}
 }

@@ -119,7 +119,7 @@ internal partial class RoboSubscriptionScreen : ScreenBase3<IDataSectionView>, d
 	/// </summary>
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboSubscription, base.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboSubscription, base.Navigation.Source, null);
 	}
 
 	/// <summary>

@@ -54,7 +54,7 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
         base.OnCreateOptionsMenu(menu, inflater);
         if (this.Page.IsDeferred)
         {
-            this.t(TranslationExtensions.Translate(StringTable.GetString(74294), core2.Dict.Main), true, true);
+            this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(74294), core2.Dict.Main), true, true);
         }
     }
 
@@ -179,7 +179,7 @@ internal class OrpeDirectScreen : AlternateScreenBase<OrpeScreenHost>
         base.OnCreateOptionsMenu(menu, inflater);
         if (this.Page.IsDeferred)
         {
-            this.t(TranslationExtensions.Translate(StringTable.GetString(74268), core2.Dict.Main), true, true);
+            this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(74268), core2.Dict.Main), true, true);
         }
     }
 
@@ -349,7 +349,7 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
         // that argument is true only when the action failed.
         if (pAction == 1)
         {
-            this.n(false, true, false);
+            this.ToggleActionLoader(false, true, false);
         }
 
         if (pAction == 2)
@@ -426,7 +426,7 @@ internal partial class OrpeSectionsScreen : SequentialPage<RoboSubscriptionScree
 
     public void SetRightNavigationButton(bool enable)
     {
-        this.t(TranslationExtensions.Translate(StringTable.GetString(73896), core2.Dict.Main), enable, true);
+        this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(73896), core2.Dict.Main), enable, true);
     }
 }
 internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>, IBackHandler, IViewPresenter, IFilePresenter
@@ -457,10 +457,10 @@ internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>,
     public override void OnCreateOptionsMenu(Android.Views.IMenu menu, Android.Views.MenuInflater inflater)
     {
         Android.Views.IMenuItem item = menu.GetItem(0);
-        this.uko = item;
+        this.ActionMenuItem = item;
         // The right button is enabled only while the page's b member is not null. It is set before
         // the base menu code runs.
-        this.t(TranslationExtensions.Translate(StringTable.GetString(73992), core2.Dict.Main), base.Page?.b != null, true);
+        this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(73992), core2.Dict.Main), base.Page?.b != null, true);
         base.OnCreateOptionsMenu(menu, inflater);
     }
 
@@ -474,7 +474,7 @@ internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>,
 
     protected override void ActionButtonWasPressed()
     {
-        new ConventionFlow(base.Page.b).InvokeWithSourceAndCallback(base.Page.Navigation.l, core2.smobile.AppSettings.af, null);
+        new ConventionFlow(base.Page.b).InvokeWithSourceAndCallback(base.Page.Navigation.Source, core2.smobile.AppSettings.af, null);
     }
 
     public void SetSelectedDocument(int index, ID documentId)
@@ -602,7 +602,7 @@ internal sealed partial class DataSectionsScreen : ScreenFragment
 
     protected override void CreateNavigationEvent()
     {
-        core2.smobile.NavigationDispatcher.e(core2.NavigationEvent.invokeRoboInformation, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(core2.NavigationEvent.invokeRoboInformation, null);
     }
 
     private void OnBackClicked(object sender, EventArgs args)
@@ -664,8 +664,8 @@ internal partial class AmountProgressDialog : AccountPickerBase2
         if (core2.smobile.AppSettings.af)
         {
             Android.Widget.TextView iconLabel = this.ag.FindViewById<Android.Widget.TextView>(2131298641);
-            iconLabel.SetPadding(DimensionConverter.a(115), 0, DimensionConverter.a(100), 0);
-            this.af.SetPadding(DimensionConverter.a(100), 0, DimensionConverter.a(100), 0);
+            iconLabel.SetPadding(DimensionConverter.DpToPx(115), 0, DimensionConverter.DpToPx(100), 0);
+            this.af.SetPadding(DimensionConverter.DpToPx(100), 0, DimensionConverter.DpToPx(100), 0);
         }
 
         this.af.SetSelector(global::Android.Resource.Color.Transparent);
@@ -827,7 +827,7 @@ internal sealed partial class InstructionScreen : AuthenticationScreen<Conventio
     {
         base.OnStop();
         // Cleanup runs after the base OnStop, each time the screen stops.
-        this.ai();
+        this.HideKeyboard();
     }
 
     public override void BlockForAction(int pAction)

@@ -34,6 +34,6 @@ internal class SPensionContractChange : SPensionSimulationPage
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeSPensionDirectDebitEditor, this.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSPensionDirectDebitEditor, this.Navigation.Source, null);
     }
 }

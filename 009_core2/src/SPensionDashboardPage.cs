@@ -62,9 +62,9 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
 
         // The first details load always sends an empty filter list, so every fund is included
         // until ApplyFilters runs.
-        CreateServiceCall<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut>().a(WSFetchPensionDetails).c(FetchPensionDetailsCallBack)
-            .e(null)
-            .h();
+        CreateServiceCall<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut>().SetStartAction(WSFetchPensionDetails).SetSuccessHandler(FetchPensionDetailsCallBack)
+            .SetBusinessErrorsHandler(null)
+            .Run();
     }
 
     /// <summary>
@@ -80,9 +80,28 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
         }
 
         string[] filters = selectedFilters?.Select((FilterItem x) => x.Id).ToArray();
-        return CreateServiceCall<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut>().a((ServiceContext sc, comcore.comcoreResultHandler<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut> sr) => smobile.comcore.wsSPensionGetDetails(sc, productKey, filters, sr)).c(UpdatePensionDetailsCallBack)
-            .e(null)
-            .g(2);
+        return CreateServiceCall<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut>().SetStartAction((ServiceContext sc, comcore.comcoreResultHandler<wsSPensionGetDetailsIn, wsSPensionGetDetailsOut> sr) => smobile.comcore.wsSPensionGetDetails(sc, productKey, filters, sr)).SetSuccessHandler(UpdatePensionDetailsCallBack)
+            .SetBusinessErrorsHandler(null)
+            .Start(2);
+    }
+
+    private void FetchPensionDetailsCallBack(wsSPensionGetDetailsIn i, wsSPensionGetDetailsOut o)
+    {
+        PensionDetails = o.Details;
+        SetDataLoaded();
+    }
+
+    /// <summary>
+    /// The year's movements replace that year's entry in the details, then the view redraws it.
+    /// </summary>
+    private void UpdatePensionDetailsByYearCallBack(wsSPensionGetDetailsByYearIn i, wsSPensionGetDetailsByYearOut o)
+    {
+        int index = System.Array.FindIndex(PensionDetails.TransactionsByYear, t => t.Year == i.Year);
+        if (index >= 0)
+        {
+            PensionDetails.TransactionsByYear[index] = o.TransactionsByYear;
+        }
+        View.PopulateLazyLoading(i.Year);
     }
 
     /// <summary>
@@ -97,9 +116,9 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
 
     public bool ValidateConnection()
     {
-        // Returns true when eventRouter.b() is false. Otherwise it shows a system alert and
-        // returns false.
-        if (!smobile.eventRouter.b())
+        // Returns true when no session is active. Otherwise it shows a system alert and returns
+        // false.
+        if (!smobile.eventRouter.IsSessionActive())
         {
             return true;
         }
@@ -114,16 +133,16 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
         // same filter as the details.
         FilterItem[] filter = selectedFilters;
         string[] filters = filter?.Select((FilterItem x) => x.Id).ToArray();
-        CreateServiceCall<wsSPensionGetDetailsByYearIn, wsSPensionGetDetailsByYearOut>().a((ServiceContext sc, comcore.comcoreResultHandler<wsSPensionGetDetailsByYearIn, wsSPensionGetDetailsByYearOut> sr) => smobile.comcore.wsSPensionGetDetailsByYear(sc, productKey, prYear, filters, sr)).c(UpdatePensionDetailsByYearCallBack)
-            .e(null)
-            .g(1);
+        CreateServiceCall<wsSPensionGetDetailsByYearIn, wsSPensionGetDetailsByYearOut>().SetStartAction((ServiceContext sc, comcore.comcoreResultHandler<wsSPensionGetDetailsByYearIn, wsSPensionGetDetailsByYearOut> sr) => smobile.comcore.wsSPensionGetDetailsByYear(sc, productKey, prYear, filters, sr)).SetSuccessHandler(UpdatePensionDetailsByYearCallBack)
+            .SetBusinessErrorsHandler(null)
+            .Start(1);
     }
 
     public bool LoadAccountInformation()
     {
-        return CreateServiceCall<wsGetAccountInformationIn, wsGetAccountInformationOut>().a(WSFetchAccountInformation).c(FetchAccountInformationCallBack)
-            .e(FetchAccountInformationErrCallback)
-            .g(3);
+        return CreateServiceCall<wsGetAccountInformationIn, wsGetAccountInformationOut>().SetStartAction(WSFetchAccountInformation).SetSuccessHandler(FetchAccountInformationCallBack)
+            .SetBusinessErrorsHandler(FetchAccountInformationErrCallback)
+            .Start(3);
     }
 
     private void FetchAccountInformationCallBack(wsGetAccountInformationIn prIn, wsGetAccountInformationOut prOut)
@@ -131,7 +150,7 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
         ILazyLoadingView vC = View;
         if (vC != null)
         {
-            vC.PopulateAccountMetaInformation(setMetaVisible: true, prOut.datasections);
+            vC.PopulateAccountMetaInformation(true, prOut.datasections);
         }
     }
 
@@ -144,7 +163,7 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
         ILazyLoadingView vC = View;
         if (vC != null)
         {
-            vC.PopulateAccountMetaInformation(setMetaVisible: false, null);
+            vC.PopulateAccountMetaInformation(false, null);
         }
     }
 
@@ -158,6 +177,11 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
         View.OpenInformationModal();
     }
 
+    private void UserActionPayment()
+    {
+        smobile.Navigator.BuildPaymentChain(CurrentAccount, InvokationSource.sitfin_redirect).InvokeWithCallback(false, null);
+    }
+
     private void UserActionChangeDom()
     {
         // This reads PensionDetails, which stays null until the first details call returns.
@@ -167,12 +191,12 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
             return;
         }
 
-        ((IViewPresenter)View).ShowFeedback(console: false, SPensionPresentation.UpdateNotAllowedMsg, null, false);
+        ((IViewPresenter)View).ShowFeedback(false, SPensionPresentation.UpdateNotAllowedMsg, null, false);
     }
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeSPensionDirectDebitEditor, base.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSPensionDirectDebitEditor, base.Navigation.Source, null);
     }
 
     public string GetRotatorSection()

@@ -14,7 +14,7 @@ class SPensionPublicityPage : SimpleFeatureScreen, IPublicityScreen, IScreen
     // RequestProxy
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.Create(NavigationEvent.invokeSPensionPublicity, this.Navigation.Title, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSPensionPublicity, this.Navigation.Source, null);
     }
 
     /// <summary>

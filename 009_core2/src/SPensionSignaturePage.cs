@@ -10,6 +10,13 @@ internal class SPensionSignaturePage : NewsRequestPageBase, im, IScreen, IPageHe
 
 	public const int Limit = 5;
 
+	public SPensionSignaturePage(core2.ID pOrderId, core2.Amount pAmount, bool pReadOnly, IViewPresenter pView) : base(pView)
+	{
+		orderId = pOrderId;
+		AmountValue = pAmount;
+		IsReadOnly = pReadOnly;
+	}
+
 	/// <summary>
 	/// This ignores the order and the signature state; it always goes back to the home screen.
 	/// </summary>
@@ -36,6 +43,6 @@ internal class SPensionSignaturePage : NewsRequestPageBase, im, IScreen, IPageHe
 
 	protected override void CreateNavigationEvent()
 	{
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeSPensionSignature, Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeSPensionSignature, Navigation.Source, null);
 	}
 }

@@ -33,6 +33,28 @@ internal partial class SPensionSigningPage
             .Run();
     }
 
+    private void PopulateQueryOrderDetailResponse(wsSPensionResumeOrderIn pIn, wsSPensionResumeOrderOut pOut)
+    {
+        OrderSummary = pOut.OrderSummary;
+        Section = pOut.Section;
+        SetDataLoaded();
+    }
+
+    /// <summary>
+    /// Fetches the document's PDF and hands it to the view, which then shows its sign state.
+    /// </summary>
+    private bool OpenAppropriateView(ID pId, IPageSign pView)
+    {
+        return CreateServiceCall<wsGetPDFIn, wsGetPDFOut>()
+            .SetStartAction((context, handler) => smobile.comcore.wsGetPDF(context, pId, handler))
+            .SetSuccessHandler((pIn, pOut) =>
+            {
+                pView.PresentFile(pOut.file, pOut.path);
+                pView.OnPDFLoaded();
+            })
+            .SetBusinessErrorsHandler(ReportBusinessError)
+            .Start(PendingRequestCode);
+    }
     /// <summary>
     /// Going back is allowed only when more than one document needs signing.
     /// </summary>
@@ -117,6 +139,6 @@ internal partial class SPensionSigningPage
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeSPensionContractSynthesis, this.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSPensionContractSynthesis, this.Navigation.Source, null);
     }
 }

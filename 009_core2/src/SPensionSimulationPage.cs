@@ -47,6 +47,12 @@ internal partial class SPensionSimulationPage : ScreenBase3<IAccountPickerView2>
             .Run();
     }
 
+    private void PopulateSPensionStartOrderResponse(wsSPensionStartOrderIn pRequest, wsSPensionStartOrderOut pResponse)
+    {
+        StartOrder = pResponse;
+        SetDataLoaded();
+    }
+
     protected virtual void BuildSummaryListHeader()
     {
         SummaryItems.Add(new EmptyItem());
@@ -237,7 +243,7 @@ internal partial class SPensionSimulationPage : ScreenBase3<IAccountPickerView2>
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeSPensionSummary, base.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSPensionSummary, base.Navigation.Source, null);
     }
 
     private void SendStartOrderRequest(ServiceContext pContext, comcore.comcoreResultHandler<wsSPensionStartOrderIn, wsSPensionStartOrderOut> pHandler)

@@ -17,6 +17,7 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
     private ScrollView svGlobal;
     private SelectableListAdapter<core2.SPensionContractType> contractTypeAdapter;
     private View contentView;
+    private lu.telvevel.snetmobile.SPensionWebView chartView;
 
     protected override void ManageData()
     {
@@ -73,13 +74,24 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
         }
         new TaxClassSelectionPage(list, new Func<core2.SelectableItemArgs<core2.TaxClassEnum>, bool>(this.j), new OrderSubmitContent<core2.TaxClass, core2.TaxClassEnum>(DisplayMode.Rejected)).InvokeNavigation(false);
     }
+    /// <summary>
+    /// Marks the picked tax class as the chosen one and runs the simulation again with it.
+    /// </summary>
+    private bool j(core2.SelectableItemArgs<core2.TaxClassEnum> pArgs)
+    {
+        foreach (core2.TaxClass tax in base.Page.simulationResult.taxClasses)
+            tax.isChoosen = tax.taxClassValue == pArgs.Result;
+        if (!core2.smobile.AppSettings.af)
+            core2.smobile.Navigator.Pop(false);
+        return base.Page.b();
+    }
     public override void BlockForAction(int pAction)
     {
         base.BlockForAction(pAction);
         
         if (pAction == 10)
         {
-            n(true, false, true);
+            ToggleActionLoader(true, false, true);
         }
     }
     
@@ -89,7 +101,7 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
         
         if (pAction == 10)
         {
-            n(false, true, false);
+            ToggleActionLoader(false, true, false);
         }
     }
 }

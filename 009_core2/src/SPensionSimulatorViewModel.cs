@@ -1,7 +1,8 @@
 using core2;
 using System.Collections.Generic;
+using System.Linq;
 
-partial class SPensionSimulatorViewModel : ScreenBase3<ISimulatorView>, ISimulatorScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+partial class SPensionSimulatorViewModel : ScreenBase3<ISimulatorView>, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     // Members
     public const int MaxRetirementAge = 10;
@@ -24,6 +25,30 @@ partial class SPensionSimulatorViewModel : ScreenBase3<ISimulatorView>, ISimulat
     // Constructor
     public SPensionSimulatorViewModel(IViewPresenter view) : base(view)
     {
+    }
+
+    public override void Init()
+    {
+        base.Init();
+        simulationInput = new wsSPensionGetSimulationIn();
+        CreateServiceCall<wsSPensionGetSimulationIn, wsSPensionGetSimulationOut>().SetStartAction(RequestSimulation).SetSuccessHandler(GetSimulationSuccess)
+            .SetBusinessErrorsHandler(null)
+            .Run();
+    }
+
+    /// <summary>
+    /// Runs the simulation again with the current input (action 10).
+    /// </summary>
+    public bool b()
+    {
+        return CreateServiceCall<wsSPensionGetSimulationIn, wsSPensionGetSimulationOut>().SetStartAction(RequestSimulationCorrection).SetSuccessHandler(GetSimulationCorrectionsSuccess)
+            .SetBusinessErrorsHandler(null)
+            .Start(10);
+    }
+
+    private List<GenericItem<SPensionContractType>> MapAmountPickerItems(SPensionContractType[] pTypes)
+    {
+        return pTypes.Select(t => new GenericItem<SPensionContractType> { Name = t.ContractTypeLabel, IsRequired = t.isChoosen, Value = t }).ToList();
     }
 
     /// <summary>
@@ -74,7 +99,7 @@ partial class SPensionSimulatorViewModel : ScreenBase3<ISimulatorView>, ISimulat
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.Create(NavigationEvent.invokeSPensionSimulator, this.Navigation.Title, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSPensionSimulator, this.Navigation.Source, null);
     }
 
     private void RequestSimulation(ServiceContext context, comcore.comcoreResultHandler<wsSPensionGetSimulationIn, wsSPensionGetSimulationOut> resultHandler)

@@ -1,6 +1,6 @@
 using Android.OS;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISubtitledView, IScreen, IInternetServiceBound, IRemoteWithSessionC, IDataBound, IModalSmall
 {
@@ -18,7 +18,7 @@ internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISu
 	*/
 	protected virtual LTProduct GetDefaultLTProduct ()
 	{
-		return core2.smobile.configStore.o ();
+		return core2.smobile.configStore.GetSelectedProduct ();
 	}
 
 	/// <summary>
@@ -37,6 +37,25 @@ internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISu
 		this.authFlow = new DortelioController (this, pDevice);
 	}
 
+	private SamlAuthPortal (IViewPresenter pContext, string pTitle) : base (pContext)
+	{
+		this.Title = pTitle;
+	}
+
+	/// <summary>
+	/// Asks for a new portal request for the chosen product; a failure shows the error screen.
+	/// </summary>
+	public override void SwitchToProduct (LTProduct pDorteLioProduct)
+	{
+		this.Product = pDorteLioProduct;
+		this.CreateServiceCall<wsRequest, SGSAMLRequest> ()
+			.SetStartAction (StartSwitchRequest)
+			.SetSuccessHandler (OnProductSwitchRequest)
+			.SetErrorHandler (OnSwitchFailed, false)
+			.SetBusinessErrorsHandler (ShowErrorScreen)
+			.Start (SecondStage);
+	}
+
 	#region IDataBinding
 
 	/// <summary>
@@ -46,11 +65,11 @@ internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISu
 	public override void FirstInit ()
 	{
 		this.CreateServiceCall<wsRequest, SGSAMLRequest> ()
-			.a (StartRequest)
-			.c (OnRequestLoaded)
-			.d (OnRequestFailed, false)
-			.e (SetErrorState)
-			.h ();
+			.SetStartAction (StartRequest)
+			.SetSuccessHandler (OnRequestLoaded)
+			.SetErrorHandler (OnRequestFailed, false)
+			.SetBusinessErrorsHandler (SetErrorState)
+			.Run ();
 	}
 
 	private void OnProductSwitchRequest (wsRequest pRequest, SGSAMLRequest pResponse)
@@ -73,12 +92,12 @@ internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISu
 	}
 
 	/// <summary>
-	/// Leaves the Error or Init state before telling the view, so the view sees Default when it
+	/// Leaves the Error or Init state before telling the view, so the view sees Ready when it
 	/// handles the new request; the view may already be gone, so it is checked for null.
 	/// </summary>
 	public override bool BindData (wsRequest pRequest, SGSAMLRequest pResponse)
 	{
-		this.PortalState = PortalState.Default;
+		this.PortalState = PortalState.Ready;
 		var view = VC;
 		if (view != null)
 		{
@@ -114,7 +133,7 @@ internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISu
 
 	protected override void CreateNavigationEvent ()
 	{
-		core2.smobile.NavigationDispatcher.b (NavigationEvent.authModal, base.Navigation.Source, StringTable.GetString (92882));
+		core2.smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.authModal, base.Navigation.Source, StringTable.GetString (92882));
 	}
 
 	private void StartRequest (ServiceContext pContext, comcoreResultHandler<wsRequest, SGSAMLRequest> pHandler)
@@ -149,11 +168,11 @@ internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISu
 	private void ReloadRequest ()
 	{
 		this.CreateServiceCall<wsRequest, SGSAMLRequest> ()
-			.a (StartReloadRequest)
-			.c (RePopulate)
-			.d (OnReloadFailed, false)
-			.e (ShowErrorScreen)
-			.g (2);
+			.SetStartAction (StartReloadRequest)
+			.SetSuccessHandler (RePopulate)
+			.SetErrorHandler (OnReloadFailed, false)
+			.SetBusinessErrorsHandler (ShowErrorScreen)
+			.Start (2);
 	}
 
 	private void StartReloadRequest (ServiceContext pContext, comcoreResultHandler<wsRequest, SGSAMLRequest> pHandler)

@@ -33,11 +33,11 @@ internal partial class SamlAuthorizationPage : SamlAuthorizationBase, ISamlAutho
     {
         // Both the error callback and the catch path mark PortalState as Error.
         CreateServiceCall<wsRequest, SGSAMLRequest>()
-            .prepareCall((context, handler) => Flow.getSAMLRequest(handler, Product))
-            .thenDo((input, response) => BindData(input, response))
-            .orError(message => OnRequestFailed(null), false)
-            .catchDo(OnRequestFailed)
-            .triggerBlocking(StepFirstInit);
+            .SetStartAction((context, handler) => Flow.getSAMLRequest(handler, Product))
+            .SetSuccessHandler((input, response) => BindData(input, response))
+            .SetErrorHandler(message => OnRequestFailed(null), false)
+            .SetBusinessErrorsHandler(OnRequestFailed)
+            .Start(StepFirstInit);
     }
 
     public override void RetryInit()
@@ -46,17 +46,25 @@ internal partial class SamlAuthorizationPage : SamlAuthorizationBase, ISamlAutho
         smobile.ApiUrls.DelayedExecution(1000, () =>
         {
             CreateServiceCall<wsRequest, SGSAMLRequest>()
-            .prepareCall((context, handler) => Flow.getSAMLRequest(handler, Product))
-            .thenDo(RePopulate)
-            .orError(message => OnRetryFailed(null), false)
-            .catchDo(OnRetryFailed)
-            .triggerBlocking(StepRetry);
+            .SetStartAction((context, handler) => Flow.getSAMLRequest(handler, Product))
+            .SetSuccessHandler(RePopulate)
+            .SetErrorHandler(message => OnRetryFailed(null), false)
+            .SetBusinessErrorsHandler(OnRetryFailed)
+            .Start(StepRetry);
         });
     }
 
+    /// <summary>
+    /// A new SAML request is fetched for the chosen product.
+    /// </summary>
+    public override void SwitchToProduct(LTProduct pDorteLioProduct)
+    {
+        Product = pDorteLioProduct;
+        FirstInit();
+    }
     public override bool BindData(wsRequest pRequest, SGSAMLRequest pResponse)
     {
-        PortalState = PortalState.Ok;
+        PortalState = PortalState.Ready;
         // Sets the state before the view check, so it stays correct if the view has gone.
         if (VC == null) return true;
         VC.OnRequestCreated(pResponse);
@@ -107,6 +115,6 @@ internal partial class SamlAuthorizationPage : SamlAuthorizationBase, ISamlAutho
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.NavigateTo(NavigationEvent.authModal, Flow.AuthSource, Dict.Redirect);
+        smobile.NavigationDispatcher.LogNavigationByAuth(NavigationEvent.authModal, Flow.AuthSource, DictKeys.Redirect);
     }
 }

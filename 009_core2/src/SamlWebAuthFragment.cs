@@ -15,6 +15,7 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
     private ViewGroup ImageViewForLoader;
     private ViewGroup ProgressBarV2;
     private ViewGroup LoaderMessageForView;
+    private lu.telvevel.snetmobile.OrelyWebView wnk;
 
     public string Title { get { return TranslationExtensions.Translate(StringTable.GetString(127473), core2.Dict.Main); } }
 
@@ -174,6 +175,11 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
         ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(101993), core2.Dict.Main), () => core2.smobile.Navigator.StopChain(false, null), false);
     }
 
+    private void c(core2.LTProduct pProduct)
+    {
+        Page.SwitchToProduct(pProduct);
+    }
+
     private void TokenButton_Click(object sender, EventArgs e)
     {
         c(core2.LTProduct.Token);
@@ -197,7 +203,7 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
 
     private void FeedbackWasClosed()
     {
-        Page.j(null);
+        Page.StopNavigationChain(null);
     }
 
     private void RetryButton_Click(object sender, EventArgs e)

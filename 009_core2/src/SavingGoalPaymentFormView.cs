@@ -1,7 +1,6 @@
 using System;
 using Android.Content;
 using Android.Text;
-using Android.Text.Method;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
@@ -145,7 +144,7 @@ partial class SavingGoalPaymentFormView : PaymentPageBase<SavingGoalPaymentContr
         switch (pAction)
         {
             case 1:
-                n(false, true, false);
+                ToggleActionLoader(false, true, false);
                 break;
             case 2:
                 n(false, !pSuccess, false);

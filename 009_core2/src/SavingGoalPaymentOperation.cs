@@ -30,6 +30,24 @@ internal abstract class SavingGoalPaymentOperation : OrpePaymentBase
         }
     }
 
+    protected SavingGoalPaymentOperation(IViewPresenter pView, PFMSavingGoal pSavingGoal, Account[] pAccounts) : base(pView)
+    {
+        savingGoal = pSavingGoal;
+        Accounts = pAccounts;
+    }
+
+    protected SavingGoalPaymentOperation(IViewPresenter pView, PFMSavingGoal pSavingGoal, Orpe pOrpe, Account[] pAccounts) : base(pView, pOrpe, false)
+    {
+        savingGoal = pSavingGoal;
+        Accounts = pAccounts;
+    }
+
+    protected SavingGoalPaymentOperation(IViewPresenter pView, Orpe pOrpe, Communication pCommunication, Account[] pAccounts, bool pEditing) : base(pView, pOrpe, pEditing)
+    {
+        communication = pCommunication;
+        Accounts = pAccounts;
+    }
+
     public override bool NeedsDortelio()
     {
         return false;
@@ -90,9 +108,9 @@ internal abstract class SavingGoalPaymentOperation : OrpePaymentBase
 
         // The goal carries the current payment order into the service call.
         savingGoal.orpe = base.CurrentOrpe;
-        return CreateServiceCall<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>().a((context, handler) => smobile.comcore.wsPFMHandleSavingGoal(context, savingGoal, actionType, handler)).c(OnSavingGoalHandled)
-            .e(HandleBusinessErrors)
-            .g(4);
+        return CreateServiceCall<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>().SetStartAction((context, handler) => smobile.comcore.wsPFMHandleSavingGoal(context, savingGoal, actionType, handler)).SetSuccessHandler(OnSavingGoalHandled)
+            .SetBusinessErrorsHandler(HandleBusinessErrors)
+            .Start(4);
     }
 
     private void SetCommunication(string firstLine)
@@ -114,7 +132,7 @@ internal abstract class SavingGoalPaymentOperation : OrpePaymentBase
         }
 
         smobile.DispatchEvent(new IdSelectedEvent(response.updatedSavingGoal.id));
-        ((IViewPresenter)VC).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(64205), Dict.Main), CloseScreen, true);
+        ((IViewPresenter)View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(64205), Dict.Main), CloseScreen, true);
     }
 
     private void CloseScreen()

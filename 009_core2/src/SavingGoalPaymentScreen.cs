@@ -78,7 +78,7 @@ internal abstract class SavingGoalPaymentScreen : ScreenBase3<IScreenResetView>,
     public bool ExecutePayment ()
     {
         // Runs for real, since the simulate flag is false; SimulatePayment passes true.
-        return ((CreateServiceCall<core2.wsPFMHandleSavingGoalTransactionIn, core2.wsPFMHandleSavingGoalTransactionOut> ()).progress ((core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMHandleSavingGoalTransactionIn, core2.wsPFMHandleSavingGoalTransactionOut> pCallback) => core2.smobile.comcore.wsPFMHandleSavingGoalTransaction (pContext, PaymentData, false, pCallback)).has (TransactionConfirmed).no ((core2.wsBusinessError[] pBusinessError) => ShowPaymentError (pBusinessError)).until (2));
+        return ((CreateServiceCall<core2.wsPFMHandleSavingGoalTransactionIn, core2.wsPFMHandleSavingGoalTransactionOut> ()).SetStartAction ((core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMHandleSavingGoalTransactionIn, core2.wsPFMHandleSavingGoalTransactionOut> pCallback) => core2.smobile.comcore.wsPFMHandleSavingGoalTransaction (pContext, PaymentData, false, pCallback)).SetSuccessHandler (TransactionConfirmed).SetBusinessErrorsHandler ((core2.wsBusinessError[] pBusinessError) => ShowPaymentError (pBusinessError)).Start (2));
     }
 
     private void TransactionConfirmed (core2.wsPFMHandleSavingGoalTransactionIn request, core2.wsPFMHandleSavingGoalTransactionOut result)
@@ -134,7 +134,7 @@ internal abstract class SavingGoalPaymentScreen : ScreenBase3<IScreenResetView>,
 
     protected override void CreateNavigationEvent ()
     {
-        core2.smobile.NavigationDispatcher.Dispatch (core2.NavigationEvent.invokePFMGoalPayment, this.Navigation.Origin, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource (core2.NavigationEvent.invokePFMGoalPayment, this.Navigation.Source, null);
     }
 
     private void SimulatePayment (core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMHandleSavingGoalTransactionIn, core2.wsPFMHandleSavingGoalTransactionOut> pCallback)

@@ -91,7 +91,15 @@ internal abstract partial class SavingGoalPresenter :
 
     void GetAccounts()
     {
-        CreateServiceCall<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>().a(smobile.comcore.wsPFMGetDebitAndSavingGoalAccounts).c(GetAccountsSuccessAction).e(null).g(7);
+        CreateServiceCall<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>().SetStartAction(smobile.comcore.wsPFMGetDebitAndSavingGoalAccounts).SetSuccessHandler(GetAccountsSuccessAction).SetBusinessErrorsHandler(null).Start(7);
+    }
+
+    void GetAccountsSuccessAction(wsPFMGetDebitAndSavingGoalAccountsIn param, wsPFMGetDebitAndSavingGoalAccountsOut result)
+    {
+        eligibleAccounts = result.debitAccounts;
+        fallbackAccounts = result.savingGoalAccounts;
+        SetAccounts();
+        SetDataLoaded();
     }
 
     void SetAccounts()
@@ -122,14 +130,14 @@ internal abstract partial class SavingGoalPresenter :
 
     void ReFreshGoalState()
     {
-        CreateServiceCall<wsPFMGetSavingGoalIn, wsPFMGetSavingGoalOut>().a(RefreshSavingGoal).c(RePopulate).e(null).g(1003);
+        CreateServiceCall<wsPFMGetSavingGoalIn, wsPFMGetSavingGoalOut>().SetStartAction(RefreshSavingGoal).SetSuccessHandler(RePopulate).SetBusinessErrorsHandler(null).Start(1003);
     }
 
     void ShowQuickInvest(BasketStates newState)
     {
         if (Destroyed) return;
 
-        if (newState == BasketStates.POSTED) VC.DisableCheckControl();
+        if (newState == BasketStates.EMPTY) VC.DisableCheckControl();
 
         if (newState == BasketStates.NOT_EMPTY) VC.EnableCheckControl();
     }
@@ -198,7 +206,7 @@ internal abstract partial class SavingGoalPresenter :
     {
         if ((PaymentData.amount.value + SavingGoal.currentAmount.value) > SavingGoal.goalAmount.value)
         {
-            ((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(65211), Dict.Main), Handle, null);
+            ((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(65211), Dict.Main), Invest, null);
             return;
         }
 
@@ -223,7 +231,7 @@ internal abstract partial class SavingGoalPresenter :
 
     void Invest()
     {
-        CreateServiceCall<wsPFMHandleSavingGoalTransactionIn, wsPFMHandleSavingGoalTransactionOut>().a(InvestGoal).c(Invest).e(HandleError).g(2);
+        CreateServiceCall<wsPFMHandleSavingGoalTransactionIn, wsPFMHandleSavingGoalTransactionOut>().SetStartAction(InvestGoal).SetSuccessHandler(Invest).SetBusinessErrorsHandler(HandleError).Start(2);
     }
 
     void Invest(wsPFMHandleSavingGoalTransactionIn param, wsPFMHandleSavingGoalTransactionOut result)
@@ -236,10 +244,15 @@ internal abstract partial class SavingGoalPresenter :
     {
 
         return CreateServiceCall<wsPFMHandleSavingGoalTransactionIn, wsPFMHandleSavingGoalTransactionOut>()
-        .a(DisinvestServiceMethod)
-        .c(DisinvestPostAction)
-        .e(HandleError)
-        .g(3);
+        .SetStartAction(DisinvestServiceMethod)
+        .SetSuccessHandler(DisinvestPostAction)
+        .SetBusinessErrorsHandler(HandleError)
+        .Start(3);
+    }
+
+    void DisinvestPostAction(wsPFMHandleSavingGoalTransactionIn param, wsPFMHandleSavingGoalTransactionOut result)
+    {
+        ((IViewPresenter)VC).ShowFeedback(true, result.successMessage, CloseScreen, false);
     }
 
     /// <summary>
@@ -287,6 +300,33 @@ internal abstract partial class SavingGoalPresenter :
 
 
     /// <summary>
+    /// Sends the goal with the given action; the server's answer goes to postAction, errors to
+    /// ShowError.
+    /// </summary>
+    void AssembleEditGoalChain(PFMSavingGoal goal, SavingGoalActionEnum action, Action<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut> postAction)
+    {
+        CreateServiceCall<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>()
+            .SetStartAction((context, handler) => smobile.comcore.wsPFMHandleSavingGoal(context, goal, action, handler))
+            .SetSuccessHandler(postAction)
+            .SetBusinessErrorsHandler(ShowError)
+            .Start(PhaseFive);
+    }
+
+    /// <summary>
+    /// The goal returned by the server replaces the loaded one and the view is redrawn.
+    /// </summary>
+    void OnSavingGoalModified(wsPFMHandleSavingGoalIn param, wsPFMHandleSavingGoalOut update)
+    {
+        SavingGoal = update.updatedSavingGoal;
+        VC?.ReloadData(AccountOrigin.Automatic);
+    }
+
+    Orpe GetSuggestedOrpe()
+    {
+        return SavingGoal.orpeSimulation?.suggestedOrpe;
+    }
+
+    /// <summary>
     /// After a new goal amount is saved, the standing order may no longer fit. When the goal is not
     /// yet reached and a suggested standing order exists, the customer is offered an update to the
     /// suggested amount.
@@ -299,7 +339,7 @@ internal abstract partial class SavingGoalPresenter :
         bool hasOrpe = HasOrpe();
         Orpe suggestedOrpe = GetSuggestedOrpe();
         if (!reached && hasOrpe && suggestedOrpe != null)
-            ((IViewPresenter)VC).ShowPrompt(TranslationExtensions.TranslateFormat(StringTable.GetString(65279), new string[] { StringTable.GetString(65235), suggestedOrpe.amount.GetPrettyUnsigned(DecimalFormat.NoDecimals), StringTable.GetString(65243), DateTimeExtensions.c(SavingGoal.endDate, RelativeDate.ServerNow) }), UpdateOrpeAmount, null);
+            ((IViewPresenter)VC).ShowPrompt(TranslationExtensions.TranslateFormat(StringTable.GetString(65279), new string[] { StringTable.GetString(65235), suggestedOrpe.amount.GetPrettyUnsigned(DecimalFormat.NoDecimals), StringTable.GetString(65243), DateTimeExtensions.ToRelativeDateString(SavingGoal.endDate, RelativeDate.ServerNow) }), UpdateOrpeAmount, null);
     }
     /// <summary>
     /// The clone is edited, not the goal's own standing order, so the loaded goal stays as the
@@ -375,12 +415,12 @@ internal abstract partial class SavingGoalPresenter :
     public bool DeleteOrpe(Orpe orpe)
     {
         return CreateServiceCall<wsHandleOrpeIn, wsHandleOrpeOut>()
-       .a(delegate (ServiceContext myContext, core2.comcore.comcoreResultHandler<wsHandleOrpeIn, wsHandleOrpeOut> myHandler)
+       .SetStartAction(delegate (ServiceContext myContext, core2.comcore.comcoreResultHandler<wsHandleOrpeIn, wsHandleOrpeOut> myHandler)
        {
            smobile.comcore.wsHandleOrpe(myContext, orpe, OrpeActionEnum.ORPE_CANCEL, string.Empty, myHandler);
        })
-       .c(HandleOrpeOutCome)
-       .e(null).g(1);
+       .SetSuccessHandler(HandleOrpeOutCome)
+       .SetBusinessErrorsHandler(null).Start(1);
     }
 
     /// <summary>
@@ -404,7 +444,7 @@ internal abstract partial class SavingGoalPresenter :
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePFMGoalsDetails, base.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePFMGoalsDetails, base.Navigation.Source, null);
     }
 
     public DataSection[] GetDetailSections()

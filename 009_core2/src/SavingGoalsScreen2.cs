@@ -53,9 +53,9 @@ internal partial class SavingGoalsScreen2 : ScreenBase3<IAmountValidationView>, 
             return;
         }
 
-        CreateServiceCall<wsPFMGetGoalsForAccountIn, wsPFMGetGoalsForAccountOut>().a(RequestGoals).c(OnGoalsLoaded)
-            .e(OnBusinessErrors)
-            .h();
+        CreateServiceCall<wsPFMGetGoalsForAccountIn, wsPFMGetGoalsForAccountOut>().SetStartAction(RequestGoals).SetSuccessHandler(OnGoalsLoaded)
+            .SetBusinessErrorsHandler(OnBusinessErrors)
+            .Run();
     }
 
     private void OnGoalsLoaded(wsPFMGetGoalsForAccountIn request, wsPFMGetGoalsForAccountOut response)
@@ -74,10 +74,10 @@ internal partial class SavingGoalsScreen2 : ScreenBase3<IAmountValidationView>, 
     {
         // Goals whose new amount is near zero are dropped, so only real changes are submitted.
         List<PFMNewGoalAmountData> newGoalAmounts = NewGoalAmounts.Where(amount => !DoubleExtensions.IsNearZero(amount.newGoalAmount.value)).ToList();
-        return CreateServiceCall<wsPFMAssignNewGoalIn, wsPFMAssignNewGoalOut>().a((context, handler) => smobile.comcore.wsPFMAssignNewGoal(context, newGoalAmounts.ToArray(), handler))
-            .c(OnGoalsAssigned)
-            .e(OnBusinessErrors)
-            .g(1);
+        return CreateServiceCall<wsPFMAssignNewGoalIn, wsPFMAssignNewGoalOut>().SetStartAction((context, handler) => smobile.comcore.wsPFMAssignNewGoal(context, newGoalAmounts.ToArray(), handler))
+            .SetSuccessHandler(OnGoalsAssigned)
+            .SetBusinessErrorsHandler(OnBusinessErrors)
+            .Start(1);
     }
 
     private void OnGoalsAssigned(wsPFMAssignNewGoalIn request, wsPFMAssignNewGoalOut response)
@@ -158,6 +158,26 @@ internal partial class SavingGoalsScreen2 : ScreenBase3<IAmountValidationView>, 
         }
 
         return UpdateNewGoalAmount(goalId, amount);
+    }
+
+    private void SetGoals(PFMSavingGoalOverview[] savingGoals, Amount availableAmount)
+    {
+        SavingGoals = savingGoals;
+        AvailableAmount = new Amount(availableAmount);
+        AllocatableAmount = availableAmount;
+        NewGoalAmounts = savingGoals.Select(goal => new PFMNewGoalAmountData { savingGoalID = goal.id, newGoalAmount = new Amount(0.0, availableAmount.currency) }).ToList();
+    }
+
+    /// <summary>
+    /// Records the goal's new amount; what it takes more or less than before comes off or goes
+    /// back to the available amount.
+    /// </summary>
+    private bool UpdateNewGoalAmount(ID goalId, Amount amount)
+    {
+        PFMNewGoalAmountData entry = NewGoalAmounts.First(data => ReferenceEquals(data.savingGoalID, goalId));
+        AvailableAmount.value -= amount.value - entry.newGoalAmount.value;
+        entry.newGoalAmount = amount;
+        return true;
     }
 
     public void GoBack()

@@ -13,7 +13,6 @@ using views = Android.Views;
 using Android.Support.V7.Widget;
 using core2;
 using Android.Support.Design.Widget;
-using Scanbot.Xamarin.Ui.Contracts.Document;
 using Android.Views.Animations;
 
 internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IReloadableView, IPaymentListener, IViewPresenter
@@ -56,7 +55,7 @@ internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IRel
 
 	public void ManageContinueButton(bool enabled)
 	{
-		this.v(enabled);
+		this.SetActionEnabled(enabled);
 	}
 
 	public void ReloadView()
@@ -97,7 +96,7 @@ internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IRel
 
         if (pAction == UploadDocumentsPage.DefaultStep)
 		{
-			this.n(true, false, true);
+			this.ToggleActionLoader(true, false, true);
 		}
 	}
 
@@ -107,7 +106,7 @@ internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IRel
 
         if (pAction == UploadDocumentsPage.DefaultStep)
 		{
-			this.n(false, true, false);
+			this.ToggleActionLoader(false, true, false);
 		}
 	}
 

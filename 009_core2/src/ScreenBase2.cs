@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using core;
+using core2;
 
 /// <summary>
 /// List of Consent Information

@@ -182,7 +182,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 		{
 			return;
 		}
-		button.d();
+		button.StartLoading();
 		// Sticky buttons other than the blocked one are also locked while the action runs.
 		foreach (ActionButton other in this.buttons)
 		{
@@ -194,7 +194,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 			{
 				continue;
 			}
-			other.f();
+			other.SetBlocked();
 		}
 		// Set last, so an unknown action id leaves the fragment unblocked.
 		this.blockedAction = pAction;
@@ -211,7 +211,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 		{
 			return;
 		}
-		button.e();
+		button.StopLoading();
 		foreach (ActionButton other in this.buttons)
 		{
 			if (other.ActionId == pAction)
@@ -222,10 +222,14 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 			{
 				continue;
 			}
-			other.g();
+			other.SetUnlocked();
 		}
 		// Clears the block after the buttons have been restored.
 		this.blockedAction = -1;
+	}
+	private ActionButton e(int pAction)
+	{
+		return this.buttons.Find(button => button.ActionId == pAction);
 	}
 	public void StopAnimatingButtons()
 	{
@@ -233,7 +237,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 		{
 			if (button.IsAnimating)
 			{
-				button.e();
+				button.StopLoading();
 			}
 		}
 	}
@@ -242,7 +246,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 		ActionButton button = this.e(actionId);
 		if (button != null)
 		{
-			button.g();
+			button.SetUnlocked();
 		}
 	}
 	public void DisableAction(int actionId)
@@ -250,16 +254,16 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 		ActionButton button = this.e(actionId);
 		if (button != null)
 		{
-			button.f();
+			button.SetBlocked();
 		}
 	}
 	public void ShowInfoDialog(bool flag, string message, System.Action callback = null, bool option = false)
 	{
-		DialogFactory.e(flag, message, callback, option, false).c();
+		DialogFactory.CreateAlert(flag, message, callback, option, false).Show();
 	}
 	public void ShowConfirmDialog(string message, System.Action onConfirm, System.Action onCancel)
 	{
-		DialogFactory.CreateConfirm(message, onConfirm, onCancel, false).c();
+		DialogFactory.CreateConfirm(message, onConfirm, onCancel, false).Show();
 	}
 	public void ShowSheet(SlidingOptionsPanel panel)
 	{

@@ -8,6 +8,13 @@ abstract partial class ScreenLayoutAttribute : System.Attribute
 	private int portraitMax;
 	private int landscapeMin;
 	private int landscapeMax;
+	protected ScreenLayoutAttribute(int portraitMin, int portraitMax, int landscapeMin, int landscapeMax)
+	{
+		this.PortraitMin = portraitMin;
+		this.PortraitMax = portraitMax;
+		this.LandscapeMin = landscapeMin;
+		this.LandscapeMax = landscapeMax;
+	}
 	public int PortraitMin
 	{
 		get

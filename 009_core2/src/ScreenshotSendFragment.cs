@@ -49,10 +49,10 @@ internal class ScreenshotSendFragment : ScreenBase3<CDUMainActivity>, IScreensho
         else
         {
             CreateServiceCall<SendMobileDebugScreenshotIn, SendMobileDebugScreenshotOut>()
-                .Async((pContext, pHandler) => smobile.comcore.SendMobileDebugScreenshot(pContext, debugItem, pHandler))
-                .Success(OnSendScreenshotSuccess)
-                .FailureBusinessErrorCentral(null)
-                .Go(ScreenshotVersion);
+                .SetStartAction((pContext, pHandler) => smobile.comcore.SendMobileDebugScreenshot(pContext, debugItem, pHandler))
+                .SetSuccessHandler(OnSendScreenshotSuccess)
+                .SetBusinessErrorsHandler(null)
+                .Start(ScreenshotVersion);
         }
     }
 
@@ -64,6 +64,6 @@ internal class ScreenshotSendFragment : ScreenBase3<CDUMainActivity>, IScreensho
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.Dispatch(NavigationEvent.invokeBugReport, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeBugReport, Navigation.Source, null);
     }
 }

@@ -52,6 +52,14 @@ partial class ScrollHelper
     }
 
     /// <summary>
+    /// Asks the parent group to lay its children out again.
+    /// </summary>
+    void Layout()
+    {
+        if (vg != null)
+            vg.RequestLayout();
+    }
+    /// <summary>
     /// Every path hands the event to parent, so a touch is never consumed here.
     /// </summary>
     public bool DispatchTouch(MotionEvent e, Func<MotionEvent, bool> parent)

@@ -210,7 +210,7 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
 
 		// Tablets embed a search controller with an evaluation title, using the bond variant for
 		// bond filter ids. Phones push a FragmentHost marked as transitioning.
-		if (core2.smobile.AppSettings.IsTablet)
+		if (core2.smobile.AppSettings.ab)
         {
 			string evaluationTitle = core2.SecuritiesCategoryPage.GetEvaluationInfos(securityId, categoryId);
 
@@ -224,7 +224,7 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
 
 		SecuritiesListingPage page = new SecuritiesListingPage(securityId, categoryId, controller);
 
-		if (core2.smobile.AppSettings.IsTablet)
+		if (core2.smobile.AppSettings.ab)
         {
 			page.BeginNavigation(GetController());
 		}
@@ -349,7 +349,7 @@ internal sealed class FilterDrawer : FilterDialogFragment
     /// </summary>
     public override bool DisplayedOverNavBar
     {
-		get { return core2.smobile.AppSettings.IsTablet == false; }
+		get { return core2.smobile.AppSettings.ab == false; }
     }
 
     public FilterDrawer(Action ExitContext, Dictionary<string, List<FilterItem>> data) : base(ExitContext, data, 0)
@@ -518,7 +518,7 @@ ISecurityFilterView, ITextSearchView, IViewPresenter, IRefreshable2, IReloadable
 	/// <summary>
 	/// Half of 45 scaled dp, using integer division, so an odd pixel value is rounded down.
 	/// </summary>
-	private readonly int AnchorOffset = DimensionConverter.ScaleDp(45) / 2;
+	private readonly int AnchorOffset = DimensionConverter.DpToPx(45) / 2;
 
     public CategoryListPage(string contextName, ID pageID, string pageInfos, FilterDictionary filter) : 
 	base(contextName, pageID, pageInfos, filter)

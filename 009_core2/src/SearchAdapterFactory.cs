@@ -19,7 +19,7 @@ internal static class SearchAdapterFactory
 	public static SecurityListPageBase<FragmentHost> CreateSecurityListPage(string title, ID categoryId, string description)
 	{
 		// Tablets get the category fragment, phones the generic page hosting a FragmentHost.
-		if(core2.smobile.AppSettings.IsTablet)
+		if(core2.smobile.AppSettings.ab)
 		{
 			return new SecuritiesCategoryFragment(title, categoryId, description);
 		}
@@ -28,7 +28,7 @@ internal static class SearchAdapterFactory
 
 	public static FilterableSecurityPage CreateFilterablePage(string title, ID categoryId, string description, FilterDictionary filters)
 	{
-		if(core2.smobile.AppSettings.IsTablet)
+		if(core2.smobile.AppSettings.ab)
 		{
 			return new CategoryListPage(title, categoryId, description, filters);
 		}

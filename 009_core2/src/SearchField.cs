@@ -13,6 +13,71 @@ internal partial class SearchField
 	readonly Action onActivated;
 	readonly Action onClosed;
 
+	/// <summary>
+	/// The search widget's own views are looked up inside pContainer; typing filters the adapter.
+	/// </summary>
+	public SearchField(View pContainer, FilterableAdapter pAdapter, Action pOnActivated, Action pOnClosed)
+	{
+		container = pContainer;
+		adapter = pAdapter;
+		onActivated = pOnActivated;
+		onClosed = pOnClosed;
+		editText = container.FindViewById<EditText>(Resource.Id.search_input);
+		clearButton = container.FindViewById(Resource.Id.search_clear_button);
+		cancelButton = container.FindViewById<TextView>(Resource.Id.search_cancel_button);
+		clearButton.Click += OnClearClicked;
+		cancelButton.Click += OnCancelClicked;
+		container.FindViewById(Resource.Id.search_icon).Click += OnIconClicked;
+		container.FindViewById(Resource.Id.search_label).Click += OnLabelClicked;
+		editText.AfterTextChanged += OnTextChanged;
+		SetState(SearchState.Idle);
+	}
+
+	void OnTextChanged(object sender, Android.Text.AfterTextChangedEventArgs e)
+	{
+		if (state == SearchState.Idle)
+			return;
+		string text = editText.Text;
+		SetState(string.IsNullOrEmpty(text) ? SearchState.Active : SearchState.Filtered);
+		ApplyFilter(text);
+	}
+
+	/// <summary>
+	/// The clear button shows only with a filter, the cancel button while the search is open;
+	/// clearing the state empties the input.
+	/// </summary>
+	void SetState(SearchState pState)
+	{
+		state = pState;
+		if (pState != SearchState.Filtered && !string.IsNullOrEmpty(editText.Text))
+			editText.Text = string.Empty;
+		clearButton.Visibility = pState == SearchState.Filtered ? ViewStates.Visible : ViewStates.Gone;
+		cancelButton.Visibility = pState == SearchState.Idle ? ViewStates.Gone : ViewStates.Visible;
+	}
+
+	void Activate()
+	{
+		if (IsActive)
+			return;
+		SetState(SearchState.Active);
+		editText.RequestFocus();
+		onActivated?.Invoke();
+	}
+
+	public void ExitSearch()
+	{
+		if (IsActive)
+			Close();
+	}
+
+	/// <summary>
+	/// An open search with nothing typed is closed.
+	/// </summary>
+	public void ResetIfEmpty()
+	{
+		if (state == SearchState.Active)
+			Close();
+	}
 	public void SetHint(string hint)
 	{
 		editText.Hint = hint;
@@ -45,7 +110,7 @@ internal partial class SearchField
 		if (cancelButton.Visibility == ViewStates.Gone)
 			return;
 
-		Cancel();
+		ExitSearch();
 	}
 
 	/// <summary>

@@ -37,6 +37,42 @@ abstract partial class SearchableListFragment<T> : SequentialPage<T>, IListHost,
 
 	protected override void ManageData() { }
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(layout, container, false);
+		ListView = ScreenView.FindViewById<ExpandableListView>(listViewID);
+		EmptyStatePanel = ScreenView.FindViewById<RelativeLayout>(emptyStateID);
+		EmptyStateImage = ScreenView.FindViewById<ImageView>(emptyStateImageViewID);
+		EmptyStateLabel = ScreenView.FindViewById<TextView>(emptyStateLabelID);
+	}
+
+	/// <summary>
+	/// Builds the search widget over the list's adapter; with pHideHeader the header is hidden
+	/// while searching.
+	/// </summary>
+	protected virtual void PrepareSearchWidget(bool pHideHeader)
+	{
+		SearchHandlers handlers = new SearchHandlers { Owner = this, showHeader = !pHideHeader };
+		SearchWidget = new SearchField(ScreenView.FindViewById(searchViewID), ItemsPanel, handlers.EnterSearchMode, handlers.ExitSearchMode);
+		ListView.Touch += handlers.OnTouch;
+	}
+
+	protected virtual void OnEnterSearch(bool pShowHeader)
+	{
+		SetHeader(HeaderMode, HeaderTitle, pShowHeader);
+	}
+
+	protected virtual void OnExitSearch(bool pShowHeader)
+	{
+		SetHeader(HeaderMode, HeaderTitle, true);
+	}
+
+	protected virtual void HideListView()
+	{
+		ListView.Visibility = ViewStates.Gone;
+		EmptyStatePanel.Visibility = ViewStates.Visible;
+		EmptyStateLabel.Text = emptyStateLabelValue;
+	}
 	/// <summary>
 	/// Shows the list when there are items, otherwise the empty-state panel.
 	/// </summary>
@@ -92,7 +128,7 @@ abstract partial class SearchableListFragment<T> : SequentialPage<T>, IListHost,
 		{
 			Owner.OnEnterSearch(showHeader);
 			// Every entry into search is also reported as a beneficiary search navigation event.
-			core2.smobile.NavigationDispatcher.Dispatch(ActionEvent.searchBeneficiaries, null);
+			core2.smobile.NavigationDispatcher.LogAction(ActionEvent.searchBeneficiaries, null);
 		}
 		internal void ExitSearchMode() { Owner.OnExitSearch(showHeader); }
 		internal void OnTouch(object pSender, View.TouchEventArgs pEvent)

@@ -39,6 +39,16 @@ internal partial class SearchableListScreen : SearchableListFragment<ElementList
 		PrepareSearchWidget(pHideHeader: true);
 	}
 
+	/// <summary>
+	/// The keyboard's search key does what the search button does.
+	/// </summary>
+	public bool OnEditorAction(TextView v, Android.Views.InputMethods.ImeAction actionId, Android.Views.KeyEvent e)
+	{
+		if (actionId != Android.Views.InputMethods.ImeAction.Search)
+			return false;
+		base.Page.CanReturn();
+		return true;
+	}
 	private void OnButtonSearchClicked(object sender, EventArgs e)
 	{
 		base.Page.CanReturn();

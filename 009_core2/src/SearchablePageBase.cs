@@ -11,19 +11,29 @@ internal abstract class SearchablePageBase<T0> : TypedSearchPageContainer<T0>, I
 {
     public IMenuItem SearchIcon { get; private set; }
 
+    public bool IsSearchEnabled { get; private set; }
+
     public bool IsSearchBlocked { get; private set; }
     public bool SearchRestorePending { get; private set; }
 
     public virtual void BlockSearchMode()
     {
-        this.a(false);
+        IsSearchEnabled = false;
     }
 
     public virtual void UnblockSearchMode()
     {
         // Clears any pending restore before search is enabled again.
         FlagForSearchRestore(false);
-        this.a(true);
+        IsSearchEnabled = true;
+    }
+
+    /// <summary>
+    /// A picked search result opens that security's detail.
+    /// </summary>
+    public void ResultSelected(core2.SearchedSecurity pSecurity)
+    {
+        smobile.Navigator.RedirectToSecurityDetail(pSecurity.id.key, new RedirectionState(InvokationSource.direct_access, RedirectionTarget.none, null));
     }
 
     public void ExecuteQuery(string pQuery)

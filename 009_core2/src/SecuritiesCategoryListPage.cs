@@ -28,9 +28,9 @@ internal class SecuritiesCategoryListPage: OrderBookPageBase
         base.Init();
 
         this.CreateServiceCall<wsSecuritiesFinancialInstrumentsCompleteIn, wsSecuritiesFinancialInstrumentsCompleteOut>()
-                .a(smobile.comcore.wsSecuritiesFinancialInstrumentsComplete)
-                .c(this.OnSecuritiesLoaded)
-                .h();
+                .SetStartAction(smobile.comcore.wsSecuritiesFinancialInstrumentsComplete)
+                .SetSuccessHandler(this.OnSecuritiesLoaded)
+                .Run();
     }
     /// <summary>
     /// Binds the result, picks the live-market page when that is the navigation target, then opens
@@ -85,10 +85,10 @@ internal class SecuritiesCategoryListPage: OrderBookPageBase
     public override void TriggerRepopulation()
     {
         this.CreateServiceCall<wsSecuritiesFinancialInstrumentsCompleteIn, wsSecuritiesFinancialInstrumentsCompleteOut>()
-            .a(smobile.comcore.wsSecuritiesFinancialInstrumentsComplete)
-            .c(RePopulate)
-            .e(null)
-            .g(1003);
+            .SetStartAction(smobile.comcore.wsSecuritiesFinancialInstrumentsComplete)
+            .SetSuccessHandler(RePopulate)
+            .SetBusinessErrorsHandler(null)
+            .Start(1003);
     }
 
     //-------------------------------------------------------------------------------------------------

@@ -58,9 +58,9 @@ internal partial class SecuritiesListingPage : PanelBase<ISecurityFilterView>, I
 	public override void Init()
 	{
 		base.Init();
-		this.CreateServiceCall<wsSecuritiesGetSecuritiesIn, wsSecuritiesGetSecuritiesOut>().a(RequestSecurities).c(OnSecuritiesLoaded)
-			.e(ReportBusinessError)
-			.h();
+		this.CreateServiceCall<wsSecuritiesGetSecuritiesIn, wsSecuritiesGetSecuritiesOut>().SetStartAction(RequestSecurities).SetSuccessHandler(OnSecuritiesLoaded)
+			.SetBusinessErrorsHandler(ReportBusinessError)
+			.Run();
 	}
 
 	public void OnSecuritiesLoaded(wsSecuritiesGetSecuritiesIn request, wsSecuritiesGetSecuritiesOut response)
@@ -102,9 +102,9 @@ internal partial class SecuritiesListingPage : PanelBase<ISecurityFilterView>, I
 
 	public override void TriggerRepopulation()
 	{
-		this.CreateServiceCall<wsSecuritiesGetSecuritiesIn, wsSecuritiesGetSecuritiesOut>().a(RequestCurrentSecurities).c(RePopulate)
-			.e(ReportBusinessError)
-			.g(1003);
+		this.CreateServiceCall<wsSecuritiesGetSecuritiesIn, wsSecuritiesGetSecuritiesOut>().SetStartAction(RequestCurrentSecurities).SetSuccessHandler(RePopulate)
+			.SetBusinessErrorsHandler(ReportBusinessError)
+			.Start(1003);
 	}
 
 	public SecuritiesCategoryPage GetStorePage(ID pID)
@@ -195,7 +195,7 @@ internal partial class SecuritiesListingPage : PanelBase<ISecurityFilterView>, I
 		ID iD = base.FallbackId;
 		// With no fallback page the listings event carries -1 as the page type.
 		int pageType = ((iD != null) ? base.FallbackId.getType() : (-1));
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeStoreListings, Navigation.l, pageType.ToString());
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeStoreListings, Navigation.Source, pageType.ToString());
 	}
 
 	private void RequestSecurities(ServiceContext context, comcore.comcoreResultHandler<wsSecuritiesGetSecuritiesIn, wsSecuritiesGetSecuritiesOut> handler)

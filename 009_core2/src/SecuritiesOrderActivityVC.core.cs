@@ -383,7 +383,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 		{
 			return;
 		}
-		core2.smobile.NavigationDispatcher.b(this.IsBuyOrder ? core2.NavigationEvent.SecuritiesBuy : core2.NavigationEvent.SecuritiesSell, base.Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(this.IsBuyOrder ? core2.NavigationEvent.SecuritiesBuy : core2.NavigationEvent.SecuritiesSell, base.Navigation.Source, null);
 	}
 	
 	/// <summary>

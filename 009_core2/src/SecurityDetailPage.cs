@@ -334,7 +334,7 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 		// both the overview and the detail.
 		if (this.IsIsinLookup || this.IsMarketSearch)
 		{
-			this.CreateServiceCall<wsSecuritiesGetSecurityFromIsinIn, wsSecuritiesGetSecurityFromIsinOut>().a(new Action<ServiceContext, comcore.comcoreResultHandler<wsSecuritiesGetSecurityFromIsinIn, wsSecuritiesGetSecurityFromIsinOut>>(this.FetchSecurityFromIsin)).c(new Action<wsSecuritiesGetSecurityFromIsinIn, wsSecuritiesGetSecurityFromIsinOut>(this.OnIsinLookupLoaded)).e(null).h();
+			this.CreateServiceCall<wsSecuritiesGetSecurityFromIsinIn, wsSecuritiesGetSecurityFromIsinOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsSecuritiesGetSecurityFromIsinIn, wsSecuritiesGetSecurityFromIsinOut>>(this.FetchSecurityFromIsin)).SetSuccessHandler(new Action<wsSecuritiesGetSecurityFromIsinIn, wsSecuritiesGetSecurityFromIsinOut>(this.OnIsinLookupLoaded)).SetBusinessErrorsHandler(null).Run();
 			return;
 		}
 		// Once the user has picked an exchange, no exchange type is sent; before that, the
@@ -354,7 +354,7 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 		// bound.
 		if (this.SecurityDetail != null)
 		{
-			smobile.NavigationDispatcher.b(NavigationEvent.invokeSecurityDetail, base.Navigation.l, SecuritiesTypeEnumUtils.GetLabel(this.SecurityDetail.securityType));
+			smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSecurityDetail, base.Navigation.Source, SecuritiesTypeEnumUtils.GetLabel(this.SecurityDetail.securityType));
 		}
 		SetDataLoaded();
 	}
@@ -375,7 +375,7 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 
 	public void SwitchMarket(Exchange pMarket)
 	{
-		smobile.NavigationDispatcher.f(ActionEvent.switchMarket, null);
+		smobile.NavigationDispatcher.LogAction(ActionEvent.switchMarket, null);
 		// Reloads the detail for the chosen exchange id and type and repopulates the screen.
 		this.b(new Action<wsGetSecurityDetailIn, wsGetSecurityDetailOut>(RePopulate), pMarket.exchangeId, pMarket.exchangeType).g(5);
 	}
@@ -410,7 +410,7 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 	public void OpenForPdfCosts(DeferredActionItem pr)
 	{
 		this.actionItem = pr;
-		this.CreateServiceCall<wsGetPDFCostAndChargesIn, wsGetPDFCostAndChargesOut>().a(new Action<ServiceContext, comcore.comcoreResultHandler<wsGetPDFCostAndChargesIn, wsGetPDFCostAndChargesOut>>(this.FetchPdfCostAndCharges)).c(new Action<wsGetPDFCostAndChargesIn, wsGetPDFCostAndChargesOut>(this.OnPdfCostAndChargesLoaded)).e(null).g(1001);
+		this.CreateServiceCall<wsGetPDFCostAndChargesIn, wsGetPDFCostAndChargesOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsGetPDFCostAndChargesIn, wsGetPDFCostAndChargesOut>>(this.FetchPdfCostAndCharges)).SetSuccessHandler(new Action<wsGetPDFCostAndChargesIn, wsGetPDFCostAndChargesOut>(this.OnPdfCostAndChargesLoaded)).SetBusinessErrorsHandler(null).Start(1001);
 	}
 
 	/// <summary>

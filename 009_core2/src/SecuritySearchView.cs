@@ -29,7 +29,7 @@ internal class SecuritySearchView : BaseSearchComponent
 		base.PrepareResultsListing(parent);
 		// On tablets the result list gets 100 dp of horizontal padding on both sides, keeping top
 		// and bottom as set by the base.
-		if(core2.smobile.AppSettings.IsTablet)
+		if(core2.smobile.AppSettings.ab)
 		{
 			resultListing.SetPadding(DimensionConverter.DpToPx(100), resultListing.PaddingTop, DimensionConverter.DpToPx(100), resultListing.PaddingBottom);
 		}

@@ -55,6 +55,6 @@ internal class SelectableCardView : ScreenFragment
     protected override void CreateNavigationEvent()
     {
         // Sends the card details event without data.
-        smobile.NavigationDispatcher.Dispatch(NavigationEvent.invokeCardDetailsInformation, null);
+        smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeCardDetailsInformation, null);
     }
 }

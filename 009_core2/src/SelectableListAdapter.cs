@@ -7,6 +7,36 @@ internal class SelectableListAdapter<T> : Android.Support.V7.Widget.RecyclerView
     private List<GenericItem<T>> _items;
     private Action<int> _onItemClicked;
 
+    public SelectableListAdapter(Android.Content.Context pContext, Action<int> pOnItemClicked)
+    {
+        _context = pContext;
+        _onItemClicked = pOnItemClicked;
+        _items = new List<GenericItem<T>>();
+    }
+
+    public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(Android.Views.ViewGroup parent, int viewType)
+    {
+        Android.Views.View view = Android.Views.LayoutInflater.From(_context).Inflate(Resource.Layout.selectable_list_row, parent, false);
+        view.SetOnClickListener(this);
+        return new RowHolder(view);
+    }
+
+    /// <summary>
+    /// The row shows the item's name and a check on the chosen item; its Tag holds its position.
+    /// </summary>
+    public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
+    {
+        holder.ItemView.Tag = position;
+        holder.ItemView.FindViewById<Android.Widget.TextView>(Resource.Id.selectable_item_label).Text = _items[position].Name;
+        holder.ItemView.FindViewById(Resource.Id.selectable_item_check).Visibility = _items[position].IsRequired ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
+    }
+
+    private sealed class RowHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
+    {
+        public RowHolder(Android.Views.View itemView) : base(itemView)
+        {
+        }
+    }
     public override int ItemCount => _items.Count;
 
     public void SetItems(List<GenericItem<T>> p)

@@ -54,7 +54,7 @@ internal class ServiceCallBuilder<T0, T1> where T0 : wsRequest where T1 : wsResp
 		}
 		else
 		{
-			if (!this.presenter.ab(response, showErrors))
+			if (!this.presenter.ProcessNetworkResponse(response, showErrors))
 			{
 				if (this.errorHandler != null)
 				{
@@ -149,7 +149,7 @@ internal class ServiceCallBuilder<T0, T1> where T0 : wsRequest where T1 : wsResp
 		{
 			return false;
 		}
-		if (!this.presenter.z())
+		if (!this.presenter.StartNetworkActivity())
 		{
 			return false;
 		}

@@ -13,7 +13,7 @@ internal partial class ServiceCallQueue
 		// Queue processing is triggered right after adding, so a call may run before Enqueue
 		// returns.
 		this.queue.Add(call);
-		this.b();
+		this.ProcessNext();
 	}
 
 	/// <summary>
@@ -37,7 +37,41 @@ internal partial class ServiceCallQueue
 			return;
 		}
 		this.isProcessing = false;
-		this.b();
+		this.ProcessNext();
+	}
+
+	/// <summary>
+	/// Runs the next queued call unless one is still in progress.
+	/// </summary>
+	private void ProcessNext()
+	{
+		if (this.isProcessing)
+		{
+			return;
+		}
+		QueuedCall next;
+		if (!this.queue.TryTake(out next))
+		{
+			return;
+		}
+		this.current = next;
+		this.isProcessing = true;
+		next.Execute();
+	}
+
+	/// <summary>
+	/// Runs waiting calls in order while no call holds the queue; a call holds it until its
+	/// context is completed.
+	/// </summary>
+	private void b()
+	{
+		QueuedCall next;
+		while (!this.isProcessing && this.queue.TryTake(out next))
+		{
+			this.current = next;
+			this.isProcessing = !next.Background;
+			next.Execute();
+		}
 	}
 
 	public bool IsCurrentCompleted()

@@ -35,6 +35,11 @@ internal partial class SessionState : ControllerBase
         SaveAuthenticationType(pType);
     }
 
+    private void SaveAuthenticationType(AuthenticationType pType)
+    {
+        AuthType = pType;
+    }
+
     public bool HasUserPin()
     {
         if (AuthType != AuthenticationType.None)

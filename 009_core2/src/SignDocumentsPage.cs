@@ -45,6 +45,22 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
     }
     
     /// <summary>
+    /// A signed document shows its sign icon and no longer offers its label for signing.
+    /// </summary>
+    private void a(bool pSigned, ImageView pImage, TextView pText)
+    {
+        pImage.Visibility = pSigned ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
+        pText.Enabled = !pSigned;
+    }
+
+    /// <summary>
+    /// The document list takes no clicks while a document is being fetched.
+    /// </summary>
+    private void e(bool pEnabled)
+    {
+        documentList.Enabled = pEnabled;
+    }
+    /// <summary>
     /// Always returns true, so the back press counts as handled here; the only other step is the
     /// presenter's IsNavigationIdle() call.
     /// </summary>
@@ -110,7 +126,7 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
         switch(pAction)
         {
             case 10:
-                n(true, false, true);
+                ToggleActionLoader(true, false, true);
                 break;
             
             case 1001:
@@ -129,7 +145,7 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
         switch(pAction)
         {
             case 10:
-                n(false, true, false);
+                ToggleActionLoader(false, true, false);
                 break;
                 
             case 1001:

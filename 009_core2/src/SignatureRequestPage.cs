@@ -80,6 +80,16 @@ internal class SignatureRequestPage : NewsRequestPageBase, ISignatureRequestCont
         }
     }
 
+    public SignatureRequestPage(IViewPresenter pView, ID pId, ToggleState pState, string pFirstText, string pSecondText, string pThirdText, bool pOption = false) : base(pView)
+    {
+        documentId = pId;
+        PortalState = pState;
+        Product = pFirstText;
+        ProductCode = pSecondText;
+        Navigation = pThirdText;
+        IsBusy = pOption;
+    }
+
     protected override void OnSignatureSuccess(InvocationContext pContext)
     {
         smobile.DispatchEvent(new AdvisorSelectedEvent { Advisor = PortalState });
@@ -98,6 +108,6 @@ internal class SignatureRequestPage : NewsRequestPageBase, ISignatureRequestCont
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.TrackNavigationEvent(NavigationEvent.invokePLSignature, base.Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLSignature, base.Navigation.Source, null);
     }
 }

@@ -33,6 +33,16 @@ internal partial class SimpleListAdapter : BaseAdapter {
 		return 0L;
 	}
 
+	/// <summary>
+	/// Rows are reused when the list hands one back; each shows the wallet name and when it was
+	/// last used.
+	/// </summary>
+	public override Android.Views.View GetView(int position, Android.Views.View convertView, Android.Views.ViewGroup parent) {
+		Android.Views.View view = convertView ?? mActivity.LayoutInflater.Inflate(LayoutResource, parent, false);
+		view.FindViewById<TextView>(Resource.Id.wallet_name_label).Text = mItems[position].WalletName;
+		view.FindViewById<TextView>(Resource.Id.wallet_last_used_label).Text = mItems[position].LastUsedText;
+		return view;
+	}
 	public void SetItems(List<CreditCardItem> items) {
 		mItems = items;
 		NotifyDataSetChanged();

@@ -1,5 +1,4 @@
 using Android.Views;
-using Com.Facebook.Shimmer;
 using core2;
 
 internal partial class InformationItem : NewsRequestPageBase, ISignDocScreen, IScreen, ISignatureRequestContract, IPageHeader, ICancellable, ISubtitledView,
@@ -19,12 +18,27 @@ internal partial class InformationItem : NewsRequestPageBase, ISignDocScreen, IS
     ID _DocumentId;
     ID _TemplateId;
 
+    public InformationItem(ID pNewsID, ID pDocumentID, string pDocumentCode, IViewPresenter pView) : base(pView)
+    {
+        _TemplateId = pNewsID;
+        _DocumentId = pDocumentID;
+        _SignatureKey = pDocumentCode;
+    }
+
+    private ServiceCallBuilder<wsSignDocWithDorteLioIn, wsSignDocWithDorteLioOut> CreateSignDocCall(System.Action<wsSignDocWithDorteLioIn, wsSignDocWithDorteLioOut> pOnSigned)
+    {
+        return CreateServiceCall<wsSignDocWithDorteLioIn, wsSignDocWithDorteLioOut>()
+            .SetStartAction((pContext, pHandler) => smobile.comcore.wsSignDocWithDorteLio(pContext, _TemplateId, _DocumentId, _SignatureKey, pHandler))
+            .SetSuccessHandler(pOnSigned)
+            .SetBusinessErrorsHandler(ShowBusinessErrors);
+    }
+
     public override void Init()
     {
         base.Init();
         // Only prepares the sign-document call; it runs after a signature succeeds, in
         // OnSignatureSuccess.
-        CreateSignDocCall((pSvcIn, pSvcOut) => SignDocSuccess(pSvcIn, pSvcOut)).Prepare();
+        CreateSignDocCall((pSvcIn, pSvcOut) => SignDocSuccess(pSvcIn, pSvcOut));
     }
 
     public override bool BindData(wsRequest pRequest, SGSAMLRequest pResponse)
@@ -65,17 +79,17 @@ internal partial class InformationItem : NewsRequestPageBase, ISignDocScreen, IS
         // to Loaded.
         base.PortalState = core2.PortalState.Init;
         CreateServiceCall<wsRequest, SGSAMLRequest>()
-        .Async((pContext, pHandler) => signatureHelper.ExecuteWithSession(nameof(comcore.PKIGetSignatureRequest), pHandler, GetRequestId(), Product))
-        .Success((pSvcIn, pSvcOut) => HandleRequestCreated(pSvcIn, pSvcOut))
-        .Failure((pError) => ShowBusinessErrors(null), false)
-        .FailureBusinessErrorCentral(ShowBusinessErrors)
-        .Go(SecondStep);
+        .SetStartAction((pContext, pHandler) => signatureHelper.StartDortelioRequest("PKIGetSignatureRequest", pHandler, GetRequestId(), Product))
+        .SetSuccessHandler((pSvcIn, pSvcOut) => HandleRequestCreated(pSvcIn, pSvcOut))
+        .SetErrorHandler((pError) => ShowBusinessErrors(null), false)
+        .SetBusinessErrorsHandler(ShowBusinessErrors)
+        .Start(SecondStep);
     }
 
     public bool HandleRequestCreated(wsRequest pRequest, SGSAMLRequest pResponse)
     {
         // The state is set before the view gets the request, so the view sees it as loaded.
-        base.PortalState = core2.PortalState.Loaded;
+        base.PortalState = core2.PortalState.Ready;
         VC.OnRequestCreated(pResponse);
         if (IsBusy)
         {
@@ -94,12 +108,12 @@ internal partial class InformationItem : NewsRequestPageBase, ISignDocScreen, IS
         {
             SignDocSuccess(pSvcIn, pSvcOut);
             (VC as IInformationsView).ManageInformations();
-        }).Go(FirstStep);
+        }).Start(FirstStep);
     }
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.Dispatch(NavigationEvent.invokeNewsDocumentSignature, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeNewsDocumentSignature, Navigation.Source, null);
     }
 
     protected override string GetRequestId()

@@ -1,4 +1,4 @@
-internal partial class SimulatorsRotatorSection : ScreenBase3<ISimulatorScreen>, ICardSources, IScreen, core2.IDataBound, core2.IInternetServiceBound, IRotatorSectionProvider
+internal partial class SimulatorsRotatorSection : ScreenBase3<ISimulatorScreen>, ICardSource, IScreen, core2.IDataBound, core2.IInternetServiceBound, IRotatorSectionProvider
 {
 	protected core2.PersonalLoan[] personalLoans;
 
@@ -19,10 +19,10 @@ internal partial class SimulatorsRotatorSection : ScreenBase3<ISimulatorScreen>,
 		// Simulators load asynchronously from rsFetchSimulators and the response is handled in
 		// a(pReq, pRes); the loan arrays stay unset until it arrives.
 		CreateServiceCall<core2.wsRequest, core2.wsResponse>()
-			.a(core2.smobile.comcore.rsFetchSimulators)
-			.c((pReq, pRes) => a(pReq, pRes))
-			.e(null)
-			.h();
+			.SetStartAction(core2.smobile.comcore.rsFetchSimulators)
+			.SetSuccessHandler((pReq, pRes) => a(pReq, pRes))
+			.SetBusinessErrorsHandler(null)
+			.Run();
 	}
 
 	/// <summary>
@@ -37,5 +37,5 @@ internal partial class SimulatorsRotatorSection : ScreenBase3<ISimulatorScreen>,
 	/// <summary>
 	/// The section card opens the simulator list with no context.
 	/// </summary>
-	protected override void CreateNavigationEvent() => core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeSimulators, Navigation.l, null);
+	protected override void CreateNavigationEvent() => core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeSimulators, Navigation.Source, null);
 }

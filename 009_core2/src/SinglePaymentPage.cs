@@ -1,4 +1,4 @@
-using core2.comcore;
+using static core2.comcore;
 using core2;
 
 internal class SinglePaymentPage : PaymentHandlerBase<IActionToggleView, wsOBGetSinglePaymentIn, wsOBGetSinglePaymentOut>, IPaymentPage, ITppOperation, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IContextualAuthenticationC, IWeakAuthentificationC
@@ -56,7 +56,7 @@ internal class SinglePaymentPage : PaymentHandlerBase<IActionToggleView, wsOBGet
 	/// </summary>
 	public override string GetOperationHeader()
 	{
-		return TranslationExtensions.e(StringTable.GetString(40051), StringTable.GetString(40008), TppInfos.tppName);
+		return TranslationExtensions.TranslateFormat(StringTable.GetString(40051), StringTable.GetString(40008), TppInfos.tppName);
 	}
 
 	/// <summary>
@@ -65,7 +65,7 @@ internal class SinglePaymentPage : PaymentHandlerBase<IActionToggleView, wsOBGet
 	public override void SetAccountToDebit(Account account)
 	{
 		this.PaymentData.account = account;
-		VC.EnableAction(account != null);
+		View.EnableAction(account != null);
 	}
 
 	public override Account GetAccountToDebit()

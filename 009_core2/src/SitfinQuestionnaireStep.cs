@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using core2;
-using core2.comcore;
-
-using smobile.connector;
-using smobile.platform.comcore.@out;
+using static core2.comcore;
 
 internal sealed partial class SitfinQuestionnaireStep : RoboQuestionnaireStepBase
 {
@@ -24,6 +21,28 @@ internal sealed partial class SitfinQuestionnaireStep : RoboQuestionnaireStepBas
 		onCompleted = pFinishCallback;
 	}
 
+	/// <summary>
+	/// Sends the objectives answers of step one together with this step's financial situation
+	/// answers.
+	/// </summary>
+	protected override void CallUpdateQuestionnaire(MifidQuestionnaireHandleEnum questionnaireHandleType, bool inBackground, Action<wsUpdateMifidQuestionnaireIn, wsUpdateMifidQuestionnaireOut> callback)
+	{
+		CreateServiceCall<wsUpdateMifidQuestionnaireIn, wsUpdateMifidQuestionnaireOut>()
+			.SetStartAction((pContext, pHandler) => smobile.comcore.wsUpdateMifidQuestionnaire(pContext, QuestionnaireOut.responsesOBJINV, QuestionnaireOut.responsesSITFIN, null, questionnaireHandleType, dataKey, inBackground, pHandler))
+			.SetSuccessHandler(callback)
+			.SetBusinessErrorsHandler(ShowErrors)
+			.Start(StepNumber);
+	}
+
+	public override void Done()
+	{
+		if (QuestionnaireOut.responsesSITFIN == null)
+			QuestionnaireOut.responsesSITFIN = new MifidQuestionnaireResponse();
+
+		QuestionnaireOut.responsesSITFIN.responseList = responseList.ToArray();
+
+		CallUpdateQuestionnaire(MifidQuestionnaireHandleEnum.MIFID_HANDLE_UPDATE, false, HandleRoboCreationResponse);
+	}
 	protected override void HandleRoboCreationResponse(wsUpdateMifidQuestionnaireIn pRequest, wsUpdateMifidQuestionnaireOut pResponse)
 	{
 		if (CheckImpacts(pResponse.impacts))

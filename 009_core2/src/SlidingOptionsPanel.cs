@@ -77,6 +77,54 @@ internal partial class SlidingOptionsPanel
 		this.containerView.StartAnimation(translateAnimation);
 	}
 
+	/// <summary>
+	/// Builds the panel's view from its layout the first time it is shown.
+	/// </summary>
+	private void Init()
+	{
+		if (this.containerView != null)
+		{
+			return;
+		}
+		this.containerView = LayoutInflater.From(this.hostActivity).Inflate(Layout, null);
+		this.listView = this.containerView.FindViewById<AbsListView>(Resource.Id.bottom_sheet_list);
+		this.listView.ItemClick += this.OnItemClicked;
+	}
+
+	private void b()
+	{
+		this.Init();
+		this.AttachAdapter();
+		this.dialog.SetContentView(this.containerView);
+		this.dialog.Show();
+		if (this.shownHandler != null)
+		{
+			this.OnDialogShown(this.dialog, EventArgs.Empty);
+		}
+	}
+
+	/// <summary>
+	/// A dialog is dismissed; a hosted panel slides out and leaves its container when the
+	/// animation ends.
+	/// </summary>
+	public void Hide()
+	{
+		if (this.dialog != null)
+		{
+			this.dialog.Dismiss();
+			return;
+		}
+		if (this.containerGroup == null)
+		{
+			return;
+		}
+		TranslateAnimation translateAnimation = new TranslateAnimation(0, 0, 0, Height)
+		{
+			Duration = 300
+		};
+		translateAnimation.AnimationEnd += this.OnHideAnimationEnd;
+		this.containerView.StartAnimation(translateAnimation);
+	}
 	public virtual void Cancel()
 	{
 		this.Hide();

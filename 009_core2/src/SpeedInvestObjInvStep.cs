@@ -23,6 +23,6 @@ internal class SpeedInvestObjInvStep : SimpleFeatureScreen
 	}
 
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeSpeedInvestObjInvInfo, this.Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeSpeedInvestObjInvInfo, this.Navigation.Source, null);
 	}
 }

@@ -196,9 +196,9 @@ internal abstract class StorageStateBase : ControllerBase
     {
         // Prompts only when the device supports biometrics and the user has not set them up; the
         // result is ignored.
-        if (core2.smobile.secretStore.CanUseBiometrics && !core2.smobile.configStore.UserHasBiometrics())
+        if (core2.smobile.biometricStore.CanUseBiometrics && !core2.smobile.configStore.UserHasBiometrics())
         {
-            core2.smobile.secretStore.Authenticate(pPresenter, (bool pResult) => { }, false);
+            core2.smobile.biometricStore.Authenticate(pPresenter, (bool pResult) => { }, false);
         }
     }
 

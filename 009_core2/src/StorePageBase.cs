@@ -96,12 +96,12 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
         FinInstrumentsPage finInstrumentsPage = page;
         if (finInstrumentsPage == FinInstrumentsPage.STORE)
         {
-            this.c(DisplayMode.Accepted, TranslationExtensions.Translate("919", Dict.Main), true);
+            this.SetHeader(DisplayMode.Accepted, TranslationExtensions.Translate("919", Dict.Main), true);
         }
 
         if (page == FinInstrumentsPage.ORDER_BOOK)
         {
-            this.c(DisplayMode.Accepted, TranslationExtensions.Translate("321", Dict.Main), true);
+            this.SetHeader(DisplayMode.Accepted, TranslationExtensions.Translate("321", Dict.Main), true);
         }
 
         this.UpdateOptionsMenu();

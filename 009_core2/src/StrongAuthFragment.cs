@@ -40,14 +40,14 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
         core2.smobile.configStore.RequestBiometricsPrompt(this);
 
         // The steps after this one run only when the f.a flag is set.
-        if (!core2.smobile.f.a)
+        if (!core2.smobile.biometricStore.CanUseBiometrics)
             return;
 
         // When a PIN is required the biometric flow starts at once and the login screen is left as
         // it is.
         if (Page.IsPinRequired)
         {
-            core2.smobile.f.a(this, a);
+            core2.smobile.biometricStore.RequestAccess(this, a);
             return;
         }
 
@@ -64,17 +64,17 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
             return;
 
         base.BlockForAction(pAction);
-        n(true, false, true);
+        ToggleActionLoader(true, false, true);
     }
 
     public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
     {
         // The first menu item is the action button driven by t, v and w.
-        uko = menu.GetItem(0);
+        ActionMenuItem = menu.GetItem(0);
 
         // When the page is disabled both the action item and its state are turned off.
         if (Page.IsEnabled)
-            t(TranslationExtensions.Translate(StringTable.GetString(101954), core2.Dict.Main), true, true);
+            SetActionButton(TranslationExtensions.Translate(StringTable.GetString(101954), core2.Dict.Main), true, true);
         else
         {
             v(false);
@@ -105,7 +105,7 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
 
     private void BiometricButton_Click(object sender, EventArgs e)
     {
-        core2.smobile.f.a(this, a);
+        core2.smobile.biometricStore.RequestAccess(this, a);
     }
     #endregion
 }

@@ -18,7 +18,7 @@ internal class StudiesEndSolicitation : PopupActionBase<ConventionEvent>
 	public override bool CanExecute()
 	{
 		// Missing router data or convention information means the popup is not shown.
-		CDUConventionInformation cduConventionInformation = smobile.eventRouter.g()?.cduConventionInformation;
+		CDUConventionInformation cduConventionInformation = smobile.eventRouter.GetConventionInfo()?.cduConventionInformation;
 		if (cduConventionInformation == null)
 		{
 			return false;

@@ -26,21 +26,21 @@ internal class SummaryFragment : SequentialPage<QuestionnaireBase>, ICollectionC
     {
         if (menu != null)
         {
-            uko = menu.GetItem(0);
-            uko.SetShowAsActionFlags(ShowAsAction.Always | ShowAsAction.WithText);
+            ActionMenuItem = menu.GetItem(0);
+            ActionMenuItem.SetShowAsActionFlags(ShowAsAction.Always | ShowAsAction.WithText);
         }
 
         base.OnCreateOptionsMenu(menu, inflater);
         // The second argument is true only while the bottom has not been reached and the page data
         // is valid.
-        t(Page.ButtonTitle, !Page.BottomReached && Page.IsDataValid(), true);
+        SetActionButton(Page.ButtonTitle, !Page.BottomReached && Page.IsDataValid(), true);
     }
 
 
 
     public override bool OnOptionsItemSelected(IMenuItem item)
     {
-        if (item == uko)
+        if (item == ActionMenuItem)
             Page.Continue();
 
         return base.OnOptionsItemSelected(item);
@@ -78,13 +78,13 @@ internal class SummaryFragment : SequentialPage<QuestionnaireBase>, ICollectionC
     {
         base.BlockForAction(pAction);
         if (pAction == 1)
-            n(true, false, true);
+            ToggleActionLoader(true, false, true);
     }
 
     public override void UnblockForAction(int pAction, bool pSuccess = true)
     {
         base.UnblockForAction(pAction, pSuccess);
         if (pAction == 1)
-            n(false, true, false);
+            ToggleActionLoader(false, true, false);
     }
 }

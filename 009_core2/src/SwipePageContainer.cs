@@ -42,7 +42,7 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
     {
         if (IsPageTrackingEnabled)
         {
-            core2.smobile.NavigationDispatcher.e(GetEvent(page), null);
+            core2.smobile.NavigationDispatcher.LogNavigationSimple(GetEvent(page), null);
         }
     }
 

@@ -136,7 +136,7 @@ internal partial class TaxInfoPage : StepControllerBase<INifInfoView>, em, IFocu
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokeCDUTaxInfo, Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUTaxInfo, Navigation.Source, null);
     }
 
     private void LoadTaxData(ServiceContext pContext, comcore.comcoreResultHandler<wsCDUGetTaxDataIn, wsCDUGetTaxDataOut> pHandler)

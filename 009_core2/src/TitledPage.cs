@@ -7,7 +7,7 @@ internal class TitledPage : ModalSheetBase
 	protected override void ManageView()
 	{
 		base.ManageView();
-		c(DisplayMode.Rejected, Page.Title, true);
+		SetHeader(DisplayMode.Rejected, Page.Title, true);
 	}
 
 	public override int GetId()

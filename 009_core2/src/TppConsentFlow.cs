@@ -98,7 +98,7 @@ internal partial class TppConsentFlow : TppConsentBase
     
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.PushCallbackNavigationEvent(
+        smobile.NavigationDispatcher.LogNavigationBySource(
             NavigationEvent.invokeOBConsentAccountsValid,
             Navigation.InvokationSource,
             null

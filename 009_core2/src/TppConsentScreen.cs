@@ -6,9 +6,9 @@ internal class TppConsentScreen : FeedbackScreenBase
 	public override void Init()
 	{
 		base.Init();
-		CreateServiceCall<wsTPPCreateConsentIn, wsTPPCreateConsentOut>().a(CreateConsent).c(OnConsentCreated)
-			.e(ShowBusinessErrors)
-			.h();
+		CreateServiceCall<wsTPPCreateConsentIn, wsTPPCreateConsentOut>().SetStartAction(CreateConsent).SetSuccessHandler(OnConsentCreated)
+			.SetBusinessErrorsHandler(ShowBusinessErrors)
+			.Run();
 	}
 
 	/// <summary>
@@ -24,7 +24,7 @@ internal class TppConsentScreen : FeedbackScreenBase
 	protected override void CreateNavigationEvent()
 	{
 		// The button label is reported as the bank property of the event.
-		smobile.NavigationDispatcher.c(NavigationEvent.AggregAccChooseBank, Navigation.Source, new Tuple<EventProperty, string>(EventProperty.bank, ButtonLabel));
+		smobile.NavigationDispatcher.LogNavigationWithProperties(NavigationEvent.AggregAccChooseBank, Navigation.Source, new Tuple<EventProperty, string>(EventProperty.bank, ButtonLabel));
 	}
 
 	private void CreateConsent(ServiceContext context, comcore.comcoreResultHandler<wsTPPCreateConsentIn, wsTPPCreateConsentOut> handler)

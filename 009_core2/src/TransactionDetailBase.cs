@@ -29,7 +29,7 @@ internal abstract class TransactionDetailBase : ScreenFragment
     protected override void CreateNavigationEvent()
     {
         // The transaction must be set before this runs; its operation nature is sent as text.
-        core2.smobile.NavigationDispatcher.e(core2.NavigationEvent.invokeTransactionDetail, this.Transaction.operationNature.ToString());
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(core2.NavigationEvent.invokeTransactionDetail, this.Transaction.operationNature.ToString());
         return;
     }
 }

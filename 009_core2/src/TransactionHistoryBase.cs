@@ -345,7 +345,7 @@ internal abstract partial class TransactionHistoryBase :
     public void InitExpandableHeader()
     {
         headerWhenOpened = oldHeaderWhenOpened;
-        expandableHeaderView.LayoutParameters.Height = expandableHeaderView.MeasuredHeight + DimensionConverter.a(30);
+        expandableHeaderView.LayoutParameters.Height = expandableHeaderView.MeasuredHeight + DimensionConverter.DpToPx(30);
     }
 
     public void OnCategoryUpdated(PFMCategoryEnum category)

@@ -6,7 +6,7 @@ using Android.Support.V4.Widget;
 using Android.Support.V7.Widget;
 using Java.Util;
 using System;
-using core;
+using core2;
 
 internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionSearchFragment.ISearchHost, ISearchLockable, ISearchToggle
 {
@@ -308,7 +308,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
     {
       // Fills the width (-1 is MATCH_PARENT) and takes the list height less the header offset and
       // a further 50 converted units.
-      this.rowView.LayoutParameters = new Android.Widget.AbsListView.LayoutParams(-1, this.owner.HistoryList.Height - this.headerOffset - DimensionConverter.a(50));
+      this.rowView.LayoutParameters = new Android.Widget.AbsListView.LayoutParams(-1, this.owner.HistoryList.Height - this.headerOffset - DimensionConverter.DpToPx(50));
     }
   }
 

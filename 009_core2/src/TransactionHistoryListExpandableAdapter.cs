@@ -78,7 +78,7 @@ internal sealed partial class HistoryData : atl
 	/// <summary>
 	/// Rows are offset by 58 units only when AppSettings.af is set; otherwise the offset is 0.
 	/// </summary>
-	readonly int headerOffset = core2.smobile.AppSettings.af ? DimensionConverter.a(58) : 0;
+	readonly int headerOffset = core2.smobile.AppSettings.af ? DimensionConverter.DpToPx(58) : 0;
 	/// <summary>
 	/// Type of data that this instance contains.
 	/// </summary>

@@ -109,20 +109,20 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
     private void RefreshTransactionHistory()
     {
         this.CreateServiceCall<core2.wsTransactionHistoryIn, core2.wsTransactionHistoryOut>()
-        .a(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsTransactionHistoryIn, core2.wsTransactionHistoryOut>>(this.RequestTransactionHistory))
-        .c(RePopulate)
-        .e(null)
-        .g(1003);
+        .SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsTransactionHistoryIn, core2.wsTransactionHistoryOut>>(this.RequestTransactionHistory))
+        .SetSuccessHandler(RePopulate)
+        .SetBusinessErrorsHandler(null)
+        .Start(1003);
     }
     
     /* Get by account */
     public bool LoadAccountInformation()
     {
         return this.CreateServiceCall<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>()
-        .a(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>>(this.RequestAccountInformation))
-        .c(this.OnAccountInformationLoaded)
-        .e(this.OnAccountInformationFailed)
-        .g(3);
+        .SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>>(this.RequestAccountInformation))
+        .SetSuccessHandler(this.OnAccountInformationLoaded)
+        .SetBusinessErrorsHandler(this.OnAccountInformationFailed)
+        .Start(3);
     }
     
     private void OnAccountInformationLoaded(core2.wsGetAccountInformationIn request, core2.wsGetAccountInformationOut response)

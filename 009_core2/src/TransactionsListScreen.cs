@@ -73,7 +73,7 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
         // runs.
         if (!this.editPanel.IsRemoving)
         {
-            this.c(DisplayMode.Rejected, PfmCategoryExtensions.GetLabel(base.Page.Categories[0]), true);
+            this.SetHeader(DisplayMode.Rejected, PfmCategoryExtensions.GetLabel(base.Page.Categories[0]), true);
         }
         if (this.editPanel != null)
         {

@@ -99,13 +99,13 @@ internal class TransferDomiciliationPage : ScreenBase3<qo>, av, IScreen, IRemote
     {
         // Logs the document type in lower case before the callback runs. The callback's bool
         // result is ignored, and a null callback is skipped.
-        smobile.NavigationDispatcher.f(ActionEvent.ActionExecuteBMRequest, MobilityDocumentType.ToString().ToLower());
+        smobile.NavigationDispatcher.LogAction(ActionEvent.ActionExecuteBMRequest, MobilityDocumentType.ToString().ToLower());
         Func<TransferDomiciliationArgs, bool> handler = onSubmit;
         handler?.Invoke(new TransferDomiciliationArgs(SourceAccount, TargetAccount, Creditors));
     }
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.InvokeBMOverview, Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.InvokeBMOverview, Navigation.Source, null);
     }
     public void Cancel()
     {

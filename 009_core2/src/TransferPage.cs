@@ -80,7 +80,7 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 		// Payment requests carry no value date, so the label keeps its layout text for them.
 		if (!(Page is PaymentRequestScreen))
 		{
-			ValueLabel.Text = DateTimeExtensions.c(Page.CreatedAt, RelativeDate.ServerNow);
+			ValueLabel.Text = DateTimeExtensions.ToRelativeDateString(Page.CreatedAt, RelativeDate.ServerNow);
 		}
 	}
 

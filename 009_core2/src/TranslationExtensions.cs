@@ -18,6 +18,20 @@ internal static partial class TranslationExtensions
         return Translate(szKey, dictionary);
     }
 
+    /// <summary>
+    /// The parameters come in pairs: each placeholder in the translated text is replaced by the
+    /// value that follows it.
+    /// </summary>
+    public static String TranslateFormatted(this string text, Dict dictionary, params String[] parameters)
+    {
+        string translated = Translate(text, dictionary);
+        for (int i = 0; i + 1 < parameters.Length; i += 2)
+        {
+            translated = translated.Replace(parameters[i], parameters[i + 1]);
+        }
+        return translated;
+    }
+
     public static String TranslateFormat(this string text, params String[] parameters)
     {
         // Always uses the Main dictionary. This overload offers no way to pick another one.

@@ -80,7 +80,7 @@ internal abstract class TranslationManager : ControllerBase
 
     public string GetStoredLanguage()
     {
-        return core2.smobile.configStore.w("lang");
+        return core2.smobile.configStore.RetrieveValue("lang");
     }
 
     public bool ChangeLanguage(string pLang, bool pSkipReload)
@@ -95,12 +95,12 @@ internal abstract class TranslationManager : ControllerBase
             return false;
         }
 
-        core2.smobile.NavigationDispatcher.g(core2.ActionEvent.changeLanguage, null, new Tuple<core2.EventProperty, string>(core2.EventProperty.deviceLanguage, core2.smobile.AppSettings.GetDeviceLanguage()),
+        core2.smobile.NavigationDispatcher.LogActionWithProperties(core2.ActionEvent.changeLanguage, null, new Tuple<core2.EventProperty, string>(core2.EventProperty.deviceLanguage, core2.smobile.AppSettings.GetDeviceLanguage()),
                           new Tuple<core2.EventProperty, string>(core2.EventProperty.priorLanguage, this.GetCurrentLanguage()), new Tuple<core2.EventProperty, string>(core2.EventProperty.newLanguage, pLang));
 
         // Stored before the reload so that Init, which clears currentLanguage, picks the new code
         // up through GetCurrentLanguage.
-        core2.smobile.configStore.v("lang", pLang);
+        core2.smobile.configStore.StoreValue("lang", pLang);
 
         // With pSkipReload the code is saved but the loaded texts stay in the old language until
         // the next Init.
@@ -120,7 +120,7 @@ internal abstract class TranslationManager : ControllerBase
             return false;
         }
 
-        core2.smobile.configStore.u("translationDBVersion");
+        core2.smobile.configStore.RemoveStoredValue("translationDBVersion");
         return true;
     }
 
@@ -168,7 +168,7 @@ internal abstract class TranslationManager : ControllerBase
 
     protected virtual void EstablishDatabaseEnvironment()
     {
-        if (core2.smobile.configStore.CopyFileFromAppDataToStorageIfNewer(dbTranslation.FileName))
+        if (core2.smobile.configStore.CopyFileFromAppDataToStorageIfNewer(CONFIG.TRANSLATION_DB_FILE))
         {
             this.LastUpdateStamp = 0L;
         }
@@ -196,11 +196,11 @@ internal abstract class TranslationManager : ControllerBase
                 // The cast truncates toward zero, so 12.9 prints as 12 and -12.9 as -12.
                 return this.FormatWholeAmount((long)pValue);
             case DecimalFormat.Between2And4Decimals:
-                return core2.smobile.NumberFormatter.m(pValue);
+                return this.FormatTwoToFourDecimals(pValue);
             case DecimalFormat.UpTo4Decimals:
-                return core2.smobile.NumberFormatter.l(pValue);
+                return this.FormatUpToFourDecimals(pValue);
             default:
-                return core2.smobile.NumberFormatter.k(pValue);
+                return this.FormatTwoDecimals(pValue);
         }
     }
 
@@ -209,6 +209,12 @@ internal abstract class TranslationManager : ControllerBase
         this.culture.NumberFormat.CurrencyDecimalDigits = 2;
         string text = pValue.ToString("#,0.00", culture);
         return text.Trim(new char[] { ' ' });
+    }
+
+    private string FormatTwoToFourDecimals(double pValue)
+    {
+        this.culture.NumberFormat.CurrencyDecimalDigits = 4;
+        return pValue.ToString("#,0.00##", culture).Trim();
     }
 
     private string FormatUpToFourDecimals(double pValue)
@@ -241,7 +247,7 @@ internal abstract class TranslationManager : ControllerBase
 
     protected bool OpenDatabase()
     {
-        this.database = core2.smobile.configStore.OpenSQLiteDB(dbTranslation.FileName, false);
+        this.database = core2.smobile.configStore.OpenSQLiteDB(CONFIG.TRANSLATION_DB_FILE, false);
         return this.database != null;
     }
 
@@ -319,8 +325,8 @@ internal abstract class TranslationManager : ControllerBase
 
     public long LastUpdateStamp
     {
-        get => core2.smobile.configStore.x("translationDBVersion", 0L);
-        set => core2.smobile.configStore.y("translationDBVersion", value);
+        get => core2.smobile.configStore.GetLong("translationDBVersion", 0L);
+        set => core2.smobile.configStore.SetLong("translationDBVersion", value);
     }
 
     #endregion
@@ -333,11 +339,25 @@ internal abstract class TranslationManager : ControllerBase
     {
         Task.Run(delegate ()
         {
-            core2.smobile.NumberFormatter.r(pArray);
+            core2.smobile.NumberFormatter.StoreTranslations(pArray);
             core2.smobile.ApiUrls.RunOnUIThread(pCallback);
         });
 
 
+    }
+
+    /// <summary>
+    /// The fetched texts, in the current language, become the Oo dictionary.
+    /// </summary>
+    private void StoreTranslations(Translation[] pArray)
+    {
+        string lang = this.GetCurrentLanguage();
+        Dictionary<string, string> translations = new Dictionary<string, string>();
+        foreach (Translation translation in pArray)
+        {
+            translations[translation.key] = translation.Get(lang);
+        }
+        this.Translations = translations;
     }
 
     public bool HasTranslation(string pKey)

@@ -38,30 +38,30 @@ internal abstract class TriggeredAction<T> : EventActionBase<T> where T : Event 
 
     private bool HasActiveTrigger() {
         // A null or empty stored identifier means no trigger is active.
-        return !String.IsNullOrEmpty(smobile.configStore.w(ActiveCounterKey));
+        return !String.IsNullOrEmpty(smobile.configStore.RetrieveValue(ActiveCounterKey));
     }
 
     private void SetActiveTrigger(String identifier) {
-        smobile.configStore.v(ActiveCounterKey, identifier);
+        smobile.configStore.StoreValue(ActiveCounterKey, identifier);
     }
 
     private bool IsActiveTrigger(String identifier) {
-        var activeIdentifier = smobile.configStore.w(ActiveCounterKey);
+        var activeIdentifier = smobile.configStore.RetrieveValue(ActiveCounterKey);
         // A null stored identifier never matches, even against a null identifier.
         return activeIdentifier != null && activeIdentifier.Equals(identifier);
     }
 
     private long GetPauseCount() {
-        return smobile.configStore.x(PauseBetweenTriggersKey, 0L);
+        return smobile.configStore.GetLong(PauseBetweenTriggersKey, 0L);
     }
 
     private void IncrementPauseCount() {
         // The pause counter starts at 0 when unset and grows by one per call.
-        smobile.configStore.y(PauseBetweenTriggersKey, GetPauseCount() + 1L);
+        smobile.configStore.SetLong(PauseBetweenTriggersKey, GetPauseCount() + 1L);
     }
 
     private void ResetPauseCount() {
-        smobile.configStore.y(PauseBetweenTriggersKey, 0L);
+        smobile.configStore.SetLong(PauseBetweenTriggersKey, 0L);
     }
 
 }

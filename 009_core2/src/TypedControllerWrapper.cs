@@ -4,7 +4,7 @@
 [GravityAttribute(Android.Views.GravityFlags.Center)]
 class TypedControllerWrapper<TController> : ControllerWrapper where TController : ScreenBase
 {
-	protected TController IsDismissed
+	protected TController mPicker
 	{
 		get
 		{

@@ -52,7 +52,7 @@ static class Utilities2 {
             DateTime date = IsDigitsOnly(value)
                 ? DateTime.FromFileTime(long.Parse(value))
                 : DateTime.Parse(value, CultureInfo.InvariantCulture);
-            return DateTimeExtensions.c(date, relativeDate);
+            return DateTimeExtensions.ToRelativeDateString(date, relativeDate);
         }
         catch (Exception) {
             return StringTable.GetString(28216);
@@ -123,6 +123,13 @@ static class Utilities2 {
 
     public static int CountMatches(string s) {
         return Regex.Matches(s, StringTable.GetString(28355)).Count;
+    }
+
+    /// <summary>
+    /// Keeps only the characters that the whitelist pattern accepts one by one.
+    /// </summary>
+    public static string KeepWhitelisted(string value, string whitelist) {
+        return value == null ? null : string.Concat(value.Where(c => Regex.IsMatch(c.ToString(), whitelist)));
     }
 
     public static string StripHtml(string html) {

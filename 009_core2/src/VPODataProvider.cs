@@ -280,12 +280,12 @@ internal sealed class CurrencyPickerPage :
 		base.Init();
 		// Currencies stays null until this call answers and OnCurrenciesLoaded runs.
 		CreateServiceCall<wsVPOGetProductCurrenciesIn, wsVPOGetProductCurrenciesOut>()
-		.a(delegate(ServiceContext pContext, comcore.comcoreResultHandler<wsVPOGetProductCurrenciesIn, wsVPOGetProductCurrenciesOut> pHandler) {
+		.SetStartAction(delegate(ServiceContext pContext, comcore.comcoreResultHandler<wsVPOGetProductCurrenciesIn, wsVPOGetProductCurrenciesOut> pHandler) {
 		     smobile.comcore.wsVPOGetProductCurrencies(pContext, this.ProductType, pHandler);
 		 })
-		.c(OnCurrenciesLoaded)
-		.e(null)
-		.h();
+		.SetSuccessHandler(OnCurrenciesLoaded)
+		.SetBusinessErrorsHandler(null)
+		.Run();
 	}
 	
 	/// <summary>
@@ -305,7 +305,7 @@ internal sealed class CurrencyPickerPage :
 	}
 	
 	protected override void CreateNavigationEvent() {
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOPickProductCurrency, this.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOPickProductCurrency, this.Navigation.Source, null);
 	}
 }
 
@@ -388,12 +388,12 @@ internal sealed partial class PackageSelectionPage :
 	public override void Init() {
 		base.Init();
 		CreateServiceCall<wsVPOGetProductPackagesIn, wsVPOGetProductPackagesOut>()
-		.a(delegate(ServiceContext pContext, comcore.comcoreResultHandler<wsVPOGetProductPackagesIn, wsVPOGetProductPackagesOut> pHandler) {
+		.SetStartAction(delegate(ServiceContext pContext, comcore.comcoreResultHandler<wsVPOGetProductPackagesIn, wsVPOGetProductPackagesOut> pHandler) {
 		     smobile.comcore.wsVPOGetProductPackages(pContext, this.ProductType, pHandler);
 		 })
-		.c(a)
-		.e(null)
-		.h();
+		.SetSuccessHandler(a)
+		.SetBusinessErrorsHandler(null)
+		.Run();
 	}
 	
 	/// <summary>
@@ -444,6 +444,6 @@ internal sealed partial class PackageSelectionPage :
 	}
 	
 	protected override void CreateNavigationEvent() {
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOSelectedPackage, base.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOSelectedPackage, base.Navigation.Source, null);
 	}
 }

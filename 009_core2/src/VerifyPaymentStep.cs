@@ -33,6 +33,6 @@ internal sealed class VerifyPaymentStep : CommunicationFourLines
     {
         base.PrepareView(inflater, container);
         // The step shows as pending as soon as its view is prepared.
-        c(DisplayMode.Pending, GetTitle(), true);
+        SetHeader(DisplayMode.Pending, GetTitle(), true);
     }
 }

@@ -203,7 +203,7 @@ internal sealed class SecuritiesOrderBookAdapter : ExpandableListAdapterBase
     /// On tablets the status column takes about 39.5 dp converted to pixels; on phones its width is
     /// 0.
     /// </summary>
-    private readonly int StatusWidth = core2.smobile.AppSettings.IsTablet ? DimensionConverter.DpToPixels(39.5f) : 0;
+    private readonly int StatusWidth = core2.smobile.AppSettings.ab ? DimensionConverter.DpToPx(39.5f) : 0;
 
 	SecuritiesOrderBookMonthData[] sections
 	{
@@ -253,7 +253,7 @@ internal sealed class OrderBookDetailsPage : ScreenFragment
     protected override int Layout => 2131493274;
 
     protected override void CreateNavigationEvent() { 
-		core2.smobile.NavigationDispatcher.Dispatch(NavigationEvent.invokeOrderBookDetails, null); 
+		core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeOrderBookDetails, null); 
 	}
     /// <summary>
     /// Does nothing while the page is blocked or when no revoke action is set. Otherwise it asks

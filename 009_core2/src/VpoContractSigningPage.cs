@@ -36,6 +36,6 @@ internal class VpoContractSigningPage : NewsRequestPageBase,
 	}
 	
 	protected override void CreateNavigationEvent() {
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeVPOEndOrderWithDorteLio, this.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeVPOEndOrderWithDorteLio, this.Navigation.Source, null);
 	}
 }

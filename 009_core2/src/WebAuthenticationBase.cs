@@ -15,6 +15,8 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     private TextView LoaderMessage;
     private ViewGroup ImageViewForLoader;
     private ViewGroup ProgressBarV2;
+    private lu.telvevel.snetmobile.OrelyWebView wod;
+    private View wof;
 
     public bool IsFlagged;
 
@@ -77,7 +79,7 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     public override void OnStop()
     {
         base.OnStop();
-        ai();
+        HideKeyboard();
     }
 
     /// <summary>
@@ -213,6 +215,20 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     {
         // After the error message is closed the navigation chain is stopped.
         ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(102185), core2.Dict.Main), () => core2.smobile.Navigator.StopChain(false, null), false);
+    }
+
+    /// <summary>
+    /// Ends the running load so the screen can take input again.
+    /// </summary>
+    private void i()
+    {
+        IsIdle = true;
+        ToggleLoader(false);
+    }
+
+    private void d(core2.LTProduct pProduct)
+    {
+        Page.SwitchToProduct(pProduct);
     }
 
     private void TokenButton_Click(object sender, EventArgs e)

@@ -47,7 +47,7 @@ internal class WordBookPage : DataScreenBase<IDataReloadable, rsPublicRequest, r
     }
     public void CanReturn()
     {
-        smobile.NavigationDispatcher.o(this, PublicAppEvent.BecomeOOBClient);
+        smobile.NavigationDispatcher.PublishEvent(this, PublicAppEvent.BecomeOOBClient);
     }
     public void IsNavigationIdle()
     {

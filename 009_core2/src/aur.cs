@@ -531,7 +531,7 @@ internal abstract partial class OrderSectionsWithDepositBase : OrderSectionsBase
     public void UpdateLimitDateLabel()
     {
         // The limit date is formatted relative to the server's current time, not the device clock.
-        limitDateLabel.Text = DateTimeExtensions.c(Order.OrderDateLimit, core2.RelativeDate.ServerNow);
+        limitDateLabel.Text = DateTimeExtensions.ToRelativeDateString(Order.OrderDateLimit, core2.RelativeDate.ServerNow);
     }
 
     protected void UpdateOrderTypeLabel()

@@ -31,7 +31,7 @@ internal abstract partial class OrpeItemBase : ScreenFragment
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.e(NavigationEvent.invokeOPDetail, null);
+        smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeOPDetail, null);
     }
 
     protected abstract string UpdateLabel { get; }
@@ -135,7 +135,7 @@ internal class RoboOrpeItem : OrpeItemBase
     /// </summary>
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.e(NavigationEvent.invokeRoboOrpeDetail, null);
+        smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeRoboOrpeDetail, null);
     }
 
     private void OnCloseClick(object sender, EventArgs e)
@@ -180,6 +180,6 @@ internal sealed class RoboOrpeCompactItem : RoboOrpeItem
     /// </summary>
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.e(NavigationEvent.invokeOPDetail, null);
+        smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeOPDetail, null);
     }
 }

@@ -89,7 +89,7 @@ class TotalGoalsScreen : GoalsOverviewScreen
 
 	protected override int HeaderRecyclerViewLayout => Resource.Layout.assets_goals_header_recyclerview_layout;
 
-	protected override int HeaderTopPadding => DimensionConverter.a(15);
+	protected override int HeaderTopPadding => DimensionConverter.DpToPx(15);
 
 	protected override void ManageGoalsHeaderSection()
 	{
@@ -126,7 +126,7 @@ class HeaderItemDecoration : RecyclerView.ItemDecoration
 		int widthSpec = Android.Views.View.MeasureSpec.MakeMeasureSpec(pParent.MeasuredWidth, Android.Views.MeasureSpecMode.Exactly);
 		// The header is measured at the full parent width and a fixed height of a(70) plus
 		// extraHeight.
-		int heightSpec = Android.Views.View.MeasureSpec.MakeMeasureSpec(DimensionConverter.a(70) + this.extraHeight, Android.Views.MeasureSpecMode.Exactly);
+		int heightSpec = Android.Views.View.MeasureSpec.MakeMeasureSpec(DimensionConverter.DpToPx(70) + this.extraHeight, Android.Views.MeasureSpecMode.Exactly);
 		child.Measure(widthSpec, heightSpec);
 		// Only the first adapter item gets a top offset equal to the header height, which reserves
 		// space above the list for the header.
@@ -168,6 +168,13 @@ abstract class ListAdapter<TItem> : Android.Widget.BaseAdapter
 	public TItem GetItemAt(int position)
 	{
 		return this.Items[position];
+	}
+
+	public override Android.Views.View GetView(int position, Android.Views.View convertView, Android.Views.ViewGroup parent)
+	{
+		var row = convertView as Android.Widget.TextView ?? new Android.Widget.TextView(Activity);
+		row.Text = GetItemAt(position).ToString();
+		return row;
 	}
 }
 

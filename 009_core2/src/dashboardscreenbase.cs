@@ -71,7 +71,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 		base.Init();
 		// When the review is not visible, no dashboard call is made and the screen is marked as
 		// loaded straight away.
-		if (smobile.eventRouter.g().cduConventionInformation.isVisible) {
+		if (smobile.eventRouter.GetConventionInfo().cduConventionInformation.isVisible) {
 			CreateServiceCall<wsCDUDashBoardIn, wsCDUDashBoardOut>()
 				.SetStartAction(smobile.comcore.wsCDUDashBoard)
 				.SetSuccessHandler(OnDashboardLoaded)
@@ -108,7 +108,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	}
 
 	void RefreshRevueState() {
-		conventionInformation info = smobile.eventRouter.g();
+		conventionInformation info = smobile.eventRouter.GetConventionInfo();
 		CDUConventionInformation cduInfo = info == null ? null : info.cduConventionInformation;
 		// The review stays enabled for a redirect to cdu_updateData even when no review type is
 		// pending.
@@ -128,7 +128,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	/// screen was opened for cdu_updateData.
 	/// </summary>
 	void OnRevueSaved(wsCDUSaveRevueIn request, wsCDUSaveRevueOut response) {
-		conventionInformation info = smobile.eventRouter.g();
+		conventionInformation info = smobile.eventRouter.GetConventionInfo();
 		if (info != null && info.cduConventionInformation != null) {
 			info.cduConventionInformation.type = CDUTypeSolliciationEnum.NONE;
 		}
@@ -147,7 +147,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	void CloseFeedback() {
 		// For cdu_updateData, when base.CanRefresh() is true the code falls through to a single
 		// Pop. Otherwise it stops the whole chain. Any other source closes nothing.
-		switch (base.Navigation.l) {
+		switch (base.Navigation.Source) {
 			case InvokationSource.cdu_updateData:
 				if (base.CanRefresh()) {
 					goto case InvokationSource.message_detail;
@@ -177,7 +177,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 		if (!(pE is LoanOverviewRefreshEvent)) {
 			return;
 		}
-		if (smobile.eventRouter.g().cduConventionInformation.isVisible) {
+		if (smobile.eventRouter.GetConventionInfo().cduConventionInformation.isVisible) {
 			pendingAction = ReloadDashboard;
 		} else {
 			pendingAction = SetDataLoaded;
@@ -203,7 +203,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	}
 
 	protected override void CreateNavigationEvent() {
-		smobile.NavigationDispatcher.b(NavigationEvent.invokeCDUDashboard, base.Navigation.l, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUDashboard, base.Navigation.Source, null);
 	}
 
 	public abstract bool NavigateTo(int pItem);

@@ -27,7 +27,7 @@ internal partial class SavingGoalsScreen : DataScreenBase<ISavingAccountsView, w
     {
         base.Init();
 
-        this.CreateServiceCall<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>().a(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>>(smobile.comcore.wsPFMGetSavingGoals)).c(new Action<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>(OnSavingGoalsLoaded)).e(null).h();
+        this.CreateServiceCall<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>>(smobile.comcore.wsPFMGetSavingGoals)).SetSuccessHandler(new Action<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>(OnSavingGoalsLoaded)).SetBusinessErrorsHandler(null).Run();
     }
 
     public void OnSavingGoalsLoaded(wsPFMGetSavingGoalsIn arg, wsPFMGetSavingGoalsOut bwb)
@@ -45,14 +45,14 @@ internal partial class SavingGoalsScreen : DataScreenBase<ISavingAccountsView, w
     private void GetSavingGoalAccounts()
     {
         // The accounts call is made with g(1), while the first goal load in Init uses h().
-        this.CreateServiceCall<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>().a(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>>(smobile.comcore.wsPFMGetDebitAndSavingGoalAccounts)).c(new Action<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>(PostInitGoals)).e(null).g(1);
+        this.CreateServiceCall<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>>(smobile.comcore.wsPFMGetDebitAndSavingGoalAccounts)).SetSuccessHandler(new Action<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>(PostInitGoals)).SetBusinessErrorsHandler(null).Start(1);
     }
 
     private void RePopulate()
     {
         // The reload passes the result to the RePopulate overload that takes service output, not
         // back to this method.
-        this.CreateServiceCall<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>().a(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>>(smobile.comcore.wsPFMGetSavingGoals)).c(new Action<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>(RePopulate)).e(null).g(1003);
+        this.CreateServiceCall<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>>(smobile.comcore.wsPFMGetSavingGoals)).SetSuccessHandler(new Action<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>(RePopulate)).SetBusinessErrorsHandler(null).Start(1003);
     }
 
     private void StoreSavingGoals(wsPFMGetSavingGoalsOut e)
@@ -119,7 +119,7 @@ internal partial class SavingGoalsScreen : DataScreenBase<ISavingAccountsView, w
 
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.b(NavigationEvent.invokePFMGoalsOverview, this.Navigation.l, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePFMGoalsOverview, this.Navigation.Source, null);
     }
 }
 
@@ -256,7 +256,7 @@ internal partial class ImagePickerScreen : ScreenBase3<mx>, dm, IScreen, IRemote
     {
         base.Init();
 
-        this.CreateServiceCall<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>().a(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>>(smobile.comcore.wsPFMGetProjectLibraryImages)).c(new Action<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>(OnLibraryImagesLoaded)).e(null).h();
+        this.CreateServiceCall<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>>(smobile.comcore.wsPFMGetProjectLibraryImages)).SetSuccessHandler(new Action<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>(OnLibraryImagesLoaded)).SetBusinessErrorsHandler(null).Run();
     }
 
     /// <summary>
@@ -521,7 +521,7 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, dq
 
     public void CanNavigateTo()
     {
-        this.CreateServiceCall<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>().a(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>>(this.PopulateFirst)).c(new Action<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>(this.OnSimulationComputed)).e(new Action<wsBusinessError[]>(this.OnWSResponse)).g(2);
+        this.CreateServiceCall<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>>(this.PopulateFirst)).SetSuccessHandler(new Action<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>(this.OnSimulationComputed)).SetBusinessErrorsHandler(new Action<wsBusinessError[]>(this.OnWSResponse)).Start(2);
     }
 
     private void OnWSResponse(wsBusinessError[] errors)
@@ -545,7 +545,7 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, dq
 
     private void PopulateNextStep()
     {
-        this.CreateServiceCall<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>().a(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>>(this.HandleSavingGoal)).c(new Action<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>(this.OnGoalSaved)).e(null).g(1);
+        this.CreateServiceCall<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>>(this.HandleSavingGoal)).SetSuccessHandler(new Action<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut>(this.OnGoalSaved)).SetBusinessErrorsHandler(null).Start(1);
     }
 
     public void OnGoalSaved(wsPFMHandleSavingGoalIn arg, wsPFMHandleSavingGoalOut bwb)

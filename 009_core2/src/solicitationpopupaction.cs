@@ -14,7 +14,7 @@ class SolicitationPopupAction : PopupActionBase<ConventionEvent> {
 	/// The popup is shown only for GENERAL_REVUE. A FIRST_SALARY request does not trigger it.
 	/// </summary>
 	public override bool CanExecute() {
-		conventionInformation info = smobile.eventRouter.g();
+		conventionInformation info = smobile.eventRouter.GetConventionInfo();
 		if (info != null) {
 			CDUConventionInformation cduInfo = info.cduConventionInformation;
 			if (cduInfo != null) {

@@ -3,34 +3,13 @@ using Android.Runtime;
 
 namespace Java.Interop {
 
-	internal class __TypeRegistrations {
+	internal partial class __TypeRegistrations {
 
 		/// <summary>
 		/// Entries read "java/Name:Managed.Name", with a '$' separating nested Java classes.
 		/// </summary>
 		static string [] package_io_lorvovo_sdk_businesscard_mappings;
 		static string [] package_io_lorvovo_sdk_process_mappings;
-
-		public static void RegisterPackages ()
-		{
-			// Package names and converters pair by index, so both arrays must keep the same order.
-			TypeManager.RegisterPackages (
-				new[]{"io/lorvovo/sdk/businesscard", "io/lorvovo/sdk/process"},
-				new[]{new Converter<string, Type>(lookup_io_lorvovo_sdk_businesscard_package), new Converter<string, Type>(lookup_io_lorvovo_sdk_process_package)}
-			);
-		}
-
-		/// <summary>
-		/// Returns null when the Java name has no entry or the managed type name fails to resolve.
-		/// The runtime then falls back to other registrations.
-		/// </summary>
-		static Type Lookup (string[] mappings, string javaType)
-		{
-			string managedType = TypeManager.LookupTypeMapping (mappings, javaType);
-			if (managedType == null)
-				return null;
-			return Type.GetType (managedType);
-		}
 
 		static Type lookup_io_lorvovo_sdk_businesscard_package (string klass)
 		{

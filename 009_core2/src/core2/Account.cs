@@ -148,9 +148,32 @@ namespace core2
             return balance != null && balance.currency == Amount.EUR && id.getType() == 110;
         }
 
+        public bool IsValidDebitAccountForTransfer()
+        {
+            return !IsCreditCard() && !IsPortfolio() && !IsLoan() && !IsDebitCard();
+        }
+
         public bool CanHaveFutureMovements()
         {
             return !IsCreditCard() && !IsPortfolio() && !IsLoan() && !IsDebitCard();
+        }
+
+        /// <summary>
+        /// Names the product family of a type code, with the same groups as the Is* checks above.
+        /// </summary>
+        public static string TypeToTechCategory(int pType)
+        {
+            switch (pType)
+            {
+                case 9: return "CreditCard";
+                case 1601: return "DebitCard";
+                case 101: return "ConstructionAccount";
+                case 120: return "DepotTitres";
+                case 121: return "Lombard";
+                case 148: return "SPension";
+                case 149: return "Robo";
+            }
+            return pType >= 140 && pType <= 147 ? "Loan" : "Account";
         }
 
         public string GetTechCategory()

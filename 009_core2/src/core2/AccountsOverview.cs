@@ -8,6 +8,28 @@ namespace core2
 	{
 		private Dictionary<string, List<Account>> accountSections;
 
+		/// <summary>
+		/// Accounts are grouped under the label of their type; a type without a label leaves its
+		/// accounts out.
+		/// </summary>
+		protected AccountsOverview(Account[] pAccounts)
+		{
+			Dictionary<decimal, string> types = GetAccountTypes();
+			accountSections = new Dictionary<string, List<Account>>();
+			foreach (Account account in pAccounts ?? new Account[0])
+			{
+				if (!types.TryGetValue(account.id.type, out string label))
+				{
+					continue;
+				}
+				if (!accountSections.ContainsKey(label))
+				{
+					accountSections[label] = new List<Account>();
+				}
+				accountSections[label].Add(account);
+			}
+		}
+
 		public abstract Dictionary<decimal, string> GetAccountTypes();
 
 		public List<Account> GetSectionData(int pIndex)

@@ -277,5 +277,8 @@ namespace core2 {
         
         /// <remarks/>
         ActionShortcutFromMailClick,
+
+        /// <remarks/>
+        ActionClickShortcutsDashboardShortcuts,
     }
 }

@@ -36,6 +36,11 @@ namespace core2
             value = pAmount;
             currency = pCurrency;
         }
+        public Amount(Amount pAmount) : this(pAmount.value, pAmount.currency)
+        {
+            preferredValue = pAmount.preferredValue;
+            preferredCurrency = pAmount.preferredCurrency;
+        }
         public bool IsPercentage()
         {
             if (currency.Equals(PERCENTAGE_SIGN))

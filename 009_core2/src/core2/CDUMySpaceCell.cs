@@ -441,6 +441,11 @@ namespace core2
         public String Tag { get { return Id + Name; } }
 
         internal FilterItem() { }
+        internal FilterItem(String id, String name, bool isSelected, bool isDefault)
+            : this(id, name, null, null, isSelected, isDefault)
+        {
+        }
+
         internal FilterItem(String id, String name, String details1, String details2, bool isSelected = false, bool isDefault = false)
             : this(id, name, isSelected, isDefault)
         {

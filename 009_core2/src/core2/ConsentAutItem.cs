@@ -33,7 +33,7 @@ namespace core2 {
         public string GetConsentStatusText() {
             switch (consentmentStatus) {
                 case ConsentmentStatus.ACTIVE:
-                    return TranslationExtensions.TranslateFormat(StringTable.GetString(5111), new string[] { StringTable.GetString(5071), DateTimeExtensions.ToRelativeString(expirationDate, RelativeDate.ServerNow) });
+                    return TranslationExtensions.TranslateFormat(StringTable.GetString(5111), new string[] { StringTable.GetString(5071), DateTimeExtensions.ToRelativeDateString(expirationDate, RelativeDate.ServerNow) });
                 case ConsentmentStatus.EXPIRATING:
                     return TranslationExtensions.TranslateFormat(StringTable.GetString(5074), new string[] { StringTable.GetString(5071), Convert.ToInt32((expirationDate - SessionState.SessionDate).TotalDays).ToString() });
                 case ConsentmentStatus.EXPIRED:

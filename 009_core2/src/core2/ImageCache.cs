@@ -27,7 +27,7 @@ namespace core2
 
             if (isSuccess)
             {
-                smobile.configStore.y(pResFN, DateTimeExtensions.ToUnixTime(DeviceInfoBase.Now));
+                smobile.configStore.SetLong(pResFN, DateTimeExtensions.ToUnixTime(DeviceInfoBase.Now));
             }
 
             return isSuccess;

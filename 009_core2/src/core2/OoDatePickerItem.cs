@@ -33,7 +33,7 @@ public class OoDatePickerItem : OoQuestionItem
 
     public override string[] GetResponseValues()
     {
-        return (new[] {DateTimeExtensions.ToServerDateString(Date, RelativeDate.ServerNow)});
+        return (new[] {DateTimeExtensions.ToRelativeDateString(Date, RelativeDate.ServerNow)});
     }
 
     /// <summary>

@@ -53,19 +53,19 @@ namespace core2
         {
             var quest = new OoQuestionViewModel
             {
-                Label = Dict.Q2Email.Translate(Dict.Oo),
+                Label = DictKeys.Q2Email.Translate(Dict.Oo),
                 Id = QuestionnaireIds.PreEmail,
-                ConsentLbl = Dict.Q2Consent.Translate(Dict.Oo),
+                ConsentLbl = DictKeys.Q2Consent.Translate(Dict.Oo),
                 ConsentTimestamp = string.IsNullOrEmpty(consentTimestamp) ? 0 : Convert.ToInt64(consentTimestamp),
                 Count = needCount ? new OoProgression { QuestionNumber = 2, QuestionCount = 17 } : null,
-                Info = Dict.Q2Info.Translate(Dict.Oo),
+                Info = DictKeys.Q2Info.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem> { new OoInputItem{
                     // The key is the message shown when validation fails. The inner map pairs a
                     // pattern with a flag; false here, as with the name patterns, and true for the
                     // city blacklist in question 7.
                     RegexErrorDictionary =new Dictionary<string, Dictionary<string,bool>>{
-                        { Dict.Q2RegexErrorCda.Translate(Dict.Oo),new Dictionary<string, bool>{{ settings.CDU_EMAIL_REGEX,false}} }},
-                    PlaceHolder = Dict.Q2Placeholder.Translate(Dict.Oo),
+                        { DictKeys.Q2RegexErrorCda.Translate(Dict.Oo),new Dictionary<string, bool>{{ settings.CDU_EMAIL_REGEX,false}} }},
+                    PlaceHolder = DictKeys.Q2Placeholder.Translate(Dict.Oo),
                     InputType = InputType.Mail,
                     Value = responseValue
                 } }
@@ -79,19 +79,19 @@ namespace core2
         {
             var quest = new OoQuestionViewModel
             {
-                Label = Dict.Q1Phone.Translate(Dict.Oo),
+                Label = DictKeys.Q1Phone.Translate(Dict.Oo),
                 Id = QuestionnaireIds.PrePhone,
-                ConsentLbl = Dict.Q1Consent.Translate(Dict.Oo),
+                ConsentLbl = DictKeys.Q1Consent.Translate(Dict.Oo),
                 ConsentTimestamp = string.IsNullOrEmpty(consentTimestamp) ? 0 : Convert.ToInt64(consentTimestamp),
                 Count = needCount ? new OoProgression { QuestionNumber = 1, QuestionCount = 17 } : null,
-                Info = Dict.Q1Info.Translate(Dict.Oo),
+                Info = DictKeys.Q1Info.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem>{ new OoPhoneItem{
                     Id = QuestionnaireIds.PhoneNumber,
                     Prefix = prefix ?? "00",
                     RegexStr = settings.WHITELIST_PHONE,
-                    DataInvalidMessage = Dict.Q1InvalidPhone.Translate(Dict.Oo),
-                    PlaceHolder = Dict.Q1PHPlaceholder.Translate(Dict.Oo),
-                    Label = Dict.Q1PHLabel.Translate(Dict.Oo),
+                    DataInvalidMessage = DictKeys.Q1InvalidPhone.Translate(Dict.Oo),
+                    PlaceHolder = DictKeys.Q1PHPlaceholder.Translate(Dict.Oo),
+                    Label = DictKeys.Q1PHLabel.Translate(Dict.Oo),
                     Value = phoneNum,
                     CountryList = OrderCountriesList(countries)
                 }}
@@ -105,20 +105,20 @@ namespace core2
         {
             var quest = new OoQuestionViewModel
             {
-                Label = Dict.Q3Label.Translate(Dict.Oo),
+                Label = DictKeys.Q3Label.Translate(Dict.Oo),
                 Id = QuestionnaireIds.Civil,
                 Count = needCount ? new OoProgression { QuestionNumber = 3, QuestionCount = 17 } : null,
                 Proposals = new List<OoQuestionItem>{ new OoBinaryChoiceList{
                     Choices = new List<OoBinaryChoiceItem>{
                         new OoBinaryChoiceItem{
                             Id = QuestionnaireIds.CivilFemale,
-                            Value = Dict.Q2Choice1.Translate(Dict.Oo),
+                            Value = DictKeys.Q2Choice1.Translate(Dict.Oo),
                             Image = SImages.GenderFemale,
                             Selected = responseValue == QuestionnaireIds.CivilFemale
                         },
                         new OoBinaryChoiceItem{
                             Id = QuestionnaireIds.CivilMale,
-                            Value = Dict.Q2Choice2.Translate(Dict.Oo),
+                            Value = DictKeys.Q2Choice2.Translate(Dict.Oo),
                             Image = SImages.GenderMale,
                             Selected =  responseValue == QuestionnaireIds.CivilMale
                         }
@@ -135,14 +135,14 @@ namespace core2
         {
             var quest = new OoQuestionViewModel
             {
-                Label = Dict.Q4Label.Translate(Dict.Oo),
+                Label = DictKeys.Q4Label.Translate(Dict.Oo),
                 Id = QuestionnaireIds.Name,
                 Count = needCount ? new OoProgression { QuestionNumber = 4, QuestionCount = 17 } : null,
-                Info = Dict.Q4Info.Translate(Dict.Oo),
+                Info = DictKeys.Q4Info.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem> { new OoInputItem{
                     RegexErrorDictionary =new Dictionary<string, Dictionary<string,bool>>{
-                        { Dict.Q4RegexError.Translate(Dict.Oo),new Dictionary<string, bool>{{ settings.REGEX_ONBOARDING_NAME,false}} }},
-                    PlaceHolder = Dict.Q4PlaceHolder.Translate(Dict.Oo),
+                        { DictKeys.Q4RegexError.Translate(Dict.Oo),new Dictionary<string, bool>{{ settings.REGEX_ONBOARDING_NAME,false}} }},
+                    PlaceHolder = DictKeys.Q4PlaceHolder.Translate(Dict.Oo),
                     InputType = InputType.TextFirstAutocapitalization,
                     Value = responseValue
                 } }
@@ -157,14 +157,14 @@ namespace core2
         {
             var quest = new OoQuestionViewModel
             {
-                Label = Dict.Q5Label.Translate(Dict.Oo),
+                Label = DictKeys.Q5Label.Translate(Dict.Oo),
                 Id = QuestionnaireIds.FirstName,
                 Count = needCount ? new OoProgression { QuestionNumber = 5, QuestionCount = 17 } : null,
-                Info = Dict.Q5Info.Translate(Dict.Oo),
+                Info = DictKeys.Q5Info.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem> { new OoInputItem{
                     RegexErrorDictionary =new Dictionary<string, Dictionary<string,bool>>{
-                        { Dict.Q5RegexError.Translate(Dict.Oo),new Dictionary<string, bool>{{ settings.REGEX_ONBOARDING_NAME,false}} }},
-                    PlaceHolder = Dict.Q5PlaceHolder.Translate(Dict.Oo),
+                        { DictKeys.Q5RegexError.Translate(Dict.Oo),new Dictionary<string, bool>{{ settings.REGEX_ONBOARDING_NAME,false}} }},
+                    PlaceHolder = DictKeys.Q5PlaceHolder.Translate(Dict.Oo),
                     InputType = InputType.TextFirstAutocapitalization,
                     Value = responseValue
                 } }
@@ -178,26 +178,26 @@ namespace core2
         {
             var quest = new OoQuestionViewModel
             {
-                Label = Dict.Q7Label.Translate(Dict.Oo),
+                Label = DictKeys.Q7Label.Translate(Dict.Oo),
                 Id = QuestionnaireIds.BirthPlace,
                 Count = needCount ? new OoProgression { QuestionNumber = 7, QuestionCount = 17 } : null,
                 Proposals = new List<OoQuestionItem>{
                     new OoSelectItem{
                         Id = QuestionnaireIds.BirthPlaceCountry,
-                        Label = Dict.Q7CityLabel.Translate(Dict.Oo),
+                        Label = DictKeys.Q7CityLabel.Translate(Dict.Oo),
                         Outspread = false,
-                        PlaceHolder = Dict.Q7CityPlaceholder.Translate(Dict.Oo),
+                        PlaceHolder = DictKeys.Q7CityPlaceholder.Translate(Dict.Oo),
                         ListType = OoSelectItemListTypeMenu.Country,
                         SelectableList = GetCountriesForList(countries, new List<string>{response?.OnboardPersInfoSixCountry})
                     },
                     new OoInputItem{
                         Id = QuestionnaireIds.BirthPlaceCity,
-                        Label = Dict.Q7CountryLabel.Translate(Dict.Oo),
-                        PlaceHolder = Dict.Q7CountryPlaceholder.Translate(Dict.Oo),
+                        Label = DictKeys.Q7CountryLabel.Translate(Dict.Oo),
+                        PlaceHolder = DictKeys.Q7CountryPlaceholder.Translate(Dict.Oo),
                         InputType = InputType.TextFirstAutocapitalization,
                         RegexErrorDictionary = new Dictionary<string, Dictionary<string, bool>>
                         {
-                            {  Dict.Q7RegexError.Translate(Dict.Oo), new Dictionary<string, bool>{ { settings.BLACKLIST_CITY_ONBOARDING, true } } }
+                            {  DictKeys.Q7RegexError.Translate(Dict.Oo), new Dictionary<string, bool>{ { settings.BLACKLIST_CITY_ONBOARDING, true } } }
                         },
                         Value = response?.OnboardPersInfoSixCity
                     }
@@ -214,7 +214,7 @@ namespace core2
             {
                 Id = QuestionnaireIds.MaritalStatus,
                 Count = needCount ? new OoProgression { QuestionNumber = 8, QuestionCount = 17 } : null,
-                Label = Dict.Q8Label.Translate(Dict.Oo),
+                Label = DictKeys.Q8Label.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem>{
                     new OoSelectItem{
                         // Outspread shows all six statuses at once instead of a dropdown. The list
@@ -270,7 +270,7 @@ namespace core2
         {
             var quest = new OoQuestionViewModel
             {
-                Label = Dict.Q9Label.Translate(Dict.Oo),
+                Label = DictKeys.Q9Label.Translate(Dict.Oo),
                 Id = QuestionnaireIds.LegalAddress,
                 Count = needCount ? new OoProgression { QuestionNumber = 9, QuestionCount = 17 } : null,
                 Proposals = GetLegalAddressProposal(countries, response, isoNativeCountry)
@@ -286,20 +286,20 @@ namespace core2
             {
                 Id = QuestionnaireIds.Residence,
                 Count = needCount ? new OoProgression { QuestionNumber = 10, QuestionCount = 17 } : null,
-                Label = Dict.Q10Label.Translate(Dict.Oo),
+                Label = DictKeys.Q10Label.Translate(Dict.Oo),
                 Encouragement = !string.IsNullOrEmpty(responseValue) ? null : new OoEncouragement
                 {
                     Image = OoImage.Mr,
-                    Text = Dict.Q10EncouragementText.Translate(Dict.Oo),
-                    ButtonText = Dict.Q10EncouragementButtonText.Translate(Dict.Oo)
+                    Text = DictKeys.Q10EncouragementText.Translate(Dict.Oo),
+                    ButtonText = DictKeys.Q10EncouragementButtonText.Translate(Dict.Oo)
                 },
-                InfoBulletText = Dict.Q10Info.Translate(Dict.Oo) + "%" + Dict.Q10Info2.Translate(Dict.Oo),
+                InfoBulletText = DictKeys.Q10Info.Translate(Dict.Oo) + "%" + DictKeys.Q10Info2.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem> {
                     new OoSelectItem
                     {
                         Id = QuestionnaireIds.Residence,
-                        Label = Dict.Q10Label.Translate(Dict.Oo),
-                        PlaceHolder = Dict.Q10Placeholder.Translate(Dict.Oo),
+                        Label = DictKeys.Q10Label.Translate(Dict.Oo),
+                        PlaceHolder = DictKeys.Q10Placeholder.Translate(Dict.Oo),
                         Outspread = false,
                         ListType = OoSelectItemListTypeMenu.Country,
                         SelectableList = GetCountriesForList(countries, new List<string>{responseValue})
@@ -317,8 +317,8 @@ namespace core2
             {
                 Id = QuestionnaireIds.Nif,
                 Count = needCount ? new OoProgression { QuestionNumber = 11, QuestionCount = 17 } : null,
-                Label = Dict.Q11Label.Translate(Dict.Oo),
-                InfoBulletText = Dict.Q11Info.Translate(Dict.Oo) + "%" + Dict.Q11Info2.Translate(Dict.Oo) + "%" + Dict.Q11Info3.Translate(Dict.Oo) + "%" + Dict.Q11Info4.Translate(Dict.Oo) + "%" + Dict.Q11Info5.Translate(Dict.Oo) + "%" + Dict.Q11Info6.Translate(Dict.Oo),
+                Label = DictKeys.Q11Label.Translate(Dict.Oo),
+                InfoBulletText = DictKeys.Q11Info.Translate(Dict.Oo) + "%" + DictKeys.Q11Info2.Translate(Dict.Oo) + "%" + DictKeys.Q11Info3.Translate(Dict.Oo) + "%" + DictKeys.Q11Info4.Translate(Dict.Oo) + "%" + DictKeys.Q11Info5.Translate(Dict.Oo) + "%" + DictKeys.Q11Info6.Translate(Dict.Oo),
                 Proposals = GetNIFProposals(response, !String.IsNullOrEmpty(response?.OnboardPersInfoElevNoNif))
             };
 
@@ -331,19 +331,19 @@ namespace core2
             {
                 Id = QuestionnaireIds.IdDoc,
                 Count = needCount ? new OoProgression { QuestionNumber = 12, QuestionCount = 17 } : null,
-                Label = Dict.Q12Label.Translate(Dict.Oo),
-                Info = Dict.Q12Info.Translate(Dict.Oo),
+                Label = DictKeys.Q12Label.Translate(Dict.Oo),
+                Info = DictKeys.Q12Info.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem>{ new OoBinaryChoiceList{
                     Choices = new List<OoBinaryChoiceItem>{
                         new OoBinaryChoiceItem{
                             Id = QuestionnaireIds.IdDocPassport,
-                            Value = Dict.Q12Choice1.Translate(Dict.Oo),
+                            Value = DictKeys.Q12Choice1.Translate(Dict.Oo),
                             Image = SImages.Passeport,
                             Selected = responseValue == QuestionnaireIds.IdDocPassport
                         },
                         new OoBinaryChoiceItem{
                             Id = QuestionnaireIds.IdDocIDCard,
-                            Value = Dict.Q12Choice2.Translate(Dict.Oo),
+                            Value = DictKeys.Q12Choice2.Translate(Dict.Oo),
                             Image = SImages.IdCard,
                             Selected =  responseValue == QuestionnaireIds.IdDocIDCard
                         }
@@ -361,8 +361,8 @@ namespace core2
             {
                 Id = QuestionnaireIds.Nationality,
                 Count = needCount ? new OoProgression { QuestionNumber = 13, QuestionCount = 17 } : null,
-                Label = Dict.Q13Label.Translate(Dict.Oo),
-                Info = Dict.Q13Info.Translate(Dict.Oo),
+                Label = DictKeys.Q13Label.Translate(Dict.Oo),
+                Info = DictKeys.Q13Info.Translate(Dict.Oo),
                 Proposals = GetNationalityProposals(response, countries)
             };
 
@@ -377,8 +377,8 @@ namespace core2
             {
                 Id = QuestionnaireIds.BE,
                 Count = needCount ? new OoProgression { QuestionNumber = 15, QuestionCount = 17 } : null,
-                Label = Dict.Q15Label.Translate(Dict.Oo),
-                Info = Dict.Q15Info.Translate(Dict.Oo),
+                Label = DictKeys.Q15Label.Translate(Dict.Oo),
+                Info = DictKeys.Q15Info.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem> { new OoBinaryChoiceList {
                     Choices = new List<OoBinaryChoiceItem>{
                         new OoBinaryChoiceItem{
@@ -410,8 +410,8 @@ namespace core2
             {
                 Id = QuestionnaireIds.Politic,
                 Count = needCount ? new OoProgression { QuestionNumber = 17, QuestionCount = 17 } : null,
-                Label = Dict.Q17Label.Translate(Dict.Oo),
-                Info = Dict.Q17Info.Translate(Dict.Oo),
+                Label = DictKeys.Q17Label.Translate(Dict.Oo),
+                Info = DictKeys.Q17Info.Translate(Dict.Oo),
                 Proposals = new List<OoQuestionItem> { new OoBinaryChoiceList {
                     Choices = new List<OoBinaryChoiceItem>{
                         new OoBinaryChoiceItem{
@@ -442,7 +442,7 @@ namespace core2
             // The "other" entry is a bookmarked pseudo-country added to the second-nationality
             // list. It is preselected exactly when no second nationality is stored, so an empty
             // answer still shows a selection.
-            var other = new Country { IsBookmarked = true, Name = Dict.Q13Other.Translate(Dict.Oo), Selected = string.IsNullOrEmpty(question?.OnboardPersInfoThirNatTwo) };
+            var other = new Country { IsBookmarked = true, Name = DictKeys.Q13Other.Translate(Dict.Oo), Selected = string.IsNullOrEmpty(question?.OnboardPersInfoThirNatTwo) };
             // First-nationality list with the stored first nationality marked, if any.
             var nationallist = GetCountriesForList(countries, new List<string> { question?.OnboardPersInfoThirNatOne });
             // Built from a separate clone of the countries. Removing an entry here leaves the
@@ -463,8 +463,8 @@ namespace core2
 
             return new List<OoQuestionItem>{ new OoSelectItem{
                         Id = QuestionnaireIds.Nationality1,
-                        Label = Dict.Q13FirstNationality.Translate(Dict.Oo),
-                        PlaceHolder = Dict.Q13FirstNationalityPlaceholder.Translate(Dict.Oo),
+                        Label = DictKeys.Q13FirstNationality.Translate(Dict.Oo),
+                        PlaceHolder = DictKeys.Q13FirstNationalityPlaceholder.Translate(Dict.Oo),
                         ListType = OoSelectItemListTypeMenu.Country,
                         Outspread = false,
                         SelectableList = nationallist
@@ -472,8 +472,8 @@ namespace core2
                     new OoSelectItem
                     {
                         Id = QuestionnaireIds.Nationality2,
-                        Label = Dict.Q13SecondNationality.Translate(Dict.Oo),
-                        PlaceHolder = Dict.Q13Other.Translate(Dict.Oo),
+                        Label = DictKeys.Q13SecondNationality.Translate(Dict.Oo),
+                        PlaceHolder = DictKeys.Q13Other.Translate(Dict.Oo),
                         ListType = OoSelectItemListTypeMenu.Country,
                         Outspread = false,
                         SelectableList = nationalistMinus
@@ -488,8 +488,8 @@ namespace core2
             var nif = new OoInputItem
             {
                 Id = QuestionnaireIds.Nif,
-                RegexErrorDictionary = new Dictionary<string, Dictionary<string, bool>> { { Dict.Q11RegexError1.Translate(Dict.Oo), new Dictionary<string, bool> { { settings.WHITELIST_PHONE, false } } } },
-                PlaceHolder = Dict.Q11Placeholder.Translate(Dict.Oo),
+                RegexErrorDictionary = new Dictionary<string, Dictionary<string, bool>> { { DictKeys.Q11RegexError1.Translate(Dict.Oo), new Dictionary<string, bool> { { settings.WHITELIST_PHONE, false } } } },
+                PlaceHolder = DictKeys.Q11Placeholder.Translate(Dict.Oo),
                 InputType = InputType.Text,
                 Value = !isSelected ? quest?.OnboardPersInfoElev : null,
                 IsEnabled = !isSelected
@@ -504,7 +504,7 @@ namespace core2
                 CanUnselect = true,
                 SelectableList = new List<OoBaseSelectableElement>{
                         new OoSelectableElement{
-                        Value = Dict.Q11RegexError1.Translate(Dict.Oo),
+                        Value = DictKeys.Q11RegexError1.Translate(Dict.Oo),
                         Selected = isSelected}
                     }
             });
@@ -516,9 +516,9 @@ namespace core2
                 items.Add(new OoInputItem
                 {
                     Id = QuestionnaireIds.NifNoNifText,
-                    PlaceHolder = Dict.Q11Placeholder2.Translate(Dict.Oo),
+                    PlaceHolder = DictKeys.Q11Placeholder2.Translate(Dict.Oo),
                     InputType = InputType.TextFirstAutocapitalization,
-                    RegexErrorDictionary = new Dictionary<string, Dictionary<string, bool>> { { Dict.Q11RegexError2.Translate(Dict.Oo), new Dictionary<string, bool> { { settings.WHITELIST_ALPHABET_WITH_ACCENTS, false } } } },
+                    RegexErrorDictionary = new Dictionary<string, Dictionary<string, bool>> { { DictKeys.Q11RegexError2.Translate(Dict.Oo), new Dictionary<string, bool> { { settings.WHITELIST_ALPHABET_WITH_ACCENTS, false } } } },
                     Value = isSelected ? quest?.OnboardPersInfoElevNoNif : null,
                 });
             }
@@ -559,41 +559,41 @@ namespace core2
             if (value.HasValue)
             {
                 if (value.Value)
-                    return Dict.Q15LabelYes.Translate(Dict.Oo);
+                    return DictKeys.Q15LabelYes.Translate(Dict.Oo);
             }
-            return Dict.Q15LabelNo.Translate(Dict.Oo);
+            return DictKeys.Q15LabelNo.Translate(Dict.Oo);
         }
 
         public static string GetMaritalStatusLabel(string id)
         {
             if (id == MaritalStatus.Single)
             {
-                return Dict.Q8StatusSingle.Translate(Dict.Oo);
+                return DictKeys.Q8StatusSingle.Translate(Dict.Oo);
             }
 
             if (id == MaritalStatus.Married)
             {
-                return Dict.Q8StatusMaried.Translate(Dict.Oo);
+                return DictKeys.Q8StatusMaried.Translate(Dict.Oo);
             }
 
             if (id == MaritalStatus.Divorced)
             {
-                return Dict.Q8StatusDivorced.Translate(Dict.Oo);
+                return DictKeys.Q8StatusDivorced.Translate(Dict.Oo);
             }
 
             if (id == MaritalStatus.Cohabiting)
             {
-                return Dict.Q8StatusCohabiting.Translate(Dict.Oo);
+                return DictKeys.Q8StatusCohabiting.Translate(Dict.Oo);
             }
 
             if (id == MaritalStatus.Separated)
             {
-                return Dict.Q8StatusSeparated.Translate(Dict.Oo);
+                return DictKeys.Q8StatusSeparated.Translate(Dict.Oo);
             }
 
             if (id == MaritalStatus.Widowed)
             {
-                return Dict.Q8StatusWidowed.Translate(Dict.Oo);
+                return DictKeys.Q8StatusWidowed.Translate(Dict.Oo);
             }
 
             // An unknown id gets an empty label rather than throwing.

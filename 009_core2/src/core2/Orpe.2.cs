@@ -28,5 +28,6 @@ namespace core2 {
         TYPE_ORPE_PERIOD_HALFYEARLY,
         TYPE_ORPE_PERIOD_YEARLY,
         TYPE_ORPE_PERIOD_PERSONALIZED,
+        TYPE_ORPE_PERIOD_ONCE,
     }
 }

@@ -14,10 +14,10 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsPFMHandleExclusionForTransaction", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsPFMHandleExclusionForTransactionOut wsPFMHandleExclusionForTransaction(wsPFMHandleExclusionForTransactionIn request) {
-        // Invoke looks up the proxy method whose name matches the string from SoapActionResolver
+        // Invoke looks up the proxy method whose name matches the string from StringTable
         // and takes the SOAP action and namespaces from that method's attributes. If the resolved
         // name has no matching method, the call throws before anything is sent.
-        object[] results = this.Invoke(SoapActionResolver.GetString(632), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(632), new object[] {
                     request});
         // With the Wrapped parameter style the response element is read into one return value, so
         // results always holds a single element here. A SOAP fault is thrown as an exception
@@ -43,7 +43,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.handleExclusionForTransactionCallback == null)) {
             this.handleExclusionForTransactionCallback = new System.Threading.SendOrPostCallback(this.onHandleExclusionForTransactionCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(605), new object[] {
+        this.InvokeAsync(StringTable.GetString(605), new object[] {
                     request}, this.handleExclusionForTransactionCallback, userState);
     }
     
@@ -73,7 +73,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     public wsPFMGetGoalsForAccountOut wsPFMGetGoalsForAccount(wsPFMGetGoalsForAccountIn request) {
         // The resolved name must match this method's name, or Invoke cannot find the SOAP
         // attributes for the call.
-        object[] results = this.Invoke(SoapActionResolver.GetString(642), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(642), new object[] {
                     request});
         // The single wrapped response value, cast to the goals output type.
         return ((wsPFMGetGoalsForAccountOut)(results[0]));
@@ -90,7 +90,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getGoalsForAccountCallback == null)) {
             this.getGoalsForAccountCallback = new System.Threading.SendOrPostCallback(this.onGetGoalsForAccountCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(666), new object[] {
+        this.InvokeAsync(StringTable.GetString(666), new object[] {
                     request}, this.getGoalsForAccountCallback, userState);
     }
     
@@ -112,7 +112,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUDashBoard", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUDashBoardOut wsCDUDashBoard(wsCDUDashBoardIn request) {
         // The resolved name must match this method so that the SOAP attributes can be found.
-        object[] results = this.Invoke(SoapActionResolver.GetString(754), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(754), new object[] {
                     request});
         return ((wsCDUDashBoardOut)(results[0]));
     }
@@ -129,7 +129,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.dashBoardCallback == null)) {
             this.dashBoardCallback = new System.Threading.SendOrPostCallback(this.onDashBoardCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(707), new object[] {
+        this.InvokeAsync(StringTable.GetString(707), new object[] {
                     request}, this.dashBoardCallback, userState);
     }
     
@@ -151,7 +151,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUFlags", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUFlagsOut wsCDUFlags(wsCDUFlagsIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(716), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(716), new object[] {
                     request});
         return ((wsCDUFlagsOut)(results[0]));
     }
@@ -167,7 +167,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.flagsCallback == null)) {
             this.flagsCallback = new System.Threading.SendOrPostCallback(this.onFlagsCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(729), new object[] {
+        this.InvokeAsync(StringTable.GetString(729), new object[] {
                     request}, this.flagsCallback, userState);
     }
 
@@ -188,7 +188,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetAddressData", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetAddressDataOut wsCDUGetAddressData(wsCDUGetAddressDataIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(806), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(806), new object[] {
                     request});
         return ((wsCDUGetAddressDataOut)(results[0]));
     }
@@ -205,7 +205,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getAddressDataCallback == null)) {
             this.getAddressDataCallback = new System.Threading.SendOrPostCallback(this.onGetAddressDataCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(826), new object[] {
+        this.InvokeAsync(StringTable.GetString(826), new object[] {
                     request}, this.getAddressDataCallback, userState);
     }
     
@@ -227,7 +227,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetCityStreetList", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetCityStreetListOut wsCDUGetCityStreetList(wsCDUGetCityStreetListIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(782), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(782), new object[] {
                     request});
         return ((wsCDUGetCityStreetListOut)(results[0]));
     }
@@ -243,7 +243,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getCityStreetListCallback == null)) {
             this.getCityStreetListCallback = new System.Threading.SendOrPostCallback(this.onGetCityStreetListCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(871), new object[] {
+        this.InvokeAsync(StringTable.GetString(871), new object[] {
                     request}, this.getCityStreetListCallback, userState);
     }
     
@@ -264,7 +264,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetContactData", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetContactDataOut wsCDUGetContactData(wsCDUGetContactDataIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(888), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(888), new object[] {
                     request});
         return ((wsCDUGetContactDataOut)(results[0]));
     }
@@ -280,7 +280,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getContactDataCallback == null)) {
             this.getContactDataCallback = new System.Threading.SendOrPostCallback(this.onGetContactDataCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(844), new object[] {
+        this.InvokeAsync(StringTable.GetString(844), new object[] {
                     request}, this.getContactDataCallback, userState);
     }
 
@@ -301,7 +301,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetIdentityDocument", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetIdentityDocumentOut wsCDUGetIdentityDocument(wsCDUGetIdentityDocumentIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(928), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(928), new object[] {
                     request});
         return ((wsCDUGetIdentityDocumentOut)(results[0]));
     }
@@ -317,7 +317,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getIdentityDocumentCallback == null)) {
             this.getIdentityDocumentCallback = new System.Threading.SendOrPostCallback(this.onGetIdentityDocumentCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(959), new object[] {
+        this.InvokeAsync(StringTable.GetString(959), new object[] {
                     request}, this.getIdentityDocumentCallback, userState);
     }
 
@@ -340,7 +340,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetProfData", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetProDataOut wsCDUGetProfData(wsCDUGetProDataIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(918), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(918), new object[] {
                     request});
         return ((wsCDUGetProDataOut)(results[0]));
     }
@@ -357,7 +357,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getProfDataCallback == null)) {
             this.getProfDataCallback = new System.Threading.SendOrPostCallback(this.onGetProfDataCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(997), new object[] {
+        this.InvokeAsync(StringTable.GetString(997), new object[] {
                     request}, this.getProfDataCallback, userState);
     }
 
@@ -379,7 +379,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetProfessionalData", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetProfessionnalDataOut wsCDUGetProfessionalData(wsCDUGetProfessionnalDataIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(1012), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(1012), new object[] {
                     request});
         return ((wsCDUGetProfessionnalDataOut)(results[0]));
     }
@@ -395,7 +395,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getProfessionalDataCallback == null)) {
             this.getProfessionalDataCallback = new System.Threading.SendOrPostCallback(this.onGetProfessionalDataCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(979), new object[] {
+        this.InvokeAsync(StringTable.GetString(979), new object[] {
                     request}, this.getProfessionalDataCallback, userState);
     }
 
@@ -417,7 +417,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetProfessionalDataList", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetProfessionnalDataListOut wsCDUGetProfessionalDataList(wsCDUGetProfessionnalDataListIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(42), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(42), new object[] {
                     request});
         return ((wsCDUGetProfessionnalDataListOut)(results[0]));
     }
@@ -434,7 +434,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getProfessionalDataListCallback == null)) {
             this.getProfessionalDataListCallback = new System.Threading.SendOrPostCallback(this.onGetProfessionalDataListCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(5), new object[] {
+        this.InvokeAsync(StringTable.GetString(5), new object[] {
                     request}, this.getProfessionalDataListCallback, userState);
     }
 
@@ -455,7 +455,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetProfilePicture", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetProfilePictureOut wsCDUGetProfilePicture(wsCDUGetProfilePictureIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(96), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(96), new object[] {
                     request});
         return ((wsCDUGetProfilePictureOut)(results[0]));
     }
@@ -472,7 +472,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getProfilePictureCallback == null)) {
             this.getProfilePictureCallback = new System.Threading.SendOrPostCallback(this.onGetProfilePictureCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(121), new object[] {
+        this.InvokeAsync(StringTable.GetString(121), new object[] {
                     request}, this.getProfilePictureCallback, userState);
     }
 
@@ -493,7 +493,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUGetTaxData", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUGetTaxDataOut wsCDUGetTaxData(wsCDUGetTaxDataIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(82), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(82), new object[] {
                     request});
         return ((wsCDUGetTaxDataOut)(results[0]));
     }
@@ -509,7 +509,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.getTaxDataCallback == null)) {
             this.getTaxDataCallback = new System.Threading.SendOrPostCallback(this.onGetTaxDataCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(162), new object[] {
+        this.InvokeAsync(StringTable.GetString(162), new object[] {
                     request}, this.getTaxDataCallback, userState);
     }
 
@@ -531,7 +531,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUSaveAddressData", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUSaveAddressDataOut wsCDUSaveAddressData(wsCDUSaveAddressDataIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(178), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(178), new object[] {
                     request});
         return ((wsCDUSaveAddressDataOut)(results[0]));
     }
@@ -548,7 +548,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.saveAddressDataCallback == null)) {
             this.saveAddressDataCallback = new System.Threading.SendOrPostCallback(this.onSaveAddressDataCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(133), new object[] {
+        this.InvokeAsync(StringTable.GetString(133), new object[] {
                     request}, this.saveAddressDataCallback, userState);
     }
 
@@ -569,7 +569,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
     [Android.Runtime.Preserve]
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsCDUSaveContactData", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     public wsCDUSaveContactDataOut wsCDUSaveContactData(wsCDUSaveContactDataIn request) {
-        object[] results = this.Invoke(SoapActionResolver.GetString(152), new object[] {
+        object[] results = this.Invoke(StringTable.GetString(152), new object[] {
                     request});
         return ((wsCDUSaveContactDataOut)(results[0]));
     }
@@ -586,7 +586,7 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         if ((this.saveContactDataCallback == null)) {
             this.saveContactDataCallback = new System.Threading.SendOrPostCallback(this.OnContactDataSaveCompleted);
         }
-        this.InvokeAsync(SoapActionResolver.GetString(243), new object[] {
+        this.InvokeAsync(StringTable.GetString(243), new object[] {
                     request}, this.saveContactDataCallback, userState);
     }
 }

@@ -78,93 +78,93 @@ namespace core2 {
         
         private System.Threading.SendOrPostCallback getListAccountReceivedDocCallback;
         
-        private System.Threading.SendOrPostCallback obGetConsentRequestCallback;
+        private System.Threading.SendOrPostCallback wsOBGetConsentRequestOperationCompleted;
         
-        private System.Threading.SendOrPostCallback obHandleProductsForConsentCallback;
+        private System.Threading.SendOrPostCallback wsOBHandleProductsForConsentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback obGetConsentAuthorisationDetailsCallback;
+        private System.Threading.SendOrPostCallback wsOBGetConsentAuthorisationDetailsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback obGetConsentAuthorisationsCallback;
+        private System.Threading.SendOrPostCallback wsOBGetConsentAuthorisationsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback obGetPageFromScopeCallback;
+        private System.Threading.SendOrPostCallback wsOBGetPageFromScopeOperationCompleted;
         
-        private System.Threading.SendOrPostCallback obGetRecurringPaymentCallback;
+        private System.Threading.SendOrPostCallback wsOBGetRecurringPaymentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback obGetSinglePaymentCallback;
+        private System.Threading.SendOrPostCallback wsOBGetSinglePaymentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback obHandleConsentAuthorisationCallback;
+        private System.Threading.SendOrPostCallback wsOBHandleConsentAuthorisationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback obHandlePaymentCallback;
+        private System.Threading.SendOrPostCallback wsOBHandlePaymentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback tppSuggestBankCallback;
+        private System.Threading.SendOrPostCallback wsTPPSuggestBankOperationCompleted;
         
-        private System.Threading.SendOrPostCallback tppCreateConsentCallback;
+        private System.Threading.SendOrPostCallback wsTPPCreateConsentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback tppReNewConsentCallback;
+        private System.Threading.SendOrPostCallback wsTPPReNewConsentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback tppDeleteConsentCallback;
+        private System.Threading.SendOrPostCallback wsTPPDeleteConsentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback tppGetEligibleAccountsCallback;
+        private System.Threading.SendOrPostCallback wsTPPGetEligibleAccountsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback tppConsentRedirectCallback;
+        private System.Threading.SendOrPostCallback wsTPPConsentRedirectOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetProductCurrenciesCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetProductCurrenciesOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoStartApplicationCallback;
+        private System.Threading.SendOrPostCallback wsVPOStartApplicationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetProductPackagesCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetProductPackagesOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetProductCardCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetProductCardOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetCardConfigurationDataCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetCardConfigurationDataOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoSaveCardConfigurationCallback;
+        private System.Threading.SendOrPostCallback wsVPOSaveCardConfigurationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoDeleteProductCardCallback;
+        private System.Threading.SendOrPostCallback wsVPODeleteProductCardOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetOrdersCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetOrdersOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoDeleteOrderCallback;
+        private System.Threading.SendOrPostCallback wsVPODeleteOrderOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetOrdersSummaryCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetOrdersSummaryOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoHandleOrderCallback;
+        private System.Threading.SendOrPostCallback wsVPOHandleOrderOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetOrderSignatureCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetOrderSignatureOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetPackageAccountsCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetPackageAccountsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetAccountsCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetAccountsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoStoreItemElligibilityCallback;
+        private System.Threading.SendOrPostCallback wsVPOStoreItemElligibilityOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetPdfSignatureCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetPDFSignatureOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoValidateOrderCallback;
+        private System.Threading.SendOrPostCallback wsVPOValidateOrderOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoConfirmOrderCallback;
+        private System.Threading.SendOrPostCallback wsVPOConfirmOrderOperationCompleted;
         
-        private System.Threading.SendOrPostCallback vpoGetAccountsForCcEdCallback;
+        private System.Threading.SendOrPostCallback wsVPOGetAccountsForCcEdOperationCompleted;
         
-        private System.Threading.SendOrPostCallback deleteSelectedNewsCallback;
+        private System.Threading.SendOrPostCallback wsDeleteSelectedNewsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getNewsCallback;
+        private System.Threading.SendOrPostCallback wsGetNewsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getNewsDetailCallback;
+        private System.Threading.SendOrPostCallback wsGetNewsDetailOperationCompleted;
         
-        private System.Threading.SendOrPostCallback searchForNewsCallback;
+        private System.Threading.SendOrPostCallback wsSearchForNewsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback confirmNewsCallback;
+        private System.Threading.SendOrPostCallback wsConfirmNewsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback declineNewsCallback;
+        private System.Threading.SendOrPostCallback wsDeclineNewsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback markNewsAsSelectedCallback;
+        private System.Threading.SendOrPostCallback wsMarkNewsAsSelectedOperationCompleted;
         
-        private System.Threading.SendOrPostCallback oobGetDocumentSignatureCallback;
+        private System.Threading.SendOrPostCallback wsOOBGetDocumentSignatureOperationCompleted;
         
-        private System.Threading.SendOrPostCallback oobGetProductToSignCallback;
+        private System.Threading.SendOrPostCallback wsOOBGetProductToSignOperationCompleted;
         
-        private System.Threading.SendOrPostCallback oobSetSignedDocumentCallback;
+        private System.Threading.SendOrPostCallback wsOOBSetSignedDocumentOperationCompleted;
         
         private System.Threading.SendOrPostCallback oobStartApplicationCallback;
         
@@ -194,35 +194,35 @@ namespace core2 {
         
         private System.Threading.SendOrPostCallback sPensionGetDetailsCallback;
         
-        private System.Threading.SendOrPostCallback sPensionGetDetailsByYearCallback;
+        private System.Threading.SendOrPostCallback wsSPensionGetDetailsByYearOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sPensionGetSimulationCallback;
+        private System.Threading.SendOrPostCallback wsSPensionGetSimulationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sPensionStartApplicationCallback;
+        private System.Threading.SendOrPostCallback wsSPensionStartApplicationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sPensionStartOrderCallback;
+        private System.Threading.SendOrPostCallback wsSPensionStartOrderOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sPensionValidateOrderCallback;
+        private System.Threading.SendOrPostCallback wsSPensionValidateOrderOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sPensionSignContractCallback;
+        private System.Threading.SendOrPostCallback wsSPensionSignContractOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sPensionResumeOrderCallback;
+        private System.Threading.SendOrPostCallback wsSPensionResumeOrderOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sPensionCancelOrderCallback;
+        private System.Threading.SendOrPostCallback wsSPensionCancelOrderOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getLicencesCallback;
+        private System.Threading.SendOrPostCallback wsGetLicencesOperationCompleted;
         
-        private System.Threading.SendOrPostCallback initTestConnectionCallback;
+        private System.Threading.SendOrPostCallback wsInitTestConnectionOperationCompleted;
         
-        private System.Threading.SendOrPostCallback testExceptionHandlingCallback;
+        private System.Threading.SendOrPostCallback wsTestExceptionHandlingOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqRegisterCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqRegisterOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqValidateSmsCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqValidateSmsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqUnregisterCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqUnregisterOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqUserAccountsAndPhoneNumbersCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqUserAccountsAndPhoneNumbersOperationCompleted;
         
         private System.Threading.SendOrPostCallback resendSmsCallback;
         
@@ -250,35 +250,35 @@ namespace core2 {
         
         private System.Threading.SendOrPostCallback createRequestCallback;
         
-        private System.Threading.SendOrPostCallback payconiqDeleteRequestCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqDeleteRequestOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqIdentifyDeeplinkCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqIdentifyDeeplinkOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqScanQrCodeCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqScanQrCodeOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqP2PInitiatePaymentCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqP2PInitiatePaymentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqUserAccountsCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqUserAccountsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback payconiqGetUserInformationsCallback;
+        private System.Threading.SendOrPostCallback wsPayconiqGetUserInformationsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback cediesStartApplicationCallback;
+        private System.Threading.SendOrPostCallback wsCediesStartApplicationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback cediesRequestLiquidationCallback;
+        private System.Threading.SendOrPostCallback wsCediesRequestLiquidationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback cediesValidateScannedDataCallback;
+        private System.Threading.SendOrPostCallback wsCediesValidateScannedDataOperationCompleted;
         
-        private System.Threading.SendOrPostCallback cediesGetDashboardCallback;
+        private System.Threading.SendOrPostCallback wsCediesGetDashboardOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getStoreItemStatusCallback;
+        private System.Threading.SendOrPostCallback wsGetStoreItemStatusOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getActiveSnetLimitCallback;
+        private System.Threading.SendOrPostCallback wsGetActiveSnetLimitOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getTemporaryLimitCallback;
+        private System.Threading.SendOrPostCallback wsGetTemporaryLimitOperationCompleted;
         
-        private System.Threading.SendOrPostCallback blockConventionCallback;
+        private System.Threading.SendOrPostCallback wsBlockConventionOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getPinChallengeCallback;
+        private System.Threading.SendOrPostCallback wsGetPINChallengeOperationCompleted;
         
         private System.Threading.SendOrPostCallback verifyPinCallback;
         
@@ -400,91 +400,91 @@ namespace core2 {
         
         private System.Threading.SendOrPostCallback securitiesGetSecuritiesCallback;
         
-        private System.Threading.SendOrPostCallback securitiesHandleSecurityCallback;
+        private System.Threading.SendOrPostCallback wsSecuritiesHandleSecurityOperationCompleted;
         
-        private System.Threading.SendOrPostCallback securitiesGenerateMifidReportCallback;
+        private System.Threading.SendOrPostCallback wsSecuritiesGenerateMifidReportOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getConventionInformationCallback;
+        private System.Threading.SendOrPostCallback wsGetConventionInformationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getPushStatusCallback;
+        private System.Threading.SendOrPostCallback wsGetPushStatusOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getPushConfigurationCallback;
+        private System.Threading.SendOrPostCallback wsGetPushConfigurationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback setPushConfigurationCallback;
+        private System.Threading.SendOrPostCallback wsSetPushConfigurationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback securitiesOrderAccountsCallback;
+        private System.Threading.SendOrPostCallback wsSecuritiesOrderAccountsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback handleCreditCardLimitCallback;
+        private System.Threading.SendOrPostCallback wsHandleCreditCardLimitOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getCreditCardInformationCallback;
+        private System.Threading.SendOrPostCallback wsGetCreditCardInformationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getCreditCardsForParametersCallback;
+        private System.Threading.SendOrPostCallback wsGetCreditCardsForParametersOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getCreditCardsPaymentParamsCallback;
+        private System.Threading.SendOrPostCallback wsGetCreditCardsPaymentParamsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getApplePayCardPayLoadCallback;
+        private System.Threading.SendOrPostCallback wsGetApplePayCardPayLoadOperationCompleted;
         
-        private System.Threading.SendOrPostCallback saveApplePayCardTokenLinkCallback;
+        private System.Threading.SendOrPostCallback wsSaveApplePayCardTokenLinkOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getApplePayEligibleCardCallback;
+        private System.Threading.SendOrPostCallback wsGetApplePayEligibleCardOperationCompleted;
         
-        private System.Threading.SendOrPostCallback saveCreditCardsPaymentParamsCallback;
+        private System.Threading.SendOrPostCallback wsSaveCreditCardsPaymentParamsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getCreditCardsStatusCallback;
+        private System.Threading.SendOrPostCallback wsGetCreditCardsStatusOperationCompleted;
         
-        private System.Threading.SendOrPostCallback saveCreditCardStatusCallback;
+        private System.Threading.SendOrPostCallback wsSaveCreditCardStatusOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getCardHolderAddressCallback;
+        private System.Threading.SendOrPostCallback wsGetCardHolderAddressOperationCompleted;
         
-        private System.Threading.SendOrPostCallback cardPinChangeCallback;
+        private System.Threading.SendOrPostCallback wsCardPinChangeOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getCreditCardTokenCallback;
+        private System.Threading.SendOrPostCallback wsGetCreditCardTokenOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getCardDetailsCallback;
+        private System.Threading.SendOrPostCallback wsGetCardDetailsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getElecDocumentsCallback;
+        private System.Threading.SendOrPostCallback wsGetElecDocumentsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback handleElecDocumentsCallback;
+        private System.Threading.SendOrPostCallback wsHandleElecDocumentsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getIdentifierFromPushIdCallback;
+        private System.Threading.SendOrPostCallback wsGetIdentifierFromPushIdOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getRoboDetailCallback;
+        private System.Threading.SendOrPostCallback wsGetRoboDetailOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getMifidQuestionnaireCallback;
+        private System.Threading.SendOrPostCallback wsGetMifidQuestionnaireOperationCompleted;
         
-        private System.Threading.SendOrPostCallback updateMifidQuestionnaireCallback;
+        private System.Threading.SendOrPostCallback wsUpdateMifidQuestionnaireOperationCompleted;
         
-        private System.Threading.SendOrPostCallback handleRoboSubscriptionCallback;
+        private System.Threading.SendOrPostCallback wsHandleRoboSubscriptionOperationCompleted;
         
-        private System.Threading.SendOrPostCallback handleRoboPaymentCallback;
+        private System.Threading.SendOrPostCallback wsHandleRoboPaymentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback handleRoboLifecycleCallback;
+        private System.Threading.SendOrPostCallback wsHandleRoboLifecycleOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getRoboInvestProfileCallback;
+        private System.Threading.SendOrPostCallback wsGetRoboInvestProfileOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getRoboConventionCallback;
+        private System.Threading.SendOrPostCallback wsGetRoboConventionOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getPdfRoboCallback;
+        private System.Threading.SendOrPostCallback wsGetPDFRoboOperationCompleted;
         
-        private System.Threading.SendOrPostCallback getNotificationsCallback;
+        private System.Threading.SendOrPostCallback wsGetNotificationsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback handleNotificationsCallback;
+        private System.Threading.SendOrPostCallback wsHandleNotificationsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback resetCreationPhaseCallback;
+        private System.Threading.SendOrPostCallback wsResetCreationPhaseOperationCompleted;
         
         private System.Threading.SendOrPostCallback sendMobileDebugScreenshotCallback;
         
         private System.Threading.SendOrPostCallback testChargeCallback;
         
-        private System.Threading.SendOrPostCallback pfmGetOnboardingInformationCallback;
+        private System.Threading.SendOrPostCallback wsPFMGetOnboardingInformationOperationCompleted;
         
-        private System.Threading.SendOrPostCallback pfmGetProductsCallback;
+        private System.Threading.SendOrPostCallback wsPFMGetProductsOperationCompleted;
         
-        private System.Threading.SendOrPostCallback pfmSetOptInStatusCallback;
+        private System.Threading.SendOrPostCallback wsPFMSetOptInStatusOperationCompleted;
         
-        private System.Threading.SendOrPostCallback pfmGetDashboardCallback;
+        private System.Threading.SendOrPostCallback wsPFMGetDashboardOperationCompleted;
         
-        private System.Threading.SendOrPostCallback pfmGetIncomesAndExpensesCallback;
+        private System.Threading.SendOrPostCallback wsPFMGetIncomesAndExpensesOperationCompleted;
         
         private System.Threading.SendOrPostCallback getIncomesAndExpensesCategoriesCallback;
         

@@ -84,7 +84,7 @@ namespace core2
 				{"m", method},
 				{"j", "S"},
 				{"signMessage", "xlogin"},
-				{"mid", smobile.NumberFormatter.g()}
+				{"mid", smobile.NumberFormatter.GetCurrentLanguage()}
 			};
 			
 			// ForSG returns null for products it does not map, and then no "sct" argument is sent.

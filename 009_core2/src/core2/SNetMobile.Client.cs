@@ -31,7 +31,7 @@ namespace core2 {
             // Invoke returns every out value of the wrapped response in an array; this operation
             // has one, at index 0. The cast throws InvalidCastException if the response does not
             // deserialize to the expected type.
-            return ((wsGetBeneficiariesOut)(this.Invoke(SoapActionResolver.GetString(29834), new object[] {
+            return ((wsGetBeneficiariesOut)(this.Invoke(StringTable.GetString(29834), new object[] {
                         request})[0]));
         }
         
@@ -58,7 +58,7 @@ namespace core2 {
             // The async path resolves its action name from a different index than the blocking
             // path above. Each index must keep matching the same server operation, or the two
             // paths will reach different operations.
-            this.InvokeAsync(SoapActionResolver.GetString(29855), new object[] {
+            this.InvokeAsync(StringTable.GetString(29855), new object[] {
                         request}, this.getBeneficiariesCallback, userState);
         }
         
@@ -80,7 +80,7 @@ namespace core2 {
         public wsGetDebitAccountsOut wsGetDebitAccounts(wsGetDebitAccountsIn request) {
             // The out value is the single wrapped element at index 0, as in every request/response
             // operation in this class.
-            return ((wsGetDebitAccountsOut)(this.Invoke(SoapActionResolver.GetString(29932), new object[] {
+            return ((wsGetDebitAccountsOut)(this.Invoke(StringTable.GetString(29932), new object[] {
                         request})[0]));
         }
         
@@ -97,7 +97,7 @@ namespace core2 {
             }
             // This index differs from the one used by the blocking call. Keep both in step with
             // the server operation if they change.
-            this.InvokeAsync(SoapActionResolver.GetString(29889), new object[] {
+            this.InvokeAsync(StringTable.GetString(29889), new object[] {
                         request}, this.getDebitAccountsCallback, userState);
         }
         
@@ -115,7 +115,7 @@ namespace core2 {
             // The blocking call throws a SoapException for a server fault and a WebException for
             // transport errors. The async form reports the same failures through Error instead of
             // throwing.
-            return ((wsGetDestinationAccountsOut)(this.Invoke(SoapActionResolver.GetString(29910), new object[] {
+            return ((wsGetDestinationAccountsOut)(this.Invoke(StringTable.GetString(29910), new object[] {
                         request})[0]));
         }
         
@@ -129,7 +129,7 @@ namespace core2 {
             }
             // This is the async action index for destination accounts. It is separate from the
             // blocking index above.
-            this.InvokeAsync(SoapActionResolver.GetString(29997), new object[] {
+            this.InvokeAsync(StringTable.GetString(29997), new object[] {
                         request}, this.getDestinationAccountsCallback, userState);
         }
         
@@ -145,7 +145,7 @@ namespace core2 {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsGetMobileAccounts", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public wsGetMobileAccountsOut wsGetMobileAccounts(wsGetMobileAccountsIn request) {
             // The mobile accounts response is read from index 0 and cast to the out type.
-            return ((wsGetMobileAccountsOut)(this.Invoke(SoapActionResolver.GetString(29956), new object[] {
+            return ((wsGetMobileAccountsOut)(this.Invoke(StringTable.GetString(29956), new object[] {
                         request})[0]));
         }
         
@@ -159,7 +159,7 @@ namespace core2 {
             }
             // This is the async action index for mobile accounts. It is separate from the blocking
             // index above.
-            this.InvokeAsync(SoapActionResolver.GetString(29976), new object[] {
+            this.InvokeAsync(StringTable.GetString(29976), new object[] {
                         request}, this.getMobileAccountsCallback, userState);
         }
         
@@ -176,7 +176,7 @@ namespace core2 {
         public wsPingOut wsSimplePing(wsPingIn request) {
             // The three ping operations share wsPingIn and wsPingOut. Only the SOAP action and the
             // element name in the attribute pick which server operation runs.
-            return ((wsPingOut)(this.Invoke(SoapActionResolver.GetString(30060), new object[] {
+            return ((wsPingOut)(this.Invoke(StringTable.GetString(30060), new object[] {
                         request})[0]));
         }
         
@@ -190,7 +190,7 @@ namespace core2 {
             }
             // A ping started here reports through simplePingCompleted only, not through the other
             // ping events.
-            this.InvokeAsync(SoapActionResolver.GetString(30079), new object[] {
+            this.InvokeAsync(StringTable.GetString(30079), new object[] {
                         request}, this.simplePingCallback, userState);
         }
         
@@ -208,7 +208,7 @@ namespace core2 {
             // wsProxyPing uses the same request and response types as wsSimplePing. A wrong action
             // name here would still compile and deserialize, so a mismatch shows up only in server
             // behaviour.
-            return ((wsPingOut)(this.Invoke(SoapActionResolver.GetString(30026), new object[] {
+            return ((wsPingOut)(this.Invoke(StringTable.GetString(30026), new object[] {
                         request})[0]));
         }
         
@@ -222,7 +222,7 @@ namespace core2 {
             }
             // This uses its own cached callback, so its completions never reach the handlers of
             // the other pings.
-            this.InvokeAsync(SoapActionResolver.GetString(30038), new object[] {
+            this.InvokeAsync(StringTable.GetString(30038), new object[] {
                         request}, this.proxyPingCallback, userState);
         }
         
@@ -238,7 +238,7 @@ namespace core2 {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsElbaPing", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public wsPingOut wsElbaPing(wsPingIn request) {
             // This has the same ping contract as the two above, bound to its own action.
-            return ((wsPingOut)(this.Invoke(SoapActionResolver.GetString(30114), new object[] {
+            return ((wsPingOut)(this.Invoke(StringTable.GetString(30114), new object[] {
                         request})[0]));
         }
         
@@ -251,7 +251,7 @@ namespace core2 {
                 this.elbaPingCallback = new System.Threading.SendOrPostCallback(this.OnWsElbaPingCompleted);
             }
             // This is the async index for this ping. It is distinct from the blocking one.
-            this.InvokeAsync(SoapActionResolver.GetString(30127), new object[] {
+            this.InvokeAsync(StringTable.GetString(30127), new object[] {
                         request}, this.elbaPingCallback, userState);
         }
         
@@ -268,7 +268,7 @@ namespace core2 {
         public string TechnicalPing() {
             // TechnicalPing has no request object, so it sends an empty parameter array. Its
             // single result is a plain string at index 0, not a wsPingOut.
-            return ((string)(this.Invoke(SoapActionResolver.GetString(30132), new object[0])[0]));
+            return ((string)(this.Invoke(StringTable.GetString(30132), new object[0])[0]));
         }
         
         public void TechnicalPingAsync() {
@@ -281,7 +281,7 @@ namespace core2 {
             }
             // The empty parameter array must match the parameterless signature of TechnicalPing.
             // Adding an argument here without changing the attributed method breaks serialization.
-            this.InvokeAsync(SoapActionResolver.GetString(30086), new object[0], this.technicalPingCallback, userState);
+            this.InvokeAsync(StringTable.GetString(30086), new object[0], this.technicalPingCallback, userState);
         }
         
         private void OnTechnicalPingCompleted(object arg) {
@@ -298,7 +298,7 @@ namespace core2 {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsGetClientAdvisor", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public wsGetClientAdvisorOut wsGetClientAdvisor(wsGetClientAdvisorIn request) {
             // The advisor lookup returns one wrapped out value.
-            return ((wsGetClientAdvisorOut)(this.Invoke(SoapActionResolver.GetString(30096), new object[] {
+            return ((wsGetClientAdvisorOut)(this.Invoke(StringTable.GetString(30096), new object[] {
                         request})[0]));
         }
         
@@ -312,7 +312,7 @@ namespace core2 {
             }
             // This is the async action index for the advisor call. It is separate from the
             // blocking index.
-            this.InvokeAsync(SoapActionResolver.GetString(30181), new object[] {
+            this.InvokeAsync(StringTable.GetString(30181), new object[] {
                         request}, this.getClientAdvisorCallback, userState);
         }
         
@@ -329,7 +329,7 @@ namespace core2 {
         public wsDeleteMailOut wsDeleteMail(wsDeleteMailIn request) {
             // Delete, mark-read and send change data on the server. A blocking call that throws
             // after the request went out does not show whether the server applied the change.
-            return ((wsDeleteMailOut)(this.Invoke(SoapActionResolver.GetString(30202), new object[] {
+            return ((wsDeleteMailOut)(this.Invoke(StringTable.GetString(30202), new object[] {
                         request})[0]));
         }
         
@@ -345,7 +345,7 @@ namespace core2 {
             if ((this.deleteMailCallback == null)) {
                 this.deleteMailCallback = new System.Threading.SendOrPostCallback(this.OnWsDeleteMailCompleted);
             }
-            this.InvokeAsync(SoapActionResolver.GetString(30149), new object[] {
+            this.InvokeAsync(StringTable.GetString(30149), new object[] {
                         request}, this.deleteMailCallback, userState);
         }
         
@@ -361,7 +361,7 @@ namespace core2 {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsMarkMailRead", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public wsMarkMailReadOut wsMarkMailRead(wsMarkMailReadIn request) {
             // The mark-read response is read from index 0.
-            return ((wsMarkMailReadOut)(this.Invoke(SoapActionResolver.GetString(30160), new object[] {
+            return ((wsMarkMailReadOut)(this.Invoke(StringTable.GetString(30160), new object[] {
                         request})[0]));
         }
         
@@ -375,7 +375,7 @@ namespace core2 {
             }
             // This async index is far from the blocking one above. Do not renumber either one by
             // assuming they sit next to each other.
-            this.InvokeAsync(SoapActionResolver.GetString(29217), new object[] {
+            this.InvokeAsync(StringTable.GetString(29217), new object[] {
                         request}, this.markMailReadCallback, userState);
         }
         
@@ -392,7 +392,7 @@ namespace core2 {
         public wsSendMailOut wsSendMail(wsSendMailIn request) {
             // wsSendMail and wsSendMailWithAttach are separate operations with separate request
             // types. A request meant for one is not accepted by the other's method.
-            return ((wsSendMailOut)(this.Invoke(SoapActionResolver.GetString(29234), new object[] {
+            return ((wsSendMailOut)(this.Invoke(StringTable.GetString(29234), new object[] {
                         request})[0]));
         }
         
@@ -404,7 +404,7 @@ namespace core2 {
             if ((this.sendMailCallback == null)) {
                 this.sendMailCallback = new System.Threading.SendOrPostCallback(this.OnWsSendMailCompleted);
             }
-            this.InvokeAsync(SoapActionResolver.GetString(29247), new object[] {
+            this.InvokeAsync(StringTable.GetString(29247), new object[] {
                         request}, this.sendMailCallback, userState);
         }
         
@@ -419,7 +419,7 @@ namespace core2 {
         [Android.Runtime.PreserveAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsSendMailWithAttach", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public wsSendMailWithAttachOut wsSendMailWithAttach(wsSendMailWithAttachIn request) {
-            return ((wsSendMailWithAttachOut)(this.Invoke(SoapActionResolver.GetString(29188), new object[] {
+            return ((wsSendMailWithAttachOut)(this.Invoke(StringTable.GetString(29188), new object[] {
                         request})[0]));
         }
         
@@ -435,7 +435,7 @@ namespace core2 {
             if ((this.sendMailWithAttachCallback == null)) {
                 this.sendMailWithAttachCallback = new System.Threading.SendOrPostCallback(this.OnWsSendMailWithAttachCompleted);
             }
-            this.InvokeAsync(SoapActionResolver.GetString(29215), new object[] {
+            this.InvokeAsync(StringTable.GetString(29215), new object[] {
                         request}, this.sendMailWithAttachCallback, userState);
         }
         
@@ -452,7 +452,7 @@ namespace core2 {
         public wsHandlePaymentOut wsHandlePayment(wsHandlePaymentIn request) {
             // This payment call blocks until the server answers or the base class timeout expires.
             // A timeout throws even though the payment may already have been handled.
-            return ((wsHandlePaymentOut)(this.Invoke(SoapActionResolver.GetString(29298), new object[] {
+            return ((wsHandlePaymentOut)(this.Invoke(StringTable.GetString(29298), new object[] {
                         request})[0]));
         }
         
@@ -470,7 +470,7 @@ namespace core2 {
             }
             // This is the async action index for payments. It is separate from the blocking index
             // above.
-            this.InvokeAsync(SoapActionResolver.GetString(29250), new object[] {
+            this.InvokeAsync(StringTable.GetString(29250), new object[] {
                         request}, this.handlePaymentCallback, userState);
         }
         
@@ -486,7 +486,7 @@ namespace core2 {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://app.mobilebank.example/wsSitFin", RequestNamespace="http://app.mobilebank.example/", ResponseNamespace="http://app.mobilebank.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public wsSitFinOut wsSitFin(wsSitFinIn request) {
             // The financial overview (wsSitFin) returns wsSitFinOut as the single wrapped element.
-            return ((wsSitFinOut)(this.Invoke(SoapActionResolver.GetString(29266), new object[] {
+            return ((wsSitFinOut)(this.Invoke(StringTable.GetString(29266), new object[] {
                         request})[0]));
         }
         
@@ -500,7 +500,7 @@ namespace core2 {
             }
             // This is the async action index for the financial overview. It is separate from the
             // blocking index.
-            this.InvokeAsync(SoapActionResolver.GetString(29273), new object[] {
+            this.InvokeAsync(StringTable.GetString(29273), new object[] {
                         request}, this.sitFinCallback, userState);
         }
         

@@ -19,6 +19,23 @@ namespace core2
         public override object GetInitializer(Type serviceType) => null;
         public override void Initialize(object initializer) { }
 
+        public override void ProcessMessage(System.Web.Services.Protocols.SoapMessage message)
+        {
+            switch (message.Stage)
+            {
+                case System.Web.Services.Protocols.SoapMessageStage.AfterSerialize:
+                    newStream.Position = 0;
+                    smobile.comcore?.CalculateSecurityHeader(new StreamReader(newStream).ReadToEnd());
+                    newStream.Position = 0;
+                    Copy(newStream, oldStream);
+                    break;
+                case System.Web.Services.Protocols.SoapMessageStage.BeforeDeserialize:
+                    Copy(oldStream, newStream);
+                    newStream.Position = 0;
+                    break;
+            }
+        }
+
         private void Copy(Stream from, Stream to)
         {
             TextReader reader = new StreamReader(from);

@@ -257,7 +257,11 @@ namespace core2 {
         invokePYQScanOverview,
         invokePYQRequestOverview,
         invokePYQSendOverview,
-        invokePYQSendPreOverview
+        invokePYQSendPreOverview,
+        invokeDebitAccountPicker,
+        invokeFilteredDebitAccountPicker,
+        invokePLContract,
+        invokePLLoanSchedule
     }
  
     /// <summary>

@@ -1235,6 +1235,50 @@ namespace core2
 			this.e();
 		}
 
+		private bool timerEnabled = true;
+
+		/// <summary>
+		/// The prompt comes after the idle time and the logout when the back-end session expires.
+		/// </summary>
+		public wsRequestAnalyzer()
+		{
+			this.promptTimer = new System.Timers.Timer(CONFIG.SESSION_IDLE_TIME * 1000) { AutoReset = false };
+			this.promptTimer.Elapsed += this.OnPromptTimerElapsed;
+			this.logoutTimer = new System.Timers.Timer(CONFIG.BACKEND_SESSION_TIMEOUT * 1000) { AutoReset = false };
+			this.logoutTimer.Elapsed += this.OnLogoutTimerElapsed;
+		}
+
+		public void TimerEnabled(bool pTimerEnabled)
+		{
+			this.timerEnabled = pTimerEnabled;
+			if (!pTimerEnabled)
+			{
+				this.StopTimers();
+			}
+		}
+
+		private void b()
+		{
+			this.d();
+			if (this.timerEnabled) this.promptTimer.Start();
+		}
+
+		private void c()
+		{
+			this.e();
+			if (this.timerEnabled) this.logoutTimer.Start();
+		}
+
+		private void d()
+		{
+			this.promptTimer.Stop();
+		}
+
+		private void e()
+		{
+			this.logoutTimer.Stop();
+		}
+
 		/// <summary>
 		/// Fires on a timer thread. With no authentication active, nothing happens. Otherwise the
 		/// prompt timer is stopped before the prompt shows, so it is shown once per idle period,
@@ -1242,7 +1286,7 @@ namespace core2
 		/// </summary>
 		private void OnPromptTimerElapsed(object sender, System.Timers.ElapsedEventArgs args)
 		{
-			if (smobile.eventRouter.a == AuthenticationType.None)
+			if (smobile.eventRouter.AuthType == AuthenticationType.None)
 			{
 				return;
 			}
@@ -1266,7 +1310,7 @@ namespace core2
 		/// </summary>
 		private void ExtendSession()
 		{
-			smobile.eventRouter.h();
+			smobile.eventRouter.RenewSession();
 			this.RestartTimers();
 		}
 
@@ -1277,7 +1321,7 @@ namespace core2
 		/// </summary>
 		private void OnLogoutTimerElapsed(object sender, System.Timers.ElapsedEventArgs args)
 		{
-			if (smobile.eventRouter.a == AuthenticationType.None)
+			if (smobile.eventRouter.AuthType == AuthenticationType.None)
 			{
 				return;
 			}
@@ -1285,8 +1329,8 @@ namespace core2
 			this.d();
 			smobile.ApiUrls.RunOnUIThread(() =>
 			{
-				smobile.eventRouter.a(AuthenticationType.None);
-				smobile.ApiUrls.c(TranslationExtensions.Translate(StringTable.GetString(14849), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(14871), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(14955), Dict.Main));
+				smobile.eventRouter.SetAuthType(AuthenticationType.None);
+				smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(14849), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(14871), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(14955), Dict.Main));
 			});
 		}
 
@@ -1395,6 +1439,31 @@ namespace core2
 				return null;
 			}
 			return this.cookies[pName];
+		}
+
+		protected override System.Net.WebRequest GetWebRequest(System.Uri address)
+		{
+			this.request = base.GetWebRequest(address);
+			this.request.Timeout = CONFIG.HTTPFETCHER_TIMEOUT;
+			if (this.request is System.Net.HttpWebRequest http)
+			{
+				http.CookieContainer = this.cookieContainer;
+			}
+			return this.request;
+		}
+
+		/// <summary>
+		/// Keeps the status code and the cookies the container now holds for the response's address.
+		/// </summary>
+		private void a(System.Net.WebResponse pResponse)
+		{
+			this.statusCode = (pResponse as System.Net.HttpWebResponse)?.StatusCode ?? default(System.Net.HttpStatusCode);
+			this.cookies = new System.Collections.Generic.Dictionary<string, string>();
+			if (pResponse == null) return;
+			foreach (System.Net.Cookie cookie in this.cookieContainer.GetCookies(pResponse.ResponseUri))
+			{
+				this.cookies[cookie.Name] = cookie.Value;
+			}
 		}
 	}
 }

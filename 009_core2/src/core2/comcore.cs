@@ -64,7 +64,7 @@ namespace core2
         /// </summary>
         ifConcreteServices CreateConcreteServices(ifwsRequestAnalyzer pRequestAnalyzer, ifwsResponseAnalyzer pResponseAnalyzer)
         {
-            return new webservices(pRequestAnalyzer, pResponseAnalyzer) { Url = smobile.ApiUrls.j() };
+            return new webservices(pRequestAnalyzer, pResponseAnalyzer) { Url = smobile.ApiUrls.GetWebServiceBaseUrl() };
         }
 
         ifPublicServices CreatePublicServices()
@@ -84,6 +84,24 @@ namespace core2
         /// </summary>
         public void ClearCache() {
             this.cache = new cache();
+        }
+
+        public comcore()
+        {
+            this.serviceQueue = new ServiceCallQueue();
+            this.responseAnalyzers = new List<ifwsResponseAnalyzer> { new wsResponseAnalyzer() };
+            this.requestAnalyzer = new wsRequestAnalyzer();
+            this.concreteServices = CreateConcreteServices(this.requestAnalyzer, this);
+            this.publicServices = CreatePublicServices();
+            this.cache = new cache();
+        }
+
+        /// <summary>
+        /// A reset of the app's data drops what the cache holds.
+        /// </summary>
+        public void CatchEvent(Event pE)
+        {
+            if (pE is ResetEvent) this.ClearCache();
         }
 
         #endregion
@@ -398,8 +416,8 @@ namespace core2
             if ((pAttachments != null && pAttachments.Length != 0)) {
                 // Changes fileName on the caller's Document objects in place. The caller sees the
                 // rewritten names after this call.
-                pAttachments.ToList().ForEach((document) => document.fileName = Utilities2.ah(document.fileName, settings.WHITELIST_FILENAMES));
-                _fileNames = pFileNameAttach.ToList().Select((pFileName) => pFileName == null ? null : Utilities2.ah(pFileName, settings.WHITELIST_FILENAMES)).ToArray();
+                pAttachments.ToList().ForEach((document) => document.fileName = Utilities2.KeepWhitelisted(document.fileName, settings.WHITELIST_FILENAMES));
+                _fileNames = pFileNameAttach.ToList().Select((pFileName) => pFileName == null ? null : Utilities2.KeepWhitelisted(pFileName, settings.WHITELIST_FILENAMES)).ToArray();
             }
 
             wsSendMailWithAttachIn _request = new wsSendMailWithAttachIn()
@@ -425,7 +443,7 @@ namespace core2
             pPD.executionImmediate = pPD.executionDate.Date == SessionState.SessionDate;
             // The document is optional. When one is given, its fileName is rewritten in place on
             // the caller's object.
-            if (pDoc != null) pDoc.fileName = Utilities2.ah(pDoc.fileName, settings.WHITELIST_FILENAMES);
+            if (pDoc != null) pDoc.fileName = Utilities2.KeepWhitelisted(pDoc.fileName, settings.WHITELIST_FILENAMES);
 
             wsHandlePaymentIn _request = new wsHandlePaymentIn()
             {
@@ -469,7 +487,7 @@ namespace core2
         /// </summary>
         public void wsTransactionHistorySearch(ServiceContext context, wsTransactionHistorySearchIn pQuery, comcoreResultHandler<wsTransactionHistorySearchIn, wsTransactionHistorySearchOut> cb)
         {
-            if (pQuery != null) { smobile.NavigationDispatcher.f(ActionEvent.searchAccountHistory, Account.TypeToTechCategory(pQuery.accountID.getType())); }
+            if (pQuery != null) { smobile.NavigationDispatcher.LogAction(ActionEvent.searchAccountHistory, Account.TypeToTechCategory(pQuery.accountID.getType())); }
 
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, pQuery, cb, false);
         }
@@ -712,6 +730,12 @@ namespace core2
         {
             var _request = new wsSetPushConfigurationIn() { newConfiguration = pPushParameters };
           this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, true);
+        }
+
+        public void wsHandleElecDocuments(ServiceContext context, ID pIdentifier, comcoreResultHandler<wsHandleElecDocumentsIn, wsHandleElecDocumentsOut> cb)
+        {
+            var _request = new wsHandleElecDocumentsIn() { identifier = pIdentifier };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, true);
         }
 
         public void wsGetElecDocuments(ServiceContext context, comcoreResultHandler<wsGetElecDocumentsIn, wsGetElecDocumentsOut> cb)
@@ -1156,7 +1180,7 @@ namespace core2
         /// </summary>
         public void wsCDUSaveAddressData(ServiceContext context, CDUTypeOperationEnum operation, CDUAddressData address, CDUImpactedAccount[] impactedAccounts, Document document, DateTime certificateDateDelivery, comcoreResultHandler<wsCDUSaveAddressDataIn, wsCDUSaveAddressDataOut> cb)
         {
-            if (document != null) document.fileName = Utilities2.ah(document.fileName, settings.WHITELIST_FILENAMES);
+            if (document != null) document.fileName = Utilities2.KeepWhitelisted(document.fileName, settings.WHITELIST_FILENAMES);
 
             wsCDUSaveAddressDataIn _request = new wsCDUSaveAddressDataIn
             {
@@ -1819,7 +1843,7 @@ namespace core2
         /// before the request is built, so it fires even if building the request throws.
         /// </summary>
         public void wsOOBSetPostOnBoardingSurvey(ServiceContext context, OOBQuestion[] pResponses, OOBProfessionalData pProfData, comcoreResultHandler<wsOOBSetPostOnBoardingSurveyIn, wsOOBSetPostOnBoardingSurveyOut> cb) {
-            smobile.NavigationDispatcher.f(ActionEvent.ActionOOBPostSurveyResponse, null);
+            smobile.NavigationDispatcher.LogAction(ActionEvent.ActionOOBPostSurveyResponse, null);
             wsOOBSetPostOnBoardingSurveyIn _input = new wsOOBSetPostOnBoardingSurveyIn();
             _input.SurveyResponses = pResponses;
             _input.ProfessionalData = pProfData;
@@ -1827,8 +1851,8 @@ namespace core2
             // When the occupation or employer is the "other" entry, the free-text description is
             // copied into the matching label field. This changes the caller's professional data
             // object.
-            if (_input.ProfessionalData.CDUProfessionalDataOccupationId == Strings.Login.OpenAccount.SURVEY_ProfessionOther) _input.ProfessionalData.LibelleAutreProfession = _input.ProfessionalData.CDUProfessionalDataOccupationDescription;
-            if (_input.ProfessionalData.CDUProfessionalDataEmployerId == Strings.Login.OpenAccount.SURVEY_CompanyOther) _input.ProfessionalData.LibelleAutreEmployeur = _input.ProfessionalData.CDUProfessionalDataEmployerDescription;
+            if (_input.ProfessionalData.CDUProfessionalDataOccupationId == OoPostQuestionnaireHelper.OtherOccupationID) _input.ProfessionalData.LibelleAutreProfession = _input.ProfessionalData.CDUProfessionalDataOccupationDescription;
+            if (_input.ProfessionalData.CDUProfessionalDataEmployerId == OoPostQuestionnaireHelper.OtherEmployerID) _input.ProfessionalData.LibelleAutreEmployeur = _input.ProfessionalData.CDUProfessionalDataEmployerDescription;
 
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _input, cb, false);
         }
@@ -1877,7 +1901,7 @@ namespace core2
         /// </summary>
         public void rsRoboSimulation(ServiceContext context, comcoreResultHandler<rsRoboSimulationIn, rsRoboSimulationOut> cb)
         {
-            var _url = smobile.ApiUrls.y();
+            var _url = smobile.ApiUrls.GetCurrentEnvironmentPrefix();
 
             var _request = new rsRoboSimulationIn(new Uri(_url));
             this.publicServices.rsRoboSimulation(context, _request, cb);
@@ -1885,7 +1909,7 @@ namespace core2
 
         public void rsRoboSimulation(ServiceContext context, Amount pInitalAmout, Amount pMonthlyAmount, comcoreResultHandler<rsRoboSimulationIn, rsRoboSimulationOut> cb)
         {
-            var _url = smobile.ApiUrls.z();
+            var _url = smobile.ApiUrls.GetAlternateEnvironmentPrefix();
 
             var _request = new rsRoboSimulationIn(new Uri(_url), pInitalAmout, pMonthlyAmount, OrpePeriodicityTypeEnum.TYPE_ORPE_PERIOD_MONTHLY);
             this.publicServices.rsRoboSimulation(context, _request, cb);
@@ -1897,7 +1921,7 @@ namespace core2
         /// </summary>
         public void rsRoboProfileSimulation(ServiceContext context, RoboPreciseInvestStrategyTypeEnum strategy, Amount pInitalAmout, Amount pMonthlyAmount, OrpePeriodicityTypeEnum pPeriodicity, comcoreResultHandler<rsRoboProfileSimulationIn, rsRoboProfileSimulationOut> cb)
         {
-            var _url = smobile.ApiUrls.aa(strategy);
+            var _url = smobile.ApiUrls.GetRoboStrategyName(strategy);
             rsRoboProfileSimulationIn _request = new rsRoboProfileSimulationIn(new Uri(_url), pInitalAmout, pMonthlyAmount, pPeriodicity);
             this.publicServices.rsRoboProfileSimulation(context, _request, cb);
         }
@@ -1923,37 +1947,37 @@ namespace core2
         {
             // The null cast picks the constructor overload that takes a dictionary. rsPostAppEvent
             // passes a string body instead.
-            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.ai(pLang)), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
+            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.BuildUpperCaseKey(pLang)), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
             this.publicServices.rsOnboardingWordBook(context, _request, cb);
         }
 
         public void rsGetCountries(ServiceContext context, comcoreResultHandler<rsPublicRequest, rsPublicResponse<core2.publicapi.Country>> cb)
         {
-            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.aj()), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
+            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.BuildUpperCaseLineKey()), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
             this.publicServices.rsCallPublicAPI<rsPublicRequest, rsPublicResponse<core2.publicapi.Country>, core2.publicapi.Country>(context, _request, cb, false);
         }
 
         public void rsGetCities(ServiceContext context, string zipCode, comcoreResultHandler<rsPublicRequest, rsPublicResponse<core2.publicapi.City>> cb )
         {
-            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.ak(zipCode)), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
+            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.BuildNamedKey(zipCode)), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
             this.publicServices.rsCallPublicAPI<rsPublicRequest, rsPublicResponse<core2.publicapi.City>, core2.publicapi.City>(context, _request, cb, false);
         }
 
         public void rsGetOoPackages(ServiceContext context, comcoreResultHandler<rsPublicRequest, rsPublicResponse<core2.publicapi.OOPackage>> cb)
         {
-            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.al()), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
+            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.BuildUpperCaseNameKey()), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
             this.publicServices.rsCallPublicAPI<rsPublicRequest, rsPublicResponse<core2.publicapi.OOPackage>, core2.publicapi.OOPackage>(context, _request, cb, false);
         }
 
         public void rsOoValidateSMSToken(ServiceContext context, string token, string contextName, comcoreResultHandler<rsPublicRequest, core2.publicapi.OoSMSValidationResult> cb)
         {
-            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.an(token, contextName)), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
+            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.BuildTwoPartKey(token, contextName)), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
             this.publicServices.rsCallPublicAPI<rsPublicRequest, core2.publicapi.OoSMSValidationResult>(context, _request, cb, false);
         }
 
         public void rsOoValidateNif(ServiceContext context, string countryISO, string gender, string nif, comcoreResultHandler<rsPublicRequest, core2.publicapi.rsOperationResultOut> cb)
         {
-            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.ao(countryISO, gender, nif)), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
+            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.BuildThreePartKey(countryISO, gender, nif)), this.CreatePublicApiParameters(), (Dictionary<String, String>)null);
             this.publicServices.rsCallPublicAPI<rsPublicRequest, core2.publicapi.rsOperationResultOut>(context, _request, cb, false);
         }
 
@@ -1963,7 +1987,7 @@ namespace core2
         /// </summary>
         public void rsPostAppEvent(ServiceContext context, String jsonAppEvent, comcoreResultHandler<rsPublicRequest, core2.publicapi.rsOperationResultOut> cb)
         {
-            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.ar()), this.CreatePublicApiParameters(), jsonAppEvent);
+            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.GetTrailingKey()), this.CreatePublicApiParameters(), jsonAppEvent);
             this.publicServices.rsCallPublicAPI<rsPublicRequest, core2.publicapi.rsOperationResultOut>(context, _request, cb, true);
         }
 
@@ -1974,7 +1998,7 @@ namespace core2
         private Dictionary<String, String> CreatePublicApiParameters()
         {
             var _requestParams = new Dictionary<String, String>();
-            _requestParams.Add("OpenBank", smobile.ApiUrls.q());
+            _requestParams.Add("OpenBank", smobile.ApiUrls.GetTestStage());
             return _requestParams;
         }
 
@@ -2138,6 +2162,22 @@ namespace core2
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
         }
 
+        public void wsHandleOrpe(ServiceContext context, Orpe pOrpe, OrpeActionEnum pAction, string pDortelioContextID, comcoreResultHandler<wsHandleOrpeIn, wsHandleOrpeOut> cb)
+        {
+            var _request = new wsHandleOrpeIn { orpe = pOrpe, orpeAction = pAction, dortelioContextID = pDortelioContextID };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
+        public void wsRenewSession(ServiceContext context, comcoreResultHandler<wsRenewSessionIn, wsRenewSessionOut> cb)
+        {
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, new wsRenewSessionIn(), (smCallResponse<wsRenewSessionIn, wsRenewSessionOut> response) => HandleRenewSessionResponse(response, cb), true);
+        }
+
+        public void SendMobileDebugScreenshot(ServiceContext context, MobileDebugItem pItem, comcoreResultHandler<SendMobileDebugScreenshotIn, SendMobileDebugScreenshotOut> cb)
+        {
+            var _request = new SendMobileDebugScreenshotIn { item = pItem };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
         public void wsGetRibAccounts(ServiceContext context, comcoreResultHandler<wsGetRibAccountsIn, wsGetRibAccountsOut> cb)
         {
             var _request = new wsGetRibAccountsIn();

@@ -15,6 +15,14 @@ namespace core2
         private String german;
         private String english;
         private decimal stamp;
+        /// <summary>
+        /// Reads every row of the translation table, which SQLite-net names after this class.
+        /// </summary>
+        public static string QueryCommand()
+        {
+            return "SELECT * FROM dbTranslation";
+        }
+
         #region Properties
 
         public String key

@@ -181,7 +181,7 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 #endregion logic
 	
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.InvokeBMCreditorSearch, base.Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.InvokeBMCreditorSearch, base.Navigation.Source, null);
 	}
 }
 
@@ -253,7 +253,7 @@ internal class SingleAccountPicker2 : AccountPickerBase, IAccountPickerView, IAc
 	}
 	
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.InvokeBMNewAccountPicker, Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.InvokeBMNewAccountPicker, Navigation.Source, null);
 	}
 }
 #endregion SingleAccountPicker2.cs
@@ -324,7 +324,7 @@ internal partial class CreditorChangeScreen : ScreenBase3<CreditorChangeModel>, 
 	}
 	
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeBMResult, Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeBMResult, Navigation.Source, null);
 	}
 
 	public void CanRefresh()
@@ -502,7 +502,7 @@ internal class FeaturePresentationScreen : ScreenBase3<FeaturePresentationModel>
 	}
 
 	protected override void CreateNavigationEvent() {
-		core2.smobile.NavigationDispatcher.b(core2.NavigationEvent.invokeFeaturePresentation, Navigation.l, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeFeaturePresentation, Navigation.Source, null);
 	}
 }
 #endregion FeaturePresentationScreen.cs

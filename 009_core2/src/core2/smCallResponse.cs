@@ -98,6 +98,38 @@ namespace core2
 
         private List<wsBusinessError> businessErrors = new List<wsBusinessError>();
 
+        public smCallResponse(wsResponse pResult = null, wsRequest pRequestObject = null)
+        {
+            this.TechError = "nil";
+            this.request = pRequestObject;
+            this.SetResult(pResult);
+        }
+
+        public smCallResponse(Exception pE)
+        {
+            this.TechError = pE.Message;
+        }
+
+        public smCallResponse(smCallResponse pCopy)
+        {
+            this.technicalError = pCopy.technicalError;
+            this.supportTicket = pCopy.supportTicket;
+            this.clientMessage = pCopy.clientMessage;
+            this.aborted = pCopy.aborted;
+            this.result = pCopy.result;
+            this.request = pCopy.request;
+            this.businessErrors = new List<wsBusinessError>(pCopy.businessErrors);
+        }
+
+        /// <summary>
+        /// The response's data value when it carries this key, otherwise null.
+        /// </summary>
+        public wsDataValue GetDataValue(int pKey)
+        {
+            wsDataValue value = this.result?.data;
+            return value != null && value.id == pKey ? value : null;
+        }
+
         /// <summary>
         /// Network failures always carry a technical error; Aborted is true only for a cancelled
         /// request.
@@ -136,6 +168,11 @@ namespace core2
         public wsRequest GetRequest()
         {
             return this.request;
+        }
+
+        public void HandleTechnicalError()
+        {
+            smobile.ApiUrls.ShowSystemMessage(this.TechError);
         }
 
         /// <summary>

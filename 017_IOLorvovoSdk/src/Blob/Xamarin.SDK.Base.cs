@@ -451,7 +451,6 @@ internal delegate void _JniMarshal_PPZ_V (IntPtr jnienv, IntPtr klass, bool p0);
 internal delegate float _JniMarshal_PP_F (IntPtr jnienv, IntPtr klass);
 internal delegate int _JniMarshal_PP_I (IntPtr jnienv, IntPtr klass);
 internal delegate long _JniMarshal_PP_J (IntPtr jnienv, IntPtr klass);
-internal delegate void _JniMarshal_PP_V (IntPtr jnienv, IntPtr klass);
 /// <summary>
 /// A boolean comes back with no arguments, used for zero-argument predicates such as OnAutoSnapping
 /// and UseEncryption.

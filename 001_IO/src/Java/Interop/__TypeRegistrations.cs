@@ -7,30 +7,9 @@ namespace Java.Interop {
 	/// Maps Java class names in this package to managed type names for the classes that need an
 	/// explicit entry.
 	/// </summary>
-	internal class __TypeRegistrations {
+	internal partial class __TypeRegistrations {
 
 		static string[] package_io_lorvovo_sdk_ui_view_licenseplate_mappings;
-		public static void RegisterPackages ()
-		{
-			// Registers the package prefix. Classes under it are then resolved through the lookup
-			// below.
-			TypeManager.RegisterPackages(
-				new string[]{
-					 "io/lorvovo/sdk/ui/view/licenseplate",
-				}, new Converter<string, Type>[] {
-					lookup_io_lorvovo_sdk_ui_view_licenseplate_package,
-				}
-			);
-		}
-
-		static Type Lookup (string[] mappings, string javaType)
-		{
-			string managedTypeForJavaType = TypeManager.LookupTypeMapping(mappings, javaType);
-			// A class missing from the table yields null instead of throwing.
-			if (managedTypeForJavaType == null)
-				return null;
-			return Type.GetType (managedTypeForJavaType);
-		}
 
 		static Type lookup_io_lorvovo_sdk_ui_view_licenseplate_package (string klass)
 		{

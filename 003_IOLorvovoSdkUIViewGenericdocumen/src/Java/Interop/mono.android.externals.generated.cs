@@ -8,7 +8,7 @@ namespace Java.Interop {
 	/// Maps the Java nested State types of the two view packages to their managed peers, so the
 	/// runtime can find a managed type for a Java instance it receives.
 	/// </summary>
-	class __TypeRegistrations {
+	partial class __TypeRegistrations {
 
 
 		/// <summary>
@@ -23,10 +23,16 @@ namespace Java.Interop {
 					new string [] {
 						"io/lorvovo/sdk/ui/view/genericdocument",
 						"io/lorvovo/sdk/ui/view/genericdocument/list",
+						"io/lorvovo/sdk/ui/view/licenseplate",
+						"io/lorvovo/sdk/businesscard",
+						"io/lorvovo/sdk/process",
 					},
 					new System.Converter<string, Type>[] {
 						new System.Converter<string, Type> (lookup_io_lorvovo_sdk_ui_view_genericdocument_package),
 						new System.Converter<string, Type> (lookup_io_lorvovo_sdk_ui_view_genericdocument_list_package),
+						new System.Converter<string, Type> (lookup_io_lorvovo_sdk_ui_view_licenseplate_package),
+						new System.Converter<string, Type> (lookup_io_lorvovo_sdk_businesscard_package),
+						new System.Converter<string, Type> (lookup_io_lorvovo_sdk_process_package),
 					}
 			);
 		}

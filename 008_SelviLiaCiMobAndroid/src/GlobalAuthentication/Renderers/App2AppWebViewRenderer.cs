@@ -8,7 +8,6 @@ using SelviLia.Ci.Mob.GlobalAuthentication.Oidc.Events;
 using Xamarin.Forms;
 
 using Xamarin.Forms.Platform.Android;
-using Net = System.Net;
 using SslError = Android.Net.Http.SslError;
 using WebView = Android.Webkit.WebView;
 
@@ -105,7 +104,7 @@ namespace SelviLia.Ci.Mob.Android.GlobalAuthentication.Renderers
         {
             public OverridenJavascriptWebViewClient(string javascript) : base(javascript)
             {
-                Net.ServicePointManager.ServerCertificateValidationCallback += VerifyRighteousness;
+                System.Net.ServicePointManager.ServerCertificateValidationCallback += VerifyRighteousness;
             }
 
             public override void OnReceivedHttpAuthRequest(WebView view, HttpAuthHandler handler, string host, string realm)
@@ -129,7 +128,7 @@ namespace SelviLia.Ci.Mob.Android.GlobalAuthentication.Renderers
                 base.OnReceivedError(view, request, error);
             }
 
-            public bool VerifyRighteousness(object sender, X509Certificate certificate, X509Chain chain, Net.Security.SslPolicyErrors sslPolicyErrors)
+            public bool VerifyRighteousness(object sender, X509Certificate certificate, X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
             {
                 return PinningService.VerifyRighteousness(sender, certificate, chain, sslPolicyErrors);
             }

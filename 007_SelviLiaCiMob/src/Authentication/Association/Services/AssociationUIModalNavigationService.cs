@@ -1,6 +1,6 @@
 namespace SelviLia.Ci.Mob.Authentication.Association.Services
 {
-    using SelviLia.Ci.Mob.Authentication.Interfaces;
+    using SelviLia.Ci.Mob.GlobalAuthentication.Interfaces;
     using SelviLia.Ci.Mob.Logging;
     using System;
     using System.Linq;
@@ -9,7 +9,7 @@ namespace SelviLia.Ci.Mob.Authentication.Association.Services
     using Xamarin.Forms;
 
     [Obsolete]
-    public class AssociationUIModalNavigationService : SelviLia.Ci.Mob.Authentication.Association.Interfaces.IAuthenticationUINavigationService
+    public class AssociationUIModalNavigationService : SelviLia.Ci.Mob.GlobalAuthentication.Interfaces.IAuthenticationUINavigationService
     {
         /// <summary>
         /// Shows the page as a modal. The push is only queued on the main thread and not awaited,

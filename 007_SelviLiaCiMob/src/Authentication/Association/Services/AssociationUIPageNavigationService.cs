@@ -1,6 +1,6 @@
 namespace SelviLia.Ci.Mob.Authentication.Association.Services
 {
-    using SelviLia.Ci.Mob.Authentication.Interfaces;
+    using SelviLia.Ci.Mob.GlobalAuthentication.Interfaces;
     using SelviLia.Ci.Mob.Logging;
     using System;
     using System.Threading.Tasks;
@@ -8,7 +8,7 @@ namespace SelviLia.Ci.Mob.Authentication.Association.Services
     using Xamarin.Forms;
 
     [Obsolete]
-    public class AssociationUIPageNavigationService : SelviLia.Ci.Mob.Authentication.Association.Interfaces.IAuthenticationUINavigationService
+    public class AssociationUIPageNavigationService : SelviLia.Ci.Mob.GlobalAuthentication.Interfaces.IAuthenticationUINavigationService
     {
         /// <summary>
         /// Pushes onto the main page's navigation stack. The push is queued on the main thread and

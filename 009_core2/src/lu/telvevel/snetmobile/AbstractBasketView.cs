@@ -156,8 +156,8 @@ namespace lu.telvevel.snetmobile
         protected virtual string ReadyText => string.Empty;
         protected virtual string WarningFirstText => string.Empty;
         protected virtual bool DrawSecondCircle => true;
-        protected virtual int AmountLabelShift => 20.DP();
-        protected virtual int CheckYShift => 20.DP();
+        protected virtual int AmountLabelShift => 20.DpToPx();
+        protected virtual int CheckYShift => 20.DpToPx();
 
         /// <summary>
         /// Runs inside the base constructor, so any subclass override read here must not depend on
@@ -184,11 +184,11 @@ namespace lu.telvevel.snetmobile
             warningtextPaint1 = new TextPaint(PaintFlags.AntiAlias);
             amountTextPaint = new TextPaint(PaintFlags.AntiAlias);
             alertMessagetextPaint = new TextPaint(PaintFlags.AntiAlias);
-            txtPaint.TextSize = (float) 16.DP();
-            readyTextPaint.TextSize = (float) 12.DP();
-            alertMessagetextPaint.TextSize = (float) 16.DP();
-            warningtextPaint1.TextSize = (float) 17.DP();
-            amountTextPaint.TextSize = (float) 24.DP();
+            txtPaint.TextSize = (float) 16.DpToPx();
+            readyTextPaint.TextSize = (float) 12.DpToPx();
+            alertMessagetextPaint.TextSize = (float) 16.DpToPx();
+            warningtextPaint1.TextSize = (float) 17.DpToPx();
+            amountTextPaint.TextSize = (float) 24.DpToPx();
             txtPaint.Color = DropLabelColor;
             readyTextPaint.Color = SColorsUtils.ForAndroid(SColors.BasketLightBlueLabel);
             amountTextPaint.Color = AmountLabelColor;
@@ -274,16 +274,16 @@ namespace lu.telvevel.snetmobile
                 {
                     // WARNING shares the dashed outline with HIGHLIGHTED and differs only in
                     // colour.
-                    mainCircle.SetPathEffect(new DashPathEffect(new float[] {5.DP(), 5.DP()}, 0));
+                    mainCircle.SetPathEffect(new DashPathEffect(new float[] {5.DpToPx(), 5.DpToPx()}, 0));
                 }
                 else
                 {
-                    mainCircle.SetPathEffect(new CornerPathEffect(5.DP()));
+                    mainCircle.SetPathEffect(new CornerPathEffect(5.DpToPx()));
                 }
                   // This runs for every type except FILL. No state maps to FILL, so the outline is
                   // always a 3 dp stroke.
                   mainCircle.SetStyle(Paint.Style.Stroke);
-                mainCircle.StrokeWidth = 3.DP();
+                mainCircle.StrokeWidth = 3.DpToPx();
                 
                 
             }
@@ -295,7 +295,7 @@ namespace lu.telvevel.snetmobile
             canvas.DrawCircle(BasketCenter.X, BasketCenter.Y, Radius, mainCircle);
             
             if (DrawSecondCircle)
-                canvas.DrawCircle(BasketCenter.X, BasketCenter.Y, Radius - 10.DP(), secondCircle);
+                canvas.DrawCircle(BasketCenter.X, BasketCenter.Y, Radius - 10.DpToPx(), secondCircle);
 
             
             // This Save is never restored in this method. Each early return leaves one extra saved
@@ -331,7 +331,7 @@ namespace lu.telvevel.snetmobile
 
                 // The ready text wraps inside the width minus 56 dp on each side, which matches
                 // the 56 dp X offset below.
-                var middle2 = Width - 112.DP();
+                var middle2 = Width - 112.DpToPx();
                 var textWidth = (int) amountTextPaint.MeasureText(AmountText);
 
                 // A new layout is built on each draw because AmountText can change between frames.
@@ -348,7 +348,7 @@ namespace lu.telvevel.snetmobile
 
  
                 canvas.Save();
-                canvas.Translate(56.DP(), 35.DP());
+                canvas.Translate(56.DpToPx(), 35.DpToPx());
                 readyStaticLayout.Draw(canvas);
                 canvas.Restore();
 
@@ -361,7 +361,7 @@ namespace lu.telvevel.snetmobile
                 drawerView.Visibility = ViewStates.Visible;
                 drawerView.SetY(middle4);
                 // Offset by 20 dp so the button appears centred, assuming it is about 40 dp wide.
-                drawerView.SetX(BasketCenter.X - 20.DP());
+                drawerView.SetX(BasketCenter.X - 20.DpToPx());
             }
             
         }
@@ -369,13 +369,13 @@ namespace lu.telvevel.snetmobile
         protected virtual void OnWarning(Canvas canvas)
         {
             drawerView.Visibility = ViewStates.Invisible;
-            var sL1_title = BasketCenter.X - Radius + 13.DP();
+            var sL1_title = BasketCenter.X - Radius + 13.DpToPx();
             var warningTextWidth = warningtextPaint1.MeasureText(WarningFirstText) / 2f;
             var warningTitleTextHeight = -warningtextPaint1.Ascent() + warningtextPaint1.Descent();
             // The alert wraps inside the circle's diameter, less a 13 dp inset on each side.
-            var sL1_title_middle = (int) ((Radius * 2) - 26.DP());
+            var sL1_title_middle = (int) ((Radius * 2) - 26.DpToPx());
             var sL1_title_height1 = Radius / 2f;
-            var sL1_title_height2 = this.BasketCenter.Y - sL1_title_height1 + warningTitleTextHeight + 7.DP();
+            var sL1_title_height2 = this.BasketCenter.Y - sL1_title_height1 + warningTitleTextHeight + 7.DpToPx();
 
             canvas.Save();
             canvas.Translate(BasketCenter.X - warningTextWidth, BasketCenter.Y - sL1_title_height1);

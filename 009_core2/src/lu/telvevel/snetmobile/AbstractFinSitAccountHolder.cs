@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Support.V4.Content;
 using Android.Views;
 using Android.Widget;
-using lu.telvevel.snetmobile.Controls.FinSit;
 using System;
 using core2;
 

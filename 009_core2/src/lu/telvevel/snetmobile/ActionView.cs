@@ -30,7 +30,7 @@ namespace lu.telvevel.snetmobile
         /// Extra margin around the hit rectangle, so a reversed button keeps its pressed tint while
         /// the finger drifts slightly outside.
         /// </summary>
-        public static readonly int PressZoneAcceptance = Dimens.DpToPx(10);
+        public static readonly int PressZoneAcceptance = DimensionConverter.DpToPx(10);
 
         #endregion
 

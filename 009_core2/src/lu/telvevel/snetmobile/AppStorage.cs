@@ -30,7 +30,7 @@ namespace lu.telvevel.snetmobile
 
         public override bool CopyFileFromAppDataToStorageIfNewer(string pFilename)
         {
-            DateTime buildDate = core2.smobile.PlatformHandler.GetBuildDate();
+            DateTime buildDate = core2.smobile.ApiUrls.GetBuildDate();
             string filePath = GetPathForFilename(pFilename);
             // The file is copied when it is missing or when the build date is later than the
             // file's last write time.

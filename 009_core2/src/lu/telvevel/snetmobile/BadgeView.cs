@@ -52,7 +52,7 @@ namespace lu.telvevel.snetmobile
             step = 2;
             continue;
           case 1:
-            this.SetPadding(Dimens.a(3), Dimens.a(1), Dimens.a(5), Dimens.a(1));
+            this.SetPadding(DimensionConverter.DpToPx(3), DimensionConverter.DpToPx(1), DimensionConverter.DpToPx(5), DimensionConverter.DpToPx(1));
             step = 0;
             continue;
           case 2:
@@ -188,7 +188,7 @@ namespace lu.telvevel.snetmobile
 
       // PressedColor is refreshed only here, so PressEffectEnabled must be set before this call.
       if (PressEffectEnabled)
-        PressedColor = AndroidPlatform.j(color);
+        PressedColor = AndroidPlatform.ToPressedColor(color);
 
       SetColorFilter(color, PorterDuff.Mode.Multiply);
     }

@@ -104,7 +104,7 @@ namespace lu.telvevel.snetmobile
 
 		internal void SetBackArrow(DisplayMode style, string ButtonTitleAct = "")
 		{
-			ToolBar = SToolbarManager.GetToolBar(this, style, ButtonTitleAct);
+			ToolBar = SToolbarManager.ApplyToolbar(this, style, ButtonTitleAct);
 		}
 
 		public virtual void HideToolbar()
@@ -257,7 +257,7 @@ namespace lu.telvevel.snetmobile
 		{
 			// The item id is the enum value, so an icon is added only once per menu; a later
 			// change in enabled state does not restyle an item already added.
-			if (ToolBar.RightIcon != ToolBarRightIcon.NONE && menu.FindItem((int)ToolBar.RightIcon) == null)
+			if (ToolBar.RightIcon != ToolBarRightIcon.None && menu.FindItem((int)ToolBar.RightIcon) == null)
 			{
 				IMenuItem menuItem = menu.Add(0, (int)ToolBar.RightIcon, 0, string.Empty);
 				Drawable drawable = ContextCompat.GetDrawable(smobile.CurrentActivity, ToolBar.RightIcon.GetDrawable());

@@ -54,7 +54,7 @@ namespace lu.telvevel.snetmobile
 			ImageExtensions.LoadImage(_card, urlImage);
 		}
 
-		public void SetData(core.CreditCardInformation pInfos)
+		public void SetData(core2.CreditCardInformation pInfos)
 		{
 			_cardNumber.Text = pInfos.cardNumber;
 			_ownerTxt.Text = pInfos.owner;
@@ -63,7 +63,7 @@ namespace lu.telvevel.snetmobile
 			_expirationDate.Text = pInfos.expiryDate != DateTime.MinValue ? StringTable.GetString(120657) + pInfos.expiryDate.ToString(StringTable.GetString(120660)) : string.Empty;
 			ImageExtensions.LoadImage(_card, pInfos.cardImgLinkLarge);
 			// Any block type other than None counts as blocked.
-			SetBlocked(pInfos.cardBlockType != core.CardBlockTypeEnum.None);
+			SetBlocked(pInfos.cardBlockType != core2.CardBlockTypeEnum.None);
 		}
 
 		/// <summary>

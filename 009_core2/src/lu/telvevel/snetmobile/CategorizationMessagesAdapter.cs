@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Content;
 using Android.Text;
 using Android.Text.Style;
-using Android.Text.Method;
 using Android.Graphics;
 using Android.Views;
 

@@ -111,7 +111,7 @@ namespace lu.telvevel.snetmobile
         {
             cCVView = ((Android.App.Activity)smobile.CurrentActivity).LayoutInflater.Inflate(Resource.Layout.completeloaninformation_cedies_callToAction_bottom, null);
 
-            cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_loan_maturity_data).Text = DateTimeExtensions.c(pLoanData.MaturyDate, RelativeDate.ServerNow);
+            cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_loan_maturity_data).Text = DateTimeExtensions.ToRelativeDateString(pLoanData.MaturyDate, RelativeDate.ServerNow);
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_loan_maturity).Text = CediesPresentation.HistoryLoanMaturity;
 
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_loan_refund_percentage_data).Text = Utilities2.ToRoundedString(pLoanData.Rate, 2);

@@ -13,9 +13,9 @@ using System.Collections.Generic;
 public class CreditCardParamsAdapter : global::Android.Support.V7.Widget.RecyclerView.Adapter, global::Android.Views.View.IOnClickListener {
 	
 		List<ListItem> mItems;
-		Action<core.CreditCardsForParameterActionEnum> mScrollToCallback;
+		Action<core2.CreditCardsForParameterActionEnum> mScrollToCallback;
 
-		internal CreditCardParamsAdapter(List<ListItem> items, Action<core.CreditCardsForParameterActionEnum> scrollToCallback)
+		internal CreditCardParamsAdapter(List<ListItem> items, Action<core2.CreditCardsForParameterActionEnum> scrollToCallback)
 		{
 			mItems = items;
 			mScrollToCallback = scrollToCallback;
@@ -87,9 +87,9 @@ public class CreditCardParamsAdapter : global::Android.Support.V7.Widget.Recycle
 			castedHolder.BottomSeparator.Visibility = ViewStates.Visible;
 			// The bottom separator's layout is rebuilt on every bind because a recycled view may
 			// have come from a row with a different separator width.
-			RelativeLayout.LayoutParams bottomSeparatorParams = new RelativeLayout.LayoutParams (RelativeLayout.LayoutParams.MatchParent, Dimens.DpToPx (1));
+			RelativeLayout.LayoutParams bottomSeparatorParams = new RelativeLayout.LayoutParams (RelativeLayout.LayoutParams.MatchParent, DimensionConverter.DpToPx (1));
 			// A row that is not full-width is indented 10dp on the left.
-			bottomSeparatorParams.SetMargins (item.hasFullWidthSeparator ? 0 : Dimens.DpToPx (10), 0, 0, 0);
+			bottomSeparatorParams.SetMargins (item.hasFullWidthSeparator ? 0 : DimensionConverter.DpToPx (10), 0, 0, 0);
 			bottomSeparatorParams.AddRule (LayoutRules.AlignParentBottom);
 			castedHolder.BottomSeparator.LayoutParameters = bottomSeparatorParams;
 

@@ -148,7 +148,7 @@ namespace lu.telvevel.snetmobile
         {
             var screenSize = new Android.Graphics.Point();
             // This fills in the default display's size in pixels.
-            ctx.GetSystemService(Context.WindowService).JavaCast<IWindowManager>().DefaultDisplay.GetSize(screenSize);
+            ctx.GetSystemService(Android.Content.Context.WindowService).JavaCast<IWindowManager>().DefaultDisplay.GetSize(screenSize);
             return screenSize;
         }
 

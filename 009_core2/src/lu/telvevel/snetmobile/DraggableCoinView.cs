@@ -25,21 +25,21 @@ namespace lu.telvevel.snetmobile
         private IDraggableElement_VC viewController;
         private const string CopyTag = "copy";
         private const string OriginalTag = "orig";
-        private readonly int baseDiameter = Dimens.DpToPx(40);
-        private float diameter = Dimens.DpToPx(40);
+        private readonly int baseDiameter = DimensionConverter.DpToPx(40);
+        private float diameter = DimensionConverter.DpToPx(40);
         /// <summary>
         /// Set only by ApplyScale. It is 1, 1.2 or 1.5 depending on state, or 1 when given a factor
         /// that is not positive.
         /// </summary>
         private float scale;
         private readonly int tapMaxDuration = 200;
-        private readonly int tapTolerance = Dimens.FractionalDpToPx(4.5f);
+        private readonly int tapTolerance = DimensionConverter.DpToPx(4.5f);
         /// <summary>
         /// Never assigned, so it stays 0 and the enabled state draws no border ring.
         /// </summary>
         private readonly int enabledBorderWidth;
-        private readonly int draggedBorderWidth = Dimens.FractionalDpToPx(8.8f);
-        private readonly int highlightedBorderWidth = Dimens.DpToPx(10);
+        private readonly int draggedBorderWidth = DimensionConverter.DpToPx(8.8f);
+        private readonly int highlightedBorderWidth = DimensionConverter.DpToPx(10);
         private int borderWidth;
         private long touchDownTime;
         private double touchDownX;
@@ -160,7 +160,7 @@ namespace lu.telvevel.snetmobile
             if (showShadow)
             {
                 // Extra room so the shadow offset is not clipped.
-                size += Dimens.DpToPx(3);
+                size += DimensionConverter.DpToPx(3);
                 AndroidPaint paint = new AndroidPaint(PaintFlags.AntiAlias)
                 {
                     Color = new AndroidColor(Android.Support.V4.Content.ContextCompat.GetColor(base.Context, 17170445)),

@@ -8,7 +8,7 @@ namespace lu.telvevel.snetmobile
 	using Android.Views;
 	using Android.Widget;
 
-	using core.smobile;
+	using static core2.smobile;
 
 	/// <summary>
 	/// Frame that shows one of three pre-inflated views, expanded, collapsed or not loaded, or an

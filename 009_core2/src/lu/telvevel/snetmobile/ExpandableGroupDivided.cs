@@ -33,7 +33,7 @@ namespace lu.telvevel.snetmobile
 		{
 			base.Refresh();
 
-			if (Mode == ViewMode.ContentMode)
+			if (Mode == ExpandableGroupMode.LoadedExpanded)
 			{
 				// Looked up again on every refresh in content mode because the base class may
 				// rebuild _root.

@@ -51,11 +51,11 @@ namespace lu.telvevel.snetmobile
             // DimensionConverter) and then reused for every later tile.
             if (mGalleryItemWidth <= 0)
             {
-                mGalleryItemWidth = DimensionConverter.Metrics(280);
+                mGalleryItemWidth = DimensionConverter.DpToPx(280);
             }
             if (mGalleryItemHeight <= 0)
             {
-                mGalleryItemHeight = DimensionConverter.Metrics(120);
+                mGalleryItemHeight = DimensionConverter.DpToPx(120);
             }
             view.LayoutParameters.Width = mGalleryItemWidth;
             view.LayoutParameters.Height = mGalleryItemHeight;
@@ -100,13 +100,13 @@ namespace lu.telvevel.snetmobile
                 holder1.DateLabel.Text = StringTable.GetString(126866) + DateTimeExtensions.ToNumericMonthYear(c.listOfBalances[0].closingDate) + StringTable.GetString(126864);
                 holder1.DetailLabel.Text = StringTable.GetString(126866) + DateTimeExtensions.ToNumericMonthYear(c.listOfBalances[1].closingDate) + StringTable.GetString(126864);
                 holder1.StatusLabel.Text = c.listOfBalances[1].amount.GetPretty();
-                layoutParams.TopMargin = DimensionConverter.Metrics(0);
+                layoutParams.TopMargin = DimensionConverter.DpToPx(0);
                 holder1.DetailLabel.Visibility = holder1.StatusLabel.Visibility = ViewStates.Visible;
 
             }
             else //Sinon cachez
             {
-                layoutParams.TopMargin = DimensionConverter.Metrics(10);
+                layoutParams.TopMargin = DimensionConverter.DpToPx(10);
                 holder1.DateLabel.Text = string.Empty;
                 holder1.DetailLabel.Text = holder1.StatusLabel.Text = string.Empty;
                 holder1.DetailLabel.Visibility = holder1.StatusLabel.Visibility = ViewStates.Gone;

@@ -58,9 +58,9 @@ namespace lu.telvevel.snetmobile
             // The card size is worked out once, at the first holder created, and then reused for
             // every card: 280 by 120 dp.
             if (CardWidth <= 0)
-                CardWidth = Dimens.DpToPx(280);
+                CardWidth = DimensionConverter.DpToPx(280);
             if (CardHeight <= 0)
-                CardHeight = Dimens.DpToPx(120);
+                CardHeight = DimensionConverter.DpToPx(120);
 
             tView.LayoutParameters.Width = CardWidth;
             tView.LayoutParameters.Height = CardHeight;
@@ -92,12 +92,12 @@ namespace lu.telvevel.snetmobile
             // collapse.
             if (tCard.listOfBalances != null && tCard.listOfBalances.Length >= 2)
             {
-                tMarginParams.TopMargin = Dimens.DpToPx(0);
+                tMarginParams.TopMargin = DimensionConverter.DpToPx(0);
                 tHolder.DateLabel.Visibility = tHolder.StatusLabel.Visibility = tHolder.DetailLabel.Visibility = ViewStates.Invisible;
             }
             else
             {
-                tMarginParams.TopMargin = Dimens.DpToPx(10);
+                tMarginParams.TopMargin = DimensionConverter.DpToPx(10);
                 tHolder.DateLabel.Visibility = ViewStates.Invisible;
                 tHolder.StatusLabel.Visibility = tHolder.DetailLabel.Visibility = ViewStates.Gone;
             }

@@ -34,7 +34,7 @@ namespace lu.telvevel.snetmobile
                 ContentView.GetWindowVisibleDisplayFrame(displayFrame);
                 // For example, a 1920 px root view with a visible frame ending at 1100 px leaves
                 // 820 px, which is above the threshold, so the keyboard counts as shown.
-                bool displayIsShown = ContentView.RootView.Height - displayFrame.Bottom > Dimens.ConvertDpToPixel(DisplayHeightThreshold);
+                bool displayIsShown = ContentView.RootView.Height - displayFrame.Bottom > DimensionConverter.DpToPx(DisplayHeightThreshold);
 
                 bool oldUserVisible = userVisible;
                 bool newUserVisible = displayIsShown;

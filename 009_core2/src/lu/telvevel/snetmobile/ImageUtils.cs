@@ -7,7 +7,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Net;
 using Android.OS;
-using Android.Provider;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
@@ -15,7 +14,6 @@ using Android.Widget;
 using Java.IO;
 using Java.Nio;
 
-using Net.Doo.Snap.Process;
 using Net.Doo.Snap.Util;
 using Net.Doo.Snap.Util.Bitmap;
 

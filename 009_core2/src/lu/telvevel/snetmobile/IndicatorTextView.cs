@@ -98,8 +98,8 @@ namespace lu.telvevel.snetmobile
             // draw indicator
             if (Number > 0)
             {
-                int view_height = Dimens.DpToPx(15);
-                int view_width = Dimens.DpToPx(15);
+                int view_height = DimensionConverter.DpToPx(15);
+                int view_width = DimensionConverter.DpToPx(15);
 
                 int paddingLeft, paddingRight, paddingTop, paddingBottom;
                 paddingLeft = PaddingLeft;
@@ -118,7 +118,7 @@ namespace lu.telvevel.snetmobile
                 int distanceMaxi = smallestDim / 2;
 
                 //poseur de petit cercles
-                int cx = Width - PaddingRight + Dimens.DpToPx(3); //on met notre cercle a droite
+                int cx = Width - PaddingRight + DimensionConverter.DpToPx(3); //on met notre cercle a droite
                 int cy = Height / 2 - distanceMaxi / 2;
                 _mPaint.Color = new Color(ContextCompat.GetColor(Context,
                 IsActive ? 2131099835 : 2131099753));
@@ -132,7 +132,7 @@ namespace lu.telvevel.snetmobile
 
                 canvas.DrawCircle(cx, cy, distanceMaxi, _mPaint);
                 _mPaint.Color = Color.White;
-                _mPaint.TextSize = Dimens.DpToPx(10);
+                _mPaint.TextSize = DimensionConverter.DpToPx(10);
                 int xPos;
                 // Rough horizontal centring of the text. With radius 7 px, "+" starts at cx-5,
                 // while a single digit starts at cx-3.

@@ -130,6 +130,18 @@ namespace lu.telvevel.snetmobile {
         /// DocumentCategoryItemViewHolder.
         /// </summary>
         /// <param name="pView">P view.</param>
+        /// <summary>
+        /// First step of the step loops in BadgeView and StateDrawable, by the seed each loop passes.
+        /// </summary>
+        internal static int ResolveStep(int seed) {
+            switch (seed) {
+                case 50: return 1;
+                case 52: return 2;
+                case 53: return 3;
+                default: return 0;
+            }
+        }
+
         public DocumentCategoryItemViewHolder(Android.Views.View pView) : base(pView) {
             // Only four of the six fields are looked up; the rest stay null and must not be used
             // by the adapter.

@@ -25,7 +25,7 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         protected override void PrePopulate() 
         {
-            var location = ((MapScreen)VC).CurrentLocation;
+            var location = ((MapScreen)ViewController).CurrentLocation;
             if (location != null)
             {
                 RefreshDistances(location.Latitude, location.Longitude);
@@ -35,8 +35,8 @@ namespace lu.telvevel.snetmobile
         {
             if (pE is FlagEvent pp)
             {
-				if (core2.smobile.Navigator.Peek() == VC)
-					(VC as MapScreen).SetSearchIconVisible(!pp.Flag);
+				if (core2.smobile.Navigator.Peek() == ViewController)
+					(ViewController as MapScreen).SetSearchIconVisible(!pp.Flag);
             }
             base.CatchEvent(pE);
         }

@@ -24,8 +24,8 @@ namespace lu.telvevel.snetmobile
         public Action OnUnlockCallback { get; set; }
         public Action OnTouchWhenUnlocked { get; set; }
 
-        protected virtual int TopCornerRadius => 150.dp();
-        protected virtual int BottomCornerRadius => 150.dp();
+        protected virtual int TopCornerRadius => 150.DpToPx();
+        protected virtual int BottomCornerRadius => 150.DpToPx();
         protected virtual int BackgroundColor => Resource.Color.colorRedBee;
 
         protected virtual string TitleLocked { get; set; }

@@ -5,8 +5,6 @@ using Android.OS;
 using Android.Widget;
 using Java.Lang;
 using Timer = System.Timers.Timer;
-using TimerTask = Java.Util.TimerTask;
-using Timer2 = Java.Util.Timer;
 
 namespace lu.telvevel.snetmobile
 {

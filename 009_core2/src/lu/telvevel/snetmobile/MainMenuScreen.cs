@@ -99,12 +99,12 @@ namespace lu.telvevel.snetmobile
             // unauthenticated.
             if (!core2.smobile.eventRouter.IsAuthenticated())
                 return;
-            ((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95462), core2.Dict.Main), new System.Action(DeactivePin), null);
+            ((IViewPresenter)ViewController).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95462), core2.Dict.Main), new System.Action(DeactivePin), null);
         }
 
         private void PromptPinBlocking()
         {
-            ((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95431), core2.Dict.Main), new System.Action(IsNavigationIdle), null);
+            ((IViewPresenter)ViewController).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95431), core2.Dict.Main), new System.Action(IsNavigationIdle), null);
 
         }
     }

@@ -21,16 +21,11 @@ using Marker = Android.Gms.Maps.Model.Marker;
 using Point = Android.Graphics.Point;
 using Regex = System.Text.RegularExpressions.Regex;
 using SupportFragment = Android.Support.V4.App.Fragment;
-using TelephonyManager = Android.Telephony.TelephonyManager;
 using Timeout = System.Threading.Timeout;
 
-using ActionBar = Android.App.ActionBar;
 using Activity = Android.App.Activity;
-using AlertDialog = Android.Support.V7.App.AlertDialog;
-using Android.Support.V4.Widget;
 
 using Bundle = Android.OS.Bundle;
-using Fragment = Android.App.Fragment;
 using LayoutInflater = Android.Views.LayoutInflater;
 using View = Android.Views.View;
 using ViewGroup = Android.Views.ViewGroup;
@@ -144,7 +139,7 @@ namespace lu.telvevel.snetmobile
         }
         public void BlockSearchMode()
         {
-            smobile.NavigationDispatcher.Dispatch(ActionEvent.searchBranches, null);
+            smobile.NavigationDispatcher.LogAction(ActionEvent.searchBranches, null);
         }
         public void UnblockSearchMode()
         {

@@ -19,10 +19,10 @@ namespace lu.telvevel.snetmobile
 	/// </summary>
 	public class OBConsentAuthListAdapter : BaseExpandableListAdapter
 	{
-		public List<core.ConsentAutGroup> Data;
+		public List<core2.ConsentAutGroup> Data;
 		private Activity mActivity;
 
-		public OBConsentAuthListAdapter(Activity pContext, List<core.ConsentAutGroup> pData)
+		public OBConsentAuthListAdapter(Activity pContext, List<core2.ConsentAutGroup> pData)
 		{
 			mActivity = pContext;
 			Data = pData;
@@ -67,7 +67,7 @@ namespace lu.telvevel.snetmobile
 			// accounts.
 			convertView.FindViewById<TextView>(Resource.Id.nbAccountTxt).Text = String.Format(StringTable.GetString(120789), _cInfo.numberAccountIncluded);
 			statusTxt.Text = _cInfo.GetConsentStatusText();
-			statusTxt.SetTextColor(core.SColorsUtils.ForAndroid(_cInfo.GetConsentStatusColor()));
+			statusTxt.SetTextColor(SColorsUtils.ForAndroid(_cInfo.GetConsentStatusColor()));
 			return convertView;
 		}
 
@@ -86,7 +86,7 @@ namespace lu.telvevel.snetmobile
 			return convertView;
 		}
 
-		public void UpdateData(List<core.ConsentAutGroup> pData)
+		public void UpdateData(List<core2.ConsentAutGroup> pData)
 		{
 			Data = pData;
 			NotifyDataSetChanged();

@@ -2,6 +2,7 @@ using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.OS;
+using Android.Views;
 using Android.Widget;
 
 namespace lu.telvevel.snetmobile

@@ -1,14 +1,11 @@
 using System;
 using Android.Graphics.Drawables;
-using Android.Support.Design.Widget;
 using Android.Support.V4.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using core2;
 using Java.Lang;
-using Java.Text;
-using Java.Time;
 using Java.Util;
 
 namespace lu.telvevel.snetmobile

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Util;
 using Android.Views;
 using Android.Webkit;
-using Android.Support.V4.Widget;
 using Java.Interop;
 
 namespace lu.telvevel.snetmobile

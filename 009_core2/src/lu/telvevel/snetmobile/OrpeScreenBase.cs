@@ -349,7 +349,7 @@ internal sealed partial class RoboInvestDetailsPagerAdapter : PagerAdapter, View
 		Android.Widget.LinearLayout.LayoutParams layoutParams = new Android.Widget.LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
 		layoutParams.Gravity = GravityFlags.Center;
 		textView.LayoutParameters = layoutParams;
-		textView.SetPadding(0, DimensionConverter.ToPixels(5), 0, 0);
+		textView.SetPadding(0, DimensionConverter.DpToPx(5), 0, 0);
 		textView.Text = text;
 		return textView;
 	}
@@ -456,7 +456,7 @@ internal abstract class RoboInvestChartFragmentBase : TypedFragmentHost<RoboInve
 		get
 		{
 			// Large screens use a 40 dp offset, and others use 60 dp, converted to pixels.
-			return AppFlags.IsLargeScreen ? DimensionConverter.ToPixels(40) : DimensionConverter.ToPixels(60);
+			return AppFlags.IsLargeScreen ? DimensionConverter.DpToPx(40) : DimensionConverter.DpToPx(60);
 		}
 	}
 

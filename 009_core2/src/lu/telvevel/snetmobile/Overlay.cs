@@ -52,7 +52,7 @@ namespace lu.telvevel.snetmobile
 
 			// The hole is drawn only when the toolbar shows the menu-dots icon inside
 			// MainActivity.
-			if (_sToolbar.RightIcon != ToolBarRightIcon.ic_menu_dote) {
+			if (_sToolbar.RightIcon != ToolBarRightIcon.Dots) {
 				return;
 			}
 
@@ -68,7 +68,7 @@ namespace lu.telvevel.snetmobile
 				Left = castedContext.Window.DecorView.Left;
 				Right = castedContext.Window.DecorView.Width;
 				Top = castedContext.Window.DecorView.Top;
-				Bottom = DeviceInfo.CachedDensity - Dimens.DpToPx(4);
+				Bottom = DeviceInfo.CachedDensity - DimensionConverter.DpToPx(4);
 			}
 			
 			// The overlay is drawn into an offscreen bitmap so the Clear xfermode cuts a hole in
@@ -84,7 +84,7 @@ namespace lu.telvevel.snetmobile
 			paint.Color = Color.Transparent;
 			paint.SetXfermode(new PorterDuffXfermode (PorterDuff.Mode.Clear));
 
-			var circleX = Right - menuBtnDrawable.IntrinsicWidth - _sToolbar.PaddingRight - Dimens.DpToPx(2);
+			var circleX = Right - menuBtnDrawable.IntrinsicWidth - _sToolbar.PaddingRight - DimensionConverter.DpToPx(2);
 			var circleY = Top + menuBtnDrawable.IntrinsicHeight + 22;
 			// Radius is 0.75 of half the toolbar height; for a 56px toolbar that is 21px.
 			var circleRadius = 0.75f*_sToolbar.Height/2f;

@@ -38,8 +38,8 @@ namespace lu.telvevel.snetmobile
         /// <summary>
         /// Larger shifts than the base defaults to match the larger radius of 0.43.
         /// </summary>
-        protected override int AmountLabelShift => 32.DP();
-        protected override int CheckYShift => 38.DP();
+        protected override int AmountLabelShift => 32.DpToPx();
+        protected override int CheckYShift => 38.DpToPx();
 
         protected override string DropText => TranslationExtensions.Translate(StringTable.GetString(78666), Dict.Main);
         protected override float RadiusFactor => 0.43f;

@@ -106,7 +106,7 @@ namespace lu.telvevel.snetmobile
         {
             // Resets to the default image first so a reused view does not keep showing the
             // previous beneficiary.
-            ImageView.SetPadding(Dimens.a(0), Dimens.a(0), Dimens.a(0), Dimens.a(0));
+            ImageView.SetPadding(DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0));
             ImageView.SetImageDrawable(Android.Support.V4.Content.ContextCompat.GetDrawable(smobile.CurrentActivity, DefaultBackgroundResourceId));
             ImageView.Visibility = ViewStates.Visible;
             InitialsContainer.Visibility = ViewStates.Gone;
@@ -177,7 +177,7 @@ namespace lu.telvevel.snetmobile
         {
             InitialsContainer.Visibility = ViewStates.Gone;
             ImageView.SetImageDrawable(Android.Support.V4.Content.ContextCompat.GetDrawable(smobile.CurrentActivity, pDrawableId));
-            ImageView.SetPadding(Dimens.a(0), Dimens.a(0), Dimens.a(0), Dimens.a(0));
+            ImageView.SetPadding(DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0));
             ImageView.Visibility = ViewStates.Visible;
             HasBackground = pHasBackground;
         }

@@ -105,6 +105,10 @@ namespace lu.telvevel.snetmobile
 		int nbRows;
 		bool cellsAttached;
 
+		public RegularGridLayout(Context context, IAttributeSet attrs) : base(context, attrs)
+		{
+		}
+
 		public int NbColumns
 		{
 			get { return nbColumns; }

@@ -39,7 +39,7 @@ namespace lu.telvevel.snetmobile
             var lines = (int)Math.Ceiling(decimal.Divide(maxChars, MAX_CHARS_PER_LINE));
             // One line is 30 units tall and each further line adds 20, e.g. 3 lines give 30 + 40 =
             // 70 before conversion; the result is kept in Height.
-            Height = Dimens.a(30 + 20 * (lines - 1));
+            Height = DimensionConverter.DpToPx(30 + 20 * (lines - 1));
             return Height;
         }
 
@@ -93,7 +93,7 @@ namespace lu.telvevel.snetmobile
         public void SetInformations(string hint, string title = null)
         {
             if (tvInstruction != null)
-                ViewTextWriter.a(tvInstruction, hint);
+                tvInstruction.Text = hint;
 
             if (title != null)
                 ((Activity)smobile.CurrentActivity).Title = title;

@@ -99,10 +99,10 @@ namespace lu.telvevel.snetmobile
 				case SImages.EmptyStar: return Resource.Drawable.emptyStar;
 				case SImages.FilledStar: return Resource.Drawable.filledStar;
 				case SImages.Attachment: return Resource.Drawable.attachment;
-				// Female picture only when the value from eventRouter.g() is non-null and its
+				// Female picture only when the value from eventRouter.GetConventionInfo() is non-null and its
 				// isFemale is true; otherwise, including when it is null, the male picture is
 				// used. g() is called twice, so the two calls can return different values.
-				case SImages.DefaultPicture: return core2.smobile.eventRouter.g() != null && core2.smobile.eventRouter.g().isFemale ? Resource.Drawable.defaultPicture_female : Resource.Drawable.defaultPicture_male;
+				case SImages.DefaultPicture: return core2.smobile.eventRouter.GetConventionInfo() != null && core2.smobile.eventRouter.GetConventionInfo().isFemale ? Resource.Drawable.defaultPicture_female : Resource.Drawable.defaultPicture_male;
 				case SImages.PLNewCar: return Resource.Drawable.pLNewCar;
 				case SImages.PLUsedCar: return Resource.Drawable.pLUsedCar;
 				case SImages.PLElectricCar: return Resource.Drawable.pLElectricCar;

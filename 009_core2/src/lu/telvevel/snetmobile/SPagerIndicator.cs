@@ -215,9 +215,9 @@ namespace lu.telvevel.snetmobile
             // icon.
             img.SetImageDrawable(drawable.GetConstantState().NewDrawable());
 
-            LayoutParams pagerParams = new LayoutParams(Dimens.DpToPx(8), LayoutParams.MatchParent);
-            pagerParams.LeftMargin = Dimens.DpToPx(1);
-            pagerParams.RightMargin = Dimens.DpToPx(1);
+            LayoutParams pagerParams = new LayoutParams(DimensionConverter.DpToPx(8), LayoutParams.MatchParent);
+            pagerParams.LeftMargin = DimensionConverter.DpToPx(1);
+            pagerParams.RightMargin = DimensionConverter.DpToPx(1);
             pagerParams.Gravity = GravityFlags.Center;
             AddView(img, pagerParams);
         }

@@ -42,7 +42,7 @@ namespace lu.telvevel.snetmobile
             if (data.IsTypeFlux())
             {
                 // The single flux page gets extra top and bottom padding, since it shows alone.
-                layoutView.SetPadding(0, Dimens.a(15), 0, Dimens.a(15));
+                layoutView.SetPadding(0, DimensionConverter.DpToPx(15), 0, DimensionConverter.DpToPx(15));
             }
 
             Android.Widget.TextView value = layoutView.FindViewById<Android.Widget.TextView>(2131298678);
@@ -62,7 +62,7 @@ namespace lu.telvevel.snetmobile
                     tvFirstLine.Text = amount.GetPretty();
                     // Both performance lines take a color chosen from the sign or value of the
                     // performance, so gain and loss look different.
-                    Android.Graphics.Color performanceColor = new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor((smobile.CurrentActivity as Android.App.Activity), Dimens.d(amount.value)));
+                    Android.Graphics.Color performanceColor = new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor((smobile.CurrentActivity as Android.App.Activity), DimensionConverter.ToAmountColorRes(amount.value)));
                     tvFirstLine.SetTextColor(performanceColor);
                     tvSecondLine.SetTextColor(performanceColor);
                     // The second line wraps the performance amount between two fixed strings.

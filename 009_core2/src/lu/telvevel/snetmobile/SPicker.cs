@@ -7,11 +7,9 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using lu.telvevel.snetmobile;
-using lu.telvevel.snetmobile.Classes;
 using Android.Util;
 using Android.Graphics;
 using Android.Support.V4.Content;
-using lu.telvevel.snetmobile.Utils;
 using Android.Graphics.Drawables;
 
 namespace lu.telvevel.snetmobile

@@ -33,7 +33,7 @@ namespace lu.telvevel.snetmobile
             {
                 return;
             }
-            Height = Dimens.a(25);
+            Height = DimensionConverter.DpToPx(25);
             BuildHeader(layout, nbSteps, maxProgress);
             container.AttachHeader();
         }

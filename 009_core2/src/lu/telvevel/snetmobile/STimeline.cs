@@ -2,7 +2,7 @@
 
 namespace lu.telvevel.snetmobile
 {
-	using core.smobile;
+	using static core2.smobile;
 
 
 	/// <summary>
@@ -84,11 +84,11 @@ namespace lu.telvevel.snetmobile
 			{
 				// Two height sets: over 55 characters takes the taller variant, for example a(70)
 				// instead of a(55).
-				this.headerHeight = (maxChars > 55) ? Dimens.a(70) : Dimens.a(55);
+				this.headerHeight = (maxChars > 55) ? DimensionConverter.DpToPx(70) : DimensionConverter.DpToPx(55);
 			}
 			else
 			{
-				this.headerHeight = (maxChars > 55) ? Dimens.a(80) : Dimens.a(62);
+				this.headerHeight = (maxChars > 55) ? DimensionConverter.DpToPx(80) : DimensionConverter.DpToPx(62);
 			}
 
 			// ComputeHeight must run after headerHeight is set, or the layout gets the previous

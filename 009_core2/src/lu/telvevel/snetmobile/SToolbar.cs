@@ -44,7 +44,8 @@ namespace lu.telvevel.snetmobile
         public enum PropertyListener
         {
             SearchWidget_Click,
-            DetailLeftIcon_Click
+            DetailLeftIcon_Click,
+            ButtonLeft
         };
 
         public SToolbar(IntPtr a, JniHandleOwnership b) : base(a, b)

@@ -129,8 +129,8 @@ namespace lu.telvevel.snetmobile
 				else
 				{
 					VBack.Visibility = ViewStates.Visible;
-					((View)TvSubtitle).SetPadding(Dimens.DpToPx(50), ((View)TvSubtitle).PaddingTop, ((View)TvSubtitle).PaddingRight, ((View)TvSubtitle).PaddingBottom);
-					((View)TitleWidget).SetPadding(Dimens.DpToPx(50), ((View)TitleWidget).PaddingTop, ((View)TitleWidget).PaddingRight, ((View)TitleWidget).PaddingBottom);
+					((View)TvSubtitle).SetPadding(DimensionConverter.DpToPx(50), ((View)TvSubtitle).PaddingTop, ((View)TvSubtitle).PaddingRight, ((View)TvSubtitle).PaddingBottom);
+					((View)TitleWidget).SetPadding(DimensionConverter.DpToPx(50), ((View)TitleWidget).PaddingTop, ((View)TitleWidget).PaddingRight, ((View)TitleWidget).PaddingBottom);
 				}
 			}
 		}

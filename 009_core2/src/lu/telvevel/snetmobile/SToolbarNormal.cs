@@ -8,7 +8,6 @@ using Android.Support.V4.Content;
 using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Android.Text;
-using Android.Text.Method;
 using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -23,10 +22,6 @@ using Android.Animation;
 
 using Java.Lang;
 using Exception = System.Exception;
-using architecture.smobile;
-using Android.Transitions;
-using components;
-using snet_entity.smobile;
 
 
 namespace lu.telvevel.snetmobile
@@ -114,6 +109,13 @@ namespace lu.telvevel.snetmobile
                     }
                 }
                 return newsCenterContainer;
+            }
+        }
+        public EditText SearchWidget
+        {
+            get
+            {
+                return this.searchEditText ?? (this.searchEditText = this.FindViewById<EditText>(Resource.Id.toolbar_search));
             }
         }
         public ImageView PhotoProfile

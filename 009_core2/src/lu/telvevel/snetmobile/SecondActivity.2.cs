@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Activity = Android.App.Activity;
-using Fragment = Android.App.Fragment;
 
 namespace lu.telvevel.snetmobile
 {
@@ -50,7 +49,7 @@ namespace lu.telvevel.snetmobile
 
             header = new SHeader(this, LayoutInflater);
             SetContentView(Root);
-            AttachFragment(DisplayMode.Pending, "");
+            SetBackArrow(DisplayMode.Pending, "");
             ToolBar.LeftIcon = ToolBarLeftIcon.Back;
             smobile.CurrentActivity.SetNavigationColor(AndroidPlatform.MixWithAccent(Android.Graphics.Color.White));
         }

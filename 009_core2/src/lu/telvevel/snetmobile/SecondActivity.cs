@@ -31,7 +31,7 @@ namespace lu.telvevel.snetmobile
             // Padding and top gravity are applied after base.OnCreate, since Root and the window
             // attributes are only usable from then on.
             if (core2.smobile.AppSettings != null && core2.smobile.AppSettings.InBetweenSessionIsActive) {
-                Root.SetPadding(Dimens.ToPixels(10), Dimens.ToPixels(15), Dimens.ToPixels(10), Dimens.ToPixels(10));
+                Root.SetPadding(DimensionConverter.DpToPx(10), DimensionConverter.DpToPx(15), DimensionConverter.DpToPx(10), DimensionConverter.DpToPx(10));
                 Window.Attributes.Gravity = GravityFlags.Top;
             }
         }
@@ -47,8 +47,8 @@ namespace lu.telvevel.snetmobile
             // Replace the stored intent so later reads of Intent see the new deep link, not the
             // one that first started this single-task activity.
             Intent = intent;
-            if (app != null) {
-                app.OnIntent(intent);
+            if (GlobalActivity != null) {
+                GlobalActivity.OnIntent(intent);
             } else {
                 // Without an app there is nothing to hand the callback to, so the dialog closes.
                 Finish();
@@ -93,8 +93,8 @@ namespace lu.telvevel.snetmobile
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            if (app != null) {
-                app.ResetNavigation();
+            if (GlobalActivity != null) {
+                GlobalActivity.ResetNavigation();
             }
             // The saved state is deliberately dropped, so the activity always starts fresh instead
             // of restoring fragments; navigation was reset just before for the same reason.
@@ -104,7 +104,7 @@ namespace lu.telvevel.snetmobile
             SetContentView(Resource.Layout.activity_main);
             // Called with an unknown display mode and an empty message before the root view is
             // looked up.
-            CrossActivityMessageReceived(DisplayMode.Unknown, "");
+            SetBackArrow(DisplayMode.Unknown, "");
             f = FindViewById(Resource.Id.Root);
             f.LayoutChange += OnWindowSizeCalculated;
             Window.DecorView.SetBackgroundColor(Color.White);
@@ -112,8 +112,8 @@ namespace lu.telvevel.snetmobile
 
             // Only intents carrying an action are forwarded, so a plain launch without one is not
             // handed to the app.
-            if (app != null && Intent != null && Intent.Action != null) {
-                app.OnIntent(Intent);
+            if (GlobalActivity != null && Intent != null && Intent.Action != null) {
+                GlobalActivity.OnIntent(Intent);
             }
         }
 
@@ -121,8 +121,8 @@ namespace lu.telvevel.snetmobile
         {
             base.OnNewIntent(intent);
             Intent = intent;
-            if (app != null) {
-                app.OnIntent(intent);
+            if (GlobalActivity != null) {
+                GlobalActivity.OnIntent(intent);
             }
         }
 
@@ -134,7 +134,7 @@ namespace lu.telvevel.snetmobile
             // This handler runs on every layout change until it unsubscribes below; while
             // navigation already exists, or while a requested orientation is still pending, it
             // returns early and stays subscribed for the next layout pass.
-            if ((app != null && core2.smobile.Navigator != null) || HasRequestedOrientation()) {
+            if ((GlobalActivity != null && core2.smobile.Navigator != null) || HasRequestedOrientation()) {
                 return;
             }
 
@@ -147,19 +147,19 @@ namespace lu.telvevel.snetmobile
 
             // When no app exists yet, constructing it is the only step on this pass; pushing the
             // activity happens only when an app already exists but has no navigator.
-            if (app == null) {
-                app = new smobile(this);
+            if (GlobalActivity == null) {
+                GlobalActivity = new smobile(this);
                 return;
             }
             if (core2.smobile.Navigator == null) {
-                app.PushActivity(this);
+                GlobalActivity.PushActivity(this);
             }
         }
 
         protected override void OnRestart()
         {
             base.OnRestart();
-            if (app != null && core2.smobile.AppSettings.ReconnectEnable &&
+            if (GlobalActivity != null && core2.smobile.AppSettings.ReconnectEnable &&
                 smobile.ActivityRouter.IsNotLoggedIn &&
                 smobile.ActivityRouter.NotificationsManager != null &&
                 smobile.ActivityRouter.GetRotator() != null) {
@@ -169,14 +169,14 @@ namespace lu.telvevel.snetmobile
 
         public override void Finish()
         {
-            if (app != null) {
+            if (GlobalActivity != null) {
                 // The lifecycle change is reported before the base finish, while app is still set;
                 // app is cleared last, so later back presses and callbacks see null.
-                app.LifecycleChange(4);
+                GlobalActivity.LifecycleChange(4);
             }
             base.Finish();
             PreFinish();
-            app = null;
+            GlobalActivity = null;
         }
 
         public override void OnBackPressed()

@@ -22,10 +22,10 @@ namespace lu.telvevel.snetmobile
         public int IconResource { get { return mIconResource; } private set { mIconResource = value; } }
 
         // Customizable parameters
-        private int mWidthButton = Dimens.a (25);
-        private int mHeightButton = Dimens.a (25);
-        private int mSizeRing = Dimens.a (6);
-        private int mStrokeWidth = Dimens.a (1);
+        private int mWidthButton = DimensionConverter.DpToPx (25);
+        private int mHeightButton = DimensionConverter.DpToPx (25);
+        private int mSizeRing = DimensionConverter.DpToPx (6);
+        private int mStrokeWidth = DimensionConverter.DpToPx (1);
         private Android.Graphics.Color mColorStrokeFill = SColorsUtils.ForAndroid (core2.SColors.White, 255);
 
         // Private variables
@@ -77,10 +77,10 @@ namespace lu.telvevel.snetmobile
             AddView(mIcon, iParams);
             // Padding must be set before the first ApplyOutline, since padding shrinks the icon
             // drawn inside the ring.
-            SetIconPadding(Dimens.a(3), Dimens.a(3), Dimens.a(3), Dimens.a(3));
+            SetIconPadding(DimensionConverter.DpToPx(3), DimensionConverter.DpToPx(3), DimensionConverter.DpToPx(3), DimensionConverter.DpToPx(3));
             // This also builds the first ring background through ApplyOutline, using the default
             // modes and LightGray tint.
-            SetStrokeWidth(Dimens.a(1));
+            SetStrokeWidth(DimensionConverter.DpToPx(1));
         }
 
         /// <summary>

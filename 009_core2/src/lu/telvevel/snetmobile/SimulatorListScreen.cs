@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using core2;
 using Activity = Android.App.Activity;
-using Fragment = Android.App.Fragment;
 using SupportFragment = Android.Support.V4.App.Fragment;
 using Bundle = Android.OS.Bundle;
 using LayoutInflater = Android.Views.LayoutInflater;

@@ -16,7 +16,7 @@ namespace lu.telvevel.snetmobile
             base.OnCreate(savedInstanceState);
             // An existing BaseActivity means the app is already running, so it is restarted
             // instead of bootstrapped a second time.
-            if(BaseActivity.currentActivity!=null)
+            if(smobile.CurrentActivity!=null)
                 smobile.Restart(this);
             else
                 smobile.Bootstrap(this);

@@ -1,7 +1,7 @@
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using arc = core.comcore;
+using arc = core2.comcore;
 using Java.Lang;
 using System;
 using Uri = Android.Net.Uri;
@@ -14,9 +14,9 @@ namespace lu.telvevel.snetmobile
         /// Shows the amount formatted and coloured by its value, or pEmptyText when the amount is
         /// null, then sizes the text from its final length.
         /// </summary>
-        public static void BindAmount(this TextView pTextView, Context pContext, core.Amount pAmount, string pEmptyText)
+        public static void BindAmount(this TextView pTextView, Context pContext, core2.Amount pAmount, string pEmptyText)
         {
-            core.Amount amount = pAmount;
+            core2.Amount amount = pAmount;
             if (amount == null)
             {
                 pTextView.Text = pEmptyText;
@@ -25,7 +25,7 @@ namespace lu.telvevel.snetmobile
             else
             {
                 pTextView.Text = pAmount.GetPretty();
-                pTextView.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(pContext, Dimens.d(pAmount.value))));
+                pTextView.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(pContext, DimensionConverter.ToAmountColorRes(pAmount.value))));
             }
 
             // Runs after either branch so the empty text is sized by the same rule as a formatted

@@ -15,9 +15,9 @@ namespace lu.telvevel.snetmobile
     public class TypingIndicator : LinearLayout
     {
         private const int _dotsCount = 3;
-        private readonly int _dotsSpace = Dimens.a(3);
-        private readonly int _dotSize = Dimens.a(5);
-        private readonly int _height = Dimens.a(5);
+        private readonly int _dotsSpace = DimensionConverter.DpToPx(3);
+        private readonly int _dotSize = DimensionConverter.DpToPx(5);
+        private readonly int _height = DimensionConverter.DpToPx(5);
         /// <summary>
         /// One loop of the animator in ms; the animated value runs 0..800 and is read as the time
         /// within the cycle.

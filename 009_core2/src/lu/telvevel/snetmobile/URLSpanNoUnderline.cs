@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.Runtime;
 using Android.Text;
-using Android.Text.Method;
 using Android.Text.Style;
 using Android.Util;
 using Android.Views;

@@ -54,18 +54,33 @@ namespace lu.telvevel.snetmobile
 		/// </summary>
 		internal static AppStorage Storage => (AppStorage) configStore;
 
-		internal static AppRouter ActivityRouter => (AppRouter) RouterHandler;
+		internal static AppRouter ActivityRouter => (AppRouter) Navigator;
 
-		internal static PushNotificationService PushService => (PushNotificationService) MessagingHandler;
+		internal static PushNotificationService PushService => (PushNotificationService) MobileAppSession;
 
-		internal static AndroidPlatform PlatformService => (AndroidPlatform) PlatformHandler;
+		internal static AndroidPlatform PlatformService => (AndroidPlatform) ApiUrls;
 
-		internal static PermissionResultHandler Helper => (PermissionResultHandler) SecurityHandler;
+		internal static PermissionResultHandler Helper => (PermissionResultHandler) CameraHelper;
 
 		internal static Stack<BaseActivity> activityStack = new Stack<BaseActivity>();
 
-		private smobile(Context context) {
+		internal smobile(Context context) {
 			smobile.context = context;
+		}
+
+		/// <summary>
+		/// Where the app is in its lifecycle, one of the LIFECYCLE_ values.
+		/// </summary>
+		internal int LifecycleStatus { get; private set; } = LIFECYCLE_ACTIVE;
+
+		internal void LifecycleChange(int status)
+		{
+			LifecycleStatus = status;
+		}
+
+		internal void LifecycleChange(LifecycleStatusEnum status)
+		{
+			LifecycleChange((int)status);
 		}
 
 		public static void Bootstrap(Activity source)
@@ -92,26 +107,26 @@ namespace lu.telvevel.snetmobile
 			{
 				// This is constructed only for its side effects, and the instance is discarded.
 				new core2.webservices(null, null);
-				PlatformHandler = new AndroidPlatform(instance);
+				ApiUrls = new AndroidPlatform(instance);
 				configStore = new AppStorage(instance);
 				(configStore as AppStorage).StoreNewUid();
-				DatabaseHandler = new DatabaseInitializer(instance);
-				(DatabaseHandler as DatabaseInitializer).BuildLanguageTable();
+				NumberFormatter = new DatabaseInitializer(instance);
+				(NumberFormatter as DatabaseInitializer).BuildLanguageTable();
 				return;
 			}
 
-			PlatformHandler = new AndroidPlatform(instance);
-			DatabaseHandler = new DatabaseInitializer(instance);
-			KeyboardHandler = new DeviceInfo(instance);
+			ApiUrls = new AndroidPlatform(instance);
+			NumberFormatter = new DatabaseInitializer(instance);
+			AppSettings = new DeviceInfo(instance);
 			configStore = new AppStorage(instance);
-			MessagingHandler = new PushNotificationService(instance);
-			DeepLinkHandler = new AppLinkRouter(instance);
-			ScanningHandler = new MailDocumentsScreen(instance);
+			MobileAppSession = new PushNotificationService(instance);
+			appLinkRouter = new AppLinkRouter(instance);
+			mailDocuments = new MailDocumentsScreen(instance);
 			configStore.Init();
-			DatabaseHandler.Init();
-			PlatformHandler.Init();
-			KeyboardHandler.Init();
-			MessagingHandler.Init();
+			NumberFormatter.Init();
+			ApiUrls.Init();
+			AppSettings.Init();
+			MobileAppSession.Init();
         }
 
         public override void Init()
@@ -124,7 +139,7 @@ namespace lu.telvevel.snetmobile
 			{
 				// The launch intent is handled as a scheduled command. It reports true for any
 				// launch mode other than CLASSIC.
-				CommandHandler.Schedule(new ConditionalCommand(new Func<bool>(() =>
+				postEventScheduler.RegisterAction(new ConditionalCommand(new Func<bool>(() =>
 				{
 					appLaunchMode = OnIntent(((Android.App.Activity) RootActivity).Intent);
 					return appLaunchMode != AppLaunchModes.CLASSIC;
@@ -135,7 +150,7 @@ namespace lu.telvevel.snetmobile
 
 		protected override void UpdateConfAsync()
 		{
-			MessagingHandler.RequestTokenIfNeeded();
+			MobileAppSession.RequestTokenIfNeeded();
 			base.UpdateConfAsync();
 		}
 
@@ -143,7 +158,7 @@ namespace lu.telvevel.snetmobile
 		{
 			// Router, stack and root are cleared together, so CurrentActivity yields null until
 			// PushActivity runs.
-			RouterHandler = null;
+			Navigator = null;
 			activityStack = new Stack<BaseActivity>();
 			RootActivity = null;
 		}
@@ -153,8 +168,8 @@ namespace lu.telvevel.snetmobile
 			// This replaces the root instead of pushing onto the stack, and builds a fresh router
 			// each time.
 			RootActivity = activity;
-			RouterHandler = new AppRouter(this);
-			RouterHandler.Init();
+			Navigator = new AppRouter(this);
+			Navigator.Init();
 			DispatchEvent(new StartedEvent());
         }
 
@@ -182,7 +197,7 @@ namespace lu.telvevel.snetmobile
 				{
 					// TryShowNotification runs here and again in ProcessIncomingNotification for
 					// the same intent.
-					if (((PushNotificationService)MessagingHandler).TryShowNotification(intent.GetParcelableExtra("extras") as Bundle))
+					if (((PushNotificationService)MobileAppSession).TryShowNotification(intent.GetParcelableExtra("extras") as Bundle))
 					{
 						return ProcessIncomingNotification(intent);
 					}
@@ -232,10 +247,10 @@ namespace lu.telvevel.snetmobile
 			}
 			// Only when a mail screen exists are the documents sent to SEND_MAIL with SHELL mode.
 			// Otherwise the read documents are dropped and CLASSIC is returned.
-			if (ScanningHandler != null)
+			if (mailDocuments != null)
 			{
-				ScanningHandler.MailSent = true;
-				ScanningHandler.ProcessDocuments(SD_ACTION.SEND_MAIL, docs, true);
+				mailDocuments.MailSent = true;
+				mailDocuments.ProcessDocuments(SD_ACTION.SEND_MAIL, docs, true);
 				return AppLaunchModes.SHELL;
 			}
 			return AppLaunchModes.CLASSIC;
@@ -247,24 +262,24 @@ namespace lu.telvevel.snetmobile
 			{
 				return AppLaunchModes.CLASSIC;
 			}
-			var linkRouter = (AppLinkRouter) DeepLinkHandler;
+			var linkRouter = (AppLinkRouter) appLinkRouter;
 			if (linkRouter != null)
 			{
 				// A file link passes only the query to the handler. An http link passes the whole
 				// uri string.
 				if (intent.Data.Scheme == "file")
 				{
-					if (DeepLinkHandler.TryHandle(intent.Data.Host, intent.Data.Query))
+					if (appLinkRouter.TryHandle(intent.Data.Host, intent.Data.Query))
 					{
 						return AppLaunchModes.APP_LINK;
 					}
 				}
 			}
-			if (DeepLinkHandler != null)
+			if (appLinkRouter != null)
 			{
 				if (intent.Data.Scheme == "http")
 				{
-					if (DeepLinkHandler.TryHandle(intent.Data.Host, intent.Data.ToString()))
+					if (appLinkRouter.TryHandle(intent.Data.Host, intent.Data.ToString()))
 					{
 						return AppLaunchModes.APP_LINK;
 					}
@@ -279,9 +294,9 @@ namespace lu.telvevel.snetmobile
             {
 				return AppLaunchModes.CLASSIC;
 			}
-			if (MessagingHandler != null)
+			if (MobileAppSession != null)
 			{
-				if (((PushNotificationService)MessagingHandler).TryShowNotification(intent.GetParcelableExtra("extras") as Bundle))
+				if (((PushNotificationService)MobileAppSession).TryShowNotification(intent.GetParcelableExtra("extras") as Bundle))
 				{
 					return AppLaunchModes.PUSH_NOTIFICATION;
 				}

@@ -1,0 +1,9 @@
+namespace SelviLia.Ci.Mob.GlobalAuthentication.Enumerations
+{
+    public enum AuthenticateWithBiometricsResults
+    {
+        Registered,
+        Failed,
+        NoConnectivity
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace SelviLia.Ci.Mob.GlobalAuthentication.Interfaces
+{
+    public interface IAuthenticationViewModel
+    {
+        Task CloseAsync(IAuthenticationUI authenticationUI);
+    }
+}

@@ -1,0 +1,7 @@
+namespace SelviLia.Ci.Mob.Interfaces
+{
+    public interface IBackupProtector
+    {
+        void ProtectFileFromBeingBackedup(string filename);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Globalization;
+
+namespace SelviLia.Ci.Mob.Interfaces
+{
+    public interface ILocalize
+    {
+        CultureInfo GetCurrentCultureInfo();
+    }
+}

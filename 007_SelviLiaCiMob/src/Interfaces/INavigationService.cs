@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace SelviLia.Ci.Mob.Interfaces
+{
+    public interface INavigationService
+    {
+        Task NavigateToAsync<TViewModel>();
+    }
+}

@@ -1,0 +1,6 @@
+namespace SelviLia.Ci.Mob.Interfaces
+{
+    public interface IUserDialogsService
+    {
+    }
+}

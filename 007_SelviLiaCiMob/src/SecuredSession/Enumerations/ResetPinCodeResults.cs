@@ -1,0 +1,8 @@
+namespace SelviLia.Ci.Mob.SecuredSession.Enumerations
+{
+    public enum ResetPinCodeResults
+    {
+        Success,
+        Failed
+    }
+}

@@ -1,0 +1,8 @@
+namespace SelviLia.Ci.Mob.SecuredSession.Enumerations
+{
+    public enum UnlockWithBiometricsResults
+    {
+        Success,
+        Failed
+    }
+}

@@ -1,0 +1,6 @@
+namespace SelviLia.Ci.Mob.SecuredSession.Interfaces
+{
+    public interface ISessionViewModel
+    {
+    }
+}

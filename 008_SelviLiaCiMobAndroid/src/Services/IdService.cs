@@ -1,0 +1,8 @@
+using SelviLia.Ci.Mob.Interfaces;
+
+namespace SelviLia.Ci.Mob.Android.Services
+{
+    public class IdService : IIdService
+    {
+    }
+}

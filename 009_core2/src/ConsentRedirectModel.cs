@@ -1,0 +1,6 @@
+/// <summary>
+/// View of a consent redirection.
+/// </summary>
+interface ConsentRedirectModel : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of a feature presentation.
+/// </summary>
+interface FeatureModel : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of the help centre.
+/// </summary>
+interface HelpCenterModel : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of a list of accounts that can be reloaded.
+/// </summary>
+interface IAccountListPresenter : IViewPresenter, IReloadable
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of an account picker screen.
+/// </summary>
+internal interface IAccountPickerArgs : IViewPresenter
+{
+}

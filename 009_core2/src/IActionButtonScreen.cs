@@ -1,0 +1,6 @@
+/// <summary>
+/// View with one action button.
+/// </summary>
+interface IActionButtonScreen : IViewPresenter
+{
+}

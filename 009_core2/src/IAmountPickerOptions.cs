@@ -1,0 +1,6 @@
+/// <summary>
+/// View of an amount picker.
+/// </summary>
+interface IAmountPickerOptions : IViewPresenter
+{
+}

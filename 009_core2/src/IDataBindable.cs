@@ -1,0 +1,6 @@
+/// <summary>
+/// View whose data is bound by its presenter.
+/// </summary>
+interface IDataBindable
+{
+}

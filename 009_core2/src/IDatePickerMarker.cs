@@ -1,0 +1,6 @@
+/// <summary>
+/// View of a date picker screen.
+/// </summary>
+interface IDatePickerMarker : IViewPresenter
+{
+}

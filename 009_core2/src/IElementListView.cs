@@ -1,0 +1,6 @@
+/// <summary>
+/// View of a list of CDU elements to pick from.
+/// </summary>
+interface IElementListView : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Screen for choosing the display language.
+/// </summary>
+interface ILanguageView : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of the creation of a personal loan record.
+/// </summary>
+interface ILoanRecordCreateView : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Presenter of a payment limits screen.
+/// </summary>
+interface IPaymentLimitsScreen
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Screen that shows the payment limits.
+/// </summary>
+interface IPaymentLimitsView : IViewPresenter
+{
+}

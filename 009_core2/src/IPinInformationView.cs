@@ -1,0 +1,6 @@
+/// <summary>
+/// Screen that explains the PIN.
+/// </summary>
+interface IPinInformationView : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Screen that lists the simulators.
+/// </summary>
+interface ISimulatorScreen : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of a liquidation.
+/// </summary>
+interface LiquidationView : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of a package parameter page.
+/// </summary>
+interface PackageViewModel : IViewPresenter
+{
+}

@@ -1,0 +1,25 @@
+// Presenter-side interfaces named in the base lists of the screens D–L. None is called through:
+// each marks the presenter named beside it (see PresenterContracts.cs for the others).
+interface af { }   // FinSitDashboard
+interface ax { }   // DomiciliationPage
+interface bp { }   // DebitAccountPicker
+interface bs { }   // DatePicker2
+interface ca { }   // FinSitAccountPicker
+interface dj { }   // DashboardPresenter
+interface dz { }   // IncomesExpensesPage
+interface ee { }   // DashboardScreenBase
+interface eq { }   // ElementListPicker, ElementArrayPicker
+interface hh { }   // DorteLioSignaturePage
+interface IDashboardScreen { }     // DashboardSectionsScreen
+interface IHelpCenterScreen { }    // HelpCenterPage
+interface IAddAccountView { }      // DigicashAddToAccountScreen
+interface IDigicashAccountsView { } // DigicashAccountsScreen
+interface ILiquidationContract { } // LiquidationPage
+interface IPageState { }           // ElectronicDocumentsPage
+interface IScreen2 { }             // MessageScreen
+interface IInscriptionView { }        // DigicashInscriptionScreen
+interface IFaqScreen { }             // FaqPage
+interface ILoanRecordCreatePresenter { }    // LoanRecordCreatePage
+interface ILoanSignatureContract { }        // LoanSignaturePage
+interface IIncomesExpensesPresenter { }     // IncomesExpensesPage2
+interface IIncomesExpensesEditPresenter { } // IncomesExpensesEditPage

@@ -1,0 +1,148 @@
+#pragma warning disable 1591
+
+// Resources of the screens M–R (src/[M-Rm-r]*.cs).
+public partial class Resource {
+
+	public partial class Drawable {
+		public const int ic_acc_ixtevex = 0x7f086000;
+		public const int ic_stat_notification = 0x7f080181;
+		public const int ico_tick_selected = 0x7f086001;
+		public const int ico_tick_unselected = 0x7f086002;
+		public const int ico_tick_unselected_no_editable = 0x7f086003;
+		public const int pin_keypad_page_drawable = 0x7f08024d;
+		public const int view_item_desactivated = 0x7f086004;
+		public const int view_item_selected = 0x7f086005;
+	}
+
+	public partial class Id {
+		public const int amount_progress_dialog_view = 0x7f090951;
+		public const int bodyText = 0x7f096001;
+		public const int cb_select_simple_question_row = 0x7f096002;
+		public const int cell_text = 0x7f09022a;
+		public const int communication_container = 0x7f09053e;
+		public const int consent_expiry_btn = 0x7f09069d;
+		public const int data_sections_screen_view = 0x7f09026e;
+		public const int data_sections_screen_view_2 = 0x7f09071a;
+		public const int gif_view = 0x7f090056;
+		public const int goalsSeparator = 0x7f096003;
+		public const int goalsTextView = 0x7f096004;
+		public const int header_item = 0x7f096005;
+		public const int inOutSeparator = 0x7f096006;
+		public const int itemIcon = 0x7f096007;
+		public const int itemTitle = 0x7f096008;
+		public const int label_text_2 = 0x7f090965;
+		public const int lblServiceName = 0x7f096009;
+		public const int logoAccount = 0x7f09600a;
+		public const int marital_status_dialog_view = 0x7f0907e6;
+		public const int modal_d2dchoosealias_container = 0x7f09600b;
+		public const int moisLabel = 0x7f09600c;
+		public const int montantLabel = 0x7f09600d;
+		public const int news_list_adapter_view = 0x7f0900a2;
+		public const int ok_alert_dialog_text_view = 0x7f0904b3;
+		public const int order_ticket_base_text_view = 0x7f0904e8;
+		public const int order_ticket_base_text_view_2 = 0x7f0904e9;
+		public const int order_ticket_base_view = 0x7f090517;
+		public const int order_ticket_base_view_2 = 0x7f0904e0;
+		public const int order_ticket_base_view_3 = 0x7f090508;
+		public const int panel_fragment_view = 0x7f090338;
+		public const int payment_page_base_text_view = 0x7f090540;
+		public const int pension_transaction_date = 0x7f096014;
+		public const int pension_transaction_details = 0x7f096015;
+		public const int pension_transaction_subscription = 0x7f096012;
+		public const int pension_transaction_type = 0x7f096013;
+		public const int percentageBar = 0x7f09600e;
+		public const int progress_row_adapter_view = 0x7f0909bc;
+		public const int progress_row_adapter_view_2 = 0x7f09093c;
+		public const int progress_row_adapter_view_3 = 0x7f090980;
+		public const int progress_row_adapter_view_4 = 0x7f0906bf;
+		public const int racerImage = 0x7f09600f;
+		public const int robo_invest_fragment_view = 0x7f090081;
+		public const int robo_payment_screen_view = 0x7f090538;
+		public const int robo_payment_screen_view_2 = 0x7f090539;
+		public const int textView_question = 0x7f096010;
+		public const int title_view = 0x7f090015;
+		public const int txt_top = 0x7f096011;
+		public const int value = 0x7f090988;
+		public const int whatever = 0x7f096000;
+		public const int widget = 0x7f0904ea;
+	}
+
+	public partial class Layout {
+		public const int bn_mifid_simple_question_row = 0x7f0c6002;
+		public const int data_sections_screen = 0x7f0c0237;
+		public const int documents_screen = 0x7f0c023a;
+		public const int EnteteDisconnected = 0x7f0c6000;
+		public const int fin_sit_movement_loading_item = 0x7f0c6003;
+		public const int fragment_payment = 0x7f0c6004;
+		public const int list_body_text_item = 0x7f0c6005;
+		public const int list_header = 0x7f0c6006;
+		public const int list_title_icon_item = 0x7f0c6007;
+		public const int loadable_list_screen = 0x7f0c0051;
+		public const int mail_compose_fragment = 0x7f0c012f;
+		public const int mail_detail_fragment = 0x7f0c0126;
+		public const int message_detail_fragment = 0x7f0c0137;
+		public const int message_dialog_fragment = 0x7f0c00b0;
+		public const int message_dialog_fragment_2 = 0x7f0c00ad;
+		public const int message_list_adapter_item = 0x7f0c022b;
+		public const int message_list_adapter_item_2 = 0x7f0c0214;
+		public const int mixed_list_adapter2_item = 0x7f0c0223;
+		public const int mixed_list_adapter2_item_2 = 0x7f0c0222;
+		public const int mixed_list_adapter3_item = 0x7f0c022c;
+		public const int mixed_list_adapter3_item_2 = 0x7f0c0226;
+		public const int mixed_list_adapter3_item_3 = 0x7f0c0215;
+		public const int ok_alert_dialog = 0x7f0c00b1;
+		public const int open_bank_product_row_view = 0x7f0c0165;
+		public const int open_bank_product_row_view_2 = 0x7f0c0167;
+		public const int open_bank_product_view = 0x7f0c0164;
+		public const int open_bank_product_view_2 = 0x7f0c0166;
+		public const int order_book_fragment2 = 0x7f0c0198;
+		public const int orpe_list_page = 0x7f0c0250;
+		public const int pair_list_adapter_item = 0x7f0c0297;
+		public const int pension_transaction_view = 0x7f0c0112;
+		public const int personal_loan_amount_page = 0x7f0c0200;
+		public const int PfmHome = 0x7f0c6001;
+		public const int phone_portfolio_page = 0x7f0c0204;
+		public const int preference_list_adapter_item = 0x7f0c006a;
+		public const int preference_list_adapter_item_10 = 0x7f0c006b;
+		public const int preference_list_adapter_item_11 = 0x7f0c0050;
+		public const int preference_list_adapter_item_12 = 0x7f0c0059;
+		public const int preference_list_adapter_item_13 = 0x7f0c0055;
+		public const int preference_list_adapter_item_14 = 0x7f0c0065;
+		public const int preference_list_adapter_item_15 = 0x7f0c004e;
+		public const int preference_list_adapter_item_16 = 0x7f0c0052;
+		public const int preference_list_adapter_item_17 = 0x7f0c005a;
+		public const int preference_list_adapter_item_18 = 0x7f0c0066;
+		public const int preference_list_adapter_item_2 = 0x7f0c0063;
+		public const int preference_list_adapter_item_3 = 0x7f0c0068;
+		public const int preference_list_adapter_item_4 = 0x7f0c0062;
+		public const int preference_list_adapter_item_5 = 0x7f0c0054;
+		public const int preference_list_adapter_item_6 = 0x7f0c0060;
+		public const int preference_list_adapter_item_7 = 0x7f0c0064;
+		public const int preference_list_adapter_item_8 = 0x7f0c0067;
+		public const int preference_list_adapter_item_9 = 0x7f0c004f;
+		public const int profile_hub_screen = 0x7f0c0071;
+		public const int progress_row_adapter_item = 0x7f0c0043;
+		public const int progress_row_adapter_item_2 = 0x7f0c0239;
+		public const int pyq_pager_payment = 0x7f0c6008;
+		public const int pyq_pager_request = 0x7f0c6009;
+		public const int redirect_panel = 0x7f0c600a;
+		public const int robo_invest_fragment = 0x7f0c027a;
+		public const int robo_payment_screen = 0x7f0c0242;
+		public const int transaction_list_adapter_item = 0x7f0c0193;
+		public const int transaction_list_adapter_item_2 = 0x7f0c0233;
+		public const int transaction_list_adapter_item_3 = 0x7f0c0232;
+		public const int transaction_list_adapter_item_4 = 0x7f0c0229;
+		public const int transaction_list_adapter_item_5 = 0x7f0c022f;
+	}
+
+	public partial class Color {
+		public const int message_dialog_fragment_color = 0x7f06006f;
+		public const int message_dialog_fragment_color_2 = 0x7f06006e;
+		public const int message_list_view_color = 0x7f0600dd;
+	}
+
+	public partial class Style {
+		public const int message_dialog_fragment_theme = 0x7f110254;
+		public const int message_dialog_fragment_theme_2 = 0x7f110235;
+	}
+}

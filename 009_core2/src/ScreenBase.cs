@@ -1,0 +1,322 @@
+using System;
+using Android.OS;
+using Android.Views;
+using core2;
+
+/// <summary>
+/// The view side of a screen: a fragment that shows its presenter's data and its feedback.
+/// </summary>
+internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IViewPresenter
+{
+	/// <summary>
+	/// The presenter this view shows.
+	/// </summary>
+	protected BasePresenter ukh;
+	private ControllerWrapper wrapper;
+
+	/// <summary>
+	/// True while a contextual view is open over this screen.
+	/// </summary>
+	internal bool ap_ { get; private set; }
+
+	protected View ScreenView { get; set; }
+
+	/// <summary>
+	/// The item of the options menu that carries the screen's main action, once the menu exists.
+	/// </summary>
+	protected IMenuItem ActionMenuItem;
+
+	protected bool IsSequential { get; set; }
+
+	public bool IsBlocked { get; protected set; }
+
+	/// <summary>
+	/// True while the screen shows that it is loading.
+	/// </summary>
+	public bool IsLoading { get; protected set; }
+
+	/// <summary>
+	/// The view the screen fragment is added to.
+	/// </summary>
+	internal virtual int AnchorId => Resource.Id.fragment_container;
+
+	internal virtual bool HasNavigationBar => false;
+
+	protected virtual ScreenBase ContextualHost => this;
+
+	public BasePresenter GetController()
+	{
+		return ukh;
+	}
+
+	public void SetController(BasePresenter pController)
+	{
+		ukh = pController;
+	}
+
+	/// <summary>
+	/// Set when the screen is shown inside a dialog wrapper.
+	/// </summary>
+	internal void SetWrapper(ControllerWrapper pWrapper)
+	{
+		wrapper = pWrapper;
+	}
+
+	public virtual void Init()
+	{
+	}
+
+	public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		InitView(inflater, container, savedInstanceState);
+		View action = ScreenView?.FindViewById(Resource.Id.action_button);
+		if (action != null)
+			action.Click += (sender, e) => ActionButtonWasPressed();
+		UpdateChrome();
+		return ScreenView;
+	}
+
+	/// <summary>
+	/// The title shown above the screen and its style.
+	/// </summary>
+	protected string HeaderTitle { get; private set; }
+
+	protected DisplayMode HeaderMode { get; private set; }
+
+	protected bool HeaderVisible { get; private set; }
+
+	protected void SetHeader(DisplayMode pMode, string pTitle, bool pVisible)
+	{
+		HeaderMode = pMode;
+		HeaderTitle = pTitle;
+		HeaderVisible = pVisible;
+		UpdateChrome();
+	}
+
+	/// <summary>
+	/// The text of the screen's main button; pressing it calls ActionButtonWasPressed.
+	/// </summary>
+	protected string ActionText { get; private set; }
+
+	public bool ActionEnabled { get; set; } = true;
+
+	protected bool ActionVisible { get; private set; }
+
+	protected void SetActionButton(string pText, bool pEnabled, bool pVisible)
+	{
+		ActionText = pText;
+		ActionEnabled = pEnabled;
+		ActionVisible = pVisible;
+		UpdateChrome();
+	}
+
+	/// <summary>
+	/// Shows or hides the loader of the main button, together with the button's state.
+	/// </summary>
+	protected void ToggleActionLoader(bool pLoading, bool pEnabled, bool pVisible)
+	{
+		IsLoading = pLoading;
+		SetActionButton(ActionText, pEnabled, pVisible);
+	}
+
+	protected void SetActionEnabled(bool pEnabled)
+	{
+		ActionEnabled = pEnabled;
+		UpdateChrome();
+	}
+
+	private void UpdateChrome()
+	{
+		if (ScreenView == null)
+			return;
+		if (ScreenView.FindViewById(Resource.Id.screen_title) is Android.Widget.TextView title)
+		{
+			title.Text = HeaderTitle;
+			title.Visibility = HeaderVisible ? ViewStates.Visible : ViewStates.Gone;
+		}
+		if (ScreenView.FindViewById(Resource.Id.action_button) is Android.Widget.TextView action)
+		{
+			action.Text = ActionText;
+			action.Enabled = ActionEnabled;
+			action.Visibility = ActionVisible ? ViewStates.Visible : ViewStates.Gone;
+		}
+	}
+
+	/// <summary>
+	/// Builds the views, then fills them from the presenter's data.
+	/// </summary>
+	protected virtual void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		PrepareView(inflater, container);
+		ManageData();
+		ManageView();
+	}
+
+	protected virtual void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+	}
+
+	/// <summary>
+	/// Reads what the screen shows from its presenter.
+	/// </summary>
+	protected abstract void ManageData();
+
+	/// <summary>
+	/// Draws the data read by ManageData.
+	/// </summary>
+	protected virtual void ManageView()
+	{
+	}
+
+	/// <summary>
+	/// Redraws the screen once the presenter has loaded its data.
+	/// </summary>
+	public virtual void SetDataLoaded()
+	{
+		if (ScreenView == null)
+			return;
+		ManageData();
+		ManageView();
+	}
+
+	/// <summary>
+	/// Returns whether the screen handled the back press itself.
+	/// </summary>
+	internal virtual bool BackButtonWasPressed()
+	{
+		if (ap_)
+		{
+			CloseContextualView();
+			return true;
+		}
+		return false;
+	}
+
+	protected virtual void ActionButtonWasPressed()
+	{
+	}
+
+	internal virtual void SearchButtonWasPressed()
+	{
+	}
+
+	/// <summary>
+	/// Shows a panel over this screen; the option menu stays only when keepOptionMenu is set.
+	/// </summary>
+	internal virtual void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
+	{
+		ScreenBase host = ContextualHost;
+		frag.SetHost(host);
+		ap_ = lu.telvevel.snetmobile.smobile.ActivityRouter.PushContextual(frag, host);
+		if (ap_ && !keepOptionMenu)
+			HasOptionsMenu = false;
+	}
+
+	internal virtual void CloseContextualView()
+	{
+		if (!ap_)
+			return;
+		lu.telvevel.snetmobile.smobile.ActivityRouter.PopContextual();
+		ap_ = false;
+		HasOptionsMenu = true;
+	}
+
+	/// <summary>
+	/// Closes the soft keyboard the screen may have opened.
+	/// </summary>
+	protected void HideKeyboard()
+	{
+		if (ScreenView == null)
+			return;
+		var keyboard = (Android.Views.InputMethods.InputMethodManager)ScreenView.Context.GetSystemService(Android.Content.Context.InputMethodService);
+		keyboard?.HideSoftInputFromWindow(ScreenView.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
+	}
+
+	public virtual void ToggleLoader(bool enabled)
+	{
+		IsLoading = enabled;
+	}
+
+	public virtual void Block()
+	{
+		IsBlocked = true;
+	}
+
+	public virtual void Unblock()
+	{
+		IsBlocked = false;
+	}
+
+	public virtual void BlockForAction(int pAction)
+	{
+		Block();
+	}
+
+	public virtual void UnblockForAction(int pAction, bool pSuccess = true)
+	{
+		Unblock();
+	}
+
+	public void ShowFeedback(bool pSuccess, string pText, Action pCB = null, bool pSticky = false)
+	{
+		DialogFactory.CreateAlert(pSuccess, pText, pCB, pSticky, true).Show();
+	}
+
+	public void ShowFeedbackChain(bool pSuccess, IMessageIterator pHandler, Action pCB, bool pSticky)
+	{
+		DialogFactory.CreateCustom(pSuccess, pHandler, pCB, pSticky, true).Show();
+	}
+
+	public void ShowFeedbackImage(bool pSuccess, SImages pImg, string pText, Action pCB = null, bool pSticky = false)
+	{
+		DialogFactory.CreateWithImages(pSuccess, pText, pCB, pSticky, true, pImg).Show();
+	}
+
+	public void ShowPrompt(string pText, Action pOkCB, Action pKoCB)
+	{
+		DialogFactory.CreateConfirm(pText, pOkCB, pKoCB, true).Show();
+	}
+
+	public void ShowPrompt(string pText, string confirmNo, string confirmYes, Action pOkCB, Action pKoCB)
+	{
+		DialogFactory.CreateYesNo(pText, confirmNo, confirmYes, pOkCB, pKoCB, true).Show();
+	}
+
+	public void ShowFeedbackAction(bool pSuccess, string pText, string pBtnText, Action pCB, Action pButtonCB, bool pSticky = true)
+	{
+		DialogFactory.CreateOptions(pSuccess, pText, pBtnText, pCB, true).Show();
+	}
+
+	public void ShowPromptChain(IConfirmationDialog pHandler)
+	{
+		DialogFactory.CreateForDomiciliation(pHandler, true).Show();
+	}
+
+	public void ShowInformativePopup(IBannerContent pInfos)
+	{
+		DialogFactory.CreateOptions(true, pInfos.Title, pInfos.Description, pInfos.OkCallback, true).Show();
+	}
+
+	public void ShowInfoBox(IInfoDialog pInfos)
+	{
+		DialogFactory.CreateOptions(true, pInfos.Title, pInfos.Description, pInfos.OkCB, true).Show();
+	}
+
+	public void ShowPermissionSheet(string pTitle, string pDescription, string pCancelText, string pActionText, Action pCallback)
+	{
+		DialogFactory.CreateYesNo(pTitle, pDescription, pActionText, pCallback, null, true).Show();
+	}
+
+	/// <summary>
+	/// Opens a file the presenter has stored in the app's private storage.
+	/// </summary>
+	public void PresentFile(string pFileName, string pFilePath)
+	{
+		lu.telvevel.snetmobile.smobile.ActivityRouter.OpenPrivateFile(pFilePath);
+	}
+
+	public void DismissInfoBox()
+	{
+		lu.telvevel.snetmobile.smobile.ActivityRouter.ClearFeedback();
+	}
+}

@@ -1,0 +1,44 @@
+// The presenter-side interfaces that screens of S–Z name in their base lists. None is called
+// through: each marks the presenter named beside it, and the views reach their presenters by class.
+interface im { }                        // SPensionSignaturePage
+interface ip { }                        // ScannerPresenterBase
+interface IPublicityScreen { }          // SPensionPublicityPage
+interface ISPensionDashboardHost { }    // SPensionDashboardPage
+interface ISigningPage { }              // SPensionSigningPage
+interface IPage { }                     // SPensionSimulationPage
+interface IRotatorItem { }              // SavingGoalPresenter
+interface ISavingGoalPaymentModel { }   // SavingGoalPaymentScreen
+interface IRefreshable { }             // SavingGoalsScreen2
+interface IPageSign : IPdfDocumentView { }   // SignDocumentsPage, the view of SPensionSigningPage
+interface ISignatureRequestContract { } // SignatureRequestPage, InformationItem
+interface ISignDocScreen { }            // InformationItem
+interface IPaymentPage { }              // SinglePaymentPage
+interface ISigningInstructionsModel { } // SigningInstructionsStep
+interface IScreenshotScreen { }         // ScreenshotSendFragment
+interface CDUMainActivity : IViewPresenter { } // MobileDebugFragment, the view of ScreenshotSendFragment
+interface IConsentDetailsView : IViewPresenter { } // ScreenBase2, the view of ConsentAuthorisationDetailsPage
+interface gh { }                        // SignDocumentPage
+interface pi : IViewPresenter { }       // the view of SignDocumentPage
+interface ISamlAuthorizationPresenter { } // SamlAuthorizationPage
+interface IProductSwitchPresenter { }   // SamlAuthorizationPage
+interface IListHost { }                // SearchableListFragment
+interface IMultiSelectListener { }      // SelectableListBase
+interface ISectionPresenter { }         // SectionPage
+interface IBackable { }                 // WorkflowOptionsScreen, AuthPinScreen
+interface IAuthOptionsPresenter { }     // WorkflowOptionsScreen
+interface IBankingChain { }             // TppConsentBase
+interface ITokenActivationPresenter { } // TokenActivationScreen
+interface IZipCodeScreen { }            // smZipCodeViewModel
+interface ICountrySelectionScreen { }   // smZipCodeViewModel
+interface ISelectionListScreen { }      // smZipCodeViewModel
+interface em { }                        // TaxInfoPage
+interface gw { }                        // WordBookPage
+interface dy { }                        // VpoContractSigningPage
+interface av { }                        // TransferDomiciliationPage
+interface bx { }                        // CurrencyPickerPage
+interface by { }                        // PackageSelectionPage
+interface it { }                        // TransactionHistoryPageBase
+interface rq { }                        // TransactionHistoryPage
+interface ICodeScreen : IViewPresenter { }        // CodeEntryFragment, the view of TokenActivationScreen
+interface IRefreshableScreen : IViewPresenter { } // ToggleScreen, the view of CardAddressPage
+interface ICityStreetView : IViewPresenter { }   // SelectableListPage2, the view of CityStreetPickerBase

@@ -1,0 +1,10 @@
+namespace core2
+{
+    /// <summary>
+    /// Why a web view failed to load its page.
+    /// </summary>
+    public enum WebViewError
+    {
+        Http
+    }
+}

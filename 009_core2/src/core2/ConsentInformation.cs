@@ -1,0 +1,8 @@
+namespace core2
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.mobilebank.example/")]
+    public class ConsentInformation {
+    }
+}

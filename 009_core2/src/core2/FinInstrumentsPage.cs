@@ -1,0 +1,9 @@
+namespace core2
+{
+    public enum FinInstrumentsPage
+    {
+        AUTO,
+        ORDER_BOOK,
+        STORE
+    }
+}

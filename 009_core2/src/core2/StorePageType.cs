@@ -1,0 +1,8 @@
+namespace core2
+{
+    public enum StorePageType
+    {
+        Store,
+        Orders
+    }
+}

@@ -1,0 +1,9 @@
+namespace lu.telvevel.snetmobile
+{
+    public enum CropperShape
+    {
+        Circle,
+        Hole,
+        Square
+    }
+}

@@ -1,0 +1,10 @@
+namespace lu.telvevel.snetmobile
+{
+	public enum ExpandableGroupMode
+	{
+		LoadedExpanded,
+		LoadedNotExpanded,
+		NotLoaded,
+		Stub
+	}
+}

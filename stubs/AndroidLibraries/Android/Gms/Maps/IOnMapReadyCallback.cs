@@ -1,0 +1,10 @@
+// Stand-in for Android.Gms.Maps.IOnMapReadyCallback (Android library, not available here): told when the map is ready.
+using Android.Runtime;
+
+namespace Android.Gms.Maps
+{
+    public interface IOnMapReadyCallback : IJavaObject
+    {
+        void OnMapReady(GoogleMap googleMap);
+    }
+}

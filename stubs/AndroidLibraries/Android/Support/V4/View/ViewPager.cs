@@ -1,0 +1,91 @@
+// Stand-in for Android.Support.V4.View.ViewPager (Android library, not available here): holds every page its adapter makes and shows the current one; a page change is reported to its listeners.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Support.V4.View
+{
+    public class ViewPager : ViewGroup
+    {
+        readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
+
+        PagerAdapter adapter;
+
+        public ViewPager(Context context) : base(context)
+        {
+        }
+
+        public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public int CurrentItem { get; private set; }
+
+        public PagerAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                if (adapter != null)
+                    adapter.Changed -= Populate;
+                adapter = value;
+                if (adapter != null)
+                    adapter.Changed += Populate;
+                CurrentItem = 0;
+                Populate();
+            }
+        }
+
+        void Populate()
+        {
+            RemoveAllViews();
+            for (int position = 0; adapter != null && position < adapter.Count; position++)
+                adapter.InstantiateItem(this, position);
+        }
+
+        public void AddOnPageChangeListener(IOnPageChangeListener listener)
+        {
+            listeners.Add(listener);
+        }
+
+        public void SetCurrentItem(int item, bool smoothScroll)
+        {
+            if (adapter == null || item < 0 || item >= adapter.Count || item == CurrentItem)
+                return;
+            CurrentItem = item;
+            foreach (var listener in listeners.ToArray())
+                listener.OnPageSelected(item);
+        }
+
+        public interface IOnPageChangeListener : IJavaObject
+        {
+            void OnPageScrollStateChanged(int state);
+
+            void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels);
+
+            void OnPageSelected(int position);
+        }
+
+        public class SimpleOnPageChangeListener : Java.Lang.Object, IOnPageChangeListener
+        {
+            public virtual void OnPageScrollStateChanged(int state)
+            {
+            }
+
+            public virtual void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
+            {
+            }
+
+            public virtual void OnPageSelected(int position)
+            {
+            }
+        }
+    }
+}

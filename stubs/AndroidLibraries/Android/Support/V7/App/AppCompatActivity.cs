@@ -1,0 +1,28 @@
+// Stand-in for Android.Support.V7.App.AppCompatActivity (Android library, not available here): the support library's activity base.
+using System;
+using Android.Runtime;
+using Android.Support.V4.App;
+
+namespace Android.Support.V7.App
+{
+    public class AppCompatActivity : FragmentActivity
+    {
+        public AppCompatActivity()
+        {
+        }
+
+        protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public ActionBar SupportActionBar { get; private set; }
+
+        /// <summary>
+        /// The toolbar becomes the activity's app bar.
+        /// </summary>
+        public void SetSupportActionBar(Android.Support.V7.Widget.Toolbar toolbar)
+        {
+            SupportActionBar = toolbar == null ? null : new ActionBar(toolbar);
+        }
+    }
+}

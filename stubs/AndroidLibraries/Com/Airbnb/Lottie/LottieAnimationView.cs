@@ -1,0 +1,58 @@
+// Stand-in for Com.Airbnb.Lottie.LottieAnimationView (Android library, not available here): plays a Lottie animation; keeps its progress and whether it plays, and a play reports its end at once.
+using System;
+using System.Collections.Generic;
+using Android.Animation;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Widget;
+
+namespace Com.Airbnb.Lottie
+{
+    public class LottieAnimationView : ImageView
+    {
+        readonly List<Animator.IAnimatorListener> listeners = new List<Animator.IAnimatorListener>();
+
+        public LottieAnimationView(Context context) : base(context)
+        {
+        }
+
+        public LottieAnimationView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        protected LottieAnimationView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public float Progress { get; set; }
+
+        public int MaxFrame { get; private set; }
+
+        public bool IsAnimating { get; private set; }
+
+        public void SetMaxFrame(int maxFrame)
+        {
+            MaxFrame = maxFrame;
+        }
+
+        public void AddAnimatorListener(Animator.IAnimatorListener listener)
+        {
+            listeners.Add(listener);
+        }
+
+        public void PlayAnimation()
+        {
+            IsAnimating = true;
+            Progress = 1;
+            IsAnimating = false;
+            foreach (var listener in listeners.ToArray())
+                listener.OnAnimationEnd(null);
+        }
+
+        public void PauseAnimation()
+        {
+            IsAnimating = false;
+        }
+    }
+}

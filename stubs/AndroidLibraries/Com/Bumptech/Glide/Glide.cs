@@ -1,0 +1,10 @@
+// Stand-in for Com.Bumptech.Glide.Glide (Android library, not available here): entry point of the image loader.
+using Android.Content;
+
+namespace Com.Bumptech.Glide
+{
+    public class Glide : Java.Lang.Object
+    {
+        public static RequestManager With(Context context) => new RequestManager();
+    }
+}

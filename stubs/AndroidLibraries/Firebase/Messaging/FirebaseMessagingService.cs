@@ -1,0 +1,9 @@
+// Stand-in for Firebase.Messaging.FirebaseMessagingService (Firebase messaging library, not available here): receives push messages; none arrive here.
+using Android.App;
+
+namespace Firebase.Messaging
+{
+    public class FirebaseMessagingService : Service
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Android.Content.DialogButtonType (Android host, not available here): which button of a dialog.
+namespace Android.Content
+{
+    public enum DialogButtonType
+    {
+        Positive = -1,
+        Negative = -2,
+        Neutral = -3
+    }
+}

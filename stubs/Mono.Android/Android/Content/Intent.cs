@@ -1,0 +1,159 @@
+// Stand-in for Android.Content.Intent (Android host, not available here): names an activity or an action, with data and extras.
+using System.Collections.Generic;
+using Android.OS;
+
+namespace Android.Content
+{
+    public class Intent : Java.Lang.Object, IParcelable
+    {
+        public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionSend = "android.intent.action.SEND";
+        public const string ActionSendMultiple = "android.intent.action.SEND_MULTIPLE";
+        public const string CategoryDefault = "android.intent.category.DEFAULT";
+        public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
+        public const string ExtraStream = "android.intent.extra.STREAM";
+        public const string ExtraSubject = "android.intent.extra.SUBJECT";
+        public const string ExtraText = "android.intent.extra.TEXT";
+
+        readonly Bundle extras = new Bundle();
+        readonly List<string> categories = new List<string>();
+
+        public Intent()
+        {
+        }
+
+        public Intent(string action)
+        {
+            Action = action;
+        }
+
+        public Intent(string action, Android.Net.Uri uri) : this(action)
+        {
+            Data = uri;
+        }
+
+        public Intent(Context packageContext, System.Type type)
+        {
+            ActivityType = type;
+        }
+
+        internal System.Type ActivityType { get; }
+
+        public string Action { get; set; }
+
+        public Android.Net.Uri Data { get; set; }
+
+        public string Type { get; set; }
+
+        public ActivityFlags Flags { get; set; }
+
+        public ICollection<string> Categories => categories;
+
+        public Bundle Extras => extras.KeySet().Count == 0 ? null : new Bundle(extras);
+
+        /// <summary>
+        /// There is no chooser here: the target intent itself is returned.
+        /// </summary>
+        public static Intent CreateChooser(Intent target, string title)
+        {
+            return target;
+        }
+
+        public Intent SetAction(string action)
+        {
+            Action = action;
+            return this;
+        }
+
+        public Intent SetData(Android.Net.Uri data)
+        {
+            Data = data;
+            return this;
+        }
+
+        public Intent SetDataAndType(Android.Net.Uri data, string type)
+        {
+            Data = data;
+            Type = type;
+            return this;
+        }
+
+        public Intent SetType(string type)
+        {
+            Type = type;
+            return this;
+        }
+
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
+            return this;
+        }
+
+        public Intent AddCategory(string category)
+        {
+            categories.Add(category);
+            return this;
+        }
+
+        public bool HasExtra(string name)
+        {
+            return extras.ContainsKey(name);
+        }
+
+        public Intent PutExtra(string name, string value)
+        {
+            extras.Put(name, value);
+            return this;
+        }
+
+        public Intent PutExtra(string name, int value)
+        {
+            extras.Put(name, value);
+            return this;
+        }
+
+        public Intent PutExtra(string name, bool value)
+        {
+            extras.Put(name, value);
+            return this;
+        }
+
+        public Intent PutExtra(string name, IParcelable value)
+        {
+            extras.Put(name, value);
+            return this;
+        }
+
+        public Intent PutParcelableArrayListExtra(string name, IList<IParcelable> value)
+        {
+            extras.Put(name, value);
+            return this;
+        }
+
+        public string GetStringExtra(string name)
+        {
+            return extras.GetString(name);
+        }
+
+        public int GetIntExtra(string name, int defaultValue)
+        {
+            return extras.GetInt(name, defaultValue);
+        }
+
+        public bool GetBooleanExtra(string name, bool defaultValue)
+        {
+            return extras.GetBoolean(name, defaultValue);
+        }
+
+        public IParcelable GetParcelableExtra(string name)
+        {
+            return extras.GetParcelable(name);
+        }
+
+        public IList<IParcelable> GetParcelableArrayListExtra(string name)
+        {
+            return extras.Get(name) as IList<IParcelable>;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Android.Content.PM.Permission (Android host, not available here): whether a permission is granted.
+namespace Android.Content.PM
+{
+    public enum Permission
+    {
+        Denied = -1,
+        Granted = 0
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Android.Database.ICursor (Android host, not available here): rows returned by a content query.
+using Android.Runtime;
+
+namespace Android.Database
+{
+    public interface ICursor : IJavaObject
+    {
+        bool MoveToFirst();
+
+        int GetColumnIndex(string columnName);
+
+        string GetString(int columnIndex);
+
+        void Close();
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Android.Graphics.TypefaceStyle (Android host, not available here): the style of a typeface.
+namespace Android.Graphics
+{
+    public enum TypefaceStyle
+    {
+        Normal = 0,
+        Bold = 1,
+        Italic = 2,
+        BoldItalic = 3
+    }
+}

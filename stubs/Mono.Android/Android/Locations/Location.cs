@@ -1,0 +1,17 @@
+// Stand-in for Android.Locations.Location (Android host, not available here): a position fix.
+namespace Android.Locations
+{
+    public class Location : Java.Lang.Object
+    {
+        public Location(string provider)
+        {
+            Provider = provider;
+        }
+
+        public string Provider { get; }
+
+        public double Latitude { get; set; }
+
+        public double Longitude { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Android.OS.Message (Android host, not available here): a message a handler receives, identified by What.
+namespace Android.OS
+{
+    public sealed class Message : Java.Lang.Object
+    {
+        internal Message(int what)
+        {
+            What = what;
+        }
+
+        public int What { get; }
+    }
+}

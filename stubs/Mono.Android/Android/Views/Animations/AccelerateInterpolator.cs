@@ -1,0 +1,8 @@
+// Stand-in for Android.Views.Animations.AccelerateInterpolator (Android host, not available here): starts slowly and speeds up.
+namespace Android.Views.Animations
+{
+    public class AccelerateInterpolator : Java.Lang.Object, IInterpolator
+    {
+        public float GetInterpolation(float input) => input * input;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Android.Views.Animations.Transformation (Android host, not available here): the frame an animation applies.
+namespace Android.Views.Animations
+{
+    public class Transformation : Java.Lang.Object
+    {
+        public virtual float Alpha { get; set; } = 1;
+    }
+}

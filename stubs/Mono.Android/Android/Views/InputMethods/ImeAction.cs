@@ -1,0 +1,13 @@
+// Stand-in for Android.Views.InputMethods.ImeAction (Android host, not available here): the action key shown by the soft keyboard.
+namespace Android.Views.InputMethods
+{
+    public enum ImeAction
+    {
+        None = 1,
+        Go = 2,
+        Search = 3,
+        Send = 4,
+        Next = 5,
+        Done = 6
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Android.Views.KeyEvent (Android host, not available here): one key press or release.
+namespace Android.Views
+{
+    public class KeyEvent : Java.Lang.Object
+    {
+        public KeyEvent(KeyEventActions action, Keycode code)
+        {
+            Action = action;
+            KeyCode = code;
+        }
+
+        public KeyEventActions Action { get; }
+
+        public Keycode KeyCode { get; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Android.Views.ShowAsAction (Android host, not available here): whether a menu item shows in the app bar.
+using System;
+
+namespace Android.Views
+{
+    [Flags]
+    public enum ShowAsAction
+    {
+        Never = 0,
+        IfRoom = 1,
+        Always = 2
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Android.Views.StatusBarVisibility (Android host, not available here): whether the system bars show.
+namespace Android.Views
+{
+    public enum StatusBarVisibility
+    {
+        Visible = 0,
+        Hidden = 1
+    }
+}

@@ -1,0 +1,94 @@
+// Stand-in for Android.Widget.AdapterView (Android host, not available here): a view group whose children come from an adapter; a click on a child raises ItemClick.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public abstract class AdapterView : ViewGroup
+    {
+        protected AdapterView(Context context) : base(context)
+        {
+        }
+
+        protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        protected AdapterView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public event EventHandler<ItemClickEventArgs> ItemClick;
+
+        internal abstract IListAdapter ItemSource { get; }
+
+        /// <summary>
+        /// Builds one child per adapter item, each of which raises ItemClick when clicked.
+        /// </summary>
+        internal void Populate()
+        {
+            RemoveAllViews();
+            IListAdapter adapter = ItemSource;
+            for (int position = 0; adapter != null && position < adapter.Count; position++)
+            {
+                View item = adapter.GetView(position, null, this);
+                int at = position;
+                item.Click += (sender, e) => PerformItemClick(item, at, adapter.GetItemId(at));
+                AddView(item);
+            }
+        }
+
+        public bool PerformItemClick(View view, int position, long id)
+        {
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
+            return ItemClick != null;
+        }
+
+        public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+
+        public class ItemSelectedEventArgs : EventArgs
+        {
+            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id)
+            {
+                Parent = parent;
+                View = view;
+                Position = position;
+                Id = id;
+            }
+
+            public AdapterView Parent { get; }
+
+            public View View { get; }
+
+            public int Position { get; }
+
+            public long Id { get; }
+        }
+
+        public class ItemClickEventArgs : EventArgs
+        {
+            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+            {
+                Parent = parent;
+                View = view;
+                Position = position;
+                Id = id;
+            }
+
+            public AdapterView Parent { get; }
+
+            public View View { get; }
+
+            public int Position { get; }
+
+            public long Id { get; }
+        }
+    }
+}

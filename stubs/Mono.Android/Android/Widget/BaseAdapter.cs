@@ -1,0 +1,48 @@
+// Stand-in for Android.Widget.BaseAdapter (Android host, not available here): an adapter that tells its lists when its data changed.
+using System;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public abstract class BaseAdapter : Java.Lang.Object, IListAdapter
+    {
+        internal event Action Changed;
+
+        public abstract int Count { get; }
+
+        public virtual bool HasStableIds => false;
+
+        public virtual int ViewTypeCount => 1;
+
+        public abstract Java.Lang.Object GetItem(int position);
+
+        public abstract long GetItemId(int position);
+
+        public abstract View GetView(int position, View convertView, ViewGroup parent);
+
+        public virtual int GetItemViewType(int position)
+        {
+            return 0;
+        }
+
+        public virtual bool IsEnabled(int position)
+        {
+            return true;
+        }
+
+        public virtual bool AreAllItemsEnabled()
+        {
+            return true;
+        }
+
+        public virtual void NotifyDataSetChanged()
+        {
+            Changed?.Invoke();
+        }
+
+        public virtual void NotifyDataSetInvalidated()
+        {
+            Changed?.Invoke();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Android.Widget.ISectionIndexer (Android host, not available here): an adapter that groups its items into sections for fast scrolling.
+using Android.Runtime;
+
+namespace Android.Widget
+{
+    public interface ISectionIndexer : IJavaObject
+    {
+        int GetPositionForSection(int sectionIndex);
+
+        int GetSectionForPosition(int position);
+
+        Java.Lang.Object[] GetSections();
+    }
+}

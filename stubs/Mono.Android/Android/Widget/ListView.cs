@@ -1,0 +1,31 @@
+// Stand-in for Android.Widget.ListView (Android host, not available here): a vertical list of adapter items.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class ListView : AbsListView
+    {
+        public Graphics.Drawables.Drawable Divider { get; set; }
+
+        public int DividerHeight { get; set; }
+
+        public ListView(Context context) : base(context)
+        {
+        }
+
+        public ListView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public ListView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        protected ListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+    }
+}
