@@ -27,7 +27,7 @@ internal sealed class MessageListHost : TypedFragmentHost<AccountsPage>
 
 	public void AddMessage(RotatorItem item)
 	{
-		(messageList.Adapter as ViewListAdapter).e(item);
+		(messageList.Adapter as ViewListAdapter).AddItem(item);
 		ScrollToEndLater();
 	}
 
@@ -43,7 +43,7 @@ internal sealed class MessageListHost : TypedFragmentHost<AccountsPage>
 
 	public void AddMessages(RotatorItem[] items)
 	{
-		(messageList.Adapter as ViewListAdapter).c(items);
+		(messageList.Adapter as ViewListAdapter).AddItems(items);
 		ScrollToEndLater();
 	}
 
@@ -79,7 +79,7 @@ internal sealed class MessageActionHost : TypedFragmentHost<AccountsPage>
 		base.BlockForAction(pAction);
 		if (pAction != 1001)
 			return;
-		actionButton.d();
+		actionButton.StartLoading();
 	}
 
 	/// <summary>
@@ -90,7 +90,7 @@ internal sealed class MessageActionHost : TypedFragmentHost<AccountsPage>
 		base.UnblockForAction(pAction, pSuccess);
 		if (pAction != 1001)
 			return;
-		actionButton.e();
+		actionButton.StopLoading();
 	}
 
 	internal override void NotifyDataSetChanged()
@@ -123,7 +123,15 @@ internal class AccountsPage : TypedTabbedPageContainer<OptInPresenter>, IMessage
 	public override void OnStop()
 	{
 		base.OnStop();
-		i();
+		HideKeyboard();
+	}
+
+	/// <summary>
+	/// Once the messages have run, the button that accepts the conditions is shown.
+	/// </summary>
+	public void ShowConditions()
+	{
+		doneButton.Visibility = ViewStates.Visible;
 	}
 
 	public void ShowTransition()
@@ -176,6 +184,7 @@ internal class PfmCategoriesScreen : PfmBaseScreen
 	private View contentView;
 	private View goalsEmptyState;
 	private ImageView pictoImage;
+	private lu.telvevel.snetmobile.SPagerIndicator pagerIndicator;
 
 	internal override bool HasNavigationBar
 	{
@@ -214,7 +223,7 @@ internal class PfmCategoriesScreen : PfmBaseScreen
 			ShowInOutEmptyState();
 			return;
 		}
-		b.BindTo(viewPager);
+		pagerIndicator.BindTo(viewPager);
 		// Reuses an adapter already set, for example by ReloadData, instead of replacing it.
 		if (viewPager.Adapter == null)
 			viewPager.Adapter = pagerAdapter = new CategoryPagerAdapter(base.Page.Navigation.categorisationOverview, delegate(PFMCategoryEnum pCat)
@@ -326,6 +335,15 @@ internal class PfmSettingsPage : SequentialPage<PfmSettingsPresenter>, IRefresha
 	public PfmSettingsPage()
 	{
 	}
+
+	/// <summary>
+	/// Rebuilds the menu from the presenter, so a change of the user's state shows at once.
+	/// </summary>
+	public void Refresh()
+	{
+		menuNodes = base.Page.CanNavigateTo();
+		menuList.SetAdapter(menuAdapter = new ExpandableItemAdapter(Activity, menuNodes));
+	}
 }
 
 internal class AccountManagementPage : SequentialPage<AccountManagementPresenter>, IAccountManagementView, IViewPresenter
@@ -382,6 +400,6 @@ internal class AccountManagementPage : SequentialPage<AccountManagementPresenter
 		// Only action 1 sets the flag.
 		if (pAction != 1)
 			return;
-		ac = true;
+		IsLoading = true;
 	}
 }

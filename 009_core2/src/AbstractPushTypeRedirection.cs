@@ -44,6 +44,47 @@ internal abstract class RedirectablePush {
         return true;
     }
 
+    /// <summary>
+    /// Reads the push from its source; it becomes active only when it has an id, a title and a
+    /// redirect.
+    /// </summary>
+    protected void Initiate() {
+        PushId = ExtractValue(PUSH_ID_KEY);
+        Title = ExtractValue(TITLE_KEY);
+        TypeId = ExtractInt(ExtractValue(TYPE_ID_KEY)) ?? 0;
+        PushTypeEnum type = ExtractTypeEnum(ExtractValue(TYPE_ID_KEY)) ?? PushTypeEnum.DEFAULT;
+        PushInfo = new PushInfo(type, new ID(ExtractValue(REF_KEY), TypeId), ExtractBody(), PushSchedule.Parse(ExtractValue(CONV_CHALLENGE_KEY)));
+        redirectCB = RedirectFor(type);
+        IsActive = SetupValues();
+    }
+
+    /// <summary>
+    /// Orders open their detail, account credits their transaction, news and Payconiq pushes their
+    /// screens; any other push leads nowhere.
+    /// </summary>
+    private static Action<RedirectWithContext> RedirectFor(PushTypeEnum pType) {
+        switch (pType) {
+            case PushTypeEnum.SECURITY_TOTAL_EXECUTION:
+            case PushTypeEnum.SECURITY_PARTIAL_EXECUTION:
+            case PushTypeEnum.SECURITY_TOTAL_REVERSAL:
+            case PushTypeEnum.SECURITY_PARTIAL_REVERSAL:
+            case PushTypeEnum.SECURITY_TOTAL_CANCELLATION:
+            case PushTypeEnum.SECURITY_PARTIAL_CANCELLATION:
+            case PushTypeEnum.SECURITY_ORDER_REFUSED_MANUALLY:
+            case PushTypeEnum.SECURITY_CANCEL_INQUIRY_DENIED:
+                return smobile.Navigator.RedirectToOrderDetailFromContext;
+            case PushTypeEnum.ACCOUNT_CREDIT_EVENT:
+                return smobile.Navigator.RedirectToTransactionDetailFromContext;
+            case PushTypeEnum.NEWSCENTER_AUTH_REQUEST:
+            case PushTypeEnum.NEWSCENTER_SIGNATURE_REQUEST:
+                return smobile.Navigator.RedirectToNewsCenter;
+            case PushTypeEnum.PAYCONIQ_CREDIT_EVENT:
+                return smobile.Navigator.RedirectToPayconiqDashboard;
+            default:
+                return pContext => { };
+        }
+    }
+
     private PushTypeEnum? ExtractTypeEnum(String pStr) {
         if (pStr == null) return null;
         PushTypeEnum parsedType;
@@ -73,6 +114,13 @@ internal abstract class RedirectablePush {
 }
 
 internal class PushInfo {
+
+    public PushInfo(PushTypeEnum pPushType, core2.ID pId, String pBody, PushSchedule pSchedule) {
+        PushType = pPushType;
+        Id = pId;
+        Body = pBody;
+        Schedule = pSchedule;
+    }
 
     public PushTypeEnum PushType { get; private set; }
     public core2.ID Id { get; private set; }

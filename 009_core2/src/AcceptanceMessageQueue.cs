@@ -62,6 +62,15 @@ internal class AcceptanceMessageQueue : IConfirmationDialog
         return _acceptanceMessages?.Count > 0 && _acceptanceMessages[0] != null ? true : false;
     }
 
+    /// <summary>
+    /// The head message counts as accepted and leaves the queue.
+    /// </summary>
+    public void MoveToNext()
+    {
+        acceptedMessages.Add(new AcceptanceMessageAccepted());
+        _acceptanceMessages.RemoveAt(0);
+    }
+
     public string GetLongestMessage()
     {
         // Returns null for an empty queue; a null message or text throws here.

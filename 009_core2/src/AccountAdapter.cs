@@ -12,7 +12,7 @@ internal sealed class AccountAdapter : AccountAdapterBase, View.IOnClickListener
         var item = new OpenBankProductRowView(activity.LayoutInflater, product, showBalance);
 
         pConvertView = item.Inflate();
-        item.a.SetOnClickListener(this);
+        item.ItemView.SetOnClickListener(this);
         return pConvertView;
     }
 }

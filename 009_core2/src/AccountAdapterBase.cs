@@ -23,6 +23,13 @@ internal class AccountAdapterBase : BaseAdapter
         }
     }
 
+    public AccountAdapterBase(Activity pActivity, OpenBankProduct[] pProducts, bool pShowBalance)
+    {
+        activity = pActivity;
+        Products = pProducts;
+        showBalance = pShowBalance;
+    }
+
     protected virtual View GetViewState(View pConvertView, OpenBankProduct product)
     {
         // A convert view is reused only when its Tag holds an OpenBankProductView. Otherwise a new

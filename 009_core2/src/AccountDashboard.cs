@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using core2;
 
-internal partial class AccountDashboard : ScreenBase3<IPfmView>, ag, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IRibDownload {
+internal partial class AccountDashboard : ScreenBase3<IPfmView>, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IRibDownload {
 	public const int HistoryMode = 1;
 	public const int FutureMode = 2;
 	public const int HistoryKind = 1;
@@ -370,7 +370,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, ag, IScreen, IR
 	}
 
 	public bool EnsureConnected() {
-		if (!smobile.eventRouter.b()) {
+		if (!smobile.eventRouter.IsSessionActive()) {
 			smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(42402), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(42416), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(42386), Dict.Main), null);
 			return false;
 		}
@@ -378,7 +378,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, ag, IScreen, IR
 	}
 
 	public bool ShouldOpenDetails(ID transactionId) {
-		return this.OpenTransactionDetails(transactionId, this.View);
+		return this.InvokeDocument(transactionId, this.View);
 	}
 
 	/// <summary>

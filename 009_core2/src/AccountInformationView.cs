@@ -37,7 +37,7 @@ internal class AccountInformationView : SwitchablePageBase
         // that opens the account action.
         if (!this.SelectedAccount.IsCreditCard() && !this.SelectedAccount.IsSPension())
         {
-            base.d(new ActionButton(new System.Action(this.OpenAccountAction), 2131230756, TranslationExtensions.Translate(StringTable.GetString(126922), core2.Dict.Main)));
+            AddActionButton(new ActionButton(new System.Action(this.OpenAccountAction), 2131230756, TranslationExtensions.Translate(StringTable.GetString(126922), core2.Dict.Main)));
         }
         return;
     }

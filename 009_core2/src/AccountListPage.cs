@@ -22,6 +22,10 @@ internal sealed class AccountListPage : SequentialPage<AccountListScreen>, IAcco
 		}
 	}
 
+	protected override void ManageData()
+	{
+	}
+
 	public void ReloadData(AccountOrigin origin)
 	{
 		// Data is reloaded before the view is rebuilt, so the view reads the fresh data; the

@@ -32,7 +32,7 @@ internal class AccountListHostScreen : TypedHostController<ProductStorePage2>
     private void OnRowClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
     {
         // Assumes that the positions in the list and the order of rpo are the same.
-        base.a.a.u(base.a.a.rpo[e.Position]);
+        Container.Page.OpenProduct(Container.Page.productList[e.Position]);
     }
 
     public void SetAccounts(List<RecordBase> pset)

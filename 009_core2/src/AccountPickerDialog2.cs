@@ -17,7 +17,7 @@ internal sealed class AccountPickerDialog2 : BuyAccountsView, core2.IModalSmall
             return sheet;
         }
         // Buy and sell orders get different titles.
-        return new AccountSelection(OrderTypeExtensions.IsBuy(pOrder.OperationType)
+        return new InstructionDialog5(OrderTypeExtensions.IsBuy(pOrder.OperationType)
             ? TranslationExtensions.Translate(StringTable.GetString(66435), Dict.Main)
             : TranslationExtensions.Translate(StringTable.GetString(66466), Dict.Main), sheet);
     }

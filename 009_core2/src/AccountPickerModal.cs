@@ -14,6 +14,6 @@ sealed class AccountPickerModal : PortfolioAccountsView, core2.IModalSmall
 		{
 			return sheet;
 		}
-		return new AccountPickerPage4(core2.OrderTypeExtensions.IsBuy(order.OperationType) ? TranslationExtensions.Translate("aerCzhd5azy+00KZ_^gSZg", core2.Dict.Main) : TranslationExtensions.Translate("K7d_Kj7Rmzy-cJNVSkKQaw", core2.Dict.Main), sheet);
+		return new InstructionDialog5(core2.OrderTypeExtensions.IsBuy(order.OperationType) ? TranslationExtensions.Translate("aerCzhd5azy+00KZ_^gSZg", core2.Dict.Main) : TranslationExtensions.Translate("K7d_Kj7Rmzy-cJNVSkKQaw", core2.Dict.Main), sheet);
 	}
 }

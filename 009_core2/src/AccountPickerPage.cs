@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using core2;
-using core2.comcore;
 using static core2.Dict;
 
-internal class AccountPickerPage : AccountPickerBase, hl, IAccountValidation, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IBlockRestrictedUsers
+internal class AccountPickerPage : AccountPickerBase, IAccountValidation, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IBlockRestrictedUsers
 {
     public override string Title
     {
@@ -29,7 +28,7 @@ internal class AccountPickerPage : AccountPickerBase, hl, IAccountValidation, IS
     public override void Init()
     {
         base.Init();
-        CreateServiceCall<wsGetCurrentAccountsByBankIn, wsGetCurrentAccountsByBankOut>().SetStartAction(delegate (ServiceContext context, comcoreResultHandler<wsGetCurrentAccountsByBankIn, wsGetCurrentAccountsByBankOut> handler)
+        CreateServiceCall<wsGetCurrentAccountsByBankIn, wsGetCurrentAccountsByBankOut>().SetStartAction(delegate (ServiceContext context, comcore.comcoreResultHandler<wsGetCurrentAccountsByBankIn, wsGetCurrentAccountsByBankOut> handler)
         {
             // Loads current accounts filtered with BankFilterEnum.TPPONLY.
             smobile.comcore.wsGetCurrentAccountsByBank(context, BankFilterEnum.TPPONLY, handler);

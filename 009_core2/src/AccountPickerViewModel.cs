@@ -2,7 +2,7 @@ using System;
 using core2;
 using System.Collections.Generic;
 
-partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IAccountPickerScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 	// Members
 	private List<ListItem> accountItems;
@@ -30,8 +30,8 @@ partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IAccountPicke
 	/// </summary>
 	public bool Navigation
 	{
-		get { return smobile.AppFlags.IsDebugMode; }
-		set { smobile.AppFlags.IsDebugMode = value; }
+		get { return smobile.configStore.IsDebugMode; }
+		set { smobile.configStore.IsDebugMode = value; }
 	}
 
 	// Constructor
@@ -50,6 +50,11 @@ partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IAccountPicke
 		if (Out != null && Out.Accounts != null && Out.Accounts.Length != 0 && this.accountType == default(AccountType))
 			SetAccountsList (Array.ConvertAll (Out.Accounts, ToAccountItem));
         this.SetDataLoaded();
+	}
+
+	private void SetAccountsList(AmountEntry[] pItems)
+	{
+		AccountItems = new List<ListItem>(pItems);
 	}
 
 	public AmountEntry ToAccountItem(PayconiqDetailedAccount detailedAccount)
@@ -123,6 +128,6 @@ partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IAccountPicke
 
 	protected override void CreateNavigationEvent()
 	{
-        smobile.NavigationDispatcher.Create (NavigationEvent.invokePYQAccount, base.Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQAccount, base.Navigation.Source, null);
 	}
 }

@@ -16,7 +16,7 @@ class AccountTypesOverview2 : AccountsOverview
         {
             {
                 100m,
-                Dict.Buy16
+                DictKeys.Buy16
             },
             {
                 111m,
@@ -28,7 +28,7 @@ class AccountTypesOverview2 : AccountsOverview
             },
             {
                 102m,
-                Dict.Buy16
+                DictKeys.Buy16
             }
         };
     }

@@ -1,14 +1,16 @@
 internal partial class ActionBlockingScreen : ScreenBase2<ConsentAuthorisationPage>
 {
+    private ActionButton actionButton;
+
     /// <summary>
     /// Action 4 starts and stops the progress element, if one exists.
     /// </summary>
     public override void BlockForAction(int pAction)
     {
         base.BlockForAction(pAction);
-        if (pAction == 4 && vxu != null)
+        if (pAction == 4 && actionButton != null)
         {
-            vxu.d();
+            actionButton.StartLoading();
         }
     }
 
@@ -19,11 +21,11 @@ internal partial class ActionBlockingScreen : ScreenBase2<ConsentAuthorisationPa
         {
             return;
         }
-        if (vxu != null)
+        if (actionButton != null)
         {
-            vxu.e();
+            actionButton.StopLoading();
         }
         // Cleared after action 4 ends so that a later unblock does not reuse it.
-        vxu = null;
+        actionButton = null;
     }
 }

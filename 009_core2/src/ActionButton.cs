@@ -12,6 +12,8 @@ sealed partial class ActionButton
 	private bool isSticky;
 	private Android.Widget.TextView textView;
 	private Android.Content.Context context;
+	private lu.telvevel.snetmobile.ActionView ulo;
+	private readonly int icon;
 	public int Index
 	{
 		get
@@ -86,6 +88,38 @@ sealed partial class ActionButton
 	}
 	public ActionButton(System.Action callback, string text) : this(callback, text, -1)
 	{
+	}
+	public ActionButton(System.Action callback, string text, int actionId)
+	{
+		this.callback = callback;
+		this.Text = text;
+		this.ActionId = actionId;
+		this.Index = NoValue;
+	}
+	public ActionButton(System.Action callback, int icon, string text) : this(callback, text, NoValue)
+	{
+		this.icon = icon;
+	}
+	public void StartLoading()
+	{
+		this.ulo?.ShowLoading();
+	}
+	public void StopLoading()
+	{
+		this.ulo?.ShowActive();
+	}
+	public void SetBlocked()
+	{
+		this.IsLocked = true;
+		if (this.ulo != null)
+		{
+			this.ulo.ActionMode = lu.telvevel.snetmobile.ActionView.Mode.Inactive;
+		}
+	}
+	public void SetUnlocked()
+	{
+		this.IsLocked = false;
+		this.ulo?.ShowActive();
 	}
 	public void SetText(string value)
 	{

@@ -8,12 +8,8 @@ using Android.Views;
 using Android.Widget;
 
 using core2;
-using core2.Entities;
-using extensions;
 
 using static core2.smobile;
-using Fragment = Android.App.Fragment;
-using static extensions.XUtils;
 
 /// <summary>
 /// Base for pages confirmed through an action button
@@ -72,7 +68,7 @@ abstract class ActionFragment<P, Attachment> : SequentialPage<P> where P : Limit
 		return base.BackButtonWasPressed();
 	}
 
-	public void UpdateActionButton(bool pIsValid) { SetActionButtonMode(ActionButtonLabel, pIsValid, true); }
+	public void UpdateActionButton(bool pIsValid) { SetActionButton(ActionButtonLabel, pIsValid, true); }
 	public override void BlockForAction(int pAction)
 	{
 		// Only action 1 blocks the screen and shows the loading animation; other actions are
@@ -80,7 +76,7 @@ abstract class ActionFragment<P, Attachment> : SequentialPage<P> where P : Limit
 		if (pAction == 1)
 		{
 			base.BlockForAction(pAction);
-			ToggleLoadingAnimation(true, false, true);
+			ToggleActionLoader(true, false, true);
 		}
 	}
 	public override void UnblockForAction(int pAction, bool pSuccess)
@@ -89,7 +85,7 @@ abstract class ActionFragment<P, Attachment> : SequentialPage<P> where P : Limit
 		{
 			base.UnblockForAction(pAction, pSuccess);
 			// The loading animation is stopped only after the base class unblocks the screen.
-			ToggleLoadingAnimation(false, true, false);
+			ToggleActionLoader(false, true, false);
 		}
 	}
 

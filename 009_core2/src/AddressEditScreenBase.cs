@@ -6,7 +6,7 @@ using core2;
 /// <summary>
 /// Base screen for editing the postal address
 /// </summary>
-internal abstract partial class AddressEditScreenBase : StepControllerBase<IAttachmentView>, IVerifiable, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal abstract partial class AddressEditScreenBase : StepControllerBase<IAttachmentView>, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     #region Constants
 
@@ -92,19 +92,44 @@ internal abstract partial class AddressEditScreenBase : StepControllerBase<IAtta
         base.Init();
 
         CreateServiceCall<wsCDUGetAddressDataIn, wsCDUGetAddressDataOut>()
-            .WithExecuteHandler(smobile.comcore.wsCDUGetAddressData)
-            .WithResultHandler(OnAddressDataLoaded)
-            .WithBusinessErrorsHandler(HandleBusinessErrors)
+            .SetStartAction(smobile.comcore.wsCDUGetAddressData)
+            .SetSuccessHandler(OnAddressDataLoaded)
+            .SetBusinessErrorsHandler(HandleBusinessErrors)
             .Run();
+    }
+
+    /// <summary>
+    /// Edits go to a copy, so UpdateStep can tell them from the loaded address.
+    /// </summary>
+    private void OnAddressDataLoaded(wsCDUGetAddressDataIn pIn, wsCDUGetAddressDataOut pOut)
+    {
+        AddressDataResponse = pOut;
+        addressData = pOut.AddressData.CloneAddressData();
+        RefreshItems();
+    }
+
+    /// <summary>
+    /// One row a part of the address, numbered in the order NavigateTo receives them.
+    /// </summary>
+    private void BuildListItems()
+    {
+        ListItems = new List<ListItem>
+        {
+            new IdItem(addressData.AddressCountryId, null, addressData.AddressCountry, 1),
+            new IdItem(null, null, addressData.AddressZipCode, 2),
+            new IdItem(null, null, addressData.AddressCity, 3) { Rank = SetCity },
+            new IdItem(null, null, addressData.AddressStreet, 4) { Rank = SetStreet },
+            new IdItem(null, null, addressData.AddressNumber, 5) { Rank = SetNumber }
+        };
     }
 
     private void LoadCityStreets()
     {
         CreateServiceCall<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>()
-            .WithExecuteHandler((context, handler) => smobile.comcore.wsCDUGetCityStreetList(context, addressData.AddressZipCode, handler))
-            .WithResultHandler(OnCityStreetsLoaded)
-            .WithBusinessErrorsHandler(null)
-            .RunStep(3);
+            .SetStartAction((context, handler) => smobile.comcore.wsCDUGetCityStreetList(context, addressData.AddressZipCode, handler))
+            .SetSuccessHandler(OnCityStreetsLoaded)
+            .SetBusinessErrorsHandler(null)
+            .Start(3);
     }
 
     private void OnCityStreetsLoaded(wsCDUGetCityStreetListIn pIn, wsCDUGetCityStreetListOut pOut)
@@ -145,6 +170,45 @@ internal abstract partial class AddressEditScreenBase : StepControllerBase<IAtta
     {
         addressData.AddressCity = pCity;
         UpdateStep();
+    }
+
+    protected bool RedirectToCountryList(CduElementCountryListPickedArgs pArgs)
+    {
+        addressData.AddressCountryId = pArgs.element.key;
+        addressData.AddressCountry = pArgs.element.value;
+        UpdateStep();
+        ReloadItems();
+        return true;
+    }
+
+    /// <summary>
+    /// The zip code brings its streets; its city is taken at once unless several cities share it.
+    /// </summary>
+    protected bool RedirectToZipCodeList(CDUZipCodePickedArgs pArgs)
+    {
+        cityStreets = pArgs.cityList;
+        addressData.AddressZipCode = pArgs.selectedCity.ZipCode;
+        addressData.AddressCity = pArgs.selectedCity.City;
+        if (HasSeveralCityMatches())
+            addressData.AddressCity = null;
+        UpdateStep();
+        ReloadItems();
+        return true;
+    }
+
+    protected bool RedirectToCityList(CDUCityStreetPickedArgs pArgs)
+    {
+        cityStreets = pArgs.cityList;
+        SetCity(pArgs.selectedElement);
+        ReloadItems();
+        return true;
+    }
+
+    protected bool RedirectToStreetList(CDUCityStreetPickedArgs pArgs)
+    {
+        SetStreet(pArgs.selectedElement);
+        ReloadItems();
+        return true;
     }
 
     private bool HasSeveralCityMatches()
@@ -250,10 +314,25 @@ internal abstract partial class AddressEditScreenBase : StepControllerBase<IAtta
     private void SaveAddress()
     {
         CreateServiceCall<wsCDUSaveAddressDataIn, wsCDUSaveAddressDataOut>()
-            .WithExecuteHandler((context, handler) => smobile.comcore.wsCDUSaveAddressData(context, Step, addressData, GetAccounts(), document, documentDate, handler))
-            .WithResultHandler(OnAddressSaved)
-            .WithBusinessErrorsHandler(OnSaveFailed)
-            .RunStep((int)Step);
+            .SetStartAction((context, handler) => smobile.comcore.wsCDUSaveAddressData(context, Step, addressData, GetAccounts(), document, documentDate, handler))
+            .SetSuccessHandler(OnAddressSaved)
+            .SetBusinessErrorsHandler(OnSaveFailed)
+            .Start((int)Step);
+    }
+
+    /// <summary>
+    /// A checked address only moves on to validation; the saved one closes the screen.
+    /// </summary>
+    private void OnAddressSaved(wsCDUSaveAddressDataIn pIn, wsCDUSaveAddressDataOut pOut)
+    {
+        if (a(pOut.errors))
+            return;
+        if (Step == CDUTypeOperationEnum.CHECK)
+        {
+            SetStep(CDUTypeOperationEnum.VALIDATING);
+            return;
+        }
+        ClosePage();
     }
 
     private void OnSaveFailed(wsBusinessError[] pErrors)

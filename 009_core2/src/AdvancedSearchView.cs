@@ -182,4 +182,43 @@ internal sealed partial class AdvancedSearchView : ScreenFragment
         this.query.maxValue = e.Text.ToString();
         return;
     }
+
+    private void HideKeyboard()
+    {
+        Android.Views.View focused = base.View?.FindFocus();
+        if (focused == null)
+        {
+            return;
+        }
+        ((Android.Views.InputMethods.InputMethodManager)focused.Context.GetSystemService(Android.Content.Context.InputMethodService)).HideSoftInputFromWindow(focused.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
+    }
+
+    /// <summary>
+    /// An unset date (MinValue) shows its default.
+    /// </summary>
+    private void DisplayDate(Android.Widget.TextView view, System.DateTime date, System.DateTime defaultDate)
+    {
+        view.Text = (date == System.DateTime.MinValue ? defaultDate : date).ToDateString();
+    }
+
+    private void ShowDatePicker(System.DateTime date, System.DateTime min, System.DateTime max, System.Action<System.DateTime> onDateSet)
+    {
+        core2.smobile.Navigator.OpenDatePickerWheel(date, min, max, args =>
+        {
+            onDateSet(args.date);
+            return true;
+        }, null, null);
+    }
+
+    private void OnStartDateSet(System.DateTime date)
+    {
+        this.query.start = date;
+        this.UpdateDates();
+    }
+
+    private void OnEndDateSet(System.DateTime date)
+    {
+        this.query.End = date;
+        this.UpdateDates();
+    }
 }

@@ -24,9 +24,24 @@ class AdvisorPage : ScreenBase3<IUiRefreshableView>, IDataBound, IRemoteWithSess
 
  #region class methods
 
+    public override void Init()
+    {
+        base.Init();
+        LoadModel();
+    }
+
+    private void LoadModel()
+    {
+        CreateServiceCall<wsGetClientAdvisorIn, wsGetClientAdvisorOut>()
+            .SetStartAction(smobile.comcore.wsGetClientAdvisor)
+            .SetSuccessHandler(OnAdvisorLoaded)
+            .SetBusinessErrorsHandler(OnAdvisorError)
+            .Run();
+    }
+
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUMySpace, Navigation.Screen);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUMySpace, Navigation.Source);
     }
 
     private void OnAdvisorLoaded(wsGetClientAdvisorIn request, wsGetClientAdvisorOut response)
@@ -64,35 +79,35 @@ class AdvisorPage : ScreenBase3<IUiRefreshableView>, IDataBound, IRemoteWithSess
     /// </summary>
     public void Navigate(int choice)
     {
-        var redirection = new RedirectionState(InvokationSource.direct_access, RedirectionTarget.none);
+        var redirection = new RedirectionState(InvokationSource.direct_access, RedirectionTarget.none, null);
 
         switch (choice)
         {
             case 1:
-                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRIB, Navigation.Screen);
-                smobile.Navigator.OpenCDUDashboard(redirection, View);
+                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRIB, Navigation.Source);
+                smobile.Navigator.OpenCDUDashboard(redirection, CanReturn());
                 break;
             case 2:
-                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeDocuments, Navigation.Screen);
-                smobile.Navigator.OpenCommunicationDocument(redirection, View);
+                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeDocuments, Navigation.Source);
+                smobile.Navigator.OpenCommunicationDocument(redirection, CanReturn());
                 break;
             case 3:
-                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUMySpaceAdvisorMail, Navigation.Screen);
+                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUMySpaceAdvisorMail, Navigation.Source);
                 // Opens the inbox directly on a new message, so it uses its own redirection state
                 // instead of the shared direct-access one.
-                smobile.Navigator.OpenCommunicationInbox(new RedirectionState(InvokationSource.outgoing_communication, RedirectionTarget.communication_new_message), View);
+                smobile.Navigator.OpenCommunicationInbox(new RedirectionState(InvokationSource.outgoing_communication, RedirectionTarget.communication_new_message, null), CanReturn());
                 break;
             case 4:
-                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeStore, Navigation.Screen);
-                smobile.Navigator.OpenVPOOrders(View);
+                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeStore, Navigation.Source);
+                smobile.Navigator.OpenVPOOrders(CanReturn());
                 break;
             case 5:
-                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeAdvisor, Navigation.Screen);
-                smobile.Navigator.OpenVPOAdvisor(InvokationSource.cdu, View);
+                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeAdvisor, Navigation.Source);
+                smobile.Navigator.OpenVPOAdvisor(InvokationSource.cdu, CanReturn());
                 break;
             case 6:
-                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSettings, Navigation.Screen);
-                smobile.Navigator.OpenSettings(redirection, View);
+                smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeSettings, Navigation.Source);
+                smobile.Navigator.OpenSettings(redirection, CanReturn());
                 break;
             case 7:
                 // Dispatches the refresh event before returning home so listeners see it while
@@ -138,7 +153,7 @@ class AdvisorPage : ScreenBase3<IUiRefreshableView>, IDataBound, IRemoteWithSess
 
     private void Close()
     {
-        smobile.Navigator.Pop(View);
+        smobile.Navigator.Pop(CanReturn());
     }
 
  #endregion

@@ -41,7 +41,7 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
 
     protected override void ActionButtonWasPressed()
     {
-        this.b();
+        base.Page.CanNavigateTo();
         return;
     }
 
@@ -74,7 +74,7 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
         // invalid alias does nothing.
         if (e.ActionId == Android.Views.InputMethods.ImeAction.Done && base.Page.IsAliasValid())
         {
-            this.b();
+            base.Page.CanNavigateTo();
         }
         return;
     }

@@ -16,6 +16,12 @@ partial class AliasSectionFragment : SequentialPage<DashboardSectionsScreen>, IA
         ManageSub();
     }
 
+    private void ManageSub()
+    {
+        adapter = new FinSitSectionAdapter(Context, new System.Collections.Generic.List<core2.FinSitDashboardSection>(Page.Sections));
+        recyclerView.SetAdapter(adapter);
+    }
+
     /// <summary>
     /// Alias changes need no action on this page.
     /// </summary>

@@ -24,6 +24,15 @@ internal abstract class AlphaHeaderPage : HostedControllerBase<IGroupHost>
     protected void PostLayoutUpdate()
     {
         // Deferred to the view queue so the update runs after the current layout pass.
-        uld.Post(() => c());
+        ScreenView.Post(ApplyHeaderAlpha);
+    }
+
+    /// <summary>
+    /// A page that follows the alpha shows its header at its alpha factor, any other fully.
+    /// </summary>
+    private void ApplyHeaderAlpha()
+    {
+        if (headerView != null)
+            headerView.Alpha = UpdateAlpha ? alphaFactor : 1f;
     }
 }

@@ -2,6 +2,8 @@ using core2;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using AppEvent = core2.publicapi.AppEvent;
 
 /// <summary>
 /// This File will contain everything which is related to Events resulting from user interaction
@@ -13,6 +15,12 @@ internal partial class AppEventTracker : ControllerBase
     public const string ActionCategory = "action";
 
     public const int MaxStoredEvents = 500;
+
+    /// <summary>
+    /// The events are saved to and read back from one file.
+    /// </summary>
+    public const string MOBILE_PERSISENT_FILE_EVENTS = "app_events.json";
+    public const string MOBILE_PERSISENT_FILE_APP_EVENT = MOBILE_PERSISENT_FILE_EVENTS;
 
     /// <summary>
     /// Buffer of events waiting to be handed over. TakePendingEvents and SaveEvents both replace or
@@ -137,7 +145,7 @@ internal partial class AppEventTracker : ControllerBase
             {
                 // Runs on both the success and failure paths. The store call is made only when
                 // deserialization succeeded, because && short-circuits.
-                deserializationSuccess = deserializationSuccess && smobile.configStore.ab(MOBILE_PERSISENT_FILE_EVENTS);
+                deserializationSuccess = deserializationSuccess && smobile.configStore.WriteFileContents(MOBILE_PERSISENT_FILE_EVENTS, string.Empty);
             }
         }
         else
@@ -290,6 +298,63 @@ internal partial class AppEventTracker : ControllerBase
     public void PublishEvent(BasePresenter sourcePipeAction, PublicAppEvent appEvent)
     {
         AddPublicAppEvent(sourcePipeAction, appEvent, null);
+    }
+
+    /// <summary>
+    /// A navigation carries where it was started from as its context.
+    /// </summary>
+    void AddEvent(NavigationEvent navigationEvent, string source, string sourceId, Tuple<EventProperty, string>[] list)
+    {
+        AddEvent(navigationEvent.ToString(), NavigationCategory, sourceId, list.Append(new Tuple<EventProperty, string>(EventProperty.context, source)).ToArray());
+    }
+
+    /// <summary>
+    /// Buffers the event until it is saved or taken; past MaxStoredEvents new events are dropped.
+    /// </summary>
+    void AddEvent(string type, string category, string target_id, Tuple<EventProperty, string>[] list)
+    {
+        if (_deserializedEvents.Count >= MaxStoredEvents)
+        {
+            return;
+        }
+        List<AppEventProperty> properties = new List<AppEventProperty> { new AppEventProperty { name = "category", value = category } };
+        if (target_id != null)
+        {
+            properties.Add(new AppEventProperty { name = "target", value = target_id });
+        }
+        properties.AddRange(ToProperties(list));
+        _deserializedEvents.Add(CreateEvent(type, properties));
+    }
+
+    static IEnumerable<AppEventProperty> ToProperties(Tuple<EventProperty, string>[] list)
+    {
+        return list == null ? Enumerable.Empty<AppEventProperty>() : list.Select(property => new AppEventProperty { name = property.Item1.ToString(), value = property.Item2 });
+    }
+
+    static AppEvent CreateEvent(string type, IEnumerable<AppEventProperty> properties)
+    {
+        return new AppEvent
+        {
+            Type = type,
+            BoardingId = smobile.boardingId,
+            EventDate = DateTime.Now,
+            Language = smobile.NumberFormatter.GetCurrentLanguage(),
+            MobileId = smobile.configStore.GetRequiredUid(),
+            Properties = properties
+        };
+    }
+
+    /// <summary>
+    /// A public event is not buffered: it is posted at once on behalf of the screen that raised it.
+    /// </summary>
+    void AddPublicAppEvent(BasePresenter sourcePipeAction, PublicAppEvent appEvent, Tuple<EventProperty, string>[] list)
+    {
+        string json = JsonConvert.SerializeObject(CreateEvent(appEvent.ToString(), ToProperties(list)));
+        new ServiceCallBuilder<rsPublicRequest, global::core2.publicapi.rsOperationResultOut>(sourcePipeAction)
+            .SetStartAction((context, handler) => smobile.comcore.rsPostAppEvent(context, json, handler))
+            .SetSuccessHandler(PublicAppEvent_OnResultReceived)
+            .SetBusinessErrorsHandler(null)
+            .Run();
     }
 
     void PublicAppEvent_OnResultReceived(rsPublicRequest in_objRequest, global::core2.publicapi.rsOperationResultOut in_objResult)

@@ -306,12 +306,31 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
     public void SetSpinnerVisible(bool visible)
     {
-        this.Coordinator.c(visible);
+        this.Coordinator.SetLoadingVisible(visible);
     }
 
     public void SetOverlayVisible(bool visible)
     {
         this.Coordinator.UpdateLayoutHeight(visible);
+    }
+
+    /// <summary>
+    /// Once the base has let the controller through, its view goes on screen: through InvokeHome
+    /// as a dialog, otherwise pushed on the stack, from below in the active modes.
+    /// </summary>
+    public override bool InvokeFromContext(InvocationContext pContext)
+    {
+        if (!base.InvokeFromContext(pContext))
+        {
+            return false;
+        }
+
+        if (pContext.IsDeferredMode())
+        {
+            return PushDialog(pContext.Origin);
+        }
+
+        return PushProcess(pContext.Origin, pContext.IsActiveMode() ? ViewTransition.SlideOut : ViewTransition.SlideIn);
     }
 
     public void InvokeWithMode(InvocationContext context)
@@ -644,6 +663,37 @@ internal sealed partial class AppRouter : NavigationControllerBase
     public bool IsFeedbackOpen
     {
         get { return this.feedbackDialogStack.IsFeedbackOpen; }
+    }
+
+    /// <summary>
+    /// Second and full-screen activities opened over the main one and not finished yet.
+    /// </summary>
+    private int subActivityCount;
+
+    public bool HasSubActivity => subActivityCount > 0;
+
+    public bool IsMainActivityOnly => !HasSubActivity;
+
+    public void PushSubActivity() => subActivityCount++;
+
+    public void PopSubActivity() => subActivityCount--;
+
+    public bool IsNotLoggedIn => core2.smobile.eventRouter == null || !core2.smobile.eventRouter.IsSessionActive();
+
+    /// <summary>
+    /// Touch-downs and touch-ups go through the router's checks; other actions pass.
+    /// </summary>
+    public bool ShouldDispatch(Android.Views.MotionEvent motionEvent)
+    {
+        switch (motionEvent.ActionMasked)
+        {
+            case Android.Views.MotionEventActions.Down:
+                return ConsumeTouchDown(motionEvent);
+            case Android.Views.MotionEventActions.Up:
+                return ConsumeTouchUp(motionEvent);
+            default:
+                return true;
+        }
     }
 
     public void PushFeedback(MessageDialogFragment feedback)
@@ -1403,32 +1453,14 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenVideo(IViewPresenter parent, string videoPath)
     {
-        new FirstPageNavigator(videoPath).a();
+        new FirstPageNavigator(videoPath).InvokeNavigation();
     }
 
-    //@category override
+    /// <summary>
+    /// No process is bound to a menu tag in this build, so nothing is invoked.
+    /// </summary>
     public override bool InvokeController(string tag)
     {
-        switch (tag)
-        {
-            case InboxTag:
-                return OpenCommunicationInbox(null);
-            case EdocsTag:
-                return OpenCommunicationDocument(null);
-            case StandingOrdersTag:
-                return OpenRecurringPayment(null, DomiciliationPage.OrpeStatus.Pending);
-            case ChangeCardLimitTag:
-                return OpenCreditCardManagement();
-            case SimulatePersonalLoanTag:
-                return OpenPLSimulation(null);
-            case OpenCduTag:
-                return OpenCDUDashboard(null);
-            case FundsTag:
-                return OpenFundsDashboard(null);
-            case MiaOnboardingTag:
-                return OpenPFMOnBoarding(null);
-        }
-
         return false;
     }
 
@@ -1617,7 +1649,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     /// A fixed amount goes straight to the payment page; otherwise the amount is picked first.
     /// </summary>
     public override void OpenPayconiqScanOverview(ShareContentModel pBeneficiary, AmountSummary pAmount, string pPaymentId,
-        string pPaymentAuthorizationId, IdentifyCreditor pCreditor, string pTargetIban, string pCommunication, bool pNeedCommunication,
+        string pPaymentAuthorizationId, core2.IdentifyCreditor pCreditor, string pTargetIban, string pCommunication, bool pNeedCommunication,
         core2.AmountOption pAmountOption, double pMaxValue)
     {
         var state = new PayconiqLinkState
@@ -1699,7 +1731,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     }
 
     //@category override
-    public override void OpenFinSitProductsAlias(FinSitDashboardSection[] pGroups)
+    public override void OpenFinSitProductsAlias(core2.FinSitDashboardSection[] pGroups)
     {
         new DashboardSectionsScreen(pGroups, new AliasSectionFragment()).InvokeNavigation(false);
     }
@@ -2699,7 +2731,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         {
             // The nested initializer sets the picked amount on the host's existing amount object.
             // It does not create a new Amount.
-            return new OrpeScreenHost(orpe, false, isSpecific) {c = {amount = {value = args.amount}}}.InvokeBack(true);
+            return new OrpeScreenHost(orpe, false, isSpecific) {CurrentOrpe = {amount = {value = args.amount}}}.InvokeBack(true);
         }
     }
 
@@ -2797,7 +2829,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             var message = quantityProvider.c(args.quantity);
             if (message == "ATOM_20ecd995234940c09e17e45220d97d8e")
             {
-                OrderTicketModel.a(quantityProvider, flag1, flag2).InvokeBack(false);
+                OrderTicketModel.Create(quantityProvider, flag1, flag2).InvokeBack(false);
 
                 return;
             }
@@ -2823,7 +2855,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         internal BasePresenter Create()
         {
-            return OrderTicketModel.a(provider, flag1, this.flag2);
+            return OrderTicketModel.Create(provider, flag1, this.flag2);
         }
 
         internal void RunNext()
@@ -2991,7 +3023,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             {
                 parentState = this,
                 categoryPicked = args
-            }.a, true, true, new bcd(true)).InvokeNavigation(false);
+            }.a, true, true, new AmountSelectionPage(true)).InvokeNavigation(false);
         }
     }
 
@@ -3059,7 +3091,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         internal bool OnAmountPicked(core2.AmountPickedArgs args)
         {
-            process.c.amount = new core2.Amount(args.amount, args.currency);
+            process.CurrentOrpe.amount = new core2.Amount(args.amount, args.currency);
 
             return this.process.InvokeBack(false);
         }

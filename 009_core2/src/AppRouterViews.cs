@@ -39,13 +39,14 @@ internal sealed class bkz : RouterView<DocumentScanPage>, IStmtDetailS { }
 internal sealed class bxa : RouterView<AccountPickerPage3>, ScreenModel { }
 internal sealed class bbw : RouterView<NamePickerScreen>, mw { public bbw(bool pSequential) : base(pSequential) { } }
 internal sealed class bbx : RouterView<ImagePickerScreen>, mx { public bbx(bool pSequential) : base(pSequential) { } }
-internal sealed class bcd : RouterView<AmountPicker2>, IAmountPickerOptions { public bcd(bool pSequential) : base(pSequential) { } }
+internal sealed class AmountSelectionPage : RouterView<AmountPicker2>, IAmountPickerOptions { public AmountSelectionPage(bool pSequential) : base(pSequential) { } }
 internal sealed class bqr : RouterView<OoQuestionnairePage>, OoQuestionnaireViewModel { }
 internal sealed class bqn : RouterView<MessageScreen>, ScreenModel2 { }
 internal sealed class BarcodeScanScreen : RouterView<QrScanScreen>, IQrScanView { }
 internal sealed class NewsScreen : RouterView<FaqPage>, FaqScreenModel { }
 internal sealed class ExpandableListScreen2 : RouterView<OtherTransfersPage>, OtherTransfersModel { }
 internal sealed class WebViewScreen : RouterView<HelpCenterPage>, HelpCenterModel { }
+internal sealed class LoanContext : RouterView<ConventionRequestScreen>, LoanDemandView { }
 internal sealed class brs : RouterView<TransferDomiciliationPage>, qo { public brs(bool pSequential) : base(pSequential) { } }
 
 internal sealed class boa : RouterView<ProductCardPage>, ICardConfigurationView
@@ -112,7 +113,7 @@ internal sealed class azo : LimitView<EndDatePage, IDisclaimerToggleView>, IDisc
 
 internal sealed class bim : LimitView<CreditCardLimitPage, CreditCardLimitView>, CreditCardLimitView { }
 
-internal sealed class QuestionnaireHost : RouterView<QuestionnaireScreenBase>, IPageReloadView
+internal sealed class QuestionnaireHost : TypedGroupPageContainer<QuestionnaireScreenBase>, IPageReloadView
 {
     public void ReloadCurrentPage() => SetDataLoaded();
 
@@ -121,9 +122,12 @@ internal sealed class QuestionnaireHost : RouterView<QuestionnaireScreenBase>, I
     public void ManageContinueButton() => SetDataLoaded();
 }
 
-internal sealed class QuestionScreenModel : RouterView<RoboQuestionnaireStepBase>, IQuestionnaireView2
+internal sealed class QuestionScreenModel : TypedGroupPageContainer<RoboQuestionnaireStepBase>, IQuestionnaireView2
 {
-    public QuestionScreenModel(bool pSequential) : base(pSequential) { }
+    public QuestionScreenModel(bool pSequential)
+    {
+        IsSequential = pSequential;
+    }
 
     public void DisplayQuestion(int questionIndex, bool isCompleted = false) => SetDataLoaded();
 

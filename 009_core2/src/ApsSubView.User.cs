@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using core2;
 
 /// <summary>
@@ -35,6 +36,15 @@ class AccountFilterCriteria
 	}
 	public DateTime? StartDate { get; set; }
 	public DateTime? EndDate { get; set; }
+    /// <summary>
+    /// True when the range or the excluded accounts differ from the copy kept in SinceDate,
+    /// UntilDate and SecondaryAccounts.
+    /// </summary>
+    public bool refresh()
+    {
+        return StartDate != SinceDate || EndDate != UntilDate || !ExcludedAccounts.SequenceEqual(SecondaryAccounts);
+    }
+
     List<core2.BankAccount> mIndaserDataForAccount = new List<core2.BankAccount>();
     List<core2.BankAccount> mIndaserDataForCard = new List<core2.BankAccount>();
     List<core2.BankAccount> mIndaserDataForCredit = new List<core2.BankAccount>();

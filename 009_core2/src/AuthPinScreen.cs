@@ -1,13 +1,12 @@
 using System;
 using Android.OS;
 using core2;
-using core2.comcore;
 
 /// <summary>
 /// PIN step of an authentication flow; IsEnabled starts true and IsPinRequired comes from the
 /// caller.
 /// </summary>
-internal class AuthPinScreen : ScreenBase3<IPinView2>, IAuthPinPresenter, IBackable, ISubtitledView, IScreen, IInternetServiceBound, IModalSmall
+internal class AuthPinScreen : ScreenBase3<IPinView2>, IBackable, ISubtitledView, IScreen, IInternetServiceBound, IModalSmall
 {
 	public const int BaseStage = 1;
 
@@ -94,9 +93,17 @@ internal class AuthPinScreen : ScreenBase3<IPinView2>, IAuthPinPresenter, IBacka
 		this.IsEnabled = true;
 	}
 
+	/// <summary>
+	/// Signs in with the PIN the user typed or the biometric prompt gave back.
+	/// </summary>
+	public void VerifyPin (string pin)
+	{
+		AuthFlow.AuthPIN (pin);
+	}
+
 	public void CanReturn ()
 	{
-		AuthFlow.l (View);
+		AuthFlow.CancelAuth (View);
 	}
 
 	/// <summary>
@@ -105,12 +112,12 @@ internal class AuthPinScreen : ScreenBase3<IPinView2>, IAuthPinPresenter, IBacka
 	/// </summary>
 	public AuthenticationRequest CreateAuthRequest (AuthenticationType type)
 	{
-		return new AuthenticationRequest (AuthFlow.ResponseHandler.d, type);
+		return new AuthenticationRequest { Source = AuthFlow.AuthSource, Context = AuthFlow.ResponseHandler.Host.Context, AuthType = type };
 	}
 
 	protected override void CreateNavigationEvent ()
 	{
-		core2.smobile.NavigationDispatcher.a (NavigationEvent.authModal, AuthFlow.AuthSource, StringTable.GetString (92933));
+		core2.smobile.NavigationDispatcher.LogNavigationByAuth (NavigationEvent.authModal, AuthFlow.AuthSource, StringTable.GetString (92933));
 	}
 
 	/// <summary>
@@ -119,6 +126,6 @@ internal class AuthPinScreen : ScreenBase3<IPinView2>, IAuthPinPresenter, IBacka
 	/// </summary>
 	private void ShowAuthFeedback ()
 	{
-		View.ShowFeedback (false, TranslationExtensions.Translate (StringTable.GetString (92937), Dict.Main), new Action (AuthFlow.ResponseHandler.c), false);
+		View.ShowFeedback (false, TranslationExtensions.Translate (StringTable.GetString (92937), Dict.Main), new Action (AuthFlow.ResponseHandler.ReleaseRejected), false);
 	}
 }

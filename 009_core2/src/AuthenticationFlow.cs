@@ -33,6 +33,61 @@ internal partial class AuthenticationFlow
         }
     }
 
+    /// <summary>
+    /// The flow reports to the target screen through its response handler; a request opened from a
+    /// push brings the schedule that picks the convention.
+    /// </summary>
+    public AuthenticationFlow(IScreen pTarget, AuthenticationRequest pRequest)
+    {
+        this.serviceContext = ServiceContext.New;
+        this.ResponseHandler = new WebActionController(pTarget, pRequest);
+        this.AuthSource = pRequest.Source;
+        this._IsValidConvention(pRequest.Context);
+    }
+
+    public void getSAMLRequest(comcore.comcoreResultHandler<wsRequest, SGSAMLRequest> pHandler, LTProduct pProduct)
+    {
+        new SGAuthClient(pHandler).GenerateDortelioRequest(SGClient.Method.Auth, null, pProduct, ResponseHandler.Host.GetLtContext());
+    }
+
+    /// <summary>
+    /// The user gave up: the web action is refused.
+    /// </summary>
+    public void CancelAuth(IViewPresenter pView)
+    {
+        ResponseHandler.ReleaseRejected();
+    }
+
+    /// <summary>
+    /// A schedule that names one of the conventions picks it; otherwise the user is asked, and
+    /// responses are ignored until then.
+    /// </summary>
+    private void _ShowConventionsSpinner(string[] pConventions)
+    {
+        if (this._formatRule != null && this.TrySelectConvention(pConventions))
+        {
+            return;
+        }
+        this._shouldAskConversionConvention = true;
+        smobile.Navigator.SwitchConvention(this, pConventions);
+    }
+
+    /// <summary>
+    /// Opens the session on the given convention, the active one by default.
+    /// </summary>
+    private void _ExecuteConventionCall(string pConvention = null)
+    {
+        new SGAuthClient(this._ConventionSwitchResponse).SwitchConvention(pConvention ?? this._convention);
+    }
+
+    private void _ConventionSwitchResponse(smCallResponse<wsRequest, SGResponse> pResponse)
+    {
+        if(!_ShouldContinue(pResponse)) { return; }
+
+        smobile.eventRouter.SetAuthType(this.currentAuthType);
+        ResponseHandler.ReleaseAccepted();
+    }
+
     private bool _IsValidConvention(InvocationContext pConvention)
     {
         if(pConvention == null || pConvention.Context == null || pConvention.Context.Schedule == null) { return false; }
@@ -50,7 +105,7 @@ internal partial class AuthenticationFlow
             smobile.eventRouter.SetAuthType(AuthenticationType.None);
         }
 
-        if(!smobile.ApiUrls.b())
+        if(!smobile.ApiUrls.IsNetworkAvailable())
         {
             ResponseHandler.d(new smCallResponse(StringTable.GetString(57073), (wsResponse)null, (wsRequest)null));
             return false;
@@ -67,7 +122,7 @@ internal partial class AuthenticationFlow
             smobile.eventRouter.SetAuthType(AuthenticationType.None);
         }
 
-        if(!smobile.ApiUrls.b())
+        if(!smobile.ApiUrls.IsNetworkAvailable())
         {
             ResponseHandler.d(new smCallResponse(StringTable.GetString(57086), (wsResponse)null, (wsRequest)null));
             return false;
@@ -109,7 +164,7 @@ internal partial class AuthenticationFlow
         if(!TryAuthenticateWeak()) { return; }
 
         SGAuthClient lxtAuthClient = new SGAuthClient(this._ReadSAMLRequestForRetailBankingResponse);
-        lxtAuthClient.AuthorizePIN(smobile.configStore.d(), pPin);
+        lxtAuthClient.AuthorizePIN(smobile.configStore.GetRequiredUid(), pPin);
     }
 
     private void _ReadSAMLRequestForRetailBankingResponse(smCallResponse<wsRequest, SGResponse> pSGSAMLForRetail)

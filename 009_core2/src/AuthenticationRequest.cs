@@ -21,14 +21,14 @@ internal class AuthenticationRequest
 		// exclusive, but this order decides which context is returned.
 		if (IsOpenBankingRegulatory())
 		{
-			return Context.Options.j;
+			return Context.Options.Context;
 		}
 		if (IsOpenBanking())
 		{
 			// The id passed for the plain open banking context is taken from the number formatter
 			// at call time.
 			string id = smobile.NumberFormatter.GetCurrentLanguage();
-			return Context.Route.a.GetLTContext(id);
+			return Context.Route.OpenBankResponse.GetLTContext(id);
 		}
 		// Returns null for any non-open-banking request.
 		return null;
@@ -84,7 +84,7 @@ internal class AuthenticationRequest
 		}
 		if (IsOpenBanking())
 		{
-			return Context.Route.b();
+			return Context.Route.GetDescription();
 		}
 		// The reauth types share subtitles with their base types. Auto gets an empty string.
 		switch (AuthType)

@@ -11,6 +11,7 @@ internal abstract partial class AuthenticationScreen<T> : SequentialPage<T> wher
 {
     private Android.Views.ViewGroup PortalContainer;
     private Android.Views.ViewGroup LoaderContainer;
+    private lu.telvevel.snetmobile.OrelyWebView ViewUI;
 
     public abstract string GetInstruction();
     public abstract string GetTitle();
@@ -43,7 +44,7 @@ internal abstract partial class AuthenticationScreen<T> : SequentialPage<T> wher
     public override void OnCreateOptionsMenu(Android.Views.IMenu menu, Android.Views.MenuInflater inflater)
     {
         // Assumes the inflated menu has at least one item; an empty menu throws here.
-        HelpMenu = menu.GetItem(0);
+        ActionMenuItem = menu.GetItem(0);
         base.OnCreateOptionsMenu(menu, inflater);
     }
 
@@ -136,6 +137,20 @@ internal abstract partial class AuthenticationScreen<T> : SequentialPage<T> wher
     }
 
     public bool IsLoaderVisible = true;
+
+    /// <summary>
+    /// Ends the running load and lets back navigation proceed.
+    /// </summary>
+    private void CallBranchBack()
+    {
+        IsLoaderVisible = false;
+        ToggleLoader(false);
+    }
+
+    private void RequestProductSwitch(core2.LTProduct pProduct)
+    {
+        Page.SwitchToProduct(pProduct);
+    }
 
     private void OnTokenSelected(object pSender, EventArgs pArgs)
     {

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
+using Android.Views;
+using Android.Widget;
 using core2;
 
 internal sealed class BankListAdapter : FilterableAdapter
@@ -41,7 +43,7 @@ internal sealed class BankListAdapter : FilterableAdapter
     /// </summary>
     public override bool IsChildSelectable(int groupPosition, int childPosition)
     {
-        return banks.d(groupPosition, childPosition).flgAct;
+        return banks.GetElementAt(groupPosition, childPosition).flgAct;
     }
 
     public override int GetChildrenCount(int groupPosition)
@@ -49,9 +51,20 @@ internal sealed class BankListAdapter : FilterableAdapter
         return banks.GetGroupSize(groupPosition);
     }
 
+    /// <summary>
+    /// A bank row shows the bank's name, greyed out when the bank cannot be picked.
+    /// </summary>
+    public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+    {
+        TextView row = convertView as TextView ?? new TextView(HostActivity);
+        row.Text = GetBank(groupPosition, childPosition).name;
+        row.Enabled = IsChildSelectable(groupPosition, childPosition);
+        return row;
+    }
+
     public BankInfo GetBank(int groupPosition, int childPosition)
     {
-        return banks.d(groupPosition, childPosition);
+        return banks.GetElementAt(groupPosition, childPosition);
     }
 
     public override void CancelFilterHook()

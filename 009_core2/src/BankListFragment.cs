@@ -32,7 +32,7 @@ internal partial class BankListFragment : SearchableListFragment<BankInfoScreen>
     /// </summary>
     private void OnSuggestBankClicked(object sender, EventArgs e)
     {
-        smobile.Navigator.OpenNewMessageToSuggestBank(string.Empty, Page.Banks());
+        smobile.Navigator.OpenNewMessageToSuggestBank(string.Empty, Page.CanReturn());
     }
 
     protected override void ManageData()

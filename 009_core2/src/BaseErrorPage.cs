@@ -10,8 +10,8 @@ internal abstract class BaseErrorPage : SequentialPage<NewsDetailPage>, IErrorSt
     protected abstract string Title { get; }
 
     protected virtual void PrepareErrorState() {
-        ErrorLayout = ScreenView.FindViewById<Android.Widget.RelativeLayout>(lu.telvevel.snetmobile.Resource.Id.templateErrorLayout);
-        Android.Widget.TextView tryAgainClickableText = ScreenView.FindViewById<Android.Widget.TextView>(lu.telvevel.snetmobile.Resource.Id.templateErrorOnclick);
+        ErrorLayout = ScreenView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.templateErrorLayout);
+        Android.Widget.TextView tryAgainClickableText = ScreenView.FindViewById<Android.Widget.TextView>(Resource.Id.templateErrorOnclick);
         tryAgainClickableText.Text = TranslationExtensions.Translate(StringTable.GetString(121279), core2.Dict.Main);
     }
 
@@ -27,7 +27,7 @@ internal abstract class BaseErrorPage : SequentialPage<NewsDetailPage>, IErrorSt
 
     protected override void ManageData() { }
     protected override void ManageView() {
-        Prepare(DisplayMode.Rejected, Page.summary, true);
+        SetHeader(DisplayMode.Rejected, Page.summary, true);
         this.ContentWebView.LoadData(Page.message, StringTable.GetString(121182), StringTable.GetString(121269));
     }
 

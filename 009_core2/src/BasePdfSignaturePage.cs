@@ -44,6 +44,15 @@ internal abstract class BasePdfSignaturePage<T> : SequentialPage<T> where T : Si
     /// </summary>
     public abstract void UpdateDocumentSignatureStatus();
 
+    /// <summary>
+    /// A document's icon and text are shown selected once the document is signed.
+    /// </summary>
+    protected void UpdateStatusView(bool pSigned, ImageView pIcon, TextView pText)
+    {
+        pIcon.Selected = pSigned;
+        pText.Selected = pSigned;
+    }
+
     protected override void ManageData()
     {
     }
@@ -75,14 +84,14 @@ internal abstract class BasePdfSignaturePage<T> : SequentialPage<T> where T : Si
         // Action codes: 1001 toggles interactivity, 10 blocks the pending buttons, 11 disables
         // swiping; UnblockForAction must undo the same codes.
         base.BlockForAction(pAction);
-        if (pAction == 1001) SetInteractive(false);
+        if (pAction == 1001) SetActionEnabled(false);
         if (pAction == 10)
         {
             PendingActions.ForEach((lAction) => lAction.SetBlocked());
         }
         if (pAction == 11)
         {
-            ToggleSwipable(true, false, true);
+            ToggleActionLoader(true, false, true);
         }
     }
     
@@ -90,7 +99,7 @@ internal abstract class BasePdfSignaturePage<T> : SequentialPage<T> where T : Si
     public override void UnblockForAction(int pAction, bool pSuccess)
     {
         base.UnblockForAction(pAction, pSuccess);
-        if (pAction == 1001) SetInteractive(true);
+        if (pAction == 1001) SetActionEnabled(true);
         if (pAction == 10)
         {
             PendingActions.ForEach((lAction) => lAction.SetUnlocked());
@@ -99,7 +108,7 @@ internal abstract class BasePdfSignaturePage<T> : SequentialPage<T> where T : Si
         {
             // Arguments are not the exact inverse of BlockForAction's call, so the two must be
             // changed together.
-            ToggleSwipable(false, true, false);
+            ToggleActionLoader(false, true, false);
         }
     }
 }

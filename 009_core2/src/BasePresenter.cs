@@ -21,6 +21,8 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 	{
 		this.ViewController = pViewController;
 		this.ServiceContext = ServiceContext.New;
+		this.Navigation = new InvocationContext(this);
+		pViewController?.SetController(this);
 	}
 	public bool Destroyed
 	{
@@ -267,6 +269,21 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 			.Run();
 	}
 
+	protected bool InvokeWebPage(string pUrl, IViewPresenter pVC)
+	{
+		return this.DownloadPDFFromWeb(pUrl, pVC as IFilePresenter);
+	}
+	/// <summary>
+	/// Fetches the document's PDF and hands it to the view.
+	/// </summary>
+	protected bool InvokeDocument(ID pDocumentID, IFilePresenter pVC)
+	{
+		return this.CreateServiceCall<wsGetPDFIn, wsGetPDFOut>()
+			.SetStartAction((context, handler) => smobile.comcore.wsGetPDF(context, pDocumentID, handler))
+			.SetSuccessHandler((request, response) => pVC?.PresentFile(response.file, response.path))
+			.SetBusinessErrorsHandler(this.ReportBusinessError)
+			.Start(PendingRequestCode);
+	}
 	protected virtual void DownloadPDFFromWebWithSuccess(rsDownloadWebPdfOut pResponse, IFilePresenter pVC)
 	{
 		if (pVC != null)

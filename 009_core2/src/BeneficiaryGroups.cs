@@ -96,6 +96,27 @@ internal class BeneficiaryGroups : Dictionary<string, Beneficiary[]>, ICountProv
         return _beneficiaries.ToList();
     }
 
+    /// <summary>
+    /// The same beneficiaries without the one of the given id.
+    /// </summary>
+    public BeneficiaryGroups WithoutBeneficiary(ID pId)
+    {
+        return new BeneficiaryGroups(_beneficiaries.Where(b => !pId.Equals(b.id)));
+    }
+
+    /// <summary>
+    /// The same beneficiaries with the given one added, or in place of the one with its id.
+    /// </summary>
+    public BeneficiaryGroups WithBeneficiary(Beneficiary pBeneficiary)
+    {
+        return new BeneficiaryGroups(_beneficiaries.Where(b => !b.id.Equals(pBeneficiary.id)).Append(pBeneficiary));
+    }
+
+    public Beneficiary getBeneficiaryFromIBAN(string pIban)
+    {
+        return _beneficiaries.FirstOrDefault(b => b.iban == pIban);
+    }
+
     public int GetGroupSize(int pIndexPath)
     {
         if(pIndexPath >= this.Count) { return 0; }

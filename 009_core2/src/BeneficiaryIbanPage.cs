@@ -60,11 +60,18 @@ internal partial class BeneficiaryIbanPage : ScreenBase3<IBeneficiaryListener>, 
 		// Loads the known destination accounts into BeneficiaryLookup; VerifyIBAN reads that
 		// lookup and so needs this call to have completed.
 		CreateServiceCall<wsGetDestinationAccountsIn, wsGetDestinationAccountsOut>()
-			.prepareCall((pContext, pHandler) => smobile.comcore
+			.SetStartAction((pContext, pHandler) => smobile.comcore
 					 .wsGetDestinationAccounts(pContext, pHandler, parameters.accountToDebit?.id, parameters.Mode))
-			.thenDo(OnDestinationAccountsLoaded)
-			.catchDo(null)
-			.trigger();
+			.SetSuccessHandler(OnDestinationAccountsLoaded)
+			.SetBusinessErrorsHandler(null)
+			.Run();
+	}
+
+	private void OnDestinationAccountsLoaded(wsGetDestinationAccountsIn pIn, wsGetDestinationAccountsOut pOut)
+	{
+		BeneficiaryLookup = new BeneficiaryGroups(pOut.destinationAccounts);
+		IsReady = true;
+		SetDataLoaded();
 	}
 
 	public bool VerifyIBAN(string pIBAN)
@@ -103,10 +110,10 @@ internal partial class BeneficiaryIbanPage : ScreenBase3<IBeneficiaryListener>, 
 			// The returned bool is the result of the blocking call, and the view is told of
 			// success only through CheckIbanOk.
 			return CreateServiceCall<wsCheckCodeBicIn, wsCheckCodeBicOut>()
-				  .prepareCall((pContext, pHandler) => smobile.comcore.wsCheckCodeBic(pContext, iban, pHandler))
-				  .thenDo(CheckIbanOk)
-				  .catchDo(CallBackError)
-				  .triggerBlocking(StandardMode);
+				  .SetStartAction((pContext, pHandler) => smobile.comcore.wsCheckCodeBic(pContext, iban, pHandler))
+				  .SetSuccessHandler(CheckIbanOk)
+				  .SetBusinessErrorsHandler(CallBackError)
+				  .Start(StandardMode);
 		}
     }
     private void CheckIbanOk(wsCheckCodeBicIn pSent, wsCheckCodeBicOut pReceive)

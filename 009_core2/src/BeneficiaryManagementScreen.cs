@@ -18,15 +18,42 @@ class BeneficiaryManagementScreen : OpenBankingRequestBase<IBeneficiaryView>, IB
         base.Init();
 
         CreateServiceCall<wsGetBeneficiariesIn, wsGetBeneficiariesOut>()
-        .Service(smobile.comcore.wsGetBeneficiaries)
-        .OnResult(OnBeneficiariesLoaded)
-        .OnError(null)
-        .Start();
+        .SetStartAction(smobile.comcore.wsGetBeneficiaries)
+        .SetSuccessHandler(OnBeneficiariesLoaded)
+        .SetBusinessErrorsHandler(null)
+        .Run();
     }
     public void OnBeneficiariesLoaded(wsGetBeneficiariesIn pIn, wsGetBeneficiariesOut pOut)
     {
         beneficiaries = new BeneficiaryGroups(pOut.beneficiaries, false);
         SetDataLoaded();
+    }
+
+    public void SaveBeneficiary(Beneficiary pBeneficiary)
+    {
+        CreateServiceCall<wsSaveBeneficiaryIn, wsSaveBeneficiaryOut>()
+        .SetStartAction((context, handler) => smobile.comcore.wsSaveBeneficiary(context, pBeneficiary, handler))
+        .SetSuccessHandler(OnBeneficiarySaved)
+        .SetBusinessErrorsHandler(ShowBeneficiaryOperationError)
+        .Start(ResultPending);
+    }
+
+    public void RemoveBeneficiary(ID pBeneficiaryId)
+    {
+        CreateServiceCall<wsRemoveBeneficiaryIn, wsRemoveBeneficiaryOut>()
+        .SetStartAction((context, handler) => smobile.comcore.wsRemoveBeneficiary(context, pBeneficiaryId, handler))
+        .SetSuccessHandler((pIn, pOut) => OnBeneficiaryRemoved(pBeneficiaryId))
+        .SetBusinessErrorsHandler(ShowBeneficiaryOperationError)
+        .Start(ResultComplete);
+    }
+
+    /// <summary>
+    /// The list is rebuilt without the removed beneficiary before the view is told.
+    /// </summary>
+    private void OnBeneficiaryRemoved(ID pBeneficiaryId)
+    {
+        beneficiaries = beneficiaries.WithoutBeneficiary(pBeneficiaryId);
+        View.RemovalSucceeded(pBeneficiaryId);
     }
 
     private void OnBeneficiarySaved(wsSaveBeneficiaryIn pIn, wsSaveBeneficiaryOut pOut)
@@ -39,8 +66,8 @@ class BeneficiaryManagementScreen : OpenBankingRequestBase<IBeneficiaryView>, IB
         bool isNew = !beneficiaries.ContainsBeneficiary(b);
         beneficiaries = beneficiaries.WithBeneficiary(b);
 
-        if (isNew) VC.AddSucceeded(b);
-        else VC.UpdateSucceeded(b);
+        if (isNew) View.AddSucceeded(b);
+        else View.UpdateSucceeded(b);
     }
     private void ShowBeneficiaryOperationError(wsBusinessError[] pErrors)
     {
@@ -54,7 +81,7 @@ class BeneficiaryManagementScreen : OpenBankingRequestBase<IBeneficiaryView>, IB
     }
     private void ShowError(wsBusinessError pError)
     {
-        VC.ShowVerificationError(pError, pError.clientMsg);
+        View.ShowVerificationError(pError, pError.clientMsg);
     }
     public string GetRotatorSection()
     {

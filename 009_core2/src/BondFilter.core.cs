@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 internal abstract partial class FilterDictionary : Dictionary<String, List<core2.FilterItem>>
 	{
@@ -70,6 +71,14 @@ internal abstract partial class FilterDictionary : Dictionary<String, List<core2
 		}
 
         
+
+        /// <summary>
+        /// The selected items other than the pId one, each read as the member of D its id names.
+        /// </summary>
+        public static D[] GetSelectedValues<D>(List<core2.FilterItem> pFilterItems, String pId) where D : struct, IConvertible
+        {
+            return pFilterItems.Where(f => f.IsSelected && !f.Id.Equals(pId)).Select(f => ParseEnum<D>(f.Id)).ToArray();
+        }
 
         /// <summary>
         /// Enum.Parse throws on a name that is not in D, and the IsEnum check rejects non-enum

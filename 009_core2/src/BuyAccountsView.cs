@@ -5,6 +5,15 @@ class BuyAccountsView : AccountPickerBase, IAccountValidation, IScreen, IRemoteW
 {
     public SecurityOperationTypeEnum Direction { get; private set; }
 
+    /// <summary>
+    /// The order gives the direction; the accounts given are the ones picked beforehand.
+    /// </summary>
+    public BuyAccountsView(SecurityOrder pOrder, Account[] pAccounts, System.Func<AccountPickedArgs, bool> pCallback, IViewPresenter pPresenter)
+        : base(pCallback, pAccounts == null ? null : new List<Account>(pAccounts), pPresenter)
+    {
+        Direction = pOrder.OperationType;
+    }
+
     public override string Instruction => OrderTypeExtensions.IsBuy(this.Direction) ? TranslationExtensions.Translate(StringTable.GetString(12908), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(12805), Dict.Main);
 
     /// <summary>

@@ -3,7 +3,7 @@ using System.Web;
 /// <summary>
 /// Alias form for a card, which shows card, linked account and expiry details.
 /// </summary>
-internal sealed class CardAliasView : AliasFormBase<DashboardCardAliasScreen>, jk, AliasScreenView, IViewPresenter
+internal sealed class CardAliasView : AliasFormBase<DashboardCardAliasScreen>, AliasScreenView, IViewPresenter
 {
     private Android.Widget.TextView cardNameText;
     private Android.Widget.TextView cardNumberText;
@@ -37,4 +37,11 @@ internal sealed class CardAliasView : AliasFormBase<DashboardCardAliasScreen>, j
         return;
     }
 
+    protected override void PrepareProductView()
+    {
+    }
+
+    protected override void ManageProductView()
+    {
+    }
 }

@@ -25,5 +25,5 @@ internal class CardPagerAdapter : CardPagerBase
     /// <summary>
     /// -1 means no icon; any block type other than None shows the info icon.
     /// </summary>
-    public override Int32 GetIconAt(Int32 pIndex) { return data.ElementAt(pIndex).cardBlockType == CardBlockTypeEnum.None ? -1 : lu.telvevel.snetmobile.Resource.Drawable.ic_info; }
+    public override Int32 GetIconAt(Int32 pIndex) { return data.ElementAt(pIndex).cardBlockType == CardBlockTypeEnum.None ? -1 : Resource.Drawable.ic_info; }
 }

@@ -5,11 +5,12 @@ using Android.Webkit;
 internal class CardWebPage : SequentialPage<PayconiqConsentPage>, PayconiqConsentHostView, IViewPresenter {
 
 	private WebView webView;
+	private bool KeepScrollPosition;
 
 	public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
 		View view = base.OnCreateView(inflater, container, savedInstanceState);
 		// Keeps the scroll position when the fragment is recreated, for example after rotation.
-		if (IsRecreated) {
+		if (savedInstanceState != null) {
 			KeepScrollPosition = true;
 		}
 		return view;

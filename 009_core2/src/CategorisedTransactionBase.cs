@@ -19,6 +19,17 @@ internal abstract partial class CategorisedTransactionBase : TransactionDetailSc
     private System.Action<core2.ID, System.DateTime, System.Boolean, System.Boolean> onFlagsChanged;
     private System.Action<System.Boolean> onCheckedChanged;
 
+    protected CategorisedTransactionBase(System.Action<bool> onToggle, System.Action onClose, System.Func<bool> canEdit, System.Action<core2.ID> onDetailsRequested, System.Action<core2.ID, System.DateTime, core2.PFMCategoryEnum> onCategoryChanged, System.Action<core2.ID, System.DateTime, bool, bool> onFlagChanged, core2.PFMCategorisedTransaction transaction, bool isEditable, System.DateTime date, int mode = 0)
+        : base(onClose, null, canEdit, null, onDetailsRequested, transaction, !isEditable, mode)
+    {
+        this.onCheckedChanged = onToggle;
+        this.onCategoryChanged = onCategoryChanged;
+        this.onFlagsChanged = onFlagChanged;
+        this.categorisedTransaction = transaction;
+        this.transactionDate = date;
+        this.category = transaction.GetCategory();
+    }
+
     /// <summary>
     /// The checked-state callback is called without a null check and must be set first.
     /// </summary>
@@ -26,6 +37,14 @@ internal abstract partial class CategorisedTransactionBase : TransactionDetailSc
     {
         this.onCheckedChanged(((Android.Widget.CompoundButton)this.flagCheckBox).Checked);
         return;
+    }
+
+    /// <summary>
+    /// Takes the category the user picked for the transaction.
+    /// </summary>
+    public void e(core2.PFMCategoryEnum pCategory)
+    {
+        this.category = pCategory;
     }
 
     public void ClearFlag()

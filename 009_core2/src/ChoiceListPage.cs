@@ -26,7 +26,7 @@ internal class ChoiceListPage : AccountPickerBase2
 
 	internal void SelectItem(int pPosition)
 	{
-		(listAdapter as ViewListAdapter).e(items[pPosition]);
+		(listAdapter as ViewListAdapter).AddItem(items[pPosition]);
 		d();
 	}
 

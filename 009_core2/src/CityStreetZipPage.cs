@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using core2;
 
-internal class CityStreetZipPage : ScreenBase3<IZipCodeResultsView>, eo, IScreen, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
+internal class CityStreetZipPage : ScreenBase3<IZipCodeResultsView>, IScreen, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
 {
 	public const int MinZipLength = 1;
 
@@ -57,7 +57,7 @@ internal class CityStreetZipPage : ScreenBase3<IZipCodeResultsView>, eo, IScreen
 		List<CDUCityStreet> list = new List<CDUCityStreet>();
 		// Shows one row per zip code and city pair; for example three streets in one city with one
 		// zip give a single row, the first street of that group.
-		response.CityList.GroupBy((CDUCityStreet street) => new Pair<string, string>(street.ZipCode, street.City)).ToList().ForEach(delegate(IGrouping<Pair<string, string>, CDUCityStreet> group)
+		response.CityList.GroupBy((CDUCityStreet street) => new Tuple<string, string>(street.ZipCode, street.City)).ToList().ForEach(delegate(IGrouping<Tuple<string, string>, CDUCityStreet> group)
 		{
 			list.Add(group.First());
 		});

@@ -28,7 +28,7 @@ internal class CodeEntryFragment : SequentialPage<TokenActivationScreen>, ICodeS
     {
         // The action is enabled again after each edit, and only when the code has exactly 7
         // characters.
-        v(CodeInput?.Text.Length == 7);
+        SetActionEnabled(CodeInput?.Text.Length == 7);
     }
 
     protected override void ActionButtonWasPressed()
@@ -36,7 +36,7 @@ internal class CodeEntryFragment : SequentialPage<TokenActivationScreen>, ICodeS
         base.ActionButtonWasPressed();
         // The text is passed as typed; its length was already limited to 7 by the enabled state of
         // the action.
-        Page.a(CodeInput.Text);
+        Page.ActivateToken(CodeInput.Text);
     }
 
     public override void BlockForAction(int pAction)

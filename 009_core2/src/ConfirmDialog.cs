@@ -30,6 +30,23 @@ internal class ConfirmDialog : MessageDialogFragment
 
 	internal override int Layout => Resource.Layout.alertwhitety;
 
+	/// <summary>
+	/// Yes runs pOk and No runs pKo, each after the dialog closes.
+	/// </summary>
+	internal ConfirmDialog(string pMessage, System.Action pOk, System.Action pKo) : base(false, pMessage, pOk, true)
+	{
+		CancelAction = pKo;
+	}
+
+	/// <summary>
+	/// The title is shown above the message, and the Yes button takes the given label.
+	/// </summary>
+	internal ConfirmDialog(string pTitle, string pButtonTextYes, string pMessage, System.Action pOk, System.Action pKo)
+		: this(pTitle + System.Environment.NewLine + pMessage, pOk, pKo)
+	{
+		ButtonTextYes = pButtonTextYes;
+	}
+
 	protected System.Action CancelAction
 	{
 		get { return _cancelAction; }

@@ -49,13 +49,13 @@ internal class ConfirmationPage : SequentialPage<CreditorChangeScreen>, Creditor
     {
         base.Block();
         // Swiping is disabled while blocked and restored on unblock.
-        ToggleSwipable(true, false, true);
+        ToggleActionLoader(true, false, true);
     }
 
     public override void Unblock()
     {
         base.Unblock();
-        ToggleSwipable(false, false, false);
+        ToggleActionLoader(false, false, false);
     }
 
 

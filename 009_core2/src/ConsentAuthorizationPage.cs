@@ -1,4 +1,4 @@
-using core;
+using core2;
 
 class ConsentAuthorizationPage : TypedSearchPageContainer<ConsentAuthorisationsPage>, IConsentAuthorisationsView, IViewPresenter, IReloadable
 {

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using core2;
 using core2.comcore;
 
-internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IConsentPage, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IContextualAuthenticationC
+internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IContextualAuthenticationC
 {
 	public const int MaxAttempts = 2;
 
@@ -51,11 +51,11 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 		// entries; both fill in the provider name, so ConsentRequest must already be loaded.
 		if (this.PageType == OpenBankPageTypeEnum.PAGE_PIISP_CONSENT)
 		{
-			return TranslationExtensions.e(StringTable.GetString(40885), StringTable.GetString(40852), this.ConsentRequest.tppInfos.tppName);
+			return TranslationExtensions.TranslateFormat(StringTable.GetString(40885), StringTable.GetString(40852), this.ConsentRequest.tppInfos.tppName);
 		}
 		else
 		{
-			return TranslationExtensions.e(StringTable.GetString(40856), StringTable.GetString(40852), this.ConsentRequest.tppInfos.tppName);
+			return TranslationExtensions.TranslateFormat(StringTable.GetString(40856), StringTable.GetString(40852), this.ConsentRequest.tppInfos.tppName);
 		}
 	}
 

@@ -5,7 +5,7 @@ using core2;
 /// <summary>
 /// Screen for editing the phone numbers and the e-mail address
 /// </summary>
-internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView>, IContactScreen, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView>, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     #region Constants
 
@@ -48,19 +48,78 @@ internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView
         base.Init();
 
         CreateServiceCall<wsCDUGetContactDataIn, wsCDUGetContactDataOut>()
-            .WithExecuteHandler(smobile.comcore.wsCDUGetContactData)
-            .WithResultHandler(OnContactDataLoaded)
-            .WithBusinessErrorsHandler(HandleBusinessErrors)
+            .SetStartAction(smobile.comcore.wsCDUGetContactData)
+            .SetSuccessHandler(OnContactDataLoaded)
+            .SetBusinessErrorsHandler(HandleBusinessErrors)
             .Run();
     }
 
     public void CanRefresh()
     {
         CreateServiceCall<wsGetCountriesPhoneCodeIn, wsGetCountriesPhoneCodeOut>()
-            .WithExecuteHandler(smobile.comcore.wsGetCountriesPhoneCode)
-            .WithResultHandler(OnPhoneCodesLoaded)
-            .WithBusinessErrorsHandler(null)
-            .RunStep(4);
+            .SetStartAction(smobile.comcore.wsGetCountriesPhoneCode)
+            .SetSuccessHandler(OnPhoneCodesLoaded)
+            .SetBusinessErrorsHandler(null)
+            .Start(4);
+    }
+
+    /// <summary>
+    /// One row a phone, then the e-mail row last; edits go to a copy kept apart from the loaded data.
+    /// </summary>
+    private void OnContactDataLoaded(wsCDUGetContactDataIn pIn, wsCDUGetContactDataOut pOut)
+    {
+        originalContactData = pOut.ContactData;
+        editedContactData = originalContactData.CloneContactData();
+        ContactItems = new List<ListItem>();
+        foreach (CDUPhone phone in editedContactData.CDUContactListPhone)
+            ContactItems.Add(new IdItem(new ID(phone.CDUContactId, 0), phone.PhoneType, phone.PhoneNumber, ContactItems.Count) { Rank = OnContactChanged });
+        ContactItems.Add(new IdItem(editedContactData.CDUContactEmail.CDUContactId, null, editedContactData.CDUContactEmail.Email, ContactItems.Count) { Rank = OnContactChanged });
+        SetDataLoaded();
+    }
+
+    private void OnPhoneCodesLoaded(wsGetCountriesPhoneCodeIn pIn, wsGetCountriesPhoneCodeOut pOut)
+    {
+        CountryPhoneCodes = pOut.CountryPhoneCodes;
+        SetDataLoaded();
+    }
+
+    /// <summary>
+    /// The phones as edited: each keeps its prefix and type, with the number of its row.
+    /// </summary>
+    private CDUPhone[] CollectPhones()
+    {
+        CDUPhone[] phones = editedContactData.CloneContactData().CDUContactListPhone;
+        for (int i = 0; i < phones.Length; i++)
+            phones[i].PhoneNumber = ((IdItem)ContactItems[i]).Detail;
+        return phones;
+    }
+
+    /// <summary>
+    /// Adds an empty phone of the chosen type before the e-mail row, unless the list is full.
+    /// </summary>
+    public void SetPhoneType(PhoneTypeEnum pType)
+    {
+        if (HasTooManyPhones())
+            return;
+        editedContactData.CDUContactListPhone = editedContactData.CDUContactListPhone.Concat(new[] { new CDUPhone { PhoneType = pType.ToString() } }).ToArray();
+        ContactItems.Insert(ContactItems.Count - 1, new IdItem(null, pType.PhoneTypeLabel(), string.Empty, ContactItems.Count - 1) { Rank = OnContactChanged });
+        UpdateStep();
+        Controller.ReloadData(AccountOrigin.Automatic);
+    }
+
+    /// <summary>
+    /// A checked change only moves on to validation; the saved one closes the screen.
+    /// </summary>
+    private void OnContactSaved(wsCDUSaveContactDataIn pIn, wsCDUSaveContactDataOut pOut)
+    {
+        if (a(pOut.errors))
+            return;
+        if (Step == CDUTypeOperationEnum.CHECK)
+        {
+            SetStep(CDUTypeOperationEnum.VALIDATING);
+            return;
+        }
+        ClosePage();
     }
 
     private void OnContactChanged(string pValue)
@@ -126,10 +185,10 @@ internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView
         if (ValidateContact(editedContactData.CDUContactEmail, editedContactData.CDUContactListPhone))
         {
             CreateServiceCall<wsCDUSaveContactDataIn, wsCDUSaveContactDataOut>()
-                .WithExecuteHandler((context, handler) => smobile.comcore.wsCDUSaveContactData(context, Step, editedContactData, handler))
-                .WithResultHandler(OnContactSaved)
-                .WithBusinessErrorsHandler(OnSaveFailed)
-                .RunStep((int)Step);
+                .SetStartAction((context, handler) => smobile.comcore.wsCDUSaveContactData(context, Step, editedContactData, handler))
+                .SetSuccessHandler(OnContactSaved)
+                .SetBusinessErrorsHandler(OnSaveFailed)
+                .Start((int)Step);
         }
     }
 
@@ -141,7 +200,7 @@ internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView
         return new CDUEmail
         {
             CDUContactId = item.Identifier,
-            Email = item.Value
+            Email = item.Detail
         };
     }
 

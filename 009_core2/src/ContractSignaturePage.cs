@@ -25,14 +25,14 @@ using static Android.Support.V7.Widget.RecyclerView;
 using Android.Net;
 using ID = core2.ID;
 
-internal class ContractSignaturePage : BasePdfSignaturePage<OrderSignatureScreen>, ISignable, IPdfDocumentView, IViewPresenter, IFilePresenter
+internal class ContractSignaturePage : BasePdfSignaturePage<OrderSignatureScreen>, IPdfDocumentView, IViewPresenter, IFilePresenter
 {
 	protected override void ManageView()
 	{
         base.ManageView();
 
         // The second document panel is hidden unless the validated order has a cession.
-        if (Page.OnOrderValidated.hasCession == false)
+        if (Page.SignatureData.hasCession == false)
             PdfPanel.Visibility = android.Views.ViewStates.Gone;
     }
 
@@ -47,7 +47,7 @@ internal class ContractSignaturePage : BasePdfSignaturePage<OrderSignatureScreen
 
         // Both documents are signed against the same basket id; the contract uses the Default
         // filter and the cession uses Active.
-        new VpoContractSigningPage(Page.CurrentPdf.pdfId, Page.OnOrderValidated.basketId, StatusFilter.Default, new PlainTitlePage()).l(true);
+        new VpoContractSigningPage(Page.CurrentPdf.pdfId, Page.SignatureData.basketId, StatusFilter.Default, new PlainTitlePage()).InvokeNavigation(true);
     }
 
     /// <summary>
@@ -56,10 +56,10 @@ internal class ContractSignaturePage : BasePdfSignaturePage<OrderSignatureScreen
     /// </summary>
     protected override void OnPdfCessionClick(object sender, EventArgs e)
     {
-		if (Page.OnSignatureError == null) return;
-        if (Page.OnSignatureError.pdfIsSigned) return;
+		if (Page.OrderPdf == null) return;
+        if (Page.OrderPdf.pdfIsSigned) return;
 
-        new VpoContractSigningPage(Page.OnSignatureError.pdfId, Page.OnOrderValidated.basketId, StatusFilter.Active, new PlainTitlePage()).l(true);
+        new VpoContractSigningPage(Page.OrderPdf.pdfId, Page.SignatureData.basketId, StatusFilter.Active, new PlainTitlePage()).InvokeNavigation(true);
     }
 
     public void SetSignedDocument(int index, VPOSignaturePDF pdf)
@@ -74,13 +74,13 @@ internal class ContractSignaturePage : BasePdfSignaturePage<OrderSignatureScreen
     /// </summary>
     public override void UpdateDocumentSignatureStatus()
     {
-        c(Page.CurrentPdf != null && Page.CurrentPdf.pdfIsSigned, ContractStatusIcon, ContractStatusText);
-        c(Page.OnSignatureError != null && Page.OnSignatureError.pdfIsSigned, CessionStatusIcon, CessionStatusText);
+        UpdateStatusView(Page.CurrentPdf != null && Page.CurrentPdf.pdfIsSigned, ContractStatusIcon, ContractStatusText);
+        UpdateStatusView(Page.OrderPdf != null && Page.OrderPdf.pdfIsSigned, CessionStatusIcon, CessionStatusText);
     }
 
     /// <summary>
     /// The index given here is 0 for the contract and 1 for the cession.
     /// </summary>
     private void SelectContractDocument() => SetSignedDocument(0, Page.CurrentPdf);
-    private void SelectCessionDocument() => SetSignedDocument(1, Page.OnSignatureError);
+    private void SelectCessionDocument() => SetSignedDocument(1, Page.OrderPdf);
 }

@@ -1,7 +1,7 @@
 using System;
 using core2;
 
-internal sealed class CountryPickerPage : ScreenBase3<nr>, en, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal sealed class CountryPickerPage : ScreenBase3<ICountryListView>, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     /// <summary>
     /// Called with the picked country; its result is passed back to the list as whether the pick
@@ -11,7 +11,7 @@ internal sealed class CountryPickerPage : ScreenBase3<nr>, en, IScreen, IWeakAut
     public CountryIndex Countries;
     public ID Owner;
 
-    public CountryPickerPage(ID pOwner, Func<CduElementCountryListPickedArgs, bool> pOnPicked, nr pUI)
+    public CountryPickerPage(ID pOwner, Func<CduElementCountryListPickedArgs, bool> pOnPicked, ICountryListView pUI)
         : base(pUI)
     {
         onCountryPicked = pOnPicked;

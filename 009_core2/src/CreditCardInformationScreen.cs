@@ -24,6 +24,12 @@ internal class CreditCardInformationScreen : SwitchablePageBase
 
     public CreditCardInformationScreen(Action onButtonPressed, int block = 0) : base(onButtonPressed, block) { }
 
+    public void a(core2.CreditCardInformation pInformation)
+    {
+        _creditCardInformation = pInformation;
+        a(pInformation.datasections);
+    }
+
     protected override void CreateNavigationEvent()
     {
         // The event carries no payload. The screen relies on the dispatcher to supply the card

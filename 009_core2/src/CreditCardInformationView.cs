@@ -37,7 +37,7 @@ internal partial class CreditCardInformationView : SwitchablePageBase
     {
         base.PrepareActions();
         // Runs after the base has prepared its actions, so this flag is set last.
-        this.actionButton.s = false;
+        this.actionButton.IsSticky = false;
         return;
     }
 

@@ -6,7 +6,7 @@ using core2;
 /// <summary>
 /// Lists the digital wallets the card is registered in, each with a relative last-use text.
 /// </summary>
-internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, ICreditCardHost, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     private List<CreditCardItem> cardItems;
 
@@ -56,7 +56,7 @@ internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, ICreditCardH
             text = TranslationExtensions.Translate(StringTable.GetString(88978), core2.Dict.Main);
         }
 
-        ((IViewPresenter)View).ShowFeedback(console: false, text, delegate
+        ((IViewPresenter)View).ShowFeedback(false, text, delegate
         {
             smobile.Navigator.Pop(false);
         }, true);

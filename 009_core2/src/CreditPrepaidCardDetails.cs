@@ -44,6 +44,13 @@ class AccountViewHolder : RecyclerView.ViewHolder
     public TextView DateText;
     public TextView AmountText;
     public TextView Amount;
+
+    public AccountViewHolder(View pView) : base(pView)
+    {
+        MainText = pView.FindViewById<TextView>(Resource.Id.account_title);
+        Amount = pView.FindViewById<TextView>(Resource.Id.account_amount);
+    }
+
     public virtual void ToggleAmountVisibility(bool visible)
     {
         // Outside debug mode the call does nothing and both texts keep their current visibility.

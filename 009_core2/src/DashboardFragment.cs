@@ -12,30 +12,22 @@ using Android.Views.Animations;
 using Android.Widget;
 
 using core2;
-using extensions;
-using smobile.data;
 
-using static extensions.UILocalisation;
 using static core2.smobile;
 using Object = Java.Lang.Object;
-using data;
 using Activity = Android.App.Activity;
 using View = Android.Views.View;
-using core2.Entities;
-using static extensions.XUtils;
 using Java.Util;
 using Android.Webkit;
-using Android.Preferences;
 
 using Console = System.Diagnostics.Debug;
-using ui;
 
 sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, IDashboardView, IViewPresenter, View.IOnClickListener
 {
 	bool animFinished = false;
 
 	Android.Support.V4.View.ViewPager viewPager;
-	ItemPagerAdapter pagerAdapter;
+	FixedPagesAdapter pagerAdapter;
 	TextView tvUnread, tvPrompt, tvSwipeText;
 	ImageView swipeImage;
 	TextView tvWelcome, tvHeader;
@@ -45,12 +37,84 @@ sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, 
 	/// <summary>
 	/// Throws if the page has no shortcuts.
 	/// </summary>
-	void OpenFirstShortcut(object sender, EventArgs args) => Page.HandleShortcut(Page.Shortcuts[0].Id);
+	void OpenFirstShortcut(object sender, EventArgs args) => Page.HandleShortcut(Page.Shortcuts[0].Rank);
+
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.dashboard, container, false);
+		viewPager = ScreenView.FindViewById<Android.Support.V4.View.ViewPager>(Resource.Id.dashboard_pager);
+		pagerAdapter = new FixedPagesAdapter();
+		viewPager.Adapter = pagerAdapter;
+		tvUnread = ScreenView.FindViewById<TextView>(Resource.Id.dashboard_unread);
+		tvPrompt = ScreenView.FindViewById<TextView>(Resource.Id.dashboard_prompt);
+		tvSwipeText = ScreenView.FindViewById<TextView>(Resource.Id.dashboard_swipe_text);
+		swipeImage = ScreenView.FindViewById<ImageView>(Resource.Id.dashboard_swipe_image);
+		tvWelcome = ScreenView.FindViewById<TextView>(Resource.Id.dashboard_welcome);
+		tvHeader = ScreenView.FindViewById<TextView>(Resource.Id.dashboard_header);
+		tvPrompt.Click += OpenFirstShortcut;
+		swipeImage.SetOnClickListener(this);
+	}
 
 	protected override void ManageData()
 	{
 
 	}
+
+	protected override void ManageView()
+	{
+		RefreshContent();
+		ShowContent(animFinished = true);
+	}
+
+	public void OnClick(View v) => SwipeDashboard();
+
+	void ShowContent(bool show)
+	{
+		viewPager.Visibility = show ? ViewStates.Visible : ViewStates.Invisible;
+		if (show)
+			Page.StartSwipeTimer();
+		else
+			Page.StopSwipe();
+	}
+
+	/// <summary>
+	/// Fills the counters and the first shortcut's prompt from the presenter.
+	/// </summary>
+	void RefreshContent()
+	{
+		int unread = Page.IsNavigationIdle() ? Page.CanNavigateTo() : 0;
+		tvUnread.Text = unread.ToString();
+		tvUnread.Visibility = unread > 0 ? ViewStates.Visible : ViewStates.Gone;
+		bool hasShortcut = Page.Shortcuts != null && Page.Shortcuts.Count > 0;
+		tvPrompt.Visibility = hasShortcut ? ViewStates.Visible : ViewStates.Gone;
+		if (hasShortcut)
+		{
+			tvPrompt.Text = Page.Shortcuts[0].Name;
+			tvSwipeText.Text = Page.Shortcuts[0].Description;
+		}
+	}
+
+	lu.telvevel.snetmobile.SToolbarNormal Toolbar => (Activity as lu.telvevel.snetmobile.BaseActivity)?.ToolBar as lu.telvevel.snetmobile.SToolbarNormal;
+
+	public void SwitchToConvention(conventionInformation pCI)
+	{
+		tvWelcome.Text = pCI.name;
+		tvHeader.Visibility = ViewStates.Visible;
+		RefreshWhenIdle();
+	}
+
+	public void SwitchToAnonymous()
+	{
+		tvWelcome.Text = string.Empty;
+		tvHeader.Visibility = ViewStates.Gone;
+		RefreshContent();
+	}
+
+	public void EnableMySpace() => Toolbar?.EnableMySpace();
+
+	public void RefreshNotifCenterIndicator() => Toolbar?.EnableNotifCenterIndicator(Page.IsNavigationIdle() ? Page.CanReturn() : 0);
+
+	public void RefreshProfilePhoto() => Toolbar?.TogglePhotoProfile(Page.IsNavigationIdle());
 
 	public override void OnPause()
 	{

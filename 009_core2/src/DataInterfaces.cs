@@ -667,6 +667,16 @@ internal static class UiCounters
 	private static int mnPage__virement_emis;
 	private static int mnPage__dortelio;
 	private static int mnPage__phone_pin;
+
+	/// <summary>
+	/// Toolbar colours: the main colour bar, grey in a greyed layout, with a white title that takes
+	/// the inactive colour while the toolbar is disabled.
+	/// </summary>
+	internal static int GetBackgroundResourceOfToolbar(DisplayMode mode, bool enabled, bool greyed) => greyed ? Resource.Color.main_color_medium_gray : Resource.Color.colorMain;
+
+	internal static int GetTitleColorOfToolbar(DisplayMode mode, bool enabled, bool greyed) => enabled ? Resource.Color.colorWhite : Resource.Color.littleTextInactive;
+
+	internal static int GetStatusColorOfState(DisplayMode mode) => GetBackgroundResourceOfToolbar(mode, true, false);
 }
 
 /// <summary>
@@ -696,6 +706,18 @@ internal class ProgressAnimation : Android.Views.Animations.Animation
 
 	public int StartProgress;
 	public int EndProgress;
+
+	public ProgressAnimation(Android.Widget.ProgressBar progressBar, int startProgress, int endProgress)
+	{
+		this.progressBar = progressBar;
+		StartProgress = startProgress;
+		EndProgress = endProgress;
+	}
+
+	protected override void ApplyTransformation(float interpolatedTime, Android.Views.Animations.Transformation t)
+	{
+		progressBar.Progress = (int)(StartProgress + (EndProgress - StartProgress) * interpolatedTime);
+	}
 }
 
 /// <summary>
@@ -1274,10 +1296,13 @@ internal partial class TitleValueHolder : Android.Support.V7.Widget.RecyclerView
 	public Android.Widget.TextView TitleLabel;
 	public Android.Widget.TextView ValueLabel;
 
+	public lu.telvevel.snetmobile.SDatePicker Picker;
+
 	public TitleValueHolder(Android.Views.View itemView) : base(itemView)
 	{
 		TitleLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.title_label);
 		ValueLabel = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.value_label);
+		Picker = itemView.FindViewById<lu.telvevel.snetmobile.SDatePicker>(Resource.Id.date_picker);
 	}
 }
 

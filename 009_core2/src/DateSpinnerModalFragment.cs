@@ -41,6 +41,24 @@ abstract partial class ChoiceScreenBase<D> : ScreenFragment
 	{
 	}
 
+	protected override void PrepareView(LayoutInflater inflater, View v)
+	{
+		base.PrepareView(inflater, v);
+		listView = v.FindViewById<ListView>(Resource.Id.choice_list);
+		listView.Adapter = adapter;
+	}
+
+	/// <summary>
+	/// The clicked value becomes the selection and is passed on at once.
+	/// </summary>
+	protected void Listview_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
+	{
+		selected = items[e.Position];
+		adapter.selectedItem = selected;
+		adapter.NotifyDataSetChanged();
+		selectionChanged?.Invoke(selected);
+	}
+
 	/// <summary>
 	/// Saving only fires the close callback; the selection itself is passed on elsewhere.
 	/// </summary>
@@ -76,7 +94,22 @@ abstract partial class ChoiceAdapterBase<D> : BaseAdapter
 	// Methods
 	// =========================================================================
 
+	protected ChoiceAdapterBase(Activity activity, List<D> items, D selectedItem)
+	{
+		this.activity = activity;
+		this.items = items;
+		this.selectedItem = selectedItem;
+	}
+
 	protected abstract string GetItemString(int position);
+
+	public override View GetView(int position, View convertView, ViewGroup parent)
+	{
+		View row = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+		row.FindViewById<TextView>(Resource.Id.bodyText).Text = GetItemString(position);
+		row.Activated = EqualityComparer<D>.Default.Equals(items[position], selectedItem);
+		return row;
+	}
 
 	/// <summary>
 	/// Rows are never looked up through GetItem, which always returns null; subclasses read items

@@ -41,8 +41,8 @@ abstract partial class DocumentListPage :
 	/// Documents keyed by the first day of their creation month, each list in arrival order;
 	/// AddDocuments appends to it and the reload clears it.
 	/// </summary>
-	public Dictionary<DateTime, List<core2.wsDocument>> IsBusy { get; private set; }
-	public AccountFilterCriteria AccountFilter { get; private set; }
+	public Dictionary<DateTime, List<core2.wsDocument>> IsBusy { get; private set; } = new Dictionary<DateTime, List<core2.wsDocument>>();
+	public AccountFilterCriteria AccountFilter { get; private set; } = new AccountFilterCriteria();
 	public IEnumerable<core2.ID> AccountIds { get; private set; }
 	public core2.ID StateCode { get; private set; }
 
@@ -112,7 +112,7 @@ abstract partial class DocumentListPage :
 
 	public bool CanAccess(core2.ID id)
 	{
-		return this.IsPreselected(id, this.View);
+		return this.InvokeDocument(id, this.View);
 	}
 
 
@@ -208,6 +208,40 @@ abstract partial class DocumentListPage :
 
 	#region Callbacks
 
+	/// <summary>
+	/// The new count of unread documents goes to the listeners of the title.
+	/// </summary>
+	private void NotifyNumberOfNew(string pCounter)
+	{
+		core2.smobile.DispatchEvent(new TitleEvent(pCounter));
+	}
+
+	private void OnDocumentsReloaded(core2.wsGetEDocumentsIn pRequest, core2.wsGetEDocumentsOut pResponse)
+	{
+		this.AddDocuments(pResponse.documents);
+		this.View.ReloadData(AccountOrigin.Manual);
+	}
+
+	/// <summary>
+	/// The first page also tells how many pages there are.
+	/// </summary>
+	private void OnFirstPageLoaded(core2.wsGetEDocumentsIn pRequest, core2.wsGetEDocumentsOut pResponse)
+	{
+		this.PageIndex = 1;
+		this.UserActions = pResponse.totalPages;
+		this.IsBusy.Clear();
+		this.AddDocuments(pResponse.documents);
+		SetDataLoaded();
+	}
+
+	private void OnNextPageLoaded(core2.wsGetEDocumentsIn pRequest, core2.wsGetEDocumentsOut pResponse)
+	{
+		this.isLoadingMore = false;
+		this.PageIndex++;
+		this.AddDocuments(pResponse.documents);
+		this.View.ReloadData(AccountOrigin.Manual);
+	}
+
 	private void CallMarkAsRead_Callback(core2.wsMarkMailReadIn mailIn, core2.wsMarkMailReadOut mailOut)
 	{
 		this.NotifyNumberOfNew(mailOut.mailCounter);
@@ -278,7 +312,7 @@ abstract partial class DocumentListPage :
 	#region derived
 	protected override void CreateNavigationEvent()
 	{
-		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeEDocuments, base.Navigation.NavigationContext, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeEDocuments, base.Navigation.Source, null);
 	}
 
     public string GetRotatorSection()
@@ -382,7 +416,7 @@ partial class MailDetailPage : ScreenBase3<ICorrespondanceDetailS>, ICorresponda
         .SetStartAction((q, w) => this.FillWsGetMailResults(q, w))
         .SetSuccessHandler((e, r) => this.OnMailLoaded(e, r))
         .SetBusinessErrorsHandler(null)
-        .RunAndMonitor();
+        .Run();
     }
 
 	public void OnMailLoaded(core2.wsGetMailIn mailIn, core2.wsGetMailOut mailOut)
@@ -405,7 +439,7 @@ partial class MailDetailPage : ScreenBase3<ICorrespondanceDetailS>, ICorresponda
 
 	public bool CanRefresh()
 	{
-		return this.IsPreselected(this._doc_selected, this.View);
+		return this.InvokeDocument(this._doc_selected, this.View as IFilePresenter);
 	}
 
 	protected override void CreateNavigationEvent()
@@ -419,6 +453,11 @@ partial class MailDetailPage : ScreenBase3<ICorrespondanceDetailS>, ICorresponda
     }
     #endregion
     #region Callbacks for docs requests
+
+    private void CallbackMAC_FillAfterwards(core2.wsGetPDFEmailWithAttachmentsIn pRequest, core2.wsGetPDFEmailWithAttachmentsOut pResponse)
+    {
+        (this.View as IFilePresenter)?.PresentFile(pResponse.file, pResponse.path);
+    }
 
     private void CallbackMAC_CallForMail(core2.ServiceContext q, core2.comcore.comcoreResultHandler<core2.wsGetPDFEmailWithAttachmentsIn, core2.wsGetPDFEmailWithAttachmentsOut> w)
     {

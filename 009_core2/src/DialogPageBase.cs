@@ -27,11 +27,30 @@ internal class DialogPageBase : SequentialPage<AmountPicker2>, IAmountPickerOpti
 		return string.Empty;
 	}
 
+	public virtual string GetContinue()
+	{
+		return string.Empty;
+	}
+
 	/// <summary>
 	/// Called when the user confirms the page.
 	/// </summary>
 	public virtual void Done()
 	{
+	}
+
+	/// <summary>
+	/// Inserts a row from pLayout at pIndex of the page, showing pTexts one a line.
+	/// </summary>
+	protected void SetLayoutItem(int pLayout, int pIndex, string[] pTexts, Java.Lang.Object pTag)
+	{
+		if (!(ScreenView is Android.Views.ViewGroup page))
+			return;
+		var row = Android.Views.LayoutInflater.From(Activity).Inflate(pLayout, page, false);
+		row.Tag = pTag;
+		if (row is Android.Widget.TextView text)
+			text.Text = string.Join(System.Environment.NewLine, pTexts);
+		page.AddView(row, System.Math.Min(pIndex, page.ChildCount));
 	}
 
 	protected override void ManageData()

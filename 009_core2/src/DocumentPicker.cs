@@ -57,6 +57,12 @@ internal sealed partial class DocumentPicker
 	/// <summary>
 	/// Stores the gallery pick as the pending transfer, then asks for permission before it runs.
 	/// </summary>
+	public void Pick(String pType)
+	{
+		this.pSelectionType = pType;
+		this.BeginPick();
+	}
+
 	public void BeginPick()
 	{
 		this.attemptDocumentTransfer = new System.Action(this.takePhotoFromGalerry);

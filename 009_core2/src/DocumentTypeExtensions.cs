@@ -18,6 +18,17 @@ static class DocumentTypeExtensions {
 		}
 	}
 
+	/// <summary>
+	/// The MIME type of the first type labelled with the extension; empty for any other extension.
+	/// </summary>
+	public static string MimeTypeFromExtension(string extension) {
+		foreach (SD_TYPE type in System.Enum.GetValues(typeof(SD_TYPE))) {
+			if (type.GetLabel() == "." + extension)
+				return type.GetExtension();
+		}
+		return string.Empty;
+	}
+
 	public static string GetLabel(this SD_TYPE type) {
 		switch (type) {
 			case SD_TYPE.JPG: return ".jpg";

@@ -44,6 +44,19 @@ internal sealed class DomiciliationDialog : ScreenFragment
 		}
 	}
 
+	/// <summary>
+	/// Lists the action in the dialog; tapping it runs pAction, then pDone when given.
+	/// </summary>
+	private void ShowAction(string pTitle, Action pAction, Action pDone)
+	{
+		_list.Adapter = new ArrayAdapter<string>(Activity, Resource.Layout.domiciliation_action_item, new[] { pTitle });
+		_list.ItemClick += (sender, e) =>
+		{
+			pAction();
+			pDone?.Invoke();
+		};
+	}
+
 	private string GetStatusText(DomStatusTypeEnum status)
 	{
 		if(status == DomStatusTypeEnum.TYPE_DOM_STATUS_PENDING)

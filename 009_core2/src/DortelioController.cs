@@ -101,6 +101,14 @@ class DortelioController
 	}
 
 	/// <summary>
+	/// Ends the flow asked for by the view without a result: the web action is refused.
+	/// </summary>
+	public void CancelAuth(IViewPresenter pView)
+	{
+		this.Flow.ReleaseRejected();
+	}
+
+	/// <summary>
 	/// Reports the failed response and refuses the flow.
 	/// </summary>
 	private void Reject(smCallResponse response)

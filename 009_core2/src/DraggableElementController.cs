@@ -1,6 +1,4 @@
 using System;
-using core2.dbdata;
-using core2.dbdata.i;
 
 partial class DraggableElementController : core2.ifDraggableElement_C
 {
@@ -40,6 +38,15 @@ partial class DraggableElementController : core2.ifDraggableElement_C
         basket = pSubscriptionController_P;
     }
 
+    /// <summary>
+    /// A copy acts for the same element of the same basket and returns to the same origin.
+    /// </summary>
+    public DraggableElementController(DraggableElementController pOriginal)
+        : this(pOriginal.basket, pOriginal.Index)
+    {
+        origin = pOriginal.origin;
+    }
+
     public void SetView(core2.ifDraggableElementView view)
     {
         this.view = view;
@@ -70,6 +77,14 @@ partial class DraggableElementController : core2.ifDraggableElement_C
             origin = coord;
 
         basket.Finish(coord, ActiveView.GetController() as DraggableElementController);
+    }
+
+    /// <summary>
+    /// The element follows the finger at once, with its shadow.
+    /// </summary>
+    public void Dragged(core2.Coord coord)
+    {
+        ActiveView.MoveTo(coord, bEnableAnimation: false, bEnableShadow: true);
     }
 
     public void Dropped(core2.Coord coord)

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics.Drawables;
-using Android.Media;
 using Android.OS;
 using Android.Support.V4.View;
 using Android.Support.V4.Widget;
@@ -30,10 +29,20 @@ class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView
 
     private GoalOverviewPagerAdapter goalsAdapter;
     private TextView nonAffectedAmountTextView;
+    private ViewPager goalsPager;
 
     public string Title { get { return TranslationExtensions.Translate(StringTable.GetString(78841), Dict.Main); } }
 
     protected virtual int Layout => 2131493316;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Layout, container, false);
+        goalsPager = ScreenView.FindViewById<ViewPager>(Resource.Id.goals_pager);
+        nonAffectedAmountTextView = ScreenView.FindViewById<TextView>(Resource.Id.non_affected_amount);
+        SetHeader(DisplayMode.Pending, Title, true);
+        SetValidation(true);
+    }
 
     protected override void ManageData()
     {
@@ -43,9 +52,9 @@ class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView
     {
         SetNonAffectedAmount();
         // The adapter is created only once; later ManageView calls refresh only the amount text.
-        if (c.Adapter == null)
+        if (goalsPager.Adapter == null)
         {
-            c.Adapter = goalsAdapter = new GoalOverviewPagerAdapter(Page.SavingGoals, Page.NewGoalAmounts, Page.AdjustAmount);
+            goalsPager.Adapter = goalsAdapter = new GoalOverviewPagerAdapter(Page.SavingGoals, Page.NewGoalAmounts, Page.AdjustAmount);
         }
     }
 
@@ -141,9 +150,39 @@ partial class GoalOverviewPagerAdapter : PagerAdapter
         return PositionNone;
     }
 
+    public GoalOverviewPagerAdapter(PFMSavingGoalOverview[] objectives, List<PFMNewGoalAmountData> values, Func<ID, Amount, PFMAlimentationTypeEnum, Amount> computeAmount)
+    {
+        _objectives = objectives;
+        Values = values;
+        GetComputedNonAffectedAmount = computeAmount;
+    }
+
     public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
     {
         return instantiateItem(container, position);
+    }
+
+    /// <summary>
+    /// One page a goal: its name and the amount newly assigned to it, raised or lowered a step at a
+    /// time.
+    /// </summary>
+    private View instantiateItem(ViewGroup container, int position)
+    {
+        View page = LayoutInflater.From(container.Context).Inflate(Resource.Layout.goal_overview_page, container, false);
+        PFMNewGoalAmountData value = Values[position];
+        TextView amountText = page.FindViewById<TextView>(Resource.Id.goal_new_amount);
+        page.FindViewById<TextView>(Resource.Id.goal_name).Text = _objectives[position].name;
+        amountText.Text = value.newGoalAmount.GetPretty();
+        page.FindViewById(Resource.Id.goal_increase).Click += (sender, e) => Adjust(value, PFMAlimentationTypeEnum.INVEST);
+        page.FindViewById(Resource.Id.goal_decrease).Click += (sender, e) => Adjust(value, PFMAlimentationTypeEnum.DISINVEST);
+        container.AddView(page);
+        return page;
+    }
+
+    private void Adjust(PFMNewGoalAmountData value, PFMAlimentationTypeEnum type)
+    {
+        GetComputedNonAffectedAmount(value.savingGoalID, value.newGoalAmount, type);
+        NotifyDataSetChanged();
     }
 
     public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
@@ -184,7 +223,7 @@ class AccountPickerDialog3 : AccountPickerBase2
 
         if (FeedbackCallback != null)
         {
-            var pickedAccountsList = new List<Account> { (ae as AccountListAdapter).GetAccountAt(position) };
+            var pickedAccountsList = new List<Account> { (listAdapter as AccountListAdapter).GetAccountAt(position) };
 
             AccountPickedArgs feedbackArgs = new AccountPickedArgs(pickedAccountsList);
             FeedbackCallback(feedbackArgs);
@@ -193,7 +232,7 @@ class AccountPickerDialog3 : AccountPickerBase2
 
     private void OnOptionClickedd(object sender, AdapterView.ItemClickEventArgs e)
     {
-        (ae as AccountListAdapter).ChangeSelection(e.View);
+        (listAdapter as AccountListAdapter).ChangeSelection(e.View);
     }
 
     internal class AccountListAdapter : BaseAdapter
@@ -209,6 +248,32 @@ class AccountPickerDialog3 : AccountPickerBase2
         {
             this.activity = activity;
             Accounts = args;
+        }
+
+        public AccountListAdapter(Activity activity, Account[] args, Account preselect) : this(activity, args)
+        {
+            SelectedAccount = preselect;
+        }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            View view = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.account_picker_item, parent, false);
+            view.FindViewById<TextView>(Resource.Id.account_name).Text = Accounts[position].GetName();
+            view.Selected = Accounts[position] == SelectedAccount;
+            if (view.Selected)
+                SelectedItem = view;
+            return view;
+        }
+
+        /// <summary>
+        /// Moves the highlight from the previously selected row to the given one.
+        /// </summary>
+        public void ChangeSelection(View view)
+        {
+            if (SelectedItem != null)
+                SelectedItem.Selected = false;
+            SelectedItem = view;
+            view.Selected = true;
         }
 
 
@@ -300,7 +365,7 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
     internal override bool BackButtonWasPressed()
     {
 
-        if (ac)
+        if (IsLocked)
         {
             ResetToCheckScreen();
         }
@@ -313,24 +378,24 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
 
     private void ToggleInformationLoadStatus(bool convenantActive)
     {
-        wkk.Clickable = uwr.Focusable = convenantActive;
+        communicationSection.Clickable = communicationLabel.Focusable = convenantActive;
         communicationShadow.Visibility = convenantActive ? ViewStates.Visible : ViewStates.Gone;
     }
 
     protected override void DebitAccountSectionClicked(object sender, EventArgs e)
     {
-        if (!a())
+        if (!CanNavigateTo())
             return;
 
-        new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, uwq.orderingCustomerAccount, ((SavingGoalPaymentOperation)Page).Accounts, OnDebitAccountPicked, InvokationSource.direct_access, true, new InfoPage2(false)).InvokeNavigation(true);
+        new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, orpe.orderingCustomerAccount, ((SavingGoalPaymentOperation)Page).Accounts, OnDebitAccountPicked, InvokationSource.direct_access, true, new InfoPage2(false)).InvokeNavigation(true);
     }
 
     protected override void AmountSectionClicked(object sender, EventArgs e)
     {
-        if (!a())
+        if (!CanNavigateTo())
             return;
 
-        new AmountInputModal(uwq.amount, OnAmountPicked, false, true, new OptionsMenuDialog(false, false)).InvokeNavigation(true);
+        new AmountInputModal(orpe.amount, OnAmountPicked, false, true, new OptionsMenuDialog(false, false)).InvokeNavigation(true);
     }
 
     #region View
@@ -360,7 +425,7 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
             case 4:
                 {
                     // The second argument is true only when the action failed.
-                    n(false, !pSuccess, false);
+                    ToggleActionLoader(false, !pSuccess, false);
                     break;
                 }
         }
@@ -371,10 +436,10 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
     #region Backend
     protected override void CommunicationSectionClicked(object sender, EventArgs e)
     {
-        if (!a())
+        if (!CanNavigateTo())
             return;
 
-        new CommunicationInputModal(new CommunicationInputParams(uwq.beneficiary, uwq.communication, uwq.newDefaultCommunication), OnCommunicationPicked, new TwoFieldCommunicationPage(false)).InvokeNavigation(true);
+        new CommunicationInputModal(new CommunicationInputParams(orpe.beneficiary, orpe.communication, orpe.newDefaultCommunication), OnCommunicationPicked, new TwoFieldCommunicationPage(false)).InvokeNavigation(true);
     }
 
     public override void ResetToCheckScreen()
@@ -388,12 +453,12 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
     {
         // Each text field writes straight into its own line of the communication array, which must
         // already hold at least two entries.
-        uwq.communication[0] = wkv[0].Text;
+        orpe.communication[0] = CommunicationFields[0].Text;
     }
 
     private void OnSecondCommunicationLineChanged(object sender, TextChangedEventArgs e)
     {
-        uwq.communication[1] = wkv[1].Text;
+        orpe.communication[1] = CommunicationFields[1].Text;
     }
     #endregion
 }

@@ -249,6 +249,50 @@ internal partial class ElementBasket
     return Result;
   }
 
+  private int ElementsPerRow
+  {
+    get { return Math.Max(1, (int)((this.AreaWidth + LayoutConstants.ElementSpacing) / (this._initialElementSize + LayoutConstants.ElementSpacing))); }
+  }
+
+  /// <summary>
+  /// Height of the rows the elements fill across the usable width, e.g. 5 items 3 a row give 2
+  /// rows.
+  /// </summary>
+  private float GetElementsInLineHeight()
+  {
+    int rows = (this.Count + this.ElementsPerRow - 1) / this.ElementsPerRow;
+    return rows * this._initialElementSize + Math.Max(0, rows - 1) * LayoutConstants.ElementSpacing;
+  }
+
+  /// <summary>
+  /// Lays the held elements out in rows from the top left of the usable area.
+  /// </summary>
+  private void OnAdaptBasketState()
+  {
+    float left = this.Basket.BasketCenter.X - this.AreaWidth / 2f;
+    float top = this.Basket.BasketCenter.Y - this.AreaWidth / 2f;
+    float step = this._initialElementSize + LayoutConstants.ElementSpacing;
+    for (int i = 0; i < this.Count; i++)
+    {
+      this.Elements[i].MoveToDestination(new Coord(left + i % this.ElementsPerRow * step, top + i / this.ElementsPerRow * step));
+    }
+  }
+
+  /// <summary>
+  /// The basket is empty, full or holding some elements; a change is shown and reported.
+  /// </summary>
+  private void UpdateBasketState()
+  {
+    BasketStates state = this.HasNoElement ? BasketStates.EMPTY : this.IsBasketFull ? BasketStates.FULL : BasketStates.NOT_EMPTY;
+    if (state == this.State)
+    {
+      return;
+    }
+    this.State = state;
+    this.Basket.SetState(state);
+    this.StateChanged?.Invoke(state);
+  }
+
   /// <summary>
   /// Check if element is droppped in basket
   /// </summary>

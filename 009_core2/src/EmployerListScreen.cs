@@ -60,6 +60,11 @@ internal class EmployerListScreen : SearchableListFragment<ProfessionalListPage>
 		SetListVisible(base.Page.Elements.Count > 0);
 	}
 
+	public void PopulateFilteredResults()
+	{
+		ManageView();
+	}
+
 	private void ShowNotFound(bool visible)
 	{
 		notFoundLayout.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;

@@ -11,7 +11,7 @@ internal sealed class EstimationDialog : TypedControllerWrapper<OrderModel>, IEs
 		Subtitle = mPicker.GetInstruction();
 		Dialog dialog = base.OnCreateDialog(savedInstanceState);
 		// The menu can only be set after the base has created the dialog.
-		SetMenuEnabled(mPicker.Page.CanNavigateTo());
+		SetMenuEnabled(mPicker.Page.CanContinue());
 		return dialog;
 	}
 	public void RefreshEstimation()

@@ -20,6 +20,27 @@ internal sealed class ExchangeListAdapter : BaseAdapter
 	public core2.Exchange SelectedExchange { get { return selected; } private set { selected = value; } }
 	#endregion
 
+	public ExchangeListAdapter(Activity pContext, core2.Exchange[] pSource, core2.ExchangeListMode pMode)
+	{
+		_Context = pContext;
+		_Source = pSource;
+		_Mode = pMode;
+	}
+
+	/// <summary>
+	/// A buyer sees the ask price of each exchange, a seller the bid price.
+	/// </summary>
+	public override View GetView(int position, View convertView, ViewGroup parent)
+	{
+		View row = convertView ?? _Context.LayoutInflater.Inflate(Resource.Layout.exchange_list_item, parent, false);
+		core2.Exchange exchange = _Source[position];
+		row.FindViewById<TextView>(Resource.Id.exchange_name).Text = exchange.name;
+		core2.Amount price = _Mode == core2.ExchangeListMode.Buy ? exchange.askPrice : exchange.bidPrice;
+		row.FindViewById<TextView>(Resource.Id.exchange_price).Text = price?.GetPretty();
+		row.Selected = exchange == selected;
+		return row;
+	}
+
 	#region Private Methods
 
 	public core2.Exchange GetExchange(int position)
@@ -84,4 +105,16 @@ internal sealed class ExchangeListAdapter : BaseAdapter
 		}
 	}
 	#endregion
+}
+
+namespace core2
+{
+	/// <summary>
+	/// Which side of the market the exchange list is shown for.
+	/// </summary>
+	internal enum ExchangeListMode
+	{
+		Buy,
+		Sell
+	}
 }

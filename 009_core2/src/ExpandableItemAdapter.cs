@@ -29,22 +29,22 @@ internal sealed class ExpandableItemAdapter : GroupedListAdapter2<TreeNode>
 	/// </summary>
 	bool IsValueNode(int t_pos)
 	{
-		return this.displayedItems[t_pos] is TreeNodeWithValue;
+		return this.Items[t_pos] is TreeNodeWithValue;
 	}
 
 	bool IsEmptyNode(int t_pos)
 	{
-		return this.displayedItems[t_pos] is TreeNodeEmpty;
+		return this.Items[t_pos] is TreeNodeEmpty;
 	}
 
 	bool IsFlagNode(int t_pos)
 	{
-		return this.displayedItems[t_pos] is FlagNode;
+		return this.Items[t_pos] is FlagNode;
 	}
 
 	bool IsDefaultNode(int t_pos)
 	{
-		return this.displayedItems[t_pos] is TreeNodeDefault;
+		return this.Items[t_pos] is TreeNodeDefault;
 	}
 
 	internal ExpandableItemAdapter(Activity t_pActivity, List<TreeNode> t_pDisplayedItems) : base(t_pActivity, t_pDisplayedItems)
@@ -57,14 +57,20 @@ internal sealed class ExpandableItemAdapter : GroupedListAdapter2<TreeNode>
 		// string.
 		if (this.IsFlagNode(t_groupPos))
 
-			return (this.displayedItems[t_groupPos] as FlagNode).IsFlagged ? TranslationExtensions.Translate("PaymentsController_offerConfigurationAnytime", Dict.Main).ToUpper() : TranslationExtensions.Translate("PaymentsController_offerConfigurationOverdraw", Dict.Main).ToUpper();
+			return (this.Items[t_groupPos] as FlagNode).IsFlagged ? TranslationExtensions.Translate("PaymentsController_offerConfigurationAnytime", Dict.Main).ToUpper() : TranslationExtensions.Translate("PaymentsController_offerConfigurationOverdraw", Dict.Main).ToUpper();
 
 		return string.Empty;
 	}
 
+	protected override View PrepareGroupView(int groupPosition, bool isExpanded, View header, ViewGroup parent)
+	{
+		header.FindViewById<TextView>(Resource.Id.header).Text = GetGroupCaption(groupPosition);
+		return header;
+	}
+
 	protected override View PrepareChildView(int groupPosition, int childPosition, bool isLastChild, View child, ViewGroup parent)
 	{
-		TreeNode er = this.GetChildItem(groupPosition, childPosition);
+		TreeNode er = this.FindChildItem(groupPosition, childPosition);
 		child.FindViewById<TextView>(Resource.Id.titre_principal).Text = er.Name;
 		// The divider is hidden under the last child of a group.
 		child.FindViewById(Resource.Id.offer_config_divider).Visibility = (!isLastChild ? ViewStates.Visible : ViewStates.Invisible);

@@ -9,7 +9,7 @@ class ExpiryDatePicker : ScreenBase3<DateModel>, ISecurityOrderStep, IScreen
 
     public string Title { get; private set; }
 
-    public string Instruction => OrderTypeExtensions.IsBuy(Direction) ? Dict.Buy30 : Dict.Sell26;
+    public string Instruction => OrderTypeExtensions.IsBuy(Direction) ? DictKeys.Buy30 : DictKeys.Sell26;
 
     public DateTime SelectedDate { get; private set; }
 

@@ -62,6 +62,16 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
 		}
 	}
 
+    /// <summary>
+    /// Changes the title, also on the dialog already shown.
+    /// </summary>
+    internal void SetTitle(string pTitle)
+    {
+        Title = pTitle;
+        if (TitleText != null)
+            TitleText.Text = pTitle;
+    }
+
     public string Title
 	{
 		get
@@ -327,7 +337,24 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
         this.ContentView = this.InitContentView(root);
         if (this.ContentView != null && this.ContentView.Parent == null)
             root.AddView(this.ContentView);
+        this.MenuButton = new Button(this.Activity) { Enabled = this.menuEnabled };
+        this.MenuButton.Click += this.OnMenuSelected;
+        root.AddView(this.MenuButton);
         return root;
+    }
+
+    private bool menuEnabled = true;
+
+    protected Button MenuButton { get; private set; }
+
+    /// <summary>
+    /// May be called before the view exists; the button takes the state when it is built.
+    /// </summary>
+    protected void SetMenuEnabled(bool pEnabled)
+    {
+        this.menuEnabled = pEnabled;
+        if (this.MenuButton != null)
+            this.MenuButton.Enabled = pEnabled;
     }
 
     // ---------------------------------------------

@@ -34,6 +34,36 @@ abstract class FilterableAdapter : ExpandableListAdapterBase
         @delegate(this, new FilterResultEventArgs {HasResults = GetCount() > 0});
     }
 
+    /// <summary>
+    /// One section a group, named by its header.
+    /// </summary>
+    public Java.Lang.Object[] GetSections()
+    {
+        var sections = new Java.Lang.Object[GroupCount];
+        for (int i = 0; i < GroupCount; i++)
+            sections[i] = GetGroupHeader(i);
+        return sections;
+    }
+
+    /// <summary>
+    /// The flat position of the section's header, past the headers and rows of the groups before it.
+    /// </summary>
+    public int GetPositionForSection(int sectionIndex)
+    {
+        int position = 0;
+        for (int i = 0; i < sectionIndex && i < GroupCount; i++)
+            position += 1 + GetChildrenCount(i);
+        return position;
+    }
+
+    /// <summary>
+    /// Flips the row's selected state.
+    /// </summary>
+    public virtual void ToggleSelector(Android.Views.View clickedView, bool multipleSelection = false)
+    {
+        clickedView.Selected = !clickedView.Selected;
+    }
+
     public abstract int GetCount();
     public abstract void ApplyFilterHook(string pQuery);
     public abstract void CancelFilterHook();

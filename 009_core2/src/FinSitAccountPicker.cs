@@ -84,7 +84,7 @@ internal sealed partial class FinSitAccountPicker : ScreenBase3<lc>, ca, IScreen
 		{
 			isCreditCard = true;
 		}
-		CreateServiceCall<wsVPOGetPackageAccountsIn, wsVPOGetPackageAccountsOut>().SetStartAction(LoadPackageAccounts).SetSuccessHandler(a)
+		CreateServiceCall<wsVPOGetPackageAccountsIn, wsVPOGetPackageAccountsOut>().SetStartAction(LoadPackageAccounts).SetSuccessHandler(OnPackageAccountsLoaded)
 			.SetBusinessErrorsHandler(null)
 			.Run();
 	}
@@ -101,6 +101,13 @@ internal sealed partial class FinSitAccountPicker : ScreenBase3<lc>, ca, IScreen
 			return;
 		}
 		onAccountPicked(new AccountFinSitPickedArgs(null, null, null));
+	}
+
+	private void OnPackageAccountsLoaded(wsVPOGetPackageAccountsIn pRequest, wsVPOGetPackageAccountsOut pResponse)
+	{
+		DashboardSections = new List<FinSitDashboardSection>(pResponse.sections ?? new FinSitDashboardSection[0]);
+		DashboardProducts = pResponse.products;
+		SetDataLoaded();
 	}
 
 	protected override void CreateNavigationEvent()

@@ -80,12 +80,47 @@ internal class AccountListAdapter2 : RecyclerView.Adapter
             case 4:
                 return new EmptyViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.fin_sit_movement_loading_item, parent, false));
             case 5:
-                return new FrameRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.fin_sit_movement_graph_item, parent, false));
+                var frameHolder = new FrameRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.fin_sit_movement_graph_item, parent, false));
+                frameHolder.ItemView.Click += (sender, e) => PendingDatesClick(frameHolder);
+                return frameHolder;
         }
 
         // Reached for -1 or any unknown type, and a null holder is not accepted by RecyclerView,
         // so every item type in Datas needs a case above.
         return null;
+    }
+
+    public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+    {
+        holder.ItemView.Tag = position;
+        switch (Datas[position])
+        {
+            case AmountItem amount:
+                var amountHolder = (TitleSubtitleIconHolder)holder;
+                amountHolder.TitleLabel.Text = amount.Title;
+                amountHolder.SubtitleLabel.Text = amount.Amount?.GetPretty() ?? amount.Subtitle;
+                holder.ItemView.Click -= Click;
+                holder.ItemView.Click += Click;
+                break;
+            case ActionTextItem action:
+                var actionHolder = (LabelledIconHolder)holder;
+                actionHolder.TitleLabel.Text = action.Title;
+                actionHolder.SubtitleLabel.Text = action.Address;
+                holder.ItemView.Click -= GraphClick;
+                holder.ItemView.Click += GraphClick;
+                break;
+            case LabelItem label:
+                ((RelativeRowHolder)holder).Label.Text = label.Text;
+                break;
+            case DetailItem detail:
+                ((LayoutIconHolder)holder).TitleLabel.Text = detail.Label;
+                break;
+            case AmountsItem amounts:
+                var frameHolder = (FrameRowHolder)holder;
+                frameHolder.TitleLabel.Text = amounts.Title;
+                frameHolder.ValueLabel.Text = amounts.Subtitle;
+                break;
+        }
     }
 
     private void Click(object pSender, EventArgs pE)
@@ -127,7 +162,7 @@ internal class AccountListAdapter2 : RecyclerView.Adapter
 
         // Waits 100 ms so the list can lay out the changed frame before scrolling, letting the
         // scroll reach the new last row.
-        smobile.ApiUrls.DelayedExecution(100, ScrollToEnd);
+        core2.smobile.ApiUrls.DelayedExecution(100, ScrollToEnd);
     }
 
     private void ScrollToEnd()
@@ -173,6 +208,15 @@ internal sealed class CardPagerAdapter2 : RecyclerView.Adapter
     public override int GetItemViewType(int position) => 1;
 
     public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType) => new ImageRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.fin_sit_movement_graph_left_right_item, parent, false));
+
+    public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+    {
+        var cardHolder = (ImageRowHolder)holder;
+        holder.ItemView.Tag = position;
+        cardHolder.Divider.Visibility = position == selectedIndex ? ViewStates.Visible : ViewStates.Invisible;
+        holder.ItemView.Click -= ClickHandle;
+        holder.ItemView.Click += ClickHandle;
+    }
 
     private void ClickHandle(object pSender, EventArgs pE)
     {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using core2;
 using static core2.comcore;
 
-using smobile.connector;
-using smobile.platform.comcore.@out;
 
 internal sealed partial class FirstQuestionnaireStep : RoboQuestionnaireStepBase
 {
@@ -36,10 +34,10 @@ internal sealed partial class FirstQuestionnaireStep : RoboQuestionnaireStepBase
 		// The questionnaire for the mandate is loaded when the step starts; LoadQuestionnaire
 		// stores it and builds the response list before the screen is marked as loaded.
 		CreateServiceCall<wsGetMifidQuestionnaireIn, wsGetMifidQuestionnaireOut>()
-			.RequestPreparation((pServiceContext, listener) => core2.smobile.comcore.wsGetMifidQuestionnaire(pServiceContext, mMandate, listener))
-			.OnDataReady(LoadQuestionnaire)
-			.HandleError(null)
-			.Invoke();
+			.SetStartAction((pServiceContext, listener) => core2.smobile.comcore.wsGetMifidQuestionnaire(pServiceContext, mMandate, listener))
+			.SetSuccessHandler(LoadQuestionnaire)
+			.SetBusinessErrorsHandler(null)
+			.Run();
 	}
 
 	protected override void InitResponseList()
@@ -55,6 +53,18 @@ internal sealed partial class FirstQuestionnaireStep : RoboQuestionnaireStepBase
 		// The question count comes from the objectives chapter and is the denominator for progress
 		// and the target for IsAllAnswered.
 		questionCount = GetQuestionsForCurrentChapter().questionList.Length;
+	}
+
+	/// <summary>
+	/// The first step sends only the objectives answers.
+	/// </summary>
+	protected override void CallUpdateQuestionnaire(MifidQuestionnaireHandleEnum questionnaireHandleType, bool inBackground, Action<wsUpdateMifidQuestionnaireIn, wsUpdateMifidQuestionnaireOut> callback)
+	{
+		CreateServiceCall<wsUpdateMifidQuestionnaireIn, wsUpdateMifidQuestionnaireOut>()
+			.SetStartAction((pContext, pHandler) => core2.smobile.comcore.wsUpdateMifidQuestionnaire(pContext, QuestionnaireOut.responsesOBJINV, null, null, questionnaireHandleType, dataKey, inBackground, pHandler))
+			.SetSuccessHandler(callback)
+			.SetBusinessErrorsHandler(ShowErrors)
+			.Start(StepNumber);
 	}
 
 	public override MifidQuestionnaire GetQuestionsForCurrentChapter()

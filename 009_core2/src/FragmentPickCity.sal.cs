@@ -12,6 +12,13 @@ internal sealed partial class CountryListAdapter : FilterableAdapter, ISectionIn
     private CountryList allCountries;
     private bool isSelectable;
 
+    public CountryListAdapter(Activity pActivity, CountryList pCountries, bool pSelectable) : base(pActivity)
+    {
+        activity = pActivity;
+        allCountries = displayedCountries = pCountries;
+        isSelectable = pSelectable;
+    }
+
     private CountryList DisplayedCountries
     {
         get
@@ -52,7 +59,7 @@ internal sealed partial class CountryListAdapter : FilterableAdapter, ISectionIn
     {
         get
         {
-            return DisplayedCountries.b;
+            return DisplayedCountries.GroupCount;
         }
     }
 
@@ -108,7 +115,7 @@ internal sealed partial class CountryListAdapter : FilterableAdapter, ISectionIn
 
 
 
-        Country c = DisplayedCountries.d(groupPosition, childPosition);
+        Country c = DisplayedCountries.GetElementAt(groupPosition, childPosition);
 
         // A missing country gives a blank row instead of an exception, and the background set
         // above is kept.
@@ -143,17 +150,17 @@ internal sealed partial class CountryListAdapter : FilterableAdapter, ISectionIn
 
     public override string GetGroupHeader(int groupPosition)
     {
-        return this.DisplayedCountries.a(groupPosition).ToUpper();
+        return this.DisplayedCountries.GetKeyAt(groupPosition).ToUpper();
     }
 
     public override int GetChildrenCount(int groupPosition)
     {
-        return this.DisplayedCountries.b(groupPosition);
+        return this.DisplayedCountries.GroupSizeAt(groupPosition);
     }
 
     public Country GetCountry(int group, int child)
     {
-        return DisplayedCountries.d(group, child);
+        return DisplayedCountries.GetElementAt(group, child);
     }
 
     /// <summary>
@@ -170,7 +177,7 @@ internal sealed partial class CountryListAdapter : FilterableAdapter, ISectionIn
     /// </summary>
     public override void ApplyFilterHook(string pQuery)
     {
-        IEnumerable<Country> l = AllCountries.e(pQuery);
+        IEnumerable<Country> l = AllCountries.FilterByLabel(pQuery);
         DisplayedCountries = new CountryList(l);
     }
 

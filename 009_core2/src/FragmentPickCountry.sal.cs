@@ -1,10 +1,11 @@
+using Android.Views.InputMethods;
 using Android.Views;
 using Android.Widget;
 using core2;
 using core2.publicapi;
 using lu.telvevel.snetmobile;
 
-internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPage>, IListSearch, IBackPressHandler, IViewPresenter, TextView.IOnEditorActionListener
+internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPage>, ICountrySelectionView, IBackPressHandler, IViewPresenter, TextView.IOnEditorActionListener
 {
     protected override int layout { get { return Resource.Layout.fragment_pick_country; } }
     protected override int listViewID { get { return Resource.Id.listView1; } }
@@ -13,6 +14,27 @@ internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPa
 
     public CountrySelectFragment(bool isExpanded) : base(isExpanded)
     {
+    }
+
+    /// <summary>
+    /// Several countries may be picked when the limit allows more than one, so only then is the
+    /// selector shown.
+    /// </summary>
+    protected override void ManageView()
+    {
+        ItemsPanel = new CountryListAdapter(Activity, Page.Countries, Page.SelectionLimit != 1);
+        ListView.SetAdapter(ItemsPanel);
+        ListView.ChildClick += ListView_ChildClick;
+        PrepareSearchWidget(false);
+        SearchInput?.SetOnEditorActionListener(this);
+    }
+
+    public bool OnEditorAction(TextView v, ImeAction actionId, KeyEvent e)
+    {
+        if (actionId != ImeAction.Search)
+            return false;
+        ItemsPanel.ApplyFilter(v.Text);
+        return true;
     }
 
     /// <summary>
@@ -52,6 +74,6 @@ internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPa
     protected override void PrepareSearchWidget(bool pHideHeader)
     {
         base.PrepareSearchWidget(pHideHeader);
-        SearchWidget.a(TranslationExtensions.Translate(StringTable.GetString(123390), Dict.Main));
+        SearchWidget.SetHint(TranslationExtensions.Translate(StringTable.GetString(123390), Dict.Main));
     }
 }

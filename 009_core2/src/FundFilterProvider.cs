@@ -65,7 +65,7 @@ internal sealed class FundFilterProvider : FilterDictionary
 		{
 			// The string id of each asset-class item is expected to match a FundFilterClassesEnum
 			// name, since Init builds those ids with ToString().
-			fundFilter.actifClasses = d<FundFilterClassesEnum>(classes, StringTable.GetString(14181));
+			fundFilter.actifClasses = GetSelectedValues<FundFilterClassesEnum>(classes, StringTable.GetString(14181));
 		}
 		// A filter counts as non-empty only when at least one field was set above.
 		if (fundFilter.fundIsCapitalizing.HasValue || fundFilter.fundIsDistributing.HasValue || fundFilter.actifClasses != null)

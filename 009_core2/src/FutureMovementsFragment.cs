@@ -1,9 +1,7 @@
 using Android.Animation;
 using Android.App;
 using Android.Content;
-using Android.Opengl;
 using Android.OS;
-using Android.Speech;
 using Android.Support.Design.Widget;
 using Android.Support.V4.Content;
 using Android.Support.V4.View;

@@ -11,11 +11,38 @@ using Android.Views.Animations;
 
 internal sealed partial class HistoryController : AccountDashboard
 {
+  public HistoryController(FinSitDashboardProduct pProduct, int pMode, ID pOrigin)
+    : base(pProduct, pMode, pOrigin, CreateView(pMode))
+  {
+  }
+
+  public HistoryController(Account pAccount, int pMode, ID pOrigin, string pImage = null)
+    : base(pAccount, pMode, pOrigin, pImage, CreateView(pMode))
+  {
+  }
+
+  /// <summary>
+  /// The history mode shows the past transactions; any other mode the future movements.
+  /// </summary>
+  private static IViewPresenter CreateView(int pMode)
+  {
+    return pMode == HistoryMode ? new TransactionHistoryFragment() : (IViewPresenter) new FutureMovementsFragment();
+  }
+
   public void CanRefresh()
   {
     // Reloads by navigating to a fresh controller for the same product, with 2 as its mode and no
     // ID.
     new HistoryController(this.Product, 2, (ID) null).InvokeNavigation(false);
+  }
+
+  /// <summary>
+  /// Sends the mail about a transaction; errors are shown by the screen.
+  /// </summary>
+  public void a(TransactionMail pMail)
+  {
+    MailSendHandler handler = new MailSendHandler { mailRequest = pMail, controller = this };
+    this.CreateServiceCall<wsSendMailIn, wsSendMailOut>().SetStartAction(handler.SendMail).SetSuccessHandler((request, response) => { }).SetBusinessErrorsHandler(this.ReportBusinessError).Run();
   }
 
   /// <summary>
@@ -31,7 +58,7 @@ internal sealed partial class HistoryController : AccountDashboard
     {
     }
 
-    internal void SendMail(ServiceContext context, core.comcore.comcoreResultHandler<wsSendMailIn, wsSendMailOut> resultHandler)
+    internal void SendMail(ServiceContext context, comcoreResultHandler<wsSendMailIn, wsSendMailOut> resultHandler)
     {
       // The second argument is passed as null; the transaction payload is built by the controller
       // from the request's Id and Transaction.

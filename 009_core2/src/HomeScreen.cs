@@ -337,11 +337,11 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	{
 		// The prompt is shown only when Navigator.v() is false. Cancel uses the shared no-op
 		// action, so the prompt always has a non-null cancel action.
-		if (!core2.smobile.Navigator.v())
+		if (!core2.smobile.Navigator.TryOpenOnBoardingFlow())
 		{
 			IDashboardView view = this.View;
 			string text = TranslationExtensions.Translate(StringTable.GetString(18606), Dict.Main);
-			Action confirmAction = new Action(core2.smobile.Navigator.w);
+			Action confirmAction = new Action(core2.smobile.Navigator.OpenOnBoardingStep);
 			Action cancelAction;
 			if ((cancelAction = HomeScreen.ProfilePictureCallbacks.NoOpAction) == null)
 			{

@@ -65,6 +65,15 @@ static partial class ImageExtensions
         core2.ImageCache.GetNoCache(url, data => core2.smobile.ApiUrls.RunOnUIThread(() => view.SetImageData(data, done, 0)));
     }
 
+    /// <summary>
+    /// Shows the placeholder until the downloaded image takes its place.
+    /// </summary>
+    public static void SetImageURLWithPlaceholder(this ImageView view, string url, bool useCache, bool rounded, Drawable placeholder)
+    {
+        view.SetImageDrawable(placeholder);
+        view.SetImageURL(url, useCache, rounded, null);
+    }
+
     public static void SetImageFromResource(this ImageView view, Context context, int resId)
     {
         view.SetImageDrawable(ContextCompat.GetDrawable(context, resId));

@@ -17,8 +17,8 @@ internal sealed class InboxListPage : MessageListView
 
 	protected override void InitActions()
 	{
-		voq.Visibility = Android.Views.ViewStates.Visible;
-		vot.Visibility = Android.Views.ViewStates.Visible;
+		primaryActionView.Visibility = Android.Views.ViewStates.Visible;
+		secondaryActionView.Visibility = Android.Views.ViewStates.Visible;
 	}
 
 	/// <summary>
@@ -28,7 +28,7 @@ internal sealed class InboxListPage : MessageListView
 	protected override void InitFilters()
 	{
 		var filters = new List<core2.FilterItem>();
-		foreach (var chk in base.a.Page.GetMailTypes())
+		foreach (var chk in base.Container.Page.GetMailTypes())
 		{
 			if (!string.IsNullOrEmpty(chk.Key) && !string.IsNullOrEmpty(chk.Value))
 			{
@@ -58,10 +58,10 @@ internal sealed class InboxListPage : MessageListView
 		base.BindAdapter();
 		// A pending mail id means the inbox was opened to show one mail. It is taken, which
 		// consumes it, and then opened after binding.
-		if (base.a.Page.PendingMailId != null)
+		if (base.Container.Page.PendingMailId != null)
 		{
-			core2.MailMetaInformation mailMetaInformation = base.a.Page.TakePendingMailInfo();
-			this.m(mailMetaInformation);
+			core2.MailMetaInformation mailMetaInformation = base.Container.Page.TakePendingMailInfo();
+			base.Container.Page.LoadMail(mailMetaInformation.ID);
 		}
 	}
 }

@@ -90,7 +90,7 @@ internal class IncomesExpensesEditPage : ScreenBase3<IActionEnablerView>, IIncom
 		smobile.DispatchEvent(new RefreshRequestedEvent());
 		// The event is dispatched before popping, so the previous screen has a refresh queued when
 		// it regains focus.
-		smobile.Navigator.Pop (GetDestinationID ());
+		smobile.Navigator.Pop (CanReturn ());
 	}
 
 	protected override void CreateNavigationEvent ()

@@ -76,10 +76,45 @@ internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPF
 		base.Init();
 		this.CreateServiceCall<wsPFMGetIncomesAndExpensesIn, wsPFMGetIncomesAndExpensesOut>()
 		.SetStartAction((a, b) => core2.smobile.comcore.wsPFMGetIncomesAndExpenses(a, null, b))
-		.SetSuccessHandler((a, b) => this.a(a, b))
+		.SetSuccessHandler((a, b) => this.OnIncomesAndExpensesLoaded(a, b))
 		.SetBusinessErrorsHandler(null)
 		.Run();
 	}
+	public override bool BindData(wsPFMGetIncomesAndExpensesIn pRequest, wsPFMGetIncomesAndExpensesOut pResponse)
+	{
+		CategoriesByMonth = pResponse.categoriesForMonths == null ? null : new List<PFMCategoriesForMonth>(pResponse.categoriesForMonths);
+		TransactionsByMonth = pResponse.categorisedTransactionsForMonths == null ? null : new List<PFMCategorisedTransactionsForMonth>(pResponse.categorisedTransactionsForMonths);
+		Comparison = pResponse.comparison;
+		return true;
+	}
+
+	void OnIncomesAndExpensesLoaded(wsPFMGetIncomesAndExpensesIn pRequest, wsPFMGetIncomesAndExpensesOut pResponse)
+	{
+		BindData(pRequest, pResponse);
+		SetDataLoaded();
+	}
+
+	/// <summary>
+	/// As for the categories: the first load creates the list, later loads overwrite the entries of
+	/// the month.
+	/// </summary>
+	void ReplaceTransactionsForMonth(PFMCategorisedTransactionsForMonth[] transactions, DateTime month)
+	{
+		if (TransactionsByMonth == null)
+		{
+			TransactionsByMonth = new List<PFMCategorisedTransactionsForMonth>(transactions);
+			return;
+		}
+		PFMCategorisedTransactionsForMonth loaded = Array.Find(transactions, t => t.yearMonth == month);
+		for (int index = 0; index < TransactionsByMonth.Count; index++)
+		{
+			if (TransactionsByMonth[index].yearMonth == month)
+			{
+				TransactionsByMonth[index] = loaded;
+			}
+		}
+	}
+
 	/// <summary>
 	/// Ignores replies that arrive after the screen is destroyed, so the view is not touched after
 	/// teardown.
@@ -98,7 +133,7 @@ internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPF
 	/// </summary>
 	void ReplaceCategoriesForMonth(PFMCategoriesForMonth categories, DateTime month)
 	{
-		this.k(categories);
+		categories.isSectionLoaded = true;
 		List<PFMCategoriesForMonth> current = CategoriesByMonth;
 		if (current == null)
 		{
@@ -121,7 +156,7 @@ internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPF
 	{
         if (Destroyed)
             return;
-		h(response.categorisedTransactionsForMonth, request.months[0]);
+		ReplaceTransactionsForMonth(response.categorisedTransactionsForMonth, request.months[0]);
 		VC.PopulateTransactionsLazyLoading(request.months[0]);
 	}
 	/// <summary>
@@ -189,7 +224,7 @@ internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPF
 			return;
 		this.CreateServiceCall<wsPFMHandleExclusionForTransactionIn, wsPFMHandleExclusionForTransactionOut>()
 		.SetStartAction((a, b) => core2.smobile.comcore.wsPFMHandleExclusionForTransaction(a, exclusionMode, exclusionSign, b))
-		.SetSuccessHandler((a, b) => s(a, b))
+		.SetSuccessHandler((a, b) => ReloadSelectedMonth())
 		.SetBusinessErrorsHandler(null)
 		.Start(3);
 	}
@@ -253,7 +288,7 @@ internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPF
 	/// </summary>
 	public bool EnsureOnline()
 	{
-		if (smobile.eventRouter.b() == false)
+		if (smobile.eventRouter.IsSessionActive() == false)
 		{
 			smobile.ApiUrls.SystemAlert
 			(TranslationExtensions.Translate(StringTable.GetString(65085), Dict.Main),
@@ -265,7 +300,7 @@ internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPF
 		return true;
 	}
 	public bool ExcludeTransaction(ID transactionId) {
-		return r(transactionId, VC);
+		return InvokeDocument(transactionId, VC);
 	}
 	public string GetRotatorSection() {
 		return StringTable.GetString(65147);

@@ -8,7 +8,7 @@ internal class InstructionDialog5 : TypedControllerWrapper<ModalSheetBase>, IAcc
     {
         // The instruction is read when the dialog is created, so it reflects the state at that
         // moment, not at construction.
-        input = IsDismissed.GetInstruction();
+        Subtitle = mPicker.GetInstruction();
         return base.OnCreateDialog(savedInstanceState);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 internal class InvestmentDatePage : SequentialPage<SPensionSimulationPage>, IAccountPickerView2, IViewPresenter
 {
@@ -10,9 +11,29 @@ internal class InvestmentDatePage : SequentialPage<SPensionSimulationPage>, IAcc
     {
     }
 
+    public void OnInfoClick()
+    {
+        DialogFactory.CreateOptions(true, core2.SPensionPresentation.InfoTitle, core2.SPensionPresentation.DetailInfo, null, true).Show();
+    }
+
+    public void OpenAccountPicker()
+    {
+        lu.telvevel.snetmobile.smobile.ActivityRouter.OpenAccountPicker(base.Page.GetSelectedAccount(), base.Page.StartOrder.EligibleAccounts.Select(choice => choice.account).ToArray(), base.Page.SelectAccount);
+    }
+
+    public void OpenAmountPicker()
+    {
+        lu.telvevel.snetmobile.smobile.ActivityRouter.OpenMonthlyInvestPicker(base.Page.StartOrder.AmountToInvest, base.Page.SelectAmount, 0d, 0d);
+    }
+
+    public void OpenPeriodicityPicker()
+    {
+        lu.telvevel.snetmobile.smobile.ActivityRouter.OpenPeriodicityPicker(base.Page.StartOrder.ContractInputLimitData.PeriodicityList.ToList(), base.Page.SelectPeriodicity);
+    }
+
     public void ManageRightNavButton(bool isEnabled)
     {
-        this.n(false, isEnabled, false);
+        this.ToggleActionLoader(false, isEnabled, false);
     }
     
     public void Refresh()

@@ -2,7 +2,6 @@ using Android.Views;
 using Android.Widget;
 using System;
 using core2;
-using core2.smobile;
 
 class InvestmentEditScreen : EditScreenBase
 {
@@ -48,19 +47,19 @@ class InvestmentEditScreen : EditScreenBase
 
     public override void PresentAmountUpdate()
     {
-        new AmountPicker2(((SequentialPage<CoinGoalView>)this).Page.SavingGoal.goalAmount, new Func<AmountPickedArgs, bool>(this.ac), false, true, new bcd(false), 0d, 0d).InvokeNavigation(false);
+        new AmountPicker2(((SequentialPage<CoinGoalView>)this).Page.SavingGoal.goalAmount, new Func<AmountPickedArgs, bool>(this.OnAmountPicked), false, true, new AmountSelectionPage(false), 0d, 0d).InvokeNavigation(false);
     }
 
     public override void PresentEndDateUpdate()
     {
-        new DateRangePicker(((SequentialPage<CoinGoalView>)this).Page.SavingGoal.endDate, new Func<DateChangeArgs, bool>(this.ad), new DateSelectionPage(false)).InvokeNavigation(false);
+        new DateRangePicker(((SequentialPage<CoinGoalView>)this).Page.SavingGoal.endDate, new Func<DateChangeArgs, bool>(this.OnEndDatePicked), new DateSelectionPage(false)).InvokeNavigation(false);
     }
 
     protected override void EditOrpe(Orpe orpe)
     {
         // The picker's close callback runs before the payment flow opens so the current view is
         // closed first.
-        Action action = this.ad.CloseCallback;
+        Action action = this.ContextualView?.CloseCallback;
         if (null != action)
         {
             action();

@@ -1,6 +1,4 @@
 using System;
-using core2.dbdata;
-using core2.dbdata.i;
 
 partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewModel, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, IRotatorSectionProvider
 {
@@ -41,6 +39,23 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
             .Start(1);
     }
 
+    private void CalculationWorkingConclusion(core2.rsRoboSimulationIn pRequest, core2.rsRoboSimulationOut pResponse)
+    {
+        Simulator = new core2.SpeedInvestSimulationsDecorator(pResponse.Result, FillWithSimulationResults);
+        IsSimulationActive = true;
+        SetDataLoaded();
+    }
+
+    /// <summary>
+    /// The new results replace the old in place, so the view keeps the same simulator.
+    /// </summary>
+    private void RecalculationWorkingConclusion(core2.rsRoboSimulationIn pRequest, core2.rsRoboSimulationOut pResponse)
+    {
+        Simulator.ChangeSource(pResponse.Result);
+        IsSimulationActive = true;
+        View.ReloadData(Simulator);
+    }
+
     /// <summary>
     /// On failure the active flag and the view stay as they were.
     /// </summary>
@@ -64,7 +79,7 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
             OpenModalChain();
         } else
         {
-            SubscribeToSimulatorEvolution();
+            InvokeSubscription();
         }
     }
 
@@ -73,7 +88,7 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
     /// </summary>
     public void OpenModalChain()
     {
-        core2.smobile.Navigator.a(
+        core2.smobile.Navigator.Authenticate(
             new AuthenticationRequest()
             {
                 OnSuccess = OnAuthenticationSucceeded,
@@ -116,10 +131,10 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
         {
             if(core2.smobile.AppSettings.s)
             {
-                core2.smobile.Navigator.StopModalChain(new Action(SubscribeToSimulatorEvolution));
+                core2.smobile.Navigator.StopModalChain(new Action(InvokeSubscription));
             } else
             {
-                SubscribeToSimulatorEvolution();
+                InvokeSubscription();
             }
         });
     }

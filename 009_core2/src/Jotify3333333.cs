@@ -5,7 +5,7 @@ internal class WebPageFragment : BaseErrorPage {
     protected override string Title => Page.summary;
 
     private void OpenUrl(string url) {
-        core2.smobile.Navigator.t(Page, Page.newsId, url, false);
+        core2.smobile.Navigator.OpenNewsDetail(Page, Page.newsId, url, false);
     }
 }
 

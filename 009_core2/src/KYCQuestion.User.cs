@@ -37,10 +37,10 @@ abstract class QuestionnaireScreenBase : ScreenBase3<IPageReloadView>
 	protected void CanNavigateTo()
     {
         this.CreateServiceCall<rsPublicRequest, rsPublicResponse<core2.publicapi.Country>>()
-            .ServiceCall((sc, cb) => smobile.comcore.rsGetCountries(sc, cb))
-            .OnSuccess(Populate)
-            .OnEnd(null)
-            .Launch();
+            .SetStartAction((sc, cb) => smobile.comcore.rsGetCountries(sc, cb))
+            .SetSuccessHandler(Populate)
+            .SetBusinessErrorsHandler(null)
+            .Run();
     }
 
 	protected virtual void Populate(rsPublicRequest pRequest, rsPublicResponse<core2.publicapi.Country> pResponse)

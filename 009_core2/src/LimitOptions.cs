@@ -5,6 +5,11 @@ class LimitOptions
 	private int selectedIndex;
 	private int fallbackIndex;
 	private core2.Amount[] amounts;
+
+	public LimitOptions(core2.Amount[] pAmounts)
+	{
+		this.amounts = pAmounts;
+	}
 	
 	/// <summary>
 	/// index is not range-checked, so an out-of-range index throws.

@@ -15,6 +15,15 @@ internal class ListScreen : SequentialPage<CreditCardPaymentPresenter>, IActionB
         SetActionEnabled(pEnable);
     }
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.card_payment_list, container, false);
+        back = ScreenView.FindViewById<ImageView>(Resource.Id.back_button);
+        list = ScreenView.FindViewById<ListView>(Resource.Id.list_view);
+        back.Click += (sender, e) => BackButtonWasPressed();
+        EnableAction(Page.IsSaveAllowed());
+    }
+
     protected override void ManageData()
     { 
     }
@@ -35,7 +44,7 @@ internal class ListScreen : SequentialPage<CreditCardPaymentPresenter>, IActionB
 
     public void RefreshScreen()
     {
-        RequestRefresh();
+        ReloadData(AccountOrigin.Manual);
     }
 
     public override void BlockForAction(int pAction)

@@ -14,14 +14,12 @@ using Android.Runtime;
 using core2;
 using Android.Support.V7.App;
 
-using Xamarin.Facebook.Shimmer;
 
 using Android.Support.V4.Content;
 using Android.Text;
 using Android.Text.Style;
 using Com.Airbnb.Lottie;
 using Android.Support.Design.Widget;
-using Android.Text.Method;
 using Task = System.Threading.Tasks.Task;
 using Exception = System.Exception;
 using Encoding = System.Text.Encoding;
@@ -33,8 +31,33 @@ internal class LottieActionScreen : SequentialPage<RiskQuestionnaireStep>, IDisc
 {
   private LottieAnimationView animationView;
 
+  private TextView disclaimerLabel;
+
+  protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+  {
+    this.ScreenView = inflater.Inflate(Resource.Layout.lottie_action_screen, container, false);
+    this.animationView = this.ScreenView.FindViewById<LottieAnimationView>(Resource.Id.animation_view);
+    this.disclaimerLabel = this.ScreenView.FindViewById<TextView>(Resource.Id.disclaimer_label);
+    this.ScreenView.FindViewById(Resource.Id.action_button).Click += this.OnActionClicked;
+    this.animationView.PlayAnimation();
+  }
+
   protected override void ManageData()
   {
+  }
+
+  /// <summary>
+  /// The impacts are listed one a line.
+  /// </summary>
+  public void PresentDisclaimer(string[] impacts)
+  {
+    this.disclaimerLabel.Text = string.Join(Environment.NewLine, impacts);
+    this.disclaimerLabel.Visibility = ViewStates.Visible;
+  }
+
+  public void HideDisclaimer()
+  {
+    this.disclaimerLabel.Visibility = ViewStates.Gone;
   }
 
   public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)

@@ -216,7 +216,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
         base.Init();
         CreateServiceCall<wsMailsAndDocumentCategoriesIn, wsMailsAndDocumentCategoriesOut>().SetStartAction(
             FetchMailsAndDocumentCategories).SetSuccessHandler(
-            a).SetBusinessErrorsHandler(
+            OnMailsAndDocumentCategoriesLoaded).SetBusinessErrorsHandler(
             null).Run();
     }
 
@@ -315,7 +315,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
         {
             return null;
         }
-        MailMetaInformation info = g(
+        MailMetaInformation info = FindMailInfo(
             PendingMailId);
         PendingMailId = null;
         return info;
@@ -323,20 +323,22 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
 
     public void DeleteMail(ID mailId)
     {
-        ac(
+        DeleteMailsById(
             new ID[] { mailId });
     }
 
     public void DeleteMails(List<ID> mailIds)
     {
-        ac(
+        DeleteMailsById(
             mailIds.ToArray());
     }
 
     public void MarkMailsRead(List<ID> mailIds)
     {
-        aa(
-            mailIds.ToArray());
+        CreateServiceCall<wsMarkMailReadIn, wsMarkMailReadOut>().SetStartAction(
+            (context, handler) => smobile.comcore.wsMarkMailRead(context, mailIds.ToArray(), handler)).SetSuccessHandler(
+            OnMailsMarkedRead).SetBusinessErrorsHandler(
+            null).Run();
     }
 
     public Dictionary<string, string> GetMailTypes()
@@ -346,7 +348,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
 
     public bool OpenNewsDetail(ID newsId)
     {
-        return r(
+        return InvokeDocument(
             newsId,
             View);
     }
@@ -355,7 +357,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
     {
         CreateServiceCall<wsGetFAQIn, wsGetFAQOut>().SetStartAction(
             smobile.comcore.wsGetFAQ).SetSuccessHandler(
-            q).SetBusinessErrorsHandler(
+            OnFaqLoaded).SetBusinessErrorsHandler(
             null).Start(
             13);
     }
@@ -371,7 +373,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
                     EventProperty.FaqId,
                     faqId)
             });
-        smobile.Navigator.t(
+        smobile.Navigator.OpenNewsDetail(
             this,
             null,
             title,
@@ -382,7 +384,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
     {
         CreateServiceCall<wsGetDocumentCategoriesIn, wsGetDocumentCategoriesOut>().SetStartAction(
             FetchDocumentCategories).SetSuccessHandler(
-            x).SetBusinessErrorsHandler(
+            OnDocumentCategoriesLoaded).SetBusinessErrorsHandler(
             null).Start(
             8);
     }
@@ -390,8 +392,9 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
     private void OnMailsMarkedRead(wsMarkMailReadIn request, wsMarkMailReadOut response)
     {
         ID[] ids = request.ids;
-        n(
-            response.mailCounter);
+        smobile.DispatchEvent(
+            new TitleEvent(
+                response.mailCounter));
         smobile.DispatchEvent(
             new IdArrayEvent(
                 ids));
@@ -403,7 +406,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
         View.OpenMailObjectsBottomSheet();
         CreateServiceCall<wsGetMailObjectIn, wsGetMailObjectOut>().SetStartAction(
             (context, handler) => smobile.comcore.wsGetMailObject(context, handler)).SetSuccessHandler(
-            ah).SetBusinessErrorsHandler(
+            OnMailObjectsLoaded).SetBusinessErrorsHandler(
             null).Start(
             11);
     }
@@ -509,8 +512,8 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
         // focus.
         if (reloadRequested == true)
         {
-            u(
-                false);
+            reloadRequested = false;
+            Init();
         }
     }
 
@@ -573,8 +576,9 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
         // with strong authentication it runs directly.
         if (smobile.eventRouter.AuthType != AuthenticationType.Strong)
         {
-            o(
-                LoadMailObject);
+            smobile.Navigator.ForceStrongAuthForAction(
+                LoadMailObject,
+                null);
             return;
         }
         LoadMailObject();
@@ -591,8 +595,9 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
     {
         if (smobile.eventRouter.AuthType != AuthenticationType.Strong)
         {
-            o(
-                LoadMailObject);
+            smobile.Navigator.ForceStrongAuthForAction(
+                LoadMailObject,
+                null);
             return;
         }
         LoadMailObject();
@@ -636,6 +641,80 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
     private bool MatchesMailObject(MailObjectCategory category)
     {
         return category.value == mailObjectValue;
+    }
+
+    private void OnMailsAndDocumentCategoriesLoaded(wsMailsAndDocumentCategoriesIn request, wsMailsAndDocumentCategoriesOut response)
+    {
+        MailsAndDocumentCategoriesResult = response;
+        documentCategories = response.documentCategories?.ToList();
+        inboxPage = outboxPage = documentsPage = 1;
+        SetDataLoaded();
+    }
+
+    public void SelectMailObject(MailObjectCategory category)
+    {
+        selectedMailObject = category;
+        View.ShowComposeMessage(category.value);
+    }
+
+    public void LoadMail(ID mailId)
+    {
+        CreateServiceCall<wsGetMailIn, wsGetMailOut>().SetStartAction(
+            (context, handler) => smobile.comcore.wsGetMail(context, mailId, handler)).SetSuccessHandler(
+            OnMailLoaded).SetBusinessErrorsHandler(
+            null).Run();
+    }
+
+    private void OnMailLoaded(wsGetMailIn request, wsGetMailOut response)
+    {
+        View.PopulateMessageBody(response.mail);
+    }
+
+    private MailMetaInformation FindMailInfo(ID mailId)
+    {
+        return MailsAndDocumentCategoriesResult.inbox.mails.Concat(MailsAndDocumentCategoriesResult.outbox.mails).FirstOrDefault(mail => mail.ID.Equals(mailId));
+    }
+
+    private void DeleteMailsById(ID[] mailIds)
+    {
+        CreateServiceCall<wsDeleteMailIn, wsDeleteMailOut>().SetStartAction(
+            (context, handler) => smobile.comcore.wsDeleteMail(context, mailIds, handler)).SetSuccessHandler(
+            OnMailsDeleted).SetBusinessErrorsHandler(
+            null).Run();
+    }
+
+    private void OnMailsDeleted(wsDeleteMailIn request, wsDeleteMailOut response)
+    {
+        smobile.DispatchEvent(
+            new IdListEvent(
+                request.ids));
+        View.MessageDeletionOK(request.ids.Length > 1);
+    }
+
+    private void OnFaqLoaded(wsGetFAQIn request, wsGetFAQOut response)
+    {
+        View.UpdateShortcutList(response.FAQList.ToList());
+    }
+
+    private void OnDocumentCategoriesLoaded(wsGetDocumentCategoriesIn request, wsGetDocumentCategoriesOut response)
+    {
+        documentCategories = response.documentCategories?.ToList();
+        View.RefreshDocumentCategories();
+    }
+
+    /// <summary>
+    /// The mail object named at construction, when the list holds it, opens the compose screen
+    /// directly.
+    /// </summary>
+    private void OnMailObjectsLoaded(wsGetMailObjectIn request, wsGetMailObjectOut response)
+    {
+        View.PopulateMailObjects(response.mailObjects);
+        MailObjectCategory named = response.mailObjects?.FirstOrDefault(MatchesMailObject);
+        if (named != null)
+        {
+            View.CloseMailObjects();
+            SelectMailObject(named);
+        }
     }
 
     public enum MailboxState

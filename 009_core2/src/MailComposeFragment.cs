@@ -61,6 +61,26 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 		}
 	}
 
+	public MailComposeFragment(string pCategory, Mail pMail, List<Document> pAttachments, global::System.Action<Mail> pMailChanged, global::System.Action<int> pIndexChanged, global::System.Action pClose) : base(pClose)
+	{
+		this.mailText = pCategory;
+		this.mail = pMail;
+		this.Bic = pAttachments;
+		this.mailChanged = pMailChanged;
+		this.indexChanged = pIndexChanged;
+	}
+
+	public void SetAttachments(List<Document> pAttachments)
+	{
+		this.Bic = pAttachments;
+		this.Iban = pAttachments != null && pAttachments.Count > 0;
+	}
+
+	private void FocusSubject()
+	{
+		this.subjectView?.RequestFocus();
+	}
+
 	protected override int Layout
 	{
 		get
@@ -74,7 +94,7 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 		base.OnViewCreated(view, savedInstanceState);
 		// The 500 ms delay defers e until after the view is created; the value is passed as a
 		// double.
-		core2.smobile.ApiUrls.DelayedExecution((global::System.Double)(MailComposeFragment.DelayMilliseconds), new global::System.Action(this.e));
+		core2.smobile.ApiUrls.DelayedExecution((global::System.Double)(MailComposeFragment.DelayMilliseconds), new global::System.Action(this.FocusSubject));
 	}
 
 	protected override void CreateNavigationEvent()

@@ -40,6 +40,20 @@ sealed partial class MailDetailFragment : ScreenFragment
 
     private ActionButton forwardButton;
 
+    public MailDetailFragment(MailMetaInformation pMetaInformation, Action<MailMetaInformation> pReply, Action<MailMetaInformation> pDelete, Action<MailMetaInformation> pForward, Action<ID> pAttachment, Action pClose) : base(pClose)
+    {
+        this.metaInformation = pMetaInformation;
+        this.replyHandler = pReply;
+        this.deleteHandler = pDelete;
+        this.forwardHandler = pForward;
+        this.attachmentHandler = pAttachment;
+    }
+
+    private void ShowMail()
+    {
+        this.subjectLabel.Text = this.mail.subject;
+    }
+
     protected override int Layout
     {
         get
@@ -58,7 +72,7 @@ sealed partial class MailDetailFragment : ScreenFragment
         {
             return;
         }
-        this.a();
+        this.ShowMail();
     }
 
     protected override void CreateNavigationEvent()
@@ -83,7 +97,7 @@ sealed partial class MailDetailFragment : ScreenFragment
     /// </summary>
     private void ConfirmDelete()
     {
-        this.m(TranslationExtensions.Translate(StringTable.GetString(130299), Dict.Main), new Action(this.DeleteMail), null);
+        this.ShowConfirmDialog(TranslationExtensions.Translate(StringTable.GetString(130299), Dict.Main), new Action(this.DeleteMail), null);
     }
 
     private void OnForwardClick()
@@ -104,20 +118,19 @@ sealed partial class MailDetailFragment : ScreenFragment
             ActionButton axn = this.replyButton;
             if (axn != null)
             {
-                axn.f();
+                axn.SetBlocked();
             }
             ActionButton axn2 = this.deleteButton;
             if (axn2 != null)
             {
-                axn2.f();
+                axn2.SetBlocked();
             }
             ActionButton axn3 = this.forwardButton;
             if (axn3 != null)
             {
-                axn3.f();
+                axn3.SetBlocked();
             }
             this.actionSwitcher.DisplayedChild = 1;
-            this.go.d();
         }
     }
 

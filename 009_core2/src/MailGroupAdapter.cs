@@ -42,6 +42,33 @@ sealed class MailGroupAdapter : ExpandableListAdapterBase {
 		private set => _isBusy = value;
 	}
 
+	public MailGroupAdapter(Android.App.Activity activity, MessageListView listView, List<MailGroup> groups, bool isOutbox) : base(activity) {
+		_listView = listView;
+		Groups = FilteredGroups = groups;
+		SelectedMails = new List<MailMetaInformation>();
+		_itemLayoutId = Resource.Layout.mail_list_item;
+		// Sent mails are not selected for marking as read.
+		_selectionEnabled = !isOutbox;
+	}
+
+	public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent) {
+		if (convertView == null) {
+			convertView = HostActivity.LayoutInflater.Inflate(_itemLayoutId, null);
+			convertView.Tag = new MailItemViewHolder {
+				subjectText = convertView.FindViewById<TextView>(Resource.Id.mail_subject),
+				statusIcon = convertView.FindViewById<ImageView>(Resource.Id.mail_status_icon)
+			};
+		}
+		var mail = GetMail(groupPosition, childPosition);
+		var holder = (MailItemViewHolder)convertView.Tag;
+		holder.mailId = mail.ID.key;
+		holder.subjectText.Text = mail.subject;
+		if (_selectionEnabled) {
+			HandleHeaderItemForMessage(convertView, mail);
+		}
+		return convertView;
+	}
+
 	public bool HasGroups() {
 		return Groups != null && Groups.Count > 0;
 	}
@@ -51,7 +78,7 @@ sealed class MailGroupAdapter : ExpandableListAdapterBase {
 	/// </summary>
 	public override Android.Views.View GetGroupView(int groupPosition, bool isExpanded, Android.Views.View header, Android.Views.ViewGroup parent) {
 		if (header == null) {
-			header = uef.LayoutInflater.Inflate(Resource.Layout.list_header, null);
+			header = HostActivity.LayoutInflater.Inflate(Resource.Layout.list_header, null);
 			// Headers are indented by 10 only when that setting is on.
 			if (core2.smobile.AppSettings.ab) {
 				header.SetPadding(DimensionConverter.DpToPx(10), 0, 0, 0);

@@ -36,6 +36,8 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
 
     private ClickableListPage clickableListPage;
 
+    private NewsDetailDialog shortcutsDialog;
+
     public string pendingSubject;
 
     public string pendingBody;
@@ -79,11 +81,11 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     {
         if (base.Page.MailsAndDocumentCategoriesResult.inbox != null)
         {
-            this.inboxGroups = this.a(base.Page.MailsAndDocumentCategoriesResult.inbox);
+            this.inboxGroups = this.BuildGroups(base.Page.MailsAndDocumentCategoriesResult.inbox);
         }
         if (base.Page.MailsAndDocumentCategoriesResult.outbox != null)
         {
-            this.outboxGroups = this.a(base.Page.MailsAndDocumentCategoriesResult.outbox);
+            this.outboxGroups = this.BuildGroups(base.Page.MailsAndDocumentCategoriesResult.outbox);
         }
     }
 
@@ -107,7 +109,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
             this.SetHeader(DisplayMode.Accepted, base.SelectedPage.Title, true);
             ((object)base.SelectedPage as DocumentCategoryPage).SetCategories(base.Page.MailsAndDocumentCategoriesResult.documentCategories);
         }
-        this.ac = false;
+        this.IsLoading = false;
         this.RefreshMailsAndDocumentsCounter();
     }
 
@@ -173,12 +175,12 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         {
             if ((object)inboxView.MailAdapter != null)
             {
-                inboxView.c(inboxGroups);
+                inboxView.ReplaceGroups(inboxGroups);
             }
         }
         if ((object)outboxView != null && (object)outboxView.MailAdapter != null)
         {
-            outboxView.c(outboxGroups);
+            outboxView.ReplaceGroups(outboxGroups);
         }
     }
 
@@ -190,13 +192,13 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     {
         if (result.inbox != null && result.inbox.mails != null && result.inbox.mails.Any())
         {
-            inboxGroups = a(base.Page.MailsAndDocumentCategoriesResult.inbox);
-            inboxView.c(inboxGroups);
+            inboxGroups = BuildGroups(base.Page.MailsAndDocumentCategoriesResult.inbox);
+            inboxView.ReplaceGroups(inboxGroups);
         }
         if (result.outbox != null && result.outbox.mails != null && result.outbox.mails.Any())
         {
-            outboxGroups = a(base.Page.MailsAndDocumentCategoriesResult.outbox);
-            outboxView.c(outboxGroups);
+            outboxGroups = BuildGroups(base.Page.MailsAndDocumentCategoriesResult.outbox);
+            outboxView.ReplaceGroups(outboxGroups);
         }
     }
 
@@ -219,7 +221,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         if (((ScreenBase)base.SelectedPage).ap_)
         {
             (base.SelectedPage as MessageListView).CloseMailDetail();
-            onDismiss = (base.SelectedPage as MessageListView).g;
+            onDismiss = (base.SelectedPage as MessageListView).CloseContextualView;
         }
         ShowFeedback(true, message, onDismiss, false);
     }
@@ -245,8 +247,8 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     void IMessagesView.RemoveMessage(core2.ID[] ids)
     {
         var listView = base.SelectedPage as MessageListView;
-        if (listView.CanDelete && listView.vos != null) listView.vos.e();
-        c(ids, true);
+        if (listView.CanDelete && listView.MailAdapter != null) listView.MailAdapter.ClearSelection();
+        RemoveMails(ids, true);
     }
 
     void IMessagesView.PopulateMessageBody(core2.Mail mail)
@@ -256,7 +258,8 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
 
     public void OpenShortcutsModal(Action pAction)
     {
-        r(new NewsDetailDialog(base.Page.OpenFaqDetail, pAction));
+        shortcutsDialog = new NewsDetailDialog(base.Page.OpenFaqDetail, pAction);
+        OpenContextualView(shortcutsDialog);
     }
 
     /// <summary>
@@ -265,11 +268,11 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     /// </summary>
     public void UpdateShortcutList(List<NewsItem> data)
     {
-        var fragment = ar_ as NewsDetailDialog;
+        var fragment = shortcutsDialog;
 
         if (fragment != null && fragment.IsVisible)
         {
-            fragment.a(data);
+            fragment.SetItems(data);
         }
     }
 
@@ -292,7 +295,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
             ((DocumentCategoryPage)base.SelectedPage).BlockForAction(pAction);
         }
         // clickableListPage must already be assigned when action 11 arrives.
-        if (pAction == 11) this.clickableListPage.d = true;
+        if (pAction == 11) this.clickableListPage.IsLoadingObjects = true;
 
         base.BlockForAction(pAction);
     }
@@ -315,7 +318,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
 
     public void CloseMailObjects()
     {
-        this.q();
+        this.CloseContextualView();
     }
 
     /// <summary>
@@ -324,13 +327,88 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     /// </summary>
     private void OpenMailObjects(core2.MailObjectCategory category)
     {
-        this.q();
-        base.Page.e(category);
+        this.CloseContextualView();
+        base.Page.SelectMailObject(category);
     }
 
     private void ShowDocuments()
     {
-        (base.SelectedPage as MessageListView).ac(base.Page.Attachments.Documents);
+        (base.SelectedPage as MessageListView).ShowAttachments(base.Page.Attachments.Documents);
+    }
+
+    /// <summary>
+    /// Mails are grouped by type, each group headed by the type's label from the mail types.
+    /// </summary>
+    private List<MailGroup> BuildGroups(core2.MailsFolder folder)
+    {
+        Dictionary<string, string> types = base.Page.GetMailTypes();
+        return (folder.mails ?? new core2.MailMetaInformation[0])
+            .GroupBy(mail => mail.typeInformation == null ? string.Empty : mail.typeInformation.key)
+            .Select(group => new MailGroup(types != null && types.TryGetValue(group.Key, out string label) ? label : group.Key, group.ToList()))
+            .ToList();
+    }
+
+    /// <summary>
+    /// The mails are removed from both boxes; with dropEmptyGroups, groups left without mails go
+    /// too.
+    /// </summary>
+    private void RemoveMails(core2.ID[] ids, bool dropEmptyGroups)
+    {
+        var filter = new MailSelectionFilter { selectedIds = ids, idComparer = new core2.IDComparer() };
+        foreach (List<MailGroup> groups in new[] { inboxGroups, outboxGroups })
+        {
+            if (groups == null)
+            {
+                continue;
+            }
+            groups.ForEach(filter.RemoveSelectedMails);
+            if (dropEmptyGroups)
+            {
+                groups.RemoveAll(EmptyGroupFilter.Instance.IsEmptyGroup);
+            }
+        }
+        (base.SelectedPage as MessageListView)?.NotifyDataSetChanged();
+    }
+
+    public void MarkAsRead(core2.ID[] ids)
+    {
+        var filter = new MailSelectionFilter { selectedIds = ids, idComparer = new core2.IDComparer() };
+        inboxGroups?.ForEach(filter.MarkSelectedGroupRead);
+        (base.SelectedPage as MessageListView)?.NotifyDataSetChanged();
+    }
+
+    public void RefreshMailsAndDocumentsCounter()
+    {
+        inboxView?.MailAdapter?.NotifyDataSetChanged();
+        outboxView?.MailAdapter?.NotifyDataSetChanged();
+    }
+
+    public void MessageSendingOK()
+    {
+        pendingSubject = pendingBody = string.Empty;
+        base.Page.ClearAttachments();
+        CloseContextualView();
+    }
+
+    public void OpenMailObjectsBottomSheet()
+    {
+        this.clickableListPage = new ClickableListPage(this.Activity, null, null, null, null);
+        this.clickableListPage.Show();
+    }
+
+    public void PopulateMailObjects(core2.MailObjectCategory[] objects)
+    {
+        this.clickableListPage.SetOptions(objects.Select(mailObject => mailObject.text).ToArray(), position => OpenMailObjects(objects[position]));
+    }
+
+    public void RefreshComposeMessageAttachments()
+    {
+        ShowDocuments();
+    }
+
+    public void ShowComposeMessage(string category)
+    {
+        (base.SelectedPage as MessageListView).OpenCompose(category, pendingSubject, pendingBody, base.Page.Attachments.Documents);
     }
 
     private sealed class DocumentShareContext
@@ -354,7 +432,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
             {
                 this.owner.pendingSubject = string.Concat(StringTable.GetString(119324), mailMetaInformation.subject);
             }
-            (((SwipePageContainer<SearchPage>)owner).SelectedPage as MessageListView).r(this.attachTitle, this.owner.pendingSubject, this.owner.pendingBody, ((TypedSearchPageContainer<AuthorizationStartScreen>)this.owner).Page.Attachments.Documents);
+            (((SwipePageContainer<SearchPage>)owner).SelectedPage as MessageListView).OpenCompose(this.attachTitle, this.owner.pendingSubject, this.owner.pendingBody, ((TypedSearchPageContainer<AuthorizationStartScreen>)this.owner).Page.Attachments.Documents);
         }
     }
 

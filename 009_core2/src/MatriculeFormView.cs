@@ -22,8 +22,23 @@ internal partial class MatriculeFormView : SequentialPage<CediesApplication>, Ce
 		if (Page.RequiresRegistrationNumber)
             PrepareViewForModality();
 		else
-			ukn.FindViewById<Android.Support.Constraints.ConstraintLayout>(Resource.Id.modal_d2dchoosealias_container).Visibility = ViewStates.Gone;
+			ScreenView.FindViewById<Android.Support.Constraints.ConstraintLayout>(Resource.Id.modal_d2dchoosealias_container).Visibility = ViewStates.Gone;
 	}
+
+    /// <summary>
+    /// The form starts with submit off; every change of the number is checked.
+    /// </summary>
+    private void PrepareViewForModality()
+    {
+        searchInformationSubtitle.AfterTextChanged += ValidateFormAndCallback;
+        SetSubmitEnabled(false);
+    }
+
+    private bool ProcessAccountPick(core2.AccountPickedArgs args)
+    {
+        Page.SelectAccount(args.accounts[0]);
+        return true;
+    }
 
     public void PickAccount()
     {
@@ -44,7 +59,7 @@ internal partial class MatriculeFormView : SequentialPage<CediesApplication>, Ce
 
     public void SetSubmitEnabled(bool enabled)
     {
-        ToggleSubmitButton(enabled);
+        SetMenuEnabled(enabled);
     }
 
 	void ValidateFormAndCallback()
@@ -81,7 +96,7 @@ internal partial class MatriculeFormView : SequentialPage<CediesApplication>, Ce
 
 		//If this is the calling action, display BlockScreen
         if (pAction == Page.CurrentStep)
-            IFINBlockViewContainer(true, false, true);
+            ToggleActionLoader(true, false, true);
 	}
 
     public override void UnblockForAction(int pAction, bool pSuccess)
@@ -90,7 +105,7 @@ internal partial class MatriculeFormView : SequentialPage<CediesApplication>, Ce
 
         // Mirrors BlockForAction, so the block screen is lifted only by the action that raised it.
         if (pAction == Page.CurrentStep)
-            IFINBlockViewContainer(false, true, false);
+            ToggleActionLoader(false, true, false);
 	}
 #endregion
 

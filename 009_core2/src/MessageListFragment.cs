@@ -19,8 +19,8 @@ sealed class MessageListFragment : MessageListView {
 
 	protected override void InitActions() {
 		// Both action views are hidden because this list offers no actions.
-		voq.Visibility = ViewStates.Gone;
-		vot.Visibility = ViewStates.Gone;
+		primaryActionView.Visibility = ViewStates.Gone;
+		secondaryActionView.Visibility = ViewStates.Gone;
 	}
 
 	protected override void InitFilters() {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using Android.Widget;
 using Android.Views;
@@ -25,6 +26,10 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	protected View headerView;
 
 	protected View contextualBackground;
+
+	protected View primaryActionView;
+
+	protected View secondaryActionView;
 
 	public ExpandableListView MailList;
 
@@ -67,7 +72,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 		if (MailAdapter == null)
 		{
 			// The last flag marks outbox lists, the MessageListFragment type.
-			MailAdapter = new MailGroupAdapter(a.Activity, this, groups, _expandableAdapterDocuments != null);
+			MailAdapter = new MailGroupAdapter(Container.Activity, this, groups, _expandableAdapterDocuments != null);
 		}
 
 		if (MailAdapter != null && !MailAdapter.HasGroups() && groups != null)
@@ -122,18 +127,39 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	{
 		MailAdapter.ClearSelection();
 		MailAdapter.NotifyDataSetChanged();
-		if ((MailAdapter.HasGroups()))
-		{
-			this.d();
-		}
-		else
-		{
-			this.e();
-		}
+		bool hasGroups = MailAdapter.HasGroups();
+		MailList.Visibility = hasGroups ? ViewStates.Visible : ViewStates.Gone;
+		emptyLayout.Visibility = hasGroups ? ViewStates.Gone : ViewStates.Visible;
 	}
 
 	protected virtual void InitFilters()
 	{
+	}
+
+	/// <summary>
+	/// Only the groups holding mails of the selected types stay listed; with no type selected all
+	/// groups are shown.
+	/// </summary>
+	protected virtual void OnFilter()
+	{
+		List<string> typeIds = filterGroups.Values.SelectMany(items => items).Where(item => item.IsSelected).Select(item => item.Id).ToList();
+		MailAdapter.FilteredGroups = typeIds.Count == 0 ? MailAdapter.Groups : MailGroup.FilterGroups(MailAdapter.Groups, typeIds);
+		MailAdapter.NotifyDataSetChanged();
+	}
+
+	private void MarkSelectedMailsRead()
+	{
+		IdCollector collector = new IdCollector { collectedIds = new List<core2.ID>(), owner = this };
+		MailAdapter.SelectedMails.ForEach(collector.CollectId);
+		Container.Page.MarkMailsRead(collector.collectedIds);
+	}
+
+	private void DeleteSelectedMails()
+	{
+		ActionModeHelper helper = new ActionModeHelper { collectedIds = new List<core2.ID>(), owner = this };
+		MailAdapter.SelectedMails.ForEach(helper.CollectMailId);
+		Container.Page.DeleteMails(helper.collectedIds);
+		helper.FinishActionMode();
 	}
 
 	internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
@@ -161,6 +187,32 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 			return (compact ? 70 : 156) + selectionOffset;
 		}
 	}
+	internal void ReplaceGroups(List<MailGroup> groups)
+	{
+		MailAdapter.Groups = MailAdapter.FilteredGroups = groups;
+		NotifyDataSetChanged();
+	}
+
+	/// <summary>
+	/// Opens the compose panel over the list with the draft and its attachments.
+	/// </summary>
+	public void OpenCompose(string title, string subject, string body, List<core2.Document> attachments)
+	{
+		detailFragment = new MailComposeFragment(title, new core2.Mail { subject = subject, body = body }, attachments, OnDraftChanged, OpenDocumentAt, CloseContextualView);
+		OpenContextualView(detailFragment);
+	}
+
+	public void ShowAttachments(List<core2.Document> attachments)
+	{
+		(detailFragment as MailComposeFragment)?.SetAttachments(attachments);
+	}
+
+	private void OnDraftChanged(core2.Mail draft)
+	{
+		Container.pendingSubject = draft.subject;
+		Container.pendingBody = draft.body;
+	}
+
 	public void ShowMailBody(core2.Mail mail)
 	{
 		// The body is shown only when the detail pane is open and holds a MailDetailFragment. It
@@ -183,7 +235,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	{
 		if (detailFragment != null)
 		{
-			detailFragment.i();
+			detailFragment.OnClose();
 		}
 	}
 
@@ -194,7 +246,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	public void DeleteMail(core2.MailMetaInformation mail)
 	{
-		Container.Page.aa(new core2.ID[]
+		Container.Page.MarkMailsRead(new List<core2.ID>
 		{
 			mail.ID
 		});
@@ -202,12 +254,12 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	public void StarMail(core2.MailMetaInformation mail)
 	{
-		Container.Page.k(mail.ID);
+		Container.Page.LoadMail(mail.ID);
 	}
 
 	public void DiscardMailId(core2.ID id)
 	{
-		Container.Page.ae(id);
+		Container.Page.PendingMailId = id;
 	}
 
 	/// <summary>
@@ -218,12 +270,12 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	{
 		if (option == 0)
 		{
-			Container.PageStateValue.a(StringTable.GetString(119544));
+			Container.PageStateValue.Pick(StringTable.GetString(119544));
 			return;
 		}
 		if (option == 2)
 		{
-			Container.PageStateValue.a(StringTable.GetString(119496));
+			Container.PageStateValue.Pick(StringTable.GetString(119496));
 			return;
 		}
 		if (option == 1)
@@ -234,12 +286,12 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	private void OnBackClicked(object sender, EventArgs e)
 	{
-		this.g();
+		this.CloseContextualView();
 	}
 
 	private void OnCloseClicked(object sender, EventArgs e)
 	{
-		this.q();
+		this.CloseMailDetail();
 	}
 
 	private void OnFilterClicked(object sender, EventArgs e)
@@ -249,12 +301,12 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	private void OnPrimaryActionClicked(object sender, EventArgs e)
 	{
-		this.p();
+		this.MarkSelectedMailsRead();
 	}
 
 	private void OnSecondaryActionClicked(object sender, EventArgs e)
 	{
-		this.o();
+		this.DeleteSelectedMails();
 	}
 
 	private void OnNavigationCheckClicked(object sender, EventArgs e)
@@ -274,17 +326,17 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	private void OnActionClicked(object sender, EventArgs e)
 	{
-		this.aa();
+		Container.Page.LoadMailObject();
 	}
 
 	private void OnActionItemClicked(object sender, ActionModeCallback.ActionItemEventArgs e)
 	{
 		if (e.Handled)
 		{
-			this.i();
+			this.DeleteSelectedMails();
 			return;
 		}
-		this.j();
+		this.MarkSelectedMailsRead();
 	}
 
 	[Serializable]
@@ -354,9 +406,9 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 		internal void FinishActionMode()
 		{
-			if (this.owner.a.actionMode != null)
+			if (this.owner.Container.actionMode != null)
 			{
-				this.owner.a.actionMode.Finish();
+				this.owner.Container.actionMode.Finish();
 			}
 		}
 

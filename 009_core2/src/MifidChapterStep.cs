@@ -26,6 +26,15 @@ internal sealed class MifidChapterStep : RoboQuestionnaireStepBase
 		this.onCompleted = pRoboQuestionnaireRedirect;
 	}
 
+	protected override void CallUpdateQuestionnaire(core2.MifidQuestionnaireHandleEnum questionnaireHandleType, bool inBackground, Action<core2.wsUpdateMifidQuestionnaireIn, core2.wsUpdateMifidQuestionnaireOut> callback)
+	{
+		CreateServiceCall<core2.wsUpdateMifidQuestionnaireIn, core2.wsUpdateMifidQuestionnaireOut>()
+			.SetStartAction((pContext, pHandler) => smobile.comcore.wsUpdateMifidQuestionnaire(pContext, QuestionnaireOut.responsesOBJINV, QuestionnaireOut.responsesSITFIN, QuestionnaireOut.responsesCONN, questionnaireHandleType, dataKey, inBackground, pHandler))
+			.SetSuccessHandler(callback)
+			.SetBusinessErrorsHandler(ShowErrors)
+			.Start(StepNumber);
+	}
+
 	public override void Done()
 	{
 		//Need to add connaissance responses
@@ -67,7 +76,7 @@ internal sealed class MifidChapterStep : RoboQuestionnaireStepBase
 	protected override void HandleRoboCreationResponse(core2.wsUpdateMifidQuestionnaireIn pRequest, core2.wsUpdateMifidQuestionnaireOut pResponse)
 	{
 		// Blocking impacts stop the chain; the completion callback is not called.
-		if (this.HasBlockingImpacts(pResponse.impacts))
+		if (this.CheckImpacts(pResponse.impacts))
 			return;
 
 		this.onCompleted(

@@ -22,7 +22,7 @@ internal abstract class MifidQuestionScreenBase : TypedGroupHost<QuestionScreenM
   /// <summary>
   /// Alpha updates are skipped when the check on ChoiceIndex returns true.
   /// </summary>
-  protected override bool UpdateAlpha => !this.a.a.e(this.ChoiceIndex);
+  protected override bool UpdateAlpha => !this.Container.Page.IsLastQuestion(this.ChoiceIndex);
 
   protected MifidQuestionScreenBase(
     string title,

@@ -25,12 +25,12 @@ internal sealed class MifidScrollableScreen : MifidQuestionScreenBase, AbsListVi
     private void OnChoiceClicked(View view, int position)
     {
       // Clicks are ignored while this flag is set, before any selection is shown.
-      if (this.a.m)
+      if (this.Container.IsBlocked)
         return;
       // The row is updated before the position is reported, so the tick shows before the screen
       // reacts.
-      this.adapter.b(view);
-      this.a(position);
+      this.adapter.SelectRow(view);
+      this.Container.Page.SetResponse(this.Question, position);
     }
 
     internal override void NotifyDataSetChanged() => this.adapter.NotifyDataSetChanged();
@@ -73,11 +73,11 @@ internal sealed class MifidListItemScreen : MifidQuestionScreenBase
     private void OnItemClick(object sender, AdapterView.ItemClickEventArgs e)
     {
       // Clicks are ignored while this flag is set, leaving the selection untouched.
-      if (this.a.m)
+      if (this.Container.IsBlocked)
         return;
       // Toggles by default, so a second tap on a multiple choice row deselects it.
       this.adapter.UpdateSelection(e.View);
-      this.a(e.Position);
+      this.Container.Page.SetResponse(this.Question, e.Position);
     }
 
     internal override void NotifyDataSetChanged() => this.adapter.NotifyDataSetChanged();

@@ -60,13 +60,33 @@ internal sealed partial class MixedListAdapter3 : RecyclerView.Adapter
 		}
 	}
 
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		switch (holder)
+		{
+			case ChatViewHolder chat:
+				chat.Bind((NamedItem)Items[position]);
+				break;
+			case AvatarViewHolder avatar:
+				avatar.TopText.Text = ((TripleKeyItem)Items[position]).Description;
+				avatar.ItemView.Click += OnRowSelect;
+				break;
+			case IconLabelViewHolder iconLabel:
+				ImageActionData data = (ImageActionData)Items[position];
+				iconLabel.Label.Text = data.Label;
+				iconLabel.ItemView.Click += new ClickRelay { owner = data }.Relay;
+				break;
+		}
+	}
+
 	private void OnRowSelect(object sender, EventArgs e)
 	{
 		var view = (View)sender;
 
-		if (view.FindViewById(2131298276) != null)
+		View check = view.FindViewById(2131298276);
+		if (check != null)
 		{
-			b(view);
+			check.Selected = !check.Selected;
 		}
 
 		// The row-selected handler runs for every tapped row, even when no inner view was handled.

@@ -53,10 +53,10 @@ class MaritalStatusDialog : TypedDialogFragment<MaritalStatusPicker>
 
 		// The cast expects the fragment view to sit in a FrameLayout; with any other parent
 		// layoutParams is null and the next line throws.
-		var layoutParams = FragmentView.LayoutParameters as FrameLayout.LayoutParams;
+		var layoutParams = ContextFragment.View.LayoutParameters as FrameLayout.LayoutParams;
 		// A 40 dp bottom margin is converted to pixels for the current screen density.
 		layoutParams.BottomMargin = DimensionConverter.DpToPx(40);
-		FragmentView.LayoutParameters = layoutParams;
+		ContextFragment.View.LayoutParameters = layoutParams;
 
 		// Removing the button
 		dialog.FindViewById<Android.Views.View>(2131298278).Visibility = ViewStates.Gone;

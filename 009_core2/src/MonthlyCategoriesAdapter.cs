@@ -39,6 +39,22 @@ internal sealed class MonthlyCategoriesAdapter : PfmExpandableAdapter
 		return !itemIsHeader(groupPosition, childPosition);
 	}
 
+	/// <summary>
+	/// Child 0 heads the expenses and the child after the last expense heads the incomes; the rows
+	/// between and after them show one category each.
+	/// </summary>
+	public override Android.Views.View GetChildView(int groupPosition, int childPosition, bool isLastChild, Android.Views.View convertView, Android.Views.ViewGroup parent)
+	{
+		Android.Views.View row = HostActivity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+		if (!itemIsHeader(groupPosition, childPosition))
+		{
+			var group = monthGroups[groupPosition];
+			int expenseCount = group.expenseCategories == null ? 0 : group.expenseCategories.Length;
+			row.FindViewById<Android.Widget.TextView>(Resource.Id.bodyText).Text = (childPosition <= expenseCount ? group.expenseCategories[childPosition - 1] : group.incomeCategories[childPosition - expenseCount - 2]).category.GetLabel();
+		}
+		return row;
+	}
+
 	public override string GetGroupHeader(int groupPosition)
 	{
 		// A loaded month with categories shows no header text; otherwise the month name stands in

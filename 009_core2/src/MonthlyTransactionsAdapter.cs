@@ -27,6 +27,13 @@ internal sealed class MonthlyTransactionsAdapter : ExpandableListAdapterBase
         return _categories != null && _categories[groupPosition].transactions != null ? _categories[groupPosition].transactions.Length : 0;
     }
 
+    public override Android.Views.View GetChildView(int groupPosition, int childPosition, bool isLastChild, Android.Views.View convertView, Android.Views.ViewGroup parent)
+    {
+        Android.Views.View row = convertView ?? HostActivity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+        row.FindViewById<TextView>(Resource.Id.bodyText).Text = _categories[groupPosition].transactions[childPosition].beneficiary?.name;
+        return row;
+    }
+
     public void SetMonths(List<PFMCategorisedTransactionsForMonth> categoriesList)
     {
         _categories = categoriesList;

@@ -1399,6 +1399,14 @@ abstract class NavigationControllerBase : ControllerBase
         }
     }
 
+    /// <summary>
+    /// Opens a news item, or a page given by its content, above the current screen.
+    /// </summary>
+    public bool OpenNewsDetail(BasePresenter pOrigin, ID pNewsId, string pContent, bool pModal)
+    {
+        return new NewsDetailPage(pNewsId, pContent, new WebPageFragment()).InvokeNavigation(pModal);
+    }
+
     public void OpenPfmEntry(InvokationSource pSource = InvokationSource.direct_access)
     {
         PFMConventionInformation currentInfo = core2.smobile.eventRouter.GetConventionInfo().pfmConventionInformation;

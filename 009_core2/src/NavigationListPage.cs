@@ -41,7 +41,7 @@ internal class NavigationListPage : SequentialPage<ProductNavigator>, INavigatio
     public void ReloadData(AccountOrigin origin)
     {
         // The origin argument is not used. The refresh flag comes from the presenter.
-        adapter.Refresh(Page.CanRefresh());
+        adapter.ReplaceItems(Page.CanRefresh());
     }
 
     public override void BlockForAction(int pAction)

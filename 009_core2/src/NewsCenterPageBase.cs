@@ -159,6 +159,39 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
         }
     }
 
+    private void LoadNews(bool pWithArchives)
+    {
+        this.CreateServiceCall<wsGetNewsIn, wsGetNewsOut>()
+            .SetStartAction((ctx, resultHandler) =>
+            {
+                smobile.comcore.wsGetNews(ctx, this.NewsItems.Count, pWithArchives, resultHandler);
+            })
+            .SetSuccessHandler(this.OnNewsLoaded)
+            .SetBusinessErrorsHandler(null)
+            .Start(2);
+    }
+
+    private void OnNewsLoaded(wsGetNewsIn pRequest, wsGetNewsOut pResponse)
+    {
+        this.BindData(pRequest, pResponse);
+        SetDataLoaded();
+    }
+
+    /// <summary>
+    /// Search results are appended like further pages; from now on, loading more continues the
+    /// search.
+    /// </summary>
+    private void OnSearchCompleted(wsSearchForNewsIn pRequest, wsSearchForNewsOut pResponse)
+    {
+        if (null != pResponse.NewsCenter.NewsList)
+        {
+            _NewsItems.AddRange(pResponse.NewsCenter.NewsList);
+        }
+        _HasMore = pResponse.NewsCenter.ShowMore;
+        this.StateCode = LoadState.Ready;
+        SetDataLoaded();
+    }
+
     private void SearchNews()
     {
         this.CreateServiceCall<wsSearchForNewsIn, wsSearchForNewsOut>()
@@ -188,7 +221,7 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
     {
         // The message is marked read locally before navigating, so the list shows it as read
         // without waiting for the server.
-        pNews.StatusLecture = NewsMessageReadStatus.Read;
+        pNews.StatusLecture = NewsMessageReadStatus.MSG_READ_STATUS_SEEN;
 
         smobile.NavigationDispatcher.LogActionWithProperties(
             ActionEvent.openNews,

@@ -54,7 +54,7 @@ partial class NewsListAdapter : RecyclerSwipeAdapter
 		if (position + 1 == ItemCount && !mIsLastPage && !mIsVisible)
 			return 3;
 
-		if (mNews[index].NewsMediaType == NewsMediaType.NEWS_MEDIA_NONE)
+		if (mNews[index].NewsMediaType == NewsMediaType.NONE)
 			return 4;
 		
 		if (mNews[index].NewsMediaType == NewsMediaType.NEWS_MEDIA_BUTTON)
@@ -70,6 +70,58 @@ partial class NewsListAdapter : RecyclerSwipeAdapter
 		return -1;
 	}
 	
+	public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+	{
+		LayoutInflater inflater = LayoutInflater.From(parent.Context);
+		switch (viewType)
+		{
+			case 0:
+				return new lu.telvevel.snetmobile.NewsHeaderItemViewHolder(inflater.Inflate(Resource.Layout.list_header, parent, false));
+			case 1:
+				return new NewsLoaderCellHolder(inflater.Inflate(Resource.Layout.news_loader_row, parent, false));
+			case 2:
+				return new lu.telvevel.snetmobile.NewsArchiveItemViewHolder(inflater.Inflate(Resource.Layout.news_archive_row, parent, false));
+			case 3:
+				return new lu.telvevel.snetmobile.NewsFooterItemViewHolder(inflater.Inflate(Resource.Layout.list_body_text_item, parent, false));
+			case 6:
+				return new NewsImageHolder(inflater.Inflate(Resource.Layout.news_row, parent, false));
+			case 7:
+				return new NewsGifHolder(inflater.Inflate(Resource.Layout.news_row, parent, false));
+			default:
+				return new NewsTextHolder(inflater.Inflate(Resource.Layout.news_row, parent, false));
+		}
+	}
+
+	/// <summary>
+	/// News rows carry their news index as Tag, which the click handlers read back.
+	/// </summary>
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		int index = position - 1;
+		switch (holder)
+		{
+			case NewsLoaderCellHolder loader:
+				BindNewsLoaderCell(loader);
+				return;
+			case NewsImageHolder image:
+				BindNewsImageCell(image, index);
+				break;
+			case NewsGifHolder gif:
+				BindNewsGifCell(gif, index);
+				break;
+			case NewsTextHolder text:
+				BindNewsHeaderCell(text, index);
+				break;
+			default:
+				return;
+		}
+		holder.ItemView.Tag = index;
+		if (GetItemViewType(position) == 5)
+			holder.ItemView.Click += OnMarkAsReadFinancialButtonCell;
+		else
+			holder.ItemView.Click += OnGoToFinancialEducationHeaderCell;
+	}
+
 	private void BindNewsHeaderCell(NewsTextHolder holder, int index)
 	{
 		holder.titleView.Text = mNews[index].NewsMediaCaption;
@@ -140,6 +192,17 @@ class SwipeOpenedListener : AndroidSwipeLayout.SimpleSwipeListener
 		base.OnOpened(layout);
 		// The reset callback runs on each open, after the base handling.
 		mOnResetSwipeLayoutHandler?.Invoke();
+	}
+}
+
+// The shimmering placeholder row shown while more news load
+class NewsLoaderCellHolder : RecyclerView.ViewHolder
+{
+	public Com.Facebook.Shimmer.ShimmerFrameLayout Shimmer;
+
+	public NewsLoaderCellHolder(View view) : base(view)
+	{
+		Shimmer = (Com.Facebook.Shimmer.ShimmerFrameLayout)view;
 	}
 }
 

@@ -46,7 +46,7 @@ class LoadableListScreen : WebAuthenticationBase<CduAddressSignaturePage>, ITitl
 	{
 		base.OnCreateOptionsMenu(menu, inflater);
 		// This runs after the base menu is created.
-		ShowMenuTitle(GetMenuTitle, false, true);
+		SetActionButton(GetMenuTitle, false, true);
 	}
 }
 
@@ -64,6 +64,6 @@ sealed class GdprRedirectController : NewsCenterPageBase
 	public override void RedirectToGDPR()
 	{
 		// Whether the consent page can go back follows this presenter's CanReturn.
-		new CommunicationConsentPage((IConsentPageView) new CommunicationConsentPage2()).InvokeNavigation(((BasePresenter) this).CanReturn());
+		new CommunicationConsentPage((IConsentView) new CommunicationConsentPage2()).InvokeNavigation(((BasePresenter) this).CanReturn());
 	}
 }

@@ -57,7 +57,7 @@ internal abstract partial class NewsRequestPageBase : DataScreenBase<ISignatureV
 
     protected NewsRequestPageBase(IViewPresenter pParent) : base(pParent)
     {
-        PortalState = PortalState.Init;
+        PortalState = core2.PortalState.Init;
 
         // The controller is created once per page, with the success and failure callbacks bound
         // here. Subclasses change failure handling by overriding OnSignatureError, not by
@@ -81,7 +81,7 @@ internal abstract partial class NewsRequestPageBase : DataScreenBase<ISignatureV
     {
         // The state moves to Edition before the view is told, so the view already sees the new
         // state while handling the request.
-        PortalState = PortalState.Edition;
+        PortalState = core2.PortalState.Edition;
 
         VC.OnRequestCreated(pResponse);
 
@@ -135,7 +135,7 @@ internal abstract partial class NewsRequestPageBase : DataScreenBase<ISignatureV
 
     public void StartSignature()
     {
-        signatureHelper.f(VC);
+        signatureHelper.CancelAuth(VC);
     }
 
     public override void ReportBusinessError(wsBusinessError[] pErrors)

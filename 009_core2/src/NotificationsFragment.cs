@@ -67,7 +67,7 @@ internal class NotificationsFragment : SequentialPage<PushSettingsPage>, INotifi
 	{
 		// The action button label comes from the string table; pEnableConfirm decides whether it
 		// can be pressed.
-		ConfigureActionButton(TranslationExtensions.Translate(StringTable.GetString(71645), Dict.Main), pEnableConfirm, true);
+		SetActionButton(TranslationExtensions.Translate(StringTable.GetString(71645), Dict.Main), pEnableConfirm, true);
 	}
 
 	public override void BlockForAction(int pAction)

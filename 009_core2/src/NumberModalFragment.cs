@@ -50,9 +50,9 @@ class IntegerChoiceDialog : TypedDialogFragment<IntegerChoicePicker>
 		Dialog dialog = base.OnCreateDialog(savedInstanceState);
 
 		// This requires a FrameLayout parent, as in the marital-status dialog.
-		var layoutParams = FragmentView.LayoutParameters as FrameLayout.LayoutParams;
+		var layoutParams = ContextFragment.View.LayoutParameters as FrameLayout.LayoutParams;
 		layoutParams.BottomMargin = DimensionConverter.DpToPx(40);
-		FragmentView.LayoutParameters = layoutParams;
+		ContextFragment.View.LayoutParameters = layoutParams;
 
 		// Removing the button
 		dialog.FindViewById<Android.Views.View>(2131298278).Visibility = ViewStates.Gone;

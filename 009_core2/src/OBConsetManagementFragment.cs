@@ -42,7 +42,7 @@ class ConsentProductsScreen : SequentialPage<ConsentRequestPage>, IActionSwitchV
 
 	public void EnableAction(bool pEnable)
 	{
-		setActionButtonStyle(TranslationExtensions.Translate(StringTable.GetString(119954), core2.Dict.Main), pEnable, true);
+		SetActionButton(TranslationExtensions.Translate(StringTable.GetString(119954), core2.Dict.Main), pEnable, true);
 	}
 
     public override void BlockForAction(int pAction)
@@ -51,7 +51,7 @@ class ConsentProductsScreen : SequentialPage<ConsentRequestPage>, IActionSwitchV
 		// Only action 2 blocks the screen.
 		if (pAction == 2)
 		{
-			setBlockScreen(true, false, true);
+			ToggleActionLoader(true, false, true);
 		}
 	}
 
@@ -61,7 +61,7 @@ class ConsentProductsScreen : SequentialPage<ConsentRequestPage>, IActionSwitchV
 		if (pAction == 2)
 		{
 			// A failed action passes !pSuccess to setBlockScreen when unblocking.
-			setBlockScreen(false, !pSuccess, false);
+			ToggleActionLoader(false, !pSuccess, false);
 		}
 	}
 	private void MOnProduct_Click(core2.OpenBankProduct pProduct)

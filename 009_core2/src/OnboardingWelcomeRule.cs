@@ -27,8 +27,8 @@ class OnboardingWelcomeRule : ImpressionLimitedAction<ToggleEvent>
         var @base = base.CanExecute();
 
         return @base &&
-               smobile.eventRouter.state == default &&
-               smobile.AppFlags.shouldShowOOWelcome &&
+               smobile.eventRouter.AuthType == default &&
+               smobile.configStore.IsFirstLaunch &&
                smobile.onboardingActive;
     }
 

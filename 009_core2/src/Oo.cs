@@ -44,6 +44,14 @@ class EmptyPage : ScreenBase3<EmptyViewModel>, IEmptyView, IScreen
     {
     }
 
+    /// <summary>
+    /// Once the consent is given, the onboarding goes on with its first questionnaire.
+    /// </summary>
+    public void HandleAction()
+    {
+        core2.smobile.Navigator.OpenOOQuestionnary(OoQuestionnaryType.PRE, null, false);
+    }
+
     protected override void CreateNavigationEvent()
     {
     }
@@ -154,12 +162,47 @@ partial class UploadDocumentsPage : ScreenBase3<IReloadableView>, IUploadView, I
     public void StartUpload()
     {
         this.iDocIdx = 0;
-        i(this.Documents[this.iDocIdx]);
+        UploadDocument(this.Documents[this.iDocIdx]);
     }
 
     public void ConfirmExit()
     {
         ((IViewPresenter)View).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84582), Dict.Main), new Action(QuitUpload), (Action)null);
+    }
+
+    /// <summary>
+    /// Each document is sent once the one before it is done; after the last one the upload ends.
+    /// </summary>
+    private void UploadDocument(OOBDocument pDocument)
+    {
+        CreateServiceCall<wsOOBSetUploadDocumentIn, wsOOBSetUploadDocumentOut>()
+            .SetStartAction((context, handler) => core2.smobile.comcore.wsOOBSetUploadDocument(context, pDocument, handler))
+            .SetSuccessHandler(OnDocumentUploaded)
+            .SetBusinessErrorsHandler(null)
+            .Start(DefaultStep);
+    }
+
+    private void OnDocumentUploaded(wsOOBSetUploadDocumentIn pIn, wsOOBSetUploadDocumentOut pOut)
+    {
+        if (IsLastDocument())
+        {
+            QuitUpload();
+            return;
+        }
+        this.iDocIdx++;
+        UploadDocument(this.Documents[this.iDocIdx]);
+    }
+
+    /// <summary>
+    /// The changed document replaces the one of the same type, and the rows are rebuilt.
+    /// </summary>
+    private void UpdateDocument(OOBDocument pDocument)
+    {
+        int index = Documents.FindIndex(doc => doc.DocumentTypeName == pDocument.DocumentTypeName);
+        if (index >= 0)
+            Documents[index] = pDocument;
+        ProceedToUpload(Documents);
+        SetDataLoaded();
     }
 
     private void QuitUpload()
@@ -177,7 +220,7 @@ partial class UploadDocumentsPage : ScreenBase3<IReloadableView>, IUploadView, I
         // handling.
         UploadedDocumentChanged changed = pE as UploadedDocumentChanged;
         if (changed != null)
-            d(changed.document);
+            UpdateDocument(changed.document);
     }
 
     protected override void CreateNavigationEvent()
@@ -223,12 +266,12 @@ partial class OoQuestionnairePage : ScreenBase3<OoQuestionnaireViewModel>, IWord
     public override void Init()
     {
         base.Init();
-        // The word book is fetched once and cached in NumberFormatter.dd; packages load only after
+        // The word book is fetched once and cached in NumberFormatter.Translations; packages load only after
         // it is available, whether cached or just downloaded.
-        if (core2.smobile.NumberFormatter.dd == null)
+        if (core2.smobile.NumberFormatter.Translations == null)
         {
             CreateServiceCall<rsPublicRequest, rsOoWordBookOut>()
-                .SetStartAction((t, h) => core2.smobile.comcore.rsGetOoWordBook(t, core2.smobile.ApiUrls.u(), h))
+                .SetStartAction((t, h) => core2.smobile.comcore.rsGetOoWordBook(t, core2.smobile.ApiUrls.GetAppLineCode(), h))
                 .SetSuccessHandler(OnWordBookLoaded)
                 .SetBusinessErrorsHandler(null)
                 .Run();
@@ -240,7 +283,7 @@ partial class OoQuestionnairePage : ScreenBase3<OoQuestionnaireViewModel>, IWord
     private void OnWordBookLoaded(rsPublicRequest pIn, rsOoWordBookOut pOut)
     {
         // Stores the translations before loading packages so the package screen can use them.
-        core2.smobile.NumberFormatter.dd = pOut.Translations;
+        core2.smobile.NumberFormatter.Translations = pOut.Translations;
         LoadPackages();
     }
 
@@ -258,7 +301,8 @@ partial class OoQuestionnairePage : ScreenBase3<OoQuestionnaireViewModel>, IWord
         // Packages are kept until BuildPackageChoices turns them into the choice list shown to the
         // user.
         packages = pOut.Elements;
-        d();
+        BuildPackageChoices();
+        SetDataLoaded();
     }
 
     internal void BuildPackageChoices()
@@ -344,7 +388,7 @@ class SmsValidationPage : ScreenBase3<ICodeRemovalView>, ISmsView, IScreen, IDat
         strInputCode = pCode;
         sPhoneNumber = strPhoneNumber;
 
-        string contextName = core2.smobile.ApiUrls.u();
+        string contextName = core2.smobile.ApiUrls.GetAppLineCode();
         // Capitalises only the first character, e.g. "public" becomes "Public"; an empty string
         // from u() would throw here.
         contextName = char.ToUpper(contextName[0]).ToString() + contextName.Substring(1);

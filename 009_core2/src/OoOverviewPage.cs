@@ -26,6 +26,14 @@ internal partial class OoOverviewPage : SequentialPage<WordBookPage>, IDataReloa
     }
     #endregion
 
+    /// <summary>
+    /// The glossary entries are listed one a line.
+    /// </summary>
+    private void RefreshView()
+    {
+        descriptionText.Text = string.Join("\n", Page.WordBookItems.ConvertAll(item => item.Item2));
+    }
+
     public void ReloadData(AccountOrigin origin)
     {
         RefreshView();
@@ -48,7 +56,7 @@ internal partial class OoOverviewPage : SequentialPage<WordBookPage>, IDataReloa
         // Action 1003 is the only one that sets the ac flag; every action still reaches the base.
         if (pAction == 1003)
         {
-            ac = true;
+            IsLoading = true;
         }
         base.BlockForAction(pAction);
     }
@@ -57,7 +65,7 @@ internal partial class OoOverviewPage : SequentialPage<WordBookPage>, IDataReloa
     {
         if (pAction == 1003)
         {
-            ac = false;
+            IsLoading = false;
         }
         base.UnblockForAction(pAction, pSuccess);
     }

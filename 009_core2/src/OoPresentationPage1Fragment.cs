@@ -79,7 +79,7 @@ internal class PresentationHostPage : TypedTabbedPageContainer<TranslationsPage>
     /// </summary>
     internal override bool OnPageChanged(TabbedPage source, TabbedPage target)
     {
-        AnimateNoNavButton(target == pages[pages.Length - 1]);
+        ActionMenuItem?.SetVisible(target == pages[pages.Length - 1]);
         return true;
     }
     #endregion

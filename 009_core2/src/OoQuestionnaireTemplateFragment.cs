@@ -43,7 +43,7 @@ partial class QuestionnaireQuestionGroup : TypedGroupHost<QuestionnaireHost>
     /// </summary>
     protected override bool UpdateAlpha {
         get {
-            return UseStep != Page.Questionnaire.CurrentStep;
+            return UseStep != Container.Page.CurrentIndex;
         }
     }
 
@@ -66,15 +66,15 @@ partial class QuestionnaireQuestionGroup : TypedGroupHost<QuestionnaireHost>
     /// </summary>
     private void ReloadProposals()
     {
-        Page.Questionnaire.ReloadProposals();
-        Page.ManageContinueButton();
+        Container.Page.ReloadProposals();
+        Container.ManageContinueButton();
     }
 
     #region Manage ProgressBar
 
     internal override void NotifyDataSetChanged()
     {
-        adapter.NotifyDataSetChanged();
+        recycler.GetAdapter().NotifyDataSetChanged();
     }
     
 
@@ -84,7 +84,7 @@ partial class QuestionnaireQuestionGroup : TypedGroupHost<QuestionnaireHost>
 
     public void NavigateTo(OoBaseSelectItem pItem)
     {
-        Page.NavigateTo(pItem);
+        Container.Page.NavigateTo(pItem);
     }
 
     #endregion

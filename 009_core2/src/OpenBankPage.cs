@@ -19,12 +19,12 @@ class OpenBankPage : ScreenBase3<IScreenContent2>, gc, IScreen, IModalSmall
 	void OnFailure(string error){
 		// Both failure paths hand only the view to the handler; the error details are not passed
 		// on.
-		handler.g(View, null);
+		handler.ShowFailure(View, null);
 	}
 
 	// error body for failed transaction
 	void OnFailure(wsBusinessError[] error){
-		handler.g(View, null);
+		handler.ShowFailure(View, null);
 	}
 	
 	protected override void CreateNavigationEvent ()

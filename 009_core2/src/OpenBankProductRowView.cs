@@ -16,12 +16,12 @@ internal class OpenBankProductRowView : OpenBankProductView
         // The base constructor has already set LayoutId. These values override it.
         switch (p_product.accountType)
         {
-            case ProductAccountType.CreditCard:
+            case AccountTypeEnum.CREDIT_CARD:
             {
                 LayoutId = 2131493221;
                 break;
             }
-            case ProductAccountType.Account:
+            case AccountTypeEnum.CURRENT_ACCOUNT:
             {
                 LayoutId = 2131493223;
                 break;

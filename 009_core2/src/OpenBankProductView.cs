@@ -41,17 +41,27 @@ internal class OpenBankProductView : Java.Lang.Object
         // Account types other than these two leave LayoutId at 0.
         switch (p_product.accountType)
         {
-            case ProductAccountType.CreditCard:
+            case AccountTypeEnum.CREDIT_CARD:
             {
                 LayoutId = 2131493220;
                 break;
             }
-            case ProductAccountType.Account:
+            case AccountTypeEnum.CURRENT_ACCOUNT:
             {
                 LayoutId = 2131493222;
                 break;
             }
         }
         _isAccount = p_isAccount;
+    }
+
+    /// <summary>
+    /// Builds the row from the chosen layout; the row's tag holds this view so it can be reused.
+    /// </summary>
+    public View Inflate()
+    {
+        ItemView = inflater.Inflate(LayoutId, null);
+        ItemView.Tag = this;
+        return ItemView;
     }
 }

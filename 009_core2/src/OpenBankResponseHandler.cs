@@ -104,6 +104,25 @@ internal partial class OpenBankResponseHandler : RedirectionState {
 	}
 
 	/// <summary>
+	/// The operation went through: its message is shown, then the flow goes on to pLink.
+	/// </summary>
+	internal void ShowSuccess(IViewPresenter pVC, string pLink, string pMessage) {
+		pVC.ShowFeedback(true, pMessage, () => OpenLink(pLink), false);
+	}
+
+	/// <summary>
+	/// The operation failed: the message, or the response's description without one, is shown
+	/// before the flow is left.
+	/// </summary>
+	internal void ShowFailure(IViewPresenter pVC, string pMessage) {
+		pVC.ShowFeedback(false, pMessage ?? GetDescription(), () => OpenLink(null), false);
+	}
+
+	internal void Leave() {
+		OpenLink(null);
+	}
+
+	/// <summary>
 	/// Opens pLink if any, then pops the current view if it is a handled one or stops the navigation chain.
 	/// </summary>
 	private void OpenLink(string pLink) {

@@ -30,7 +30,7 @@ class OptionSelectionView : AccountPickerBase2
 	/// </summary>
 	protected override void OptionClicked(int position)
 	{
-		(cpsl as ExchangeListAdapter).SelectExchange(position, false);
+		(listAdapter as ExchangeListAdapter).SelectExchange(position, false);
 		base.OptionClicked(position);
 	}
 }

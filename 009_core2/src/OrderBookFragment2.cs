@@ -62,7 +62,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
         if (!this.IsDataEmpty)
         {
             data = result.orderBookMonthDataRecords;
-            base.b = true;
+            base.IsMarked = true;
         }
         adapter = new SecuritiesOrderBookAdapter(Container.Activity, data);
         // If the view is not created yet, only the adapter is prepared; showing waits for the
@@ -104,7 +104,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
         noDataZone.Visibility = Android.Views.ViewStates.Visible;
         // The empty message depends on a flag of the host's model, choosing between two translated
         // texts.
-        textNoResult.Text = Container.a.h ? TranslationExtensions.Translate(StringTable.GetString(127129), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(127161), core2.Dict.Main);
+        textNoResult.Text = Container.Page.RoboPubInstrumentVisible ? TranslationExtensions.Translate(StringTable.GetString(127129), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(127161), core2.Dict.Main);
         // Pull to refresh is turned off while the empty state is shown.
         refreshLayout.Enabled = false;
     }
@@ -117,7 +117,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
     internal void SetMonthRecords(core2.SecuritiesOrderBookMonthData[] records)
     {
         // The field is updated together with the adapter so click lookups use the same records.
-        adapter.a(data = records);
+        adapter.SetSections(data = records);
         this.IsDataEmpty = data == null || !data.Any();
         if (this.IsDataEmpty)
         {
@@ -126,6 +126,50 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
         }
         this.FillDataRefreshLayout();
         this.LoadGroupState();
+    }
+
+    /// <summary>
+    /// The list replaces the empty state, and pull to refresh is on again.
+    /// </summary>
+    void FillDataRefreshLayout()
+    {
+        expandableListView.Visibility = Android.Views.ViewStates.Visible;
+        noDataZone.Visibility = Android.Views.ViewStates.Gone;
+        refreshLayout.Enabled = true;
+    }
+
+    /// <summary>
+    /// Months keep the open or closed state the book gives them.
+    /// </summary>
+    void LoadGroupState()
+    {
+        for (int i = 0; i < data.Length; i++)
+        {
+            if (data[i].isSectionOpen)
+                expandableListView.ExpandGroup(i);
+            else
+                expandableListView.CollapseGroup(i);
+        }
+    }
+
+    internal void OpenOrderDetails(core2.SecuritiesOrderBookEntry entry)
+    {
+        OpenContextualView(sectionDividerView = new OrderBookDetailsPage(entry, OnIdCleared, OnIdSelected, CloseContextualView));
+    }
+
+    /// <summary>
+    /// Opening a month whose orders have not been loaded yet loads them; the list then expands as
+    /// usual.
+    /// </summary>
+    public bool OnGroupClick(Android.Widget.ExpandableListView parent, Android.Views.View clickedView, int groupPosition, long id)
+    {
+        core2.SecuritiesOrderBookMonthData month = data[groupPosition];
+        month.isSectionOpen = !parent.IsGroupExpanded(groupPosition);
+        if (month.isSectionOpen && month.orderBookEntries == null)
+        {
+            Container.Page.LoadMonth(month.year, month.month);
+        }
+        return false;
     }
 
     public void ShowRefreshing()
@@ -160,7 +204,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
     public void OnOrderBookRefreshed(core2.wsSecuritiesGetOrderBookOut result)
     {
         // Unlike SetMonthRecords, this skips the empty check and shows the result as is.
-        adapter.a(data = result.orderBookMonthDataRecords);
+        adapter.SetSections(data = result.orderBookMonthDataRecords);
         CloseContextualView();
     }
 
@@ -172,7 +216,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
             this.CloseContextualView();
             return;
         }
-        Container.f(0);
+        Container.SetCurrentIndex(0);
     }
 
     void Refresh_Click(object sender, EventArgs e)
@@ -182,11 +226,11 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
 
     void OnIdSelected(core2.ID id)
     {
-        Container.a.c(id);
+        Container.Page.CancelOrder(id);
     }
 
     void OnIdCleared(core2.ID id)
     {
-        Container.a.d(id);
+        Container.Page.ValidateOrder(id);
     }
 }

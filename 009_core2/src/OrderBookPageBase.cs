@@ -105,6 +105,15 @@ internal abstract partial class OrderBookPageBase : PanelBase<IOrderBookView>, I
 		}
 	}
 
+	public bool LoadMonth(int year, int month)
+	{
+		return this.CreateServiceCall<wsSecuritiesGetOrderBookIn, wsSecuritiesGetOrderBookOut>().SetStartAction(delegate(ServiceContext context, comcore.comcoreResultHandler<wsSecuritiesGetOrderBookIn, wsSecuritiesGetOrderBookOut> handler)
+		{
+			smobile.comcore.wsSecuritiesGetOrderBook(context, year, month, handler);
+		}).SetSuccessHandler(OnOrderBookMonthLoaded).SetBusinessErrorsHandler(null)
+			.Run();
+	}
+
 	public bool CancelOrder(ID orderId)
 	{
 		return this.CreateServiceCall<wsSecuritiesCancelOrderBookIn, wsSecuritiesCancelOrderBookOut>().SetStartAction(delegate(ServiceContext context, comcore.comcoreResultHandler<wsSecuritiesCancelOrderBookIn, wsSecuritiesCancelOrderBookOut> handler)
@@ -149,7 +158,7 @@ internal abstract partial class OrderBookPageBase : PanelBase<IOrderBookView>, I
 
 	public bool ValidateOrder(ID orderId)
 	{
-		return r(orderId, VC);
+		return InvokeDocument(orderId, VC);
 	}
 
 	protected override void CreateNavigationEvent()
@@ -181,6 +190,43 @@ internal abstract partial class OrderBookPageBase : PanelBase<IOrderBookView>, I
 			VC.ReloadData(AccountOrigin.Manual);
 			VC.ShowOrderBook();
 		}
+	}
+
+	private SecuritiesOrderBookMonthData FindMonthData(int year, int month)
+	{
+		return FallbackId.orderBookMonthDataRecords.FirstOrDefault(data => data.year == year && data.month == month);
+	}
+
+	private SecuritiesOrderBookEntry FindEntry(ID orderId)
+	{
+		return FallbackId?.orderBookMonthDataRecords?.Where(data => data.orderBookEntries != null).SelectMany(data => data.orderBookEntries).FirstOrDefault(entry => entry.orderId.Equals(orderId));
+	}
+
+	/// <summary>
+	/// The first entry of the event that the book does not hold yet.
+	/// </summary>
+	private SecuritiesOrderBookEntry FindNewEntry(SecuritiesOrderBookEntry[] entries)
+	{
+		return entries.FirstOrDefault(entry => FindEntry(entry.orderId) == null);
+	}
+
+	/// <summary>
+	/// A new order goes first in the first month of the book; a book without months gets one for
+	/// the session's month.
+	/// </summary>
+	private void InsertEntry(SecuritiesOrderBookEntry entry)
+	{
+		if (FallbackId == null)
+		{
+			return;
+		}
+		SecuritiesOrderBookMonthData[] months = FallbackId.orderBookMonthDataRecords;
+		if (months == null || months.Length == 0)
+		{
+			FallbackId.orderBookMonthDataRecords = PrependMonthData(new SecuritiesOrderBookMonthData { year = SessionState.SessionDate.Year, month = SessionState.SessionDate.Month, orderBookEntries = new SecuritiesOrderBookEntry[1] { entry } }, months);
+			return;
+		}
+		months[0].orderBookEntries = PrependEntry(entry, months[0].orderBookEntries);
 	}
 
 	/// <summary>

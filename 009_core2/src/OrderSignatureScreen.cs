@@ -55,7 +55,7 @@ internal partial class OrderSignatureScreen : SignaturePageBase, dx, dw, IScreen
 	public override void Init()
 	{
 		base.Init();
-		CreateServiceCall<wsVPOGetOrderSignatureIn, wsVPOGetOrderSignatureOut>().SetStartAction(smobile.comcore.wsVPOGetOrderSignature).SetSuccessHandler(a)
+		CreateServiceCall<wsVPOGetOrderSignatureIn, wsVPOGetOrderSignatureOut>().SetStartAction(smobile.comcore.wsVPOGetOrderSignature).SetSuccessHandler(OnSignatureLoaded)
 			.SetErrorHandler(OnSignatureError, false)
 			.SetBusinessErrorsHandler(ShowServiceError)
 			.Run();
@@ -77,7 +77,13 @@ internal partial class OrderSignatureScreen : SignaturePageBase, dx, dw, IScreen
 			navigationEvent = NavigationEvent.VPOOrderSigned;
 		}
 		smobile.NavigationDispatcher.LogNavigationSimple(navigationEvent);
-		return r(pdf.pdfId, View);
+		return InvokeDocument(pdf.pdfId, View);
+	}
+
+	private void OnSignatureLoaded(wsVPOGetOrderSignatureIn request, wsVPOGetOrderSignatureOut response)
+	{
+		SignatureData = response;
+		SetDataLoaded();
 	}
 
 	private void ValidateOrder()

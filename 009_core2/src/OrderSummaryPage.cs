@@ -99,6 +99,11 @@ internal partial class OrderSummaryPage : ScreenBase3<IOrderSummaryView>, IOrder
 		this.CreateServiceCall<wsVPOGetOrdersSummaryIn, wsVPOGetOrdersSummaryOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsVPOGetOrdersSummaryIn, wsVPOGetOrdersSummaryOut>>(this.CallGetOrdersSummary)).SetSuccessHandler(new Action<wsVPOGetOrdersSummaryIn, wsVPOGetOrdersSummaryOut>(this.OnOrdersSummaryLoaded)).SetBusinessErrorsHandler(new Action<wsBusinessError[]>(this.OnBusinessErrors)).Run();
 	}
 
+	private void OnOrdersSummaryLoaded(wsVPOGetOrdersSummaryIn request, wsVPOGetOrdersSummaryOut response)
+	{
+		SetDataLoaded();
+	}
+
 	protected void OnBusinessErrors(wsBusinessError[] errors)
 	{
 		string message = null;

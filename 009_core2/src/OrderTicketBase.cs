@@ -254,7 +254,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     {
         if(disable)
         {
-            if(base.Page.v)
+            if(base.Page.IsBuyOrder)
             {
                 PortfolioSection.Enabled = false;
             }
@@ -262,7 +262,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
         }
         else
         {
-            if (base.Page.v)
+            if (base.Page.IsBuyOrder)
             {
                 PortfolioSection.Enabled = true;
             }
@@ -279,9 +279,9 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     public IEnumerable<View> GatherIndicators()
     {
         List<View> indicators = new List<View>();
-        indicators.Add(ukn.FindViewById(2131297559));
-        indicators.Add(ukn.FindViewById(2131297504));
-        indicators.Add(ukn.FindViewById(2131297544));
+        indicators.Add(ScreenView.FindViewById(2131297559));
+        indicators.Add(ScreenView.FindViewById(2131297504));
+        indicators.Add(ScreenView.FindViewById(2131297544));
         IEnumerable<View> extraIndicators = this.Strategy.GatherIndicators();
         if (extraIndicators != null)
             indicators.AddRange(extraIndicators);
@@ -305,7 +305,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     public void UpdateActionButton()
     {
         bool flag = base.Page.Order != null && base.Page.Order.CanSubmit();
-        this.SetActionButton((!base.Page.v ? 0 : 1) != 0 ? TranslationExtensions.Translate("449", Dict.Main) : TranslationExtensions.Translate("684", Dict.Main), flag, true);
+        this.SetActionButton((!base.Page.IsBuyOrder ? 0 : 1) != 0 ? TranslationExtensions.Translate("449", Dict.Main) : TranslationExtensions.Translate("684", Dict.Main), flag, true);
         ActionMenuItem.SetEnabled(flag);
     }
 
@@ -316,7 +316,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     internal override bool BackButtonWasPressed()
     {
         if (this.IsValidationShown)
-            base.Page.r(false);
+            base.Page.CloseValidation(false);
         else
             ShowPrompt(TranslationExtensions.Translate("759", Dict.Main), new Action(base.Page.Exit), (Action)null);
         return true;
@@ -329,7 +329,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     protected override void ActionButtonWasPressed()
     {
         if (this.IsValidationShown)
-            base.Page.r(true);
+            base.Page.CloseValidation(true);
         else
             base.Page.VerifyOrder();
     }
@@ -348,7 +348,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
 
     public void HideDisclaimer()
     {
-        this.q();
+        this.DismissInfoBox();
     }
 
     /// <summary>
@@ -386,10 +386,10 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
                 this.ToggleActionLoader(false, true, false);
                 break;
             case 2:
-                this.n(false, !pSuccess, false);
+                this.ToggleActionLoader(false, !pSuccess, false);
                 break;
             case 3:
-                base.ac = false;
+                base.IsLoading = false;
                 break;
         }
     }
@@ -416,7 +416,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     /// </summary>
     virtual protected View PrepareDesignationSection()
     {
-        View widget = ukn.FindViewById(2131297514);
+        View widget = ScreenView.FindViewById(2131297514);
         widget.FindViewById<TextView>(2131297512).Text = base.Page.Order.OperationId;
         widget.FindViewById<TextView>(2131297513).Text = string.IsNullOrEmpty(base.Page.Order.ReferenceNumber) ? StringTable.GetString(66631) : base.Page.Order.ReferenceNumber;
         return widget;
@@ -424,6 +424,40 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
 
     private void OnNavigationActionClicked(object sender, EventArgs e)
     {
-        OpenContextualView(new ActionNavigationPage(new Action(CloseContextualView), new Action(base.Page.k)), false);
+        OpenContextualView(new ActionNavigationPage(new Action(CloseContextualView), new Action(base.Page.RequestPdfExecutionCount)), false);
+    }
+
+    public void PrepareCells()
+    {
+        this.Strategy.PrepareCells();
+    }
+
+    /// <summary>
+    /// Accepting the disclaimer moves on to the validation screen; declining goes back to the
+    /// check screen.
+    /// </summary>
+    public void PresentDisclaimer(string pTitle, string[] pContent)
+    {
+        ShowPrompt(pTitle + "\n" + string.Join("\n", pContent), new Action(MoveToValidationScreen), new Action(ResetToCheckScreen));
+    }
+
+    public void RefreshOrderInformation()
+    {
+        this.UpdateUnitsSection();
+        this.UpdateMarketPrice();
+        this.UpdateTotalAmount();
+        this.UpdateActionButton();
+    }
+
+    private void Disable()
+    {
+        this.IsValidationShown = true;
+        this.ToggleIndicators(true);
+    }
+
+    private void Enable()
+    {
+        this.IsValidationShown = false;
+        this.ToggleIndicators(false);
     }
 }

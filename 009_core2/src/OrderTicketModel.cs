@@ -36,6 +36,20 @@ sealed class OrderTicketModel : OrderScreenBase
     : base(order, navigationBackward, view, useBackButtonOnly)
   { }
 
+  /// <summary>
+  /// On the validation screen, confirming executes the order and declining goes back to the check
+  /// screen.
+  /// </summary>
+  internal void CloseValidation(bool pConfirmed)
+  {
+    if (pConfirmed)
+    {
+      ExecuteOrder();
+      return;
+    }
+    View.ResetToCheckScreen();
+  }
+
   public override void Exit()
   {
     if (smobile.AppSettings.af)

@@ -14,7 +14,7 @@ class OrderTypeSelector : ScreenBase3<OrderTypeModel>, ISecurityOrderTypeDialog,
 
     public string Title { get; private set; }
 
-    public string Instruction => OrderTypeExtensions.IsBuy(Direction) ? Dict.Buy20 : Dict.Sell16;
+    public string Instruction => OrderTypeExtensions.IsBuy(Direction) ? DictKeys.Buy20 : DictKeys.Sell16;
 
     public SecurityOrderTypeEnum OrderType { get; private set; }
 

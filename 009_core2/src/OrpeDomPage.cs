@@ -38,6 +38,25 @@ internal class OrpeDomPage : TypedSearchPageContainer<OrpeDetailPage>, IOrpeView
 		this.orpePage.SetItems(base.Page.OrpeListsByAccount, base.Page.CurrentOrpe);
 	}
 
+	/// <summary>
+	/// The deleted order leaves the list, which is refreshed from the page.
+	/// </summary>
+	public void OrpeDeletionOK()
+	{
+		this.orpePage.CloseContextualView();
+		ReloadData(AccountOrigin.Manual);
+	}
+
+	/// <summary>
+	/// The direct-debit list is rebuilt from the page before the message is shown.
+	/// </summary>
+	public void DomStatusChangeOK(string pMessage, bool disableFilters)
+	{
+		this.domPage.CloseContextualView();
+		this.domPage.SetItems(base.Page.DomListsByAccount);
+		ShowFeedback(true, pMessage, null, false);
+	}
+
 	public void OrpeDeletionKO()
 	{
 		// The contextual view is closed before the failure message is shown.

@@ -25,6 +25,17 @@ internal sealed class OrpeListAdapter : GroupedListAdapter<core2.OrpeListByAccou
 		this.NotifyDataSetChanged();
 	}
 
+	/// <summary>
+	/// A standing order shows its beneficiary and amount.
+	/// </summary>
+	public override Android.Views.View GetChildView(int groupPosition, int childPosition, bool isLastChild, Android.Views.View convertView, Android.Views.ViewGroup parent)
+	{
+		Android.Views.View row = convertView ?? HostActivity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+		core2.Orpe orpe = GetChildAt(groupPosition, childPosition);
+		row.FindViewById<Android.Widget.TextView>(Resource.Id.bodyText).Text = orpe.beneficiary?.name + " " + orpe.amount?.GetPretty();
+		return row;
+	}
+
 	public OrpeListAdapter(Activity activity, core2.OrpeListByAccount[] listIn) : base(activity)
 	{
 		this.Orpes = listIn;

@@ -27,7 +27,7 @@ internal sealed partial class OrpeListPage : ExpandableListScreen<OrpeListByAcco
         var listAdapter = adapter;
         if (listAdapter == null)
         {
-            listAdapter = new OrpeListAdapter(a.Activity, items);
+            listAdapter = new OrpeListAdapter(Container.Activity, items);
         }
         return listAdapter;
     }
@@ -43,12 +43,26 @@ internal sealed partial class OrpeListPage : ExpandableListScreen<OrpeListByAcco
                 return;
             }
         }
-        b();
+        core2.smobile.Navigator.Pop(false);
     }
 
     private void HandleOrpe(Orpe item)
     {
-        a.orpeLists.b(item);
+        Container.Page.SubmitOrpeCancel(item);
+    }
+
+    internal override void OpenDetails(Orpe item)
+    {
+        detailView = new StandardOrpeItem(CloseContextualView, item, UpdateOrpe, HandleOrpe);
+        OpenContextualView(detailView);
+    }
+
+    /// <summary>
+    /// The standing order opens in its form, in edit mode.
+    /// </summary>
+    private void UpdateOrpe(Orpe item)
+    {
+        new ChainHostScreen(item, true).InvokeNavigation(false);
     }
 
     internal void SetItems(OrpeListByAccount[] pOrpeList, Orpe pTargetOrpe = null)

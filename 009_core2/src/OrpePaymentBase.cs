@@ -7,7 +7,7 @@ using Android.Text.Style;
 using Android.Views;
 using core2;
 
-internal abstract partial class OrpePaymentBase : PaymentFlowBase<jx>, IExitableSession, IPaymentFlow, IScreen , core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC, core2.IBlockRestrictedUsers, IRotatorSectionProvider
+internal abstract partial class OrpePaymentBase : PaymentFlowBase<IOrpeSummaryView>, IExitableSession, IPaymentFlow, IScreen , core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC, core2.IBlockRestrictedUsers, IRotatorSectionProvider
 {
     public Orpe CurrentOrpe { get; private set; }
     public bool IsEditMode { get; private set; }
@@ -159,12 +159,47 @@ internal abstract partial class OrpePaymentBase : PaymentFlowBase<jx>, IExitable
         {
             // A regulatory business error opens a redirect. Going on clears the verify response,
             // and other errors are handled the ordinary way.
-            b(new RegulatoryInfoRedirect(), new Action(ResetVerifyResponse), new Action(OnRedirectCancelled), null);
+            RequestRegulatoryAuthentication(new RegulatoryInfoRedirect(), new Action(ResetVerifyResponse), new Action(OnRedirectCancelled));
         }
         else
         {
             HandleBusinessErrors(businessErrors);
         }
+    }
+
+    public override bool Verify()
+    {
+        return CreateServiceCall<wsHandleOrpeIn, wsHandleOrpeOut>()
+            .SetStartAction(CheckOrpe)
+            .SetSuccessHandler(OnOrpeChecked)
+            .SetBusinessErrorsHandler(HandleCheckErrors).Start(1);
+    }
+
+    /// <summary>
+    /// The order is done: the screens below reload their data and the flow ends.
+    /// </summary>
+    private void OnOrpeHandled(wsHandleOrpeIn request, wsHandleOrpeOut response)
+    {
+        smobile.DispatchEvent(new RefreshedEvent());
+        Exit();
+    }
+
+    /// <summary>
+    /// The user confirms the regulatory notice through an authentication of its own.
+    /// </summary>
+    private void RequestRegulatoryAuthentication(RegulatoryRedirectBase redirect, Action onConfirmed, Action onCancelled)
+    {
+        smobile.Navigator.Authenticate(new AuthenticationRequest
+        {
+            Context = new InvocationContext(this, InvokationSource.open_banking_regulatory) { Options = redirect },
+            OnSuccess = context => onConfirmed(),
+            OnFailure = context => onCancelled()
+        });
+    }
+
+    private void OnRedirectCancelled()
+    {
+        View.ResetToCheckScreen();
     }
 
     private void ResetVerifyResponse()

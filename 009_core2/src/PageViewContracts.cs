@@ -38,7 +38,7 @@ interface ICreditCardView2 : IViewPresenter
 /// <summary>
 /// Implemented by the view of WordBookPage.
 /// </summary>
-interface IDataReloadable : IViewPresenter
+interface IDataReloadable : IViewPresenter, IReloadable
 {
 }
 

@@ -13,6 +13,15 @@ internal sealed partial class PagerContextualView : TransactionsFragmentBase
         FillHeader();
     }
 
+    /// <summary>
+    /// The header shows the product's alias, or its label when it has none.
+    /// </summary>
+    private void FillHeader()
+    {
+        core2.FinSitDashboardProductName name = Page.FinSitProduct.productName;
+        SetHeader(DisplayMode.Accepted, string.IsNullOrEmpty(name.ProductAlias) ? name.ProductLabel : name.ProductAlias, true);
+    }
+
     internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
     {
         base.OpenContextualView(frag, keepOptionMenu);

@@ -36,6 +36,14 @@ internal sealed partial class PairListAdapter : BaseAdapter
 	}
 	private string SelectedStringItemName;
 	private Android.Views.View lastView;
+	/// <summary>
+	/// The selected cell is shown activated.
+	/// </summary>
+	private static void MarkAsSelected(View cell)
+	{
+		cell.Activated = true;
+	}
+
 	public override View GetView(int position, View convertView, ViewGroup parent)
 	{
 		//1) INFLATE THE CELL

@@ -64,6 +64,12 @@ internal sealed class PanelFragment : SequentialPage<NonFocusableFragment>
         panel.LayoutParameters = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, height);
     }
 
+    public void SetLoadingVisible(bool visible)
+    {
+        hideOverlay = !visible;
+        UpdateLoadingVisibility();
+    }
+
     public void BringPanelToFront()
     {
         panel.BringToFront();

@@ -29,6 +29,19 @@ internal partial class PayconiqConfigurationPage : ScreenBase3<IUiRefreshView>, 
     }
 
     /// <summary>
+    /// The summary lists the confirmed phone number and account.
+    /// </summary>
+    private void OnUserInformationsLoaded(wsPayconiqGetUserInformationsIn request, wsPayconiqGetUserInformationsOut response)
+    {
+        SummaryItems = new List<ListItem>
+        {
+            new PairItem { Key = ConfirmPhoneTitleText, Value = response.PhoneNumber },
+            new PairItem { Key = ConfirmAccountText, Value = response.Account?.label }
+        };
+        SetDataLoaded();
+    }
+
+    /// <summary>
     /// Shows the first error's client message when it has one. The code compared against the label
     /// below means the user is not yet enrolled, so the consent screen opens. An empty or missing
     /// error list shows a generic message.

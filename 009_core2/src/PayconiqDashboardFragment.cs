@@ -43,6 +43,24 @@ internal class PayconiqDashboardPage2 : TypedSearchPageContainer<PayconiqDashboa
 	}
 	#endregion
 
+	/// <summary>
+	/// The toolbar's action asks for a payment.
+	/// </summary>
+	public void DisplayToolbarRightAction()
+	{
+		SetActionButton(Page.RequestButtonText, true, true);
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		Page.LoadPaymentRequestSettings();
+	}
+
+	public void DisplayRequestShareBottomSheet(core2.PaymentRequestLinks pLinks)
+	{
+		core2.smobile.Navigator.PayconiqShareRequest(null, pLinks, false);
+	}
+
 	public void DisplayPage(int pIndex)
 	{
 		SetCurrentIndex(pIndex);
@@ -55,7 +73,7 @@ internal class PayconiqDashboardPage2 : TypedSearchPageContainer<PayconiqDashboa
 		RecyclerPageBase fragment = fragments[Page.CurrentPage];
 		List<ListItem> transactions = Page.GetTransactions();
 		fragment.ManageRecyclerView(transactions);
-		base.RefreshPages();
+		pagerAdapter.NotifyDataSetChanged();
 		// The toolbar action is shown only while this page is selected, so a hidden page does not
 		// change the shared toolbar.
 		if (!Page.IsSelected)
@@ -81,7 +99,7 @@ internal class PayconiqDashboardPage2 : TypedSearchPageContainer<PayconiqDashboa
 
 	public void OnSendButtonClick(object sender, EventArgs e)
 	{
-		core2.smobile.Navigator.BuildPayconiqPaymentChain(core2.PaymentType.SEND, Page.MaxAmount, false).smobileStart(true, null);
+		core2.smobile.Navigator.BuildPayconiqPaymentChain(core2.PaymentType.SEND, Page.MaxAmount, false).InvokeWithCallback(true, null);
 	}
 
 	private void OnShowMoreEvent(object sender, EventArgs e)
@@ -118,6 +136,36 @@ internal class TransactionListAdapter : RecyclerView.Adapter
 	private bool hasFooter;
 
 	public List<ListItem> Items { get; private set; }
+
+	public TransactionListAdapter(Context context)
+	{
+		mContext = context;
+		Items = new List<ListItem>();
+	}
+
+	/// <summary>
+	/// Headers show their name; request rows show title, date, status and amount, and carry their
+	/// position as Tag for the row actions.
+	/// </summary>
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		switch (holder)
+		{
+			case BodyTextHolder body:
+				body.BodyText.Text = ((NamedItem)Items[position]).Name;
+				break;
+			case MultiLabelRowHolder row:
+				PaymentRequestItem item = (PaymentRequestItem)Items[position];
+				row.TitleLabel.Text = item.Title;
+				row.DateLabel.Text = item.Date;
+				row.SubtitleLabel.Text = item.Status;
+				row.AmountLabel.Text = item.Total?.GetPretty();
+				row.ItemView.Tag = position;
+				ItemSelectionHandler selection = new ItemSelectionHandler { view = row, owner = this };
+				row.ItemView.Click += delegate { selection.SelectItem(); };
+				break;
+		}
+	}
 
 	public void SetItems(List<ListItem> items, bool showFooter = false)
 	{

@@ -84,6 +84,92 @@ partial class PayconiqDashboardPage : ScreenBase3<IPaymentRequestView>, IPayconi
         DefaultPage = CurrentPage = page;
     }
     /// <summary>
+    /// Page 0 lists the payments still to settle and page 1 the requests; both load at once.
+    /// </summary>
+    public override void Init()
+    {
+        base.Init();
+        UserActions = CreateUserActions().ToArray();
+        requestsByType = new[] { new Dictionary<PYQTransactionType, List<PaymentRequestItem>>(), new Dictionary<PYQTransactionType, List<PaymentRequestItem>>() };
+        pageRefreshActions = new Action[] { LoadHistory, LoadDashboardRequests };
+        IsLoading = IsFirstLoad = true;
+        LoadHistory();
+        LoadDashboardRequests();
+        HandleRedirection();
+    }
+
+    public bool displayShowMoreCell => CurrentPage == SecondPageIndex && HasMoreRequests;
+
+    /// <summary>
+    /// The rows of the current page: each transaction type heads its own requests.
+    /// </summary>
+    public List<ListItem> GetTransactions()
+    {
+        var items = new List<ListItem>();
+        foreach (KeyValuePair<PYQTransactionType, List<PaymentRequestItem>> group in requestsByType[CurrentPage])
+        {
+            items.Add(new NamedItem { Name = group.Key.Translate() });
+            items.AddRange(group.Value);
+        }
+        return items;
+    }
+
+    private static PaymentRequestItem ToPaymentRequestItems(PayconiqPaymentRequest request)
+    {
+        return new PaymentRequestItem { Ref = request.Reference, Title = request.Title, Total = request.Total, Currency = request.Total?.currency, Date = request.Date, Status = request.Status, Note = request.Note, TransactionType = request.TransactionType, ItemCount = request.ItemCount, Links = request.Links };
+    }
+
+    /// <summary>
+    /// Requests are filed by transaction type; with replace the lists are emptied first.
+    /// </summary>
+    private static void FillRequests(Dictionary<PYQTransactionType, List<PaymentRequestItem>> lists, PaymentRequestItem[] items, bool replace)
+    {
+        if (replace)
+            lists.Clear();
+        foreach (PaymentRequestItem item in items)
+        {
+            if (!lists.TryGetValue(item.TransactionType, out List<PaymentRequestItem> list))
+                lists[item.TransactionType] = list = new List<PaymentRequestItem>();
+            list.Add(item);
+        }
+    }
+
+    private void OnHistoryLoaded(wsPayconiqDashboardHistoryIn request, wsPayconiqDashboardHistoryOut response)
+    {
+        hasMoreHistory = response.HasMoreHistory;
+        FillRequests(requestsByType[FirstPageIndex], Array.ConvertAll(response.History ?? new PayconiqPaymentRequest[0], ToPaymentRequestItems), true);
+        IsLoading = IsFirstLoad = false;
+        View.Refresh(false);
+    }
+
+    private void OnDashboardRequestsLoaded(wsPayconiqDashboardRequestIn request, wsPayconiqDashboardRequestOut response)
+    {
+        hasMoreDashboardRequests = HasMoreRequests = response.HasMoreRequests;
+        FillRequests(requestsByType[SecondPageIndex], Array.ConvertAll(response.PaymentRequests ?? new PayconiqPaymentRequest[0], ToPaymentRequestItems), true);
+        View.Refresh(false);
+    }
+
+    /// <summary>
+    /// A payment-request link is identified by the server; the requests are then reloaded to show it.
+    /// </summary>
+    private void IdentifyDeeplink(string url)
+    {
+        CreateServiceCall<wsPayconiqIdentifyDeeplinkIn, wsPayconiqIdentifyDeeplinkOut>()
+            .SetStartAction((context, handler) => core2.smobile.comcore.wsPayconiqIdentifyDeeplink(context, url, handler))
+            .SetSuccessHandler((request, response) => LoadDashboardRequests())
+            .SetBusinessErrorsHandler(OnBusinessErrors)
+            .Start(StepThree);
+    }
+
+    /// <summary>
+    /// The action runs when this presenter gets the focus back.
+    /// </summary>
+    public void Execute(System.Action pAction, System.Action pThen)
+    {
+        pendingFocusAction = pAction + pThen;
+    }
+
+    /// <summary>
     /// A deferred action runs once on the next focus and is then cleared, so it never repeats.
     /// </summary>
     public override void OnFocus()
@@ -162,7 +248,7 @@ partial class PayconiqDashboardPage : ScreenBase3<IPaymentRequestView>, IPayconi
             return;
         }
         // MaxAmount is read with .Value, so a response without it throws here.
-        core2.smobile.Navigator.BuildPayconiqRequestChain((double) response.MaxAmount.Value,core2.smobile.AppSettings.r).l(true,null);
+        core2.smobile.Navigator.BuildPayconiqRequestChain((double) response.MaxAmount.Value,core2.smobile.AppSettings.r).InvokeWithCallback(true,null);
     }
     /// <summary>
     /// Only the first error is shown; an error without a client message shows nothing, and an empty
@@ -244,7 +330,7 @@ partial class PayconiqDashboardPage : ScreenBase3<IPaymentRequestView>, IPayconi
     private void ConfirmUnregister()
     {
         IViewPresenter presenter = View;
-        presenter.ShowPrompt(PYQPresentation.ConfDeaContent,PYQPresentation.ConfDeaCancel,PYQPresentation.ConfDeaValidate,OnUnregisterConfirmed);
+        presenter.ShowPrompt(PYQPresentation.ConfDeaContent,PYQPresentation.ConfDeaCancel,PYQPresentation.ConfDeaValidate,OnUnregisterConfirmed,null);
     }
     private void OnUnregisterConfirmed() => UnregisterPayconiq();
     private void FetchPaymentRequests(ServiceContext context,comcoreResultHandler<wsPayconiqGetRequestsIn,wsPayconiqGetRequestsOut> handler) => core2.smobile.comcore.wsPayconiqGetRequests(context,requestPageCount,handler);

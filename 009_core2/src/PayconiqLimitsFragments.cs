@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+using Android.App;
 using Android.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
@@ -18,10 +19,41 @@ internal abstract class TouchGeometry
 
 internal partial class ClickableListPage : AccountPickerBase2
 {
+	/// <summary>
+	/// Set while the options are being loaded.
+	/// </summary>
+	public bool IsLoadingObjects;
+
+	public ClickableListPage(Activity pActivity, PickerHost pHost, string pTitle, IListAdapter pAdapter, Action<int> pOnSelected) : base(pActivity, pHost, pTitle, pAdapter, pOnSelected)
+	{
+	}
+
 	protected override void Init()
 	{
 		base.Init();
 		listView.ItemClick += OnItemClick;
+	}
+
+	public void SetOptions(string[] options, Action<int> onSelected)
+	{
+		IsLoadingObjects = false;
+		optionSelected = onSelected;
+		listAdapter = new ArrayAdapter<string>(hostActivity, Resource.Layout.list_body_text_item, options);
+		if (listView != null)
+		{
+			AttachAdapter();
+		}
+	}
+
+	/// <summary>
+	/// A panel shown in a container closes once an option is picked, as the dialog does.
+	/// </summary>
+	private void OnItemClick(object sender, AdapterView.ItemClickEventArgs e)
+	{
+		if (dialog == null)
+		{
+			Hide();
+		}
 	}
 }
 
@@ -97,6 +129,38 @@ internal sealed class MessageListAdapter : RecyclerView.Adapter
 		}
 	}
 
+	/// <summary>
+	/// Rows carry their position as Tag; the selected key item or amount keeps its highlight.
+	/// </summary>
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		holder.ItemView.Tag = position;
+		switch (holder)
+		{
+			case BodyTextHolder body:
+				body.BodyText.Text = ((NamedItem)Items[position]).Name;
+				break;
+			case MessageViewHolder message:
+				message.Datee.Text = ((ScanRequestLabel)Items[position]).Text;
+				break;
+			case AvatarViewHolder avatar:
+				avatar.TopText.Text = ((TripleKeyItem)Items[position]).Description;
+				avatar.ItemView.Click += OnRowClicked;
+				break;
+			case IconLabelViewHolder iconLabel:
+				ImageActionData data = (ImageActionData)Items[position];
+				iconLabel.Label.Text = data.Label;
+				iconLabel.ItemView.Click += new RowActionHandler { row = data }.OnActionClicked;
+				break;
+			case AccountViewHolder account:
+				AmountEntry entry = (AmountEntry)Items[position];
+				account.MainText.Text = entry.Title;
+				account.Amount.Text = entry.Amount?.GetPretty();
+				account.ItemView.Click += OnRowClicked;
+				break;
+		}
+	}
+
 	private void OnRowClicked(object sender, EventArgs e)
 	{
 		View row = (View)sender;
@@ -150,7 +214,7 @@ internal sealed class MessageListAdapter : RecyclerView.Adapter
 	}
 }
 
-internal sealed class MixedListAdapter2 : RecyclerView.Adapter
+internal sealed partial class MixedListAdapter2 : RecyclerView.Adapter
 {
 	private readonly Context mContext;
 	public List<ListItem> items;
@@ -216,6 +280,31 @@ internal sealed class MixedListAdapter2 : RecyclerView.Adapter
 	}
 }
 
+internal partial class MixedListAdapter2
+{
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		switch (holder)
+		{
+			case ChatViewHolder chat:
+				chat.Bind((NamedItem)items[position]);
+				break;
+			case MessageViewHolder message:
+				message.Datee.Text = ((ScanRequestLabel)items[position]).Text;
+				break;
+			case ActionRowHolder action:
+				IdPromptItem prompt = (IdPromptItem)items[position];
+				action.TitleLabel.Text = prompt.Id;
+				action.SubtitleLabel.Text = prompt.Detail;
+				action.Action = prompt.OnTap;
+				break;
+			case HeaderViewHolder header:
+				header.labelText.Text = ((CaptionItem2)items[position]).Caption;
+				break;
+		}
+	}
+}
+
 internal class HeaderViewHolder : RecyclerView.ViewHolder
 {
 	public TextView labelText;
@@ -240,10 +329,23 @@ internal partial class SummaryPage : SequentialPage<PaymentLimitsViewModel>, ISu
 	{
 	}
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.summary_page, container, false);
+	}
+
 	protected override void ManageView()
 	{
 		InitializeViews();
 		UpdateTitle(false);
+	}
+
+	private void InitializeViews()
+	{
+		TitleText = ScreenView.FindViewById<TextView>(Resource.Id.summary_title);
+		SubtitleText = ScreenView.FindViewById<TextView>(Resource.Id.summary_subtitle);
+		ValueText = ScreenView.FindViewById<TextView>(Resource.Id.summary_value);
+		AmountSlider = ScreenView.FindViewById<SeekBar>(Resource.Id.summary_slider);
 	}
 
 	public void UpdateTitle(bool enabled)

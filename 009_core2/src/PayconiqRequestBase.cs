@@ -153,6 +153,14 @@ internal abstract class PayconiqRequestBase : ScreenBase3<IPaymentAnimationView>
 	}
 
 	/// <summary>
+	/// A payment the server accepted shows the success animation.
+	/// </summary>
+	protected void SuccessAction (wsRequest pRequest, wsResponse pResponse)
+	{
+		View.DisplayBottomSheet (PaymentAnimationState.PaymentValid, null, null, string.Empty);
+	}
+
+	/// <summary>
 	/// Ends the navigation chain with this screen's CanReturn value.
 	/// </summary>
 	public virtual void Done ()

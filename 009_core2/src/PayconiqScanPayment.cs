@@ -35,6 +35,18 @@ internal sealed partial class PayconiqScanPayment : PayconiqRequestBase
         private set { this.m_isSubmitted = value; }
     }
 
+    /// <summary>
+    /// The payment id is the request's reference, and the payment goes out under the authorization
+    /// id with the scanned communication.
+    /// </summary>
+    public PayconiqScanPayment(ShareContentModel pInfo, AmountSummary pSummary, string pPaymentId, string pPaymentAuthorizationId, IdentifyCreditor pCreditor,
+        string pTargetIban, string pCommunication, bool pNeedCommunication, IViewPresenter pView) : base(pInfo, pSummary, pPaymentId, pView)
+    {
+        this.Reference = pPaymentAuthorizationId;
+        this.Creditor = pCreditor;
+        this.Message = pCommunication;
+    }
+
     public override void Init()
     {
         base.Init();

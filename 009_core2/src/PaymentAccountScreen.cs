@@ -7,17 +7,17 @@ internal sealed class PaymentAccountScreen : AlternateScreenBase<ChainHostScreen
 	{
 		// Both pickers are opened only when CanNavigateBack allows it, which blocks opening a
 		// second picker over one still in progress.
-		if (!CanNavigateBack())
+		if (!CanNavigateTo())
 			return;
 
-		new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, uwi.orderingCustomerAccount, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false)).o();
+		new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, orpe.orderingCustomerAccount, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false)).InvokeNavigation(true);
 	}
 
 	protected override bool OnDebitAccountPicked(AccountPickedArgs args)
 	{
 		// Only the first picked account is used; args.accounts must hold at least one.
-		uwi.orderingCustomerAccount = args.accounts[0];
-		g(uwi.orderingCustomerAccount);
+		orpe.orderingCustomerAccount = args.accounts[0];
+		PrepareDebitSection(orpe.orderingCustomerAccount);
 
 		DismissActionDialog dialog = contextualView;
 		if (dialog != null)
@@ -33,10 +33,10 @@ internal sealed class PaymentAccountScreen : AlternateScreenBase<ChainHostScreen
 
 	protected override void CreditAccountSectionClicked(object sender, EventArgs e)
 	{
-		if (!CanNavigateBack())
+		if (!CanNavigateTo())
 			return;
 
-		new BeneficiaryInputModal(new BeneficiaryInputParams(DestinationAccountModeEnum.DEST_MODE_ORPE, uwi.orderingCustomerAccount, uwi.beneficiary, uwi.shouldSaveBeneficiary),
-			OnBeneficiaryPicked, searchView = new IbanVerificationDialog()).o();
+		new BeneficiaryInputModal(new BeneficiaryInputParams(DestinationAccountModeEnum.DEST_MODE_ORPE, orpe.orderingCustomerAccount, orpe.beneficiary, orpe.shouldSaveBeneficiary),
+			OnBeneficiaryPicked, searchView = new IbanVerificationDialog()).InvokeNavigation(true);
 	}
 }

@@ -42,6 +42,12 @@ internal class PaymentAnimationSheet : BottomSheetPage
 		}
 	}
 
+	public void SetPaymentAnimationState(core2.PaymentAnimationState pState, string pTitle, string pMessage, string pNewsCenterMsg)
+	{
+		SetAnimationState(pState);
+		SetStatusText(pNewsCenterMsg);
+	}
+
 	public void SetStatusText(string pNewsCenterMsg)
 	{
 		statusText.Text = pNewsCenterMsg;

@@ -56,6 +56,6 @@ internal sealed class PaymentController : PaymentController2
             return new PaymentPage();
         }
 
-        return new aqc();
+        return new PaymentPage();
     }
 }

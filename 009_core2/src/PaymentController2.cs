@@ -54,7 +54,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 		documentAttached = false;
 		InitPaymentState();
-		Navigation.b(pInvocation);
+		Navigation.SetSource(pInvocation);
 	}
 
 	/// <summary>
@@ -66,7 +66,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 		isAccountPreselected = true;
 		PaymentData = null;
 		debitAccount = pDebitAccount;
-		Navigation.b(pInvocation);
+		Navigation.SetSource(pInvocation);
 	}
 
 	public override void Init()
@@ -96,7 +96,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 				smobile.comcore.wsGetDebitAccounts(pContext, pHandler, DebitAccountModeEnum.DEB_MODE_NORMAL);
 			})
 			.SetSuccessHandler(OnDebitAccountsLoaded)
-			.SetBusinessErrorsHandler()
+			.SetBusinessErrorsHandler(HandleBusinessErrors)
 			.Run();
 	}
 
@@ -505,6 +505,14 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 		((IViewPresenter) View).ShowFeedback(true, pMessage, new System.Action(OnFeedbackClosed), true);
 	}
 
+	/// <summary>
+	/// The action runs when this presenter gets the focus back.
+	/// </summary>
+	public void Execute(System.Action pAction, System.Action pThen)
+	{
+		pendingFocusAction = pAction + pThen;
+	}
+
 	public override void OnFocus()
 	{
 		base.OnFocus();
@@ -566,5 +574,34 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 	private void OnFeedbackClosed()
 	{
 		ExitController();
+	}
+
+	private void InitPaymentState()
+	{
+		debitAccount = PaymentData.account;
+	}
+
+	public override bool Verify()
+	{
+		return CreateServiceCall<wsHandlePaymentIn, wsHandlePaymentOut>()
+			.SetStartAction(RequestPaymentCheck)
+			.SetSuccessHandler(HandlePaymentErrors)
+			.SetBusinessErrorsHandler(HandleBusinessErrors)
+			.Start(2);
+	}
+
+	private void HandleExecutionResponse(wsHandlePaymentIn pData, wsHandlePaymentOut pResult)
+	{
+		if (pResult.errors != null && pResult.errors.Length != 0)
+		{
+			OnPaymentBusinessError(pResult.errors, pData, pResult);
+			return;
+		}
+		((IBillPaymentView)View).SetPaymentStatus(PaymentAnimationState.PaymentValid, null, pResult.alertMessage, null);
+	}
+
+	private void OnPaymentBusinessError(wsBusinessError[] pErrors, wsHandlePaymentIn pData, wsHandlePaymentOut pResult)
+	{
+		((IBillPaymentView)View).SetPaymentStatus(PaymentAnimationState.Error, null, (pErrors != null && pErrors.Length != 0) ? pErrors[0].clientMsg : null, null);
 	}
 }

@@ -92,9 +92,9 @@ internal abstract partial class PaymentFlowBase<T> : OpenBankingRequestBase<IVer
 	{
 		// Verify runs only from the upgrade callback, so it never runs if the upgrade does not
 		// complete.
-		PresentDorteLioUpgrade(delegate
+		smobile.Navigator.ForceStrongAuthForAction(delegate
 		{
 			Verify();
-		});
+		}, null);
 	}
 }

@@ -57,10 +57,10 @@ internal abstract partial class PaymentHandlerBase<X, Q, R> : ScreenBase3<X>, IT
 			// A non-successful response with no business error still reaches the error screen,
 			// with no message.
 			if (response.isSuccess) {
-				Navigation.Route.f(GetVC(), response.response_token_OK, response.responseMessage);
+				Navigation.Route.ShowSuccess(GetVC(), response.response_token_OK, response.responseMessage);
 			} else {
 				//Error case.
-				Navigation.Route.g(GetVC(), null);
+				Navigation.Route.ShowFailure(GetVC(), null);
 			}
 		})
 		.SetBusinessErrorsHandler(errors => {
@@ -70,10 +70,10 @@ internal abstract partial class PaymentHandlerBase<X, Q, R> : ScreenBase3<X>, IT
 			if (IsExpectedError(error)) {
 				// Each matching business error restarts the whole validation, so repeats depend on
 				// the server stopping to return these codes.
-				AuthorizeAndRun(Validate);
+				smobile.Navigator.ForceStrongAuthForAction(Validate, null);
 			} else {
 				string message = wsBusinessError.GetPaymentError(error);
-				Navigation.Route.g(GetVC(), message);
+				Navigation.Route.ShowFailure(GetVC(), message);
 			}
 		})
 		.SetErrorHandler(HandleFailure, true)
@@ -88,13 +88,13 @@ internal abstract partial class PaymentHandlerBase<X, Q, R> : ScreenBase3<X>, IT
 	}
 
 	public void OnExitProcess() {
-		Navigation.Route.e(GetVC(), false);
+		Navigation.Route.Leave();
 	}
 
 	protected void HandleFailure(string pMessage) {
 		// The UI is blocked before the error screen is shown.
-		UiBlocker.Block();
-		Navigation.Route.g(GetVC(), null);
+		GetVC().Block();
+		Navigation.Route.ShowFailure(GetVC(), null);
 	}
 
 	protected override void CreateNavigationEvent() {

@@ -54,7 +54,7 @@ internal class PaymentOrderScreen : AlternateScreenBase<PaymentFlow>
 
         new DebitAccountPicker2(
             DebitAccountModeEnum.DEB_MODE_ORPE,
-            uwi.orderingCustomerAccount,
+            orpe.orderingCustomerAccount,
             ((SavingGoalPaymentOperation)((SequentialPage<PaymentFlow>)this).Page).Accounts,
             new Func<AccountPickedArgs,bool>(this.OnDebitAccountPicked),
             InvokationSource.direct_access, 
@@ -68,11 +68,11 @@ internal class PaymentOrderScreen : AlternateScreenBase<PaymentFlow>
     /// </summary>
     protected override bool OnDebitAccountPicked(AccountPickedArgs args)
     {
-        Orpe here = uwi;
+        Orpe here = orpe;
 		// Only the first picked account is used; an empty list throws.
 		Account p = args.accounts[0];
 		here.orderingCustomerAccount = p;
-		this.g(uwi.orderingCustomerAccount);
+		this.PrepareDebitSection(orpe.orderingCustomerAccount);
 		DismissActionDialog current = this.contextualView;
 		if (null != current)
         {
@@ -113,7 +113,7 @@ internal class PaymentOrderScreen : AlternateScreenBase<PaymentFlow>
         base.UnblockForAction(pAction, pSuccess);
         if (pAction == 4)
         {
-            this.n(false, !pSuccess, false);
+            this.ToggleActionLoader(false, !pSuccess, false);
         }
     }
     #endregion

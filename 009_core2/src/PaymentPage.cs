@@ -44,7 +44,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 			return;
 		// The picker opens locked when the navigation state is payment_benef_locked, otherwise in
 		// normal mode; the dialog kept in contextualView is dismissed once an account is picked.
-		new DebitAccountPicker2(Page.Navigation.StateCode != RedirectionTarget.payment_benef_locked ? DebitAccountModeEnum.Normal : DebitAccountModeEnum.Locked, paymentData.account, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false, null)).Show();
+		new DebitAccountPicker2(Page.Navigation.Target != RedirectionTarget.payment_benef_locked ? DebitAccountModeEnum.Normal : DebitAccountModeEnum.Locked, paymentData.account, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false, null)).Show();
 	}
 
 	bool OnDebitAccountPicked(AccountPickedArgs AccountsInfo)
@@ -68,7 +68,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 	protected override View PrepareCreditSection(Beneficiary pBenef)
 	{
 		View groupview = base.PrepareCreditSection(pBenef);
-		benefCheckBox.CheckedChange += OnIsSaveBenefChecked;
+		SaveBeneficiaryCheckBox.CheckedChange += OnIsSaveBenefChecked;
 		// The logo comes from the bank info when present; without bank info, only a Bridalix
 		// account gets the built-in logo, and any other beneficiary keeps the layout's image.
 		if (Page.PaymentData.beneficiary != null)
@@ -137,7 +137,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 		if (this.CanNavigateBack())
 			return;
 		dateRangeDialog = new OrderViewDialog();
-		new DatePickerModal(this.paymentData.executionDate, OnExecutionDateChanged, dateRangeDialog).Show();
+		new DatePickerModal(this.paymentData.executionDate, OnExecutionDateChanged, dateRangeDialog).InvokeNavigation(true);
 	}
 
 	bool OnExecutionDateChanged(DateChangeArgs args)
@@ -161,7 +161,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 		// The comment editor opens only while no expanded section, dialog or edit is in progress.
 		if (this.IsExpanded || this.IsDialogOpen() || this.IsEditing)
 			return;
-		this.OpenCommunication(true);
+		this.SetEditing(true);
 	}
 
 	public override string GetTitle()
@@ -212,11 +212,11 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 		// the lazy-load flag so the data loads again.
 		if (pAction == 2)
 		{
-			this.UpdateBlockState(false, true, false);
+			this.ToggleActionLoader(false, true, false);
 		}
 		if (pAction == 3)
 		{
-			this.UpdateBlockState(false, !pSuccess, false);
+			this.ToggleActionLoader(false, !pSuccess, false);
 		}
 		if (pAction == 1004)
 		{
@@ -259,7 +259,10 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 				Page.Execute(() => smobile.Navigator.OpenScanDocument(null), null);
 				return;
 			case 2:
-				this.OpenOtherSource();
+				if (validator != null)
+				{
+					validator.Pick(null);
+				}
 				return;
 		}
 	}
@@ -283,5 +286,47 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 	void OnIsSaveBenefChecked(object sender, CompoundButton.CheckedChangeEventArgs e)
 	{
 		Page.SetSaveBeneficiary(e.IsChecked);
+	}
+
+	bool m_hasLazyLoaded;
+	BottomSheetPage CurrentActiveBottomSheet;
+
+	bool OnBenefAccountPicked(BeneficiaryAccountPickedArgs args)
+	{
+		paymentData.beneficiary = args.beneficiary;
+		this.PrepareCreditSection(paymentData.beneficiary);
+		if (searchView != null)
+		{
+			searchView.Dismiss();
+		}
+		ToggleOptionsMenu(Page.IsComplete());
+		ManageBillSection();
+		return true;
+	}
+
+	/// <summary>
+	/// The whole balance of the debit account becomes the amount.
+	/// </summary>
+	void PayAllCredits()
+	{
+		paymentData.amount = paymentData.account.balance.value;
+		AmountChanged(paymentData.amount);
+	}
+
+	/// <summary>
+	/// The bill section is shown only for payments from a construction account.
+	/// </summary>
+	public void ManageBillSection()
+	{
+		if (sectionGroup != null)
+		{
+			sectionGroup.Visibility = paymentData.account != null && Page.IsConstructionPayment(paymentData) ? ViewStates.Visible : ViewStates.Gone;
+		}
+	}
+
+	void OpenBottomSheet(BottomSheetPage sheet)
+	{
+		CurrentActiveBottomSheet = sheet;
+		sheet.Show(FragmentManager, BottomSheetPage.BottomSheetTag);
 	}
 }

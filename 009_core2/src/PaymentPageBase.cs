@@ -1,6 +1,7 @@
 using System;
 using Android.Views;
 using Android.Widget;
+using core2;
 
 internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, CompoundButton.IOnCheckedChangeListener where T : BasePresenter, IPaymentFlow
 {
@@ -104,6 +105,21 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
         }
     }
     
+    public virtual int GetId()
+    {
+        return 0;
+    }
+
+    public virtual string GetInstruction()
+    {
+        return string.Empty;
+    }
+
+    public virtual string GetCreditHeader()
+    {
+        return string.Empty;
+    }
+
     public virtual string GetAmountHeader()
     {
         return TranslationExtensions.Translate(StringTable.GetString(127934), core2.Dict.Main);
@@ -115,14 +131,14 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     }
     
     /// <summary>
-    /// Top and bottom margins are both set to a fifth of AppFlags.b; for example 1000 gives 200
+    /// Top and bottom margins are both set to a fifth of smobile.AppSettings.GetHeight(); for example 1000 gives 200
     /// each.
     /// </summary>
     protected void ApplyBottomMargin()
     {
         if (this.contentContainer != null)
         {
-            ((FrameLayout.LayoutParams)this.contentContainer.LayoutParameters).BottomMargin = ((FrameLayout.LayoutParams)this.contentContainer.LayoutParameters).TopMargin = AppFlags.b / 5;
+            ((FrameLayout.LayoutParams)this.contentContainer.LayoutParameters).BottomMargin = ((FrameLayout.LayoutParams)this.contentContainer.LayoutParameters).TopMargin = smobile.AppSettings.GetHeight() / 5;
         }
     }
     
@@ -136,7 +152,7 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
         {
             if (this.IsEditing)
             {
-                this.c(false);
+                this.SetEditing(false);
                 return true;
             }
             return false;
@@ -144,11 +160,11 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
         return true;
     }
 
-    internal override void DisableSearch()
+    internal virtual void DisableSearch()
     {
         if (this.searchView != null)
         {
-            this.searchView.i();
+            this.searchView.Dismiss();
         }
     }
 
@@ -170,11 +186,11 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     {
         if (this.IsEditing)
         {
-            this.c(false);
+            this.SetEditing(false);
         }
         else
         {
-            this.i();
+            this.HideKeyboard();
         }
         
         base.OnStop();
@@ -192,7 +208,7 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
         }
         else if (this.IsEditing)
         {
-            this.c(false);
+            this.SetEditing(false);
         }
         else {
             this.Expand();
@@ -279,19 +295,19 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     }
     
     /// <summary>
-    /// Bottom margin is 3/8 of AppFlags.b plus spacing, and the content is centred in the rest. For
+    /// Bottom margin is 3/8 of smobile.AppSettings.GetHeight() plus spacing, and the content is centred in the rest. For
     /// example, with b = 800 and spacing = 20 the margin is 320; the remaining 480 divided by 4
     /// gives 120, or 96 when divided by 5.
     /// </summary>
     public virtual void Collapse(int spacing)
     {
         FrameLayout.LayoutParams layoutParams = ScreenView.LayoutParameters as FrameLayout.LayoutParams;
-        layoutParams.BottomMargin = AppFlags.b * 3 / 8 + spacing;
+        layoutParams.BottomMargin = smobile.AppSettings.GetHeight() * 3 / 8 + spacing;
         if (this.contentContainer != null)
         {
             FrameLayout.LayoutParams layoutParams2 = this.contentContainer.LayoutParameters as FrameLayout.LayoutParams;
-            int num = this.ag() ? 5 : 4;
-            layoutParams2.BottomMargin = (layoutParams2.TopMargin = (AppFlags.b - layoutParams.BottomMargin) / num);
+            int num = this.defaultCommunicationView != null && this.defaultCommunicationView.Visibility == ViewStates.Visible ? 5 : 4;
+            layoutParams2.BottomMargin = (layoutParams2.TopMargin = (smobile.AppSettings.GetHeight() - layoutParams.BottomMargin) / num);
         }
         ScreenView.RequestLayout();
     }
@@ -306,12 +322,12 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
         {
             return;
         }
-        if (this.x == null)
+        if (this.defaultCommunicationCheckBox == null)
         {
             return;
         }
-        this.defaultCommunicationView.Visibility = this.defaultCommunicationLabel.Visibility = this.x.Visibility = ViewStates.Visible;
-        this.x.SetOnCheckedChangeListener(this);
+        this.defaultCommunicationView.Visibility = this.defaultCommunicationLabel.Visibility = this.defaultCommunicationCheckBox.Visibility = ViewStates.Visible;
+        this.defaultCommunicationCheckBox.SetOnCheckedChangeListener(this);
     }
 
     public void OnCheckedChanged(CompoundButton buttonView, bool isChecked)
@@ -341,7 +357,7 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
 
     private void StopEditing()
     {
-        this.c(false);
+        this.SetEditing(false);
     }
 
     /// <summary>
@@ -351,7 +367,137 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     {
         if (!this.IsEditing)
         {
-            this.c(true);
+            this.SetEditing(true);
         }
+    }
+
+    protected CheckBox defaultCommunicationCheckBox;
+    protected CheckBox SaveBeneficiaryCheckBox;
+
+    /// <summary>
+    /// Locked once the verification passed: the form then shows what will be executed.
+    /// </summary>
+    protected bool IsLocked { get; private set; }
+
+    /// <summary>
+    /// On phones the form's action sits in the options menu.
+    /// </summary>
+    protected void PreparePhoneView()
+    {
+        SetHasOptionsMenu(true);
+    }
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(LayoutRes, container, false);
+    }
+
+    protected void SetEditing(bool editing)
+    {
+        this.IsEditing = editing;
+        if (!editing)
+        {
+            this.HideKeyboard();
+        }
+    }
+
+    /// <summary>
+    /// A section may open its picker only while back is not taken by an expanded form, an open
+    /// dialog or an edit.
+    /// </summary>
+    protected bool CanNavigateTo()
+    {
+        return !this.CanNavigateBack();
+    }
+
+    protected virtual void EnableSections()
+    {
+    }
+
+    protected virtual void DisableSections()
+    {
+    }
+
+    protected void Expand()
+    {
+        this.IsExpanded = true;
+        this.ToggleOptionsMenu(base.Page.IsComplete());
+    }
+
+    protected virtual void Enable()
+    {
+        this.IsLocked = false;
+        this.IsExpanded = false;
+        this.EnableSections();
+        foreach (View view in this.subViews)
+        {
+            view.Visibility = ViewStates.Visible;
+        }
+        this.ToggleOptionsMenu(base.Page.IsComplete());
+    }
+
+    protected virtual void Disable()
+    {
+        this.IsLocked = true;
+        this.DisableSections();
+        foreach (View view in this.subViews)
+        {
+            view.Visibility = ViewStates.Invisible;
+        }
+        this.Expand();
+    }
+
+    /// <summary>
+    /// A check with no errors locks the form, so the next press of the action button executes it.
+    /// </summary>
+    public virtual void HandleVerifyResponse(wsBusinessError[] pErrors)
+    {
+        if (pErrors == null || pErrors.Length == 0)
+        {
+            this.Disable();
+        }
+    }
+
+    public virtual bool IsCommunicationEmpty()
+    {
+        return false;
+    }
+
+    protected virtual void AmountChanged(double pValue)
+    {
+        this.ToggleOptionsMenu(base.Page.IsComplete());
+    }
+
+    protected virtual View PrepareAmountSection(Amount pAmount)
+    {
+        if (this.amountLabel != null)
+        {
+            this.amountLabel.Text = pAmount.GetPretty();
+        }
+        return ScreenView;
+    }
+
+    protected virtual View PrepareDebitSection(Account pAccount)
+    {
+        return ScreenView;
+    }
+
+    protected virtual View PrepareCreditSection(Beneficiary pBenef)
+    {
+        if (this.beneficiaryLabel != null)
+        {
+            this.beneficiaryLabel.Text = pBenef?.name;
+        }
+        return ScreenView;
+    }
+
+    public void DisableDefaultCommunicationUpdate()
+    {
+        if (this.defaultCommunicationLabel == null || this.defaultCommunicationCheckBox == null)
+        {
+            return;
+        }
+        this.defaultCommunicationView.Visibility = this.defaultCommunicationLabel.Visibility = this.defaultCommunicationCheckBox.Visibility = ViewStates.Gone;
+        this.defaultCommunicationCheckBox.SetOnCheckedChangeListener(null);
     }
 }

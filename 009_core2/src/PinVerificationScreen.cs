@@ -5,6 +5,14 @@ internal class PinVerificationScreen : PinVerificationScreen2
 {
 	private Action<bool> completion;
 
+	/// <summary>
+	/// completion receives whether the PIN was right and biometrics could then be turned on.
+	/// </summary>
+	public PinVerificationScreen(Action<bool> pCompletion, IPinView2 pView) : base(pView)
+	{
+		completion = pCompletion;
+	}
+
 	protected override void OnPinVerificationSucceeded(InvocationContext pContext)
 	{
 		// When the activation service is unavailable, a correct PIN still reports false to the

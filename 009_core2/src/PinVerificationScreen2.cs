@@ -137,7 +137,7 @@ internal partial class PinVerificationScreen2 : ScreenBase3<IPinView2>, ICancell
 	/// </summary>
 	public void CanReturn ()
 	{
-		pinFlow.f (View);
+		pinFlow.CancelAuth (View);
 		if (pinFlow.IsPending)
 		{
 			this.j (null);

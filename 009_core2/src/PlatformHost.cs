@@ -16,6 +16,10 @@ abstract class PlatformHost: ControllerBase
     public PlatformHost(smobile pMobile): base(pMobile)
     {
     }
+    /// <summary>
+    /// Path on the Snet host where a finished SAML transaction is sent back.
+    /// </summary>
+    public readonly string kFacebookTransactionEnded2 = "/SNET4/TransactionEnded";
     public virtual void EnterNetworkActivity()
     {
     }
@@ -198,6 +202,18 @@ abstract class PlatformHost: ControllerBase
             return StringTable.GetString(23662);
         }
         throw new System.Exception(StringTable.GetString(23617));
+    }
+    /// <summary>
+    /// The onboarding API host whose key is pinned, and that key, for the current environment;
+    /// anything but test and tstc uses the production pair.
+    /// </summary>
+    public string GetPinnedHost()
+    {
+        return core2.smobile.isTest ? CONFIG.TEST_OO_API_HOST : core2.smobile.isTstc ? CONFIG.TSTC_OO_API_HOST : CONFIG.PROD_OO_API_HOST;
+    }
+    public string GetPinnedFingerprint()
+    {
+        return core2.smobile.isTest ? CONFIG.TEST_OO_API_PUB_KEY_PINNING : core2.smobile.isTstc ? CONFIG.TSTC_OO_API_PUB_KEY_PINNING : CONFIG.PROD_OO_API_PUB_KEY_PINNING;
     }
     public string GetWebServiceBaseUrl()
     {

@@ -5,6 +5,15 @@ class PortfolioAccountsView : AccountPickerBase, IAccountValidation, IScreen, IR
 {
     public SecurityOperationTypeEnum Direction { get; private set; }
 
+    /// <summary>
+    /// The order gives the direction; the accounts given are the ones picked beforehand.
+    /// </summary>
+    public PortfolioAccountsView(SecurityOrder pOrder, Account[] pAccounts, System.Func<AccountPickedArgs, bool> pCallback, IViewPresenter pPresenter)
+        : base(pCallback, pAccounts == null ? null : new List<Account>(pAccounts), pPresenter)
+    {
+        Direction = pOrder.OperationType;
+    }
+
     public override string Instruction => TranslationExtensions.Translate(StringTable.GetString(12937), Dict.Main);
 
     public override bool AreValidAccounts(List<Account> pAccounts)

@@ -25,11 +25,17 @@ internal class PostOnboardingSurvey : QuestionnaireBase, hb, ISummaryView, IScre
             return TranslationExtensions.Translate(StringTable.GetString(82516), Main);
         }
     }
+    public PostOnboardingSurvey(OOBQuestion[] pQuestions, wsCDUGetProfessionnalDataListOut pProfessionalDataList, OOBProfessionalData pProfessionalData,
+        System.Collections.Generic.List<core2.publicapi.Country> pCountries, IViewPresenter pView) : base(pCountries, pView)
+    {
+        questions = pQuestions;
+        professionalDataList = pProfessionalDataList;
+        professionalData = pProfessionalData;
+    }
     public override void Init()
     {
         base.Init();
-        // Init builds the summary right away. questions, professionalDataList and professionalData
-        // are still unassigned at that point, so GetPostSummmary receives nulls.
+        // Init builds the summary right away from the answers given at construction.
         Populate();
     }
     protected override void Populate()

@@ -37,6 +37,15 @@ internal sealed class PostQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         {
         }
     /// <summary>
+    /// Reviews one answered question, opened from the summary with the answers given so far.
+    /// </summary>
+    public PostQuestionnairePage(OoQuestionViewModel pQuestion, OOBProfessionalData pData, IViewPresenter pVC) : this(pVC)
+        {
+        Questions = new System.Collections.Generic.List<OoQuestionViewModel> { pQuestion };
+        _ProfessionalData = pData;
+        isSummaryMode = true;
+        }
+    /// <summary>
     /// El Init
     /// </summary>
     public override void Init()

@@ -53,6 +53,14 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         DoAdditionalPopulate();
         }
     /// <summary>
+    /// Reviews one answered question, opened from the summary.
+    /// </summary>
+    public PreQuestionnairePage(OoQuestionViewModel pQuestion, IViewPresenter pVC) : this(pVC)
+        {
+        Questions = new System.Collections.Generic.List<OoQuestionViewModel> { pQuestion };
+        isReviewMode = true;
+        }
+    /// <summary>
     /// Metodo para hacer acciones adicionales en el crear
     /// </summary>
     private void DoAdditionalPopulate()
@@ -201,7 +209,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         // get value from the input
         string input = (pQ.Proposals[0] as core2.OoInputItem).Value;
         // update label of the dependent question
-        Questions.Single(q => q.Id == StringTable.GetString(83649)).Label = TranslationExtensions.c(StringTable.GetString(84293), core2.Dict.Oo, new string[]
+        Questions.Single(q => q.Id == StringTable.GetString(83649)).Label = TranslationExtensions.TranslateFormatted(StringTable.GetString(84293), core2.Dict.Oo, new string[]
         {
         StringTable.GetString(84313),
         choice,

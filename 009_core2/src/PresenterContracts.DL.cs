@@ -23,3 +23,8 @@ interface ILoanRecordCreatePresenter { }    // LoanRecordCreatePage
 interface ILoanSignatureContract { }        // LoanSignaturePage
 interface IIncomesExpensesPresenter { }     // IncomesExpensesPage2
 interface IIncomesExpensesEditPresenter { } // IncomesExpensesEditPage
+interface IStandardC { }             // DocumentListPage
+interface IDatailC { }               // DocumentScanPage
+interface ICorrespondanceDetailC { } // MailDetailPage
+interface IViewModel { }               // InvestmentModel
+interface IBackPressHandler { }      // CountrySelectFragment

@@ -46,7 +46,7 @@ internal class RoboPaymentStep : RoboPaymentModel
         {
             return new RoboPaymentScreen(aRoboPaymentDirection);
         }
-        return new RoboPaymentLegacyScreen(aRoboPaymentDirection);
+        return new RoboPaymentScreen(aRoboPaymentDirection);
     }
 
     internal RoboPaymentStep(core2.RoboPaymentData aData, core2.Amount aAmount, core2.Amount aTargetAmount) : base(aData, aAmount, aTargetAmount, CreatePresenter(aData.roboPaymentDirection))
@@ -117,7 +117,7 @@ internal sealed class DirectionDialog : TypedControllerWrapper<DirectionFragment
     /// </summary>
     public override Dialog OnCreateDialog(Bundle savedInstanceState)
     {
-        Title = Fragment.GetInstruction();
+        Title = mPicker.GetInstruction();
         return base.OnCreateDialog(savedInstanceState);
     }
 }

@@ -18,7 +18,7 @@ internal class RecurringPaymentPage : PaymentHandlerBase<IActionControlView, wsO
 		.SetSuccessHandler(ReceivedPaymentData)
 		.SetBusinessErrorsHandler((pErrors) =>
 		{
-			this.c(pErrors);
+			this.ReportBusinessError(pErrors);
 		})
 		.SetErrorHandler((pMessage) =>
 		{
@@ -45,7 +45,7 @@ internal class RecurringPaymentPage : PaymentHandlerBase<IActionControlView, wsO
 
 	public override string GetOperationHeader()
 	{
-		return TranslationExtensions.e(StringTable.GetString(40118), StringTable.GetString(40083), TppInfos.tppName);
+		return TranslationExtensions.TranslateFormat(StringTable.GetString(40118), StringTable.GetString(40083), TppInfos.tppName);
 	}
 
 	/// <summary>

@@ -19,7 +19,27 @@ internal abstract class RecyclerPageBase : TypedHostController<PayconiqDashboard
     protected TextView EmptyStateMessage { get; set; }
     public RecyclerPageBase(string title) : base(title) { }
 
-    protected abstract void PrepareEmptyStateView(View pView);
+    /// <summary>
+    /// The given view stands in for the list while it has no rows.
+    /// </summary>
+    protected virtual void PrepareEmptyStateView(View pView)
+    {
+        EmptyStateView = pView;
+    }
+
+    /// <summary>
+    /// The page shows the given rows, with a footer row while more can be loaded.
+    /// </summary>
+    public void ManageRecyclerView(System.Collections.Generic.List<ListItem> items)
+    {
+        if (adapter == null)
+        {
+            adapter = new TransactionListAdapter(Activity);
+        }
+        adapter.SetItems(items, Container.Page.displayShowMoreCell);
+        adapter.NotifyDataSetChanged();
+        UpdateEmptyState();
+    }
 
     public override void OnResume()
     {

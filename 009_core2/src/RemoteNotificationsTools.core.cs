@@ -7,6 +7,11 @@ internal abstract class PushRegistrationBase : ControllerBase
 		//--------------------------------------------------------------------------
 		
 		private const String AskedForNotificationsKey = "DidAskForRemoteNotifications";
+
+		/// <summary>
+		/// Hash of the messaging id the back end last reported.
+		/// </summary>
+		public int messaIdInt32;
 		
 		//--------------------------------------------------------------------------
 		// methods

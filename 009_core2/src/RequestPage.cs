@@ -14,6 +14,6 @@ internal sealed class RequestPage : RecyclerPageBase
 	private void OnContinueScan()
 	{
 		// Forwards the continue-scan action through the host chain on the base class.
-		base.a.a.g();
+		base.Container.Page.CreateServiceCall();
 	}
 }

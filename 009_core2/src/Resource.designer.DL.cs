@@ -17,6 +17,7 @@ public partial class Resource {
 
 	public partial class Id {
 		public const int account_label = 0x7f095032;
+		public const int account_name = 0x7f09507d;
 		public const int accounts_list = 0x7f095033;
 		public const int action_button = 0x7f095051;
 		public const int action_icon = 0x7f095000;
@@ -25,9 +26,11 @@ public partial class Resource {
 		public const int amount_input = 0x7f095002;
 		public const int amount_label = 0x7f095003;
 		public const int amount_seekbar = 0x7f09505f;
+		public const int animation_view = 0x7f095089;
 		public const int arrow_icon = 0x7f095004;
 		public const int arrow_image = 0x7f095005;
 		public const int availableStatusImageView = 0x7f095034;
+		public const int back_button = 0x7f095075;
 		public const int badge_image = 0x7f095006;
 		public const int badge_label = 0x7f095007;
 		public const int biometric_button = 0x7f095055;
@@ -43,13 +46,22 @@ public partial class Resource {
 		public const int container = 0x7f09500b;
 		public const int content_layout = 0x7f09500c;
 		public const int content_switcher = 0x7f09500d;
+		public const int dashboard_header = 0x7f095072;
+		public const int dashboard_pager = 0x7f09506c;
+		public const int dashboard_prompt = 0x7f09506e;
+		public const int dashboard_swipe_image = 0x7f095070;
+		public const int dashboard_swipe_text = 0x7f09506f;
+		public const int dashboard_unread = 0x7f09506d;
+		public const int dashboard_welcome = 0x7f095071;
 		public const int data_section_adapter_view_1 = 0x7f0902a3;
 		public const int date_label = 0x7f09500e;
+		public const int date_picker = 0x7f095076;
 		public const int detail_label = 0x7f09500f;
 		public const int detail_list_adapter_view_1 = 0x7f090996;
 		public const int detail_list_adapter_view_2 = 0x7f090400;
 		public const int details1 = 0x7f090303;
 		public const int details2 = 0x7f090304;
+		public const int disclaimer_label = 0x7f09508a;
 		public const int divider = 0x7f095010;
 		public const int dom_amount = 0x7f095030;
 		public const int dom_status = 0x7f095031;
@@ -57,9 +69,23 @@ public partial class Resource {
 		public const int dom_title = 0x7f09502e;
 		public const int duration_label = 0x7f09505c;
 		public const int duration_seekbar = 0x7f095060;
+		public const int edit_goal_amount = 0x7f095081;
+		public const int edit_goal_check = 0x7f095085;
+		public const int edit_goal_dates = 0x7f095086;
+		public const int edit_goal_debit_account = 0x7f095084;
+		public const int edit_goal_end_date = 0x7f095082;
+		public const int edit_goal_indicator_bubble = 0x7f095088;
+		public const int edit_goal_indicators = 0x7f095087;
+		public const int edit_goal_name = 0x7f095080;
+		public const int edit_goal_orpe = 0x7f095083;
 		public const int element_list_adapter_view_1 = 0x7f0902c0;
 		public const int empty_view = 0x7f09506b;
 		public const int enter_manually_button = 0x7f09504e;
+		public const int entry_icon = 0x7f09507f;
+		public const int entry_label = 0x7f09507e;
+		public const int estimation_label = 0x7f095074;
+		public const int exchange_name = 0x7f09508b;
+		public const int exchange_price = 0x7f09508c;
 		public const int favorite_icon = 0x7f095011;
 		public const int feature_image = 0x7f095068;
 		public const int feature_redirect = 0x7f095069;
@@ -67,6 +93,11 @@ public partial class Resource {
 		public const int frame = 0x7f095012;
 		public const int from_date_input = 0x7f095037;
 		public const int from_error_view = 0x7f095038;
+		public const int goal_decrease = 0x7f09507c;
+		public const int goal_increase = 0x7f09507b;
+		public const int goal_name = 0x7f09507a;
+		public const int goal_new_amount = 0x7f095079;
+		public const int goals_pager = 0x7f095077;
 		public const int grouped_element_adapter_view_1 = 0x7f0902bf;
 		public const int grouped_list_adapter3_view_1 = 0x7f090660;
 		public const int gu_view_1 = 0x7f09098e;
@@ -112,12 +143,14 @@ public partial class Resource {
 		public const int monthly_instalment_label = 0x7f09505e;
 		public const int monthly_instalment_seekbar = 0x7f095062;
 		public const int name_label = 0x7f09501a;
+		public const int non_affected_amount = 0x7f095078;
 		public const int offer_config_divider = 0x7f09503e;
 		public const int open_button = 0x7f09503f;
 		public const int pin_input = 0x7f095054;
 		public const int price_label = 0x7f09501b;
 		public const int primary_label = 0x7f09501c;
 		public const int progress_bar = 0x7f09501d;
+		public const int quantity_input = 0x7f095073;
 		public const int radio_helper = 0x7f095065;
 		public const int refresher = 0x7f09506a;
 		public const int right_icon = 0x7f09501e;
@@ -160,9 +193,12 @@ public partial class Resource {
 	}
 
 	public partial class Layout {
+		public const int account_picker_item = 0x7f0c501c;
 		public const int barcode_scanner = 0x7f0c5011;
 		public const int bn_astherelate = 0x7f0c5002;
+		public const int card_payment_list = 0x7f0c501a;
 		public const int cell_footer = 0x7f0c5003;
+		public const int dashboard = 0x7f0c5017;
 		public const int dashboard_module_controller = 0x7f0c00ec;
 		public const int data_section_adapter = 0x7f0c00bc;
 		public const int data_section_adapter_2 = 0x7f0c00be;
@@ -176,6 +212,7 @@ public partial class Resource {
 		public const int document_category_page = 0x7f0c0075;
 		public const int document_detail_fragment = 0x7f0c00bb;
 		public const int documents_by_date_fragment = 0x7f0c0074;
+		public const int domiciliation_action_item = 0x7f0c5018;
 		public const int domiciliation_dialog = 0x7f0c024b;
 		public const int domiciliation_list_page = 0x7f0c024c;
 		public const int domiciliation_row = 0x7f0c5000;
@@ -183,6 +220,7 @@ public partial class Resource {
 		public const int element_list_adapter = 0x7f0c0056;
 		public const int employer_list_screen = 0x7f0c0058;
 		public const int employer_list_screen_2 = 0x7f0c0124;
+		public const int exchange_list_item = 0x7f0c501e;
 		public const int expandable_list_adapter_base = 0x7f0c025e;
 		public const int expandable_options_page = 0x7f0c0045;
 		public const int expandable_options_page_2 = 0x7f0c0046;
@@ -202,6 +240,7 @@ public partial class Resource {
 		public const int goal_edit_view = 0x7f0c01bc;
 		public const int goal_edit_view_2 = 0x7f0c01be;
 		public const int goal_edit_view_3 = 0x7f0c01c0;
+		public const int goal_overview_page = 0x7f0c501b;
 		public const int grouped_element_adapter = 0x7f0c0057;
 		public const int grouped_list_adapter3 = 0x7f0c01eb;
 		public const int grouped_list_adapter3_2 = 0x7f0c01ec;
@@ -225,6 +264,8 @@ public partial class Resource {
 		public const int light_auth = 0x7f0c5014;
 		public const int limit_tuple_adapter = 0x7f0c0083;
 		public const int list_item_choose_country = 0x7f0c500d;
+		public const int lottie_action_screen = 0x7f0c501d;
+		public const int order_quantity = 0x7f0c5019;
 		public const int pair_item_row = 0x7f0c5013;
 		public const int savings_challenge_dialog_actions_bar = 0x7f0c500e;
 		public const int savings_challenge_dialog_content = 0x7f0c500f;

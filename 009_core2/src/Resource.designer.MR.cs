@@ -65,6 +65,16 @@ public partial class Resource {
 		public const int value = 0x7f090988;
 		public const int whatever = 0x7f096000;
 		public const int widget = 0x7f0904ea;
+		public const int shortcuts_list = 0x7f096016;
+		public const int shortcuts_new_message = 0x7f096017;
+		public const int mail_subject = 0x7f096018;
+		public const int mail_status_icon = 0x7f096019;
+		public const int choice_list = 0x7f09601a;
+		public const int account_title = 0x7f09601b;
+		public const int account_amount = 0x7f09601c;
+		public const int summary_title = 0x7f09601d;
+		public const int summary_subtitle = 0x7f09601e;
+		public const int summary_slider = 0x7f096020;
 	}
 
 	public partial class Layout {
@@ -128,6 +138,13 @@ public partial class Resource {
 		public const int redirect_panel = 0x7f0c600a;
 		public const int robo_invest_fragment = 0x7f0c027a;
 		public const int robo_payment_screen = 0x7f0c0242;
+		public const int shortcuts_panel = 0x7f0c600b;
+		public const int mail_list_item = 0x7f0c600c;
+		public const int choice_screen = 0x7f0c035b;
+		public const int news_row = 0x7f0c600d;
+		public const int news_loader_row = 0x7f0c600e;
+		public const int news_archive_row = 0x7f0c600f;
+		public const int summary_page = 0x7f0c6010;
 		public const int transaction_list_adapter_item = 0x7f0c0193;
 		public const int transaction_list_adapter_item_2 = 0x7f0c0233;
 		public const int transaction_list_adapter_item_3 = 0x7f0c0232;

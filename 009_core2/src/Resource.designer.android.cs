@@ -402,6 +402,7 @@ public partial class Resource {
 		public const int separator_bottom = 0x7f09304c;
 		public const int separator_top = 0x7f09304d;
 		public const int show_button = 0x7f09304e;
+		public const int simulator_title = 0x7f093070;
 		public const int spension_first_line = 0x7f0909c4;
 		public const int spension_first_line_container = 0x7f0906ea;
 		public const int spension_first_presentation = 0x7f090975;
@@ -506,6 +507,7 @@ public partial class Resource {
 		public const int row_finsit_account_alias_card_detail = 0x7f0c301e;
 		public const int second_activity_layout = 0x7f0c301f;
 		public const int section_cell = 0x7f0c3020;
+		public const int simulator_row = 0x7f0c3025;
 		public const int spension_dashboard_page = 0x7f0c028c;
 		public const int spicker_item = 0x7f0c3021;
 		public const int splayout = 0x7f0c3022;

@@ -101,6 +101,20 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 		return this.IsNavigationIdle() == this.questionCount;
 	}
 
+	/// <summary>
+	/// Records the picked choice as the question's answer. A multiple-choice question toggles the
+	/// choice among its answers; any other question keeps only this one.
+	/// </summary>
+	public void SetResponse(MifidQuestion pQuestion, int pChoice) {
+		ID choiceCode = pQuestion.choicesList[pChoice].choiceCode;
+		if (!pQuestion.isMultipleChoice)
+			this.responseList.RemoveAll(response => response.questionCode.Equals(pQuestion.questionCode));
+		else if (this.responseList.RemoveAll(response => response.questionCode.Equals(pQuestion.questionCode) && response.responseCode.Equals(choiceCode)) > 0)
+			return;
+
+		this.responseList.Add(new MifidQuestionResponse { questionCode = pQuestion.questionCode, responseCode = choiceCode });
+	}
+
 	public bool IsLastQuestion(int pIndex) {
 		return pIndex + 1 == this.questionCount;
 	}
@@ -109,6 +123,18 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 		if (this.CheckImpacts(pResponse.impacts)) return;
 
 		this.RedirectToStrategy(pResponse.preciseInvestStrategy);
+	}
+
+	/// <summary>
+	/// Impacts sent back by an update are shown as a disclaimer the user has to answer; the flow
+	/// waits here until then.
+	/// </summary>
+	protected bool CheckImpacts(string[] pImpacts) {
+		if (pImpacts == null || pImpacts.Length == 0) return false;
+
+		this.hasDisclaimer = true;
+		this.View.PresentDisclaimer(pImpacts);
+		return true;
 	}
 
 	/// <summary>
@@ -145,7 +171,7 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 
 	private void RedirectToStrategy(RoboPreciseInvestStrategyTypeEnum pStrategy) {
 		core2.smobile.DispatchEvent(new StrategyEvent(pStrategy));
-		core2.smobile.Navigator.Redirect(InvokationSource.product_redirect);
+		core2.smobile.Navigator.ReturnToSourceRoot(InvokationSource.product_redirect);
 	}
 
 	public int InvokeHome() {
@@ -159,9 +185,9 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 	protected override void CreateNavigationEvent() {
 		// The edit state dispatches a different navigation event than the creation flow.
 		if (this.QuestionnaireState == RoboQuestionnaireState.edit_all_quest) {
-			core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboQuestionnaireEdition, base.Navigation.Context, null);
+			core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboQuestionnaireEdition, base.Navigation.Source, null);
 			return;
 		}
-		core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboQuestionnaire, base.Navigation.Context, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeRoboQuestionnaire, base.Navigation.Source, null);
 	}
 }

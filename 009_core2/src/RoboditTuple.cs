@@ -15,7 +15,7 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
     {
         // Returns 2 when the page flag d is false and 0 when it is true. The same flag is passed
         // on to the periodicity picker.
-        if (!this.Page.d)
+        if (!this.Page.IsEditMode)
         {
             return 2;
         }
@@ -41,12 +41,12 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
         base.ManageData();
         // A positive amount means existing data was loaded, so the stored periodicity is kept.
         // Only an empty or zero amount falls back to monthly.
-        if (this.uwq.amount.value > 0)
+        if (this.orpe.amount.value > 0)
         {
             return;
         }
 
-        this.uwq.periodicity = core2.OrpePeriodicityTypeEnum.TYPE_ORPE_PERIOD_MONTHLY;
+        this.orpe.periodicity = core2.OrpePeriodicityTypeEnum.TYPE_ORPE_PERIOD_MONTHLY;
     }
 
     public override void OnCreateOptionsMenu(global::Android.Views.IMenu menu, global::Android.Views.MenuInflater inflater)
@@ -60,9 +60,9 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
 
     protected override void ActionButtonWasPressed()
     {
-        // The flag ac selects between running the payment directly and sending the order for
+        // The expanded state selects between running the payment directly and sending the order for
         // verification first.
-        if (this.ac)
+        if (this.IsExpanded)
         {
             this.Page.ExecutePayment();
         }
@@ -74,27 +74,27 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
 
     protected override void AmountSectionClicked(object sender, EventArgs e)
     {
-        if (!this.a())
+        if (!this.CanNavigateTo())
         {
             return;
         }
 
-        new AmountInputModal(this.uwq.amount, this.OnAmountPicked, false, true, new OptionsMenuDialog(false, true)).InvokeNavigation(true);
+        new AmountInputModal(this.orpe.amount, this.OnAmountPicked, false, true, new OptionsMenuDialog(false, true)).InvokeNavigation(true);
     }
 
     protected override void CommunicationSectionClicked(object sender, EventArgs e)
     {
-        if (!this.a())
+        if (!this.CanNavigateTo())
         {
             return;
         }
 
-        new CommunicationInputModal(new CommunicationInputParams(this.uwq.beneficiary, this.uwq.communication, this.uwq.newDefaultCommunication), this.OnCommunicationPicked, new ThreeFieldCommunicationPage(false, true)).InvokeNavigation(true);
+        new CommunicationInputModal(new CommunicationInputParams(this.orpe.beneficiary, this.orpe.communication, this.orpe.newDefaultCommunication), this.OnCommunicationPicked, new ThreeFieldCommunicationPage(false, true)).InvokeNavigation(true);
     }
 
     private void SetFirstSectionEnabled(bool enabled)
     {
-        this.wkm.Clickable = this.wkm.Focusable = enabled;
+        this.headerSection.Clickable = this.headerSection.Focusable = enabled;
         // The mask is shown while the section is enabled and removed from layout while it is
         // disabled. Clickable and Focusable follow the same flag.
         this.firstSectionMask.Visibility = (enabled ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone);
@@ -102,17 +102,17 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
 
     protected override void PeriodicitySectionClicked(object sender, EventArgs e)
     {
-        if (!this.a())
+        if (!this.CanNavigateTo())
         {
             return;
         }
 
-        new PeriodicityPicker(new PeriodicityInputParams(this.Page.d, this.uwq.periodicity, this.uwq.firstMaturityDate, this.uwq.lastMaturityDate, this.uwq.periodicityByMonths), this.c, new MonthModel(false, true)).InvokeNavigation(true);
+        new PeriodicityPicker(new PeriodicityInputParams(this.Page.IsEditMode, this.orpe.periodicity, this.orpe.firstMaturityDate, this.orpe.lastMaturityDate, this.orpe.periodicityByMonths), this.OnPeriodicityChanged, new MonthModel(false, true)).InvokeNavigation(true);
     }
 
     private void SetSecondSectionEnabled(bool enabled)
     {
-        this.uwr.Clickable = this.uwr.Focusable = enabled;
+        this.beneficiarySection.Clickable = this.beneficiarySection.Focusable = enabled;
         this.secondSectionMask.Visibility = (enabled ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone);
     }
 
@@ -123,7 +123,7 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
         // an empty array are both treated as success.
         if (pErrors == null || pErrors.Length == 0)
         {
-            this.ar();
+            this.Expand();
         }
     }
 }
@@ -220,7 +220,7 @@ internal class OrpeDirectScreen : AlternateScreenBase<OrpeScreenHost>
         return true;
     }
 }
-internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IValidationScreenView, IViewPresenter
+internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IValidationScreenView, IVerifyResponseView, IViewPresenter
 {
     protected Android.Views.ViewGroup amountSection2;
     protected Android.Widget.TextView amountLabel2;
@@ -247,6 +247,11 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
         }
     }
 
+    public override string GetTitle()
+    {
+        return string.Empty;
+    }
+
     public RoboPaymentScreen(RoboDirectionTypeEnum direction)
     {
         this.direction = direction;
@@ -255,7 +260,7 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
     protected override void ManageData()
     {
         // The page is cast to RoboPaymentModel. If the page has another type, this throws.
-        this.paymentData = ((RoboPaymentModel) this.Page).g;
+        this.paymentData = ((RoboPaymentModel) this.Page).PaymentData;
     }
 
     public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)
@@ -268,7 +273,7 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
         }
         else if (this.IsEditing)
         {
-            this.c(false);
+            this.SetEditing(false);
         }
         else
         {
@@ -304,7 +309,7 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
     protected override void OnAfterTextChanged(object sender, Android.Text.AfterTextChangedEventArgs e)
     {
         // The options menu state is recomputed from the page on every text change.
-        this.ToggleOptionsMenu(this.Page.b());
+        this.ToggleOptionsMenu(this.Page.IsComplete());
     }
 
     private void OnNavigationClicked(object sender, EventArgs args)
@@ -316,7 +321,7 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
             return;
         }
 
-        this.e();
+        this.SetEditing(true);
     }
 
     protected override void AmountChanged(double pValue)
@@ -354,7 +359,7 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
 
         if (pAction == 2)
         {
-            this.n(false, !pSuccess, false);
+            this.ToggleActionLoader(false, !pSuccess, false);
         }
     }
 }
@@ -383,16 +388,37 @@ internal partial class OrpeSectionsScreen : SequentialPage<RoboSubscriptionScree
 
     protected virtual void DebitAccountSectionClicked(object sender, EventArgs e)
     {
-        new AccountPickerDialog(
+        new AccountPickerPage2(
             base.Page.Subscription.selectedAccount,
             base.Page.Subscription.eligibleAccounts,
-            this.b,
-            new AccountPickerOptions()).InvokeWithCallback(core2.smobile.AppSettings.ac, null);
+            this.OnAccountPicked,
+            new AccountPickerSheet(false)).InvokeWithCallback(core2.smobile.AppSettings.ac, null);
+    }
+
+    private bool OnAccountPicked(core2.AccountPickedArgs args)
+    {
+        base.Page.Subscription.selectedAccount = args.accounts[0];
+        this.UpdateData();
+        return true;
     }
 
     private void OnSectionClicked(object sender, EventArgs args)
     {
-        this.d();
+        this.DebitAccountSectionClicked(sender, args);
+    }
+
+    /// <summary>
+    /// The sections show the subscription's account, initial capital and standing-order amount.
+    /// </summary>
+    public void UpdateData()
+    {
+        core2.RoboSubscription subscription = base.Page.Subscription;
+        this.accountLabel.Text = subscription.selectedAccount?.label;
+        this.PopulateInitialCapitalSection(subscription.initialCapital);
+        if (subscription.orpe != null && subscription.orpe.amount != null)
+        {
+            this.PopulateOrpeAmountSection(subscription.orpe.amount);
+        }
     }
 
     protected virtual Android.Views.View PopulateInitialCapitalSection(Amount pAmount)
@@ -460,7 +486,7 @@ internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>,
         this.ActionMenuItem = item;
         // The right button is enabled only while the page's b member is not null. It is set before
         // the base menu code runs.
-        this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(73992), core2.Dict.Main), base.Page?.b != null, true);
+        this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(73992), core2.Dict.Main), base.Page?.Convention != null, true);
         base.OnCreateOptionsMenu(menu, inflater);
     }
 
@@ -474,7 +500,7 @@ internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>,
 
     protected override void ActionButtonWasPressed()
     {
-        new ConventionFlow(base.Page.b).InvokeWithSourceAndCallback(base.Page.Navigation.Source, core2.smobile.AppSettings.af, null);
+        new ConventionFlow(base.Page.Convention).InvokeWithSourceAndCallback(base.Page.Navigation.Source, core2.smobile.AppSettings.af, null);
     }
 
     public void SetSelectedDocument(int index, ID documentId)
@@ -482,7 +508,7 @@ internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>,
         // The index is stored before the page is told about the document, so it already matches
         // when the page reacts.
         this.selectedDocumentIndex = index;
-        base.Page.b(documentId);
+        base.Page.ShowDocument(documentId);
     }
 
     public override void BlockForAction(int pAction)
@@ -492,7 +518,7 @@ internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>,
         // again.
         if (pAction == 1001)
         {
-            this.d(false);
+            this.SetDocumentButtonsEnabled(false);
         }
     }
 
@@ -503,55 +529,70 @@ internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>,
         base.UnblockForAction(pAction, true);
         if (pAction == 1001)
         {
-            this.d(true);
+            this.SetDocumentButtonsEnabled(true);
+        }
+    }
+
+    private void SetDocumentButtonsEnabled(bool enabled)
+    {
+        foreach (ActionButton button in this.documentButtons)
+        {
+            if (enabled)
+            {
+                button.SetUnlocked();
+            }
+            else
+            {
+                button.SetBlocked();
+            }
         }
     }
 
     private void ConfirmBack()
     {
-        base.Page.d();
+        base.Page.Close();
     }
 
     private void ConfirmClose()
     {
-        base.Page.d();
+        base.Page.Close();
     }
 
     private void ShowConvention()
     {
         // Indices 0 to 6 follow the fixed order of the document buttons, from the convention up to
         // the equity KIID.
-        this.SetSelectedDocument(0, base.Page.b.pdfConvention);
+        this.SetSelectedDocument(0, base.Page.Convention.pdfConvention);
     }
 
     private void ShowOperationConditions()
     {
-        this.SetSelectedDocument(1, base.Page.b.pdfOperationContitions);
+        this.SetSelectedDocument(1, base.Page.Convention.pdfOperationContitions);
     }
 
     private void ShowInsuranceFinancialConditions()
     {
-        this.SetSelectedDocument(2, base.Page.b.pdfInsFinConditions);
+        this.SetSelectedDocument(2, base.Page.Convention.pdfInsFinConditions);
     }
 
     private void ShowInvestmentGuide()
     {
-        this.SetSelectedDocument(3, base.Page.b.pdfInvestGuide);
+        this.SetSelectedDocument(3, base.Page.Convention.pdfInvestGuide);
     }
 
     private void ShowSicav()
     {
-        this.SetSelectedDocument(4, base.Page.b.pdfGlobalDiversifiedSicav);
+        this.SetSelectedDocument(4, base.Page.Convention.pdfGlobalDiversifiedSicav);
     }
 
     private void ShowBondKiid()
     {
-        this.SetSelectedDocument(5, base.Page.b.pdfKIIDBond);
+        this.SetSelectedDocument(5, base.Page.Convention.pdfKIIDBond);
     }
 
     private void ShowEquityKiid()
     {
-        this.SetSelectedDocument(6, base.Page.b.pdfKIIDEquity);
+        this.SetSelectedDocument(6, base.Page.Convention.pdfKIIDEquity);
     }
 }
 internal class LabelValueSection : core2.SectionTuple
@@ -594,7 +635,7 @@ internal sealed partial class DataSectionsScreen : ScreenFragment
         }
         else
         {
-            this.listView.Adapter = this.adapter = this.a(this.sections);
+            this.listView.Adapter = this.adapter = new SectionTupleAdapter(this.Activity, this.sections);
         }
 
         v.FindViewById(2131298074).Click += this.OnBackClicked;
@@ -663,12 +704,12 @@ internal partial class AmountProgressDialog : AccountPickerBase2
         // selector is applied in every case.
         if (core2.smobile.AppSettings.af)
         {
-            Android.Widget.TextView iconLabel = this.ag.FindViewById<Android.Widget.TextView>(2131298641);
+            Android.Widget.TextView iconLabel = this.containerView.FindViewById<Android.Widget.TextView>(2131298641);
             iconLabel.SetPadding(DimensionConverter.DpToPx(115), 0, DimensionConverter.DpToPx(100), 0);
-            this.af.SetPadding(DimensionConverter.DpToPx(100), 0, DimensionConverter.DpToPx(100), 0);
+            this.listView.SetPadding(DimensionConverter.DpToPx(100), 0, DimensionConverter.DpToPx(100), 0);
         }
 
-        this.af.SetSelector(global::Android.Resource.Color.Transparent);
+        this.listView.SetSelector(global::Android.Resource.Color.Transparent);
     }
 
     public override void Show()
@@ -676,7 +717,7 @@ internal partial class AmountProgressDialog : AccountPickerBase2
         // The adapter's step is run after the base Show, so the progress views already belong to a
         // visible dialog.
         base.Show();
-        (this.ae as ProgressRowAdapter).a();
+        (this.listAdapter as ProgressRowAdapter).ShowProgress();
     }
 
     internal partial class ProgressRowAdapter : Android.Widget.BaseAdapter<Android.Views.View>
@@ -739,6 +780,11 @@ internal partial class AmountProgressDialog : AccountPickerBase2
         public override long GetItemId(int position)
         {
             return position;
+        }
+
+        internal void ShowProgress()
+        {
+            this.progressBar.Progress = this.targetProgress;
         }
 
         public override Android.Views.View this[int position]

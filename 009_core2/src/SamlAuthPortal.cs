@@ -123,7 +123,7 @@ internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISu
 
 	public override void CancelAuth ()
 	{
-		this.authFlow.f (VC);
+		this.authFlow.Flow.ReleaseRejected ();
 	}
 
 	public override void ReportBusinessError (wsBusinessError[] pErrors)

@@ -61,7 +61,7 @@ partial class SavingGoalPaymentFormView : PaymentPageBase<SavingGoalPaymentContr
         {
             return;
         }
-        this.e();
+        this.ActionButtonWasPressed();
     }
 
     protected override void AmountChanged(double pValue)
@@ -87,7 +87,7 @@ partial class SavingGoalPaymentFormView : PaymentPageBase<SavingGoalPaymentContr
         }
         // Both pickers are given the same eligible accounts and current account, and differ only
         // in the callback that receives the choice.
-        new AccountPickerScreen(this.Page.PaymentData.eligibleAccounts, this.Page.PaymentData.account, new Func<core2.AccountPickedArgs, bool>(this.g), this.contextualView = new DismissActionDialog(false, null)).InvokeHome();
+        new AccountPickerScreen(this.Page.PaymentData.eligibleAccounts, this.Page.PaymentData.account, new Func<core2.AccountPickedArgs, bool>(this.OnAccountPicked), this.contextualView = new DismissActionDialog(false, null)).InvokeHome();
     }
 
     private void OnTargetAccountClicked(object sender, EventArgs args)
@@ -96,7 +96,19 @@ partial class SavingGoalPaymentFormView : PaymentPageBase<SavingGoalPaymentContr
         {
             return;
         }
-        new AccountPickerScreen(this.Page.PaymentData.eligibleAccounts, this.Page.PaymentData.account, new Func<core2.AccountPickedArgs, bool>(this.i), this.contextualView = new DismissActionDialog(false, null)).InvokeHome();
+        new AccountPickerScreen(this.Page.PaymentData.eligibleAccounts, this.Page.PaymentData.account, new Func<core2.AccountPickedArgs, bool>(this.OnAccountPicked), this.contextualView = new DismissActionDialog(false, null)).InvokeHome();
+    }
+
+    /// <summary>
+    /// Either picker sets the account the money moves from or to the goal.
+    /// </summary>
+    private bool OnAccountPicked(core2.AccountPickedArgs args)
+    {
+        this.Page.PaymentData.account = args.accounts[0];
+        this.Page.PaymentData.accountID = args.accounts[0].id;
+        this.contextualView?.Dismiss();
+        ToggleOptionsMenu(this.Page.IsComplete());
+        return true;
     }
 
     protected override void ActionButtonWasPressed()
@@ -147,7 +159,7 @@ partial class SavingGoalPaymentFormView : PaymentPageBase<SavingGoalPaymentContr
                 ToggleActionLoader(false, true, false);
                 break;
             case 2:
-                n(false, !pSuccess, false);
+                ToggleActionLoader(false, !pSuccess, false);
                 break;
         }
     }

@@ -62,6 +62,11 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 		wrapper = pWrapper;
 	}
 
+	/// <summary>
+	/// The dialog the screen is shown in, or null when it stands on its own.
+	/// </summary>
+	internal ControllerWrapper Wrapper => wrapper;
+
 	public virtual void Init()
 	{
 	}
@@ -117,6 +122,11 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	{
 		IsLoading = pLoading;
 		SetActionButton(ActionText, pEnabled, pVisible);
+	}
+
+	protected void SetMenuEnabled(bool pEnabled)
+	{
+		ActionMenuItem?.SetEnabled(pEnabled);
 	}
 
 	protected void SetActionEnabled(bool pEnabled)
@@ -203,10 +213,16 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// <summary>
 	/// Shows a panel over this screen; the option menu stays only when keepOptionMenu is set.
 	/// </summary>
+	/// <summary>
+	/// The panel open over this screen, if any.
+	/// </summary>
+	protected ScreenFragment ContextualView { get; private set; }
+
 	internal virtual void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
 	{
 		ScreenBase host = ContextualHost;
 		frag.SetHost(host);
+		ContextualView = frag;
 		ap_ = lu.telvevel.snetmobile.smobile.ActivityRouter.PushContextual(frag, host);
 		if (ap_ && !keepOptionMenu)
 			HasOptionsMenu = false;
@@ -217,6 +233,7 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 		if (!ap_)
 			return;
 		lu.telvevel.snetmobile.smobile.ActivityRouter.PopContextual();
+		ContextualView = null;
 		ap_ = false;
 		HasOptionsMenu = true;
 	}

@@ -13,6 +13,8 @@ interface IPageSign : IPdfDocumentView { }   // SignDocumentsPage, the view of S
 interface ISignatureRequestContract { } // SignatureRequestPage, InformationItem
 interface ISignDocScreen { }            // InformationItem
 interface IPaymentPage { }              // SinglePaymentPage
+interface ISecondStepModel { }          // SecondStep
+interface DateModel : IViewPresenter { } // ModelState and ValueDialog, the views of ExpiryDatePicker
 interface ISigningInstructionsModel { } // SigningInstructionsStep
 interface IScreenshotScreen { }         // ScreenshotSendFragment
 interface CDUMainActivity : IViewPresenter { } // MobileDebugFragment, the view of ScreenshotSendFragment

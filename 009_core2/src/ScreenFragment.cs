@@ -10,7 +10,9 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 	public System.Action CloseCallback;
 	protected SlidingOptionsPanel sheet;
 	protected abstract int Layout { get; }
-	protected abstract void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v);
+	protected virtual void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v)
+	{
+	}
 
 	protected abstract void CreateNavigationEvent();
 	/// <summary>

@@ -215,7 +215,7 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
 			string evaluationTitle = core2.SecuritiesCategoryPage.GetEvaluationInfos(securityId, categoryId);
 
 			controller = FilterDictionary.IsBondFilterId(categoryId) ?
-				SearchAdapterFactory.ForBonds(securityName, securityId, evaluationTitle, null) : SearchAdapterFactory.ForSecurities(securityName, securityId, evaluationTitle);
+				SearchAdapterFactory.CreateFilterablePage(securityName, securityId, evaluationTitle, null) : SearchAdapterFactory.CreateSecurityListPage(securityName, securityId, evaluationTitle);
 		}
         else
         {

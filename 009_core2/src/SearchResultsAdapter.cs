@@ -41,6 +41,16 @@ internal sealed class SearchResultsAdapter : BaseAdapter
 		return 0;
 	}
 
+	public override View GetView(int position, View convertView, ViewGroup parent)
+	{
+		View row = convertView ?? _context.LayoutInflater.Inflate(_ICON_CONTAINER_LAYOUT_ID, null);
+		SearchedSecurity security = SecurityItemList[position];
+		row.FindViewById<TextView>(Resource.Id.searched_security_name).Text = security.name;
+		row.FindViewById<TextView>(Resource.Id.searched_security_details).Text = security.GetDetails();
+		row.FindViewById<TextView>(Resource.Id.searched_security_price).Text = security.price?.GetPretty();
+		return row;
+	}
+
 	public override int Count => (SecurityItemList == null) ? 0 : SecurityItemList.Count;
 
 	/// <summary>

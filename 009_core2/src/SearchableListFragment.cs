@@ -98,6 +98,15 @@ abstract partial class SearchableListFragment<T> : SequentialPage<T>, IListHost,
 		else HideListView();
 	}
 
+	/// <summary>
+	/// The keyboard's action key only closes the keyboard: the list already follows the typed text.
+	/// </summary>
+	public bool OnEditorAction(TextView v, Android.Views.InputMethods.ImeAction actionId, KeyEvent e)
+	{
+		HideKeyboard();
+		return true;
+	}
+
 	protected void ResetSearchIfEmpty()
 	{
 		if (SearchWidget != null && SearchWidget.IsActive) SearchWidget.ResetIfEmpty();

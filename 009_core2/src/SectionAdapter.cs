@@ -72,6 +72,25 @@ internal partial class SectionAdapter : Adapter
         }
     }
 
+    public override void OnBindViewHolder(ViewHolder holder, int position)
+    {
+        holder.ItemView.Tag = position;
+        holder.ItemView.Click -= OnItemClick;
+        holder.ItemView.Click += OnItemClick;
+        if (items[position] is LabeledFlagItem flag)
+        {
+            ThreeFieldHolder row = (ThreeFieldHolder)holder;
+            row.Title.Text = flag.Rank;
+            row.Image.Visibility = flag.IsFlagged ? ViewStates.Visible : ViewStates.Invisible;
+        }
+        else if (items[position] is ImageLabelItem label)
+        {
+            TitleImageHolder row = (TitleImageHolder)holder;
+            row.Title.Text = label.Text;
+            row.Image.SetImageResource(lu.telvevel.snetmobile.SImagesUtils.GetIdentifier(label.Image, holder.ItemView.Context));
+        }
+    }
+
     /// <summary>
     /// The Tag holds the adapter position, and the callback receives that position, not the item.
     /// </summary>
@@ -100,5 +119,12 @@ internal partial class SectionAdapter : Adapter
 		public ImageView Image;
 		public TextView Title;
 		public TextView Subtitle;
+
+		public ThreeFieldHolder(View view) : base(view)
+		{
+			Image = view.FindViewById<ImageView>(Resource.Id.section_image);
+			Title = view.FindViewById<TextView>(Resource.Id.section_row_title);
+			Subtitle = view.FindViewById<TextView>(Resource.Id.section_subtitle);
+		}
 	}
 }

@@ -62,6 +62,40 @@ internal partial class SectionTupleAdapter : BaseAdapter<View>
 		this.cells = new List<View>();
 		this.ADD_SECTION(pData, pHeaderTitle);
 	}
+	/// <summary>
+	/// Each section adds its lines under its own header.
+	/// </summary>
+	protected void ADD_SECTIONS(core2.DataSection[] pSections)
+	{
+		foreach (core2.DataSection section in pSections ?? new core2.DataSection[0])
+		{
+			this.ADD_SECTION(section.lines, section.dataSection);
+		}
+	}
+
+	/// <summary>
+	/// The header is added only when the adapter shows headers and a title is given; action rows
+	/// run their action when clicked.
+	/// </summary>
+	protected void ADD_SECTION(SectionTuple[] pData, string pHeaderTitle)
+	{
+		if (this.IsEnabled && pHeaderTitle != null)
+		{
+			this.cells.Add(this.CreateHeader(pHeaderTitle));
+		}
+		foreach (SectionTuple tuple in pData ?? new SectionTuple[0])
+		{
+			View cell = this.PrepareTuple(this.GetCell(this.Activity.LayoutInflater, tuple), tuple);
+			cell.SetPadding(this.DefaultPadding, 0, this.DefaultPadding, 0);
+			if (tuple is ActionItem)
+			{
+				cell.Click += new TupleClickHandler { tuple = tuple }.OnClick;
+			}
+			this.cells.Add(cell);
+		}
+		this.NotifyDataSetChanged();
+	}
+
 	protected virtual View CreateHeader(string title)
 	{
 		View header = this.Activity.LayoutInflater.Inflate(2131493054, null);

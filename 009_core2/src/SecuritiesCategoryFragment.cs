@@ -11,7 +11,7 @@ using AView = Android.Views.View;
 
 internal class SecuritiesCategoryFragment : SimpleCategoryPage<FragmentHost>, ISecurityFilterView, ITextSearchView, IViewPresenter, IRefreshable2, IReloadable
 {
-	private IStoreFilterView FilterView => (IStoreFilterView)ProcessState;
+	private IStoreFilterView FilterView => (IStoreFilterView)GetController();
 
 	/// <summary>
 	/// Optional arguments let the page be built from its uid alone.

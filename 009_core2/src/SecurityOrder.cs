@@ -293,6 +293,46 @@ internal partial class SecurityOrder
             price = value;
         }
     }
+    private SecurityOrder(core2.SecurityOperationTypeEnum pOperationType, core2.SecurityGeneralDetail pSecurity, string pOperationId, string pReferenceNumber, System.Nullable<double> pLimit, string pSecurityNote, string pDepositPlaceCode)
+    {
+        OperationType = pOperationType;
+        Security = pSecurity;
+        OperationId = pOperationId;
+        ReferenceNumber = pReferenceNumber;
+        Limit = pLimit;
+        SecurityNote = pSecurityNote;
+        DepositPlaceCode = pDepositPlaceCode;
+        Quantity = new core2.Amount(0.0, null);
+    }
+
+    /// <summary>
+    /// The exchanges the order may go to; it starts on the best-execution one.
+    /// </summary>
+    private void s(core2.Exchange[] pExchanges, core2.Exchange pBestExchange)
+    {
+        Exchanges = pExchanges;
+        BestExecutionExchange = pBestExchange;
+        TradingExchange = pBestExchange;
+    }
+
+    /// <summary>
+    /// Whether the user has a choice of exchange.
+    /// </summary>
+    private bool k()
+    {
+        return System.Linq.Enumerable.Count(Exchanges) > 1;
+    }
+
+    /// <summary>
+    /// Takes the picked quantity and returns the success code of string-table entry 70400.
+    /// </summary>
+    public string c(double pQuantity)
+    {
+        Quantity = new core2.Amount(pQuantity, Quantity.currency);
+        RecalculateTotalAmount();
+        return StringTable.GetString(70400);
+    }
+
     public void SetDescription(string text)
     {
         Description = text;
@@ -655,7 +695,7 @@ internal partial class SecurityOrder
     {
         // The price is shown with two to four decimals, followed by a separator and the readable
         // currency.
-        return core2.smobile.NumberFormatter.j(Price.value, core2.DecimalFormat.Between2And4Decimals) + StringTable.GetString(51649) + core2.Amount.GetPrettyCurrency(Price.currency);
+        return core2.smobile.NumberFormatter.FormatAmount(Price.value, core2.DecimalFormat.Between2And4Decimals) + StringTable.GetString(51649) + core2.Amount.GetPrettyCurrency(Price.currency);
     }
     public string GetConfirmationText()
     {

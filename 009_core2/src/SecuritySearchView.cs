@@ -27,12 +27,49 @@ internal class SecuritySearchView : BaseSearchComponent
 	protected override void PrepareResultsListing(Android.Views.View parent)
 	{
 		base.PrepareResultsListing(parent);
+		_adapter = new SearchResultsAdapter((Android.App.Activity)i, _results);
+		resultListing.Adapter = _adapter;
+		resultListing.ItemClick += (sender, e) => _host.ResultSelected(_results[e.Position]);
 		// On tablets the result list gets 100 dp of horizontal padding on both sides, keeping top
 		// and bottom as set by the base.
 		if(core2.smobile.AppSettings.ab)
 		{
 			resultListing.SetPadding(DimensionConverter.DpToPx(100), resultListing.PaddingTop, DimensionConverter.DpToPx(100), resultListing.PaddingBottom);
 		}
+	}
+
+	public override void ExecuteQuery()
+	{
+		_describableQuery = a.Text;
+		IsLoadingSearchResults(true);
+		MoveToState(Frequency.Monthly);
+		_host.ExecuteQuery(_describableQuery);
+	}
+
+	/// <summary>
+	/// Shows the found securities; when the server returned only part of them, the user is asked
+	/// to refine the search.
+	/// </summary>
+	public void PopulateResults(SearchedSecurity[] pSelected, bool pIncomplete)
+	{
+		_results = pSelected == null ? new List<SearchedSecurity>() : new List<SearchedSecurity>(pSelected);
+		_restorePending = _results.Count > 0;
+		_adapter.SetItems(_results);
+		MoveToState(!_adapter.HasItems ? Frequency.Quarterly : pIncomplete ? Frequency.Weekly : Frequency.Yearly);
+	}
+
+	/// <summary>
+	/// Shows the last search again, when it found anything.
+	/// </summary>
+	public void RestoreSearch()
+	{
+		if (!_restorePending)
+		{
+			return;
+		}
+		a.Text = _describableQuery;
+		_adapter.SetItems(_results);
+		MoveToState(Frequency.Yearly);
 	}
 
 	public override string GetDefaultText()

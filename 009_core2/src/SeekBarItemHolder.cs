@@ -8,20 +8,10 @@ using Android.Views;
 using Android.Widget;
 
 using core2;
-using extensions;
-using data;
-using core2.Entities;
 
 using static core2.smobile;
-using static extensions.UxUtils.ViewEffectOccasions;
-using static extensions.UxUtils.ContainerTypes;
-using static extensions.UbiqUtils;
-using static core2.FormValidation;
-using ui.controls;
-using ui.extensions;
 using Android.Graphics;
 using AndroidSwipeLayout;
-using static extensions.UILocalisation;
 
 internal partial class SeekBarItemHolder : ItemViewHolder2, SeekBar.IOnSeekBarChangeListener
 {
@@ -39,6 +29,17 @@ internal partial class SeekBarItemHolder : ItemViewHolder2, SeekBar.IOnSeekBarCh
 	/// <summary>
 	/// Required by the listener interface; only progress changes are handled.
 	/// </summary>
+	/// <summary>
+	/// Each step of the slider is one of the limits the server offers.
+	/// </summary>
+	public void OnProgressChanged(SeekBar seekBar, int progress, bool fromUser)
+	{
+		CreditPushInformation information = pushParameter.creditPushInformation;
+		information.limit = information.availableLimits[progress];
+		valueText.Text = information.limit.GetPretty();
+		onValueChanged?.Invoke(pushParameter, fromUser);
+	}
+
 	public void OnStartTrackingTouch(SeekBar seekBar)
 	{
 	}

@@ -19,4 +19,19 @@ internal sealed class SelectableAccountAdapter : AccountAdapterBase, View.IOnCli
     {
         this._onClickAction = onClickAction;
     }
+
+    private readonly System.Collections.Generic.Dictionary<View, OpenBankProduct> _rowProducts = new System.Collections.Generic.Dictionary<View, OpenBankProduct>();
+
+    protected override View GetViewState(View pConvertView, OpenBankProduct product)
+    {
+        View row = base.GetViewState(pConvertView, product);
+        _rowProducts[row] = product;
+        row.SetOnClickListener(this);
+        return row;
+    }
+
+    public void OnClick(View v)
+    {
+        this._onClickAction?.Invoke(_rowProducts[v]);
+    }
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+
 internal partial class SimulatorsRotatorSection : ScreenBase3<ISimulatorScreen>, ICardSource, IScreen, core2.IDataBound, core2.IInternetServiceBound, IRotatorSectionProvider
 {
 	protected core2.PersonalLoan[] personalLoans;
@@ -23,6 +25,15 @@ internal partial class SimulatorsRotatorSection : ScreenBase3<ISimulatorScreen>,
 			.SetSuccessHandler((pReq, pRes) => a(pReq, pRes))
 			.SetBusinessErrorsHandler(null)
 			.Run();
+	}
+
+	private void a(core2.wsRequest pReq, core2.wsResponse pRes)
+	{
+		personalLoans = new core2.PersonalLoan[] { new OrangeSliderLoanProduct(), new OrangeLoanProduct(), new RedLoanProduct() };
+		housingLoans = new[] { new core2.HousingLoan() };
+		speedInvestSimulators = new[] { new core2.SpeedInvestSimulator() };
+		SimulatorsByContext = personalLoans.Concat<core2.ISimulator>(housingLoans).Concat(speedInvestSimulators).GroupBy(s => s.Context).ToDictionary(g => g.Key, g => g.ToArray());
+		SetDataLoaded();
 	}
 
 	/// <summary>

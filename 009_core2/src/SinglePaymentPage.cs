@@ -18,7 +18,7 @@ internal class SinglePaymentPage : PaymentHandlerBase<IActionToggleView, wsOBGet
 		.SetSuccessHandler(ReceivedPaymentData)
 		.SetBusinessErrorsHandler((pErrors) =>
 		{
-			this.c(pErrors);
+			this.ReportBusinessError(pErrors);
 		})
 		.SetErrorHandler((pMessage) =>
 		{

@@ -9,6 +9,12 @@ internal sealed class SitFinRedirectPage : PortfolioDetailPageBase
 	{
 	}
 
+	public override bool BindData(core2.wsGetPortfolioIn pRequest, core2.wsGetPortfolioOut pResponse)
+	{
+		PortfolioData = pResponse;
+		return true;
+	}
+
 	public void OpenAccountRedirect(core2.Account account)
 	{
 		new AuthorizationStartScreen(new core2.ID(StringTable.GetString(68260), 2))

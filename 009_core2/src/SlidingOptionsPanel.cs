@@ -80,7 +80,7 @@ internal partial class SlidingOptionsPanel
 	/// <summary>
 	/// Builds the panel's view from its layout the first time it is shown.
 	/// </summary>
-	private void Init()
+	protected virtual void Init()
 	{
 		if (this.containerView != null)
 		{

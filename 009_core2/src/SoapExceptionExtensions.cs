@@ -3,6 +3,14 @@ using System.Xml;
 static partial class SoapExceptionExtensions
 {
     /// <summary>
+    /// The text at a path that starts at the detail element, or null when there is none.
+    /// </summary>
+    private static string f(System.Web.Services.Protocols.SoapException exception, string path)
+    {
+        return exception.Detail.SelectSingleNode(path.Substring("/detail/".Length))?.InnerText;
+    }
+
+    /// <summary>
     /// Without a detail element this returns "nil", while GetErrorCode returns null; callers check
     /// for different markers.
     /// </summary>

@@ -35,7 +35,7 @@ internal sealed class StepwiseConfirmDialog : ConfirmDialog
         {
             if (this.model is IConditionalConfirmation)
             {
-                base.o?.Invoke();
+                base.DismissCallback?.Invoke();
             }
 
             this.b();
@@ -70,6 +70,16 @@ internal sealed class StepwiseConfirmDialog : ConfirmDialog
         {
             base.OnKoClicked();
         }
+    }
+
+    /// <summary>
+    /// Shows the model's current step in place.
+    /// </summary>
+    private void b()
+    {
+        this.SetMessage(this.model.Message);
+        this.View.FindViewById<Android.Widget.TextView>(Resource.Id.alert_question_b2_oui).Text = this.ButtonTextNo;
+        this.View.FindViewById<Android.Widget.TextView>(Resource.Id.alert_question_b1_non).Text = this.ButtonTextYes.ToUpper();
     }
 
     private void MoveToNextOrRun(Action pFirstAction)

@@ -47,6 +47,11 @@ internal abstract class StorageStateBase : ControllerBase
 
     public bool IsFirstLaunch { get; private set; }
 
+    /// <summary>
+    /// While set, screens show their debug details (raw amounts and the like).
+    /// </summary>
+    public bool IsDebugMode { get; set; }
+
     public bool BiometricsOptIn
     {
         get

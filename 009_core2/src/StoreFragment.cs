@@ -14,7 +14,7 @@ internal sealed class StoreFragment: StorePage<FinInstrumentsOverviewPage>
     public override void FlagForSearchRestore(bool pEnabled)
     {
         base.FlagForSearchRestore(pEnabled);
-        this.rootPage.p = pEnabled;
+        this.rootPage.IsBusy = pEnabled;
     }
 
     internal override bool OnPageChanged(SearchPage source, SearchPage target)
@@ -35,7 +35,7 @@ internal sealed class StoreFragment: StorePage<FinInstrumentsOverviewPage>
     /// </summary>
     protected override SearchPage BuildStoreRoot(string pTitle)
     {
-        return this.rootPage = SearchAdapterFactory.b(pTitle, null, null);
+        return this.rootPage = SearchAdapterFactory.CreateStorePage(pTitle, null, null);
     }
 
     public override void PopulateTextSearch(SearchedSecurity[] pSecurities, bool pTooManyResults)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.Views;
 using Android.OS;
 using core2;
@@ -15,6 +16,7 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
     private SecuritiesOrderBookEntry pendingEntry;
     private bool pendingFlag;
     private bool refreshing;
+    private bool aq_;
 
     protected abstract SearchPage BuildStoreRoot(string pTitle);
 
@@ -108,12 +110,12 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
     }
 
     /// <summary>
-    /// The options menu appears only while the first page (index 0) is showing and the screen flag
-    /// c is set.
+    /// The options menu appears only while the first page (index 0) is showing and no contextual
+    /// view is open.
     /// </summary>
     private void UpdateOptionsMenu()
     {
-        HasOptionsMenu = base.CurrentIndex == 0 && ((ScreenBase)this).c;
+        HasOptionsMenu = base.CurrentIndex == 0 && !this.ap_;
     }
 
     /// <summary>
@@ -126,6 +128,34 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
             return;
         this.IsRefreshing = false;
         this.CurrentIndex.HideRefreshing();
+    }
+
+    public override void StartRefresh()
+    {
+        this.IsRefreshing = true;
+        this.CurrentIndex.ShowRefreshing();
+    }
+
+    public override void ReloadData(AccountOrigin origin)
+    {
+        this.ReloadOrderBook();
+    }
+
+    public void ShowOrderBook()
+    {
+        this.ShowOrderBookPage();
+    }
+
+    /// <summary>
+    /// Opens the order book; the order's details follow once the pages are reset.
+    /// </summary>
+    public void OpenOrderDetailsInOrderbook(ID pOrderId, bool refresh)
+    {
+        this.pendingFlag = refresh;
+        this.pendingEntry = base.Page.FallbackId.orderBookMonthDataRecords.SelectMany(month => month.orderBookEntries).FirstOrDefault(entry => entry.orderId.Equals(pOrderId));
+        this.ShowOrderBookPage();
+        if (refresh)
+            this.ReloadOrderBook();
     }
 
     private bool IsRefreshing
@@ -142,7 +172,7 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
 
     public void PopulateLazyLoading(int pResultYear, int pResultMonth)
     {
-        this.CurrentIndex.j(base.Page.FallbackId, pResultYear, pResultMonth);
+        this.CurrentIndex.SetMonthRecords(base.Page.FallbackId.orderBookMonthDataRecords);
     }
 
     /// <summary>
@@ -168,7 +198,7 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
     public void ResetPages()
     {
         if (pendingEntry != null)
-            this.CurrentIndex.m(pendingEntry);
+            this.CurrentIndex.OpenOrderDetails(pendingEntry);
         pendingEntry = null;
         this.Pages = false;
     }
@@ -208,7 +238,7 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
 
     private void ShowOrderBookPage()
     {
-        this.g(1, false);
+        SetCurrentIndex(1);
     }
 
     private void ReloadOrderBook()

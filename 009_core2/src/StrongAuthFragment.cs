@@ -47,7 +47,7 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
         // it is.
         if (Page.IsPinRequired)
         {
-            core2.smobile.biometricStore.RequestAccess(this, a);
+            core2.smobile.biometricStore.RequestAccess(this, Page.VerifyPin);
             return;
         }
 
@@ -69,7 +69,7 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
 
     public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
     {
-        // The first menu item is the action button driven by t, v and w.
+        // The first menu item is the action button.
         ActionMenuItem = menu.GetItem(0);
 
         // When the page is disabled both the action item and its state are turned off.
@@ -77,8 +77,8 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
             SetActionButton(TranslationExtensions.Translate(StringTable.GetString(101954), core2.Dict.Main), true, true);
         else
         {
-            v(false);
-            w(false);
+            SetMenuEnabled(false);
+            SetActionEnabled(false);
         }
 
         base.OnCreateOptionsMenu(menu, inflater);
@@ -100,12 +100,19 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
     public void StartStrongAuth()
     {
         // The Navigator receives an authentication request of strong type built by the page.
-        core2.smobile.Navigator.a(Page.CreateAuthRequest(core2.AuthenticationType.Strong));
+        core2.smobile.Navigator.Authenticate(Page.CreateAuthRequest(core2.AuthenticationType.Strong));
+    }
+
+    public void WrongPin(Action pRenderDoneCB = null)
+    {
+        UnblockForAction(1, false);
+        ToggleActionLoader(false, true, true);
+        pRenderDoneCB?.Invoke();
     }
 
     private void BiometricButton_Click(object sender, EventArgs e)
     {
-        core2.smobile.biometricStore.RequestAccess(this, a);
+        core2.smobile.biometricStore.RequestAccess(this, Page.VerifyPin);
     }
     #endregion
 }

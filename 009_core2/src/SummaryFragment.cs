@@ -58,7 +58,7 @@ internal class SummaryFragment : SequentialPage<QuestionnaireBase>, ICollectionC
 
     public void ManageContinueButton(bool isEnabled)
     {
-        v(isEnabled);
+        SetActionEnabled(isEnabled);
     }
 
     private void ListView_OnBottomReach()

@@ -9,6 +9,8 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
 {
     protected PageAdapter<T0> pagerAdapter;
 
+    private lu.telvevel.snetmobile.NonSwipeableViewPager g;
+
     public bool isTransitioning;
 
     private List<T0> pages;
@@ -28,14 +30,39 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
 
     protected abstract NavigationEvent GetEvent(T0 page);
 
-    protected abstract void AddPage(T0 child);
+    protected virtual void AddPage(T0 child)
+    {
+        pagerAdapter.Pages.Add(child);
+    }
 
-    internal abstract bool OnPageChanged(T0 source, T0 target);
+    internal virtual bool OnPageChanged(T0 source, T0 target)
+    {
+        return true;
+    }
 
     protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
     {
         base.InitView(inflater, container, savedInstanceState);
         CreatePager(inflater, container);
+    }
+
+    /// <summary>
+    /// The pages are shown in a pager that fills the screen, or is added to the screen's layout
+    /// when it has one.
+    /// </summary>
+    private void CreatePager(LayoutInflater inflater, ViewGroup container)
+    {
+        g = new lu.telvevel.snetmobile.NonSwipeableViewPager(inflater.Context);
+        pagerAdapter = new PageAdapter<T0>(ChildFragmentManager);
+        g.Adapter = pagerAdapter;
+        if (ScreenView is ViewGroup layout)
+        {
+            layout.AddView(g);
+        }
+        else
+        {
+            ScreenView = g;
+        }
     }
 
     protected virtual void OnStartPageSet(T0 page)
@@ -65,7 +92,7 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
         var index = CurrentIndex - pIndex;
         bool animated = index == 1 || pIndex - CurrentIndex == 1;
 
-        this.g(pIndex, animated);
+        this.g.SetCurrentItem(pIndex, animated);
     }
 
     /// <summary>

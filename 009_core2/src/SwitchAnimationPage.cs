@@ -6,6 +6,8 @@ internal partial class SwitchAnimationPage : SequentialPage<PushConfirmationPres
 {
 	private LottieAnimationView loader;
 	private ImageView image;
+	private lu.telvevel.snetmobile.SToggle wri;
+	private Android.Views.View pushSettings;
 
 	internal override bool HasNavigationBar =>
 		false;
@@ -20,6 +22,29 @@ internal partial class SwitchAnimationPage : SequentialPage<PushConfirmationPres
 
 	protected override void ManageView()
 	{
+	}
+
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.push_confirmation, container, false);
+		loader = ScreenView.FindViewById<LottieAnimationView>(Resource.Id.push_confirmation_loader);
+		image = ScreenView.FindViewById<ImageView>(Resource.Id.push_confirmation_image);
+		ScreenView.FindViewById<TextView>(Resource.Id.push_confirmation_subtitle).Text = Page.ConfirmationSubtitle;
+		ScreenView.FindViewById<TextView>(Resource.Id.push_confirmation_text).Text = Page.ConfirmationText;
+		ScreenView.FindViewById<TextView>(Resource.Id.push_confirmation_setting_label).Text = Page.ConfirmationPushSetting;
+		pushSettings = ScreenView.FindViewById(Resource.Id.push_confirmation_settings);
+		wri = ScreenView.FindViewById<lu.telvevel.snetmobile.SToggle>(Resource.Id.push_confirmation_switch);
+		wri.Checked = Page.IsPushEnabledByDefault;
+		wri.CheckedChange += OnSwitchCheckedChanged;
+		Button close = ScreenView.FindViewById<Button>(Resource.Id.push_confirmation_close);
+		close.Text = Page.ConfirmationClose;
+		close.Click += OnCloseClicked;
+		ScreenView.FindViewById(Resource.Id.push_confirmation_done).Click += OnDoneClicked;
+	}
+
+	public void ShowPushSettings(bool isVisible)
+	{
+		pushSettings.Visibility = isVisible ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
 	}
 
 	/// <summary>

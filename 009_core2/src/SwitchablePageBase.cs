@@ -19,4 +19,20 @@ internal abstract class SwitchablePageBase : ScreenFragment
         base.themeId = theme;
         return;
     }
+
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        listView = v.FindViewById<ListView>(Resource.Id.information_list);
+        viewSwitcher = v.FindViewById<ViewSwitcher>(Resource.Id.information_switcher);
+    }
+
+    /// <summary>
+    /// Shows the account's information sections in place of the loader.
+    /// </summary>
+    public void a(core2.DataSection[] pInformations)
+    {
+        sectionAdapter = new SectionTupleAdapter(Activity, pInformations);
+        listView.Adapter = sectionAdapter;
+        viewSwitcher.ShowNext();
+    }
 }

@@ -65,6 +65,13 @@ internal partial class TaxInfoPage : StepControllerBase<INifInfoView>, em, IFocu
         CreateServiceCall<wsCDUGetTaxDataIn, wsCDUGetTaxDataOut>().SetStartAction(LoadTaxData).SetSuccessHandler(OnTaxDataLoaded).SetBusinessErrorsHandler(null).Run();
     }
 
+    private void OnTaxDataLoaded(wsCDUGetTaxDataIn pRequest, wsCDUGetTaxDataOut pResponse)
+    {
+        regexFR = pResponse.regexFR;
+        EditedTaxInfo = TaxInfo.CloneTaxData();
+        SetDataLoaded();
+    }
+
     public void SetNif(string pValue)
     {
         EditedTaxInfo.CDUTaxNIF = pValue;

@@ -26,6 +26,24 @@ internal partial class TextViewListenerBinder : Java.Lang.Object, ITextWatcher, 
 
     private TextView textView;
 
+    private TextViewListenerBinder(TextView pView)
+    {
+        textView = pView;
+        pView.AddTextChangedListener(this);
+        pView.SetOnEditorActionListener(this);
+        pView.SetOnClickListener(this);
+    }
+
+    /// <summary>
+    /// Unhooks the binder from its view.
+    /// </summary>
+    private void a()
+    {
+        textView.RemoveTextChangedListener(this);
+        textView.SetOnEditorActionListener(null);
+        textView.SetOnClickListener(null);
+    }
+
     /// <summary>
     /// Repeated calls for the same view return the same binder.
     /// </summary>

@@ -1,7 +1,7 @@
 using System;
 using Android.OS;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 internal class TokenActivationScreen : ScreenBase3<ICodeScreen>, ITokenActivationPresenter, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IModalSmall
 {
@@ -38,7 +38,16 @@ internal class TokenActivationScreen : ScreenBase3<ICodeScreen>, ITokenActivatio
 	public TokenActivationScreen (AuthenticationFlow flow, IViewPresenter presenter) : base (presenter)
 	{
 		this.AuthFlow = flow;
-		this.AuthFlow.ResponseHandler.a (this);
+		this.AuthFlow.ResponseHandler.SetWebAction (this);
+	}
+
+	/// <summary>
+	/// Starts the activation of the token with the code the user typed, blocking the screen until
+	/// the flow answers.
+	/// </summary>
+	public bool ActivateToken (string pCode)
+	{
+		return this.AuthFlow.ResponseHandler.PrepareAndRun (() => this.AuthFlow.InitDortelioToken (pCode), Stage);
 	}
 
 	/// <summary>
@@ -61,6 +70,6 @@ internal class TokenActivationScreen : ScreenBase3<ICodeScreen>, ITokenActivatio
 
 	protected override void CreateNavigationEvent ()
 	{
-		core2.smobile.NavigationDispatcher.b (NavigationEvent.tokenActivation, this.Navigation.Source, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.tokenActivation, this.Navigation.Source, null);
 	}
 }

@@ -108,7 +108,7 @@ abstract class TppConsentBase : ScreenBase3<ChainView>, IBankingChain, IScreen, 
     /// </summary>
     public new string CanReturn()
     {
-        return TranslationExtensions.PsuTranslateStringFormat("OB_CONSENT_INFOS_TITLE", new string[2] { StringTable.GetString(42621), Bank.name });
+        return TranslationExtensions.TranslateFormat("OB_CONSENT_INFOS_TITLE", new string[2] { StringTable.GetString(42621), Bank.name });
     }
 
     public new string CanRefresh()

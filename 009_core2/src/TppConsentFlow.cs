@@ -8,6 +8,37 @@ internal partial class TppConsentFlow : TppConsentBase
     private string m_ConsentSpecificId;
     private bool m_disableConfirmation;
 
+    public TppConsentFlow(string pCodeBic, string pCode, string pState, IViewPresenter pView) : base(pView)
+    {
+        m_ConsentSpecificId = pCodeBic;
+        m_RegisteringBeneficiarySpecificId = pCode;
+        m_RegisteringBeneficiaryName = pState;
+    }
+
+    /// <summary>
+    /// The accounts are already known, so no confirmation call is made.
+    /// </summary>
+    public TppConsentFlow(OpenBankProduct[] pAccounts, BankInfo pBankInfo, bool pIsGlobalConsent, ConsentInformation pConsentInformation, IViewPresenter pView) : base(pView)
+    {
+        SetConsent(pAccounts, pBankInfo, pIsGlobalConsent, pConsentInformation);
+        m_ConsentSpecificId = pBankInfo?.bicCode?.bankCodeIso;
+        m_disableConfirmation = true;
+    }
+
+    private void SetConsent(OpenBankProduct[] pAccounts, BankInfo pBankInfo, bool pIsGlobalConsent, ConsentInformation pConsentInformation)
+    {
+        Products = pAccounts;
+        Bank = pBankInfo;
+        HasConsent = pIsGlobalConsent;
+        ConsentDetails = pConsentInformation;
+    }
+
+    private void OnEligibleAccountsLoaded(wsTPPGetEligibleAccountsIn a_request, wsTPPGetEligibleAccountsOut a_response)
+    {
+        SetConsent(a_response.accounts, a_response.bankInfo, a_response.isGlobalConsent, a_response.consentInformation);
+        SetDataLoaded();
+    }
+
     /// <summary>
     /// With confirmation disabled the eligible-accounts call is skipped and the screen is marked
     /// loaded straight away.
@@ -78,7 +109,7 @@ internal partial class TppConsentFlow : TppConsentBase
 
     public override void Exit()
     {
-        if (Navigation.InvokationSource == InvokationSource.ob_consent_creation)
+        if (Navigation.Source == InvokationSource.ob_consent_creation)
         {
             // When exiting consent creation, the pending consent is deleted first and the chain
             // stops only after the delete succeeds; a business error leaves the user on this
@@ -100,7 +131,7 @@ internal partial class TppConsentFlow : TppConsentBase
     {
         smobile.NavigationDispatcher.LogNavigationBySource(
             NavigationEvent.invokeOBConsentAccountsValid,
-            Navigation.InvokationSource,
+            Navigation.Source,
             null
         );
     }

@@ -3,6 +3,13 @@ using System;
 
 internal class TppConsentScreen : FeedbackScreenBase
 {
+	public TppConsentScreen(IViewPresenter pVC, string pBankCode, string pBankName, PanelState pStep) : base(pVC)
+	{
+		DetailText = pBankCode;
+		ButtonLabel = pBankName;
+		Content = pStep;
+	}
+
 	public override void Init()
 	{
 		base.Init();

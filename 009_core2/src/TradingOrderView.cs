@@ -37,7 +37,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     {
         base.ManageView();
         // The push explanation appears only when no information document is required and z is set.
-        if (!Page.w.RequiresInformationDocument() && z)
+        if (!Page.Order.RequiresInformationDocument() && z)
         {
             smobile.DispatchEvent(new PushNotificationEvent(this, ExplainPushEnum.FinInstruments, null));
         }
@@ -46,7 +46,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     protected override View PrepareMarketSection()
     {
         View view = base.PrepareMarketSection();
-        view.FindViewById<TextView>(2131297527).Text = Page.v ? TranslationExtensions.Translate(StringTable.GetString(70159), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70178), Dict.Main);
+        view.FindViewById<TextView>(2131297527).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70159), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70178), Dict.Main);
         return view;
     }
 
@@ -73,14 +73,14 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     protected override View PrepareCurrentAccountSection()
     {
         var view = base.PrepareCurrentAccountSection();
-        view.FindViewById<TextView>(2131297507).Text = Page.v ? TranslationExtensions.Translate(StringTable.GetString(70311), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70264), Dict.Main);
+        view.FindViewById<TextView>(2131297507).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70311), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70264), Dict.Main);
         return view;
     }
 
     protected override View PreparePortfolioSection()
     {
         var view = base.PreparePortfolioSection();
-        view.FindViewById<TextView>(2131297547).Text = Page.v ? TranslationExtensions.Translate(StringTable.GetString(70351), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70290), Dict.Main);
+        view.FindViewById<TextView>(2131297547).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70351), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70290), Dict.Main);
         return view;
     }
 
@@ -88,14 +88,14 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     {
         base.UpdateUnitsSection();
         // The units colour switches once the quantity becomes non-zero.
-        unitsText.SetTextColor(new Color(ContextCompat.GetColor(Context, (Page.w.HasNonZeroQuantity() ? 17170444 : 2131099762))));
+        unitsText.SetTextColor(new Color(ContextCompat.GetColor(Context, (Page.Order.HasNonZeroQuantity() ? 17170444 : 2131099762))));
     }
 
     private void OnQuantityPicked(QuantityPickedArgs args)
     {
         // c returns the string-table entry 70400 on success. Any other value is shown as an error
         // and leaves the form untouched.
-        string error = Page.w.c(args.quantity);
+        string error = Page.Order.c(args.quantity);
         if ((error != StringTable.GetString(70400)))
         {
             smobile.Navigator.Peek().ShowFeedback(false, error, null, true);
@@ -110,14 +110,14 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
             }
 
             UpdateActionButton();
-            Page.c();
+            Page.CanRefresh();
         }
     }
 
     private bool OnCurrentAccountPicked(AccountPickedArgs args)
     {
         // Only the first picked account is used, so args.accounts must hold at least one entry.
-        Page.w.SetCurrentAccount(args.accounts[0]);
+        Page.Order.SetCurrentAccount(args.accounts[0]);
         f();
 
         if (currentAccountDialog != null)
@@ -126,14 +126,14 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
         }
 
         UpdateActionButton();
-        // Page.c() runs after a current-account change but not after a security-account change.
-        Page.c();
+        // Page.CanRefresh() runs after a current-account change but not after a security-account change.
+        Page.CanRefresh();
         return true;
     }
 
     private bool OnSecurityAccountPicked(AccountPickedArgs args)
     {
-        Page.w.SetSecurityAccount(args.accounts[0]);
+        Page.Order.SetSecurityAccount(args.accounts[0]);
         g();
 
         if (securityAccountDialog != null)

@@ -27,7 +27,7 @@ internal sealed class TransactionCancelView : TransactionDetailBase
         // runs only after the user confirms.
         if (this.Transaction.isCancelAllowed)
         {
-            base.m(TranslationExtensions.Translate(StringTable.GetString(126460), core2.Dict.Main), new System.Action(this.Cancel), null);
+            base.ShowConfirmDialog(TranslationExtensions.Translate(StringTable.GetString(126460), core2.Dict.Main), new System.Action(this.Cancel), null);
         }
         return;
     }

@@ -18,6 +18,32 @@ internal abstract class TransactionDetailBase : ScreenFragment
     protected bool HasDetails;
     protected bool HasNotes;
 
+    protected TransactionDetailBase(System.Action onBack, System.Action onReturn, core2.TransactionInformation transaction, int theme = 0)
+        : base(onBack)
+    {
+        this.ReturnAction = onReturn;
+        this.Transaction = transaction;
+        base.themeId = theme;
+    }
+
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        titleText = v.FindViewById<TextView>(Resource.Id.transaction_detail_title);
+        amountText = v.FindViewById<TextView>(Resource.Id.transaction_detail_amount);
+        dateText = v.FindViewById<TextView>(Resource.Id.transaction_detail_date);
+        descriptionText = v.FindViewById<TextView>(Resource.Id.transaction_detail_description);
+        detailsList = v.FindViewById<ListView>(Resource.Id.transaction_detail_list);
+        titleText.Text = Transaction.beneficiary?.name;
+        amountText.Text = Transaction.solde?.GetPretty();
+        dateText.Text = Transaction.timestamp;
+        descriptionText.Text = Transaction.communication;
+        HasDetails = Transaction.metainformation != null && Transaction.metainformation.Length > 0;
+        if (HasDetails)
+        {
+            detailsList.Adapter = new SectionTupleAdapter(Activity, Transaction.metainformation);
+        }
+    }
+
     protected override int Layout
     {
         get

@@ -14,6 +14,17 @@ internal class TransactionDetailScreen : TransactionDetailBase
     private readonly System.Boolean canOpenPdf;
     private readonly System.Boolean isReadOnly;
 
+    public TransactionDetailScreen(System.Action onBack, System.Action onReturn, System.Func<System.Boolean> canContinue, System.Action<TransactionMail> onMailRequested, System.Action<core2.ID> onPdfRequested, core2.TransactionInformation transaction, System.Boolean readOnly, int theme = 0)
+        : base(onBack, onReturn, transaction, theme)
+    {
+        this.canContinue = canContinue;
+        this.OnMailRequested = onMailRequested;
+        this.onPdfRequested = onPdfRequested;
+        this.canSendMail = transaction.allowAssistance;
+        this.canOpenPdf = transaction.hasPDF;
+        this.isReadOnly = readOnly;
+    }
+
     /// <summary>
     /// Does nothing when no PDF handler was given; otherwise passes the transaction's PDF id.
     /// </summary>

@@ -24,6 +24,31 @@ partial class TransactionEditPanel : CategorisedTransactionBase
         this.mailRequested = pOnMail;
     }
 
+    private View bs;
+
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        base.PrepareView(inflater, v);
+        this.bs = v.FindViewById(Resource.Id.transaction_mail_confirmation);
+        v.FindViewById(Resource.Id.transaction_mail_send).Click += OnSendMailClicked;
+        v.FindViewById(Resource.Id.transaction_mail_close).Click += OnCloseClicked;
+        SetViewVisible(false);
+    }
+
+    /// <summary>
+    /// Keeps the mail and asks the user to confirm sending it.
+    /// </summary>
+    private void b(TransactionMail pMail)
+    {
+        this.mail = pMail;
+        SetViewVisible(true);
+    }
+
+    internal void ToggleCategory()
+    {
+        NotifyChecked();
+    }
+
     internal void SetViewVisible(bool visible)
     {
         this.bs.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
@@ -37,7 +62,7 @@ partial class TransactionEditPanel : CategorisedTransactionBase
     private void OnSendMailClicked(object sender, System.EventArgs args)
     {
         // The inner view is acted on before the mail callback is run.
-        this.bs.d();
+        SetViewVisible(false);
         this.mailRequested(this.mail);
     }
 }

@@ -61,6 +61,142 @@ internal abstract partial class TransactionHistoryBase :
     private int oldHeaderWhenOpened = -1;
 
     protected abstract string GetTitle();
+
+    /// <summary>
+    /// The search item of the options menu, once a subclass has one.
+    /// </summary>
+    protected virtual IMenuItem SearchPanel => null;
+
+    /// <summary>
+    /// The button that adds a payment from the history.
+    /// </summary>
+    protected Android.Views.View aq;
+
+    protected override void ManageData()
+    {
+    }
+
+    /// <summary>
+    /// Shows the months that hold transactions, or the empty state when none do.
+    /// </summary>
+    public virtual void ReloadData(AccountOrigin origin)
+    {
+        LoadMonthSegments();
+        if (HistoryGroups == null)
+        {
+            HistoryGroups = new HistoryData(Activity, MonthSegments, true);
+            HistoryList.SetAdapter(HistoryGroups);
+        }
+        else
+        {
+            HistoryGroups.ReplaceMonths(MonthSegments);
+        }
+        if (HasIncludedInfo)
+        {
+            ShowListView();
+        }
+        else
+        {
+            HideListView();
+        }
+    }
+
+    public virtual void PopulateLazyLoading(int pResultYear, int pResultMonth)
+    {
+        ReloadData(AccountOrigin.Automatic);
+    }
+
+    /// <summary>
+    /// Every month stays expanded, so a tap on its header does nothing.
+    /// </summary>
+    public bool OnGroupClick(ExpandableListView parent, View clickedView, int groupPosition, long id)
+    {
+        return true;
+    }
+
+    public void ReduceHeader(bool fullTransition = false)
+    {
+        expandableHeaderView.Visibility = ViewStates.Gone;
+    }
+
+    public void ExpandHeader(bool fullTransition = false)
+    {
+        expandableHeaderView.Visibility = ViewStates.Visible;
+    }
+
+    protected virtual void ShowMetaControls()
+    {
+        aq.Visibility = ViewStates.Visible;
+    }
+
+    public virtual void ShowHeaderInfos()
+    {
+        ContextualPanel.Visibility = ViewStates.Visible;
+    }
+
+    public virtual void HideListView()
+    {
+        HistoryList.Visibility = foldingView.Visibility = ViewStates.Gone;
+        transactionHistoryEmptyState.Visibility = ViewStates.Visible;
+        PrepareEmptyState();
+    }
+
+    protected virtual void PrepareEmptyState()
+    {
+    }
+
+    /// <summary>
+    /// The month shown at the given row of the list, or null past the last row.
+    /// </summary>
+    protected TransactionHistoryMonthData e(int position)
+    {
+        for (int group = 0; HistoryGroups != null && group < HistoryGroups.GroupCount; group++)
+        {
+            int rows = 1 + HistoryGroups.GetChildrenCount(group);
+            if (position < rows)
+            {
+                return HistoryGroups.GetMonth(group);
+            }
+            position -= rows;
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Shows the balance of the month at the top of the list, when the month shows balances.
+    /// </summary>
+    protected void l(Amount pSolde, bool pShowBalances)
+    {
+        PrimaryLabel.Text = pSolde?.GetPretty();
+        PrimaryLabel.Visibility = pShowBalances ? ViewStates.Visible : ViewStates.Invisible;
+    }
+
+    /// <summary>
+    /// Opens the detail of a transaction over the history; returns whether it opened.
+    /// </summary>
+    protected bool OpenContextualView(TransactionInformation pTransaction)
+    {
+        PFMCategorisedTransaction categorised = pTransaction as PFMCategorisedTransaction;
+        if (categorised != null)
+        {
+            transactionEditView = new TransactionEditView(null, CloseContextualView, Page.EnsureConnected, null, OnDetailsRequested, null, null, categorised, !Page.isTpp, Page.LastUpdated);
+            OpenContextualView(transactionEditView, false);
+        }
+        else
+        {
+            OpenContextualView(new TransactionDetailScreen(CloseContextualView, null, Page.EnsureConnected, null, OnDetailsRequested, pTransaction, Page.isTpp, GetHeaderHeight()), false);
+        }
+        return IsContextualOpen = ap_;
+    }
+
+    /// <summary>
+    /// Closes the open panel and then leaves the history.
+    /// </summary>
+    void i()
+    {
+        CloseContextualView();
+        smobile.Navigator.Pop();
+    }
     internal override bool HasNavigationBar => true;
 
     protected bool IsBusy
@@ -78,7 +214,7 @@ internal abstract partial class TransactionHistoryBase :
 
     public void HidePrimaryLabel()
     {
-        if (smobile.AppFlags.IsDebugMode)
+        if (smobile.configStore.IsDebugMode)
         {
             PrimaryLabel.Visibility = ViewStates.Invisible;
         }
@@ -92,7 +228,7 @@ internal abstract partial class TransactionHistoryBase :
 
     void ToggleDebugLabels(bool show)
     {
-        if (!smobile.AppFlags.IsDebugMode)
+        if (!smobile.configStore.IsDebugMode)
             return;
 
         SecondaryLabel.Visibility = show ? ViewStates.Invisible : ViewStates.Visible;
@@ -106,7 +242,7 @@ internal abstract partial class TransactionHistoryBase :
 
     void LoadMonthSegments()
     {
-        MonthSegments = Page.IsHistoryAvailable() ? Page.PopulateHistory.GetSegmentsWithTransactions() : null;
+        MonthSegments = Page.IsHistoryAvailable() ? new List<TransactionHistoryMonthData>(Page.TransactionHistory.records).GetSegmentsWithTransactions() : null;
     }
 
     /// <summary>
@@ -212,13 +348,13 @@ internal abstract partial class TransactionHistoryBase :
     /// </summary>
     protected Action GetRowAction(TransactionInformation pTransaction)
     {
-        if (pTransaction.operationNature == OperationNatureEnum.STANDING_ORDER)
+        if (pTransaction.IsStandingOrder())
         {
-            return new Action(q);
+            return () => smobile.Navigator.OpenRecurringPayments();
         }
-        if (pTransaction.operationNature == OperationNatureEnum.TRANSFER)
+        if (pTransaction.operationNature == OperationNatureEnum.OP_NATURE_VIR)
         {
-            return new Action(p);
+            return new Action(Page.OpenPaymentChain);
         }
         return null;
     }
@@ -278,7 +414,7 @@ internal abstract partial class TransactionHistoryBase :
         if (TryCloseContextualView())
             return;
 
-        Page.d(Account);
+        Page.CanRefresh();
     }
 
     void HandleCommunicationClicked(Account account)
@@ -359,7 +495,7 @@ internal abstract partial class TransactionHistoryBase :
 
     void OnMailSendClicked(object sender, EventArgs e)
     {
-        ar.d();
+        CloseContextualView();
         Page.a(selectedMail);
     }
 

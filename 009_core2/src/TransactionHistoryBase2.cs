@@ -12,6 +12,7 @@ internal abstract partial class TransactionHistoryBase2<T0> : SequentialPage<T0>
 where T0 : TransactionHistoryPageBase
 {
     public bool IsSearchBlocked { get; private set; } = false;
+    public bool IsSearchEnabled { get; private set; } = true;
     public IMenuItem SearchIcon { get; private set; }
     protected bool isQueryPending = false;
 
@@ -37,11 +38,50 @@ where T0 : TransactionHistoryPageBase
     protected override void ManageData() { }
     //METHODS
 
+    public void BlockSearchMode()
+    {
+        IsSearchEnabled = false;
+    }
+
+    public void UnblockSearchMode()
+    {
+        IsSearchEnabled = true;
+    }
+
+    public void OpenAdvancedSearch(IFinSitHistorySearchQuery pQuery)
+    {
+        advancedSearchView = new AdvancedSearchView(CloseContextualView, pQuery, Page.CurrentAccount.id.key);
+        OpenContextualView(advancedSearchView, false);
+        isQueryPending = true;
+    }
+
+    public void SoldeChanged(Amount pNewAmount)
+    {
+        textViewOngoingBalance.Text = pNewAmount.GetPretty();
+    }
+
+    /// <summary>
+    /// Opens the account's information over the history; returns whether it opened.
+    /// </summary>
+    private bool HasInformationModalOpen()
+    {
+        pageAccountInformationAdapter = Page.CurrentAccount.IsCreditCard() ? (SwitchablePageBase)new CreditCardInformationScreen(CloseContextualView) : new AccountInformationView(CloseContextualView, OpenAccountInformation, Page.CurrentAccount);
+        OpenContextualView(pageAccountInformationAdapter, false);
+        return ap_;
+    }
+
+    private void RefreshView()
+    {
+        bool hasData = monthAdapter.HasData;
+        transactionList.Visibility = hasData ? ViewStates.Visible : ViewStates.Gone;
+        emptyLabel.Visibility = hasData ? ViewStates.Gone : ViewStates.Visible;
+    }
+
     internal void UpdateSearchItemsVisibility(bool pShouldShow)
     {
         // The user-actions item is shown only when search items are visible and at least one user
         // action exists.
-        ukp.SetVisible(pShouldShow && Page.UserActions != null && Page.UserActions.Length > 0);
+        ActionMenuItem.SetVisible(pShouldShow && Page.UserActions != null && Page.UserActions.Length > 0);
         SearchIcon.SetVisible(pShouldShow);
     }
 
@@ -56,7 +96,7 @@ where T0 : TransactionHistoryPageBase
     {
         // The empty and progress label swap runs only in debug mode; in other builds this method
         // does nothing.
-        if (!core2.smobile.AppFlags.IsDebugMode)
+        if (!core2.smobile.configStore.IsDebugMode)
             return;
 
         progressLabel.Visibility = pRenderVisible ? ViewStates.Invisible : ViewStates.Visible;
@@ -117,7 +157,7 @@ where T0 : TransactionHistoryPageBase
     private void OpenAccountInformation(core2.Account pAmount)
     {
         CloseContextualView();
-        core2.smobile.Navigator.OpenCommunication(new core2.ID(Application.Context.Resources.GetString(Resource.String.modal_ifinaccountinformation_type_id), 2), new List<core2.ID>() { pAmount.id }, new RedirectionState(InvokationSource.sitfin_redirect, RedirectionTarget.none, null));
+        core2.smobile.Navigator.OpenCommunication(new core2.ID(CoreRes.Code_330002, 2), new List<core2.ID>() { pAmount.id }, new RedirectionState(InvokationSource.sitfin_redirect, RedirectionTarget.none, null));
     }
 
     private void OpenResolutionModal(core2.ID callId)
@@ -132,13 +172,13 @@ where T0 : TransactionHistoryPageBase
 
     internal override void SearchButtonWasPressed()
     {
-        searchFragment.c();
-        ukp.SetVisible(false);
+        searchFragment.ReceiveActionButton();
+        ActionMenuItem.SetVisible(false);
     }
 
     public IFinSitHistorySearchQuery NewQuery()
     {
-        return Page.GetNewSearchQueryObject();
+        return Page.CanNavigateTo();
     }
 
     public bool ExecuteQuery(IFinSitHistorySearchQuery pQuery)

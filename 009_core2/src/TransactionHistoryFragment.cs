@@ -1,6 +1,5 @@
 using Android.Animation;
-using Android.Opengl;
-using arc = core.comcore;
+using arc = core2.comcore;
 using Android.Support.V4.View;
 using Android.Support.V4.Widget;
 using Android.Support.V7.Widget;
@@ -13,9 +12,9 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   private long lastPosition = -1;
   private readonly int maxMonths = 7;
   /// <summary>
-  /// Flag-dependent number of months shown, one fewer than the default when AppFlags.ez is set.
+  /// Flag-dependent number of months shown, one fewer than the default when AppSettings.af is set.
   /// </summary>
-  private readonly int visibleMonths = AppFlags.ez ? 5 : 6;
+  private readonly int visibleMonths = core2.smobile.AppSettings.af ? 5 : 6;
   private Android.Widget.RelativeLayout balanceHeaderLayout;
   private Android.Widget.ImageView[] statusIcons;
   private Android.Widget.TextView[] statusLabels;
@@ -96,7 +95,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   private void UpdateMiaViews(bool isMiaInactive)
   {
     // With this setting off, both containers keep whatever visibility they already had.
-    if (!core.smobile.AppSettings.af)
+    if (!core2.smobile.AppSettings.af)
       return;
     this.miaActivationContainer.Visibility = isMiaInactive ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
     this.miaCategoriesContainer.Visibility = isMiaInactive ? Android.Views.ViewStates.Gone : Android.Views.ViewStates.Visible;
@@ -114,7 +113,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
 
   private void OnIncomesExpensesClicked(object sender, EventArgs e)
   {
-    core.smobile.Navigator.OpenPFMIncomesExpenses(new RedirectionState(InvokationSource.history_redirect, RedirectionTarget.pfm_categories, null));
+    core2.smobile.Navigator.OpenPFMIncomesExpenses(new RedirectionState(InvokationSource.history_redirect, RedirectionTarget.pfm_categories, null));
   }
 
   public override void OnCreateOptionsMenu(Android.Views.IMenu menu, Android.Views.MenuInflater inflater)
@@ -141,6 +140,26 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
 
   public Android.Views.IMenuItem SearchIcon { get; private set; }
 
+  protected override Android.Views.IMenuItem SearchPanel => this.SearchIcon;
+
+  public bool IsSearchEnabled { get; private set; } = true;
+
+  public void BlockSearchMode()
+  {
+    this.IsSearchEnabled = false;
+  }
+
+  public void UnblockSearchMode()
+  {
+    this.IsSearchEnabled = true;
+  }
+
+  public void OpenAdvancedSearch(IFinSitHistorySearchQuery pQuery)
+  {
+    this.advancedSearch = new AdvancedSearchView(this.CloseAndResetSearch, pQuery, this.Account.id.key);
+    this.OpenContextualView(this.advancedSearch, false);
+  }
+
   private bool IsSearchAvailable()
   {
     // Search requires an account, a non-TPP page, a searchable account, and an account that is not
@@ -161,7 +180,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
 
   internal override void SearchButtonWasPressed()
   {
-    this.searchFragment.c();
+    this.searchFragment.ReceiveActionButton();
     SearchPanel.SetVisible(false);
   }
 
@@ -214,7 +233,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   {
     base.ReloadData(origin);
     // MIA counts as inactive for every status other than ACTIV.
-    this.UpdateMiaViews(this.Page.PopulateHistory.miaStatusOfAccount != MiaAccountStatusEnum.ACTIV);
+    this.UpdateMiaViews(this.Page.TransactionHistory.miaStatusOfAccount != MiaAccountStatusEnum.ACTIV);
   }
 
   public override void BlockForAction(int pAction)
@@ -281,7 +300,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
 
   private void OnSwitchClicked(object sender, EventArgs e)
   {
-    this.r.d();
+    this.CloseContextualView();
     this.viewSwitcher.ShowNext();
   }
 

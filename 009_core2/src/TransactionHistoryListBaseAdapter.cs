@@ -45,6 +45,21 @@ internal sealed class TransactionHistoryListBaseAdapter : Android.Widget.BaseAda
 
 	private readonly int rowOffset;
 
+	public TransactionHistoryListBaseAdapter(Android.App.Activity pActivity)
+	{
+		activity = pActivity;
+	}
+
+	public override View GetView(int position, View convertView, ViewGroup parent)
+	{
+		View row = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.transaction_history_row, null);
+		core2.TransactionInformation transaction = Items[position];
+		row.FindViewById<TextView>(Resource.Id.transaction_history_row_title).Text = transaction.beneficiary?.name;
+		row.FindViewById<TextView>(Resource.Id.transaction_history_row_subtitle).Text = transaction.communication;
+		row.FindViewById<TextView>(Resource.Id.transaction_history_row_amount).Text = transaction.solde?.GetPretty();
+		return row;
+	}
+
 	/// <summary>
 	/// Rows do not go through GetItem or GetItemId: they always return null and 0.
 	/// </summary>

@@ -5,7 +5,7 @@ using Android.Widget;
 using System.Collections.Generic;
 using System.Linq;
 
-internal sealed partial class HistoryData : atl
+internal sealed partial class HistoryData : ExpandableListAdapterBase
 {
 	/// <summary>
 	/// Determines if we are currently filtering elements or not.
@@ -123,6 +123,36 @@ internal sealed partial class HistoryData : atl
 		}
 	}
 
+	public override Android.Views.View GetChildView(int groupPosition, int childPosition, bool isLastChild, Android.Views.View convertView, Android.Views.ViewGroup parent)
+	{
+		if (convertView == null)
+		{
+			convertView = HostActivity.LayoutInflater.Inflate(Resource.Layout.transaction_history_row, null);
+			convertView.Tag = new TransactionHistoryViewHolder
+			{
+				TitleText = convertView.FindViewById<TextView>(Resource.Id.transaction_history_row_title),
+				SubtitleText = convertView.FindViewById<TextView>(Resource.Id.transaction_history_row_subtitle),
+				AmountText = convertView.FindViewById<TextView>(Resource.Id.transaction_history_row_amount),
+				icon = convertView.FindViewById<ImageView>(Resource.Id.transaction_history_row_icon)
+			};
+		}
+		TransactionHistoryViewHolder holder = (TransactionHistoryViewHolder)convertView.Tag;
+		core2.TransactionInformation transaction = Items[groupPosition].transactionData[childPosition];
+		holder.TitleText.Text = transaction.beneficiary?.name;
+		holder.SubtitleText.Text = transaction.communication;
+		holder.AmountText.Text = transaction.solde?.GetPretty();
+		holder.HideIcon();
+		return convertView;
+	}
+
+	/// <summary>
+	/// The position of the given month in the list, or -1 when it is not shown.
+	/// </summary>
+	public int b(int pYear, int pMonth)
+	{
+		return Items.FindIndex(new MonthMatcher { Year = pYear, Month = pMonth }.MatchesMonth);
+	}
+
 	public core2.TransactionHistoryMonthData GetMonth(int position)
 	{
 		return Items[position];
@@ -215,6 +245,27 @@ internal sealed partial class HistoryData : atl
 		if (result.Count <= 0)
 		{
 			return null;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Keeps the transactions of the month that match every filter.
+	/// </summary>
+	private static core2.TransactionHistoryMonthData j(core2.TransactionHistoryMonthData month, System.Collections.Generic.List<string> filters)
+	{
+		core2.TransactionHistoryMonthData result = month;
+		foreach (string filter in filters)
+		{
+			core2.TransactionHistoryMonthData filtered = FilterTransactions(result, filter);
+			if (filtered == null)
+			{
+				return null;
+			}
+			filtered.year = month.year;
+			filtered.month = month.month;
+			filtered.count = filtered.transactionData.Length;
+			result = filtered;
 		}
 		return result;
 	}

@@ -70,6 +70,22 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
         return ok;
     }
     
+    private void ExecuteTextQuery(core2.wsTransactionHistorySearchIn query)
+    {
+        query.accountID = CurrentProduct.id;
+        this.CreateServiceCall<core2.wsTransactionHistorySearchIn, core2.wsTransactionHistorySearchOut>()
+        .SetStartAction((sctx, handler) => core2.smobile.comcore.wsTransactionHistorySearch(sctx, query, handler))
+        .SetSuccessHandler((request, response) => this.View.PopulateTextsearch(response.transactions, response.tooManyResults))
+        .SetBusinessErrorsHandler(null)
+        .Run();
+    }
+
+    private void RePopulate(core2.wsTransactionHistoryIn request, core2.wsTransactionHistoryOut response)
+    {
+        HandleTransactionDataResponse(response);
+        this.View.ReloadData(AccountOrigin.Automatic);
+    }
+
     private void OnHistoryPageLoaded(core2.wsTransactionHistoryIn request, core2.wsTransactionHistoryOut response)
     {        
         // A response can arrive after the screen is destroyed; it is dropped so the view is not
@@ -145,7 +161,7 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
     {
         // The loop body always returns, so it runs at most once and acts as an if: with no
         // connection an alert is shown and false returned.
-        while (!core2.smobile.eventRouter.b())
+        while (!core2.smobile.eventRouter.IsSessionActive())
         {
             core2.smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(90708), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(90794), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(90756), core2.Dict.Main), null);
             return false;
@@ -155,7 +171,7 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
     
     public bool CanShowAccount(core2.ID router)
     {
-        return this.r(router, View);
+        return this.InvokeDocument(router, View);
     }
     
     public void OnDataRefreshed()

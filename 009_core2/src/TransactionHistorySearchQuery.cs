@@ -49,6 +49,11 @@ internal class TransactionHistorySearchQuery : IFinSitHistorySearchQuery
 
 	private bool advanced;
 
+	static TransactionHistorySearchQuery()
+	{
+		LatestDate = DateTime.Today;
+	}
+
 	public string rawQuery
 	{
 		get
@@ -167,6 +172,46 @@ internal class TransactionHistorySearchQuery : IFinSitHistorySearchQuery
 		{
 			advanced = value;
 		}
+	}
+
+	/// <summary>
+	/// Builds the service request from the typed text and the advanced criteria. Amounts that do
+	/// not parse, a minimum above the maximum or a start after the end fail the build.
+	/// </summary>
+	public bool tryBuild()
+	{
+		double from = NoValue;
+		double to = NoValue;
+		bool hasFrom = !string.IsNullOrEmpty(minValue);
+		bool hasTo = !string.IsNullOrEmpty(maxValue);
+		bool hasStart = IsWithinRange(start);
+		bool hasEnd = IsWithinRange(End);
+		if ((hasFrom && !TryParseAmount(minValue, out from)) || (hasTo && !TryParseAmount(maxValue, out to)) || (hasFrom && hasTo && from > to) || (hasStart && hasEnd && start > End))
+		{
+			error = TranslationExtensions.Translate("search.error.invalidCriteria", Dict.Main);
+			return false;
+		}
+		isAdvanced = hasFrom || hasTo || hasStart || hasEnd || isCredit || isDebit;
+		query = new wsTransactionHistorySearchIn
+		{
+			query = rawQuery,
+			isCredit = isCredit,
+			isDebit = isDebit,
+			fromAmount = from,
+			fromAmountSpecified = hasFrom,
+			fromAmountSpecified1 = hasFrom,
+			toAmount = to,
+			toAmountSpecified = hasTo,
+			toAmountSpecified1 = hasTo,
+			fromDate = start,
+			fromDateSpecified = hasStart,
+			fromDateSpecified1 = hasStart,
+			toDate = End,
+			toDateSpecified = hasEnd,
+			toDateSpecified1 = hasEnd
+		};
+		error = null;
+		return true;
 	}
 
 	/// <summary>

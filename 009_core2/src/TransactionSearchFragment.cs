@@ -5,10 +5,10 @@ using System.Web;
 using Android.Views;
 using Android.Widget;
 
-internal class TransactionSearchFragment : ayz
+internal class TransactionSearchFragment : BaseSearchComponent
 {
     private ISearchHost host;
-    private blr resultsAdapter;
+    private TransactionHistoryListBaseAdapter resultsAdapter;
     private core2.IFinSitHistorySearchQuery query;
     private Android.Widget.ViewSwitcher switcher;
     private Android.Views.View overlay;
@@ -19,6 +19,15 @@ internal class TransactionSearchFragment : ayz
     {
         this.host = searchHost;
         return;
+    }
+
+    protected override void PrepareResultsListing(Android.Views.View parent)
+    {
+        base.PrepareResultsListing(parent);
+        this.query = this.host.NewQuery();
+        this.resultsAdapter = new TransactionHistoryListBaseAdapter((Android.App.Activity)this.i);
+        this.resultListing.Adapter = this.resultsAdapter;
+        this.resultListing.ItemClick += (sender, e) => this.host.ResultSelected(this.results[e.Position]);
     }
 
     protected override void PrepareSearchLoader(Android.Views.View parent)

@@ -12,6 +12,7 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
     TransactionEditPanel contextualView;
     int categoriesOffset, firstElementOffset;
     TextView expensesLabel, expensesAmount, expensesPct;
+    TextView incomesAmount, incomePct;
     ImageView indicator;
     bool displayBudgetContext;
     View progressBar;
@@ -26,21 +27,21 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
 
     protected override void RestoreListViewState()
     {
-        if (listView == null)
+        if (lstTransactions == null)
         {
             return;
         }
 
         // Posted so the sticky header is computed after the list has laid out its restored rows.
-        listView.Post(UpdateStickyHeaderState);
-        _stateRestorer?.OnRestore(listView);
+        lstTransactions.Post(UpdateStickyHeaderState);
+        saver?.OnRestore(lstTransactions);
     }
 
     public override void OnPause()
     {
-        if (_stateRestorer != null)
+        if (saver != null)
         {
-            _stateRestorer.OnSave(listView);
+            saver.OnSave(lstTransactions);
         }
 
         base.OnPause();
@@ -60,15 +61,15 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
         // exist by this point.
         if (contextualView.IsRemoving)
         {
-            ChangeDisplayMode(DisplayMode.Accepted, Title, true);
+            SetHeader(DisplayMode.Accepted, Title, true);
         }
 
-        Host.RefreshParentData();
+        Container.RefreshParentData();
     }
 
     public void ApplyCategory(PFMCategoryEnum category)
     {
-        contextualView.AddCategory(category);
+        contextualView.e(category);
     }
 
     public void RefreshContent()
@@ -79,7 +80,7 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
     internal void ShowMonth(List<PFMCategorisedTransactionsForMonth> categorisedTransactions, DateTime currentMonth)
     {
         categoriesProcess.SetMonths(categorisedTransactions);
-        (listView as ExpandableListView).ExpandGroup(categoriesProcess.FindMonthIndex(currentMonth));
+        (lstTransactions as ExpandableListView).ExpandGroup(categoriesProcess.FindMonthIndex(currentMonth));
     }
 
     void listView_scrollstate_changed(object sender, AbsListView.ScrollStateChangedEventArgs e)
@@ -87,7 +88,7 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
         // Once scrolling stops, the list snaps so the item at firstElementOffset sits at the top.
         if (e.ScrollState == ScrollState.Idle)
         {
-            listView.Post(ScrollToFirstElement);
+            lstTransactions.Post(ScrollToFirstElement);
         }
     }
 
@@ -98,19 +99,19 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
         if (categorisedTransactions != null && categorisedTransactions.Count > firstVisibleItem)
         {
             string label = DateTimeExtensions.ToMonthYearName(categorisedTransactions[firstVisibleItem].yearMonth);
-            ExpensesLabel.Text = categorisedTransactions[firstVisibleItem].totalExpensesAmount?.GetPretty();
-            ExpensesPct.Text = TranslationExtensions.TranslateFormat(StringTable.GetString(118225), new[] { StringTable.GetString(117291), string.Empty });
+            expensesAmount.Text = categorisedTransactions[firstVisibleItem].totalExpensesAmount?.GetPretty();
+            expensesPct.Text = TranslationExtensions.TranslateFormat(StringTable.GetString(118225), new[] { StringTable.GetString(117291), string.Empty });
             expensesLabel.Text = label;
 
             Amount amount = categorisedTransactions[firstVisibleItem].totalIncomesAmount;
-            IncomesAmount.Text = amount?.GetPretty();
+            incomesAmount.Text = amount?.GetPretty();
             incomePct.Text = TranslationExtensions.TranslateFormat(StringTable.GetString(117294), new[] { StringTable.GetString(117291), string.Empty });
         }
     }
 
     void ExcludeTransaction(ID transactionID)
     {
-        Host.Page.ExcludeTransaction(transactionID);
+        Container.Page.ExcludeTransaction(transactionID);
     }
 
     /// <summary>
@@ -121,11 +122,12 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
     {
         switch (ti.operationNature)
         {
-            case OperationNatureEnum.StandingOrder:
-                return OpenStandingOrder;
+            case OperationNatureEnum.OP_NATURE_OPE:
+            case OperationNatureEnum.OP_NATURE_DOM:
+                return () => smobile.Navigator.OpenRecurringPayments();
 
-            case OperationNatureEnum.TransferIn:
-                return OpenTransaction;
+            case OperationNatureEnum.OP_NATURE_VIR:
+                return () => smobile.Navigator.BuildPaymentChain().InvokeWithCallback(false, null);
 
             default:
                 return null;
@@ -136,18 +138,42 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
     {
     }
 
+    protected override void OnScroll(object sender, AbsListView.ScrollEventArgs e)
+    {
+        UpdateStickyHeaderState();
+    }
+
+    internal void Populate(List<PFMCategorisedTransactionsForMonth> pTransactionsByMonth)
+    {
+        categorisedTransactions = pTransactionsByMonth;
+        categoriesProcess.SetMonths(pTransactionsByMonth);
+        BindData();
+    }
+
+    /// <summary>
+    /// Leaves any open transaction and shows the list from its top.
+    /// </summary>
+    internal void Reset()
+    {
+        if (contextualView != null)
+        {
+            ExitContextualMode(false);
+        }
+        lstTransactions?.SetSelection(0);
+    }
+
     void UpdateStickyHeaderState()
     {
         // The flat first visible position is converted to a packed position so its group index
         // selects the month shown in the header.
-        long position = (listView as ExpandableListView).GetExpandableListPosition(listView.FirstVisiblePosition);
+        long position = (lstTransactions as ExpandableListView).GetExpandableListPosition(lstTransactions.FirstVisiblePosition);
         RefreshHeader(ExpandableListView.GetPackedPositionGroup(position));
     }
 
     void ScrollToFirstElement()
     {
         // Scrolls over 100 ms and aligns the target row flush with the top edge.
-        listView.SmoothScrollToPositionFromTop(firstElementOffset, 0, 100);
+        lstTransactions.SmoothScrollToPositionFromTop(firstElementOffset, 0, 100);
     }
 
     void SearchBarClose_Click(object sender, EventArgs e)

@@ -48,7 +48,7 @@ internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensi
         var trans = tby.Transactions[e.ChildPosition];
         // The view is hidden while the transaction detail is open as a contextual view; closing
         // that view goes through CloseContextualView.
-        af.Visibility = Android.Views.ViewStates.Invisible;
+        transactionList.Visibility = Android.Views.ViewStates.Invisible;
         OpenContextualView(new PensionTransactionView(trans, CloseContextualView), false);
     }
 
@@ -86,12 +86,32 @@ internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensi
 
     private void PrimaryButton_Click(object sender, EventArgs e)
     {
-        b();
+        OpenInformationModal();
     }
 
     private void SecondaryButton_Click(object sender, EventArgs e)
     {
-        c();
+        CloseContextualView();
+    }
+
+    /// <summary>
+    /// Opens the account's information over the movements and asks for its data.
+    /// </summary>
+    public void OpenInformationModal()
+    {
+        m_AccountMetaInformationPage = new AccountInformationView(CloseContextualView, null, Page.CurrentAccount);
+        OpenContextualView(m_AccountMetaInformationPage, false);
+        Page.LoadAccountInformation();
+    }
+
+    public void PopulateLazyLoading(int year)
+    {
+        SetDataLoaded();
+    }
+
+    public void PopulateFilteredData()
+    {
+        SetDataLoaded();
     }
 
     private void HideAccountMetaInformation()

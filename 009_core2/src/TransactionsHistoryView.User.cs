@@ -62,6 +62,11 @@ class BankGroupMap<T> : Dictionary<core2.OBBankGroupInfo, IEnumerable<T>>
 		return base.Keys.ElementAt(pIndex);
 	}
 
+	public T GetElementAt(int pGroupIndex, int pIndex)
+	{
+		return base[GetGroupAt(pGroupIndex)].ElementAt(pIndex);
+	}
+
 	public int GetGroupSize(int pIndex)
 	{
 		if(pIndex >= base.Count)

@@ -62,7 +62,7 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
 
     private void OnTransactionClicked(object sender, Android.Widget.ExpandableListView.ChildClickEventArgs args)
     {
-        args.Handled = this.g(base.Page.CategorisedTransactions[args.GroupPosition].transactions[args.ChildPosition], base.Page.CategorisedTransactions[args.GroupPosition].yearMonth);
+        args.Handled = this.OpenEditPanel(base.Page.CategorisedTransactions[args.GroupPosition].transactions[args.ChildPosition], base.Page.CategorisedTransactions[args.GroupPosition].yearMonth);
     }
 
     internal void ResetContextualPanel(bool pReload)
@@ -107,13 +107,39 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
         // transaction this returns null.
         if (transaction.operationNature == OperationNatureEnum.savingGoalWithdrawal)
         {
-            return new System.Action(this.o);
+            return new System.Action(this.OpenSavingGoals);
         }
         if (transaction.operationNature == OperationNatureEnum.depositOnSaving)
         {
-            return new System.Action(this.n);
+            return new System.Action(this.OpenSavingGoals);
         }
         return null;
+    }
+
+    private void OpenSavingGoals()
+    {
+        core2.smobile.Navigator.RedirectToPFMDashboard(new RedirectionState(InvokationSource.direct_access, RedirectionTarget.none, null));
+    }
+
+    /// <summary>
+    /// Opens the categorised transaction in the edit panel; returns whether it opened.
+    /// </summary>
+    private bool OpenEditPanel(TransactionInformation pTransaction, System.DateTime pYearMonth)
+    {
+        this.selectedTransaction = pTransaction as PFMCategorisedTransaction;
+        if (this.selectedTransaction == null || this.isPanelOpen)
+        {
+            return false;
+        }
+        this.editPanel = new TransactionEditPanel(this.ResetContextualPanel, this.CloseContextualView, null, null, this.OpenTransaction, null, null, this.selectedTransaction, true, pYearMonth);
+        this.OpenContextualView(this.editPanel, false);
+        return this.isPanelOpen = this.ap_;
+    }
+
+    public void ReloadData(AccountOrigin origin)
+    {
+        this.monthsAdapter.SetMonths(new System.Collections.Generic.List<core2.PFMCategorisedTransactionsForMonth>(base.Page.CategorisedTransactions));
+        this.UpdateMonthHeader(0);
     }
 
     public void PopulateTransactionsLazyLoading(System.DateTime yearMonth)

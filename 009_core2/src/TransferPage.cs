@@ -35,9 +35,36 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 	{
 	}
 
+	private BottomSheetPage ar_;
+
 	public void Refresh()
 	{
-		b();
+		ManageNote();
+		ManageValueDate();
+	}
+
+	/// <summary>
+	/// Closes the payment's sheet, so the transfer can be edited again.
+	/// </summary>
+	public void Reset()
+	{
+		ar_?.Dismiss();
+		ar_ = null;
+	}
+
+	public void DisplayBottomSheet(PaymentAnimationState pState, string pTitle, string pDescription, string pNewsCenterMessage)
+	{
+		if (ar_ == null)
+		{
+			ar_ = new PaymentAnimationSheet(Page.Done);
+			ar_.Show(FragmentManager, BottomSheetPage.BottomSheetTag);
+		}
+		new PaymentSubmitter { page = this, paymentState = pState, field1 = pTitle, field2 = pDescription, field3 = pNewsCenterMessage }.Submit();
+	}
+
+	public void DisplayRequestShareBottomSheet(PaymentRequestLinks pLinks)
+	{
+		core2.smobile.Navigator.PayconiqShareRequest(Page.Navigation, pLinks, false);
 	}
 
 	public void DisplayLoadedAnimation()
@@ -52,7 +79,7 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 	{
 		// The account picker's callback decides whether the chosen account is taken; the picker
 		// only ever lists send accounts here.
-		new AccountPickerViewModel(AccountType.SEND, new Func<AccountChangeArgs, bool>(f), new ItemListPage()).InvokeNavigation(false);
+		new AccountPickerViewModel(AccountType.SEND, new Func<AccountChangeArgs, bool>(OnAccountPicked), new ItemListPage()).InvokeNavigation(false);
 	}
 
 	private void OnNoteChanged(EditText input)
@@ -86,12 +113,25 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 
 	private void OnDateClicked(object sender, EventArgs e)
 	{
-		new DatePickerModal(Page.CreatedAt, new Func<DateChangeArgs, bool>(m), new DateSelectionOptions(false)).InvokeNavigation(true);
+		new DatePickerModal(Page.CreatedAt, new Func<DateChangeArgs, bool>(OnDatePicked), new DateSelectionOptions(false)).InvokeNavigation(true);
+	}
+
+	private bool OnAccountPicked(AccountChangeArgs args)
+	{
+		Page.Account = new PayconiqAccount { Name = args.entry.Title, Amount = args.entry.Amount, Iban = args.entry.Subtitle };
+		return true;
+	}
+
+	private bool OnDatePicked(DateChangeArgs args)
+	{
+		Page.CreatedAt = args.date;
+		ManageValueDate();
+		return true;
 	}
 
 	public void DisplayValidateButton()
 	{
-		al.UnlockedExectued();
+		ActionContainer.Visibility = ViewStates.Visible;
 	}
 
 	/// <summary>
@@ -127,7 +167,7 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 			var animationSheet = page.ar_ as PaymentAnimationSheet;
 			if (animationSheet != null)
 			{
-				animationSheet.b(paymentState, field1, field2, field3);
+				animationSheet.SetPaymentAnimationState(paymentState, field1, field2, field3);
 			}
 
 			var cancelSheet = page.ar_ as PaymentAnimationSheet;

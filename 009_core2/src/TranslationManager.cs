@@ -204,6 +204,11 @@ internal abstract class TranslationManager : ControllerBase
         }
     }
 
+    public string ConvertToString(string pValue, DecimalFormat pDecimalFormat)
+    {
+        return this.FormatAmount(double.Parse(pValue, CultureInfo.InvariantCulture), pDecimalFormat);
+    }
+
     private string FormatTwoDecimals(double pValue)
     {
         this.culture.NumberFormat.CurrencyDecimalDigits = 2;

@@ -15,10 +15,10 @@ internal partial class TranslationsPage : ScreenBase3<IPageHost>, IScreen, core2
 
         // Translations are loaded only when not cached; after that, the page is populated and
         // marked as loaded.
-        if (smobile.h.dd == null) {
+        if (smobile.NumberFormatter.Translations == null) {
             // Cargamos las traducciones y guardamos el resultado
             CreateServiceCall<rsPublicRequest, rsOoWordBookOut>()
-             .SetStartAction((c, rh) => smobile.comcore.rsGetOoWordBook(c, smobile.d.GetAppLineCode(), rh))
+             .SetStartAction((c, rh) => smobile.comcore.rsGetOoWordBook(c, smobile.ApiUrls.GetAppLineCode(), rh))
              .SetSuccessHandler(OnWordBookLoaded)
              .SetBusinessErrorsHandler(null)
              .Run();
@@ -27,6 +27,26 @@ internal partial class TranslationsPage : ScreenBase3<IPageHost>, IScreen, core2
             // view reads them.
             StepPopulate();
             SetDataLoaded();
+        }
+    }
+
+    private void OnWordBookLoaded(rsPublicRequest pRequest, rsOoWordBookOut pResponse) {
+        smobile.NumberFormatter.Translations = pResponse.Translations;
+        StepPopulate();
+        SetDataLoaded();
+    }
+
+    /// <summary>
+    /// Each of the presentation steps takes its texts from the onboarding word book.
+    /// </summary>
+    private void StepPopulate() {
+        for (int i = 0; i < presentationItems.Length; i++) {
+            string step = "OoPresentation" + (i + 1);
+            presentationItems[i] = new OoPresentationItem {
+                StepTitle = TranslationExtensions.Translate(step + "StepTitle", Dict.Oo),
+                Title = TranslationExtensions.Translate(step + "Title", Dict.Oo),
+                Text = TranslationExtensions.Translate(step + "Text", Dict.Oo)
+            };
         }
     }
 

@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Util;
 using Android.Widget;
 using core2;
-using TextField = core2.TextField;
 using View = Android.Views.View;
 
 internal abstract class TypedSearchPageContainer<T> : SearchPageContainer where T : BasePresenter

@@ -2,7 +2,6 @@ using System.IO;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
-using Android.Media;
 using Android.Net;
 using Android.OS;
 using Android.Provider;

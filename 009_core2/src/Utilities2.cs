@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Net;
 using core2;
-using core2.smobile;
+using static core2.smobile;
 using System.Text;
 using System.Globalization;
 using Newtonsoft.Json;
@@ -42,7 +42,7 @@ static class Utilities2 {
     }
 
     public static string ToRoundedString(this double value, int precision = 2) {
-        return value.ToString(string.Format(StringTable.GetString(28213), precision), NumberFormatter.c);
+        return value.ToString(string.Format(StringTable.GetString(28213), precision), NumberFormatter.Culture);
     }
 
     public static string FormatRelativeDate(string value, RelativeDate relativeDate = RelativeDate.ServerNow) {

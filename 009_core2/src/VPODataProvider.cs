@@ -391,7 +391,7 @@ internal sealed partial class PackageSelectionPage :
 		.SetStartAction(delegate(ServiceContext pContext, comcore.comcoreResultHandler<wsVPOGetProductPackagesIn, wsVPOGetProductPackagesOut> pHandler) {
 		     smobile.comcore.wsVPOGetProductPackages(pContext, this.ProductType, pHandler);
 		 })
-		.SetSuccessHandler(a)
+		.SetSuccessHandler(RePopulate)
 		.SetBusinessErrorsHandler(null)
 		.Run();
 	}
@@ -430,6 +430,27 @@ internal sealed partial class PackageSelectionPage :
 		return true;
 	}
 	
+	/// <summary>
+	/// One card per package; picking a card picks its package.
+	/// </summary>
+	private void b(wsVPOGetProductPackagesOut pResponse) {
+		this.PrimaryItems = (pResponse.packages ?? new VPOProduct[0]).Select(package => (ListItem)new ProductCardWrapperItem() {
+			Card = new ProductCardDataItem() {
+				Id = package.id,
+				Brand = package.label,
+				Description = package.description,
+				Currency = package.fees?.ToFeesText(),
+				Tags = package.infoListing,
+				OnSelect = id => {
+					this.SelectedId = id;
+					this.SelectedCode = package.codePackage;
+					this.SelectedPackage = package.label;
+					this.NotifyPicked();
+				},
+			},
+		}).ToList();
+	}
+	
 	public void NotifyPicked() {
 		this.delegate_OnPackagePicked(new PackagePickedArgs(this.SelectedId, this.SelectedCode, this.IsPackageUpgrade, this.SelectedPackage));
 	}
@@ -439,7 +460,7 @@ internal sealed partial class PackageSelectionPage :
 		// Uses the base class IsBusy, not the package type property of the same name on this
 		// class.
 		if (base.IsBusy) {
-			this.f();
+			this.NotifyPicked();
 		}
 	}
 	

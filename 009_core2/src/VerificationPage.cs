@@ -20,7 +20,7 @@ class VerificationPage : WizardStepScreen<ProfessionalInfoPage>, IPageContext, I
         base.BlockForAction(pAction);
         if (pAction == 1)
         {
-            UpdateActionState(true, false, true);
+            ToggleActionLoader(true, false, true);
         }
     }
 
@@ -32,7 +32,7 @@ class VerificationPage : WizardStepScreen<ProfessionalInfoPage>, IPageContext, I
         base.UnblockForAction(pAction, pSuccess);
         if (pAction == 1)
         {
-            UpdateActionState(false, true, false);
+            ToggleActionLoader(false, true, false);
         }
     }
 

@@ -63,20 +63,6 @@ internal class DetailViewHolder : TitleValueRowHolder
 	}
 }
 
-internal class IconLabelViewHolder : RecyclerView.ViewHolder
-{
-	public TextView Title;
-
-	public ImageView Icon;
-
-	public IconLabelViewHolder(View itemView)
-		: base(itemView)
-	{
-		Title = itemView.FindViewById<TextView>(2131298591);
-		Icon = itemView.FindViewById<ImageView>(2131297230);
-	}
-}
-
 /// <summary>
 /// Adds a subtitle and a badge to the icon and title holder; either is null when the layout lacks
 /// it.

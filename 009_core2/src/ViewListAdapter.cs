@@ -5,6 +5,32 @@ using Android.Widget;
 partial class ViewListAdapter : BaseAdapter<View>
 {
     private Android.App.Activity activity;
+    private System.Collections.Generic.List<TextView> views = new System.Collections.Generic.List<TextView>();
+
+    public ViewListAdapter(Android.App.Activity pActivity)
+    {
+        activity = pActivity;
+    }
+
+    private void SetViews(System.Collections.Generic.List<TextView> pViews)
+    {
+        views = pViews ?? new System.Collections.Generic.List<TextView>();
+    }
+
+    /// <summary>
+    /// Adds a row showing the item's text (a link shows its label) and refreshes the list.
+    /// </summary>
+    public void AddItem(RotatorItem pItem)
+    {
+        views.Add(new TextView(activity) { Text = (pItem as RotatorTextItem)?.Text ?? (pItem as RotatorLinkItem)?.Label });
+        NotifyDataSetChanged();
+    }
+
+    public void AddItems(RotatorItem[] pItems)
+    {
+        foreach (RotatorItem item in pItems)
+            AddItem(item);
+    }
 
     /// <summary>
     /// Overwrites the last view's text, so the list must not be empty.

@@ -7,6 +7,8 @@ sealed partial class ViewSwitcherFragment : SequentialPage<ElectronicDocumentsPa
 
 	private ActionButton mActionButton;
 
+	private CheckBox mInformationButton;
+
 	internal override bool HasNavigationBar
 	{
 		get
@@ -45,6 +47,11 @@ sealed partial class ViewSwitcherFragment : SequentialPage<ElectronicDocumentsPa
 		mEmptyViewIndex = Page.AllAccountsInPdf ? 1 : 0;
 		RefreshParties();
 	}
+
+	/// <summary>
+	/// The main action is offered only once the user has ticked the box.
+	/// </summary>
+	private void RefreshParties() { SetActionEnabled(mShowInformationButton); }
 
 	protected override void ActionButtonWasPressed() { Page.CanReturn(); }
 

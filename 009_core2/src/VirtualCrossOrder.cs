@@ -143,10 +143,10 @@ internal abstract class FundSectionBase : OrderSectionsBase
 		tvLabel.Text = VCLabels.FundUnits;
 		// The placeholder covers both an unread security and a read one with no fund manager, so a
 		// null name is never shown.
-		if (!Order.hasBeenRead || Order.readSecurity.fundManager == null)
+		if (Order.Security == null || Order.Security.fundManager == null)
             FundManagerText.Text = StringTable.GetString(72443);
 		else
-		 FundManagerText.Text = Order.readSecurity.fundManager;
+		 FundManagerText.Text = Order.Security.fundManager;
 	}
 
 	/// <summary>
@@ -216,6 +216,19 @@ internal sealed class SecuritiesOrderBookAdapter : ExpandableListAdapterBase
 		sections = data;
     }
 
+	internal void SetSections(SecuritiesOrderBookMonthData[] data)
+	{
+		sections = data;
+		NotifyDataSetChanged();
+	}
+
+	public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+	{
+		View row = convertView ?? HostActivity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+		row.FindViewById<TextView>(Resource.Id.bodyText).Text = sections[groupPosition].orderBookEntries[childPosition].name;
+		return row;
+	}
+
 	public override string GetGroupHeader(int groupPosition)
     {
 		return sections[groupPosition].Header;
@@ -251,6 +264,13 @@ internal sealed class OrderBookDetailsPage : ScreenFragment
 	ListView view; 
 
     protected override int Layout => 2131493274;
+
+	public OrderBookDetailsPage(SecuritiesOrderBookEntry pOrder, Action<ID> pReadBond, Action<ID> pRevokeOrder, Action pClose) : base(pClose)
+	{
+		mOrder = pOrder;
+		mReadBond = pReadBond;
+		mRevokeOrder = pRevokeOrder;
+	}
 
     protected override void CreateNavigationEvent() { 
 		core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeOrderBookDetails, null); 

@@ -17,6 +17,13 @@ internal class VpoContractSigningPage : NewsRequestPageBase,
 	public StatusFilter SignatureMode;
 	private readonly ID ContractIdentifier;
 	private readonly string Web_RequestUnique;
+
+	public VpoContractSigningPage(ID pContractId, string pRequestUnique, StatusFilter pMode, IViewPresenter pView) : base(pView)
+	{
+		ContractIdentifier = pContractId;
+		Web_RequestUnique = pRequestUnique;
+		SignatureMode = pMode;
+	}
 	
 	/// <summary>
 	/// Id is built as key, type code and unique part joined by underscores, e.g.

@@ -14,9 +14,9 @@ internal class WaitScreen : ScreenBase, IScreenContent2, IViewPresenter
     protected override void ManageView()
     {
         // A value of 0 means no pending action, so nothing is blocked.
-        if (ProcessState.q != 0)
+        if (GetController().StateCode != 0)
         {
-            BlockForAction(ProcessState.q);
+            BlockForAction(GetController().StateCode);
         }
     }
 }

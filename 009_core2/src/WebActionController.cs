@@ -37,6 +37,14 @@ internal class WebActionController {
 	}
 
 	/// <summary>
+	/// Reports the failed response and refuses the web action.
+	/// </summary>
+	public void d(core2.smCallResponse pResponse) {
+		pResponse.HandleTechnicalError();
+		ReleaseRejected();
+	}
+
+	/// <summary>
 	/// Returns true if the current target accepted the web action and the call was run.
 	/// </summary>
 	public bool PrepareAndRun(Action call, int pCode) {

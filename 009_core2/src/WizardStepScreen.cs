@@ -6,7 +6,7 @@ abstract class WizardStepScreen<TStep> : ScreenBase where TStep: StepBase {
 
 	protected PreferenceListAdapter ItemAdapter;
 
-	internal TStep Model => (TStep)(object)ProcessState;
+	internal TStep Model => (TStep)(object)GetController();
 
 	protected WizardStepScreen()
 	{
@@ -19,6 +19,20 @@ abstract class WizardStepScreen<TStep> : ScreenBase where TStep: StepBase {
 
 	protected override void ManageData()
 	{
+	}
+
+	/// <summary>
+	/// Redraws the step once the model has moved to another step.
+	/// </summary>
+	public virtual void HandleVerifyExecute()
+	{
+		SetDataLoaded();
+	}
+
+	protected bool NavigateBack()
+	{
+		core2.smobile.Navigator.Pop();
+		return true;
 	}
 
 	internal override bool BackButtonWasPressed()

@@ -1,7 +1,7 @@
 using System;
 using Android.OS;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 internal class WorkflowOptionsScreen : ScreenBase3<IListScreen>, IAuthOptionsPresenter, IBackable, ISubtitledView, IScreen, IInternetServiceBound, IModalSmall
 {
@@ -56,7 +56,7 @@ internal class WorkflowOptionsScreen : ScreenBase3<IListScreen>, IAuthOptionsPre
 
 	public void CanReturn ()
 	{
-		authFlow.l (View);
+		authFlow.CancelAuth (View);
 	}
 
 	/// <summary>
@@ -74,6 +74,6 @@ internal class WorkflowOptionsScreen : ScreenBase3<IListScreen>, IAuthOptionsPre
 
 	private void CancelFlow ()
 	{
-		this.authFlow.l (null);
+		this.authFlow.CancelAuth (null);
 	}
 }

@@ -35,6 +35,54 @@ internal abstract partial class BeneficiaryEditorBase : ScreenFragment
     public static Tuple<int, string> AccountNameStep = new Tuple<int, string>(1, TranslationExtensions.Translate(StringTable.GetString(73594), core2.Dict.Main));
     public static Tuple<int, string> IbanStep = new Tuple<int, string>(2, TranslationExtensions.Translate(StringTable.GetString(73544), core2.Dict.Main));
 
+    /// <summary>
+    /// The editor works on the given beneficiary; readiness changes go to the given handler.
+    /// </summary>
+    protected BeneficiaryEditorBase(Action closeCallback, Action<bool> readinessChanged, core2.Beneficiary temp, int theme) : base(closeCallback)
+    {
+        ReadinessChanged = readinessChanged;
+        beneficiary = temp;
+        themeId = theme;
+    }
+
+    /// <summary>
+    /// Writes what was typed into the beneficiary.
+    /// </summary>
+    public virtual core2.Beneficiary UpdateInformations()
+    {
+        beneficiary.iban = Iban;
+        beneficiary.name = AccountName;
+        beneficiary.bankName = BankName;
+        return beneficiary;
+    }
+
+    /// <summary>
+    /// A step's error label shows the step's text while the step is invalid.
+    /// </summary>
+    protected void MarkStepValid(Tuple<int, string> step)
+    {
+        ErrorLabelOf(step).Visibility = ViewStates.Gone;
+    }
+
+    protected void MarkStepInvalid(Tuple<int, string> step)
+    {
+        TextView label = ErrorLabelOf(step);
+        label.Text = step.Item2;
+        label.Visibility = ViewStates.Visible;
+    }
+
+    private TextView ErrorLabelOf(Tuple<int, string> step)
+    {
+        return step == IbanStep ? ibanErrorLabel : accountNameErrorLabel;
+    }
+
+    protected void ShowBankName(string name)
+    {
+        bankNameView.Text = name;
+        bankNameView.Visibility = ViewStates.Visible;
+        bankNameCaption.Visibility = ViewStates.Visible;
+    }
+
     protected void PlaceCursorAtEnd(EditText editText)
     {
         // Moving the selection only makes sense for the focused field; unfocused fields keep their
@@ -168,6 +216,14 @@ internal sealed partial class BeneficiaryEditorView : BeneficiaryEditorBase
         // Waits 400 ms, the image cell animation time, before continuing so the animation can
         // finish first.
         core2.smobile.ApiUrls.DelayedExecution(imageCellAnimationTimeMillis, new Action(OnAnimationDelayElapsed));
+    }
+
+    /// <summary>
+    /// Once the cell animation is over the account name is ready to be typed.
+    /// </summary>
+    private void OnAnimationDelayElapsed()
+    {
+        accountNameInput?.RequestFocus();
     }
 
     public override core2.Beneficiary UpdateInformations()
@@ -350,7 +406,7 @@ internal class CommunicationFourLines : CommunicationFormBase
         base.PrepareCommunicationLines();
         // The first three lines are filled in by the base method, so it must run before the fourth
         // slot is set.
-        wlq[FOURTH_REASON_LINE] = ScreenView.FindViewById<EditText>(2131297852);
+        Lines[FOURTH_REASON_LINE] = ScreenView.FindViewById<EditText>(2131297852);
     }
 
     protected override void ManageCommunicationLines()
@@ -358,19 +414,19 @@ internal class CommunicationFourLines : CommunicationFormBase
         base.ManageCommunicationLines();
         // The base method must run first so that the lines 0 to 2 exist before the fourth line is
         // wired.
-        wlq[FOURTH_REASON_LINE].Text = base.a.f.communication4;
-        wlq[FOURTH_REASON_LINE].FocusChange += (sender, e) => { if (e.HasFocus) EditTextExtensions.FocusNextOrHideCursor(sender as EditText); };
+        Lines[FOURTH_REASON_LINE].Text = Page.SelectedCommunication.communication4;
+        Lines[FOURTH_REASON_LINE].FocusChange += (sender, e) => { if (e.HasFocus) EditTextExtensions.FocusNextOrHideCursor(sender as EditText); };
         // Done on the last line finishes the form, whereas gaining focus moves on or hides the
         // cursor.
-        wlq[FOURTH_REASON_LINE].EditorAction += (sender, e) => { if (e.ActionId == ImeAction.Done) Done(); };
+        Lines[FOURTH_REASON_LINE].EditorAction += (sender, e) => { if (e.ActionId == ImeAction.Done) Done(); };
     }
 
     public override core2.Communication GetDisplayedCommunication()
     {
-        return new core2.Communication(wlq[0].Text,
-                          wlq[1].Text,
-                          wlq[2].Text,
-                          wlq[FOURTH_REASON_LINE].Text);
+        return new core2.Communication(Lines[0].Text,
+                          Lines[1].Text,
+                          Lines[2].Text,
+                          Lines[FOURTH_REASON_LINE].Text);
     }
 }
 
@@ -469,7 +525,7 @@ internal abstract class OrderSectionsBase : IOrderFormView
     public SecurityOrder Order
     {
         // Sections must be a SequentialPage<OrderTicketModel>, or this cast throws.
-        get { return ((SequentialPage<OrderTicketModel>)Sections).Page.w; }
+        get { return ((SequentialPage<OrderTicketModel>)Sections).Page.Order; }
     }
 
     public void SetView(View v)

@@ -382,7 +382,7 @@ class GoalOverviewsAdapter : RecyclerView.Adapter
         {
             // Index is captured when the closure is made; if the array shrinks before Run, the
             // lookup goes out of range.
-            ImageExtensions.c(this.Image, this.Owner.overviews[this.Index].image, null, 0);
+            ImageExtensions.SetImageData(this.Image, this.Owner.overviews[this.Index].image, null, 0);
         }
     }
 

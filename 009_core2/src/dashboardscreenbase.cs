@@ -82,6 +82,25 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 		}
 	}
 
+	public override bool BindData(wsCDUDashBoardIn pRequest, wsCDUDashBoardOut pResponse) {
+		DashboardData = pResponse;
+		return true;
+	}
+
+	void OnDashboardLoaded(wsCDUDashBoardIn pRequest, wsCDUDashBoardOut pResponse) {
+		BindData(pRequest, pResponse);
+		CanRefresh();
+		SetDataLoaded();
+	}
+
+	/// <summary>
+	/// The photo kept for the session goes, and its listeners redraw without it.
+	/// </summary>
+	void OnProfilePictureDeleted(wsCDUDeleteProfilPictureIn pRequest, wsCDUDeleteProfilPictureOut pResponse) {
+		smobile.eventRouter.rawData = null;
+		smobile.DispatchEvent(new ContinueRequestedEvent());
+	}
+
 	void ReloadDashboard() {
 		pendingAction = null;
 		CreateServiceCall<wsCDUDashBoardIn, wsCDUDashBoardOut>()

@@ -98,7 +98,7 @@ internal partial class DocumentListAdapter : RecyclerView.Adapter
 			this.BindPendingDocument(holder, position);
 			break;
 		case 2:
-			this.g(holder, position);
+			this.BindDocument(holder, position);
 			break;
 		}
 	}
@@ -122,6 +122,19 @@ internal partial class DocumentListAdapter : RecyclerView.Adapter
 		// Removing before adding keeps a recycled view from firing the handler once per bind.
 		holder.ItemView.Click -= new EventHandler(this.OnDocumentClick);
 		holder.ItemView.Click += new EventHandler(this.OnDocumentClick);
+	}
+
+	/// <summary>
+	/// A document with contents is a row of its own, opened by a tap on it.
+	/// </summary>
+	private void BindDocument(RecyclerView.ViewHolder viewHolder, int position)
+	{
+		DetailedRowHolder holder = viewHolder as DetailedRowHolder;
+		DocumentElement element = this.items[position] as DocumentElement;
+		holder.TitleLabel.Text = element.Document.DocumentTypeName;
+		holder.ItemView.Tag = position;
+		holder.ItemView.Click -= new EventHandler(this.OnRowClick);
+		holder.ItemView.Click += new EventHandler(this.OnRowClick);
 	}
 
 	/// <summary>

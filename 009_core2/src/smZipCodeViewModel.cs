@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using core2.publicapi;
-using core2.comcore;
+using static core2.comcore;
 using core2;
 
 internal class ZipCodePickerScreen : ScreenBase3<ICityResultsView>, IZipCodeScreen, IScreen, IDataBound, IInternetServiceBound
@@ -34,12 +34,12 @@ internal class ZipCodePickerScreen : ScreenBase3<ICityResultsView>, IZipCodeScre
         if (IsValidZipLength(zipCode.Length))
         {
             this.CreateServiceCall<rsPublicRequest, rsPublicResponse<City>>()
-                .WithRequest((ctx, cb) => { smobile.comcore.rsGetCities(ctx, zipCode, cb); })
-                .OnSuccess(OnZipCodeGetSuccess)
-                .OnError(null)
-                .Execute(1);
+                .SetStartAction((ctx, cb) => { smobile.comcore.rsGetCities(ctx, zipCode, cb); })
+                .SetSuccessHandler(OnZipCodeGetSuccess)
+                .SetBusinessErrorsHandler(null)
+                .Start(1);
         }
-        else ((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.TranslateFormat(Strings.SearchRequireXDigitsFmt, new string[] { string.Empty, MaxZipCodeLength.ToString() }), null, false);
+        else ((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.TranslateFormat(DictKeys.SearchRequireXDigitsFmt, new string[] { string.Empty, MaxZipCodeLength.ToString() }), null, false);
     }
 
     void OnZipCodeGetSuccess(rsPublicRequest Req, rsPublicResponse<City> Resp)
@@ -50,7 +50,7 @@ internal class ZipCodePickerScreen : ScreenBase3<ICityResultsView>, IZipCodeScre
 
         // Results repeating the same zip code and name pair collapse to their first entry, so each
         // city is listed once.
-        this.fresults.GroupBy(grouping => new Duet<string, string>(grouping.ZipCode, grouping.Name)).
+        this.fresults.GroupBy(grouping => new Tuple<string, string>(grouping.ZipCode, grouping.Name)).
                       ToList().
                       ForEach(c => data.Add(c.First()));
 
@@ -115,6 +115,14 @@ internal abstract partial class AlphabetGroupedList<T> : Dictionary<string, IEnu
             Add(group.Key.ToString(), group);
     }
 
+    /// <summary>
+    /// The group letters, for the list's side index.
+    /// </summary>
+    public virtual string[] GetIndexer()
+    {
+        return Keys.ToArray();
+    }
+
     public string GetKeyAt(int pInt)
     {
         // Indices past the last group yield null instead of throwing; a negative index still
@@ -125,6 +133,15 @@ internal abstract partial class AlphabetGroupedList<T> : Dictionary<string, IEnu
     public int GroupSizeAt(int pInt)
     {
         return pInt < Count ? this[GetKeyAt(pInt)].Count() : 0;
+    }
+
+    /// <summary>
+    /// Null when the group or the position in it does not exist.
+    /// </summary>
+    public T GetElementAt(int pGroup, int pChild)
+    {
+        string key = GetKeyAt(pGroup);
+        return key == null ? null : this[key].ElementAtOrDefault(pChild);
     }
 
     public int ElementCount()
@@ -190,7 +207,7 @@ internal class CountryList : AlphabetGroupedList<Country>
     }
 }
 
-internal sealed class SelectableListPage : ScreenBase3<ISelectionListView>, ISelectionListScreen, IScreen
+internal sealed class SelectableListPage : ScreenBase3<IItemListScreen>, ISelectionListScreen, IScreen
 {
     private Action _selectedHandler;
     public List<OoBaseSelectableElement> SelectableElements;
@@ -208,7 +225,7 @@ internal sealed class SelectableListPage : ScreenBase3<ISelectionListView>, ISel
         }
     }
 
-    public SelectableListPage(List<OoBaseSelectableElement> elements, Action selectedHandler, ISelectionListView view) : base(view)
+    public SelectableListPage(List<OoBaseSelectableElement> elements, Action selectedHandler, IItemListScreen view) : base(view)
     {
         Selected = selectedHandler;
         SelectableElements = elements;
@@ -286,6 +303,11 @@ internal sealed partial class CountrySelectionPage : ScreenBase3<ICountrySelecti
             IsNavigationIdle();
 
         return true;
+    }
+
+    private int GetSelectedCount()
+    {
+        return _selectItem.SelectableList.Count(e => e.Selected);
     }
 
     public void CanRefresh()

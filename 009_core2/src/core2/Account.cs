@@ -42,6 +42,43 @@ namespace core2
         [XmlIgnore]
         public bool isVPOPendingAccount;
 
+        public static class Type
+        {
+            public const string Histogram = "Histogram";
+            public const string HistoriqueCartes = "HistoriqueCartes";
+        }
+
+        public Account()
+        {
+        }
+
+        /// <summary>
+        /// A copy with its own id; the other values are shared with the original.
+        /// </summary>
+        public Account(Account orig) : this()
+        {
+            if (orig == null) { return; }
+
+            if (orig.id != null) { id = new ID(orig.id); }
+            balance = orig.balance;
+            owner = orig.owner;
+            label = orig.label;
+            defaultAccount = orig.defaultAccount;
+            isIntraRoot = orig.isIntraRoot;
+            typeLabel = orig.typeLabel;
+            listOfBalances = orig.listOfBalances;
+            isFlgpfm = orig.isFlgpfm;
+            isFlgpfmPrj = orig.isFlgpfmPrj;
+            autorisationType = orig.autorisationType;
+            isTransaction = orig.isTransaction;
+            isConsultaion = orig.isConsultaion;
+            scope = orig.scope;
+            bankInfo = orig.bankInfo;
+            accountAlias = orig.accountAlias;
+            linkedAccountNumber = orig.linkedAccountNumber;
+            isVPOPendingAccount = orig.isVPOPendingAccount;
+        }
+
         public string TypeToLabel(bool pPlural = true)
         {
             return TypeToLabel(int.Parse(id.type.ToString()), pPlural);

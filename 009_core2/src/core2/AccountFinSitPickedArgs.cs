@@ -8,5 +8,12 @@ namespace core2
         public ID selectedAccount;
         public string selectedAcccountCurrency;
         public string selectedAccountPackage;
+
+        public AccountFinSitPickedArgs(ID pAccount, string pCurrency, string pPackage) : base(pAccount != null)
+        {
+            selectedAccount = pAccount;
+            selectedAcccountCurrency = pCurrency;
+            selectedAccountPackage = pPackage;
+        }
     }
 }

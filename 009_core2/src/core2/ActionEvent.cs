@@ -280,5 +280,11 @@ namespace core2 {
 
         /// <remarks/>
         ActionClickShortcutsDashboardShortcuts,
+
+        addRecurringPayment,
+
+        addNonrecurringPayment,
+        StopOnParsing,
+        executeRoboInvest,
     }
 }

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Content.Res;
 using Android.Locations;
-using Android.Media;
 using Android.Net;
 using Android.OS;
 using Android.Runtime;
-using Android.Telephony;
 using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -37,6 +36,23 @@ namespace core2
         }
 
 
+        public void Fetch(comcore.comcoreResultHandler<wsRequest, rsFetchBranchesOut> handler)
+        {
+            this.LoadBuiltinFile(handler);
+        }
+
+        /// <summary>
+        /// Fills the list from the branches' JSON array and hands it to the handler.
+        /// </summary>
+        private void c(string pText, comcore.comcoreResultHandler<wsRequest, rsFetchBranchesOut> handler)
+        {
+            foreach (JToken branch in JArray.Parse(pText))
+            {
+                this.sourceList.Add(agence.FromJson(branch));
+            }
+            handler(new smCallResponse<wsRequest, rsFetchBranchesOut>(new rsFetchBranchesOut(this), null));
+        }
+
         /// <summary>
         /// A missing built-in file is reported to the handler as a technical error response instead
         /// of throwing.
@@ -60,7 +76,7 @@ namespace core2
         {
             foreach (agence current in this.sourceList)
             {
-                double distance = current.calculateDistance(pLat, pLong);
+                current.calculateDistance(pLat, pLong);
             }
             this.sourceList.Sort(new Comparison<agence>(this.CompareByDistance));
         }

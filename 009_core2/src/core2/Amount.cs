@@ -69,27 +69,27 @@ namespace core2
         }
         public string GetPrettyUnsignedRaw(DecimalFormat pFormat = DecimalFormat.Fixed2Decimals)
         {
-            return smobile.NumberFormatter.j(Math.Abs(value), pFormat) ?? "";
+            return smobile.NumberFormatter.FormatAmount(Math.Abs(value), pFormat) ?? "";
         }
         public string GetPretty()
         {
-            return (value > 0 ? "+" : "") + smobile.NumberFormatter.j(value, DecimalFormat.Fixed2Decimals) + " " + GetPrettyCurrency();
+            return (value > 0 ? "+" : "") + smobile.NumberFormatter.FormatAmount(value, DecimalFormat.Fixed2Decimals) + " " + GetPrettyCurrency();
         }
         public string GetPrettyUnsignedRawWithCurrency(DecimalFormat pFormat = DecimalFormat.Fixed2Decimals)
         {
-            return smobile.NumberFormatter.j(value, DecimalFormat.Fixed2Decimals) + " " + GetPrettyCurrency();
+            return smobile.NumberFormatter.FormatAmount(value, DecimalFormat.Fixed2Decimals) + " " + GetPrettyCurrency();
         }
         public string GetPrettySigned(DecimalFormat format)
         {
-            return (value > 0 ? "+" : DoubleExtensions.IsNearZero(value) ? "" : "-") + smobile.NumberFormatter.j(Math.Abs(value), format) + " " + GetPrettyCurrency();
+            return (value > 0 ? "+" : DoubleExtensions.IsNearZero(value) ? "" : "-") + smobile.NumberFormatter.FormatAmount(Math.Abs(value), format) + " " + GetPrettyCurrency();
         }
         public string GetPrettyUnsigned()
         {
-            return smobile.NumberFormatter.j(Math.Abs(value), DecimalFormat.Fixed2Decimals) + " " + GetPrettyCurrency();
+            return smobile.NumberFormatter.FormatAmount(Math.Abs(value), DecimalFormat.Fixed2Decimals) + " " + GetPrettyCurrency();
         }
         public string GetPrettyUnsigned(DecimalFormat format)
         {
-            return smobile.NumberFormatter.j(Math.Abs(value), format) + " " + GetPrettyCurrency();
+            return smobile.NumberFormatter.FormatAmount(Math.Abs(value), format) + " " + GetPrettyCurrency();
         }
         public string[] GetPrettyUnsignedSplitted()
         {

@@ -11,5 +11,6 @@ namespace core2
         ReauthWeak = 3,
         ReauthStrong = 4,
         Auto = -1,
+        GENERIC,
 	}
 }

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Text;
 using System.Web.Services.Protocols;
 using core2;
-using Xamarin.Android.Net;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 

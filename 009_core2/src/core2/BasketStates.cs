@@ -8,6 +8,7 @@ namespace core2
 		NOT_EMPTY,
         ACTIVE,
         HIGHLIGHTED,
-        WARNING
+        WARNING,
+        FULL
 	}
 }

@@ -56,6 +56,13 @@ namespace core2 {
 			return false;
 		}
 
+		/// <summary>
+		/// True when the name, the alias or the IBAN contains the text, whatever its case.
+		/// </summary>
+		public bool IsMatch(string pText) {
+			return ContainsIgnoreCase(name ?? "", pText) || ContainsIgnoreCase(aliasBeneficiary ?? "", pText) || ContainsIgnoreCase(iban ?? "", pText);
+		}
+
 		public bool IsBridalixAccount() {
 			return this.iban.StartsWith("LU") &&
 				   this.iban.Replace(" ", "").Substring(4, 3) == "111" ? true : false;

@@ -14,6 +14,14 @@ namespace core2
 
         private bool m_balanceIsPositive;
 
+        public BeneficiaryViewData(Account pAccount)
+        {
+            m_accountName = pAccount.GetName();
+            m_accountNumber = pAccount.label;
+            m_accountBalance = pAccount.balance?.GetPretty();
+            m_balanceIsPositive = pAccount.balance != null && pAccount.balance.IsPositive();
+        }
+
         public string AccountName
         {
             readonly get

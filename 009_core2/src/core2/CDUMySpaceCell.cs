@@ -76,6 +76,15 @@ class ToggleItem : TaggedItem
     public virtual bool IsToggleChecked { get; set; }
 
     public Action<bool> ToggleChanged;
+
+    public ToggleItem(string caption, string description, bool isChecked, Action<bool> toggleChanged, bool isVisible = true)
+        : base(-1, isVisible)
+    {
+        Caption = caption;
+        Description = description;
+        IsToggleChecked = isChecked;
+        ToggleChanged = toggleChanged;
+    }
 }
 class ToggleItemDefault : ToggleItem
 {
@@ -122,6 +131,22 @@ class ImageActionItem2 : TaggedItem
     /// </summary>
     public Action<String> Rank { get { return this._actionTxt; } set { this._actionTxt = value; } }
     public Action Callback { get { return this._actionBtn; } set { this._actionBtn = value; } }
+    public Action<String> TextChanged;
+
+    public ImageActionItem2(string subtitle, string detail, SImages image = SImages.Undefined, int number = -1, bool isVisible = true)
+        : this(subtitle, detail, number, null, image, -1, isVisible)
+    {
+    }
+
+    public ImageActionItem2(string subtitle, string detail, int number, Action callback, SImages image, int rank2, bool isVisible = true)
+        : base(number, isVisible)
+    {
+        this.Subtitle = subtitle;
+        this.Detail = detail;
+        this.Callback = callback;
+        this.Image = image;
+        this.Rank2 = rank2;
+    }
 }
 class ImageActionItemDefault : ImageActionItem2
 {
@@ -149,6 +174,14 @@ class DateItem : TaggedItem
     /// </summary>
     public Action<DateTime> Rank { get { return this.rank; } set { this.rank = value; } }
     private Action<DateTime> rank;
+    public Action<DateTime> DateChanged;
+
+    public DateItem(string title, DateTime date, int number, bool isVisible = true)
+        : base(number, isVisible)
+    {
+        this.Title = title;
+        this.StartDate = date;
+    }
 
 }
 class IdItem : ImageActionItem2
@@ -233,6 +266,13 @@ class PriceDisplay
     String text;
     PriceLabel[] labels;
 
+    public PriceDisplay(PriceLabel[] pLabels, int pOffset, int pIndex)
+    {
+        labels = pLabels;
+        Offset = pOffset;
+        Index = pIndex;
+    }
+
     public PriceDisplay UseSink(IValueTarget target)
     {
         Source = target;
@@ -240,6 +280,21 @@ class PriceDisplay
         return this;
     }
 
+
+    /// <summary>
+    /// Makes the label at the position the current one and shows it on the sink.
+    /// </summary>
+    public PriceDisplay Select(int position)
+    {
+        Index = position;
+        if (HasLabel(position))
+        {
+            Source.SetValue(labels[position].Text, labels[position].Color);
+        }
+        return this;
+    }
+
+    public bool HasSelectedLabel() => HasLabel(Index);
 
     /// <summary>
     /// Checks only the upper bound, so a negative position also returns true.
@@ -314,6 +369,13 @@ class TreeNode
         Children = new List<TreeNode>();
     }
 
+    public TreeNode(int level, String name, bool isExpanded) : this()
+    {
+        Level = level;
+        Name = name;
+        IsExpanded = isExpanded;
+    }
+
     /// <summary>
     /// Returns null for an index past the end or a null child list; a negative index still throws.
     /// </summary>
@@ -380,6 +442,10 @@ sealed class FlagNode : TreeNode
 
     bool isFlagged;
 
+    public FlagNode(int level, String name, bool isFlagged) : base(level, name, false)
+    {
+        IsFlagged = isFlagged;
+    }
 }
 
 namespace core2
@@ -442,8 +508,11 @@ namespace core2
 
         internal FilterItem() { }
         internal FilterItem(String id, String name, bool isSelected, bool isDefault)
-            : this(id, name, null, null, isSelected, isDefault)
         {
+            this.Id = id;
+            this.Name = name;
+            this.IsSelected = isSelected;
+            this.IsDefault = isDefault;
         }
 
         internal FilterItem(String id, String name, String details1, String details2, bool isSelected = false, bool isDefault = false)
@@ -506,6 +575,14 @@ class PaymentToggleItem : ToggleItem
 {
     public SImages Image;
     public PaymentParameter Parameter;
+
+    public PaymentToggleItem(string caption, string description, SImages image, PaymentParameter parameter, Action<bool> toggleChanged, bool isHighlighted)
+        : base(caption, description, parameter != null && parameter.enabled, toggleChanged)
+    {
+        this.Image = image;
+        this.Parameter = parameter;
+        this.IsHighlighted = isHighlighted;
+    }
 
     /// <summary>
     /// Reads the state from Parameter, so it is false while Parameter is null; setting it only
@@ -647,7 +724,7 @@ class PlaceholderItem : ListItem
 /// Rank and CellType are internal, so only code in this assembly can order items or choose their
 /// cell layout.
 /// </summary>
-abstract class ListItem
+public abstract class ListItem
 {
     int rank;
     internal int Rank
@@ -658,7 +735,7 @@ abstract class ListItem
     internal CellTypes CellType;
 }
 
-class PairItem : ListItem
+public class PairItem : ListItem
 {
     public string Key, Value;
 }
@@ -708,7 +785,7 @@ class ColoredImageItem : ListItem
     public SColors Color;
 }
 
-class NewsItem : PairItem
+public class NewsItem : PairItem
 {
     public string Headline;
     public NewsDetailType DetailType;

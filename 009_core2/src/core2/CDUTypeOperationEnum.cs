@@ -21,5 +21,14 @@ namespace core2 {
         
         /// <remarks/>
         VALIDATINGSOLICITATION,
+        
+        /// <remarks/>
+        EDIT,
+        
+        /// <remarks/>
+        SIGN,
+        
+        /// <remarks/>
+        COMPLETE,
     }
 }

@@ -316,7 +316,7 @@ namespace core2
 			// account that has a balance in EUR, in list order.
 			foreach (Account acc in _accounts)
 			{
-				if (acc.id.type != AccountType.CARD && !acc.isIntraRoot && acc.balance != null && acc.balance.currency == "EUR")
+				if (acc.id.type != ID.TYPE_CREDITCARD && !acc.isIntraRoot && acc.balance != null && acc.balance.currency == "EUR")
 				{
 					return acc;
 				}
@@ -444,66 +444,137 @@ namespace core2
 			// "True" constant exactly, so any other value clears the flag.
 			switch (pValue.id)
 			{
-				case wsOut.MessaId:
+				case wsDataValue.KEY_PUSH_TOKEN_UPDATE:
 					// The stored value is the string's hash code, not a parsed number, so it can't
 					// be turned back into the original identifier.
 					smobile.MobileAppSession.messaIdInt32 = pValue.value.GetHashCode();
 					break;
-				case wsOut.GetDebitAccounts_IsDematerializationEnabled:
-					ElectronicStatementsEnabled = pValue.value == wsOut.GetDebitAccounts_IsDematerializationEnabled_True;
+				case wsDataValue.KEY_ELECTRONIC_STATEMENTS_ENABLED:
+					ElectronicStatementsEnabled = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.GetPushConfiguration_AnyConfigured:
-					PushAnyConfigured = pValue.value == wsOut.GetPushConfiguration_AnyConfigured_True;
+				case wsDataValue.KEY_PUSH_ANY_CONFIGURED:
+					PushAnyConfigured = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.GetPushConfiguration_OnAccountCredit:
-					PushOnAccountCreditConfigured = pValue.value == wsOut.GetPushConfiguration_OnAccountCredit_True;
+				case wsDataValue.KEY_PUSH_ON_ACCOUNT_CREDIT_CONFIGURED:
+					PushOnAccountCreditConfigured = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.GetPushConfiguration_OnCardOperations:
-					PushOnCardOperationsConfigured = pValue.value == wsOut.GetPushConfiguration_OnCardOperations_True;
+				case wsDataValue.KEY_PUSH_ON_CARD_OPERATIONS_CONFIGURED:
+					PushOnCardOperationsConfigured = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.FinSitDashboard_RoboPubLeftCounter:
+				case wsDataValue.KEY_ROBO_PUB_SITFIN_COUNTER_LEFT:
 					// A missing or non-numeric value gives zero, which hides the advisory prompt
 					// through ShouldShowSitFinRoboPub.
 					SitFinRoboPubLeftCounter = Utilities2.ToIntOrZero(pValue.value);
 					break;
-				case wsOut.FinSitDashboard_RoboPubShown:
+				case wsDataValue.KEY_ROBO_SHOW_NOTIFICATION:
 					// Sets the field directly so restoring the server state doesn't raise
 					// ShouldSendNotificationRoboPubFlag the way RoboNotificationShown does.
-					_roboNotificationShown = pValue.value == wsOut.FinSitDashboard_RoboPubShown_True;
+					_roboNotificationShown = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.FinSitDashboard_RoboPubShowInstruments:
-					RoboPubShowInstrument = pValue.value == wsOut.FinSitDashboard_RoboPubShowInstruments_True;
+				case wsDataValue.KEY_ROBO_PUB_SHOW_INSTRUMENT:
+					RoboPubShowInstrument = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.FinSitDashboard_RoboPubShowSimulator:
-					RoboPubShowSimulator = pValue.value == wsOut.FinSitDashboard_RoboPubShowSimulator_True;
+				case wsDataValue.KEY_ROBO_PUB_SHOW_SIMULATOR:
+					RoboPubShowSimulator = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.GetPushConfiguration_OnFinancialInstruments:
-					PushOnFinInstrumentsConfigured = pValue.value == wsOut.GetPushConfiguration_OnFinancialInstruments_True;
+				case wsDataValue.KEY_PUSH_ON_FIN_INSTRUMENTS_CONFIGURED:
+					PushOnFinInstrumentsConfigured = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.GetPushConfiguration_OnFollowUpRequests:
-					PushOnFollowUpRequestsConfigured = pValue.value == wsOut.GetPushConfiguration_OnFollowUpRequests_True;
+				case wsDataValue.KEY_PUSH_ON_FOLLOWUP_REQUEST_CONFIGURED:
+					PushOnFollowUpRequestsConfigured = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.FinSitDashboard_RoboPubPhaseCreation:
+				case wsDataValue.KEY_ROBO_CREATION_PHASE:
 					RoboCreationPhase = Utilities2.ToIntOrZero(pValue.value);
 					break;
-				case wsOut.MiaPubUsed:
-					MiaPubUsed = pValue.value == Constants.MiaPubUsed_True;
+				case wsDataValue.KEY_MIA_USED:
+					MiaPubUsed = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.MiaOnBoardingDone:
-					MiaOnBoardingDone = pValue.value == Constants.MiaOnBoardingDone_True;
+				case wsDataValue.KEY_MIA_ONBOARDING_DONE:
+					MiaOnBoardingDone = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.ApplePayLessThan3Months:
-					ApplePayLessThan3Months = pValue.value == Constants.ApplePayLessThan3Months_True;
+				case wsDataValue.KEY_APPLE_PAY_LESS_THAN_3MONTHS:
+					ApplePayLessThan3Months = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.ApplePayEligiblesCards:
-					ApplePayEligiblesCards = pValue.value == Constants.ApplePayEligiblesCards_True;
+				case wsDataValue.KEY_APPLE_PAY_ELIGIBLES_CARDS:
+					ApplePayEligiblesCards = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.ApplePayPendingLessThan3Logins:
-					ApplePayPendingLessThan3Logins = pValue.value == Constants.ApplePayPendingLessThan3Logins_True;
+				case wsDataValue.KEY_APPLE_PAY_PENDING_LESS_THAN_3LOGINS:
+					ApplePayPendingLessThan3Logins = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
-				case wsOut.ApplePayActivated:
-					ApplePayActivated = pValue.value == Constants.ApplePayActivated_True;
+				case wsDataValue.KEY_APPLE_PAY_ACTIVATED:
+					ApplePayActivated = pValue.value == wsDataValue.FLAG_TRUE;
 					break;
+			}
+		}
+
+		private void _populateFrom(wsGetDebitAccountsOut pRsp)
+		{
+			_accounts = new List<Account>(pRsp.accounts ?? new Account[0]);
+		}
+
+		private void _populateFrom(wsFinSitDashboardOut pRsp)
+		{
+			if (_accounts == null)
+			{
+				_accounts = new List<Account>();
+			}
+			foreach (FinSitDashboardPage page in pRsp.pages ?? new FinSitDashboardPage[0])
+				foreach (FinSitDashboardSection section in page.sections ?? new FinSitDashboardSection[0])
+					foreach (FinSitDashboardRow row in section.rows ?? new FinSitDashboardRow[0])
+						_populateFrom(row.product);
+		}
+
+		private void _populateFrom(wsAuthFinalizeOut pRsp)
+		{
+			ConventionInfo = pRsp.convention;
+		}
+
+		/// <summary>
+		/// Evaluated portfolios bring their balances to the cached accounts of the same id.
+		/// </summary>
+		private void _populateFrom(wsSecuritiesOrderAccountsIn pReq, wsSecuritiesOrderAccountsOut pRsp)
+		{
+			if (pReq == null || !pReq.withPortfolioEvaluations || pRsp?.accounts == null || _accounts == null)
+			{
+				return;
+			}
+			foreach (Account evaluated in pRsp.accounts)
+			{
+				Account cached = GetAccountByID(evaluated.id);
+				if (cached != null)
+				{
+					cached.balance = evaluated.balance;
+				}
+			}
+		}
+
+		/// <summary>
+		/// A saved configuration sets the per-category flags from what was sent.
+		/// </summary>
+		private void _populateFrom(wsSetPushConfigurationIn pReq, wsSetPushConfigurationOut pRsp)
+		{
+			if (pReq?.newConfiguration == null || pRsp == null)
+			{
+				return;
+			}
+			foreach (PushParameter parameter in pReq.newConfiguration)
+			{
+				switch (int.TryParse(parameter.id?.key, out int pushId) ? pushId : -1)
+				{
+					case ID.ID_PUSH_CREDIT: PushOnAccountCreditConfigured = parameter.enabled; break;
+					case ID.ID_PUSH_SECURITIES: PushOnFinInstrumentsConfigured = parameter.enabled; break;
+					case ID.ID_PUSH_FOLLOWUP_REQUEST: PushOnFollowUpRequestsConfigured = parameter.enabled; break;
+					case ID.ID_PUSH_SIX_API: PushOnCardOperationsConfigured = parameter.enabled; break;
+				}
+			}
+			PushAnyConfigured = HasPushConfiguredOnConvention();
+		}
+
+		private void _populateFrom(wsMailsAndDocumentCategoriesIn pReq, wsMailsAndDocumentCategoriesOut pRsp)
+		{
+			if (pRsp?.mailTypes != null)
+			{
+				MailTypes = pRsp.mailTypes.ToDictionary(type => type.key, type => type.value);
 			}
 		}
 

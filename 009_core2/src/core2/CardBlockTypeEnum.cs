@@ -24,5 +24,6 @@ namespace core2 {
         
         /// <remarks/>
         Unknown,
+        KO,
     }
 }

@@ -49,6 +49,44 @@ namespace core2
             CertWRONG_USAGE = 0x800B0110,
             CertUNTRUSTEDCA = 0x800B0112
         }
+        /// <summary>
+        /// The DER bytes of the certificate's SubjectPublicKeyInfo: the seventh element of
+        /// tbsCertificate, counting the optional explicit version.
+        /// </summary>
+        private static byte[] GetSubjectPublicKeyInfos(X509Certificate2 cert)
+        {
+            byte[] der = cert.RawData;
+            int pos = 0;
+            ReadHeader(der, ref pos);
+            ReadHeader(der, ref pos);
+            for (int skip = der[pos] == 0xA0 ? 6 : 5; skip > 0; skip--)
+            {
+                int length = ReadHeader(der, ref pos);
+                pos += length;
+            }
+            int start = pos;
+            int spkiLength = ReadHeader(der, ref pos);
+            byte[] spki = new byte[pos + spkiLength - start];
+            Array.Copy(der, start, spki, 0, spki.Length);
+            return spki;
+        }
+
+        /// <summary>
+        /// Steps over one tag and length, leaving pos on the content, and returns the length.
+        /// </summary>
+        private static int ReadHeader(byte[] der, ref int pos)
+        {
+            pos++;
+            int length = der[pos++];
+            if (length >= 0x80)
+            {
+                int count = length & 0x7F;
+                length = 0;
+                while (count-- > 0) length = (length << 8) | der[pos++];
+            }
+            return length;
+        }
+
         private static string GetSPKIFingerprint(X509Certificate2 cert)
         {
             byte[] data = GetSubjectPublicKeyInfos(cert);

@@ -19,6 +19,26 @@ namespace core2
 
 		public ID PDFIdForDomiciliations;
 
+		/// <summary>
+		/// A copy holding only the domiciliations whose status is in the filters, or null when none
+		/// is left; no filter keeps them all.
+		/// </summary>
+		public static DomListByAccount FilterByStatus(DomListByAccount source, List<string> filters)
+		{
+			if (filters == null || filters.Count == 0)
+			{
+				return source;
+			}
+			Domiciliation[] kept = (source.domList ?? new Domiciliation[0]).Where(dom => filters.Contains(dom.status.ToString())).ToArray();
+			if (kept.Length == 0)
+			{
+				return null;
+			}
+			DomListByAccount copy = (DomListByAccount)source.MemberwiseClone();
+			copy.domList = kept;
+			return copy;
+		}
+
 		public static IEnumerable<DomListByAccount> FilterByStatus(IEnumerable<DomListByAccount> source, List<string> filters)
 		{
 			if (source == null || !source.Any())

@@ -452,6 +452,11 @@ class StringArrayEvent : Event
     }
 }
 
+/// <summary>
+/// Marks the presenters whose showing closes an open rotator.
+/// </summary>
+interface gn { }
+
 class RotatorEvent : Event
 {
     BasePresenter _pa;
@@ -506,7 +511,7 @@ class RotatorEvent : Event
         }
 
         // Close rotator when new PA is shown
-        if (pa is gn && smobile.Navigator.GetRotator().qua)
+        if (pa is gn && smobile.Navigator.GetRotator().IsOpen)
         {
             smobile.Navigator.GetRotator().Close();
         }
@@ -581,11 +586,17 @@ class ItemOnlyEvent : Event
 }
 
 /// <summary>
-/// Has no constructor that sets its members, so Item and Callback stay null and Mode keeps the enum
-/// default.
+/// Asks the screen shown to explain push notifications of one kind; the callback runs when done.
 /// </summary>
 class PushNotificationEvent : Event
 {
+    public PushNotificationEvent(IViewPresenter item, ExplainPushEnum mode, Action callback) : base()
+    {
+        Item = item;
+        Mode = mode;
+        Callback = callback;
+    }
+
     IViewPresenter _event;
 
     public IViewPresenter Item

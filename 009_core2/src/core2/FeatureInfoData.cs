@@ -10,5 +10,25 @@ namespace core2
         public string Subtitle { get; set; }
         public string Text { get; set; }
         public string ButtonTitle { get; set; }
+
+        public static FeatureInfoData SPension()
+        {
+            return new FeatureInfoData { Title = SPensionPresentation.WelcomeTitle, Lottie = SLotties.SPensionPublicity, Subtitle = SPensionPresentation.WelcomeSubTitle, Text = SPensionPresentation.WelcomeText, ButtonTitle = SPensionPresentation.WelcomeButton };
+        }
+
+        public static FeatureInfoData Cedies()
+        {
+            return new FeatureInfoData { Title = CediesPresentation.CediesTitle, Lottie = SLotties.CediesPublicity, Text = CediesPresentation.IntroductionText, ButtonTitle = CediesPresentation.IntroductionScanQRCode };
+        }
+
+        public static FeatureInfoData SpeedInvestRisk()
+        {
+            return new FeatureInfoData { Lottie = SLotties.SpeedInvestRisk };
+        }
+
+        public static FeatureInfoData SpeedInvestObjInv()
+        {
+            return new FeatureInfoData { Lottie = SLotties.SpeedInvestObjInv };
+        }
     }
 }

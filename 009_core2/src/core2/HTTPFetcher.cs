@@ -27,6 +27,42 @@ namespace core2
         {
             InitHTTPFetcherURI(pURL, pCC);
         }
+        public const string HEADER_CONTENTTYPE = "Content-Type";
+        public const string HEADER_CTYPE_JSON = "application/json";
+
+        private void InitHTTPFetcherURI(Uri pURL, CookieContainer pCC)
+        {
+            this.url = pURL;
+            this.client = new WebClientX(pCC ?? new CookieContainer());
+            this.client.DownloadDataCompleted += DownloadHTTPFetcherCompletedCallback;
+            this.client.DownloadStringCompleted += DownloadStringHTTPFetcherCompletedCallback;
+            this.client.UploadStringCompleted += UploadStringHTTPFetcherCompletedCallback;
+        }
+
+        /// <summary>
+        /// Posts ContentToPost when there is one, otherwise gets the address; the callback gets
+        /// SUCCESS with the text, or FAILED or TIMEOUT with null.
+        /// </summary>
+        public void Fetch(Action<HTTPFetcher, int, string> pCB)
+        {
+            this.callback = pCB;
+            if (ContentToPost == null) OnGET(); else OnPOST();
+        }
+
+        /// <summary>
+        /// Gets the address as bytes into byteData.
+        /// </summary>
+        public void FetchData(Action<HTTPFetcher, int, string> pCB)
+        {
+            this.callback = pCB;
+            client.DownloadDataAsync(this.url);
+        }
+
+        public void AddQuery(Dictionary<string, string> pQuery)
+        {
+            if (pQuery != null && pQuery.Count > 0) this.url = BuildURIParams(this.url, pQuery);
+        }
+
         public void Cancel() => client.CancelAsync();
 
         private Uri BuildURIParams(Uri url, Dictionary<string, string> dict)

@@ -10,6 +10,13 @@ namespace core2
 
         public SecurityPortfolioDetail Security { get; private set; }
 
+        public HeatmapCell(SecurityPortfolioDetail pSecurity, Coord pStart, Coord pEnd)
+        {
+            Security = pSecurity;
+            Start = pStart;
+            End = pEnd;
+        }
+
         public Coord Start { get; private set; }
 
         public Coord End { get; private set; }

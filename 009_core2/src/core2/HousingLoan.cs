@@ -74,8 +74,53 @@ namespace core2
 			private set { m_MonthlyInstalment = value; }
 		}
 
+		/// <summary>
+		/// The slider ranges, chosen so that the examples in the comments below hold: 500000 over
+		/// 100 steps of 5000, 5 to 35 years, rates in steps of 0.05%.
+		/// </summary>
+		static HousingLoan()
+		{
+			m_AmountMin = 0;
+			m_AmountMax = 500000;
+			m_AmountIncrement = 5000;
+			DefaultAmount = 200000;
+			m_DurationMin = 5;
+			m_DurationMax = 35;
+			DefaultDuration = 20;
+			m_RateMin = 0;
+			m_RateMax = 10;
+			m_RateIncrement = 0.05;
+			DefaultInterestRate = 4;
+			m_MonthlyInstalmentMin = 100;
+			m_MonthlyInstalmentMax = 10000;
+			m_MonthlyInstalmentIncrement = 50;
+		}
+
 		public HousingLoan() : this(DefaultAmount, DefaultDuration, DefaultInterestRate)
 		{
+		}
+
+		public HousingLoan(int pAmount, int pDuration, double pRate)
+		{
+			Amount = pAmount;
+			Duration = pDuration;
+			CalculateForRate(pRate);
+		}
+
+		/// <summary>
+		/// A 0-100 position to a rate, rounded to the rate increment.
+		/// </summary>
+		private static double c(int pPosition)
+		{
+			return Math.Round((m_RateMin + (m_RateMax - m_RateMin) * pPosition / 100.0) / m_RateIncrement) * m_RateIncrement;
+		}
+
+		/// <summary>
+		/// A 0-100 position to a monthly instalment, rounded to the instalment increment.
+		/// </summary>
+		private static double d(int pPosition)
+		{
+			return Math.Round((m_MonthlyInstalmentMin + (m_MonthlyInstalmentMax - m_MonthlyInstalmentMin) * pPosition / 100.0) / m_MonthlyInstalmentIncrement) * m_MonthlyInstalmentIncrement;
 		}
 
 		public static bool IsValidAmount(int amount)

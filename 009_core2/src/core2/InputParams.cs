@@ -18,6 +18,12 @@ namespace core2
 			Mode = pMode;
 			accountToDebit = pAccountToDebit;
 		}
+
+        public BeneficiaryInputParams(DestinationAccountModeEnum pMode, Account pAccountToDebit, Beneficiary pBeneficiary, bool pSaveNewBeneficiary) : this(pMode, pAccountToDebit)
+		{
+			beneficiary = pBeneficiary;
+			saveNewBeneficiary = pSaveNewBeneficiary;
+		}
 	}
 
 	public class CommunicationInputParams
@@ -28,7 +34,7 @@ namespace core2
 		public bool isExistingBeneficiary;
 		public bool userChooseToUpdateDefaultCom;
 
-        public CommunicationInputParams(Beneficiary pBeneficiary, Communication pCurrentCommunication, bool pUpdateBenefDefaultCommunication)
+        public CommunicationInputParams(Beneficiary pBeneficiary, Communication pCurrentCommunication = null, bool pUpdateBenefDefaultCommunication = false)
 		{currentCommunication = (pCurrentCommunication == null) ? new Communication() : pCurrentCommunication;
 			if(pBeneficiary != null)
 			{

@@ -57,6 +57,20 @@ namespace core2
         /// The callback gets status 1 with the parsed object, or 2 with null when the file could
         /// not be read or parsed.
         /// </summary>
+        /// <summary>
+        /// Fetches and parses the reply; when the fetch fails and a local file is named, that file
+        /// is parsed instead.
+        /// </summary>
+        public void FetchAsObject(Action<JSONFetcher, int, JObject> pCB, string pLocalFile = null)
+        {
+            Fetch((fetcher, code, data) =>
+            {
+                if (code == SUCCESS) PostFetchingHandler(data, pCB);
+                else if (pLocalFile != null) FetchAsObjectWithLocalFile(pCB, pLocalFile);
+                else pCB(this, code, null);
+            });
+        }
+
         public void FetchAsObjectWithLocalFile(Action<JSONFetcher, int, JObject> pCB, string pLocalFile)
         {
             string lLocalCachedContent = smobile.ApiUrls.ReadFile(pLocalFile);

@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using core2.network;
+using System.ComponentModel;
 using Newtonsoft.Json.Linq;
 
 namespace core2
@@ -33,6 +33,29 @@ namespace core2
 			{
 				client.Headers.Add(name, value);
             }
+		}
+
+		public void FetchAsArray(Action<JSONFetcherPublicAPI, int, JArray> pCB)
+		{
+			Fetch((fetcher, code, data) =>
+			{
+				if (code == SUCCESS) TryCallgetServiceResult(data, pCB);
+				else pCB(this, code, null);
+			});
+		}
+
+		/// <summary>
+		/// A 422 reply reaches the callback as INPUT_UNPROCESSABLE with its body.
+		/// </summary>
+		protected override void EvalCB(HttpStatusCode pCode, AsyncCompletedEventArgs e)
+		{
+			if ((int)pCode != 422 || e.Error != null || callbackHandled)
+			{
+				base.EvalCB(pCode, e);
+				return;
+			}
+			callbackHandled = true;
+			callback(this, INPUT_UNPROCESSABLE, (e as UploadStringCompletedEventArgs)?.Result ?? (e as DownloadStringCompletedEventArgs)?.Result);
 		}
 
 		/// <summary>

@@ -4,13 +4,14 @@ using System.Collections.Generic;
 
 namespace core2
 {
-    using static smobile.AppSettings;
-
     using Android.Runtime;
 
 
     public abstract class JavaScriptBridge
     {
+        static bool OnAndroid => smobile.AppSettings.GetPlatform() == "Android";
+        static bool OnIOS => !OnAndroid;
+
         public bool IsAndroid = OnAndroid;
         public bool IsIOS = OnIOS;
 

@@ -38,6 +38,13 @@ namespace core2
 		[JsonConverter(typeof(Base64Converter))]
 		public string Value4 { get; set; }
 
+		/// <summary>
+		/// ASCII letters, digits and the unreserved marks stay as they are in a URL.
+		/// </summary>
+		private static bool IsPlainChar(char c) {
+			return c < 128 && (char.IsLetterOrDigit(c) || "-_.~".IndexOf(c) >= 0);
+		}
+
 		public static int EncodedLengthFor(string pValue, bool pIsTitle) {
 			// Null or empty fields add nothing, including their separator.
 			if (string.IsNullOrEmpty(pValue)) return 0;
@@ -47,6 +54,18 @@ namespace core2
 			int plain = pValue.ToCharArray().Count(IsPlainChar);
 			int others = pValue.Length - plain;
 			return plain + others * 3 + (pIsTitle ? 3 : 1);
+		}
+
+		/// <summary>
+		/// The value as it fits in what the other fields leave of MaxEncodedLength, cut at the end
+		/// and marked with the ellipsis when it is too long.
+		/// </summary>
+		public string EllipsizeToFit(string pValue) {
+			int room = MaxEncodedLength - GetEncodedLenght();
+			if (EncodedLengthFor(pValue, false) <= room) return pValue;
+			string cut = pValue;
+			while (cut.Length > 0 && EncodedLengthFor(cut + Ellipsis, false) > room) cut = cut.Substring(0, cut.Length - 1);
+			return cut + Ellipsis;
 		}
 
 		public int GetEncodedLenght() {

@@ -28,6 +28,10 @@ namespace core2 {
             this.returnedPage = 1;
         }
         
+        public bool ContainsID(ID pID) {
+            return this.mails != null && Array.Exists(this.mails, mail => mail.ID != null && mail.ID.Equals(pID));
+        }
+        
         public void AppendNewItems(List<MailMetaInformation> pNewItems) {
             List<MailMetaInformation> lNewList = new List<MailMetaInformation>(this.mails);
             foreach (MailMetaInformation lItem in pNewItems)

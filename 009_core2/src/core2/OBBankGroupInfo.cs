@@ -29,6 +29,14 @@ namespace core2
         /// <summary>
         /// Callback run when the entry's image is tapped; it may be null if nothing assigned it.
         /// </summary>
+        public OBBankGroupInfo(int pId, string pTitle, SImages pImage, Action pOnImageClicked)
+        {
+            Id = pId;
+            Title = pTitle;
+            Image = pImage;
+            OnImageClickedCallback = pOnImageClicked;
+        }
+
         Action onImageClickedCallback;
         public Action OnImageClickedCallback
         {

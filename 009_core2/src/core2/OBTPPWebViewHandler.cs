@@ -19,6 +19,22 @@ namespace core2
         /// </summary>
         public Action DidUserCancelConsent;
 
+        public OBTPPWebViewHandler(IWebView pWebview) : base(pWebview)
+        {
+            Hooks.Add(new WebViewHook { ConditionFilter = IsStartHook, UrlFilter = IsConsentResponseCallbackUrl, Callback = RedirectionToOBCallbackNavigation });
+            Hooks.Add(new WebViewHook { ConditionFilter = IsStartHook, UrlFilter = IsIntetResponseCallbackUrl, Callback = RedirectionToOBCallbackNavigation });
+            Hooks.Add(new WebViewHook { ConditionFilter = IsStartHook, UrlFilter = IsConsentCancelFromEditRightsCallbackUrl, Callback = RedirectionToOBCallbackReceptor });
+            Hooks.Add(new WebViewHook { ConditionFilter = IsStartHook, UrlFilter = IsIntentCancelFromEditRightsCallbackUrl, Callback = RedirectionToOBCallbackReceptor });
+        }
+
+        public void OnReceiveConsentResponse(string pCustomerId, string pActivationUrl)
+        {
+            smobile.ApiUrls.RunOnUIThread(delegate
+            {
+                DidReceiveConsentResponse?.Invoke(pCustomerId, pActivationUrl);
+            });
+        }
+
         /// <summary>
         /// Demo builds with demo hooks enabled match on the Start hook; every other build matches
         /// on the Before hook.

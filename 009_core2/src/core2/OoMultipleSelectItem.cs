@@ -18,6 +18,19 @@ namespace core2
 			return (SelectedElements != null && SelectedElements.Count > 0);
 		}
 
+		/// <summary>
+		/// The labels of the selected elements, comma-separated; empty when nothing is selected.
+		/// </summary>
+		public string GetResponsesText()
+		{
+			return SelectedElements == null ? string.Empty : string.Join(", ", SelectedElements.Select(item => item.GetValueLabel()));
+		}
+
+		public override OoQuestionItem Clone()
+		{
+			return CloneInto(new OoMultipleSelectItem());
+		}
+
 		public override string[] GetResponseValues()
 		{
 		    // Returns an empty array when nothing is selected.

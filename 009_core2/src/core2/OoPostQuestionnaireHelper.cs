@@ -13,6 +13,18 @@ namespace core2
         public const string StudentOccupationId = "201";
         public const string ApprenticeOccupationId = "274";
         /// <summary>
+        /// The professional situation first, then the server's questions, numbered on from it.
+        /// </summary>
+        public static List<OoQuestionViewModel> GetPostOnBoardingQuestionnaire(wsOOBGetPostOnBoardingSurveyOut survey, List<Country> countries)
+        {
+            OOBQuestion[] questions = survey.Survey ?? new OOBQuestion[0];
+            int maxCount = questions.Length + 1;
+            var list = new List<OoQuestionViewModel> { BuildQuestProfessionalSituation(survey.ProfessionalData, maxCount, countries) };
+            list.AddRange(questions.Select(question => BuildPostQuestion(question, countries, survey.ProfessionalData, maxCount)).Where(question => question != null));
+            return list;
+        }
+
+        /// <summary>
         /// Maps a server question to its screen by numeric Id 0 to 5; any other Id yields null, so
         /// callers must handle a missing screen. The professionnalData argument is not used here;
         /// the professional situation screen is built separately.
@@ -233,6 +245,49 @@ namespace core2
             return questionItems;
         }
 
+        public static List<OoBaseSelectableElement> BuildPostOnboardingOutspreadList(OOBResponse[] responses)
+        {
+            return responses.Select(response => (OoBaseSelectableElement)new OoSelectableElement
+            {
+                Id = response.Value,
+                Value = response.Text,
+                Selected = response.IsSelected,
+                HasMoreExplanation = response.RequiredExplanation
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The status, the occupations the chosen status links to, and the free description when
+        /// the occupation is the "other" entry.
+        /// </summary>
+        private static List<OoQuestionItem> BuildQuestProfessionalSituationProposals(wsCDUGetProfessionnalDataListOut professionnalData, List<Country> countries, OOBProfessionalData response)
+        {
+            string statusId = response?.CDUProfessionalDataStatusId;
+            var items = new List<OoQuestionItem>
+            {
+                new OoSelectItem
+                {
+                    Id = QuestionnaireIds.ProfessionalStatus,
+                    ListType = OoSelectItemListTypeMenu.Status,
+                    SelectableList = (professionnalData?.cduProfessionalDataStatusList ?? new CDUStatus[0]).Select(status => (OoBaseSelectableElement)new OoSelectableElement { Id = status.key.key, Value = status.value, Selected = status.key.key == statusId }).ToList()
+                }
+            };
+            CDUOccupationsOfStatus occupations = professionnalData?.cduProfessionalDataOccupationList?.FirstOrDefault(linked => linked.statusKey == statusId);
+            if (occupations?.linkedOccupations != null)
+            {
+                items.Add(new OoSelectItem
+                {
+                    Id = QuestionnaireIds.Occupation,
+                    SelectableList = occupations.linkedOccupations.Select(occupation => (OoBaseSelectableElement)new OoSelectableElement { Id = occupation.key.key, Value = occupation.value, Selected = occupation.key.key == response?.CDUProfessionalDataOccupationId }).ToList()
+                });
+            }
+            if (response?.CDUProfessionalDataOccupationId == OtherOccupationID)
+            {
+                items.Add(new OoInputItem { Id = OoQuestionnaireHelper.SituationProDescriptionID, InputType = InputType.Text, Value = response.CDUProfessionalDataOtherDescription });
+            }
+            return items;
+        }
+
         /// <summary>
         /// Adds or removes the free-text input as the selection changes and edits the passed list
         /// in place; the returned list is the same instance.
@@ -275,5 +330,10 @@ namespace core2
             }
             return proposals;
         }
+    }
+
+    public static class OoQuestionnaireHelper
+    {
+        public const string SituationProDescriptionID = "SITUATION_PRO_DESCRIPTION_ID";
     }
 }

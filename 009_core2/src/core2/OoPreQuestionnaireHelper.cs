@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using core2.publicapi;
-using core2.settings;
+using System.Globalization;
 
 namespace core2
 {
@@ -171,6 +171,29 @@ namespace core2
             };
 
             return quest;
+        }
+
+        //Question 6
+        /// <summary>
+        /// The label addresses the person by the civility and name of questions 3 and 4.
+        /// </summary>
+        public static OoQuestionViewModel BuildQuestBirthDate(string responseValue, string civil, string name, bool needCount = true)
+        {
+            DateTime date;
+            string civilLabel = civil == QuestionnaireIds.CivilFemale ? DictKeys.Q2Choice1.Translate(Dict.Oo) : DictKeys.Q2Choice2.Translate(Dict.Oo);
+            return new OoQuestionViewModel
+            {
+                Label = DictKeys.Q6Label.TranslateFormatted(Dict.Oo, "[1]", civilLabel, "[2]", name),
+                Id = QuestionnaireIds.BirthDate,
+                Count = needCount ? new OoProgression { QuestionNumber = 6, QuestionCount = 17 } : null,
+                Proposals = new List<OoQuestionItem> { new OoDatePickerItem{
+                    Date = DateTime.TryParseExact(responseValue, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : DateTime.MinValue,
+                    MinDate = new DateTime(1900, 1, 1),
+                    MaxDate = SessionState.SessionDate,
+                    DataInvalidMessage = DictKeys.Q6RegexError.Translate(Dict.Oo),
+                    Placeholder = DictKeys.Q6Placeholder.Translate(Dict.Oo)
+                } }
+            };
         }
 
         //Question 7
@@ -370,6 +393,43 @@ namespace core2
         }
 
 
+        //Question 14
+        public static OoQuestionViewModel BuildQuestLustrustID(string responseValue, bool needCount = true)
+        {
+            return new OoQuestionViewModel
+            {
+                Id = QuestionnaireIds.LuxtrustID,
+                Count = needCount ? new OoProgression { QuestionNumber = 14, QuestionCount = 17 } : null,
+                Label = DictKeys.Q14Label.Translate(Dict.Oo),
+                Info = DictKeys.Q14Info.Translate(Dict.Oo),
+                Proposals = new List<OoQuestionItem> { new OoInputItem{
+                    PlaceHolder = DictKeys.Q14Placeholder.Translate(Dict.Oo),
+                    InputType = InputType.Text,
+                    Value = responseValue
+                } }
+            };
+        }
+
+        //Question 16
+        public static OoQuestionViewModel BuildQuestUSPerson(bool? responseValue, bool needCount = true)
+        {
+            return new OoQuestionViewModel
+            {
+                Id = QuestionnaireIds.USPerson,
+                Count = needCount ? new OoProgression { QuestionNumber = 16, QuestionCount = 17 } : null,
+                Label = DictKeys.Q16Label.Translate(Dict.Oo),
+                Info = DictKeys.Q16Info.Translate(Dict.Oo),
+                Proposals = new List<OoQuestionItem> { new OoBinaryChoiceList {
+                    Choices = new List<bool> { true, false }.ConvertAll(choice => new OoBinaryChoiceItem {
+                        Id = choice.ToString().ToLower(),
+                        Value = GetYesNoLabel(choice),
+                        Image = choice ? SImages.Yes : SImages.No,
+                        Selected = responseValue == choice
+                    })
+                } }
+            };
+        }
+
         //Question 15
         public static OoQuestionViewModel BuildQuestBE(bool? responseValue, bool needCount = true)
         {
@@ -434,6 +494,33 @@ namespace core2
             };
 
             return quest;
+        }
+
+        /// <summary>
+        /// Country, city, street and number; a residence in Luxembourg adds its postal code and a
+        /// person born in Luxembourg the residence date, as OoQuestionEight.NeedRefresh expects.
+        /// </summary>
+        public static List<OoQuestionItem> GetLegalAddressProposal(List<Country> countries, OoQuestionEight response, string isoNativeCountry)
+        {
+            var items = new List<OoQuestionItem>{ new OoSelectItem{
+                Id = OoQuestionEight.RESIDENCE_SELECT_ID,
+                Label = DictKeys.Q9CountryLabel.Translate(Dict.Oo),
+                ListType = OoSelectItemListTypeMenu.Country,
+                Outspread = false,
+                SelectableList = GetCountriesForList(countries, new List<string>{ response?.OnboardPersInfoEightCountry })
+            } };
+            if (response?.OnboardPersInfoEightCountry == Country.LUXEMBOURG.ISO)
+            {
+                items.Add(new OoInputItem { Id = Constants.RESIDENCE_COUNTRIE_INPUT_ID, Label = DictKeys.Q9ZipCodeLabel.Translate(Dict.Oo), InputType = InputType.Number, Value = response.OnboardPersInfoEightZipCode });
+            }
+            items.Add(new OoInputItem { Id = QuestionnaireIds.LegalAddressCity, Label = DictKeys.Q9CityLabel.Translate(Dict.Oo), InputType = InputType.TextFirstAutocapitalization, Value = response?.OnboardPersInfoEightCity });
+            items.Add(new OoInputItem { Id = QuestionnaireIds.LegalAddressStreet, Label = DictKeys.Q9StreetLabel.Translate(Dict.Oo), InputType = InputType.TextFirstAutocapitalization, Value = response?.OnboardPersInfoEightStreet });
+            items.Add(new OoInputItem { Id = QuestionnaireIds.LegalAddressNumber, Label = DictKeys.Q9NumberLabel.Translate(Dict.Oo), InputType = InputType.Text, Value = response?.OnboardPersInfoEightNumber });
+            if (isoNativeCountry == Country.LUXEMBOURG.ISO)
+            {
+                items.Add(new OoInputItem { Id = Constants.POSTAL_CODE_INPUT_ID, Label = DictKeys.Q9ResidenceDateLabel.Translate(Dict.Oo), InputType = InputType.Text, Value = response?.OnboardPersInfoEightResidenceDate });
+            }
+            return items;
         }
 
         //Tools

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 
 namespace core2
@@ -18,6 +19,33 @@ public partial class OoQuestionViewModel
 
     public OoQuestionViewModel()
     {
+    }
+
+    /// <summary>
+    /// A copy that can be edited apart from the original: its proposals are clones.
+    /// </summary>
+    public OoQuestionViewModel(OoQuestionViewModel question)
+    {
+        Id = question.Id;
+        Count = question.Count;
+        Proposals = question.Proposals?.ConvertAll(item => item.Clone());
+        Label = question.Label;
+        Info = question.Info;
+        ConsentLbl = question.ConsentLbl;
+        ConsentTimestamp = question.ConsentTimestamp;
+        DataInvalidMessage = question.DataInvalidMessage;
+        Encouragement = question.Encouragement;
+        InfoBulletText = question.InfoBulletText;
+    }
+
+    /// <summary>
+    /// Valid when no proposal reports a message (null or empty means valid); the first message found is kept in
+    /// DataInvalidMessage.
+    /// </summary>
+    public virtual bool IsDataValid()
+    {
+        DataInvalidMessage = Proposals?.Select(item => item.IsDataValid()).FirstOrDefault(message => !string.IsNullOrEmpty(message));
+        return DataInvalidMessage == null;
     }
 
     /// <summary>

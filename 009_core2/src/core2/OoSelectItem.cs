@@ -33,6 +33,13 @@ namespace core2
 			return SelectedElement != null;
 		}
 
+		public override OoQuestionItem Clone()
+		{
+			OoSelectItem clone = CloneInto(new OoSelectItem());
+			clone.CanUnselect = CanUnselect;
+			return clone;
+		}
+
 		public override string[] GetResponseValues()
 		{
 			var ret = new string[1];

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace core2
 {
 public abstract class OoBaseSelectableElement
@@ -49,5 +51,20 @@ public abstract class OoBaseSelectItem : OoQuestionItem
     public System.Collections.Generic.List<OoBaseSelectableElement> SelectableList;
 
     public abstract void SelectElement(OoBaseSelectableElement element);
+
+    /// <summary>
+    /// Fills a new select item with this one's settings and copies of its elements.
+    /// </summary>
+    protected T CloneInto<T>(T clone) where T : OoBaseSelectItem
+    {
+        clone.Id = Id;
+        clone.Label = Label;
+        clone.PlaceHolder = PlaceHolder;
+        clone.ListType = ListType;
+        clone.Outspread = Outspread;
+        clone.Clickable = Clickable;
+        clone.SelectableList = SelectableList?.Select(element => element.Copy()).ToList();
+        return clone;
+    }
 }
 }

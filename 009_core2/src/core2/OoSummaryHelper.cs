@@ -181,6 +181,19 @@ public class OoSummaryHelper
     }
 
     /// <summary>
+    /// One editable row a pre-onboarding question, showing its answered values.
+    /// </summary>
+    public static List<OoSummaryElement> GetPreSummmary(OoPreResponses responses, List<Country> countries)
+    {
+        return OoPreQuestionnaireHelper.GetPreOnBoardingQuestionnaire(responses, countries).Select(question => (OoSummaryElement)new OoSummaryEditElement
+        {
+            Question = question,
+            Title = question.Label,
+            Value = string.Join(" ", question.Proposals.SelectMany(item => item.GetResponseValues() ?? new string[0]).Where(value => !string.IsNullOrEmpty(value)))
+        }).ToList();
+    }
+
+    /// <summary>
     /// Joins the text of each selected response, adding the explanation in brackets when one is
     /// required. Every entry ends with ", ", so the result keeps a trailing separator; no selection
     /// gives an empty string.
@@ -210,6 +223,17 @@ public class OoSummaryHelper
     }
 }
 
+/// <summary>
+/// Onboarding texts, the translation key being the section and the item joined by a dot.
+/// </summary>
+public static class S
+{
+    public static string Common(string key, Dict dict) => ("common." + key).Translate(dict);
+    public static string Questionnaire_Timer(string key, Dict dict) => ("questionnaire_timer." + key).Translate(dict);
+    public static string Onboarding(string key, Dict dict) => ("onboarding." + key).Translate(dict);
+    public static string Summary(string key, Dict dict) => ("summary." + key).Translate(dict);
+}
+
 public partial class OoBinaryChoiceList : OoQuestionItem
 {
     public List<OoBinaryChoiceItem> Choices;
@@ -229,6 +253,15 @@ public partial class OoBinaryChoiceList : OoQuestionItem
     public override bool IsCompleted()
     {
         return Choices.Exists(choice => choice.Selected);
+    }
+
+    public override OoQuestionItem Clone()
+    {
+        return new OoBinaryChoiceList
+               {
+                   Id = Id,
+                   Choices = Choices.Select(choice => new OoBinaryChoiceItem { Id = choice.Id, Value = choice.Value, Image = choice.Image, Selected = choice.Selected }).ToList()
+               };
     }
 }
 

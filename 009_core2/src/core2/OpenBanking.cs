@@ -27,6 +27,8 @@ namespace core2 {
         OP_NATURE_DOM,
         OP_NATURE_PLT,
         OP_NATURE_OTHER,
+        savingGoalWithdrawal,
+        depositOnSaving,
     }
 
     /// <summary>

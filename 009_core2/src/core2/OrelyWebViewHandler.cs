@@ -28,6 +28,22 @@ namespace core2
 			WebView.AddExportedFunction(StringTable.GetString(39101), new Action<string>(OnReceiveSAMLResponse));
 		}
 
+		/// <summary>
+		/// Loads the bundled form with the request filled in ({0} destination, {1} SAML request,
+		/// {2} product); the form's address sets the origin, and the request names the callback.
+		/// </summary>
+		public void OnSubmitSAMLRequest(SGSAMLRequest pRequest, LTProduct pProduct)
+		{
+			origin = new Uri(pRequest.destination).GetLeftPart(UriPartial.Authority);
+			callbackUrl = pRequest.callbackUrl;
+			WebView.LoadHTML(string.Format(smobile.ApiUrls.ReadFile(OrelyFormAssetsPath), pRequest.destination, pRequest.samlRequest, pProduct.ForSG()));
+		}
+
+		private void OnReceiveSAMLResponse(string pResponse)
+		{
+			SamlResponseReceived?.Invoke(this, pResponse);
+		}
+
 		public bool SameOrigin(string pUrl)
 		{
 			// This is a prefix match that ignores case. It throws if pUrl is null, or if origin

@@ -14,6 +14,8 @@ namespace core2 {
         ORPE_INSERT,
         ORPE_CHECK,
         ORPE_CANCEL,
+        ORPE_DELETE,
+        ORPE_CREATE,
     }
 
     /// <summary>

@@ -126,5 +126,6 @@ namespace core2 {
             RESULT_OK,
             CONTACT_AGENCY,
             ELECT_CAR,
+            EXP_PURPOSE,
         }
 }

@@ -56,6 +56,38 @@ namespace core2
         private double[] rateTable5;
         #endregion
 
+        /// <summary>
+        /// Amounts come from the stored simulator values, else the product's fallbacks; the rate
+        /// tables for one to five years come from the step value file.
+        /// </summary>
+        protected PersonalLoan()
+        {
+            this.DefaultAmount = (int)ReadStoredValue(PP_DEFAULT_VALUE_KEY, PP_DEFAULT_VALUE_FALLBACK);
+            this.MinAmount = (int)ReadStoredValue(PP_MIN_SLIDER_VALUE_KEY, PP_MIN_SLIDER_VALUE_FALLBACK);
+            this.MaxAmount = (int)ReadStoredValue(PP_MAX_SLIDER_VALUE_KEY, PP_MAX_SLIDER_VALUE_FALLBACK);
+            JToken tJson = ReadJsonDocument();
+            this.stepValue = tJson?[FILE_NAME] != null ? (double)tJson[FILE_NAME] : KDOUBLEWEIGHT;
+            this.AmountStep = (int)this.stepValue;
+            LoadData(tJson, PP_TAEG_1_YEAR_KEY, 1);
+            LoadData(tJson, PP_TAEG_2_YEARS_KEY, 2);
+            LoadData(tJson, PP_TAEG_3_YEARS_KEY, 3);
+            LoadData(tJson, PP_TAEG_4_YEARS_KEY, 4);
+            LoadData(tJson, PP_TAEG_5_YEARS_KEY, 5);
+            this.Data = new List<PPAnnualSimulation>();
+            this.Reset();
+        }
+
+        private static double ReadStoredValue(String pKey, double pFallback)
+        {
+            double tValue;
+            return double.TryParse(smobile.configStore.RetrieveValue(pKey), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out tValue) ? tValue : pFallback;
+        }
+
+        public static void Fetch(comcore.comcoreResultHandler<wsRequest, wsResponse> pCaller)
+        {
+            SendBridgeMessage(pCaller);
+        }
+
         #region Read JSON data
 
         /// <summary>
@@ -157,6 +189,33 @@ namespace core2
         #endregion
 
         #region Calculations
+        /// <summary>
+        /// One simulation a year for one to five years; each year's rate comes from its table at
+        /// the amount's step, or from the product's fallback when the table has none.
+        /// </summary>
+        public void CalculateForAmount(Int32 pAmount)
+        {
+            this.Amount = pAmount;
+            double[][] tTables = { rateTable1, rateTable2, rateTable3, rateTable4, rateTable5 };
+            int tIndex = (int)((pAmount - MinAmount) / stepValue);
+            this.Data.Clear();
+            for (Int32 tYear = 1; tYear <= 5; tYear++)
+            {
+                double[] tTable = tTables[tYear - 1];
+                double tTaeg = tTable != null && tIndex >= 0 && tIndex < tTable.Length ? tTable[tIndex] : GetTaeg(tYear);
+                this.Data.Add(new PPAnnualSimulation { Year = tYear, Taeg = tTaeg, MonthlyCost = CalculateMonthlyCost(pAmount, tYear, tTaeg) });
+            }
+        }
+
+        /// <summary>
+        /// The reverse of AmountToPickerPos, rounded to a whole amount step.
+        /// </summary>
+        private Int32 PickerPosToAmount(Int32 pPosition)
+        {
+            Int32 tSteps = (Int32)Math.Round((double)(MaxAmount - MinAmount) * pPosition / 100.0 / AmountStep);
+            return Math.Min(MinAmount + tSteps * AmountStep, MaxAmount);
+        }
+
         /// <summary>
         /// Monthly annuity payment for pAmount over pYears * 12 months. pAnnualPercentageRate is a
         /// percentage (2.8705, not 0.028705), because the division by 400 is /100 for percent and

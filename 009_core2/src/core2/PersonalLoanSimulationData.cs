@@ -56,6 +56,29 @@ namespace core2 {
             CalculateForAmount(PickerPositionToAmount(pProgress));
         }
 
+        /// <summary>
+        /// Fills one simulation a year, the rate for each duration taken from its table at the
+        /// amount's step.
+        /// </summary>
+        public void CalculateForAmount(int pAmount) {
+            for (int lYear = 1; lYear <= this.AnnualSimulationData.Count; lYear++) {
+                double lRate = GetInterestRateForDuration(pAmount, lYear);
+                this.AnnualSimulationData[lYear - 1] = new PPAnnualSimulation { Year = lYear, Taeg = lRate, MonthlyCost = ComputeMonthlyInterestPayment(pAmount, lYear, lRate) };
+            }
+        }
+
+        /// <summary>
+        /// The reverse of AmountToPickerPos, rounded to a whole amount step.
+        /// </summary>
+        public int PickerPositionToAmount(int pPosition) {
+            int lSteps = (int)Math.Round((double)(maxAmount - minAmount) * pPosition / 100.0 / amountStep);
+            return (minAmount + lSteps * amountStep).Clamp(minAmount, maxAmount);
+        }
+
+        public int PickerPositionToYear(int pPosition) {
+            return 1 + (int)Math.Round(pPosition / 100.0 * (this.AnnualSimulationData.Count - 1));
+        }
+
         public int YearToPickerPosition(int pYear) {
             int lPickerPosition = (int)((double)(pYear-1) / (double)(this.AnnualSimulationData.Count-1) * 100);
             return lPickerPosition.Clamp(0, 100);

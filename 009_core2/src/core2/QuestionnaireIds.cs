@@ -6,6 +6,7 @@ namespace core2
     public static class QuestionnaireIds
     {
         public const string BE = "BE";
+        public const string BirthDate = "BirthDate";
         public const string BirthPlace = "BirthPlace";
         public const string BirthPlaceCity = "BirthPlaceCity";
         public const string BirthPlaceCountry = "BirthPlaceCountry";
@@ -17,6 +18,10 @@ namespace core2
         public const string IdDocIDCard = "IdDocIDCard";
         public const string IdDocPassport = "IdDocPassport";
         public const string LegalAddress = "LegalAddress";
+        public const string LegalAddressCity = "LegalAddressCity";
+        public const string LegalAddressNumber = "LegalAddressNumber";
+        public const string LegalAddressStreet = "LegalAddressStreet";
+        public const string LuxtrustID = "LuxtrustID";
         public const string MaritalStatus = "MaritalStatus";
         public const string Name = "Name";
         public const string Nationality = "Nationality";
@@ -25,11 +30,14 @@ namespace core2
         public const string Nif = "Nif";
         public const string NifNoNif = "NifNoNif";
         public const string NifNoNifText = "NifNoNifText";
+        public const string Occupation = "Occupation";
         public const string PhoneNumber = "PhoneNumber";
         public const string Politic = "Politic";
         public const string PreEmail = "PreEmail";
         public const string PrePhone = "PrePhone";
+        public const string ProfessionalStatus = "ProfessionalStatus";
         public const string Residence = "Residence";
+        public const string USPerson = "USPerson";
     }
 
     public static class MaritalStatus

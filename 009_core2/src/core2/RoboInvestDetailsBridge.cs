@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace core2
 {
@@ -13,6 +15,54 @@ namespace core2
 		private readonly RoboInvestSeriesData[] m_DataMapping;
 
 		public override string TooltipTxt => TranslationExtensions.TranslateFormat(StringTable.GetString(54441), new[] { StringTable.GetString(54463), m_SimulationsDecorator.InitialCapital.GetPrettyUnsigned(DecimalFormat.NoDecimals) });
+
+		/// <summary>
+		/// One series a period, each holding a line a simulator; the default period is loaded.
+		/// </summary>
+		public RoboInvestDetailsBridge(SpeedInvestSimulationsDecorator pDecorator, Action pOnReady, Action pOnChildBridgeReady) : base(pOnReady)
+		{
+			m_SimulationsDecorator = pDecorator;
+			m_OnChildBridgeReady = pOnChildBridgeReady;
+			m_DataMapping = new RoboInvestSeriesData[pDecorator.PeriodsCount];
+			for (int period = 0; period < m_DataMapping.Length; period++)
+			{
+				RoboInvestSeriesData serie = new RoboInvestSeriesData();
+				for (int index = 0; index < pDecorator.SimulatorsCount; index++)
+				{
+					RoboSimulation simulation = pDecorator.GetSimulator(index);
+					RoboSimulationDataPoint[] points = pDecorator.GetChartData(index, period) ?? new RoboSimulationDataPoint[0];
+					serie.Data.Add(new BridgeData { Label = simulation.name, Color = simulation.color, Currency = pDecorator.Currency, Values = points.Select(point => point.value).ToList() });
+					if (index == 0)
+					{
+						serie.Categories = points.Select(point => point.date).ToList();
+					}
+				}
+				List<double> values = serie.Data.SelectMany(line => line.Values).ToList();
+				if (values.Count > 0)
+				{
+					serie.MinimumValue = values.Min();
+					serie.MaximumValue = values.Max();
+					serie.FirstValue = values.First();
+					serie.LastValue = values.Last();
+				}
+				m_DataMapping[period] = serie;
+			}
+			Load(pDecorator.DefaultPeriod - 1);
+		}
+
+		/// <summary>
+		/// Shows the current series and reports the bridge ready.
+		/// </summary>
+		private void b()
+		{
+			RoboInvestSeriesData serie = m_DataMapping[m_CurrentSerieId];
+			Data = serie.Data;
+			Categories = serie.Categories;
+			Positions = serie.Positions;
+			MinValue = serie.MinimumValue;
+			MaxValue = serie.MaximumValue;
+			Notify();
+		}
 
 		public bool Load(int serieIndex)
 		{

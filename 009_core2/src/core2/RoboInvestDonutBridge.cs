@@ -3,7 +3,6 @@ namespace core2
   using Android.Graphics;
   using Android.Runtime;
 
-  using global::smobile;
 
   public sealed class RoboInvestDonutBridge : AbsDonutBridge
   {

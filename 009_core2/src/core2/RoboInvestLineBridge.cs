@@ -1,6 +1,5 @@
 namespace core2
 {
-  using global::smobile;
 
   public class RoboInvestLineBridge : AbsCorrectedLineBridge
   {
@@ -18,6 +17,14 @@ namespace core2
     public RoboInvestLineBridge(SecurityChart[] pData)
       : base(pData)
     {
+    }
+
+    /// <summary>
+    /// A series of one point or none counts as empty.
+    /// </summary>
+    public bool IsCurrentSerieEmpty()
+    {
+      return Charts == null || Charts.Length <= 1;
     }
   }
 }

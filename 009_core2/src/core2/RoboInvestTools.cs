@@ -1,6 +1,5 @@
-using core2.comcore;
+using static core2.comcore;
 
-using smobile.robo.invest.questionnaire;
 
 namespace core2 {
     public static class RoboInvestTools {

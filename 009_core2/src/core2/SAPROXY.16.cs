@@ -142,6 +142,15 @@ namespace core2 {
 
         public const int TYPE_ACCOUNT_OWNER = 201;
 
+        public enum ProductType
+        {
+            DEPOTTITRES = TYPE_ACCOUNT_DEPOT_TITRES,
+            LOMBARD = TYPE_ACCOUNT_LOMBARD,
+            CEDIES = TYPE_ACCOUNT_PRET_ETUDE,
+            SPENSION = TYPE_ACCOUNT_SPENSION,
+            SPEEDINVEST = TYPE_ACCOUNT_SPEED_INVEST,
+        }
+
         //DB
         //Catalogue SAP
         public const int TYPE_BENEFICIARY	= 1;

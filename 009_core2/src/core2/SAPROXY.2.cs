@@ -572,5 +572,20 @@ public partial class SAPROXY : System.Web.Services.Protocols.SoapHttpClientProto
         public void wsPLGetLoanSimulationDataAsync(wsPLGetLoanSimulationDataIn request) {
             this.wsPLGetLoanSimulationDataAsync(request, null);
         }
+        
+        public void wsPLGetLoanSimulationDataAsync(wsPLGetLoanSimulationDataIn request, object userState) {
+            if ((this.plGetLoanSimulationDataCallback == null)) {
+                this.plGetLoanSimulationDataCallback = new System.Threading.SendOrPostCallback(this.OnPLGetLoanSimulationDataCompleted);
+            }
+            this.InvokeAsync("wsPLGetLoanSimulationData", new object[] {
+                        request}, this.plGetLoanSimulationDataCallback, userState);
+        }
+        
+        private void OnPLGetLoanSimulationDataCompleted(object arg) {
+            if ((this.plGetLoanSimulationDataCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.plGetLoanSimulationDataCompleted(this, new wsPLGetLoanSimulationDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

@@ -472,9 +472,9 @@ namespace core2 {
         
         private System.Threading.SendOrPostCallback wsResetCreationPhaseOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sendMobileDebugScreenshotCallback;
+        private System.Threading.SendOrPostCallback SendMobileDebugScreenshotOperationCompleted;
         
-        private System.Threading.SendOrPostCallback testChargeCallback;
+        private System.Threading.SendOrPostCallback testChargeOperationCompleted;
         
         private System.Threading.SendOrPostCallback wsPFMGetOnboardingInformationOperationCompleted;
         

@@ -2,7 +2,6 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
-using core2.nanoLog;
 using core2;
 
 namespace core2
@@ -33,12 +32,12 @@ namespace core2
 		public SGAuthClient(comcore.comcoreResultHandler<wsRequest, SGResponse> pCB){
 			// The mid is read once at construction, so a later change in the config store is not
 			// seen by this instance.
-			mid = smobile.configStore.g();
+			mid = smobile.configStore.GetRequiredUid();
 			sgCallback = pCB;
 		}
 		
 		public SGAuthClient(comcore.comcoreResultHandler<wsRequest, SGSAMLRequest> pCB){
-			mid = smobile.configStore.g();
+			mid = smobile.configStore.GetRequiredUid();
 			samlCallback = pCB;
 		}
 		
@@ -53,6 +52,45 @@ namespace core2
 				this.cookieContainer
 			);
 			
+			this.fetcher.FetchAsObject(TreatAuthResponse);
+		}
+
+		/// <summary>
+		/// Sends a Dortelio SAML response to the gate for the given convention.
+		/// </summary>
+		public void SendDortelioPortalResponse(string pConvention, string pSamlResponse)
+		{
+			this.Fetch(new Dictionary<String, Object> {
+				{"m", Method.DortelioSign},
+				{"a", pConvention},
+				{"samlResponse", pSamlResponse}
+			});
+		}
+
+		/// <summary>
+		/// Signs in with the PIN, encrypted with the gate's public key, for this install.
+		/// </summary>
+		public void AuthorizePIN(string pUid, string pPin)
+		{
+			this.Fetch(new Dictionary<String, Object> {
+				{"m", Method.Upgrade},
+				{"mid", mid},
+				{"uid", pUid},
+				{"pin", Base64Encode(Encrypt(System.Text.Encoding.UTF8.GetBytes(pPin)))}
+			});
+		}
+
+		public void InitLuxtTrustToken(string pToken)
+		{
+			this.Fetch(new Dictionary<String, Object> {
+				{"m", Method.Auth},
+				{"t", pToken}
+			});
+		}
+
+		private void Fetch(Dictionary<String, Object> pArgs)
+		{
+			this.fetcher = new JSONFetcher(this.sgEndpoint, pArgs, this.cookieContainer);
 			this.fetcher.FetchAsObject(TreatAuthResponse);
 		}
 

@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;
 
 using System.Net;
-using core2.nanoLog;
 using core2;
 
 namespace core2
@@ -102,6 +101,27 @@ namespace core2
 		void AddCookiesToRequestHeader(CookieContainer cookieContainer) {
 			foreach (Cookie cookie in cookieContainer.GetCookies(new Uri(this.wsHost))) {
 			}
+		}
+		
+		/// <summary>
+		/// Null when the key is absent; an array gives its strings and any other value a list of one.
+		/// </summary>
+		protected static System.Collections.Generic.List<string> GetList(JObject pJ, string pProperty) {
+			JToken jt;
+			if(!pJ.TryGetValue(pProperty, out jt))
+				return null;
+			return jt is JArray array ? array.ToObject<System.Collections.Generic.List<string>>() : new System.Collections.Generic.List<string> { jt.ToString() };
+		}
+		
+		/// <summary>
+		/// A fetch that failed or gave no object is a bad response whose error code is the fetch
+		/// result; otherwise the object is read into RS.
+		/// </summary>
+		protected static smCallResponse<wsRequest, RS> IsJSONResponseValid<RS>(JSONFetcher pFetcher, int pCode, JObject pObj) where RS : wsResponse, new()
+		{
+			if(pCode != HTTPFetcher.SUCCESS || pObj == null)
+				return MakeBadResponse<RS>(new wsBusinessError(pCode.ToString()));
+			return new smCallResponse<wsRequest, RS>(pObj.ToObject<RS>(), null);
 		}
 		
 		// Helpers

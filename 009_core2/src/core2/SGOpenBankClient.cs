@@ -1,4 +1,3 @@
-using core2.nanoLog;
 using Newtonsoft.Json.Linq;
 using core2;
 
@@ -10,8 +9,20 @@ namespace core2
 		
 		// Constructor
 		public SGOpenBankClient(comcore.comcoreResultHandler<wsRequest, T> pCB){
-			// The callback is stored but this class never calls it itself.
 			Callback = pCB;
+		}
+
+		/// <summary>
+		/// Asks the gate for the open-banking request of this reference and payment.
+		/// </summary>
+		public void InitOpenBankRequest(string pReference, string pPaymentId)
+		{
+			this.fetcher = new JSONFetcher(this.sgEndpoint, new System.Collections.Generic.Dictionary<string, object> {
+				{"m", "openbank"},
+				{"reference", pReference},
+				{"paymentId", pPaymentId}
+			}, this.cookieContainer);
+			this.fetcher.FetchAsObject((fetcher, code, obj) => Callback(IsJSONResponseValid<T>(fetcher, code, obj)));
 		}
 	}
 }

@@ -3,6 +3,14 @@ using Newtonsoft.Json.Linq;
 
 namespace core2
 {
+	/// <summary>
+	/// An offer the user confirmed; a later offer passes when one confirmed before accepts it.
+	/// </summary>
+	public interface IOfferContext
+	{
+		bool Accept(IOfferContext pNew);
+	}
+
 	public class SGOpenBankResponse : wsResponse, IOfferContext
 	{
 		public string TppName { get; protected set;}
@@ -75,8 +83,8 @@ namespace core2
 		public override string GetDescription(OpenBankPageTypeEnum pPage){
 			// Without a debit account the shorter text is used, with amount and destination only.
 			return (string.IsNullOrEmpty(DebitIban))
-				?TranslationExtensions.e("ID0094", new string[]{"Montant", this.Amount, "a destination de", DestinationIban})
-				:TranslationExtensions.e("ID0097", new string[]{"Montant", this.Amount, "Compte debiteur", DebitIban, "a destination de", DestinationIban});
+				?TranslationExtensions.TranslateFormat("ID0094", new string[]{"Montant", this.Amount, "a destination de", DestinationIban})
+				:TranslationExtensions.TranslateFormat("ID0097", new string[]{"Montant", this.Amount, "Compte debiteur", DebitIban, "a destination de", DestinationIban});
 		}
 
 		public override LTContext GetLTContext(string appLang){

@@ -201,5 +201,10 @@ namespace core2
 		public string ChartTitle => TranslationExtensions.Translate(StringTable.GetString(86737), Dict.Main);
 
 		public List<Category> SPensionData;
+
+		public SPensionBridge(string pGraphEntries)
+		{
+			SPensionData = new List<Category>(Newtonsoft.Json.JsonConvert.DeserializeObject<List<SPensionCategory>>(pGraphEntries));
+		}
 	}
 }

@@ -26,6 +26,14 @@ namespace core2
 		[XmlIgnore]
 		internal FilterDictionary Extra;
 
+		/// <summary>
+		/// A category's evaluation text is the translation of its key, when the table has one.
+		/// </summary>
+		private static string FindEvaluationInfos(ID pCategoryId, bool pIsParent)
+		{
+			return smobile.NumberFormatter.HasTranslation(pCategoryId.key) ? pCategoryId.key.Translate(Dict.Main) : null;
+		}
+
 		public static string GetEvaluationInfos(ID categoryId, ID parentId = null)
 		{
 			string text = FindEvaluationInfos(categoryId, false);

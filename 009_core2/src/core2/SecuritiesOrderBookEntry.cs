@@ -46,7 +46,7 @@ namespace core2
 		{
 			get
 			{
-				string text = smobile.NumberFormatter.Format(quantity, DecimalFormat.UpTo4Decimals);
+				string text = smobile.NumberFormatter.FormatAmount(quantity, DecimalFormat.UpTo4Decimals);
 				if (Math.Abs(quantity) > 1.0)
 				{
 					text = text + StringTable.GetString(5318) + TranslationExtensions.Translate(StringTable.GetString(5360), Dict.Main) + StringTable.GetString(5316) + orderType.GetDescription();

@@ -55,7 +55,7 @@ namespace core2
 			{
 				if (securityType == SecuritiesTypeEnum.SECURITY_INDEX)
 				{
-					return smobile.NumberFormatter.Format(amount.value, DecimalFormat.Fixed2Decimals);
+					return smobile.NumberFormatter.FormatAmount(amount.value, DecimalFormat.Fixed2Decimals);
 				}
 				return amount.GetPrettyUnsigned();
 			}

@@ -60,5 +60,19 @@ namespace core2 {
 			}
 			return !DoubleExtensions.IsNearZero(orpe.amount.value);
 		}
+
+		/// <summary>
+		/// The goal's details; the goal amount, the standing order and the end date can be edited
+		/// through the given actions.
+		/// </summary>
+		public DataSection[] GetDetailInformation(System.Action pEditAmount, System.Action pEditOrpe, System.Action pEditEndDate) {
+			SectionTuple[] lines = {
+				new SectionTuple { label = TranslationExtensions.Translate("savinggoal.detail.currentAmount", Dict.Main), value = currentAmount.GetPretty() },
+				new ActionItem(TranslationExtensions.Translate("savinggoal.detail.goalAmount", Dict.Main), goalAmount.GetPretty(), pEditAmount),
+				new ActionItem(TranslationExtensions.Translate("savinggoal.detail.orpe", Dict.Main), HasOrpe() ? orpe.amount.GetPretty() : string.Empty, pEditOrpe),
+				new ActionItem(TranslationExtensions.Translate("savinggoal.detail.endDate", Dict.Main), DateTimeExtensions.ToRelativeDateString(endDate, RelativeDate.ServerNow), pEditEndDate)
+			};
+			return new[] { new DataSection { dataSection = name, lines = lines } };
+		}
 	}
 }

@@ -55,6 +55,19 @@ namespace core2
         public Amount MonthlyInvestmentStep => LongToAmountConverter(simulations.monthlyInvestmentStep);
         
 
+        /// <summary>
+        /// Starts from the response's own capital and monthly amount; pAfterCheck gets the result of
+        /// each later change.
+        /// </summary>
+        public SpeedInvestSimulationsDecorator(RoboSimulationsResponse pSource, Action<bool> pAfterCheck)
+        {
+            simulations = pSource;
+            afterCheckCB = pAfterCheck;
+            Currency = pSource.currency;
+            InitialCapital = new Amount(pSource.initialCapital, pSource.currency);
+            MonthlyInvestment = new Amount(pSource.monthlyInvestment, pSource.currency);
+        }
+
         public void ChangeSource(RoboSimulationsResponse pSource)
         {
             simulations = pSource;

@@ -15,6 +15,17 @@ namespace core2 {
         /// by month.
         /// </summary>
         public bool[] periodicityByMonths;
+
+        public PeriodicityInputParams() {
+        }
+
+        public PeriodicityInputParams(bool pIsOrpeUpdate, OrpePeriodicityTypeEnum pPeriodicity, DateTime pBegin, DateTime? pEnd, bool[] pPeriodicityByMonths) {
+            isOrpeUpdate = pIsOrpeUpdate;
+            periodicity = pPeriodicity;
+            begin = pBegin;
+            end = pEnd ?? default(DateTime);
+            periodicityByMonths = pPeriodicityByMonths;
+        }
         }
 
         /// <summary>
@@ -40,5 +51,12 @@ namespace core2 {
             // / LastMaturityDate
             // / </summary>
             public DateTime lastMaturityDate;
+
+            public PeriodicityChangedArgs(OrpePeriodicityTypeEnum pPeriodicity, DateTime pFirstMaturityDate, DateTime pLastMaturityDate, bool[] pPeriodicityByMonths) {
+                periodicity = pPeriodicity;
+                firstMaturityDate = pFirstMaturityDate;
+                lastMaturityDate = pLastMaturityDate;
+                periodicityByMonths = pPeriodicityByMonths;
+            }
         }
 }

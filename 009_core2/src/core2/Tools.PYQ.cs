@@ -19,5 +19,6 @@ namespace core2 {
     public enum PaymentType {
         SEND,
         REQUEST,
+        Send,
     }
 }

@@ -8,6 +8,13 @@ namespace core2 {
         public bool isUpgradingPackage;
         public String selectedPackageName;
         public string codePromo;
+
+        public PackagePickedArgs(ID pPackage, string pCodePromo, bool pIsUpgrading, String pPackageName) {
+            selectedPackage = pPackage;
+            codePromo = pCodePromo;
+            isUpgradingPackage = pIsUpgrading;
+            selectedPackageName = pPackageName;
+        }
     }
 
     [GeneratedCodeAttribute("wsdl", "0.0.0.0")]

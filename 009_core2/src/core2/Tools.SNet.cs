@@ -8,7 +8,8 @@ namespace core2 {
     public enum PortalState {
         Init,
         Ready,
-        Error
+        Error,
+        Edition,
     }    
 
     /// <summary>
@@ -261,7 +262,19 @@ namespace core2 {
         invokeDebitAccountPicker,
         invokeFilteredDebitAccountPicker,
         invokePLContract,
-        invokePLLoanSchedule
+        invokePLLoanSchedule,
+        invokeRIB,
+        invokeAdvisor,
+        EvenementNavigationContratClic,
+        EvenementNavigationCarteContratClic,
+        SecuritiesBuy,
+        SecuritiesSell,
+        TradePassBuyQuantity,
+        TradePassSellQuantity,
+        VPOContractSigned,
+        VPOOrderSigned,
+        installment_create_beginOfFlow,
+        installment_update_beginOfFlow,
     }
  
     /// <summary>

@@ -10,5 +10,12 @@ namespace core2
         public string Name { get; private set; }
         public SImages Image { get; private set; }
         public Action RedirectAction { get; private set; }
+
+        public UserAction(string name, SImages image, Action redirectAction)
+        {
+            Name = name;
+            Image = image;
+            RedirectAction = redirectAction;
+        }
     }
 }

@@ -503,6 +503,19 @@ internal class PaymentOrderDetailsEvent : core2.Event
 
 	private core2.AmountOption amountChoice;
 
+	public PaymentOrderDetailsEvent(ShareContentModel pSource, AmountSummary pTarget, string pReference, string pIban, core2.IdentifyCreditor pIdentification, string pPurpose, string pCurrency, bool pIsUrgent, core2.AmountOption pAmountChoice)
+	{
+		this.source = pSource;
+		this.target = pTarget;
+		this.reference = pReference;
+		this.iban = pIban;
+		this.identification = pIdentification;
+		this.purpose = pPurpose;
+		this.currency = pCurrency;
+		this.isUrgent = pIsUrgent;
+		this.amountChoice = pAmountChoice;
+	}
+
 	public ShareContentModel Source
 	{
 		private set
@@ -920,14 +933,17 @@ namespace core2
 
 		public bool success;
 
+		public bool returnOBJINV;
+
 		/// <summary>
 		/// code is always success, even when pSuccess is false; failure is carried only in the
 		/// success field.
 		/// </summary>
-		public RoboQuestionnaireArgs(core2.wsGetMifidQuestionnaireOut pQuestionnaire, bool pSuccess = true) : base(1)
+		public RoboQuestionnaireArgs(core2.wsGetMifidQuestionnaireOut pQuestionnaire, bool pSuccess = true, bool returnOBJINV = false) : base(1)
 		{
 			questionnaire = pQuestionnaire;
 			success = pSuccess;
+			this.returnOBJINV = returnOBJINV;
 		}
 	}
 

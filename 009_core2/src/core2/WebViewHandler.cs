@@ -29,6 +29,20 @@ namespace core2
 		}
 
 		/// <summary>
+		/// Runs the first hook that takes the page event and URL; false when none does.
+		/// </summary>
+		public bool RunHooks(WebViewHooksEnum pCondition, string pUrl)
+		{
+			WebViewHook hook = Hooks.Find(h => h.ShouldHandle(pCondition, pUrl));
+			if (hook == null)
+			{
+				return false;
+			}
+			hook.Handle(WebView, pUrl);
+			return true;
+		}
+
+		/// <summary>
 		/// Runs a fixed script in the page through the same view that the hooks use.
 		/// </summary>
 		public void OnClear()

@@ -115,6 +115,33 @@ namespace core2
             this.isPublic = ((int)pT["public"] == 1);
         }
 
+        /// <summary>
+        /// Reads the fields named like this class's, then the opening hours and the features.
+        /// </summary>
+        public static agence FromJson(JToken pT)
+        {
+            agence branch = pT.ToObject<agence>();
+            if (pT["hours"] != null)
+            {
+                branch.openingHours = branch.getHour(pT["hours"]);
+            }
+            branch.calculateFeatures(pT);
+            return branch;
+        }
+
+        /// <summary>
+        /// Great-circle distance in kilometres from the given position, kept with its display text.
+        /// </summary>
+        public double calculateDistance(double pLat, double pLong)
+        {
+            double dLat = (pLat - this.lat) * Math.PI / 180.0;
+            double dLon = (pLong - this.lon) * Math.PI / 180.0;
+            double a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) + Math.Cos(this.lat * Math.PI / 180.0) * Math.Cos(pLat * Math.PI / 180.0) * Math.Sin(dLon / 2) * Math.Sin(dLon / 2);
+            this.distance = 6371.0 * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
+            this.distancePretty = this.distance.ToString("0.0") + " km";
+            return this.distance;
+        }
+
         public bool isOpen()
         {
             return this.openTime == -1 || this.openTime > 0;

@@ -19,7 +19,7 @@ namespace core2
 
         public appUpdater()
         {
-            Uri url = new Uri(smobile.ApiUrls.ResolveUrl(StringTable.GetString(9045)));
+            Uri url = new Uri(smobile.ApiUrls.PrefixWithEnvironment(StringTable.GetString(9045)));
             fetcher = new JSONFetcher(url, null);
         }
 
@@ -29,6 +29,19 @@ namespace core2
             smobile.ApiUrls.EnterNetworkActivity();
 
             fetcher.FetchAsObject(OnUpgradeInfoReceived, null);
+        }
+
+        /// <summary>
+        /// Applies the fetched configuration: onboarding state, offline version and simulator
+        /// values.
+        /// </summary>
+        private void OnUpgradeInfoReceived(JSONFetcher pFetcher, int pCode, JObject pO)
+        {
+            smobile.ApiUrls.LeaveNetworkActivity();
+            if (pCode != HTTPFetcher.SUCCESS || pO == null) return;
+            DecodeOnboardingState(pO);
+            OffLineVersion(pO);
+            SyncSimulatorValues(pO);
         }
 
         private void DecodeOnboardingState(JObject pO)
@@ -70,7 +83,7 @@ namespace core2
 
         private void OffLineVersion(JObject pO)
         {
-            SyncStoredValue(pO, StringTable.GetString(8298), StringTable.GetString(8308));
+            syncWithJSONValue(pO, StringTable.GetString(8298), StringTable.GetString(8308));
         }
 
         public void SyncSimulatorValues(JObject pO)
@@ -106,7 +119,7 @@ namespace core2
             };
             foreach (var ky in kys)
             {
-                SyncStoredValue(pO, ky, ky);
+                syncWithJSONValue(pO, ky, ky);
             }
         }
 
@@ -116,7 +129,7 @@ namespace core2
             if (tk == null) return;
             string value = tk.ToString();
 
-            smobile.AppFlags.SetValue(pConstKey, value);
+            smobile.configStore.StoreValue(pConstKey, value);
         }
 
         private bool syncValueBinnaryH(JObject pO, string pKey, string pConstKey)
@@ -124,7 +137,7 @@ namespace core2
             JToken tk = JsonGetValue(pO, pKey);
             if (tk == null) return false;
             bool value = tk.ToString() == "0000FF";
-            smobile.AppFlags.SetFlag(pConstKey, value);
+            smobile.configStore.SetFlag(pConstKey, value);
             return true;
         }
 

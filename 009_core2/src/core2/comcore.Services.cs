@@ -59,26 +59,66 @@ namespace core2
     /// Makes the back-end SOAP calls through the proxy: each call waits its turn in comcore's queue
     /// (background calls do not hold it), runs asynchronously, is reported to the request analyzer
     /// when it starts and ends, and its response goes to the response analyzer before the callback.
+    /// The proxy is made at the first call, with the address and cookies held here.
     /// </summary>
-    public class webservices : SAPROXY, ifConcreteServices
+    public class webservices : ifConcreteServices
     {
         static webservices()
         {
             ServicePointManager.CertificatePolicy = new CertPolicy();
         }
 
+        /// <summary>
+        /// The proxy with the app's headers, cookies and certificate report on each request.
+        /// </summary>
+        class Proxy : SAPROXY
+        {
+            readonly webservices owner;
+
+            public Proxy(webservices pOwner)
+            {
+                this.owner = pOwner;
+                this.Url = pOwner.Url;
+                this.CookieContainer = pOwner.cookies;
+            }
+
+            public void Start(string pMethod, object[] pParameters, System.Threading.SendOrPostCallback pCallback, object pCall)
+            {
+                this.InvokeAsync(pMethod, pParameters, pCallback, pCall);
+            }
+
+            protected override WebRequest GetWebRequest(Uri uri)
+            {
+                WebRequest request = base.GetWebRequest(uri);
+                request.Timeout = CONFIG.HTTPFETCHER_TIMEOUT;
+                foreach (KeyValuePair<string, string> header in smobile.ApiUrls.GetHTTPClientHeaders())
+                {
+                    request.Headers[header.Key] = header.Value;
+                }
+                if (this.owner.certificate != null && this.owner.certificateProblem != 0)
+                {
+                    request.Headers[settings.CERT_RAWDATA_SEND_FILTER_KEY] = Convert.ToBase64String(this.owner.certificate.GetRawCertData());
+                }
+                this.owner.pendingRequest = request;
+                return request;
+            }
+        }
+
         readonly ifwsRequestAnalyzer requestAnalyzer;
         readonly ifwsResponseAnalyzer responseAnalyzer;
+        CookieContainer cookies = new CookieContainer();
+        Proxy proxy;
         X509Certificate certificate;
         int certificateProblem;
         WebRequest pendingRequest;
         object pendingCall;
 
+        public string Url;
+
         public webservices(ifwsRequestAnalyzer pRequestAnalyzer, ifwsResponseAnalyzer pResponseAnalyzer)
         {
             this.requestAnalyzer = pRequestAnalyzer;
             this.responseAnalyzer = pResponseAnalyzer;
-            this.CookieContainer = new CookieContainer();
         }
 
         public void Call<T, V>(ServiceContext context, string pMethod, T pRequest, comcoreResultHandler<T, V> cb, bool pBackground) where T : wsRequest where V : wsResponse
@@ -91,7 +131,7 @@ namespace core2
             object call = new object();
             this.pendingCall = call;
             this.requestAnalyzer?.CallStarted(Utilities2.GetUnixTimestamp());
-            this.InvokeAsync(pMethod, new object[] { pRequest }, (arg) =>
+            (this.proxy ?? (this.proxy = new Proxy(this))).Start(pMethod, new object[] { pRequest }, (arg) =>
             {
                 if (this.pendingCall == call) this.pendingCall = null;
                 this.requestAnalyzer?.CallEnded(Utilities2.GetUnixTimestamp());
@@ -110,18 +150,19 @@ namespace core2
         {
             object call = this.pendingCall;
             if (call == null) return false;
-            this.CancelAsync(call);
+            this.proxy.CancelAsync(call);
             return true;
         }
 
         public void ResetCookies()
         {
-            this.CookieContainer = new CookieContainer();
+            this.cookies = new CookieContainer();
+            if (this.proxy != null) this.proxy.CookieContainer = this.cookies;
         }
 
         public CookieContainer GetCookies()
         {
-            return this.CookieContainer;
+            return this.cookies;
         }
 
         public void SetCertificate(X509Certificate pC, int pProblemCode)
@@ -140,21 +181,5 @@ namespace core2
         }
 
         const string SECURITY_HEADER = "SecurityHash";
-
-        protected override WebRequest GetWebRequest(Uri uri)
-        {
-            WebRequest request = base.GetWebRequest(uri);
-            request.Timeout = CONFIG.HTTPFETCHER_TIMEOUT;
-            foreach (KeyValuePair<string, string> header in smobile.ApiUrls.GetHTTPClientHeaders())
-            {
-                request.Headers[header.Key] = header.Value;
-            }
-            if (this.certificate != null && this.certificateProblem != 0)
-            {
-                request.Headers[settings.CERT_RAWDATA_SEND_FILTER_KEY] = Convert.ToBase64String(this.certificate.GetRawCertData());
-            }
-            this.pendingRequest = request;
-            return request;
-        }
     }
 }

@@ -379,6 +379,18 @@ namespace core2
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
         }
 
+        public void wsDeleteMail(ServiceContext context, ID[] pIDs, comcoreResultHandler<wsDeleteMailIn, wsDeleteMailOut> cb)
+        {
+            wsDeleteMailIn _request = new wsDeleteMailIn() { ids = pIDs };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
+        public void wsMarkMailRead(ServiceContext context, ID[] pIDs, comcoreResultHandler<wsMarkMailReadIn, wsMarkMailReadOut> cb, bool pIsDocument = false)
+        {
+            wsMarkMailReadIn _request = new wsMarkMailReadIn() { ids = pIDs, isDocument = pIsDocument };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
         /// <summary>
         /// Takes no parameters. An empty input object is sent.
         /// </summary>
@@ -468,6 +480,18 @@ namespace core2
         public void wsGetBeneficiaries(ServiceContext context, comcoreResultHandler<wsGetBeneficiariesIn, wsGetBeneficiariesOut> cb)
         {
             wsGetBeneficiariesIn _request = new wsGetBeneficiariesIn();
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
+        public void wsSaveBeneficiary(ServiceContext context, Beneficiary pBeneficiary, comcoreResultHandler<wsSaveBeneficiaryIn, wsSaveBeneficiaryOut> cb)
+        {
+            var _request = new wsSaveBeneficiaryIn() { beneficiary = pBeneficiary };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
+        public void wsRemoveBeneficiary(ServiceContext context, ID pBeneficiaryId, comcoreResultHandler<wsRemoveBeneficiaryIn, wsRemoveBeneficiaryOut> cb)
+        {
+            var _request = new wsRemoveBeneficiaryIn() { beneficiaryId = pBeneficiaryId };
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
         }
         /// <summary>
@@ -1872,6 +1896,11 @@ namespace core2
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _input, cb, false);
         }
 
+        public void wsOOBSetUploadDocument(ServiceContext context, OOBDocument pDocument, comcoreResultHandler<wsOOBSetUploadDocumentIn, wsOOBSetUploadDocumentOut> cb) {
+            wsOOBSetUploadDocumentIn _input = new wsOOBSetUploadDocumentIn() { document = pDocument };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _input, cb, false);
+        }
+
         public void wsOOBGetUploadDocument(ServiceContext context, comcoreResultHandler<wsOOBGetUploadDocumentIn, wsOOBGetUploadDocumentOut> cb) {
             wsOOBGetUploadDocumentIn _input = new wsOOBGetUploadDocumentIn();
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _input, cb, false);
@@ -2182,6 +2211,31 @@ namespace core2
         {
             var _request = new wsGetRibAccountsIn();
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
+        public void wsBlockConvention(ServiceContext context, comcoreResultHandler<wsBlockConventionIn, wsBlockConventionOut> cb)
+        {
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, new wsBlockConventionIn(), cb, false);
+        }
+
+        public void wsOOBSetSignedDocument(ServiceContext context, comcoreResultHandler<wsOOBSetSignedDocumentIn, wsOOBSetSignedDocumentOut> cb)
+        {
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, new wsOOBSetSignedDocumentIn(), cb, false);
+        }
+
+        public void wsSetCgoAcceptance(ServiceContext context, DateTime pAcceptanceDate, comcoreResultHandler<wsSetCgoAcceptanceIn, wsSetCgoAcceptanceOut> cb)
+        {
+            var _request = new wsSetCgoAcceptanceIn { acceptanceDate = pAcceptanceDate };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
+        /// <summary>
+        /// Posts the JSON token request; the phone number travels inside it.
+        /// </summary>
+        public void rsOoRequestSMSToken(ServiceContext context, String jsonSMSTokenRequest, string pPhoneNumber, comcoreResultHandler<rsPublicRequest, rsPublicResponse> cb)
+        {
+            rsPublicRequest _request = new rsPublicRequest(new Uri(smobile.ApiUrls.GetStaticKey()), this.CreatePublicApiParameters(), jsonSMSTokenRequest);
+            this.publicServices.rsCallPublicAPI<rsPublicRequest, rsPublicResponse>(context, _request, cb, true);
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ namespace core2 {
     using System.ComponentModel;
     using System.Collections.Generic;
     using System.Text;
-    using mobileApi.core;
     using System.Linq;
     using System.Xml;
     using System.Globalization;
@@ -18,6 +17,9 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.snet.lu/")]
     public partial class SecurityGeneralDetail {
+        
+        /// <remarks/>
+        public string fundManager;
         
         /// <remarks/>
         public SectionTuple[] securityMoreInformation;
@@ -185,6 +187,30 @@ namespace core2 {
             this.BuildMetaInformation(securityKey, stockEx, gotoInstrumentFactsheet, gotoFundClassResearch, gotoHowIsItTraded, guid, amount, showLoadingDetail);
         }
 
+        /// <summary>
+        /// Adds to the meta information the exchange line, the held amount with its detail action,
+        /// and for funds the factsheet and fund class research entries.
+        /// </summary>
+        private void BuildMetaInformation(String securityKey, Exchange stockEx, Action<DeferredActionItem, ID> gotoInstrumentFactsheet, Action<DeferredActionItem> gotoFundClassResearch, Action gotoHowIsItTraded, string guid, Amount amount, Action showLoadingDetail) {
+            List<SectionTuple> items = new List<SectionTuple>(this.securityMetaInformation ?? new SectionTuple[0]);
+            SectionTuple exchangeItem = this.GetExchangesSt(stockEx, gotoHowIsItTraded);
+            if (exchangeItem != null) items.Add(exchangeItem);
+            if (amount != null) {
+                DeferredActionItem amountItem = new DeferredActionItem(securityKey, amount.GetPretty());
+                amountItem.SetAction(showLoadingDetail);
+                items.Add(amountItem);
+            }
+            if (this.HasFactsheet()) {
+                DeferredActionItem factsheetItem = new DeferredActionItem(securityKey, guid);
+                factsheetItem.SetAction(() => gotoInstrumentFactsheet(factsheetItem, this.securityId));
+                DeferredActionItem researchItem = new DeferredActionItem(securityKey, guid);
+                researchItem.SetAction(() => gotoFundClassResearch(researchItem));
+                items.Add(factsheetItem);
+                items.Add(researchItem);
+            }
+            this.securityMetaInformation = items.ToArray();
+        }
+
         internal void FlagMetaInformation(DeferredActionItem dest) {
             if (this.securityMetaInformation == null) return;
 
@@ -206,13 +232,13 @@ namespace core2 {
             
             if (this.exchanges.Length > 1)
             {
-                return new ActionItem(TranslationExtensions.Translate(StringResources.Main_Fav_Exc, Dict.Main), exchange.name, gotoHowIsItTraded);
+                return new ActionItem(TranslationExtensions.Translate(DictKeys.Main_Fav_Exc, Dict.Main), exchange.name, gotoHowIsItTraded);
             }
             else
             {
                 return new SectionTuple()
                 {
-                    label = TranslationExtensions.Translate(StringResources.Main_Fav_Exc, Dict.Main),
+                    label = TranslationExtensions.Translate(DictKeys.Main_Fav_Exc, Dict.Main),
                     value = exchange.name
                 };
             }
@@ -233,18 +259,18 @@ namespace core2 {
                 if (priceDateTime != DateTime.MinValue)
                 {
 
-                    bool veilleData = mobileApi.core.PriceQualities.Veille .ToString().Equals(priceQuality);
+                    bool veilleData = PriceQualities.Veille.ToString().Equals(priceQuality);
                     DateTime lastPriceDateTime = priceDateTime.ToLocalTime();
                     if (veilleData == false)
                     {
-                        result = Utils.PrettyRelativeDate(lastPriceDateTime, RelativeDate.ServerNow);
+                        result = DateTimeExtensions.ToFullRelativeString(lastPriceDateTime, RelativeDate.ServerNow);
                     }
                     else
                     {
                         result = lastPriceDateTime.ToString("d", CultureInfo.InvariantCulture);
-                        if (lastPriceDateTime.Date == DateExtension.GetServerDate())
+                        if (lastPriceDateTime.Date == SessionState.SessionDate)
                         {
-                            result = Utils.PrettyRelativeDate(lastPriceDateTime, RelativeDate.ServerNow) + " -" + result;
+                            result = DateTimeExtensions.ToFullRelativeString(lastPriceDateTime, RelativeDate.ServerNow) + " -" + result;
                         }
                     }
                 }
@@ -282,6 +308,16 @@ namespace core2 {
         
         private void CreateCoordinates(List<SecurityPortfolioDetail> securityPortfolio, List<HeatmapCell> cells) {
             this.ComputeCoordinates(securityPortfolio, cells);
+        }
+        
+        /// <summary>
+        /// Lays the securities out in reading order on a square grid, one cell each.
+        /// </summary>
+        private void ComputeCoordinates(List<SecurityPortfolioDetail> securityPortfolio, List<HeatmapCell> cells) {
+            int columns = (int)Math.Ceiling(Math.Sqrt(securityPortfolio.Count));
+            for (int index = 0; index < securityPortfolio.Count; index++) {
+                cells.Add(this.CreateSquareCell(securityPortfolio[index], index % columns, index / columns));
+            }
         }
         
         private HeatmapCell CreateCell(SecurityPortfolioDetail item, int x, int y, int width, int height) {
@@ -473,7 +509,7 @@ namespace core2 {
         /// <returns></returns>
         public string GetQuantityLabel()
         {
-        string quantityAsString = smobile.NumberFormatter.Format(quantity, DecimalFormat.UpTo4Decimals);
+        string quantityAsString = smobile.NumberFormatter.FormatAmount(quantity, DecimalFormat.UpTo4Decimals);
 
             string quantityTypeAsString;
             if (IsBonds()) {
@@ -481,10 +517,10 @@ namespace core2 {
             }
             else if (System.Math.Abs(quantity) <= 1)
             {
-                quantityTypeAsString = TranslationExtensions.Translate(StringResources.Currency_Share, Dict.Main);
+                quantityTypeAsString = TranslationExtensions.Translate(DictKeys.Currency_Share, Dict.Main);
             } else
             {
-                quantityTypeAsString = TranslationExtensions.Translate(StringResources.Main_PortfolioDetails_Shares, Dict.Main);
+                quantityTypeAsString = TranslationExtensions.Translate(DictKeys.Main_PortfolioDetails_Shares, Dict.Main);
             }
 
             return quantityAsString + " " + quantityTypeAsString;

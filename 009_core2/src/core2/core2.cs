@@ -65,6 +65,11 @@ public class SPensionTransaction {
     }
 }
 
+/// <summary>
+/// A section of a list that opens to show its rows.
+/// </summary>
+public interface IExpandableSection { }
+
 [System.Serializable]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -4,6 +4,7 @@ namespace core2 {
     using System.Xml.Serialization;
     using System.Xml.Schema;
     using System.Collections.Generic;
+    using System.Linq;
     using System.ComponentModel;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
@@ -28,6 +29,11 @@ namespace core2 {
         public List<TransactionHistoryMonthData> GetAllSegments()
         {
             return new List<TransactionHistoryMonthData>(records);
+        }
+
+        public TransactionHistoryMonthData FindSegment(int pYear, int pMonth)
+        {
+            return records?.FirstOrDefault(segment => segment.year == pYear && segment.month == pMonth);
         }
 
         public bool IsSegmentLoaded(int pYear, int pMonth)

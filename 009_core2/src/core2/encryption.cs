@@ -7,6 +7,16 @@ namespace core2
 {
     public static partial class encryption
     {
+        /// <summary>
+        /// Lower-case hexadecimal, two digits a byte.
+        /// </summary>
+        public static string ByteArrayToString(byte[] bytes)
+        {
+            StringBuilder hex = new StringBuilder(bytes.Length * 2);
+            foreach (byte b in bytes) hex.Append(b.ToString("x2"));
+            return hex.ToString();
+        }
+
         public static string sha2(string text)
         {
             SHA512 shaM = new SHA512Managed();

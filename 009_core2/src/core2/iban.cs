@@ -15,6 +15,26 @@ namespace core2
             return r.Replace(pIBAN, "").ToUpper();
         }
 
+        /// <summary>
+        /// ISO 13616 check: with the first four characters moved to the end and letters read as
+        /// 10 to 35, the number must leave 1 when divided by 97. Separators are ignored.
+        /// </summary>
+        public static bool validateIBANCheckSum(string pIBAN)
+        {
+            string value = trimIBAN(pIBAN);
+            if (value.Length < 5)
+            {
+                return false;
+            }
+            int remainder = 0;
+            foreach (char c in value.Substring(4) + value.Substring(0, 4))
+            {
+                int digit = char.IsDigit(c) ? c - '0' : c - 'A' + 10;
+                remainder = ((digit > 9 ? remainder * 100 : remainder * 10) + digit) % 97;
+            }
+            return remainder == 1;
+        }
+
         public static string getBankNameForIBAN(string pIBAN)
         {
 
@@ -26,7 +46,7 @@ namespace core2
 
             Regex regExp = new Regex(@"([^a-zA-Z0-9]+)");
 
-            string iban = regExp.Replace(pIBAN, "").ToUpper().Replace("LU", "");
+            string iban = regExp.Replace(pIBAN, "").ToUpper();
 
             // IBAN has pattern LU33-A0A0-CCCA-AAAA-AAAA-A
             if (iban.Length >= 7 && iban.Substring(0, 2) == "LU")

@@ -2,6 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+// The presenter-side marks the screens below name in their base lists, and the views their
+// presenters drive.
+interface ICreditorPickerView { }
+interface IAccountPickerView { }
+interface ICreditorChangeView { }
+interface IPresentationView { }
+interface CreditorChangeModel : IViewPresenter { }
+interface FeaturePresentationModel : IViewPresenter { }
+
 #region CreditorPickerScreen.cs
 
 internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICreditorPickerView, IScreen, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
@@ -167,6 +176,15 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 		this.ShowsHint = isEditedMode;
 	}
 	
+	/// <summary>
+	/// After an edit, the proceed state follows the held creditors and the view is redrawn.
+	/// </summary>
+	private void Synchronize()
+	{
+		this.SetCreditorProceedButtonEnable(!this.HasCreditor(), true);
+		SetDataLoaded();
+	}
+
 	private bool HasCreditor()
 	{
 		return this.StateCode != null && this.StateCode.Count > 0;
@@ -298,6 +316,11 @@ internal partial class CreditorChangeScreen : ScreenBase3<CreditorChangeModel>, 
 			.Run();
 	}
 	
+	private void OnCreditorChangeDemanded(core2.wsDemandCreditorChangeIn pRequest, core2.wsDemandCreditorChangeOut pResponse)
+	{
+		SetDataLoaded();
+	}
+
 	private void OnCreditorChangeErrors(core2.wsBusinessError[] pErrorList)
 	{
 		string strServerFormattedError = null;

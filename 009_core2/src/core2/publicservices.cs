@@ -3,15 +3,11 @@ namespace core2
   using System.IO.Compression;
   using System.Threading;
 
-  using comcore;
-  using global::smobile.graphics;
-  using global::smobile.installation;
-  using global::smobile.intents;
-  using global::smobile.rs;
-  using Android.OS;
-  using global::smobile;
-  using Android.Widget;
-  using SQLite;
+  using System.Collections.Generic;
+  using System.Net;
+  using static comcore;
+  using Newtonsoft.Json;
+  using Newtonsoft.Json.Linq;
   using core2.publicapi;
 
   /// <summary>
@@ -32,8 +28,8 @@ namespace core2
     protected void rsDownloadWebPdfWithSuccess(comcoreResultHandler<rsDownloadWebPdfIn, rsDownloadWebPdfOut> cb, rsDownloadWebPdfIn pIn, string pFile, byte[] pData)
     {
       // Store file and resolve its path
-      bool lWriteFileResult = smobile.AppFlags.WriteFileContents(pFile, pData);
-      string lPath = smobile.AppFlags.GetPathForFilename(pFile);
+      bool lWriteFileResult = smobile.configStore.WriteFileContents(pFile, pData);
+      string lPath = smobile.configStore.GetPathForFilename(pFile);
       bool lHasPath = !string.IsNullOrEmpty(lPath);
       if (!lHasPath)
       {
@@ -95,6 +91,109 @@ namespace core2
         cb(new smCallResponse<rsImageIn, rsImageOut>(new wsResultWS(wsResult.FATAL_ERROR), null, null));
     }
 
+
+    /// <summary>
+    /// Public calls keep their own cookies, apart from the back-end session.
+    /// </summary>
+    readonly CookieContainer cookies = new CookieContainer();
+
+    JSONFetcherPublicAPI CreateFetcher(rsPublicRequest pIn, bool pPost)
+    {
+      JSONFetcherPublicAPI fetcher = pPost ? new JSONFetcherPublicAPI(pIn.Resource, pIn.DataToPost, cookies) : new JSONFetcherPublicAPI(pIn.Resource, cookies);
+      fetcher.AddQuery(pIn.QueryDictionnary);
+      if (pIn.Headers != null)
+      {
+        foreach (KeyValuePair<string, string> header in pIn.Headers) fetcher.AddHeader(header.Key, header.Value);
+      }
+      return fetcher;
+    }
+
+    public void rsDownloadWebPdf(ServiceContext context, rsDownloadWebPdfIn pIn, comcoreResultHandler<rsDownloadWebPdfIn, rsDownloadWebPdfOut> cb)
+    {
+      new HTTPFetcher(pIn.Resource, cookies).FetchData((fetcher, code, text) =>
+      {
+        if (code == HTTPFetcher.SUCCESS) this.rsDownloadWebPdfWithSuccess(cb, pIn, pIn.FileName, fetcher.byteData);
+        else this.rsDownloadWebPdfWithError(cb);
+      });
+    }
+
+    public void rsFetchImage(ServiceContext context, rsImageIn pIn, comcoreResultHandler<rsImageIn, rsImageOut> cb)
+    {
+      new HTTPFetcher(pIn.Resource, cookies).FetchData((fetcher, code, text) =>
+      {
+        if (code == HTTPFetcher.SUCCESS) this.rsFetchImageWithSuccess(cb, fetcher.byteData);
+        else this.rsFetchImageWithError(cb);
+      });
+    }
+
+    public void rsRoboSimulation(ServiceContext context, rsRoboSimulationIn pIn, comcoreResultHandler<rsRoboSimulationIn, rsRoboSimulationOut> cb)
+    {
+      this.CreateFetcher(pIn, false).FetchAsObject((fetcher, code, obj) =>
+      {
+        if (code == HTTPFetcher.SUCCESS) this.rsRoboSimulationWithSuccess(cb, obj.ToObject<RoboSimulationsResponse>());
+        else this.rsRoboSimulationWithError(cb);
+      });
+    }
+
+    public void rsRoboProfileSimulation(ServiceContext context, rsRoboProfileSimulationIn pIn, comcoreResultHandler<rsRoboProfileSimulationIn, rsRoboProfileSimulationOut> cb)
+    {
+      this.CreateFetcher(pIn, false).FetchAsObject((fetcher, code, obj) =>
+      {
+        if (code == HTTPFetcher.SUCCESS) this.rsRoboProfileSimulationWithSuccess(cb, obj.ToObject<RoboProfileSimulationResponse>());
+        else this.rsRoboProfileSimulationWithError(cb);
+      });
+    }
+
+    /// <summary>
+    /// The word book comes as a list of key and translation pairs.
+    /// </summary>
+    public void rsOnboardingWordBook(ServiceContext context, rsPublicRequest pIn, comcoreResultHandler<rsPublicRequest, rsOoWordBookOut> cb)
+    {
+      this.CreateFetcher(pIn, false).FetchAsArray((fetcher, code, array) =>
+      {
+        if (code != HTTPFetcher.SUCCESS)
+        {
+          this.rsResponseWithError(cb);
+          return;
+        }
+        Dictionary<string, string> translations = new Dictionary<string, string>();
+        foreach (ooTranslation entry in array.ToObject<List<ooTranslation>>()) translations[entry.Key] = entry.Traduction;
+        this.rsResponseWithSuccess(cb, new rsOoWordBookOut { Translations = translations });
+      });
+    }
+
+    /// <summary>
+    /// The reply is a list of E; a refused input (422) becomes a business error with the server's
+    /// message.
+    /// </summary>
+    public void rsCallPublicAPI<T, U, E>(ServiceContext context, T pIn, comcoreResultHandler<T, U> cb, bool pPost)
+      where T : rsPublicRequest
+      where U : rsPublicResponse<E>, new()
+    {
+      this.CreateFetcher(pIn, pPost).Fetch((fetcher, code, text) =>
+      {
+        if (code == HTTPFetcher.SUCCESS) this.rsResponseWithSuccess(cb, new U { Elements = JsonConvert.DeserializeObject<List<E>>(text) });
+        else this.rsPublicError(cb, code, text);
+      });
+    }
+
+    public void rsCallPublicAPI<T, U>(ServiceContext context, T pIn, comcoreResultHandler<T, U> cb, bool pPost)
+      where T : rsPublicRequest
+      where U : rsPublicResponse
+    {
+      this.CreateFetcher(pIn, pPost).Fetch((fetcher, code, text) =>
+      {
+        if (code == HTTPFetcher.SUCCESS) this.rsResponseWithSuccess(cb, JsonConvert.DeserializeObject<U>(text));
+        else this.rsPublicError(cb, code, text);
+      });
+    }
+
+    void rsPublicError<T, U>(comcoreResultHandler<T, U> cb, int pCode, string pText)
+      where T : rsPublicRequest
+      where U : rsPublicResponse
+    {
+      this.rsResponseWithError(cb, pCode == JSONFetcherPublicAPI.INPUT_UNPROCESSABLE ? JsonConvert.DeserializeObject<rsPublicResponse>(pText)?.Message ?? string.Empty : null);
+    }
 
     /// <summary>
     /// A null message yields a generic FATAL_ERROR; any other string, even empty, yields a "KO"

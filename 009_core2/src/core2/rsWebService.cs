@@ -24,6 +24,18 @@ namespace core2
 		{
 			Resource = pResource;
 		}
+
+		public rsPublicRequest(Uri pResource, Dictionary<string, string> pQuery, Dictionary<string, string> pHeaders) : this(pResource)
+		{
+			QueryDictionnary = pQuery;
+			Headers = pHeaders;
+		}
+
+		public rsPublicRequest(Uri pResource, Dictionary<string, string> pQuery, string pDataToPost) : this(pResource)
+		{
+			QueryDictionnary = pQuery;
+			DataToPost = pDataToPost;
+		}
 	}
 
 	/// <summary>

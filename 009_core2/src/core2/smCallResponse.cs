@@ -249,6 +249,30 @@ namespace core2
         }
     }
 
+    public enum wsResult
+    {
+        OK_CODE,
+        FATAL_ERROR
+    }
+
+    /// <summary>
+    /// A result code given where a technical error is expected: OK_CODE stands for "nil", no error.
+    /// </summary>
+    public class wsResultWS
+    {
+        readonly wsResult code;
+
+        public wsResultWS(wsResult pCode)
+        {
+            this.code = pCode;
+        }
+
+        public static implicit operator string(wsResultWS pResult)
+        {
+            return pResult.code == wsResult.OK_CODE ? "nil" : pResult.code.ToString();
+        }
+    }
+
     /// <summary>
     /// Typed view of a response; Request and Result are null when the stored objects are of another
     /// type.

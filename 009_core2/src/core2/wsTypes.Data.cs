@@ -76,6 +76,7 @@ namespace core2 {
     public partial class BankTransferLimits {
         public int WeeklyMaxAmount;
         public int OperationMaxAmount;
+        public int SnetOperationMaxAmount;
     }
 
 
@@ -86,9 +87,10 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class BasicTransactionInformation {
-        public string id;
-        public string beneficiary;
-        public string solde;
+        public ID id;
+        public Beneficiary beneficiary;
+        public Amount solde;
+        public string timestamp;
     }
 
 
@@ -156,13 +158,8 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class CDUAddressData {
-        public string AddressNumber;
-        public string AddressStreet;
-        public string AddressCity;
-        public string AddressZipCode;
+    public partial class CDUAddressData : CDUAddressDataDashBoard {
         public ID AddressCountryId;
-        public string AddressCountry;
         public string ZipCodeId;
         public string HasResidenceCertificat;
         public string HasTaxDeclaration;
@@ -229,6 +226,7 @@ namespace core2 {
     public partial class CDUConventionInformation {
         public string actualAddressToCheck;
         public CDUTypeSolliciationEnum type;
+        public bool isVisible;
     }
 
 
@@ -263,9 +261,8 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class CDUElementOccupation {
-        public string HasEmployers;
-        public ID key;
+    public partial class CDUElementOccupation : CDUElement {
+        public bool HasEmployers;
     }
 
 
@@ -313,7 +310,7 @@ namespace core2 {
     public partial class CDUPersonalDataDashBoard {
         public string CDUPersonalDataSurname;
         public string CDUPersonalDataName;
-        public string CDUPersonalDataBirthDate;
+        public System.DateTime CDUPersonalDataBirthDate;
         public string CDUPersonalDataNationality1;
         public string CDUPersonalDataNationality2;
     }
@@ -400,9 +397,22 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class CediesScannedData {
-        public bool LoanAmount;
+        public decimal LoanAmount;
         public string CurrentAccount;
-        // ? InitFromQRCode
+
+        /// <summary>
+        /// The scanned code carries these fields as JSON; a code that is not such an object, or
+        /// carries no loan amount, gives null.
+        /// </summary>
+        public static CediesScannedData InitFromQRCode(string pQRCode) {
+            try {
+                CediesScannedData data = Newtonsoft.Json.JsonConvert.DeserializeObject<CediesScannedData>(pQRCode);
+                return data != null && data.LoanAmount > 0 ? data : null;
+            }
+            catch (Newtonsoft.Json.JsonException) {
+                return null;
+            }
+        }
     }
 
 
@@ -435,6 +445,9 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class Client {
         public string name;
+        public ID id;
+        public string iban;
+        public BankInfo bankInfo;
     }
 
 
@@ -459,6 +472,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class CountryPhoneCode {
+        public string dialingCode;
+        public string telvevelCountryCode;
     }
 
 
@@ -469,7 +484,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class CreditCard3DS {
-        public string personal3DSInfo;
+        public Personal3DSInfo personal3DSInfo;
         public DorteLio3DSInfo dorteLioTokenConnection;
     }
 
@@ -481,7 +496,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class CreditCardAccount {
-        public string[] creditCards;
+        public CreditCardInformation[] creditCards;
+        public bool isOwner;
     }
 
 
@@ -595,7 +611,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class EDocumentsCategory {
-        public int category;
+        public ID category;
         public string label;
         public decimal nbUnreadDocuments;
         public string image;
@@ -609,12 +625,7 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class FinSitDashboardProductAccount {
-        public ID id;
-        public string[] linkedProducts;
-        public Amount currentAmount;
-        public FinSitDashboardProductName productName;
-        public string productNumberLabel;
+    public partial class FinSitDashboardProductAccount : FinSitDashboardProduct {
     }
 
 
@@ -624,14 +635,8 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class FinSitDashboardProductCard {
-        public ID id;
-        public FinSitDashboardProductName productName;
-        public string productNumberLabel;
+    public partial class FinSitDashboardProductCard : FinSitDashboardProduct {
         public BalanceWithDate[] listOfBalances;
-        public ImageContent imageContent;
-        public Amount currentAmount;
-        // ? GetName
     }
 
 
@@ -654,13 +659,10 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class FinSitDashboardProductProject {
+    public partial class FinSitDashboardProductProject : FinSitDashboardProduct {
         public decimal evolutionPercentage;
         public SavingGoalStatusEnum goalStatus;
-        public string productName;
         public SavingGoalCategoryEnum savingGoalCategory;
-        public ImageContent imageContent;
-        public ID id;
     }
 
 
@@ -670,13 +672,8 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class FinSitDashboardProductSpeedInvest {
-        public string[] linkedProducts;
-        public string onGoingBalance;
-        public ID id;
-        public Amount currentAmount;
-        public FinSitDashboardProductName productName;
-        // ? IsSpeedInvest
+    public partial class FinSitDashboardProductSpeedInvest : FinSitDashboardProduct {
+        public Amount onGoingBalance;
     }
 
 
@@ -686,13 +683,7 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class FinSitDashboardProductTPP {
-        public ID id;
-        public Amount currentAmount;
-        public string productName;
-        public string productNumberLabel;
-        public BankInfo bankInfos;
-        // ? GetName
+    public partial class FinSitDashboardProductTPP : FinSitDashboardProduct {
     }
 
 
@@ -725,6 +716,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class GDPRConventionInformation {
+        public bool allowPublicity;
     }
 
 
@@ -768,7 +760,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class IncomeExpenseElement {
-        public string amount;
+        public Amount amount;
+        public IncomeExpenseCategoryEnum category;
     }
 
 
@@ -780,7 +773,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class IncomesExpenses {
         public bool isIncomes;
-        public string amount;
+        public Amount amount;
         public System.Collections.Generic.IEnumerable<IncomeExpenseElement> elements;
     }
 
@@ -792,6 +785,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class KeyValue {
+        public string key;
+        public string value;
     }
 
 
@@ -814,14 +809,10 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class LoanData {
-        public static string loanDataSummary;
-        public static int children;
-        public static MaritalStatusEnum maritalStatus;
-        public static bool hasProperty;
-        public static CoBorrower coBorrower;
-        public string RefundAmount;
-        public string ActualAmount;
-        public string MaturyDate;
+        public string Iban;
+        public LoanAmount RefundAmount;
+        public LoanAmount ActualAmount;
+        public System.DateTime MaturyDate;
         public double Rate;
     }
 
@@ -835,7 +826,7 @@ namespace core2 {
     public partial class LoanRecord {
         public Account selectedAccounts;
         public System.DateTime periodicity;
-        public string loanDataSummary;
+        public LoanDataSummary loanDataSummary;
         public string agencyOfClient;
     }
 
@@ -849,7 +840,7 @@ namespace core2 {
     public partial class Mail {
         public string subject;
         public string body;
-        public string timestamp;
+        public System.DateTime timestamp;
         public bool existAttach;
         public string ID;
     }
@@ -890,7 +881,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class MifidQuestionChoice {
-        public string choiceCode;
+        public ID choiceCode;
         public string choiceText;
     }
 
@@ -902,8 +893,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class MifidQuestionResponse {
-        public string responseCode;
-        public string questionCode;
+        public ID responseCode;
+        public ID questionCode;
     }
 
 
@@ -954,7 +945,7 @@ namespace core2 {
         public NewsMediaType NewsMediaType;
         public string NewsMediaCaption;
         public string NewsMediaUrl;
-        public string StatusLecture;
+        public NewsMessageReadStatus StatusLecture;
         public ID NewsId;
     }
 
@@ -978,7 +969,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class OOBDocument {
         public string Contents;
-        public string Status;
+        public UploadOOBDocumentStatusEnum Status;
         public string DocumentTypeName;
     }
 
@@ -989,22 +980,12 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class OOBProfessionalData {
-        public string CDUProfessionalDataOccupationId;
+    public partial class OOBProfessionalData : CDUProfessionalData {
         public string CDUProfessionalDataOccupationDescription;
-        public string CDUProfessionalDataStatusId;
         public string CDUProfessionalDataStatusDescription;
-        public string CDUProfessionalDataEmployerId;
         public string CDUProfessionalDataEmployerDescription;
-        public string CDUProfessionalDataOtherDescription;
-        public string CDUStudyCountryDescription;
-        public string CDUStudyDomaineDescription;
-        public string CDUStudyUniversity;
-        public System.DateTime CDUStudyEndDate;
         public string LibelleAutreProfession;
         public string LibelleAutreEmployeur;
-        // ? IsStudentOccupation
-        // ? IsStudentStatus
     }
 
 
@@ -1016,9 +997,9 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class OOBQuestion {
         public int Id;
-        public string Responses;
+        public System.Collections.Generic.List<OOBResponse> Responses;
         public string Question;
-        public string[] AvailableResponses;
+        public OOBResponse[] AvailableResponses;
         public bool HasMoreExplanation;
         public string ExplanationRequired;
     }
@@ -1097,8 +1078,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PFMCategoriesForMonth {
-        public string[] expenseCategories;
-        public string[] incomeCategories;
+        public PFMCategoryWithAmount[] expenseCategories;
+        public PFMCategoryWithAmount[] incomeCategories;
         public bool isSectionLoaded;
         public System.DateTime yearMonth;
     }
@@ -1110,7 +1091,7 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class PFMCategorisedTransaction {
+    public partial class PFMCategorisedTransaction : TransactionInformation {
         public bool isExcludedFromPFM;
     }
 
@@ -1123,9 +1104,9 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PFMCategorisedTransactionsForMonth {
         public System.DateTime yearMonth;
-        public string totalExpensesAmount;
+        public Amount totalExpensesAmount;
         public Amount totalIncomesAmount;
-        public string[] transactions;
+        public PFMCategorisedTransaction[] transactions;
     }
 
 
@@ -1182,7 +1163,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PFMConventionInformation {
         public bool isOptIn;
-        public string isEligible;
+        public bool? isEligible;
         public bool isFirstOptIn;
     }
 
@@ -1293,7 +1274,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PPLLiquidation {
-        public string Amount;
+        public Amount Amount;
         public string Account;
     }
 
@@ -1318,6 +1299,9 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PayconiqAmount {
+        public decimal? Total;
+        public string Currency;
+        public AmountOption Option;
     }
 
 
@@ -1329,6 +1313,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PayconiqDetailedAccount {
         public PayconiqAccount Account;
+        public bool IsPayconiqDefault;
     }
 
 
@@ -1379,7 +1364,27 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class PayconiqPaymentRequest {
+        public string Reference;
+        public string Title;
+        public Amount Total;
+        public string Date;
+        public string Status;
+        public string Note;
+        public PYQTransactionType TransactionType;
+        public int ItemCount;
+        public PaymentRequestLinks Links;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PaymentRequestLinks {
+        public string Picture;
     }
 
 
@@ -1627,6 +1632,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class TppInfos {
         public string tppName;
+        public string logoLink;
     }
 
 
@@ -1757,7 +1763,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class VPOSignaturePDF {
         public bool pdfIsSigned;
-        public string pdfId;
+        public ID pdfId;
     }
 
 
@@ -1863,5 +1869,146 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class FinSitDashboardRow {
         public FinSitDashboardProduct product;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class SecurityCategoryExtended {
+        public ID categoryId;
+        public string description;
+        public SecurityOverview[] securities;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class SecurityPositionsGroup {
+        public SecurityCategoryExtended category;
+        public SecurityPortfolioDetail[] securities;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class FundFilter {
+        public bool? fundIsCapitalizing;
+        public bool? fundIsDistributing;
+        public FundFilterClassesEnum[] actifClasses;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class BondFilter {
+        public BondFilterRegionEnum[] regions;
+        public BondFilterExpirationEnum[] expiration;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class IdentifyCreditor {
+        public string Name;
+        public PaymentRequestLinks Links;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class Notification {
+        public NotificationTypeEnum notificationType;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class LoanAmount {
+        public decimal? Value;
+        public string Currency;
+
+        public Amount ToAmount() {
+            return new Amount((double)(Value ?? 0), Currency);
+        }
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class LoanDataSummary {
+        public bool pLoandataSummarySubscribeInsurance;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class Personal3DSInfo {
+        public DorteLio3DSInfo dorteLioTokenRecorded;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class NewsCenterInfo {
+        public News[] NewsList;
+        public bool ShowMore;
+        public bool ShowArchives;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class PayconiqQrCodeResult {
+        public IdentifyCreditor Creditor;
+        public PayconiqAmount Amount;
+        public string Description;
+        public string PaymentId;
+        public string PaymentAuthorizationId;
+        public string TargetIban;
+        public bool? AddMessage;
     }
 }

@@ -93,6 +93,8 @@ namespace core2 {
         DEB_MODE_OB_OTHERTRANSFERS,
         Normal,
         Locked,
+        DEB_MODE_OB_NORMAL,
+        DEB_MODE_OB_ORPE,
     }
 
 
@@ -306,6 +308,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public enum MiaAccountStatusEnum {
         INACTIV,
+        ACTIV,
     }
 
 
@@ -739,6 +742,7 @@ namespace core2 {
         SpeedInvestFinSit,
         SpeedInvestExp,
         SpeedInvestRisks,
+        SpeedInvestRisk,
     }
 
 
@@ -931,6 +935,13 @@ namespace core2 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public enum UploadOOBDocumentStatusEnum {
+        TO_UPLOAD,
+        TO_CORRECT,
+        WAITING,
+    }
+
+
     public enum TypeValeurEnum {
         TYPE_VALEUR_ISIN,
         TYPE_VALEUR_CODE_TELVEVEL,

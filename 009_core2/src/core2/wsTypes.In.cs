@@ -394,6 +394,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsDeleteMailIn : wsRequest {
+        public ID[] ids;
     }
 
 
@@ -1230,6 +1231,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsMarkMailReadIn : wsRequest {
         public ID[] ids;
+        public bool isDocument;
     }
 
 
@@ -1404,6 +1406,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsOOBSetUploadDocumentIn : wsRequest {
+        public OOBDocument document;
     }
 
 
@@ -1949,7 +1952,7 @@ namespace core2 {
     public partial class wsPayconiqPaymentIn : wsRequest {
         public string PaymentId;
         public string PaymentAuthorizationId;
-        public string Creditor;
+        public IdentifyCreditor Creditor;
         public Amount Amount;
         public string DebitAccount;
         public string Communication;
@@ -2348,8 +2351,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsSecuritiesGetOrderBookIn : wsRequest {
-        public int month;
-        public int year;
+        public int? month;
+        public int? year;
     }
 
 
@@ -2372,8 +2375,8 @@ namespace core2 {
     public partial class wsSecuritiesGetSecuritiesIn : wsRequest {
         public ID id;
         public bool withSiblings;
-        public string fundFilter;
-        public string bondFilter;
+        public FundFilter fundFilter;
+        public BondFilter bondFilter;
     }
 
 
@@ -2450,6 +2453,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsSetCgoAcceptanceIn : wsRequest {
+        public System.DateTime acceptanceDate;
     }
 
 
@@ -2827,5 +2831,21 @@ namespace core2 {
     public partial class wsVerifyPINIn : wsRequest {
         public string pinX;
         public string mid;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class wsOBHandlePaymentIn : wsRequest {
+        public string paymentId;
+        public OBPaymentActionEnum operation;
+        public Account account;
+        public bool isWarningAllowed;
+        public PaymentFunctionTypeEnum operationType;
+        public string psuJWTNOK;
     }
 }

@@ -20,6 +20,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsAuthFinalizeOut : wsResponse {
+        public conventionInformation convention;
     }
 
 
@@ -145,6 +146,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCDUGetProfessionnalDataListOut : wsResponse {
+        public CDUStatus[] cduProfessionalDataStatusList;
+        public CDUOccupationsOfStatus[] cduProfessionalDataOccupationList;
     }
 
 
@@ -176,6 +179,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCDUGetTaxDataOut : wsResponse {
+        public string regexFR;
     }
 
 
@@ -314,7 +318,7 @@ namespace core2 {
     public partial class wsCediesStartApplicationOut : wsResponse {
         public Account[] CurrentAccounts;
         public bool MustFillRegistrationNumber;
-        public string LoanData;
+        public LoanData LoanData;
     }
 
 
@@ -598,7 +602,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetCreditCardsForParametersOut : wsResponse {
-        public string[] creditCardAccounts;
+        public CreditCardAccount[] creditCardAccounts;
     }
 
 
@@ -671,6 +675,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetDocumentCategoriesOut : wsResponse {
+        public EDocumentsCategory[] documentCategories;
     }
 
 
@@ -691,6 +696,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetEDocumentsOut : wsResponse {
+        public wsDocument[] documents;
+        public int totalPages;
     }
 
 
@@ -703,7 +710,7 @@ namespace core2 {
     public partial class wsGetElecDocumentsOut : wsResponse {
         public bool allAccountsInPDF;
         public string documentUrl;
-        public string identifier;
+        public ID identifier;
     }
 
 
@@ -769,6 +776,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetMailObjectOut : wsResponse {
+        public MailObjectCategory[] mailObjects;
     }
 
 
@@ -819,6 +827,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetNewsDetailOut : wsResponse {
+        public string message;
     }
 
 
@@ -829,7 +838,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetNewsOut : wsResponse {
-        public string NewsCenter;
+        public NewsCenterInfo NewsCenter;
     }
 
 
@@ -860,6 +869,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetPDFEmailWithAttachmentsOut : wsResponse {
+        public string file;
+        public string path;
     }
 
 
@@ -913,6 +924,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetPushConfigurationOut : wsResponse {
+        public PushParameter[] configuration;
     }
 
 
@@ -955,6 +967,13 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetRoboConventionOut : wsResponse {
+        public ID pdfConvention;
+        public ID pdfOperationContitions;
+        public ID pdfInsFinConditions;
+        public ID pdfInvestGuide;
+        public ID pdfGlobalDiversifiedSicav;
+        public ID pdfKIIDBond;
+        public ID pdfKIIDEquity;
     }
 
 
@@ -976,6 +995,11 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetRoboInvestProfileOut : wsResponse {
+        public RoboInvestProfile investProfile;
+        public RoboProfileSimulation[] simulations;
+        public System.DateTime profileDate;
+        public Amount profileAmount;
+        public Amount profileLimit;
     }
 
 
@@ -1069,7 +1093,6 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsHandleOrpeOut : wsResponse {
         public bool success;
-        public wsBusinessError[] errors;
         public string redirectHTML;
     }
 
@@ -1082,7 +1105,6 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsHandlePaymentOut : wsResponse {
         public string alertMessage;
-        public wsBusinessError[] errors;
         public string redirectHTML;
     }
 
@@ -1106,7 +1128,7 @@ namespace core2 {
     public partial class wsHandleRoboPaymentOut : wsResponse {
         public bool success;
         public Amount currentAmount;
-        public string account;
+        public Account account;
         public Amount availableAmount;
     }
 
@@ -1149,10 +1171,11 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsMailsAndDocumentCategoriesOut : wsResponse {
-        public string inbox;
-        public string outbox;
+        public MailsFolder inbox;
+        public MailsFolder outbox;
         public EDocumentsCategory[] documentCategories;
-        public string eDocumentsServiceUnavailable;
+        public bool? eDocumentsServiceUnavailable;
+        public KeyValue[] mailTypes;
     }
 
 
@@ -1163,8 +1186,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsMailsOut : wsResponse {
-        public string inbox;
-        public string outbox;
+        public MailsFolder inbox;
+        public MailsFolder outbox;
     }
 
 
@@ -1207,9 +1230,9 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsOBGetConsentAuthorisationsOut : wsResponse {
-        public string[] consents;
-        public string[] clientAuthorisations;
-        public string[] thirdPartyAuthorisations;
+        public ConsentAutItem[] consents;
+        public ConsentAutItem[] clientAuthorisations;
+        public ConsentAutItem[] thirdPartyAuthorisations;
     }
 
 
@@ -1297,8 +1320,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsOOBGetPostOnBoardingSurveyOut : wsResponse {
-        public string Survey;
-        public string ProfessionalData;
+        public OOBQuestion[] Survey;
+        public wsCDUGetProfessionnalDataListOut ProfessionalData;
     }
 
 
@@ -1460,6 +1483,9 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPFMGetIncomesAndExpensesOut : wsResponse {
+        public PFMCategoriesForMonth[] categoriesForMonths;
+        public PFMCategorisedTransactionsForMonth[] categorisedTransactionsForMonths;
+        public PFMComparison comparison;
     }
 
 
@@ -1522,7 +1548,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPFMGetSavingGoalsOut : wsResponse {
-        public string totalAmount;
+        public Amount totalAmount;
         public string savingGoalsByAccount;
     }
 
@@ -1680,8 +1706,8 @@ namespace core2 {
         public string address;
         public string employer;
         public MaritalStatusEnum maritalStatus;
-        public string hasProperty;
-        public string loanDataSummary;
+        public bool hasProperty;
+        public LoanDataSummary loanDataSummary;
     }
 
 
@@ -1752,6 +1778,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqCreateRequestOut : wsResponse {
+        public PaymentRequestLinks Links;
     }
 
 
@@ -1762,6 +1789,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqDashboardHistoryOut : wsResponse {
+        public bool HasMoreHistory;
+        public PayconiqPaymentRequest[] History;
     }
 
 
@@ -1772,6 +1801,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqDashboardRequestOut : wsResponse {
+        public bool HasMoreRequests;
+        public PayconiqPaymentRequest[] PaymentRequests;
     }
 
 
@@ -1792,7 +1823,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqGetBankTransferLimitsOut : wsResponse {
-        public string BankTransferLimits;
+        public BankTransferLimits BankTransferLimits;
     }
 
 
@@ -1804,7 +1835,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqGetPaymentRequestSettingsOut : wsResponse {
         public decimal RequestsLeft;
-        public string MaxAmount;
+        public decimal? MaxAmount;
     }
 
 
@@ -1826,7 +1857,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqGetRequestsOut : wsResponse {
         public bool HasMoreRequests;
-        public string PaymentRequests;
+        public PayconiqPaymentRequest[] PaymentRequests;
     }
 
 
@@ -1837,6 +1868,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqGetUserInformationsOut : wsResponse {
+        public string PhoneNumber;
+        public Account Account;
     }
 
 
@@ -1857,6 +1890,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqP2PInitiatePaymentOut : wsResponse {
+        public string Reference;
     }
 
 
@@ -1909,7 +1943,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqScanQrCodeOut : wsResponse {
-        public string Result;
+        public PayconiqQrCodeResult Result;
     }
 
 
@@ -1931,7 +1965,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqSearchUsersOut : wsResponse {
-        public string[] Users;
+        public PeerToPeerUser[] Users;
     }
 
 
@@ -1962,6 +1996,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqUserAccountsAndPhoneNumbersOut : wsResponse {
+        public PayconiqAccount[] Accounts;
+        public PhoneNumber[] PhoneNumbers;
     }
 
 
@@ -1972,7 +2008,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPayconiqUserAccountsOut : wsResponse {
-        public string[] Accounts;
+        public PayconiqDetailedAccount[] Accounts;
     }
 
 
@@ -2189,6 +2225,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsSearchForNewsOut : wsResponse {
+        public NewsCenterInfo NewsCenter;
     }
 
 
@@ -2241,6 +2278,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsSecuritiesOrderAccountsOut : wsResponse {
+        public Account[] accounts;
     }
 
 
@@ -2392,6 +2430,10 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsTPPGetEligibleAccountsOut : wsResponse {
+        public OpenBankProduct[] accounts;
+        public BankInfo bankInfo;
+        public bool isGlobalConsent;
+        public ConsentInformation consentInformation;
     }
 
 
@@ -2402,6 +2444,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsTPPReNewConsentOut : wsResponse {
+        public string redirectHtml;
     }
 
 
@@ -2422,6 +2465,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsTransactionHistorySearchOut : wsResponse {
+        public TransactionInformation[] transactions;
+        public bool tooManyResults;
     }
 
 
@@ -2432,7 +2477,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsUpdateMifidQuestionnaireOut : wsResponse {
-        public string impacts;
+        public string[] impacts;
         public RoboPreciseInvestStrategyTypeEnum preciseInvestStrategy;
     }
 
@@ -2545,6 +2590,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPOGetPackageAccountsOut : wsResponse {
+        public FinSitDashboardSection[] sections;
+        public FinSitDashboardProduct[] products;
     }
 
 
@@ -2566,7 +2613,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPOGetProductCurrenciesOut : wsResponse {
-        public string[] currencyList;
+        public VPOCurrency[] currencyList;
     }
 
 
@@ -2578,6 +2625,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPOGetProductPackagesOut : wsResponse {
         public bool isPackageUpgrade;
+        public VPOProduct[] packages;
     }
 
 
@@ -2651,5 +2699,65 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsSPensionGetDetailsOut : wsResponse {
         public SPensionDetails Details;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class wsOBGetConsentRequestOut : wsResponse {
+        public TppInfos tppInfos;
+        public OpenBankProduct[] openBankAccounts;
+        public ConsentInformation consentInformation;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class wsSecuritiesFinancialInstrumentsCompleteOut : wsResponse {
+        public SecuritiesCategoryPage[] store;
+        public wsSecuritiesGetOrderBookOut orderBook;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class wsSecuritiesFinancialInstrumentsOverviewOut : wsResponse {
+        public SecurityCategoryExtended[] store;
+        public wsSecuritiesGetOrderBookOut orderBook;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class wsSecuritiesGetSecuritiesOut : wsResponse {
+        public SecuritiesCategoryPage[] pages;
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public partial class wsSecuritiesGetSecurityFromIsinOut : wsResponse {
+        public SecurityOverview overview;
+        public SecurityGeneralDetail detail;
     }
 }

@@ -24,5 +24,12 @@ namespace AndroidSwipeLayout
         protected SwipeLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
+
+        public bool IsOpen { get; private set; }
+
+        public void Close(bool smooth)
+        {
+            IsOpen = false;
+        }
     }
 }

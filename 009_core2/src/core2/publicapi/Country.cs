@@ -8,6 +8,8 @@ namespace core2.publicapi
     /// </summary>
     public class Country : OoBaseSelectableElement, ICloneable
     {
+        public static readonly Country LUXEMBOURG = new Country { ISO = settings.LUXEMBOURG_ISO };
+
         public string ISO { get; set; }
 
         public string Name { get; set; }
@@ -49,11 +51,20 @@ namespace core2.publicapi
     }
 
     /// <summary>
-    /// City, identified by ZipCode. It does not override Copy, so whatever the base class does
-    /// applies, and the Streets list is not copied here.
+    /// City, identified by ZipCode. Its copy leaves the Streets list out.
     /// </summary>
     public class City : OoBaseSelectableElement
     {
+        public override OoBaseSelectableElement Copy()
+        {
+            return new City
+            {
+                ZipCode     = ZipCode,
+                Name        = Name,
+                Selected    = Selected
+            };
+        }
+
         public string ZipCode { get; set; }
 
         public string Name { get; set; }

@@ -16,7 +16,7 @@ namespace core2.publicapi
         /// This is the proposal id of the residence-country select. The lookup in NeedRefresh
         /// depends on it matching the screen's item id exactly.
         /// </summary>
-        private static readonly string RESIDENCE_SELECT_ID = "5c55f115-29fb-4be4-b5c6-426caa0fed52";
+        internal static readonly string RESIDENCE_SELECT_ID = "5c55f115-29fb-4be4-b5c6-426caa0fed52";
 
         public string OnboardPersInfoEightCountry
         {
@@ -60,7 +60,7 @@ namespace core2.publicapi
             // If the select is missing, is not an OoSelectItem, or has nothing selected,
             // residenceCountry is null. The ISO comparison then counts as not Luxembourg.
             Country residenceCountry = (question.Proposals.Find(q => q.Id == RESIDENCE_SELECT_ID) as OoSelectItem)?.SelectedElement as Country;
-            return residenceCountry?.ISO == Country.LUXEMBOURG.ISO != question.Proposals.Find(q => q.Id == Constants.RESIDENCE_COUNTRIE_INPUT_ID) != null ||
+            return (residenceCountry?.ISO == Country.LUXEMBOURG.ISO) != (question.Proposals.Find(q => q.Id == Constants.RESIDENCE_COUNTRIE_INPUT_ID) != null) ||
                 (isLuxembourgNative != (question.Proposals.Find(q => q.Id == Constants.POSTAL_CODE_INPUT_ID) != null));
         }
 

@@ -31,8 +31,8 @@ namespace core2.publicapi
         /// </summary>
         public OoQuestionElev(OoQuestionViewModel question)
         {
-            OnboardPersInfoElev = question.Proposals.Find(q => q.Id == OoQuestionIds.ClientWithFiscalEngName)?.GetResponseValues()[0] ?? string.Empty;
-            OnboardPersInfoElevNoNif = question.Proposals.Find(q => q.Id == OoQuestionIds.ClientWithoutFiscalEngName)?.GetResponseValues()[0] ?? string.Empty;
+            OnboardPersInfoElev = question.Proposals.Find(q => q.Id == QuestionnaireIds.Nif)?.GetResponseValues()[0] ?? string.Empty;
+            OnboardPersInfoElevNoNif = question.Proposals.Find(q => q.Id == QuestionnaireIds.NifNoNifText)?.GetResponseValues()[0] ?? string.Empty;
         }
 
         /// <summary>
@@ -43,8 +43,8 @@ namespace core2.publicapi
         public bool NeedRefresh(OoQuestionViewModel question)
         {
 
-            return question.Proposals.Exists(q => q.Id == OoQuestionIds.ClientWithFiscalEngName) !=
-                   ((question.Proposals.Find(q => q.Id == OoQuestionIds.UsCitizenQuestion) as OoSelectItem).SelectedElement != null);
+            return question.Proposals.Exists(q => q.Id == QuestionnaireIds.Nif) !=
+                   ((question.Proposals.Find(q => q.Id == QuestionnaireIds.NifNoNif) as OoSelectItem).SelectedElement != null);
         }
     }
 }

@@ -69,11 +69,19 @@ namespace Android.App
         {
         }
 
+        IDialogInterfaceOnShowListener showListener;
+
+        public void SetOnShowListener(IDialogInterfaceOnShowListener listener)
+        {
+            showListener = listener;
+        }
+
         public virtual void Show()
         {
             if (!IsShowing)
             {
                 Showing.Add(this);
+                showListener?.OnShow(this);
             }
         }
 

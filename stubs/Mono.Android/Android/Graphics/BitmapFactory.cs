@@ -6,6 +6,15 @@ namespace Android.Graphics
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeStream(new System.IO.MemoryStream(data, offset, length), null, null);
 
         /// <summary>
+        /// The host has no art, so a drawable that exists decodes to a blank 1x1 bitmap.
+        /// </summary>
+        public static Bitmap DecodeResource(Content.Res.Resources res, int id)
+        {
+            res.GetResourceEntryName(id);
+            return new Bitmap(1, 1, new int[1]);
+        }
+
+        /// <summary>
         /// Reads the 32-bit BMP that Bitmap.Compress writes; anything else cannot be decoded here and gives null.
         /// </summary>
         public static Bitmap DecodeStream(System.IO.Stream stream, Rect outPadding, Options opts)

@@ -6,7 +6,7 @@ namespace Android.Graphics
 {
     public struct Color
     {
-        readonly int argb;
+        int argb;
 
         public Color(int argb)
         {
@@ -19,7 +19,11 @@ namespace Android.Graphics
 
         public static Color Black => new Color(unchecked((int)0xFF000000));
 
-        public byte A => (byte)(argb >> 24);
+        public byte A
+        {
+            get => (byte)(argb >> 24);
+            set => argb = (argb & 0x00FFFFFF) | (value << 24);
+        }
 
         public byte R => (byte)(argb >> 16);
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Android.Text
 {
-    public class SpannableStringBuilder : Java.Lang.Object, IEditable
+    public class SpannableStringBuilder : Java.Lang.Object, IEditable, ISpanned
     {
         readonly string text;
 

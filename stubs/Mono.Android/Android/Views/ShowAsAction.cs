@@ -8,6 +8,7 @@ namespace Android.Views
     {
         Never = 0,
         IfRoom = 1,
-        Always = 2
+        Always = 2,
+        WithText = 4
     }
 }

@@ -135,10 +135,33 @@ namespace Android.Views
         /// </summary>
         public View FindFocus() => null;
 
+        public bool HasFocus => false;
+
+        public event EventHandler<FocusChangeEventArgs> FocusChange;
+
+        public class FocusChangeEventArgs : EventArgs
+        {
+            public FocusChangeEventArgs(bool hasFocus)
+            {
+                HasFocus = hasFocus;
+            }
+
+            public bool HasFocus { get; }
+        }
+
         public virtual bool RequestFocus()
         {
             return Focusable;
         }
+
+        public virtual void ClearFocus()
+        {
+        }
+
+        /// <summary>
+        /// Nothing scrolls in the stand-in.
+        /// </summary>
+        public virtual bool CanScrollVertically(int direction) => false;
 
         public virtual void Invalidate()
         {
@@ -201,6 +224,16 @@ namespace Android.Views
         {
             Animation = animation;
         }
+
+        public void ClearAnimation()
+        {
+            Animation = null;
+        }
+
+        /// <summary>
+        /// Shown when it and every parent up to the root are visible.
+        /// </summary>
+        public bool IsShown => Visibility == ViewStates.Visible && (!(Parent is View parent) || parent.IsShown);
 
         IOnTouchListener touchListener;
 
@@ -438,6 +471,24 @@ namespace Android.Views
         public interface IOnLongClickListener : IJavaObject
         {
             bool OnLongClick(View v);
+        }
+
+        /// <summary>
+        /// Raised for pointer moves that are not touches; nothing produces them here.
+        /// </summary>
+        public event EventHandler<GenericMotionEventArgs> GenericMotion;
+
+        public class GenericMotionEventArgs : EventArgs
+        {
+            public GenericMotionEventArgs(bool handled, MotionEvent e)
+            {
+                Handled = handled;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+
+            public MotionEvent Event { get; }
         }
 
         public class TouchEventArgs : EventArgs

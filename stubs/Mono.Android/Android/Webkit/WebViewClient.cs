@@ -7,6 +7,10 @@ namespace Android.Webkit
 {
     public class WebViewClient : Java.Lang.Object
     {
+        public virtual void OnPageStarted(WebView view, string url, Graphics.Bitmap favicon)
+        {
+        }
+
         public virtual void OnPageFinished(WebView view, string url)
         {
         }

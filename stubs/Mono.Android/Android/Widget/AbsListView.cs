@@ -26,6 +26,13 @@ namespace Android.Widget
         {
         }
 
+        public int SelectorResource { get; private set; }
+
+        public void SetSelector(int resID)
+        {
+            SelectorResource = resID;
+        }
+
         public virtual IListAdapter Adapter
         {
             get { return adapter; }
@@ -104,6 +111,11 @@ namespace Android.Widget
             public int VisibleItemCount { get; }
 
             public int TotalItemCount { get; }
+        }
+
+        public void SmoothScrollToPositionFromTop(int position, int offset, int duration)
+        {
+            SmoothScrollToPosition(position);
         }
 
         public void SetFadingEdgeLength(int length)

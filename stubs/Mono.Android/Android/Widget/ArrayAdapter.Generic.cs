@@ -11,7 +11,11 @@ namespace Android.Widget
         readonly int resource;
         readonly IList<T> objects;
 
-        public ArrayAdapter(Context context, int resource, T[] objects)
+        public ArrayAdapter(Context context, int resource, T[] objects) : this(context, resource, (IList<T>)objects)
+        {
+        }
+
+        public ArrayAdapter(Context context, int resource, IList<T> objects)
         {
             this.context = context;
             this.resource = resource;

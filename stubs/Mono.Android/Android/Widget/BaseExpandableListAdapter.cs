@@ -28,6 +28,8 @@ namespace Android.Widget
 
         public abstract bool IsChildSelectable(int groupPosition, int childPosition);
 
+        public virtual bool AreAllItemsEnabled() => true;
+
         public virtual void NotifyDataSetChanged()
         {
             Changed?.Invoke();

@@ -15,6 +15,13 @@ namespace Android.Widget
             Filters = filters;
         }
 
+        public int SelectionStart { get; private set; }
+
+        public void SetSelection(int index)
+        {
+            SelectionStart = index;
+        }
+
         public EditText(Context context) : base(context)
         {
             Focusable = true;

@@ -61,6 +61,27 @@ namespace Android.Widget
 
         public bool IsGroupExpanded(int groupPosition) => expanded.Contains(groupPosition);
 
+        /// <summary>
+        /// The group and child at a row of the list, packed as Android packs them: the group in the
+        /// high 32 bits, the child (or 0xFFFFFFFF for the group row) in the low ones.
+        /// </summary>
+        public long GetExpandableListPosition(int flatListPosition)
+        {
+            for (int group = 0; adapter != null && group < adapter.GroupCount; group++)
+            {
+                if (flatListPosition == 0)
+                    return (long)group << 32 | 0xFFFFFFFFL;
+                flatListPosition--;
+                int children = IsGroupExpanded(group) ? adapter.GetChildrenCount(group) : 0;
+                if (flatListPosition < children)
+                    return (long)group << 32 | (uint)flatListPosition;
+                flatListPosition -= children;
+            }
+            return 0xFFFFFFFFL;
+        }
+
+        public static int GetPackedPositionGroup(long packedPosition) => (int)(packedPosition >> 32);
+
         public bool ExpandGroup(int groupPosition)
         {
             if (!expanded.Add(groupPosition))

@@ -39,16 +39,43 @@ namespace Android.Widget
         /// <summary>
         /// Setting the text replaces all of it and raises TextChanged, then AfterTextChanged.
         /// </summary>
+        public int Length() => Text.Length;
+
         public virtual string Text
         {
             get { return text; }
             set
             {
                 int before = text.Length;
-                text = value ?? "";
+                string next = value ?? "";
+                foreach (ITextWatcher watcher in watchers.ToArray())
+                    watcher.BeforeTextChanged(new Java.Lang.String(text), 0, before, next.Length);
+                text = next;
                 TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before, text.Length));
+                foreach (ITextWatcher watcher in watchers.ToArray())
+                    watcher.OnTextChanged(new Java.Lang.String(text), 0, before, text.Length);
                 AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new SpannableStringBuilder(text)));
+                foreach (ITextWatcher watcher in watchers.ToArray())
+                    watcher.AfterTextChanged(new SpannableStringBuilder(text));
             }
+        }
+
+        readonly System.Collections.Generic.List<ITextWatcher> watchers = new System.Collections.Generic.List<ITextWatcher>();
+
+        public void AddTextChangedListener(ITextWatcher watcher)
+        {
+            watchers.Add(watcher);
+        }
+
+        public void RemoveTextChangedListener(ITextWatcher watcher)
+        {
+            watchers.Remove(watcher);
+        }
+
+        public Java.Lang.ICharSequence TextFormatted
+        {
+            get { return new Java.Lang.String(Text); }
+            set { Text = value?.ToString(); }
         }
 
         public virtual string Hint { get; set; }

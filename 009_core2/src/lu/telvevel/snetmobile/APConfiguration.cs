@@ -9,8 +9,8 @@ namespace lu.telvevel.snetmobile
         /// <summary>
         /// Both colours are resolved once per closed generic type, not on every call.
         /// </summary>
-        private static readonly string UnsetColor = core2.smobile.ResourceLoader.d(2131099762);
-        private static readonly string SetColor = core2.smobile.ResourceLoader.d(2131099729);
+        private static readonly string UnsetColor = SColorsUtils.ToHtmlColor(2131099762);
+        private static readonly string SetColor = SColorsUtils.ToHtmlColor(2131099729);
 
         public void SetConfiguration(C config)
         {
@@ -32,7 +32,7 @@ namespace lu.telvevel.snetmobile
         {
             // long.Parse throws on null, empty or non-digit text and on values outside the long
             // range.
-            return core2.smobile.NumberFormatter.i(long.Parse(pIntegerPart));
+            return core2.smobile.NumberFormatter.FormatWholeAmount(long.Parse(pIntegerPart));
         }
     }
     public class APIntegerFormatter : APFormatter<APConfiguration>

@@ -49,7 +49,7 @@ namespace lu.telvevel.snetmobile
         {
             // Loads the icon from the given URL, falling back to a drawable resource from the
             // given context.
-            ImageExtensions.SmartLoad(Icon, imageUrl, true, false, ContextCompat.GetDrawable(context, 2131231408));
+            ImageExtensions.SetImageURLWithPlaceholder(Icon, imageUrl, true, false, ContextCompat.GetDrawable(context, 2131231408));
         } 
 	}
 }

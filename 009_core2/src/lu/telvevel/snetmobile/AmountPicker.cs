@@ -22,8 +22,8 @@ namespace lu.telvevel.snetmobile
         private const string ZERO = "0";
         private const string NULL = "00";
 
-        private readonly string DecimalPlaceHolder = smobile.ResourceLoader.d(2131099762);
-        private readonly string IntegerPlaceHolder = smobile.ResourceLoader.d(2131099729);
+        private readonly string DecimalPlaceHolder = SColorsUtils.ToHtmlColor(2131099762);
+        private readonly string IntegerPlaceHolder = SColorsUtils.ToHtmlColor(2131099729);
         private string _decimalPart = "";
         private string _integerPart = "";
 
@@ -107,7 +107,7 @@ namespace lu.telvevel.snetmobile
             // on; index 0 always holds the whole digits.
             var splitValue = value.ToString("F").Split(new char[] {',', '.'});
 
-            var intStr = core2.smobile.NumberFormatter.i(int.Parse(splitValue[0]));
+            var intStr = core2.smobile.NumberFormatter.FormatWholeAmount(int.Parse(splitValue[0]));
             IntegerMode = true;
             SetText(CreateAmount(intStr, 
                 "00", 
@@ -138,7 +138,7 @@ namespace lu.telvevel.snetmobile
             var splitValue = value.ToString("N")
                 .Split(new char[] { ',', '.' });
 
-            var intStr = core2.smobile.NumberFormatter.i(int.Parse(splitValue[0]));
+            var intStr = core2.smobile.NumberFormatter.FormatWholeAmount(int.Parse(splitValue[0]));
             IntegerMode = false;
 
             SetText(CreateAmount(intStr, splitValue[1], 
@@ -246,7 +246,7 @@ namespace lu.telvevel.snetmobile
 
             // int.Parse throws on a whole part longer than int can hold; the MAX_POSITIONS default
             // of 9 keeps it within range.
-            var iP = core2.smobile.NumberFormatter.i(int.Parse(IntegerPart));
+            var iP = core2.smobile.NumberFormatter.FormatWholeAmount(int.Parse(IntegerPart));
             // The later checks override in order, so the last match wins: ComaMode beats an empty
             // decimal part, which beats an empty whole part, which beats IntegerMode.
             var typeMode = DecimalMode ? DisplayFormat.SplitDecimal : DisplayFormat.NegativeMarked;

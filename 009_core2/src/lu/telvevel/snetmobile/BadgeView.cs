@@ -152,13 +152,13 @@ namespace lu.telvevel.snetmobile
       // An Offset above 1 enables the press tint, and an Offset of 1 disables it. This must be set
       // before SetColorFilter, or PressedColor is not derived.
       stateDrawable.PressEffectEnabled = badge.Offset > 1;
-      this.badge = badge.UseSink(this).b(i);
+      this.badge = badge.UseSink(this).Select(i);
     }
 
     public void OnClick(Android.Views.View v)
     {
-      // Clicks do nothing until Bind has run and badge.c() is true. notify is optional.
-      if (badge != null && badge.c())
+      // Clicks do nothing until Bind has run and the badge has a label at its index. notify is optional.
+      if (badge != null && badge.HasSelectedLabel())
       {
         if (notify != null)
           notify(badge.Index);

@@ -70,7 +70,7 @@ namespace lu.telvevel.snetmobile
 					return;
 				}
 				Exception ex = (Exception)eArgs.ExceptionObject;
-				core2.smobile.logger.WriteLogEntry(ex.Message + " " + ex.StackTrace);
+				core2.smobile.logger.LogMessage(ex.Message + " " + ex.StackTrace);
 			};
 		}
 
@@ -286,12 +286,12 @@ namespace lu.telvevel.snetmobile
 			ScreenBase controller = smobile.ActivityRouter.Peek() as ScreenBase;
 			if (controller == null)
 			{
-				controller = smobile.ActivityRouter.PopActivity();
+				controller = smobile.ActivityRouter.GetDeepTopVC();
 			}
 
 			if (controller == null)
 			{
-				if (smobile.ActivityRouter.IsCurrentActivityMain)
+				if (smobile.ActivityRouter.IsOnMainScreen)
 				{
 					return (smobile.ActivityRouter.GetMainVC() as DashboardFragment).OnOptionsItemSelected(item);
 				}

@@ -51,7 +51,7 @@ namespace lu.telvevel.snetmobile
 		public void SetData(string owner, string urlImage)
 		{
 			_ownerTxt.Text = owner;
-			ImageExtensions.LoadImage(_card, urlImage);
+			ImageExtensions.SetImageURL(_card, urlImage, true, false, null);
 		}
 
 		public void SetData(core2.CreditCardInformation pInfos)
@@ -61,7 +61,7 @@ namespace lu.telvevel.snetmobile
 			// An expiry of DateTime.MinValue means no date, so the label is cleared rather than
 			// showing a formatted minimum date.
 			_expirationDate.Text = pInfos.expiryDate != DateTime.MinValue ? StringTable.GetString(120657) + pInfos.expiryDate.ToString(StringTable.GetString(120660)) : string.Empty;
-			ImageExtensions.LoadImage(_card, pInfos.cardImgLinkLarge);
+			ImageExtensions.SetImageURL(_card, pInfos.cardImgLinkLarge, true, false, null);
 			// Any block type other than None counts as blocked.
 			SetBlocked(pInfos.cardBlockType != core2.CardBlockTypeEnum.None);
 		}

@@ -92,7 +92,7 @@ namespace lu.telvevel.snetmobile
             int percentRefundedLoan = (int)((double)(pLoanData.RefundAmount.Value / pLoanData.ActualAmount.Value) * 100);
 
             cCVView = ((Android.App.Activity)smobile.CurrentActivity).LayoutInflater.Inflate(Resource.Layout.completeloaninformation_cedies_widget, null);
-            cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_widget_percentage_textview).Text = core2.smobile.NumberFormatter.j(percentRefundedLoan, DecimalFormat.NoDecimals) + CediesPresentation.HistoryLoanStatusPercentage;
+            cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_widget_percentage_textview).Text = core2.smobile.NumberFormatter.FormatAmount(percentRefundedLoan, DecimalFormat.NoDecimals) + CediesPresentation.HistoryLoanStatusPercentage;
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_widget_title_textview).Text = CediesPresentation.HistoryLoanStatusTitle;
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_widget_refunded_amount_textview).Text = pLoanData.RefundAmount.ToAmount().GetPretty();
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_widget_total_amount_textview).Text = CediesPresentation.HistoryLoanStatusLoanTotal + " " + pLoanData.ActualAmount.ToAmount().GetPrettyUnsigned();
@@ -102,7 +102,7 @@ namespace lu.telvevel.snetmobile
 
             // A progress of 0 is drawn as 1 so a sliver of the bar still shows before anything is
             // refunded.
-            ProgressBarExtensions.a(progressBar, percentRefundedLoan > 0 ? percentRefundedLoan : 1);
+            progressBar.Progress = percentRefundedLoan > 0 ? percentRefundedLoan : 1;
 
             return cCVView;
         }

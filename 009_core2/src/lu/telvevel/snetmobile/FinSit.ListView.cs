@@ -25,7 +25,7 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         public virtual void ToggleAmountVisibility(bool visible)
         {
-            if (core2.smobile.AppFlags.IsDebugMode)
+            if (core2.smobile.configStore.IsDebugMode)
             {
                 ShowButton.Visibility = (visible) ? ViewStates.Invisible : ViewStates.Visible;
                 Amount.Visibility = (visible) ? ViewStates.Visible : ViewStates.Invisible;
@@ -50,7 +50,7 @@ namespace lu.telvevel.snetmobile
         public override void ToggleAmountVisibility(bool visible)
         {
             base.ToggleAmountVisibility(visible);
-            if(core2.smobile.AppFlags.IsDebugMode)
+            if(core2.smobile.configStore.IsDebugMode)
                 OnGoingBalance.Visibility = (visible) ? ViewStates.Visible : ViewStates.Invisible;
         }
     }

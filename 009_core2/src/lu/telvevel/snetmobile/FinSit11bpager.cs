@@ -27,9 +27,14 @@ internal sealed class FinSitProductsAdapter : DashboardSectionAdapter
         }
     }
 
+    public FinSitProductsAdapter(Android.Content.Context pContext, System.Collections.Generic.List<FinSitDashboardSection> pSections, bool pSelected) : base(pContext, pSections)
+    {
+        IsSelected = pSelected;
+    }
+
     private void OpenRedirect()
     {
-        core2.smobile.Navigator.Redirect(InvokationSource.sitfin_redirect);
+        core2.smobile.Navigator.ReturnToSourceRoot(InvokationSource.sitfin_redirect);
     }
 
     private void OnEmptyAction()

@@ -90,7 +90,7 @@ namespace lu.telvevel.snetmobile
             }
 
             //Display icon
-            ImageExtensions.SetImageUrl(holder1.Logo, c.imageContent.imageURL, true, false, ContextCompat.GetDrawable(context, Resource.Drawable.home_block_icon_default));
+            ImageExtensions.SetImageURLWithPlaceholder(holder1.Logo, c.imageContent.imageURL, true, false, ContextCompat.GetDrawable(context, Resource.Drawable.home_block_icon_default));
 
             // With two or more balances, the first two are shown, each labelled with its closing
             // month and year. The amount's top margin drops to 0 to make room for the extra lines.

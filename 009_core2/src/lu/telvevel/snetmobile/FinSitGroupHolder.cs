@@ -24,7 +24,7 @@ namespace lu.telvevel.snetmobile
 		/// and amount are always shown opposite to each other.
 		/// </summary>
 		public void ToggleAmountVisibility (bool visible) {
-			if (core2.smobile.AppFlags.IsDebugMode) {
+			if (core2.smobile.configStore.IsDebugMode) {
 				ShowButton.Visibility = visible ? ViewStates.Invisible : ViewStates.Visible;
 				Amount.Visibility = visible ? ViewStates.Visible : ViewStates.Invisible;
 			}

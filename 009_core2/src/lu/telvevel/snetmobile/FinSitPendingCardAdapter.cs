@@ -83,7 +83,7 @@ namespace lu.telvevel.snetmobile
             tHolder.SubtitleLabel.Text = tCard.productNumberLabel;
             // Invisible rather than Gone, so the amount label still takes up its space.
             tHolder.AmountLabel.Visibility = ViewStates.Invisible;
-            ImageExtensions.SetImageUrl(tHolder.Logo, tCard.imageContent.imageURL, true, false, ContextCompat.GetDrawable(Context, Resource.Drawable.card_placeholder));
+            ImageExtensions.SetImageURLWithPlaceholder(tHolder.Logo, tCard.imageContent.imageURL, true, false, ContextCompat.GetDrawable(Context, Resource.Drawable.card_placeholder));
 
             var tMarginParams = (ViewGroup.MarginLayoutParams)tHolder.AmountLabel.LayoutParameters;
 

@@ -29,7 +29,7 @@ namespace lu.telvevel.snetmobile
         {
             // Falls back to the bank logo drawable while the image loads or when it can't be
             // loaded.
-            ImageExtensions.b(LeftImage, imageUrl, true, false, Android.Support.V4.Content.ContextCompat.GetDrawable(context, Resource.Drawable.logo_rentanor));
+            ImageExtensions.SetImageURLWithPlaceholder(LeftImage, imageUrl, true, false, Android.Support.V4.Content.ContextCompat.GetDrawable(context, Resource.Drawable.logo_rentanor));
         }
     }
 }

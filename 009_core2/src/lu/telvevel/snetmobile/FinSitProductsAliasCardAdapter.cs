@@ -49,7 +49,7 @@ namespace lu.telvevel.snetmobile
             // The card is stored on the edit icon so the shared click handler knows which card was
             // tapped.
             detailHolder.RightImage.SetTag<core2.FinSitDashboardProductCard>(card);
-            ImageExtensions.b(detailHolder.LeftImage, card.imageContent.imageURL, true, false, Android.Support.V4.Content.ContextCompat.GetDrawable(context, Resource.Drawable.ic_bank));
+            ImageExtensions.SetImageURLWithPlaceholder(detailHolder.LeftImage, card.imageContent.imageURL, true, false, Android.Support.V4.Content.ContextCompat.GetDrawable(context, Resource.Drawable.ic_bank));
             detailHolder.Title.Text = card.GetName();
             detailHolder.Iban.Text = card.productNumberLabel;
             // Recycled holders keep their handlers, so the handler is removed before adding it;

@@ -68,7 +68,7 @@ namespace lu.telvevel.snetmobile
                 // Without image bytes the left icon keeps whatever it showed before.
                 if (c.imageContent.imageByteArray != null)
                 {
-                    ImageExtensions.SetImageBytes(h.LeftIcon, c.imageContent.imageByteArray, null, 0);
+                    ImageExtensions.SetImageBytes(h.LeftIcon, c.imageContent.imageByteArray, null, newWidth: 0);
                 }
 
                 // Reached goals dim the left icon to 40% and tint the checkmark in the category

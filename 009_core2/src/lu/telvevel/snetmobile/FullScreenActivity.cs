@@ -33,7 +33,7 @@ namespace lu.telvevel.snetmobile
 				base.Finish();
 				return;
 			}
-			smobile.ActivityRouter.AppActivity();
+			smobile.ActivityRouter.PushSubActivity();
 			contentView = LayoutInflater.Inflate(Resource.Layout.app_container_base, null, false);
 			BaseLayout = contentView.FindViewById<FrameLayout>(Resource.Id.base_layout);
 			SetContentView(contentView);
@@ -62,12 +62,12 @@ namespace lu.telvevel.snetmobile
 
 		internal override bool ShouldInterceptBack(ScreenBase vc)
 		{
-			return vc != null && vc.ShouldInterceptBack;
+			return vc != null && vc.IsBlocked;
 		}
 
 		public override void OnBackPressed()
 		{
-			ScreenBase controller = smobile.ActivityRouter.GetCurrentVc() as ScreenBase;
+			ScreenBase controller = smobile.ActivityRouter.Peek() as ScreenBase;
 			if (controller != null)
 			{
 				if (ShouldInterceptBack(controller))

@@ -130,6 +130,15 @@ namespace lu.telvevel.snetmobile {
         /// DocumentCategoryItemViewHolder.
         /// </summary>
         /// <param name="pView">P view.</param>
+        public DocumentCategoryItemViewHolder(Android.Views.View pView) : base(pView) {
+            // Only four of the six fields are looked up; the rest stay null and must not be used
+            // by the adapter.
+            CategoryImage = pView.FindViewById<Android.Widget.ImageView>(2131296284);
+            CategoryTitle = pView.FindViewById<Android.Widget.TextView>(2131296285);
+            CategoryDocumentsNumber = pView.FindViewById<Android.Widget.TextView>(2131296283);
+            UnseenImage = pView.FindViewById<Android.Widget.ImageView>(2131296427);
+        }
+
         /// <summary>
         /// First step of the step loops in BadgeView and StateDrawable, by the seed each loop passes.
         /// </summary>
@@ -140,15 +149,6 @@ namespace lu.telvevel.snetmobile {
                 case 53: return 3;
                 default: return 0;
             }
-        }
-
-        public DocumentCategoryItemViewHolder(Android.Views.View pView) : base(pView) {
-            // Only four of the six fields are looked up; the rest stay null and must not be used
-            // by the adapter.
-            CategoryImage = pView.FindViewById<Android.Widget.ImageView>(2131296284);
-            CategoryTitle = pView.FindViewById<Android.Widget.TextView>(2131296285);
-            CategoryDocumentsNumber = pView.FindViewById<Android.Widget.TextView>(2131296283);
-            UnseenImage = pView.FindViewById<Android.Widget.ImageView>(2131296427);
         }
     }
 }

@@ -18,6 +18,10 @@ namespace lu.telvevel.snetmobile
             private set { isActive = value; }
         }
 		#endregion		
+
+        public LocationPresenter(IViewPresenter viewController) : base(BranchMapMode, viewController)
+        {
+        }
 		
         /// <summary>
         /// Distances are refreshed only when the map screen already has a location; with no fix the

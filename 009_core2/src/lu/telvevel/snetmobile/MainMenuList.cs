@@ -41,6 +41,11 @@ namespace lu.telvevel.snetmobile
             args.Handled = true;
         }
         #region external calls
+        public void Refresh()
+        {
+            menuAdapter?.NotifyDataSetChanged();
+        }
+
         public void ExpandPINGroup()
         {
             // Group position 12 is fixed, so it must stay in step with where the PIN group sits in

@@ -39,22 +39,22 @@ namespace lu.telvevel.snetmobile
                     return new LanguagePage(new BlankPage()).InvokeNavigation(false);
                 case 11:
                     // Activation is offered only while no PIN is set.
-                    if (smobile.configStore.IsPinActivated()) return false;
+                    if (smobile.configStore.HasPinConfigured()) return false;
                     ShowLoginPage(true);
                     break;
                 case 12:
                     // Items 12 and 13 need an active PIN.
-                    if (!smobile.configStore.IsPinActivated()) return false;
+                    if (!smobile.configStore.HasPinConfigured()) return false;
                     ShowLoginPage(false);
                     break;
                 case 13:
-                    if (!smobile.configStore.IsPinActivated()) return false;
+                    if (!smobile.configStore.HasPinConfigured()) return false;
                     CanNavigateTo();
                     break;
                 case 14:
                     return new PinInformationPage(new InfoPage()).InvokeNavigation(false);
                 case 16:
-                    return new PfmSettingsPresenter(new PfmSettingsFragment()).InvokeNavigation(false);
+                    return new PfmSettingsPresenter(new PfmSettingsPage()).InvokeNavigation(false);
                 case 21:
                     return new ProductNavigator(new NavigationListPage()).InvokeNavigation(false);
                 case 24:
@@ -70,8 +70,8 @@ namespace lu.telvevel.snetmobile
         {
             // Deactivation needs the user to be signed in; otherwise the PIN login runs first and
             // then shows the same prompt.
-            if (!smobile.configStore.IsPinActivated()) return;
-            if (smobile.eventRouter.IsAuthenticated()) this.PromptPinDeactivation();
+            if (!smobile.configStore.HasPinConfigured()) return;
+            if (smobile.eventRouter.IsSessionActive()) this.PromptPinDeactivation();
             else core2.smobile.Navigator.ShowPinLogin(this.PromptPinDeactivation, core2.AuthenticationSource.App);
         }
         public void ShowLoginPage(bool isActivation)
@@ -97,7 +97,7 @@ namespace lu.telvevel.snetmobile
         {
             // Checked again because this also runs as the login callback, which may come back
             // unauthenticated.
-            if (!core2.smobile.eventRouter.IsAuthenticated())
+            if (!core2.smobile.eventRouter.IsSessionActive())
                 return;
             ((IViewPresenter)ViewController).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95462), core2.Dict.Main), new System.Action(DeactivePin), null);
         }

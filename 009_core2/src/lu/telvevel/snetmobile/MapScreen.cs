@@ -104,7 +104,7 @@ namespace lu.telvevel.snetmobile
         /// Lowest panel offset is the screen height less the header and footer, so it is only right
         /// after the footer has been laid out.
         /// </summary>
-        private int MinPanelOffset { get { return AppFlags.ScreenHeight - headerHeight - footerView.Height; } }
+        private int MinPanelOffset { get { return smobile.AppSettings.GetHeight() - headerHeight - footerView.Height; } }
         /// <summary>
         /// Snap point one sixth of the way up from the lowest panel offset, plus twice the footer
         /// height. Example: min 600, max 1200, footer 50 gives 600 + 100 + 100 = 800.
@@ -128,7 +128,7 @@ namespace lu.telvevel.snetmobile
         #region Search
         internal override void SearchButtonWasPressed()
         {
-            if (!base.IsScreenActive) return;
+            if (!IsResumed) return;
             // When search is not allowed the screen is forced out of search mode instead of
             // opening it.
             if (!IsSearchEnabled) { DisableSearch(); return; }
@@ -139,10 +139,12 @@ namespace lu.telvevel.snetmobile
         }
         public void BlockSearchMode()
         {
+            IsSearchEnabled = false;
             smobile.NavigationDispatcher.LogAction(ActionEvent.searchBranches, null);
         }
         public void UnblockSearchMode()
         {
+            IsSearchEnabled = true;
             if (branchAdapter == null)
                 return;
             Page.CanRefresh();

@@ -17,17 +17,25 @@ namespace lu.telvevel.snetmobile
 		{
 		}
 
+		public bool IsSwipeEnabled { get; set; } = true;
+
 		/// <summary>
-		/// Both overrides defer to ViewPager's own touch handling.
+		/// True while a finger drags the pages.
+		/// </summary>
+		public bool IsSwiping { get; private set; }
+
+		/// <summary>
+		/// Both overrides defer to ViewPager's own touch handling while swiping is enabled.
 		/// </summary>
 		public override bool OnInterceptTouchEvent(MotionEvent ev)
 		{
-			return base.OnInterceptTouchEvent(ev);
+			return IsSwipeEnabled && base.OnInterceptTouchEvent(ev);
 		}
 
 		public override bool OnTouchEvent(MotionEvent ev)
 		{
-			return base.OnTouchEvent(ev);
+			IsSwiping = IsSwipeEnabled && ev.Action == MotionEventActions.Move;
+			return IsSwipeEnabled && base.OnTouchEvent(ev);
 		}
 	}
 }

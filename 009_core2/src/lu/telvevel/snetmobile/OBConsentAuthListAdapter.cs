@@ -62,7 +62,7 @@ namespace lu.telvevel.snetmobile
 			convertView = mActivity.LayoutInflater.Inflate(Resource.Layout.section_cell, null);
 			convertView.FindViewById<TextView>(Resource.Id.cellTitle).Text = _cInfo.tppInfos.tppName;
 			TextView statusTxt = convertView.FindViewById<TextView>(Resource.Id.statusTxt);
-			ImageExtensions.SetImageUrl(convertView.FindViewById<ImageView>(Resource.Id.consetImg), _cInfo.tppInfos.logoLink);
+			ImageExtensions.SetImageURL(convertView.FindViewById<ImageView>(Resource.Id.consetImg), _cInfo.tppInfos.logoLink, true, false, null);
 			// 120789 is used as a format string whose placeholder takes the number of included
 			// accounts.
 			convertView.FindViewById<TextView>(Resource.Id.nbAccountTxt).Text = String.Format(StringTable.GetString(120789), _cInfo.numberAccountIncluded);

@@ -33,7 +33,7 @@ namespace lu.telvevel.snetmobile
             // The handler must exist before the client is attached, since the client is built with
             // it.
             WebHandler = new OBTPPWebViewHandler(this);
-            this.SetWebViewClient (new OBTPPWebViewClient (this, WebHandler));
+            this.SetWebViewClient (new SmobileWebViewClient (this, WebHandler));
             Settings.SetAppCacheEnabled(false);
 
         }

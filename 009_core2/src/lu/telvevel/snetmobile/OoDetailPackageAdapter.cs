@@ -101,7 +101,7 @@ namespace lu.telvevel.snetmobile
         private void BindTitle(RecyclerView.ViewHolder viewHolder)
         {
             var holder = viewHolder as DetailListAdapter.SingleTextItemHolder;
-            holder.a.Text = TranslationExtensions.Translate("_Détails de la couverture choisie_", Dict.Oo);
+            holder.Label.Text = TranslationExtensions.Translate("_Détails de la couverture choisie_", Dict.Oo);
         }
 
         private void BindItem(RecyclerView.ViewHolder viewHolder, int position)

@@ -499,13 +499,13 @@ namespace lu.telvevel.snetmobile
                 DateTime today = System.DateTime.Today;
                 DateTime Max = today.AddYears(-18);
                 model.Date = Max;
-                viewHolder.TitleLabel.Text = Max.ConvertServerNow(RelativeDate.ServerNow);
+                viewHolder.TitleLabel.Text = Max.ToRelativeDateString(RelativeDate.ServerNow);
                 viewHolder.Picker.SetDefaultDate(Max);
 
             }
             else
             {
-                viewHolder.TitleLabel.Text = model.Date.ConvertServerNow(RelativeDate.ServerNow);
+                viewHolder.TitleLabel.Text = model.Date.ToRelativeDateString(RelativeDate.ServerNow);
                 viewHolder.Picker.SetDefaultDate(new DateTime(model.Date.Year, model.Date.Month, model.Date.Day));
             }
             viewHolder.Picker.Tag = position - 1;
@@ -514,7 +514,7 @@ namespace lu.telvevel.snetmobile
             if(!viewHolder.Picker.HasOnClickListeners) viewHolder.Picker.ValueChanged += (s, e) =>
             {
                 model.Date = e;
-                viewHolder.TitleLabel.Text = e.ConvertServerNow(RelativeDate.ServerNow);
+                viewHolder.TitleLabel.Text = e.ToRelativeDateString(RelativeDate.ServerNow);
                 onResponseChanged?.Invoke();
             };
 

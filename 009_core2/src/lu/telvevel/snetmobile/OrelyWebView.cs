@@ -46,7 +46,7 @@ namespace lu.telvevel.snetmobile
 			
 			// The handler must exist before the client is set, because the client receives it.
 			WebHandler = new core2.OrelyWebViewHandler(this);
-			SetWebViewClient(new OrelyWebViewClient(this, WebHandler));
+			SetWebViewClient(new SmobileWebViewClient(this, WebHandler));
 		}
 
 		public override void AddExportedFunction(string pName, Action<string> pOnMessage)

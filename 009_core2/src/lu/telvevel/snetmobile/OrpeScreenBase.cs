@@ -10,7 +10,7 @@ using Android.Views;
 using Android.Widget;
 using core2;
 
-internal abstract partial class OrpeScreenBase<TPage> : PaymentFormBase<TPage>, IOrpeSummaryView, IVerifyResponseView, IViewPresenter where TPage : OrpePaymentBase
+internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, IOrpeSummaryView, IVerifyResponseView, IViewPresenter where TPage : OrpePaymentBase
 {
 	/// <summary>
 	/// Filled by ManageData from Page.CurrentOrpe. The click handlers and text-change handlers
@@ -174,7 +174,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentFormBase<TPage>, 
 		periodicitySection.Enabled = false;
 	}
 
-	protected override void Exit()
+	public override void Exit()
 	{
 		Page.Exit();
 	}
@@ -189,17 +189,66 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentFormBase<TPage>, 
 			// After action 2, the action buttons are updated with the same arguments whatever the
 			// outcome.
 			case 2:
-				UpdateActions(false, true, false);
+				ToggleActionLoader(false, true, false);
 				break;
 			case 3:
 				// After action 3, the middle flag is set only on failure.
-				UpdateActions(false, !pSuccess, false);
+				ToggleActionLoader(false, !pSuccess, false);
 				break;
 		}
 	}
 
 	protected OrpeScreenBase()
 	{
+	}
+
+	/// <summary>
+	/// The three communication lines of the form, in order.
+	/// </summary>
+	protected EditText[] CommunicationFields;
+
+	protected virtual bool OnDebitAccountPicked(AccountPickedArgs args)
+	{
+		orpe.orderingCustomerAccount = args.accounts[0];
+		PrepareDebitSection(orpe.orderingCustomerAccount);
+		ToggleOptionsMenu(Page.IsComplete());
+		return true;
+	}
+
+	protected virtual bool OnBeneficiaryPicked(BeneficiaryAccountPickedArgs args)
+	{
+		orpe.beneficiary = args.beneficiary;
+		PrepareCreditSection(orpe.beneficiary);
+		ToggleOptionsMenu(Page.IsComplete());
+		return true;
+	}
+
+	protected bool OnAmountPicked(AmountPickedArgs args)
+	{
+		orpe.amount = new Amount(args.amount, args.currency);
+		PrepareAmountSection(orpe.amount);
+		ToggleOptionsMenu(Page.IsComplete());
+		return true;
+	}
+
+	protected bool OnCommunicationPicked(CommunicationPickedArgs args)
+	{
+		orpe.communication = args.communication;
+		orpe.newDefaultCommunication = args.updateDefaultCommunication;
+		ToggleOptionsMenu(Page.IsComplete());
+		return true;
+	}
+
+	/// <summary>
+	/// A last maturity date left at its default means the order has no end.
+	/// </summary>
+	protected void OnPeriodicityChanged(PeriodicityChangedArgs args)
+	{
+		orpe.periodicity = args.periodicity;
+		orpe.periodicityByMonths = args.periodicityByMonths;
+		orpe.firstMaturityDate = args.firstMaturityDate;
+		orpe.lastMaturityDate = args.lastMaturityDate == default(DateTime) ? (DateTime?)null : args.lastMaturityDate;
+		ToggleOptionsMenu(Page.IsComplete());
 	}
 
 	private void SaveBeneficiaryCheckedChanged(object sender, CompoundButton.CheckedChangeEventArgs e)
@@ -456,7 +505,7 @@ internal abstract class RoboInvestChartFragmentBase : TypedFragmentHost<RoboInve
 		get
 		{
 			// Large screens use a 40 dp offset, and others use 60 dp, converted to pixels.
-			return AppFlags.IsLargeScreen ? DimensionConverter.DpToPx(40) : DimensionConverter.DpToPx(60);
+			return smobile.AppSettings.IsTablet ? DimensionConverter.DpToPx(40) : DimensionConverter.DpToPx(60);
 		}
 	}
 

@@ -123,7 +123,7 @@ namespace lu.telvevel.snetmobile
                         ImageExtensions.SetImageBytes(this.ImageView, bytes, null, () =>
                         {
                             // The failure callback switches to initials on the UI thread.
-                            core2.smobile.d.RunOnUIThread(() =>
+                            core2.smobile.ApiUrls.RunOnUIThread(() =>
                             {
                                 this.SetInitials(pBeneficiaryName);
                             });

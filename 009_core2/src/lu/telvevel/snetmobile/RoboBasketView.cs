@@ -40,22 +40,22 @@ namespace lu.telvevel.snetmobile
         protected override void OnSizeChanged(int w, int h, int oldw, int oldh)
         {
             base.OnSizeChanged(w, h, oldw, oldh);
-            if (smobile.PageStack.BasketSettings.isTablet)
+            if (smobile.AppSettings.IsTablet)
             {
                 // Moves the centre down by 8/10 of the screen height divided by 1.8. For example,
                 // a screen height of 1800 gives 1800 * 8 / 10 / 1.8 = 800. OnDraw resets the
                 // centre and HookDraw applies this shift again for each frame.
-                BasketCenter.Y += smobile.PageStack.BasketSettings.screenHeight * 8 / 10 / 1.8f;
+                BasketCenter.Y += smobile.AppSettings.GetHeight() * 8 / 10 / 1.8f;
             }
         }
 
         protected override void HookDraw(Canvas canvas)
         {
-            if (smobile.PageStack.BasketSettings.isTablet)
+            if (smobile.AppSettings.IsTablet)
             {
                 // OnDraw resets BasketCenter before this hook runs, so the shift is applied once
                 // per frame rather than adding up.
-                BasketCenter.Y += smobile.PageStack.BasketSettings.screenHeight * 8 / 10 / 1.8f;
+                BasketCenter.Y += smobile.AppSettings.GetHeight() * 8 / 10 / 1.8f;
             }
         }
     }

@@ -15,5 +15,13 @@ namespace lu.telvevel.snetmobile
 			int[] rgb = core2.SColorsUtils.RGB(pColor);
 			return Color.Argb(alpha, rgb[0], rgb[1], rgb[2]);
 		}
+
+		/// <summary>
+		/// A colour resource as the "#RRGGBB" text that HTML font tags take.
+		/// </summary>
+		public static string ToHtmlColor(int colorRes)
+		{
+			return "#" + (Android.Support.V4.Content.ContextCompat.GetColor(smobile.AppContext, colorRes) & 0xFFFFFF).ToString("X6");
+		}
 	}
 }

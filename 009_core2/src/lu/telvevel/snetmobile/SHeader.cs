@@ -93,7 +93,7 @@ namespace lu.telvevel.snetmobile
         public void SetInformations(string hint, string title = null)
         {
             if (tvInstruction != null)
-                tvInstruction.Text = hint;
+                TextViewExtensions2.SetHtmlText(tvInstruction, hint);
 
             if (title != null)
                 ((Activity)smobile.CurrentActivity).Title = title;

@@ -72,7 +72,7 @@ namespace lu.telvevel.snetmobile
                 case 1:
                     // Part counts are shown with up to four decimals, since fractional parts can
                     // be held.
-                    value.Text = core2.smobile.NumberFormatter.j(data.TotalBoughtPartsCount, core2.DecimalFormat.UpTo4Decimals);
+                    value.Text = core2.smobile.NumberFormatter.FormatAmount(data.TotalBoughtPartsCount, core2.DecimalFormat.UpTo4Decimals);
                     tvFirstPresentation.Text = core2.SPensionPresentation.DashboardQuantity;
                     tvFirstLine.Text = data.TNAOfTheDay.GetPrettyUnsigned();
                     // The quantity page has one detail line, so the second is removed from the

@@ -258,9 +258,9 @@ namespace lu.telvevel.snetmobile
 				Click += LeftIconClick;
 			}
 
-            // With a red alert active the tap handler is always removed, even while disabled, so
+            // With a feedback message open the tap handler is always removed, even while disabled, so
             // the panel cannot be closed from the toolbar.
-            if (e.IsEnabled && HasOnClickListeners || smobile.ActivityRouter.IsRedAlertActive)
+            if (e.IsEnabled && HasOnClickListeners || smobile.ActivityRouter.IsFeedbackOpen)
 			{
 				Click -= LeftIconClick;
 			}
@@ -287,9 +287,9 @@ namespace lu.telvevel.snetmobile
             {
                 if (!e.IsEnabled)
                 {
-                    // Only during a red alert is the disabled logo darkened; otherwise it stays
+                    // Only while a feedback message is open is the disabled logo darkened; otherwise it stays
                     // unfiltered.
-                    if (smobile.ActivityRouter.IsRedAlertActive) 
+                    if (smobile.ActivityRouter.IsFeedbackOpen) 
                     {
                         Logo.SetColorFilter(new Color(ContextCompat.GetColor(Context, Resource.Color.main_color_medium_gray)), PorterDuff.Mode.Multiply);
                     }
@@ -308,7 +308,7 @@ namespace lu.telvevel.snetmobile
 
             if (activity == null)
             {
-                activity = smobile.ActivityRouter.GetRootPresenter();
+                activity = smobile.ActivityRouter.GetMainVC();
             }
 			// The badge is item 0 of the menu; an empty menu or no presenter at all skips the
 			// badge update.
@@ -368,8 +368,8 @@ namespace lu.telvevel.snetmobile
 
 		bool IsRotatorLocked()
 		{
-			// Without a rotator, or during a red alert, it counts as unlocked.
-			if (!smobile.ActivityRouter.HasRotator || smobile.ActivityRouter.IsRedAlertActive)
+			// Without a rotator, or while a feedback message is open, it counts as unlocked.
+			if (smobile.ActivityRouter.GetRotator() == null || smobile.ActivityRouter.IsFeedbackOpen)
 			{
 				return false;
 			}
@@ -393,14 +393,14 @@ namespace lu.telvevel.snetmobile
                 var castedEvent = ev as ToolbarToggleEvent;
 
                 // On open the right icon is saved and hidden; on close it is restored, unless a
-                // red alert is active, when both icons stay as they are.
-                if (castedEvent.IsOpened)
+                // feedback message is open, when both icons stay as they are.
+                if (castedEvent.TitleVisible)
                 {
-                    LeftIcon = castedEvent.ShowBackIcon ? ToolBarLeftIcon.Back : ToolBarLeftIcon.None;
+                    LeftIcon = castedEvent.QueryShadows ? ToolBarLeftIcon.Back : ToolBarLeftIcon.None;
                     previousRightActionBarIcon = RightIcon;
                     RightIcon = ToolBarRightIcon.None;
                 }
-                else if (!smobile.ActivityRouter.IsRedAlertActive)
+                else if (!smobile.ActivityRouter.IsFeedbackOpen)
                 {
                     LeftIcon = ToolBarLeftIcon.Back;
                     RightIcon = previousRightActionBarIcon;

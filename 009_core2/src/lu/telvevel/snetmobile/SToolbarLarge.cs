@@ -127,12 +127,12 @@ namespace lu.telvevel.snetmobile
             TextAlignment = centered ? TextAlignment.Center : TextAlignment.ViewStart;
             // Backgrounds use CurrentMode, which still holds the previous mode here, while the
             // text color already uses the new mode; CurrentMode is only updated at the end.
-            SetBackgroundResource(UiCounters.getBackgroundColorForMode(CurrentMode, Enabled, IsToolBarGreyed));
+            SetBackgroundResource(UiCounters.GetBackgroundResourceOfToolbar(CurrentMode, Enabled, IsToolBarGreyed));
             // Unlike the Title setter, this assumes the title widget exists and throws if it does
             // not.
-            TitleWidget.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(Context, UiCounters.getTextColorForMode(mode, true, IsToolBarGreyed))));
-            TitleWidget.SetBackgroundResource(UiCounters.getBackgroundColorForMode(CurrentMode, Enabled, IsToolBarGreyed));
-            Activity.FindViewById(Resource.Id.app_bar_layout).SetBackgroundResource(UiCounters.getBackgroundColorForMode(CurrentMode, Enabled, IsToolBarGreyed));
+            TitleWidget.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(Context, UiCounters.GetTitleColorOfToolbar(mode, true, IsToolBarGreyed))));
+            TitleWidget.SetBackgroundResource(UiCounters.GetBackgroundResourceOfToolbar(CurrentMode, Enabled, IsToolBarGreyed));
+            Activity.FindViewById(Resource.Id.app_bar_layout).SetBackgroundResource(UiCounters.GetBackgroundResourceOfToolbar(CurrentMode, Enabled, IsToolBarGreyed));
             CurrentMode = mode;
         }
 

@@ -202,10 +202,10 @@ namespace lu.telvevel.snetmobile
             }
 
             TextAlignment = centered ? TextAlignment.Center : TextAlignment.ViewStart;
-            SetBackgroundResource(UiCounters.c(mode, true, IsToolBarGreyed));
+            SetBackgroundResource(UiCounters.GetBackgroundResourceOfToolbar(mode, true, IsToolBarGreyed));
             TitleWidget.SetBackgroundResource(Android.Resource.Color.Transparent);
             TitleWidget.SetTextColor(new Color(
-                ContextCompat.GetColor(Context, UiCounters.b(mode, true, IsToolBarGreyed))));
+                ContextCompat.GetColor(Context, UiCounters.GetTitleColorOfToolbar(mode, true, IsToolBarGreyed))));
             CurrentMode = mode;
         }
 
@@ -213,7 +213,7 @@ namespace lu.telvevel.snetmobile
         {
             // Reading NewsCenterContainer also sets this view as its click listener on first
             // access.
-            if (!smobile.ActivityRouter.e || this.NewsCenterContainer == null)
+            if (!smobile.ActivityRouter.IsOnMainScreen || this.NewsCenterContainer == null)
             {
                 return;
             }
@@ -254,16 +254,16 @@ namespace lu.telvevel.snetmobile
             newsCenterAnimation.AddAnimatorListener(new AnimationListener(delegate ()
             {
                 NewsCenterBadge.Visibility = ViewStates.Visible;
-                // Vibration happens only when AppFlags.q() allows it, and AppFlags.r() is called
+                // Vibration happens only when the storage says it is due, and its time is recorded
                 // right after it.
-                if (pCount > 0 && core2.smobile.AppFlags.q())
+                if (pCount > 0 && core2.smobile.configStore.IsVibrationDue())
                 {
                     Vibrator vibrator = (Vibrator)Activity.GetSystemService(StringTable.GetString(130372));
                     if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O)
                         vibrator.Vibrate(VibrationEffect.CreateOneShot(150, VibrationEffect.DefaultAmplitude));
                     else
                         vibrator.Vibrate(150);
-                    core2.smobile.AppFlags.r();
+                    core2.smobile.configStore.RecordVibrationTimestamp();
                 }
             }));
             NewsCenterContainer.Post(Work);
@@ -283,7 +283,7 @@ namespace lu.telvevel.snetmobile
 
         public void DisableNotifCenterIndicator()
         {
-            if (smobile.ActivityRouter.g)
+            if (smobile.ActivityRouter.IsRotatorOpen)
             {
                 if (this.NewsCenterContainer != null)
                 {
@@ -344,12 +344,12 @@ namespace lu.telvevel.snetmobile
                 return;
             }
 
-            // When the router has no presenter on top, ab() is used instead; the indicator changes
+            // When the router has no presenter on top, the main screen is used instead; the indicator changes
             // only when neither gives a presenter.
             IViewPresenter peek = smobile.ActivityRouter.Peek();
             if (peek == null)
             {
-                peek = smobile.ActivityRouter.ab();
+                peek = smobile.ActivityRouter.GetMainVC();
             }
 
             if (peek != null)
@@ -371,7 +371,7 @@ namespace lu.telvevel.snetmobile
             IViewPresenter peek = smobile.ActivityRouter.Peek();
             if (peek == null)
             {
-                peek = smobile.ActivityRouter.ab();
+                peek = smobile.ActivityRouter.GetMainVC();
             }
 
             if (peek != null)
@@ -445,15 +445,15 @@ namespace lu.telvevel.snetmobile
             IViewPresenter peek = smobile.ActivityRouter.Peek();
             if (peek == null)
             {
-                peek = smobile.ActivityRouter.ab();
+                peek = smobile.ActivityRouter.GetMainVC();
             }
 
-            // The notification indicator is always toggled with e.c, while the profile photo
-            // follows e.c only when no presenter is found; otherwise it is hidden.
-            ToogleNotifIndicator(e.c);
+            // The notification indicator is always toggled with e.IsEnabled, while the profile photo
+            // follows it only when no presenter is found; otherwise it is hidden.
+            ToogleNotifIndicator(e.IsEnabled);
             if (peek == null)
             {
-                TogglePhotoProfile(e.c);
+                TogglePhotoProfile(e.IsEnabled);
                 return;
             }
             if (PhotoProfile == null)
@@ -476,7 +476,7 @@ namespace lu.telvevel.snetmobile
         {
             if (v == NewsCenterContainer)
             {
-                new GdprRedirectController(new ToolbarSettings()).h(false);
+                new GdprRedirectController(new ToolbarSettings()).InvokeNavigation(false);
             }
         }
 

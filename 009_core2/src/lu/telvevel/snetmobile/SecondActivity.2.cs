@@ -41,7 +41,7 @@ namespace lu.telvevel.snetmobile
                 return;
             }
 
-            smobile.ActivityRouter.PreFinish();
+            smobile.ActivityRouter.PushSubActivity();
 
             Root = (ViewGroup)LayoutInflater.Inflate(Resource.Layout.second_activity_layout, null, false);
             _mainContent = Root.FindViewById<FrameLayout>(Resource.Id.main_content);
@@ -83,8 +83,8 @@ namespace lu.telvevel.snetmobile
             hideSoftKeyboard();
             PreFinish();
 
-            if (smobile.ActivityRouter.bDefaultAECheck)
-                smobile.ActivityRouter.CheckAEContext();
+            if (smobile.ActivityRouter.HasSubActivity)
+                smobile.ActivityRouter.PopSubActivity();
 
             base.Finish();
             if (!smobile.CurrentActivity.IsFinishing && !smobile.CurrentActivity.IsDestroyed)
@@ -97,7 +97,7 @@ namespace lu.telvevel.snetmobile
         /// <summary>
         /// A null screen never intercepts.
         /// </summary>
-        internal override bool ShouldInterceptBack(ScreenBase vc) => vc?.BackButtonInterception ?? false;
+        internal override bool ShouldInterceptBack(ScreenBase vc) => vc?.IsBlocked ?? false;
 
         /// <summary>
         /// Back is handled in stages. A ScreenFragment on top always consumes it, calling
@@ -107,7 +107,7 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         public override void OnBackPressed()
         {
-            if (smobile.ActivityRouter.Top() is ScreenFragment hms)
+            if (smobile.ActivityRouter.GetTopFragment() is ScreenFragment hms)
             {
                 if (hms.CloseCallback != null)
                     hms.CloseCallback();
@@ -116,7 +116,7 @@ namespace lu.telvevel.snetmobile
 
             // Captured before the pop so the removed screen can still decide the timeline step
             // afterwards.
-            var cfrag = smobile.ActivityRouter.Top() as ScreenBase;
+            var cfrag = smobile.ActivityRouter.GetTopFragment() as ScreenBase;
             if (cfrag != null)
             {
                 if (ShouldInterceptBack(cfrag))
@@ -146,7 +146,7 @@ namespace lu.telvevel.snetmobile
                 }
             }
 
-            if (smobile.ActivityRouter.Top() == null && !IsFinishing)
+            if (smobile.ActivityRouter.GetTopFragment() == null && !IsFinishing)
                 Finish();
         }
 

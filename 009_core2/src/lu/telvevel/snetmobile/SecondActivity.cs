@@ -161,9 +161,9 @@ namespace lu.telvevel.snetmobile
             base.OnRestart();
             if (GlobalActivity != null && core2.smobile.AppSettings.ReconnectEnable &&
                 smobile.ActivityRouter.IsNotLoggedIn &&
-                smobile.ActivityRouter.NotificationsManager != null &&
+                smobile.ActivityRouter.GetMainVC() is IDashboardView dashboard &&
                 smobile.ActivityRouter.GetRotator() != null) {
-                core2.smobile.Navigator.GetRotator().RefreshNotificationsOnResume();
+                dashboard.RefreshNotifCenterIndicator();
             }
         }
 
@@ -188,8 +188,8 @@ namespace lu.telvevel.snetmobile
 
             // An open search takes priority: back only closes it and never navigates.
             if (ToolBar.IsSearchEnabled) {
-                if (smobile.ActivityRouter.CurFrag() is ScreenFragment) {
-                    ScreenFragment thisIsPage = smobile.ActivityRouter.CurFrag() as ScreenFragment;
+                if (smobile.ActivityRouter.GetTopFragment() is ScreenFragment) {
+                    ScreenFragment thisIsPage = smobile.ActivityRouter.GetTopFragment() as ScreenFragment;
                     if (thisIsPage != null) {
                         thisIsPage.IsBankNameKnown = true;
                         System.Action closeCallback = thisIsPage.CloseCallback;
@@ -204,13 +204,13 @@ namespace lu.telvevel.snetmobile
             }
 
             // With nothing to go back to, the press is swallowed and the app does not exit here.
-            if (!smobile.ActivityRouter.HasBack()) {
+            if (smobile.ActivityRouter.GetTopFragment() == null) {
                 return;
             }
 
             // A feature tip closes itself through its callback instead of popping the screen.
-            if (smobile.ActivityRouter.CurFrag() is FeatureTipView) {
-                ScreenFragment tip = smobile.ActivityRouter.CurFrag() as ScreenFragment;
+            if (smobile.ActivityRouter.GetTopFragment() is FeatureTipView) {
+                ScreenFragment tip = smobile.ActivityRouter.GetTopFragment() as ScreenFragment;
                 if (tip != null) {
                     tip.IsBankNameKnown = true;
                     System.Action closeCallback = tip.CloseCallback;
@@ -226,7 +226,7 @@ namespace lu.telvevel.snetmobile
                 // clears h; the second finishes. Any later back press that reaches the pop path
                 // sets h again, so the double press is needed anew.
                 if (h) {
-                    Toast.MakeText(this, Localizer.Translate(FontResolver.GetString(126776), core2.Dict.Main), ToastLength.Short).Show();
+                    Toast.MakeText(this, TranslationExtensions.Translate(StringTable.GetString(126776), core2.Dict.Main), ToastLength.Short).Show();
                     h = false;
                     return;
                 }
@@ -240,13 +240,13 @@ namespace lu.telvevel.snetmobile
                 smobile.ActivityRouter.GetRotator().Close();
                 ScreenBase top = core2.smobile.Navigator.Peek() as ScreenBase;
                 if (top != null && top.HasNavigationBar) {
-                    smobile.ActivityRouter.BasketSettings.ShowNavigationBar();
+                    smobile.ActivityRouter.Session2.Visibility = ViewStates.Visible;
                 }
                 return;
             }
 
-            if (smobile.ActivityRouter.CurFrag() is ScreenFragment) {
-                System.Action closeCallback = ((ScreenFragment)(smobile.ActivityRouter.CurFrag())).CloseCallback;
+            if (smobile.ActivityRouter.GetTopFragment() is ScreenFragment) {
+                System.Action closeCallback = ((ScreenFragment)(smobile.ActivityRouter.GetTopFragment())).CloseCallback;
                 if (closeCallback != null) {
                     closeCallback();
                 }
@@ -254,7 +254,7 @@ namespace lu.telvevel.snetmobile
             }
 
             h = true;
-            ScreenBase s = smobile.ActivityRouter.CurFrag() as ScreenBase;
+            ScreenBase s = smobile.ActivityRouter.GetTopFragment() as ScreenBase;
             // The screen may consume the back press itself; only when it does not is the navigator
             // popped.
             if (s != null && s.BackButtonWasPressed()) {

@@ -88,6 +88,13 @@ namespace lu.telvevel.snetmobile
             // Throws when the position is out of range for the group's array.
             return Simulators[simType][childPosition];
         }
+        public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+        {
+            if (convertView == null)
+                convertView = HostActivity.LayoutInflater.Inflate(Resource.Layout.simulator_row, null);
+            convertView.FindViewById<TextView>(Resource.Id.simulator_title).Text = GetChild(groupPosition, childPosition).Title;
+            return convertView;
+        }
         public string GetGroupKey(int groupPosition)
         {
             return System.Linq.Enumerable.ToList(Simulators.Keys)[groupPosition];

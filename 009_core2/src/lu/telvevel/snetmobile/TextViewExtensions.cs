@@ -30,7 +30,7 @@ namespace lu.telvevel.snetmobile
 
             // Runs after either branch so the empty text is sized by the same rule as a formatted
             // amount.
-            pTextView.SetTextSize(Android.Util.ComplexUnitType.Sp, ExpandableListAdapterBase.a(pTextView.Text.Length));
+            pTextView.SetTextSize(Android.Util.ComplexUnitType.Sp, ExpandableListAdapterBase.ResolveTextSize(pTextView.Text.Length));
         }
 
         /// <summary>

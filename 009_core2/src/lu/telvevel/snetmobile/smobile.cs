@@ -230,7 +230,7 @@ namespace lu.telvevel.snetmobile
 					string displayName = cursor.GetString(cursor.GetColumnIndex("_display_name"));
 					// The resolver's MIME type is turned into an extension and then back into the
 					// document's type.
-					doc = new Document((displayName ?? string.Empty), DocumentExtensions.MimeTypeFromExtension(MimeTypeMap.Singleton.GetExtensionFromMimeType(((Android.Content.Context)smobile.CurrentActivity).ContentResolver.GetType(uri))), uri.ToString());
+					doc = new Document { fileName = displayName ?? string.Empty, contentType = DocumentTypeExtensions.MimeTypeFromExtension(MimeTypeMap.Singleton.GetExtensionFromMimeType(((Android.Content.Context)smobile.CurrentActivity).ContentResolver.GetType(uri))), filePath = uri.ToString() };
 					cursor.Close();
 				}
 				else
@@ -238,7 +238,7 @@ namespace lu.telvevel.snetmobile
 					// This takes the text before the first dot as the name and the next piece as
 					// the extension, e.g. "scan.pdf" gives "scan" and "pdf".
 					string[] chunks = uri.LastPathSegment.Split('.');
-					doc = new Document(chunks[0], DocumentExtensions.MimeTypeFromExtension(chunks[1]), uri.ToString());
+					doc = new Document { fileName = chunks[0], contentType = DocumentTypeExtensions.MimeTypeFromExtension(chunks[1]), filePath = uri.ToString() };
 				}
 				// The bytes are read back through the uri string stored in filePath.
 				doc.contents = UriExtensions.ToByteArray(Android.Net.Uri.Parse(doc.filePath), smobile.CurrentActivity);

@@ -4,5 +4,10 @@ namespace Com.Bumptech.Glide
     public class RequestManager : Java.Lang.Object
     {
         public RequestBuilder Load(string model) => new RequestBuilder(model);
+
+        /// <summary>
+        /// Nothing is decoded in the stand-in, so a GIF load is a plain load.
+        /// </summary>
+        public RequestManager AsGif() => this;
     }
 }

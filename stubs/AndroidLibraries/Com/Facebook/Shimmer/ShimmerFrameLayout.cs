@@ -20,5 +20,12 @@ namespace Com.Facebook.Shimmer
         protected ShimmerFrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
+
+        public bool IsAnimationStarted { get; private set; }
+
+        public void StartShimmerAnimation()
+        {
+            IsAnimationStarted = true;
+        }
     }
 }

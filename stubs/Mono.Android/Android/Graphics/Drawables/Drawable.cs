@@ -7,6 +7,11 @@ namespace Android.Graphics.Drawables
 
         public virtual int Alpha { get; set; } = 255;
 
+        public virtual void SetAlpha(int alpha)
+        {
+            Alpha = alpha;
+        }
+
         public virtual bool IsStateful => false;
 
         public virtual int IntrinsicWidth => -1;

@@ -16,7 +16,13 @@ namespace Android.Support.V4.View
 
         public abstract bool IsViewFromObject(Android.Views.View view, Java.Lang.Object @object);
 
+        public const int PositionUnchanged = -1;
+
+        public const int PositionNone = -2;
+
         public virtual float GetPageWidth(int position) => 1f;
+
+        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
 
         public virtual void NotifyDataSetChanged()
         {

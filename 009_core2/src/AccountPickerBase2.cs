@@ -1,0 +1,33 @@
+using System;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+
+/// <summary>
+/// An options panel with a title, shown as a dialog or inside the given container.
+/// </summary>
+internal abstract class AccountPickerBase2 : SlidingOptionsPanel
+{
+	internal class PickerHost
+	{
+		public int v;
+	}
+
+	protected string title;
+
+	protected AccountPickerBase2(Activity pActivity, PickerHost pHost, string pTitle, IListAdapter pAdapter, Action<int> pOnSelected)
+	{
+		hostActivity = pActivity;
+		title = pTitle;
+		listAdapter = pAdapter;
+		optionSelected = pOnSelected;
+		dialog = new Dialog(pActivity);
+	}
+
+	protected AccountPickerBase2(Activity pActivity, PickerHost pHost, string pTitle, ViewGroup pContainer, IListAdapter pAdapter, Action<int> pOnSelected)
+		: this(pActivity, pHost, pTitle, pAdapter, pOnSelected)
+	{
+		dialog = null;
+		containerGroup = pContainer;
+	}
+}

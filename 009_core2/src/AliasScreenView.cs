@@ -1,0 +1,6 @@
+/// <summary>
+/// View of a screen that renames a product.
+/// </summary>
+interface AliasScreenView : IViewPresenter
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of the list of consents granted to third parties.
+/// </summary>
+interface IConsentAuthorisationsView : IViewPresenter, IReloadable
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// View of the consent menu.
+/// </summary>
+interface IConsentMenuView : IViewPresenter
+{
+}

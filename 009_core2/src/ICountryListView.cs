@@ -1,0 +1,6 @@
+/// <summary>
+/// View of the country picker.
+/// </summary>
+interface ICountryListView : IViewPresenter
+{
+}

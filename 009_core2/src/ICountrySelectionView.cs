@@ -1,0 +1,6 @@
+/// <summary>
+/// View of CountrySelectionPage; the page calls nothing on it.
+/// </summary>
+interface ICountrySelectionView : IViewPresenter
+{
+}
