@@ -68,7 +68,7 @@ internal sealed class MessageActionHost : TypedFragmentHost<AccountsPage>
 
 	public void RefreshPage()
 	{
-		base.a.Page.ShouldShowIntro();
+		base.Container.Page.ShouldShowIntro();
 	}
 
 	/// <summary>

@@ -162,7 +162,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, IScreen, IRotat
 	}
 
 	private void ShowUnavailableAlert(wsBusinessError[] errors) {
-		smobile.ApiUrls.c(TranslationExtensions.Translate(StringTable.GetString(42287), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(42301), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(42251), Dict.Main));
+		smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(42287), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(42301), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(42251), Dict.Main));
 	}
 
 	private void OnIdentifierResolved(wsGetIdentifierFromPushIdIn request, wsGetIdentifierFromPushIdOut response) {
@@ -250,6 +250,84 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, IScreen, IRotat
 	public void OnFutureMovementsLoaded(wsFutureMovementsIn request, wsFutureMovementsOut response) {
 		this.PopulateFutureMovements(response);
 		this.SetDataLoaded();
+	}
+
+	/// <summary>
+	/// The first response becomes the history; a later one replaces only the transactions of the
+	/// requested month, and only when that month is already known.
+	/// </summary>
+	private void PopulateHistory(wsTransactionHistoryOut response, int month, int year) {
+		if (this.TransactionHistory == null) {
+			this.TransactionHistory = response;
+			this.LastUpdated = DateTime.Now;
+			return;
+		}
+		TransactionHistoryMonthData loaded = response.FindSegment(year, month);
+		TransactionHistoryMonthData known = this.TransactionHistory.FindSegment(year, month);
+		if (loaded != null && known != null) {
+			known.transactionData = loaded.transactionData;
+		}
+	}
+
+	/// <summary>
+	/// Future movements are shown through the same month records as the history.
+	/// </summary>
+	private void PopulateFutureMovements(wsFutureMovementsOut response) {
+		this.TransactionHistory = new wsTransactionHistoryOut { records = response.records ?? new TransactionHistoryMonthData[0] };
+		this.LastUpdated = DateTime.Now;
+	}
+
+	public virtual void RePopulate(wsTransactionHistoryIn pRequest, wsTransactionHistoryOut pResponse) {
+		this.TransactionHistory = null;
+		this.PopulateHistory(pResponse, pRequest.month, pRequest.year);
+		this.View.ReloadData(AccountOrigin.Manual);
+	}
+
+	/// <summary>
+	/// The transaction whose id key is the code the push carried; null without a code or a match.
+	/// </summary>
+	private TransactionInformation FindPushedTransaction() {
+		if (this.pushTransactionCode == null || this.TransactionHistory == null || this.TransactionHistory.records == null) {
+			return null;
+		}
+		return this.TransactionHistory.records.Where(monthData => monthData.transactionData != null).SelectMany(monthData => monthData.transactionData).FirstOrDefault(transaction => transaction.id != null && transaction.id.key == this.pushTransactionCode);
+	}
+
+	private FinSitDashboardProduct FindDashboardProduct(wsFinSitDashboardOut response, ID id) {
+		if (response == null || response.pages == null || id == null) {
+			return null;
+		}
+		return FindProduct(response.pages.Where(page => page.sections != null).SelectMany(page => page.sections).Where(section => section.rows != null).SelectMany(section => section.rows).Select(row => row.product), id);
+	}
+
+	private static FinSitDashboardProduct FindProduct(System.Collections.Generic.IEnumerable<FinSitDashboardProduct> products, ID id) {
+		foreach (FinSitDashboardProduct candidate in products) {
+			if (candidate == null) {
+				continue;
+			}
+			if (id.Equals(candidate.id)) {
+				return candidate;
+			}
+			FinSitDashboardProduct linked = (candidate.linkedProducts == null) ? null : FindProduct(candidate.linkedProducts, id);
+			if (linked != null) {
+				return linked;
+			}
+		}
+		return null;
+	}
+
+	private void ExecuteTextQuery(wsTransactionHistorySearchIn query) {
+		query.accountID = this.accountId;
+		this.CreateServiceCall<wsTransactionHistorySearchIn, wsTransactionHistorySearchOut>().SetStartAction((context, handler) => smobile.comcore.wsTransactionHistorySearch(context, query, handler)).SetSuccessHandler((request, response) => this.View.PopulateTextsearch(response.transactions, response.tooManyResults)).SetBusinessErrorsHandler(null).Run();
+	}
+
+	public void DownloadRIB(string pIban) {
+		this.CreateServiceCall<wsGetRIBIn, wsGetRIBOut>().SetStartAction((context, handler) => smobile.comcore.wsGetPDFRib(context, pIban, handler)).SetSuccessHandler(this.OnRIBLoaded).SetBusinessErrorsHandler(null).Run();
+	}
+
+	private void OnRIBLoaded(wsGetRIBIn request, wsGetRIBOut response) {
+		smobile.configStore.WriteFileContents(response.pdfName, response.pdfData);
+		this.View.PresentFile(response.pdfName, smobile.configStore.GetPathForFilename(response.pdfName));
 	}
 
 	/// <summary>
@@ -455,7 +533,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, IScreen, IRotat
 			smobile.Navigator.OpenPFMAccountsPicker();
 		}
 		else {
-			smobile.Navigator.OpenMovementCategorisation(this.TransactionHistory.miaAccount);
+			smobile.Navigator.OpenMovementCategorisation(this.CanReturn());
 		}
 	}
 

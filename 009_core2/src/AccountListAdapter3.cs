@@ -76,6 +76,33 @@ internal sealed partial class AccountListAdapter3 : RecyclerView.Adapter
 		}
 	}
 
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		holder.ItemView.Tag = position;
+		switch (holder)
+		{
+			case ChatViewHolder chat:
+				chat.Bind((NamedItem)Items[position]);
+				break;
+			case AccountViewHolder account:
+				AmountEntry entry = (AmountEntry)Items[position];
+				account.MainText.Text = entry.Title;
+				account.Amount.Text = entry.Amount?.GetPretty();
+				account.ItemView.Click -= OnRowSelect;
+				account.ItemView.Click += OnRowSelect;
+				break;
+		}
+	}
+
+	private void SelectRow(View view)
+	{
+		AmountEntry entry = Items[(int)view.Tag] as AmountEntry;
+		if (entry == null)
+			return;
+		view.FindViewById(2131298276).SetBackgroundResource(2131231306);
+		OnHeaderClickedListener?.Invoke(entry);
+	}
+
 	private void OnRowSelect(object sender, EventArgs e)
 	{
 		// Only rows that contain the view with this id are handled, so other rows ignore taps.
@@ -83,7 +110,7 @@ internal sealed partial class AccountListAdapter3 : RecyclerView.Adapter
 
 		if (view.FindViewById(2131298276) != null)
 		{
-			b(view);
+			SelectRow(view);
 		}
 	}
 }

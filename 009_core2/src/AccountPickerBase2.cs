@@ -16,18 +16,14 @@ internal abstract class AccountPickerBase2 : SlidingOptionsPanel
 	protected string title;
 
 	protected AccountPickerBase2(Activity pActivity, PickerHost pHost, string pTitle, IListAdapter pAdapter, Action<int> pOnSelected)
+		: base(pActivity, pAdapter, pOnSelected)
 	{
-		hostActivity = pActivity;
 		title = pTitle;
-		listAdapter = pAdapter;
-		optionSelected = pOnSelected;
-		dialog = new Dialog(pActivity);
 	}
 
 	protected AccountPickerBase2(Activity pActivity, PickerHost pHost, string pTitle, ViewGroup pContainer, IListAdapter pAdapter, Action<int> pOnSelected)
-		: this(pActivity, pHost, pTitle, pAdapter, pOnSelected)
+		: base(pActivity, pAdapter, pOnSelected, pContainer)
 	{
-		dialog = null;
-		containerGroup = pContainer;
+		title = pTitle;
 	}
 }

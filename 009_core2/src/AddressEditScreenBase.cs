@@ -314,7 +314,7 @@ internal abstract partial class AddressEditScreenBase : StepControllerBase<IAtta
     private void SaveAddress()
     {
         CreateServiceCall<wsCDUSaveAddressDataIn, wsCDUSaveAddressDataOut>()
-            .SetStartAction((context, handler) => smobile.comcore.wsCDUSaveAddressData(context, Step, addressData, GetAccounts(), document, documentDate, handler))
+            .SetStartAction((context, handler) => smobile.comcore.wsCDUSaveAddressData(context, Step, addressData, new CDUImpactedAccount[0], document, documentDate, handler))
             .SetSuccessHandler(OnAddressSaved)
             .SetBusinessErrorsHandler(OnSaveFailed)
             .Start((int)Step);

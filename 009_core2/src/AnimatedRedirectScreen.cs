@@ -18,9 +18,7 @@ using Exception = System.Exception;
 
 using core2;
 using Android.Support.V4.View;
-using Snackbar = Android.Support.Design.Widget.Snackbar;
 
-using Xamarin.Facebook.Shimmer;
 
 using Android.Support.V4.Content;
 using Android.Support.V4.App;

@@ -1395,6 +1395,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
     }
 
     //@category override
+    public override void OpenVPOAdvisor(core2.InvokationSource pSource, bool pModal = false)
+    {
+        new AdvisorPage(new PhoneCallScreen()).InvokeWithSource(pSource, pModal);
+    }
+
+    //@category override
     public override void OpenVPOConvention()
     {
         new OrderSignatureScreen(new ContractSignaturePage()).InvokeNavigation(false);

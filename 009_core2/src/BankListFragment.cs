@@ -50,6 +50,6 @@ internal partial class BankListFragment : SearchableListFragment<BankInfoScreen>
 
     public void DisplayBankBetaInformationModalView()
     {
-        r(new CancelDialog(null));
+        OpenContextualView(new CancelDialog(null));
     }
 }

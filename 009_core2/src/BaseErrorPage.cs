@@ -9,6 +9,16 @@ internal abstract class BaseErrorPage : SequentialPage<NewsDetailPage>, IErrorSt
     protected abstract int Layout { get; }
     protected abstract string Title { get; }
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container) {
+        ScreenView = inflater.Inflate(Layout, container, false);
+        PrepareErrorState();
+        PrepareWebView();
+    }
+
+    protected virtual void PrepareWebView() {
+        ContentWebView = ScreenView.FindViewById<WebView>(Resource.Id.content_web_view);
+    }
+
     protected virtual void PrepareErrorState() {
         ErrorLayout = ScreenView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.templateErrorLayout);
         Android.Widget.TextView tryAgainClickableText = ScreenView.FindViewById<Android.Widget.TextView>(Resource.Id.templateErrorOnclick);

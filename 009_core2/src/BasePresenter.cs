@@ -292,6 +292,17 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 		}
 	}
 	/// <summary>
+	/// Fetches the scanner licence of this platform before a scan; see OnLicencesReceived.
+	/// </summary>
+	protected bool CheckScannerLicence(Action onSuccess, Action onFailure = null)
+	{
+		return this.CreateServiceCall<wsGetLicencesIn, wsGetLicencesOut>()
+			.SetStartAction((context, handler) => smobile.comcore.wsGetLicences(context, StorageStateBase.ScanBotAndroid, handler))
+			.SetSuccessHandler((request, response) => this.OnLicencesReceived(request, response, onSuccess, onFailure))
+			.SetBusinessErrorsHandler(this.ReportBusinessError)
+			.Start(PendingRequestCode);
+	}
+	/// <summary>
 	/// An empty licence shows an error and stops without calling either callback. A licence that is
 	/// stored but fails validation calls onFailure only after the user dismisses the message.
 	/// </summary>

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Android.App;
+using Android.Views;
+using Android.Widget;
 using core2;
 
 sealed class BeneficiaryGroupAdapter : ExpandableListAdapterBase
@@ -44,6 +46,21 @@ sealed class BeneficiaryGroupAdapter : ExpandableListAdapterBase
 			size = this.AccountGroups[groupPosition].Accounts.Count;
 		}
 		return size;
+	}
+
+	/// <summary>
+	/// One account a row: its alias, and its balance when captions are shown.
+	/// </summary>
+	public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+	{
+		if (convertView == null)
+			convertView = HostActivity.LayoutInflater.Inflate(Resource.Layout.message_list_adapter_item_2, null);
+		Account account = this.AccountGroups[groupPosition].Accounts[childPosition];
+		convertView.FindViewById<TextView>(Resource.Id.account_title).Text = account.accountAlias;
+		TextView amount = convertView.FindViewById<TextView>(Resource.Id.account_amount);
+		amount.Text = account.balance?.GetPretty();
+		amount.Visibility = this.displayCaption ? ViewStates.Visible : ViewStates.Gone;
+		return convertView;
 	}
 
 	public override int GroupCount

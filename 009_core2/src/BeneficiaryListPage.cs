@@ -28,6 +28,18 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 		this.SetListVisible(Page.HasBeneficiaries);
 	}
 
+	protected override void ManageView()
+	{
+		if (ItemsPanel == null)
+		{
+			ItemsPanel = new GroupedBeneficiaryAdapter(Activity);
+			ListView.SetAdapter(ItemsPanel);
+			ListView.ChildClick += OnBenefClicked;
+		}
+		(this.ItemsPanel as GroupedBeneficiaryAdapter).SetGroups(this.Page.beneficiaries);
+		PrepareSearchWidget(false);
+	}
+
 	public override void BlockForAction(int pAction)
 	{
 		base.BlockForAction(pAction);
@@ -40,14 +52,14 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 
 	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
 	{
-		this.addMenuItem = menu.GetItem(0);
+		ActionMenuItem = menu.GetItem(0);
 		// The add item is disabled while the page is inactive; its title is changed only when the
 		// page is active.
-		addMenuItem.SetEnabled(isActive);
+		ActionMenuItem.SetEnabled(isActive);
 		if (!isActive)
 			return;
 		string title = isUpdating ? TranslationExtensions.Translate("BenefList_addBenef", Dict.Main) : TranslationExtensions.Translate("BenefList_close", Dict.Main);
-		this.ModifyMenuItem(title, true, true);
+		this.SetActionButton(title, true, true);
 	}
 
 	void OnBenefClicked(object sender, ExpandableListView.ChildClickEventArgs args)
@@ -56,6 +68,17 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 		// throws.
 		Beneficiary benefToModify = (ItemsPanel as GroupedBeneficiaryAdapter).GetBeneficiary(args.GroupPosition, args.ChildPosition);
 		this.OnUpdateBenef(benefToModify);
+	}
+
+	/// <summary>
+	/// Opens the editor over the list: on the given beneficiary, or on a new one when none is given.
+	/// </summary>
+	void OnUpdateBenef(Beneficiary pBenef)
+	{
+		isUpdating = pBenef != null;
+		isActive = true;
+		BeneficiaryHost = new BeneficiaryEditorView(CloseContextualView, OnBeneficiaryChanged, pBenef ?? new Beneficiary());
+		OpenContextualView(BeneficiaryHost, true);
 	}
 
 	protected override void AddBeneficiaryClicked(System.Object sender, EventArgs e)
@@ -70,10 +93,10 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 		// step 2 again.
 		if (isComplete && isUpdating)
 		{
-			((ScreenFragment)this.BeneficiaryHost).EndStep(2);
+			((ScreenFragment)this.BeneficiaryHost).EnableAction(2);
 			return;
 		}
-		this.BeneficiaryHost.BeginStep(2);
+		this.BeneficiaryHost.DisableAction(2);
 	}
 
 	void removeChildAtGroupPosition(Beneficiary pBenefs)
@@ -106,8 +129,8 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 	{
 		// A success returns to the list only while the page is visible; the list is rebuilt after
 		// the feedback has been shown.
-		if (visible)
-			this.BeneficiaryHost.ReturnToList();
+		if (IsVisible)
+			this.BeneficiaryHost.OnClose();
 
 		this.ShowFeedback(true, message, new Action(this.OnSuccessFeedbackDone), false);
 	}
@@ -118,7 +141,7 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 		this.SetListVisible(this.Page.HasBeneficiaries);
 		(this.ItemsPanel as GroupedBeneficiaryAdapter).SetGroups(this.Page.beneficiaries);
 
-		if (visible)
+		if (IsVisible)
 			this.CloseContextualView();
 	}
 
@@ -136,9 +159,9 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 
 	public void AddUpdateCanceled()
 	{
-		((ScreenFragment)this.BeneficiaryHost).EndStep(2);
+		((ScreenFragment)this.BeneficiaryHost).EnableAction(2);
 		// Step 3 ends only while updating, and always after step 2.
 		if (isUpdating)
-			((ScreenFragment)this.BeneficiaryHost).EndStep(3);
+			((ScreenFragment)this.BeneficiaryHost).EnableAction(3);
 	}
 }

@@ -57,8 +57,8 @@ abstract class BeneficiarySearchFragment<T> : SearchableListFragment<T>, IBenefi
 	{
 		// Verification errors move the editor back to the IBAN step before the message is shown,
 		// so the error appears beside the field it concerns.
-		BeneficiaryHost.HandleStep(BeneficiaryEditorBase.IbanStep);
-		BeneficiaryHost.ShowSimpleError(false, pString, null, false);
+		BeneficiaryHost.MarkStepInvalid(BeneficiaryEditorBase.IbanStep);
+		BeneficiaryHost.ShowInfoDialog(false, pString, null, false);
 	}
 
 	public virtual void VerificationSucceeded() { }

@@ -12,6 +12,7 @@ using Android.Widget;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using core2;
+using lu.telvevel.snetmobile;
 
 [PrimaryLayout(34, 80, 0, 93)]
 [SecondaryLayout(0, 70, 0, 0)]
@@ -31,6 +32,10 @@ sealed class BranchDetailFragment : ScreenFragment
         }
     }
 
+    public BranchDetailFragment(Action closeCallback) : base(closeCallback)
+    {
+    }
+
     protected override void CreateNavigationEvent()
     {
         core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeBranchDetails, null);
@@ -43,12 +48,20 @@ sealed class BranchDetailFragment : ScreenFragment
     public void AddToContacts()
     {
         core2.smobile.NavigationDispatcher.LogAction(ActionEvent.addBranchToContacts, null);
-        this.l(true, TranslationExtensions.Translate(StringTable.GetString(130135), Dict.Main), null, false);
+        this.ShowInfoDialog(true, TranslationExtensions.Translate(StringTable.GetString(130135), Dict.Main), null, false);
+    }
+
+    /// <summary>
+    /// Takes the branch now selected on the map; calling and adding to contacts act on it.
+    /// </summary>
+    public void Refresh()
+    {
+        this.branch = this.mapScreen.SelectedBranch;
     }
 
     public void ShowFallbackMessage()
     {
-        this.l(false, TranslationExtensions.Translate(StringTable.GetString(130210), Dict.Main), null, false);
+        this.ShowInfoDialog(false, TranslationExtensions.Translate(StringTable.GetString(130210), Dict.Main), null, false);
     }
 
     /// <summary>
@@ -61,9 +74,9 @@ sealed class BranchDetailFragment : ScreenFragment
         {
             return;
         }
-        if (!((AppFlags)core2.smobile.AppSettings).g(this.branch.phone))
+        if (!((DeviceInfo)core2.smobile.AppSettings).IsCallable(this.branch.phone))
         {
-            this.l(false, TranslationExtensions.Translate(StringTable.GetString(130222), Dict.Main), null, false);
+            this.ShowInfoDialog(false, TranslationExtensions.Translate(StringTable.GetString(130222), Dict.Main), null, false);
             return;
         }
         core2.smobile.NavigationDispatcher.LogAction(ActionEvent.callBranch, null);

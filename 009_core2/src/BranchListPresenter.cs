@@ -31,7 +31,7 @@ internal abstract partial class BranchListPresenter : ScreenBase3<BranchModel>, 
 		this.CreateServiceCall<wsRequest, rsFetchBranchesOut>().SetStartAction(delegate(ServiceContext context, comcore.comcoreResultHandler<wsRequest, rsFetchBranchesOut> handler)
 		{
 			smobile.comcore.rsFetchBranches(context, handler);
-		}).SetSuccessHandler(new Action<wsRequest, rsFetchBranchesOut>(this.a)).SetBusinessErrorsHandler(null).SetErrorHandler(null, false).Run();
+		}).SetSuccessHandler(new Action<wsRequest, rsFetchBranchesOut>(this.OnBranchesLoaded)).SetBusinessErrorsHandler(null).SetErrorHandler(null, false).Run();
 	}
 	/// <summary>
 	/// Drops any filter and shows the full list again.
@@ -80,6 +80,12 @@ internal abstract partial class BranchListPresenter : ScreenBase3<BranchModel>, 
 			return;
 		}
 		smobile.ApiUrls.RunOnUIThread(new Action(this.PopulateData));
+	}
+	private void OnBranchesLoaded(wsRequest request, rsFetchBranchesOut response)
+	{
+		this.agencies = response.branches;
+		this.Branches = this.agencies.sourceList;
+		this.PopulateData();
 	}
 	private void PopulateData()
 	{

@@ -65,6 +65,8 @@ internal abstract partial class ElementIndex<T> : Dictionary<string, IEnumerable
 
     public int GetElementCount() => _elements.Count();
 
+    public virtual string[] GetIndexer() => Keys.ToArray();
+
     /// <summary>
     /// Case-insensitive substring match over all elements; a null text throws.
     /// </summary>
@@ -91,6 +93,15 @@ internal class CountryIndex : ElementIndex<CDUElementCountry>
 
     public CountryIndex(IEnumerable<CDUElementCountry> elements) : base(elements)
     {
+    }
+
+    /// <summary>
+    /// Null when the group or the position in it does not exist.
+    /// </summary>
+    public CDUElementCountry GetCountry(int pGroup, int pChild)
+    {
+        string key = GetKeyAt(pGroup);
+        return key == null ? null : this[key].ElementAtOrDefault(pChild);
     }
 
     #endregion

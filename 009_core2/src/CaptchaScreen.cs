@@ -12,6 +12,14 @@ internal partial class CaptchaScreen : SequentialPage<SmsValidationPage>, ICodeR
 
     }
 
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.captcha_screen, container, false);
+        captchaValueTextView = ScreenView.FindViewById<EditText>(Resource.Id.captcha_value);
+        captchaValueTextView.AddTextChangedListener(this);
+        ScreenView.FindViewById(Resource.Id.cancel_button).Click += CancelButton_Click;
+    }
+
     protected override void ManageView()
     {
         captchaValueTextView.RequestFocus();
@@ -25,6 +33,22 @@ internal partial class CaptchaScreen : SequentialPage<SmsValidationPage>, ICodeR
     string lastTextView;
     int textSize = 6;
     bool isKeyBoard;
+
+    /// <summary>
+    /// The code holds at most textSize characters: typing past it puts the previous text back,
+    /// deleting is always let through.
+    /// </summary>
+    public void OnTextChanged(ICharSequence s, int start, int before, int count)
+    {
+        if (!isKeyBoard && s.Length() > textSize)
+            captchaValueTextView.Text = lastTextView;
+        isKeyBoard = false;
+    }
+
+    public void RemoveCode()
+    {
+        captchaValueTextView.Text = string.Empty;
+    }
 
     public void AfterTextChanged(IEditable s)
     {

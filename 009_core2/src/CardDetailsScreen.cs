@@ -25,7 +25,6 @@ using Android.Locations;
 using static Android.Support.V7.Widget.RecyclerView;
 using Android.Net;
 using ID = core2.ID;
-using static Android.Support.Design.Widget.BottomNavigationView;
 
 using aid = Android.Support.Design.Widget;
 

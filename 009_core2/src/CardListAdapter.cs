@@ -30,6 +30,39 @@ internal class CardListAdapter : BaseAdapter, Android.Views.View.IOnClickListene
         return 0;
     }
 
+    /// <summary>
+    /// Labels show their text; toggles their caption, description and switch, whose Tag holds the
+    /// position; pension forms their title and description, and a tap on one flips the forms.
+    /// </summary>
+    public override View GetView(int position, View convertView, ViewGroup parent)
+    {
+        LayoutInflater inflater = LayoutInflater.From(parent.Context);
+        if (IsLabel(position))
+        {
+            View label = inflater.Inflate(Resource.Layout.list_body_text_item, parent, false);
+            label.FindViewById<TextView>(Resource.Id.bodyText).Text = (filteredItems[position] as LabelItem).Text;
+            return label;
+        }
+        if (IsPaymentToggle(position))
+        {
+            PaymentToggleItem toggleItem = filteredItems[position] as PaymentToggleItem;
+            View toggleRow = inflater.Inflate(Resource.Layout.card_payment_toggle_row, parent, false);
+            toggleRow.FindViewById<TextView>(Resource.Id.title_label).Text = toggleItem.Caption;
+            toggleRow.FindViewById<TextView>(Resource.Id.subtitle_label).Text = toggleItem.Description;
+            CompoundButton toggle = toggleRow.FindViewById<CompoundButton>(Resource.Id.payment_toggle);
+            toggle.Tag = position;
+            toggle.Checked = toggleItem.IsToggleChecked;
+            toggle.CheckedChange += OnToggleChecked;
+            return toggleRow;
+        }
+        SPensionFormModel form = filteredItems[position] as SPensionFormModel;
+        View formRow = inflater.Inflate(Resource.Layout.preference_list_adapter_item_10, parent, false);
+        formRow.FindViewById<TextView>(Resource.Id.title_label).Text = form.Title;
+        formRow.FindViewById<TextView>(Resource.Id.subtitle_label).Text = form.Description;
+        formRow.SetOnClickListener(this);
+        return formRow;
+    }
+
     public void SetItems(List<ListItem> pList)
     {
         this.filteredItems = pList;

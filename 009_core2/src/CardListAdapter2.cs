@@ -141,6 +141,71 @@ internal class CardListAdapter2 : Adapter
 	}
 
 	/// <summary>
+	/// Each row shows its item's texts; the tapped view's Tag holds the position for the click
+	/// handlers.
+	/// </summary>
+	public override void OnBindViewHolder(ViewHolder holder, int position)
+	{
+		holder.ItemView.Tag = position;
+		switch (items[position])
+		{
+			case CommandItem command:
+				((ImageTextHolder)holder).Title.Text = command.Title;
+				Rebind(holder.ItemView, OnCommandClick);
+				break;
+			case ProductTypeItem productType:
+				((IconRowHolder)holder).TitleLabel.Text = productType.Name;
+				((IconRowHolder)holder).SubtitleLabel.Text = productType.Description;
+				break;
+			case IdActionItem idAction:
+				((TwoTextHolder)holder).Title.Text = idAction.Title;
+				((TwoTextHolder)holder).Subtitle.Text = idAction.Subtitle;
+				Rebind(holder.ItemView, OnIdActionClick);
+				break;
+			case SubtitleItem subtitle:
+				((TextHolder)holder).Label.Text = subtitle.Caption;
+				break;
+			case FlaggedTextItem flagged:
+				((TextDividerHolder)holder).Label.Text = flagged.Text;
+				break;
+			case RequestHistoryItem request:
+				((IconDetailRowHolder)holder).TitleLabel.Text = request.Reference;
+				((IconDetailRowHolder)holder).SubtitleLabel.Text = request.Date;
+				((IconDetailRowHolder)holder).ValueLabel.Text = request.Status;
+				break;
+			case ProductCardDataItem card:
+				((RichRowHolder)holder).TitleLabel.Text = card.Name;
+				((RichRowHolder)holder).SubtitleLabel.Text = card.Description;
+				((RichRowHolder)holder).AmountLabel.Text = card.Price;
+				Rebind(holder.ItemView, OnProductCardClick);
+				break;
+			case IdSelectItem idSelect:
+				((TitleOnlyHolder)holder).TitleLabel.Text = idSelect.Description;
+				Rebind(holder.ItemView, OnIdSelectClick);
+				break;
+			case ImageItem2 image:
+				((AvatarTextHolder)holder).Name.Text = image.Description;
+				Rebind(holder.ItemView, OnImageClick);
+				break;
+			case TitleItem title:
+				((SingleTextHolder)holder).Label.Text = title.Caption;
+				break;
+			case LabelItem label:
+				((RelativeRowHolder)holder).Label.Text = label.Text;
+				break;
+			case TitledTextElement titled:
+				((SimpleTextViewHolder)holder).label.Text = titled.Text;
+				break;
+		}
+	}
+
+	private static void Rebind(View view, EventHandler handler)
+	{
+		view.Click -= handler;
+		view.Click += handler;
+	}
+
+	/// <summary>
 	/// Unlike the action and select handlers, this one does not check for null, so a Tag pointing
 	/// at a non-card item throws.
 	/// </summary>

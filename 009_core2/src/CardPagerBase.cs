@@ -16,6 +16,14 @@ internal abstract partial class CardPagerBase : PagerAdapter
     protected readonly int PaddingOffset;
     protected readonly Action<int> OnPaddingChanged;
 
+    private readonly PageHolder[] pageController;
+
+    protected CardPagerBase(int pPageCount, Action<int> pOnPaddingChanged)
+    {
+        pageController = new PageHolder[pPageCount];
+        OnPaddingChanged = pOnPaddingChanged;
+    }
+
     public abstract String GetImageLinkAt(int pIndex);
     public abstract Int32 GetIconAt(int pIndex);
     public override bool IsViewFromObject(View view, Java.Lang.Object @object) { return view == @object; }
@@ -31,6 +39,38 @@ internal abstract partial class CardPagerBase : PagerAdapter
         ((ViewPager)container).RemoveView((View)@object);
         // Only clears the local parameter; the caller's reference is unaffected.
         @object = null;
+    }
+
+    /// <summary>
+    /// A page is the card's image, with its icon over it when it has one (-1 means none).
+    /// </summary>
+    private View InitPage(ViewGroup container, int position)
+    {
+        FrameLayout page = new FrameLayout(container.Context);
+        ImageView card = new ImageView(container.Context);
+        card.SetImageURL(GetImageLinkAt(position), true, false, null);
+        page.AddView(card);
+        int icon = GetIconAt(position);
+        if (icon != -1)
+        {
+            ImageView iconView = new ImageView(container.Context);
+            iconView.SetImageResource(icon);
+            page.AddView(iconView);
+        }
+        container.AddView(page);
+        pageController[position] = new PageHolder { Page = page };
+        return page;
+    }
+
+    private sealed class PageHolder
+    {
+        public View Page;
+
+        public void SetScaleBoth(float scale)
+        {
+            Page.ScaleX = scale;
+            Page.ScaleY = scale;
+        }
     }
 
     /// <summary>

@@ -17,6 +17,15 @@ class CardStatusPage : ScreenBase3<IActionButtonScreen>, IScreen, IRotatorSectio
 		return CardInfo.cardBlockType == CardBlockTypeEnum.None == pTestForTrue;
 	}
 
+	public void Submit(bool pBlocked)
+	{
+		CreateServiceCall<wsSaveCreditCardStatusIn, wsSaveCreditCardStatusOut>()
+			.SetStartAction((context, handler) => smobile.comcore.wsSaveCreditCardStatus(context, pBlocked, CardInfo.cardIban, handler))
+			.SetSuccessHandler(ShowValidation)
+			.SetBusinessErrorsHandler(ShowError)
+			.Start(BlockFlag);
+	}
+
 	private void ShowValidation(wsSaveCreditCardStatusIn pPostContent, wsSaveCreditCardStatusOut pAPIResult)
 	{
 		CreditCardInformation cc = CardInfo;

@@ -18,6 +18,7 @@ internal abstract partial class CategorisedTransactionBase : TransactionDetailSc
     private core2.PFMCategorisedTransaction categorisedTransaction;
     private System.Action<core2.ID, System.DateTime, System.Boolean, System.Boolean> onFlagsChanged;
     private System.Action<System.Boolean> onCheckedChanged;
+    private Android.Widget.CheckBox flagCheckBox;
 
     protected CategorisedTransactionBase(System.Action<bool> onToggle, System.Action onClose, System.Func<bool> canEdit, System.Action<core2.ID> onDetailsRequested, System.Action<core2.ID, System.DateTime, core2.PFMCategoryEnum> onCategoryChanged, System.Action<core2.ID, System.DateTime, bool, bool> onFlagChanged, core2.PFMCategorisedTransaction transaction, bool isEditable, System.DateTime date, int mode = 0)
         : base(onClose, null, canEdit, null, onDetailsRequested, transaction, !isEditable, mode)
@@ -28,6 +29,12 @@ internal abstract partial class CategorisedTransactionBase : TransactionDetailSc
         this.categorisedTransaction = transaction;
         this.transactionDate = date;
         this.category = transaction.GetCategory();
+    }
+
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        base.PrepareView(inflater, v);
+        this.flagCheckBox = v.FindViewById<Android.Widget.CheckBox>(Resource.Id.transaction_flag);
     }
 
     /// <summary>
@@ -49,7 +56,7 @@ internal abstract partial class CategorisedTransactionBase : TransactionDetailSc
 
     public void ClearFlag()
     {
-        this.categoryPicker.d = false;
+        this.categoryPicker.IsFlagged = false;
         return;
     }
 }

@@ -22,6 +22,23 @@ internal sealed class CategoryAdapter : Android.Widget.BaseAdapter
 
     public int SelectedIndex { get; private set; }
 
+    public CategoryAdapter(Activity pActivity, SecurityCategoryExtended[] pCategories)
+    {
+        this.activity = pActivity;
+        this.Categories = pCategories;
+    }
+
+    /// <summary>
+    /// Each row shows its category's description; the selected row is marked.
+    /// </summary>
+    public override View GetView(int position, View convertView, ViewGroup parent)
+    {
+        View row = convertView ?? this.activity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+        row.FindViewById<TextView>(Resource.Id.bodyText).Text = this.Categories[position].description;
+        row.Selected = position == this.SelectedIndex;
+        return row;
+    }
+
     /// <summary>
     /// A null category array counts as zero rows.
     /// </summary>

@@ -1,4 +1,6 @@
 using System;
+using Android.Views;
+using Android.Widget;
 
 using core2;
 
@@ -31,6 +33,23 @@ internal partial class CategoryPagerAdapter : Android.Support.V4.View.PagerAdapt
 				return CreateFragment(container, _data.incomes);
 		}
 		return null;
+	}
+
+	/// <summary>
+	/// One row a category, showing its label; tapping a row reports its category.
+	/// </summary>
+	private View CreateFragment(ViewGroup container, PFMCategoryWithAmount[] categories)
+	{
+		LinearLayout page = new LinearLayout(container.Context) { Orientation = Orientation.Vertical };
+		foreach (PFMCategoryWithAmount item in categories)
+		{
+			View row = LayoutInflater.From(container.Context).Inflate(Resource.Layout.list_body_text_item, page, false);
+			row.FindViewById<TextView>(Resource.Id.bodyText).Text = item.category.GetLabel();
+			row.Click += (sender, e) => _itemSelectedCallback(item.category);
+			page.AddView(row);
+		}
+		container.AddView(page);
+		return page;
 	}
 
 	/// <summary>

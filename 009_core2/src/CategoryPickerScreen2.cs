@@ -9,6 +9,7 @@ internal class CategoryPickerScreen2 : SlidingOptionsPanel
 {
     private List<core2.PFMCategoryEnum> categories;
     private core2.PFMCategoryEnum selectedCategory;
+    public bool IsFlagged;
 
     protected override int Layout
     {

@@ -94,7 +94,7 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
     {
         base.Init ();
         // First load asks for the one month given to the constructor; errors go to no handler.
-        CreateServiceCall<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> ().progress ((core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> pCallback) => this.FetchTransactions (pContext, pCallback)).has ((core2.wsPFMGetIncomesAndExpensesTransactionsIn request, core2.wsPFMGetIncomesAndExpensesTransactionsOut result) => this.OnTransactionsLoaded (request, result)).no (null).go ();
+        CreateServiceCall<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> ().SetStartAction ((core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> pCallback) => this.FetchTransactions (pContext, pCallback)).SetSuccessHandler ((core2.wsPFMGetIncomesAndExpensesTransactionsIn request, core2.wsPFMGetIncomesAndExpensesTransactionsOut result) => this.OnTransactionsLoaded (request, result)).SetBusinessErrorsHandler (null).Run ();
     }
 
     /// <summary>
@@ -156,7 +156,7 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
             date = new System.Collections.Generic.List<System.DateTime> () { _month };
         }
         System.DateTime[] dates = date.ToArray ();
-        (CreateServiceCall<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> ()).progress ((core2.ServiceContext pContext1, core2.comcore.comcoreResultHandler<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> pCallback1) => core2.smobile.comcore.wsPFMGetIncomesAndExpensesTransactions (pContext1, dates, Categories, _includeCurrentMonth, pCallback1)).has (RePopulate).no (null).until (1003);
+        (CreateServiceCall<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> ()).SetStartAction ((core2.ServiceContext pContext1, core2.comcore.comcoreResultHandler<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> pCallback1) => core2.smobile.comcore.wsPFMGetIncomesAndExpensesTransactions (pContext1, dates, Categories, _includeCurrentMonth, pCallback1)).SetSuccessHandler (RePopulate).SetBusinessErrorsHandler (null).Start (1003);
     }
 
     /// <summary>
@@ -209,7 +209,35 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
         {
             return;
         }
-        (CreateServiceCall<core2.wsPFMHandleExclusionForTransactionIn, core2.wsPFMHandleExclusionForTransactionOut> ()).progress ((core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMHandleExclusionForTransactionIn, core2.wsPFMHandleExclusionForTransactionOut> pCallback) => core2.smobile.comcore.wsPFMHandleExclusionForTransaction (pContext, _excludedTransactionId, _exclude, pCallback)).has (OnExclusionHandled).no (null).until (3);
+        (CreateServiceCall<core2.wsPFMHandleExclusionForTransactionIn, core2.wsPFMHandleExclusionForTransactionOut> ()).SetStartAction ((core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMHandleExclusionForTransactionIn, core2.wsPFMHandleExclusionForTransactionOut> pCallback) => core2.smobile.comcore.wsPFMHandleExclusionForTransaction (pContext, _excludedTransactionId, _exclude, pCallback)).SetSuccessHandler (OnExclusionHandled).SetBusinessErrorsHandler (null).Start (3);
+    }
+
+    /// <summary>
+    /// The echoed exclusion is applied to the transaction in the loaded months, and the choice is
+    /// cleared.
+    /// </summary>
+    private void OnExclusionHandled (core2.wsPFMHandleExclusionForTransactionIn request, core2.wsPFMHandleExclusionForTransactionOut result)
+    {
+        foreach (core2.PFMCategorisedTransactionsForMonth month in CategorisedTransactions ?? new core2.PFMCategorisedTransactionsForMonth[0])
+        {
+            foreach (core2.PFMCategorisedTransaction transaction in month.transactions ?? new core2.PFMCategorisedTransaction[0])
+            {
+                if (transaction.id != null && transaction.id.Equals (_excludedTransactionId))
+                    transaction.isExcludedFromPFM = request.isExcluded;
+            }
+        }
+        _excludedTransactionId = null;
+    }
+
+    /// <summary>
+    /// The loaded entry of the given month is replaced by the one in the result.
+    /// </summary>
+    private void UpdateMonth (core2.PFMCategorisedTransactionsForMonth[] months, System.DateTime month)
+    {
+        core2.PFMCategorisedTransactionsForMonth loaded = Array.Find (months ?? new core2.PFMCategorisedTransactionsForMonth[0], m => m.yearMonth.Year == month.Year && m.yearMonth.Month == month.Month);
+        int index = Array.FindIndex (CategorisedTransactions ?? new core2.PFMCategorisedTransactionsForMonth[0], m => m.yearMonth.Year == month.Year && m.yearMonth.Month == month.Month);
+        if (loaded != null && index >= 0)
+            CategorisedTransactions[index] = loaded;
     }
 
     /// <summary>
@@ -262,7 +290,7 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
     /// </summary>
     internal bool InvokeHome ()
     {
-        if (core2.smobile.eventRouter.IsLocked ())
+        if (!core2.smobile.eventRouter.IsSessionActive ())
         {
             core2.smobile.ApiUrls.SystemAlert (TranslationExtensions.Translate (StringTable.GetString (64265), core2.Dict.Main), TranslationExtensions.Translate (StringTable.GetString (64287), core2.Dict.Main), TranslationExtensions.Translate (StringTable.GetString (64377), core2.Dict.Main), null);
 
@@ -279,12 +307,12 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
 
     public bool BeginNavigation (core2.ID pTransactionID)
     {
-        return this.ExcludeTransaction (pTransactionID, VC);
+        return this.InvokeDocument (pTransactionID, VC);
     }
 
     protected override void CreateNavigationEvent ()
     {
-        core2.smobile.NavigationDispatcher.Dispatch (core2.NavigationEvent.invokeCategoryDetails, base.Navigation.Origin, null);
+        core2.smobile.NavigationDispatcher.LogNavigationBySource (core2.NavigationEvent.invokeCategoryDetails, base.Navigation.Source, null);
     }
 
     private void FetchTransactions (core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut> pCallback)

@@ -43,7 +43,7 @@ class CduOperationPage : WizardStepScreen<AddressStepNavigator>, IAttachmentView
         if (((StepBase)Model).Step == CDUTypeOperationEnum.CHECK)
         {
             // The button is enabled when the step is not the default enum value.
-            ShowActionButton(TranslationExtensions.Translate("dict_validate_sign_button", Dict.Main), ((StepBase)Model).Step != default(CDUTypeOperationEnum), true);
+            SetActionButton(TranslationExtensions.Translate("dict_validate_sign_button", Dict.Main), ((StepBase)Model).Step != default(CDUTypeOperationEnum), true);
         }
     }
 
@@ -62,12 +62,12 @@ class CduOperationPage : WizardStepScreen<AddressStepNavigator>, IAttachmentView
         {
             case 0:
                 {
-                    documentPicker.PickDocument("pw_requirements_not_met_error");
+                    documentPicker.Pick("pw_requirements_not_met_error");
                     break;
                 }
             case 2:
                 {
-                    documentPicker.PickDocument("sign_pw_similarity_error");
+                    documentPicker.Pick("sign_pw_similarity_error");
                     break;
                 }
             case 1:
@@ -78,6 +78,16 @@ class CduOperationPage : WizardStepScreen<AddressStepNavigator>, IAttachmentView
             default:
                 break;
         }
+    }
+
+    public void OpenAttachmentChoice()
+    {
+        OnDocumentAction(1);
+    }
+
+    public void ShowCertificateInfoBottomSheet()
+    {
+        OpenContextualView(new CancelDialog(null));
     }
 
     private void NavigateToItem(int pItem)

@@ -72,6 +72,16 @@ internal partial class CediesApplication : ScreenBase3<CediesView>, IScreen
         this.SendRequestLiquidation(ScannedData, pMatricule);
     }
 
+    private void SendRequestLiquidation(CediesScannedData pScannedData, string pMatricule)
+    {
+        CreateServiceCall<wsCediesRequestLiquidationIn, wsCediesRequestLiquidationOut>()
+            .SetStartAction((context, handler) => smobile.comcore.wsCediesRequestLiquidation(context, pScannedData, pMatricule, handler))
+            .SetSuccessHandler(OnSendRequestLiquidationSuccess)
+            .SetErrorHandler(OnSendRequestLiquidationWsFailureLiquidation, false)
+            .SetBusinessErrorsHandler(OnSendRequestLiquidationWsFailure)
+            .Run();
+    }
+
     private void OnSendRequestLiquidationSuccess(wsCediesRequestLiquidationIn pRequest, wsCediesRequestLiquidationOut pResponse)
     {
         smobile.Navigator.OpenCediesConfirmation(true);

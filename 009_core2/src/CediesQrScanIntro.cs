@@ -23,13 +23,13 @@ internal class CediesQrScanIntro : SimpleFeatureScreen
     }
 
     /// <summary>
-    /// Fires the navigation event first, then runs Scan through t to open the QR scanner with the
+    /// Fires the navigation event first, then runs Scan once the scanner licence is checked, to open the QR scanner with the
     /// start response.
     /// </summary>
     public override void RedirectToAction()
     {
         smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCediesScanQRcode, this.Navigation.Source, null);
-        this.t(this.Scan, null);
+        this.CheckScannerLicence(this.Scan, null);
     }
 
     private void Scan()

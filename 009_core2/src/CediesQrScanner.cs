@@ -55,7 +55,7 @@ class CediesQrScanner : ScannerPresenterBase
             (result, _result) => OnScannedDataValidated(result, _result)
         ).SetBusinessErrorsHandler(
             errors => svcBUSINESS_ERROR_6(errors)
-        ).d(
+        ).SetErrorHandler(
             errortype => svcCOMMUNICATION_ERROR_6(errortype), false
         ).Start(CurrentStep);
     }

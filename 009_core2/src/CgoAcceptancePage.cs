@@ -71,12 +71,17 @@ internal partial class CgoAcceptancePage : ScreenBase3<AcceptanceViewModel>, ISc
     public void CanRefresh()
     {
         // Sends the acceptance with the current session clock; business errors get no dedicated
-        // handler and success goes to d.
+        // handler and success shows the signature feedback.
         CreateServiceCall<wsSetCgoAcceptanceIn, wsSetCgoAcceptanceOut>()
             .SetStartAction((t, h) => core2.smobile.comcore.wsSetCgoAcceptance(t, SessionState.SessionClock, h))
-            .SetSuccessHandler(d)
+            .SetSuccessHandler(OnCgoAccepted)
             .SetBusinessErrorsHandler(null)
             .Start(RequestCount);
+    }
+
+    private void OnCgoAccepted(wsSetCgoAcceptanceIn request, wsSetCgoAcceptanceOut response)
+    {
+        ShowSignatureFeedback();
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ internal sealed class ChainHostScreen : OrpePaymentBase
         {
             return new PaymentAccountScreen();
         }
-        return new bba();
+        return new OrpeScreen();
     }
 
     internal ChainHostScreen() : base(CreatePresenter())

@@ -22,7 +22,7 @@ internal sealed partial class IbanVerificationDialog : TypedControllerWrapper<Ve
 	#region Public methods
 	public IbanVerificationDialog() : base(new VerificationModel(false), TranslationExtensions.Translate(StringTable.GetString(128593), core2.Dict.Main), false)
 	{
-		NavBarHeaderIBAN = base.IsDismissed.GetInstruction();
+		Subtitle = mPicker.GetInstruction();
 	}
 	#endregion
 
@@ -40,15 +40,15 @@ internal sealed partial class IbanVerificationDialog : TypedControllerWrapper<Ve
 		// verification then reports an error.
 		base.OnMenuSelected(sender, e);
 
-		this.IsDismissed.Verifier.VerifyIBAN(beneficiaryEditor.Iban);
+		this.mPicker.Page.VerifyIBAN(beneficiaryEditor.Iban);
 	}
 
 	public override void OnDismiss(IDialogInterface dialog)
 	{
 		// The beneficiary is updated before the contextual view closes and before the base
 		// dismiss, while the editor's values are still in place.
-		UpdateBeneficiary();
-		if (IsDismissed.HasContextualView)
+		beneficiaryEditor?.UpdateInformations();
+		if (mPicker.ap_)
 		{
 			CloseContextualView();
 		}
@@ -60,7 +60,12 @@ internal sealed partial class IbanVerificationDialog : TypedControllerWrapper<Ve
 	#region Navigation methods called by the navigator
 	public void ShowVerificationError(core2.wsBusinessError pCode, string pString)
 	{
-		IsDismissed.ShowVerificationError(pCode, pString);
+		mPicker.ShowVerificationError(pCode, pString);
+	}
+
+	public void VerificationSucceeded()
+	{
+		mPicker.VerificationSucceeded();
 	}
 	#endregion
 
@@ -137,6 +142,27 @@ internal class PaymentItemsAdapter : RecyclerView.Adapter
 
 		// An unknown item gets -1, and OnCreateViewHolder then returns null for it.
 		return -1;
+	}
+
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		switch (holder)
+		{
+			case LottieViewHolder lottie:
+				lottie.animationView.PlayAnimation();
+				break;
+			case TitleViewHolder3 title:
+				title.titleText.Text = ((TextItem2)repartitionTransactions[position]).Rank;
+				break;
+			case SubtitleViewHolder subtitle:
+				subtitle.subtitleText.Text = ((CaptionItem)repartitionTransactions[position]).Rank;
+				break;
+			case TwoLineViewHolder2 twoLine:
+				HintedCaptionItem item = (HintedCaptionItem)repartitionTransactions[position];
+				twoLine.titleText.Text = item.Rank;
+				twoLine.subtitleText.Text = item.Hint;
+				break;
+		}
 	}
 
 	public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)

@@ -21,17 +21,22 @@ internal class ChoiceListPage : AccountPickerBase2
 	internal void ApplySelection()
 	{
 		(listAdapter as ViewListAdapter).Reset();
-		d();
+		Show();
+	}
+
+	internal void SetItems(RotatorItem[] pItems)
+	{
+		items = pItems;
 	}
 
 	internal void SelectItem(int pPosition)
 	{
 		(listAdapter as ViewListAdapter).AddItem(items[pPosition]);
-		d();
+		Show();
 	}
 
 	private void Rebind()
 	{
-		a();
+		AttachAdapter();
 	}
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Android.App;
 using Android.Views;
+using Android.Widget;
 using core2.publicapi;
 using lu.telvevel.snetmobile;
 
@@ -45,6 +46,20 @@ internal sealed class CityListAdapter : FilterableAdapter
         {
             selectedCity = value;
         }
+    }
+
+    public CityListAdapter(Activity pActivity) : base(pActivity)
+    {
+        activity = pActivity;
+        Cities = new List<City>();
+    }
+
+    public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+    {
+        if (convertView == null)
+            convertView = activity.LayoutInflater.Inflate(Resource.Layout.list_item_choose_country, null);
+        convertView.FindViewById<TextView>(Resource.Id.valueTextView).Text = Cities[childPosition].Name;
+        return convertView;
     }
 
     /// <summary>

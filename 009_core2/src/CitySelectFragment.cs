@@ -14,9 +14,23 @@ internal class CitySelectFragment : SearchableListFragment<ZipCodePickerScreen>,
     {
     }
 
+    private bool isSearching;
+
     protected override void ManageView()
     {
+        if (ItemsPanel == null)
+        {
+            ItemsPanel = new CityListAdapter(Activity);
+            ListView.SetAdapter(ItemsPanel);
+            ListView.ChildClick += ListView_ChildClick;
+        }
         PrepareSearchWidget(false);
+    }
+
+    public void PopulateZipCodeResults(System.Collections.Generic.List<core2.publicapi.City> cities)
+    {
+        (ItemsPanel as CityListAdapter).SetCities(cities);
+        SetListVisible(cities.Count > 0);
     }
 
     /// <summary>
@@ -47,16 +61,16 @@ internal class CitySelectFragment : SearchableListFragment<ZipCodePickerScreen>,
     {
         base.BlockForAction(pAction);
         if (pAction == 1)
-            ac = true;
+            isSearching = true;
     }
 
     /// <summary>
-    /// ac is cleared for action 1 and for any failed action, but only action 1 sets it.
+    /// isSearching is cleared for action 1 and for any failed action, but only action 1 sets it.
     /// </summary>
     public override void UnblockForAction(int pAction, bool pSuccess = true)
     {
         base.UnblockForAction(pAction, pSuccess);
         if (pAction == 1 || !pSuccess)
-            ac = false;
+            isSearching = false;
     }
 }

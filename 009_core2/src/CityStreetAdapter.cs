@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Views;
+using Android.Widget;
 
 internal sealed class CityStreetAdapter : FilterableAdapter
 {
@@ -10,6 +11,20 @@ internal sealed class CityStreetAdapter : FilterableAdapter
 	private bool IsSelectable { get; set; }
 
 	private core2.CDUCityStreet SelectedStreet { get; set; }
+
+	public CityStreetAdapter(Activity pContext) : base(pContext)
+	{
+		context = pContext;
+		CityStreets = new core2.CDUCityStreet[0];
+	}
+
+	public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+	{
+		if (convertView == null)
+			convertView = context.LayoutInflater.Inflate(Resource.Layout.list_item_choose_country, null);
+		convertView.FindViewById<TextView>(Resource.Id.valueTextView).Text = CityStreets[childPosition].City;
+		return convertView;
+	}
 
 	/// <summary>
 	/// Streets are always shown under one group with an empty header.

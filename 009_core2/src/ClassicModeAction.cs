@@ -15,10 +15,10 @@ internal class ClassicModeAction : EventActionBase<StartedEvent> {
     public override bool CanExecute() {
         if (!base.CanExecute()) return false;
         if (!HasLinkedAccounts()) return false;
-        if (smobile.configStore.h()) return false;
-        if (smobile.ApiUrls.b()) return false;
-        // Runs only at a classic-mode start with linked accounts and neither configStore.h nor
-        // ApiUrls.b set.
+        if (smobile.configStore.IsBiometricsConfigured()) return false;
+        if (smobile.ApiUrls.IsNetworkAvailable()) return false;
+        // Runs only at a classic-mode start with linked accounts, without configured biometrics and
+        // while the network is unavailable.
         return smobile.appLaunchMode == smobile.AppLaunchModes.CLASSIC;
     }
 

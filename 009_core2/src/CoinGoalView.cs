@@ -12,7 +12,6 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 
-using AutoFitTextView;
 
 using Com.Airbnb.Lottie;
 

@@ -26,7 +26,7 @@ internal class ConfirmationScreen : SequentialPage<SectionPage>, IViewPresenter
     private void CallBranchWasClicked(object pSender, EventArgs pArgs)
     {
         // A disabled section shows a translated message instead of dispatching the call.
-        if (((AppFlags)core2.smobile.AppSettings).IsSectionEnabled(Page.SectionName) == false)
+        if (((lu.telvevel.snetmobile.DeviceInfo)core2.smobile.AppSettings).IsCallable(Page.SectionName) == false)
         {
             ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(120606), Dict.Main), null, false);
             return;

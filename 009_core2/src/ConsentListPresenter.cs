@@ -7,6 +7,7 @@ partial class ConsentListPresenter : TypedHostController<ConsentAuthorizationPag
 	List<core2.ConsentAutGroup> _groups;
 	ExpandableListView _listView;
 	RelativeLayout _emptyLayout;
+	lu.telvevel.snetmobile.OBConsentAuthListAdapter _adapter;
 
 	public ConsentState Presenter { get; private set; }
 
@@ -19,7 +20,7 @@ partial class ConsentListPresenter : TypedHostController<ConsentAuthorizationPag
 	{
 		// Child positions map directly to AuthorizationList; the trailing extra row has no entry
 		// there.
-		Page.OpenConsentForm(_groups[e.GroupPosition].AuthorizationList[e.ChildPosition], _groups[e.GroupPosition].ConsentType);
+		Container.OpenConsentForm(_groups[e.GroupPosition].AuthorizationList[e.ChildPosition], _groups[e.GroupPosition].ConsentType);
 	}
 
 	public void SetGroups(List<core2.ConsentAutGroup> pGroups)

@@ -24,8 +24,25 @@ internal abstract partial class ConsentPage<T> : SequentialPage<T>, IConsentView
 
     protected View Divider { get; private set; }
 
+    protected View ConsentSwitch { get; private set; }
+
     protected override void ManageData()
     {
+    }
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.consent_page, container, false);
+        ConsentSwitch = ScreenView.FindViewById(Resource.Id.consent_switch);
+        actionButton = new ActionButton(ActionButtonWasPressed, string.Empty);
+    }
+
+    /// <summary>
+    /// Saving is offered only while the switch differs from the stored consent.
+    /// </summary>
+    private void OnConsentChanged(object sender, CompoundButton.CheckedChangeEventArgs e)
+    {
+        SetActionEnabled(Page.HasToggleValueChanged(e.IsChecked));
     }
 
     protected override void ManageView()

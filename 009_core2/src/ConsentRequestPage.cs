@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Text.RegularExpressions;
 using core2;
-using core2.comcore;
+using static core2.comcore;
 
 internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IContextualAuthenticationC
 {
@@ -41,7 +41,7 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IScr
 		// keeps HasVerifiedContext false unless it is set from outside.
 		if (pType == OpenBankPageTypeEnum.PAGE_AISP_PROCESSING)
 		{
-			HasVerifiedContext = smobile.eventRouter != null && smobile.eventRouter.f(pContext.OpenBankResponse);
+			HasVerifiedContext = smobile.eventRouter != null && smobile.eventRouter.HasAcceptedOffer(pContext.OpenBankResponse);
 		}
 	}
 
@@ -106,7 +106,7 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IScr
 		 })
 		.SetSuccessHandler((pReqIn, pResOut) =>
 		 {
-			 this.f(pReqIn, pResOut, labels);
+			 this.OnProductsSubmitted(labels);
 		 })
 		 .SetBusinessErrorsHandler((pErrors) =>
 		 {
@@ -121,19 +121,27 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IScr
 
 	public void Cancel()
 	{
-		base.Navigation.Route.e(this.GetVC(), false);
+		base.Navigation.Route.Leave();
 	}
 
 	void OnSubmitFailed(string pMessage)
 	{
 		// On a technical failure the view is blocked before leaving; a business error only leaves.
 		ViewController.Block();
-		base.Navigation.Route.g(this.GetVC(), null);
+		base.Navigation.Route.ShowFailure(this.GetVC(), null);
 	}
 
 	void OnSubmitError(wsBusinessError[] pErrors)
 	{
-		base.Navigation.Route.g(this.GetVC(), null);
+		base.Navigation.Route.ShowFailure(this.GetVC(), null);
+	}
+
+	/// <summary>
+	/// The accounts given to the consent are listed in the success message.
+	/// </summary>
+	void OnProductsSubmitted(string[] pLabels)
+	{
+		base.Navigation.Route.ShowSuccess(this.GetVC(), null, string.Join(System.Environment.NewLine, pLabels));
 	}
 
 	protected override void CreateNavigationEvent()

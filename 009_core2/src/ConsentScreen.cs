@@ -5,6 +5,7 @@ using core2;
 internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
 {
     private View actionView;
+    private ActionButton actionButton;
 
     /// <summary>
     /// Deletion happens only if the user confirms the prompt. Nothing runs on cancel.
@@ -22,7 +23,7 @@ internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
         base.BlockForAction(pAction);
         if (pAction == 3)
         {
-            vxv.d();
+            actionButton.StartLoading();
         }
     }
 
@@ -31,12 +32,12 @@ internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
         base.UnblockForAction(pAction, pSuccess);
         if (pAction == 3)
         {
-            vxv.e();
+            actionButton.StopLoading();
         }
     }
 
     private void OnRenewClick(object sender, EventArgs e)
     {
-        core2.smobile.Navigator.OpenConsentRenew(base.Page.e.id);
+        core2.smobile.Navigator.OpenConsentRenew(base.Page.Consent.id);
     }
 }

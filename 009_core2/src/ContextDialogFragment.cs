@@ -12,4 +12,9 @@ internal class ContextDialogFragment : FeedbackDialogFragment
         // The fragment is only stored here; showing it is left to the subclass.
         this.ContextFragment = fragment ;
     }
+
+    protected override Android.Views.View InitContentView(Android.Views.ViewGroup childRoot)
+    {
+        return this.ContextFragment.CreateContentView(ContentDialog.LayoutInflater);
+    }
 }

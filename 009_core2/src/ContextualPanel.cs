@@ -14,7 +14,7 @@ internal abstract partial class ContextualPanel<T> : ScreenFragment, IVisibility
         model = pModel;
         // The panel attaches to whatever screen is on top of the navigator when it is built; if
         // that is not a ScreenBase, Show does nothing and Hide throws.
-        ParentScreen = smobile.Navigator.Peek() as ScreenBase;
+        ParentScreen = core2.smobile.Navigator.Peek() as ScreenBase;
     }
 
     protected override void PrepareView(LayoutInflater inflater, View v)
@@ -62,6 +62,17 @@ internal abstract partial class ContextualPanel<T> : ScreenFragment, IVisibility
     }
 
     protected override void CreateNavigationEvent()
+    {
+    }
+
+    /// <summary>
+    /// Hooks for panels that act when they leave or once they are in place.
+    /// </summary>
+    protected virtual void OnExitAnimation()
+    {
+    }
+
+    protected virtual void OnEnterAnimationEnd(object sender, Animation.AnimationEndEventArgs e)
     {
     }
 

@@ -92,6 +92,69 @@ partial class ContractItemsAdapter : Android.Support.V7.Widget.RecyclerView.Adap
         }
     }
 
+    /// <summary>
+    /// Every row is a title with a subtitle; type 0 (an empty item) stays blank.
+    /// </summary>
+    public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(Android.Views.ViewGroup parent, int viewType)
+    {
+        return new SubtitleRowHolder(Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_10, parent, false));
+    }
+
+    private static void SetTexts(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, string title, string subtitle)
+    {
+        SubtitleRowHolder row = (SubtitleRowHolder)holder;
+        row.TitleLabel.Text = title;
+        row.SubtitleLabel.Text = subtitle;
+    }
+
+    private void SetClick(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position, EventHandler handler)
+    {
+        holder.ItemView.Tag = position;
+        holder.ItemView.Click -= handler;
+        holder.ItemView.Click += handler;
+    }
+
+    private void BindItemHeader(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
+    {
+        PairItem item = (PairItem)_items[position];
+        SetTexts(holder, item.Key, item.Value);
+    }
+
+    private void BindItemContractTypeHeader(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
+    {
+        AccountItem item = (AccountItem)_items[position];
+        SetTexts(holder, item.Name, item.Account?.accountAlias);
+        SetClick(holder, position, ItemContractTypeHeader_Click);
+    }
+
+    private void BindItemPeriod(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
+    {
+        AmountActionItem amount = _items[position] as AmountActionItem;
+        if (amount != null)
+            SetTexts(holder, amount.Name, amount.Amount?.GetPretty());
+        else
+            SetTexts(holder, ((SPensionSimulationModel)_items[position]).Title, null);
+        SetClick(holder, position, ItemContractTypeHeader_Click);
+    }
+
+    private void BindItemPeriodSection(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
+    {
+        DateActionItem item = (DateActionItem)_items[position];
+        SetTexts(holder, item.Name, item.Date.ToShortDateString());
+    }
+
+    private void BindItemBulletedText(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
+    {
+        SetTexts(holder, ((FeedbackModel)_items[position]).Title, null);
+        SetClick(holder, position, ItemGroupView_Click);
+    }
+
+    private void BindItemHeaderSubtitle(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
+    {
+        SetTexts(holder, ((GenericItem<core2.SPensionContractType>)_items[position]).Name, null);
+        SetClick(holder, position, ItemPeriodView_Click);
+    }
+
     internal void SetItems(List<ListItem> p)
     {
         _items = p;

@@ -17,13 +17,13 @@ internal class ConventionOptionsPromo : FeatureRedirectAction<ConventionEvent> {
     public override bool CanExecute() {
         if (!base.CanExecute()) return false;
         var authenticationType = smobile.eventRouter.AuthType;
-        // Only generic authentication qualifies; configStore.h also blocks it.
+        // Only generic authentication qualifies; configured biometrics also block it.
         if (authenticationType != AuthenticationType.GENERIC) return false;
-        if (smobile.configStore.h()) return false;
+        if (smobile.configStore.IsBiometricsConfigured()) return false;
         var cduInformation = smobile.eventRouter.GetConventionInfo().cduConventionInformation;
         // Requires CDU information with no solicitation type.
         if (cduInformation == null || cduInformation.type != CDUTypeSolliciationEnum.NONE) return false;
-        if (smobile.m.er) return false;
+        if (smobile.mailDocuments.MailSent) return false;
         // base.CanExecute is checked again at the end, so the impression and consent checks run
         // twice.
         return base.CanExecute();

@@ -9,6 +9,8 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 		CardPagerAdapter mCardPagerAdapter;
 		ImageView mCardImage;
 		InflaterViewController mGlSelectStatementOverlayModal;
+		Android.Support.V4.View.ViewPager mViewPager;
+		string labelCard;
 
 		internal override bool HasNavigationBar => true;
 
@@ -20,7 +22,7 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 		}
 
 		void ManageCreditCardLabel(core2.CreditCardInformation cardInfos) {
-			this.ManageNavigationTitle(DisplayMode.Rejected, cardInfos.cardTypeLabel, true);
+			this.SetHeader(DisplayMode.Rejected, cardInfos.cardTypeLabel, true);
 			labelCard = cardInfos.cardTypeLabel;
 		}
 
@@ -29,7 +31,7 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
             // running, so an open overlay is never rebound.
             if (mGlSelectStatementOverlayModal != null)
 			{
-				if (!mGlSelectStatementOverlayModal.runningOverlay)
+				if (!mGlSelectStatementOverlayModal.IsOpen)
                 {
                     mGlSelectStatementOverlayModal.BindData(pAdditionalInfos);
                 }
@@ -46,8 +48,15 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 			return base.BackButtonWasPressed();
 		}
 
+		public void RePopulateCreditCardInformation(core2.CreditCardInformation pCardInformations) {
+			ManageCreditCardLabel(pCardInformations);
+		}
+
+		/// <summary>
+		/// Closes the statement overlay when it is shown.
+		/// </summary>
 		public void NavigateBack(){
-			OnBackPressed();
+			mGlSelectStatementOverlayModal?.Hide();
 		}
 
 		/// <summary>
@@ -71,7 +80,7 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 					CallForInetcAcces();
 					break;
 				case core2.CreditCardsForParameterActionEnum.MVTCARTE:
-					Page.SendStatement();
+					Page.CanRefresh();
 					break;
 			}
 		}
@@ -84,6 +93,19 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 			}
 
 			ShowFeedback(false, warn, null, false);	
+		}
+
+		void ModifyDailyLimit() {
+			var warn = Page.CardInformation.GetEditWarning();
+			if (warn == null) {
+				((AppRouter)core2.smobile.Navigator).CreateCardLimitProcess(Page.CardInformation, false).InvokeNavigation(false);
+				return;
+			}
+			ShowFeedback(false, warn, null, false);
+		}
+
+		void CallForInetcAcces() {
+			core2.smobile.Navigator.OpenCreditCardTokenGestion(Page.CardInformation);
 		}
 
 		void CopyPin() {
@@ -106,6 +128,6 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 			new CardStatusPage(Page.CardInformation, new LabelScreen()).InvokeNavigation(false);
 		}
 		public CreditCardActionsPage(){}
-		void OtbtnBack_Click(object sender,System.EventArgs args) { this.ManageViewCHANGE(); }
+		void OtbtnBack_Click(object sender,System.EventArgs args) { this.NavigateBack(); }
 	
 }

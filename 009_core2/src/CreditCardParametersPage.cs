@@ -47,6 +47,19 @@ internal class CreditCardParametersPage : ScreenBase3<ICreditCardDetailsView>, I
         CreditCardAccounts = inq.ToList();
     }
 
+    /// <summary>
+    /// The cards are loaded on start; the card given or named is picked among them.
+    /// </summary>
+    public override void Init()
+    {
+        base.Init();
+        CreateServiceCall<wsGetCreditCardsForParametersIn, wsGetCreditCardsForParametersOut>()
+            .SetStartAction(RequestCreditCards)
+            .SetSuccessHandler(OnCreditCardsLoaded)
+            .SetBusinessErrorsHandler(OnBusinessErrors)
+            .Run();
+    }
+
     private void OnBusinessErrors(wsBusinessError[] errors)
 	{
         string message = errors != null && errors.Length > 0 && errors[0]?.clientMsg != null && !string.IsNullOrEmpty(errors[0].clientMsg) ? errors[0].clientMsg : TranslationExtensions.Translate(StringTable.GetString(32808), Dict.Main);
@@ -176,7 +189,7 @@ internal class CreditCardParametersPage : ScreenBase3<ICreditCardDetailsView>, I
 			}
 			AddSeparator();
 			// When the card has no actions, this call is skipped and Actions stays empty.
-			k(Actions);
+			View?.RePopulateCreditCardInformation(CardInformation);
 		}
 	}
 
@@ -184,11 +197,11 @@ internal class CreditCardParametersPage : ScreenBase3<ICreditCardDetailsView>, I
 	{
 		Actions.Add(new SummaryRowItem()
 		{
-			d = title,
-			ek = image,
-			el = action,
-			c = value,
-			ej = extraData
+			Item = title,
+			Image = image,
+			CreditCardAction = action,
+			Value = value,
+			ItemProductID = extraData
 		});
 	}
 

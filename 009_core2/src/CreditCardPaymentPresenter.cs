@@ -162,6 +162,35 @@ partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IScre
         return rows;
     }
 
+    /// <summary>
+    /// The current parameters stay apart from the loaded copy (SecondaryParameters), and the token
+    /// state from the loaded one (savedCard3DS), so changes can be told.
+    /// </summary>
+    private void OnPaymentParamsLoaded(core2.wsGetCreditCardsPaymentParamsIn request, core2.wsGetCreditCardsPaymentParamsOut response)
+    {
+        PaymentParameters = response.paymentParams.ToList();
+        SecondaryParameters = response.paymentParams.Select(p => new core2.PaymentParameter { type = p.type, enabled = p.enabled, isReadOnly = p.isReadOnly }).ToList();
+        card3DS = response.creditCard3DS;
+        savedCard3DS = new core2.CreditCard3DS
+        {
+            personal3DSInfo = new core2.Personal3DSInfo { dorteLioTokenRecorded = card3DS?.personal3DSInfo?.dorteLioTokenRecorded },
+            dorteLioTokenConnection = card3DS?.dorteLioTokenConnection
+        };
+        Rows = BuildRows(PaymentParameters);
+        SetDataLoaded();
+    }
+
+    private static bool HaveSameStates(List<core2.PaymentParameter> current, List<core2.PaymentParameter> loaded)
+    {
+        return current.Count == loaded.Count && current.All(p => loaded.Any(l => l.type == p.type && l.enabled == p.enabled));
+    }
+
+    public void SetOnlinePaymentEnabled(bool enabled)
+    {
+        PaymentParameters.Single(p => p.type == core2.PaymentParameterType.OnlinePayment).enabled = enabled;
+        View.EnableAction(IsSaveAllowed());
+    }
+
     private static string GetRecordedCertificate(core2.CreditCard3DS card)
     {
         return card?.personal3DSInfo?.dorteLioTokenRecorded?.dortelioTokenCertificatNumber;
@@ -216,9 +245,8 @@ partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IScre
             return false;
         }
 
-        // The result of aeg.a is negated, so "changed" is true when it returns false for the
-        // current and secondary lists.
-        bool changed = !aeg.a(PaymentParameters, SecondaryParameters);
+        // "changed" is true when the current and the loaded lists differ.
+        bool changed = !HaveSameStates(PaymentParameters, SecondaryParameters);
 
         if (!changed)
         {
@@ -269,6 +297,16 @@ partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IScre
             default:
                 return core2.ActionEvent.unknown;
         }
+    }
+
+    public void Save()
+    {
+        bool tokenChanged = GetRecordedCertificate(card3DS) != GetRecordedCertificate(savedCard3DS);
+        CreateServiceCall<core2.wsSaveCreditCardsPaymentParamsIn, core2.wsSaveCreditCardsPaymentParamsOut>()
+        .SetStartAction((context, handler) => core2.smobile.comcore.wsSaveCreditCardsPaymentParams(context, PaymentParameters.ToArray(), CardInformation.cardIban, card3DS, tokenChanged, handler))
+        .SetSuccessHandler(OnSaveSucceeded)
+        .SetBusinessErrorsHandler(null)
+        .Start(StepCount);
     }
 
     private void OnSaveSucceeded(core2.wsSaveCreditCardsPaymentParamsIn request, core2.wsSaveCreditCardsPaymentParamsOut response)

@@ -101,7 +101,7 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
         VC.ShowNextMessage();
     }
 
-    void DoReload()
+    internal void DoReload()
     {
         // Goal creation is offered on reload only when the screen was reached for the convention
         // presentation and the user has already opted in.
@@ -117,7 +117,7 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
         Reload_Done = true;
     }
 
-    void PFM_Refresh()
+    internal void PFM_Refresh()
     {
         CreateServiceCall<wsPFMGetDashboardIn, wsPFMGetDashboardOut>().
             SetStartAction(core2.smobile.comcore.wsPFMGetDashboard).

@@ -12,6 +12,14 @@ internal sealed class DateSelectionOptions : SequentialPage<DatePicker2>, IDateP
     {
     }
 
+    /// <summary>
+    /// The date options carry no instruction, like the base dialog pages.
+    /// </summary>
+    public string GetInstruction()
+    {
+        return string.Empty;
+    }
+
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
         ScreenView = inflater.Inflate(Resource.Layout.date_options_page, container, false);

@@ -10,12 +10,17 @@ sealed class DefaultFilterSink : atg
 
   private void HandleOk(object i_sender, EventArgs i_e)
   {
-    // When a.bc is false, a message is shown and the sell operation is not started.
-    if (!a.bc)
+    // When selling is not enabled, a message is shown and the sell operation is not started.
+    if (!Page.SellEnabled)
     {
       ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(66961), Dict.Main), null, false);
       return;
     }
     i(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_SELL);
+  }
+
+  private void i(SecurityOperationTypeEnum pDirection)
+  {
+    OrderTicketModel.Create(Page.CreateMarketPickerPage(pDirection), false, false)?.InvokeNavigation(false);
   }
 }

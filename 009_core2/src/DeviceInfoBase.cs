@@ -122,6 +122,20 @@ internal abstract class DeviceInfoBase : ControllerBase
 
     public bool UseChoicePages { get; set; }
 
+    /// <summary>
+    /// Opens the dialler on the number; false when there is no number or no screen to start from.
+    /// </summary>
+    public bool CallPhoneNumber(string pPhoneNumber)
+    {
+        Android.App.Activity activity = lu.telvevel.snetmobile.smobile.CurrentActivity;
+        if (activity == null || string.IsNullOrEmpty(pPhoneNumber))
+        {
+            return false;
+        }
+        activity.StartActivity(new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse("tel:" + pPhoneNumber)));
+        return true;
+    }
+
     public abstract bool IsKeyboardOpen();
 
     public abstract float GetKeyboardHeight();

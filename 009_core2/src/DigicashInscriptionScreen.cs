@@ -44,7 +44,7 @@ internal abstract class DigicashInscriptionScreen : ScreenBase3<IInscriptionPres
     public void OnInscriptionCompleted(core2.wsDigicashInscriptionIn pIn, core2.wsDigicashInscriptionOut pOut)
     {
         // The id from the reply is turned into a registration URI and passed to the Digicash app.
-        InvokeDigicashApp(core2.smobile.ApiUrls.x(pOut.digicashId));
+        InvokeDigicashApp(core2.smobile.ApiUrls.BuildEncodedUrl(pOut.digicashId));
     }
 
     public override void CatchEvent(Event pE)

@@ -17,6 +17,7 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 	bool _isLoaded;
 	readonly ID _noItemId;
 	readonly int _layoutId = 2131492981;
+	EDocumentsCategory[] _categories;
 
 	public DocumentCategoryPage(string screenMessage) : base(screenMessage) {
 		_noItemId = new ID(StringTable.GetString(119504), -1);
@@ -27,7 +28,7 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 	/// categories are stored.
 	/// </summary>
 	internal void SetCategories(EDocumentsCategory[] categories) {
-		this.k(categories);
+		_categories = categories;
 		if (_headerView != null) {
 			this.f();
 		}
@@ -36,25 +37,42 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 		}
 	}
 
+	private void f() {
+		_titleText.Text = Title;
+	}
+
+	private void d() {
+		var categories = _categories?.ToList();
+		if (_recyclerView.GetAdapter() is lu.telvevel.snetmobile.DocumentsCategoryAdapter adapter) {
+			adapter.Update(categories);
+		} else {
+			_recyclerView.SetAdapter(new lu.telvevel.snetmobile.DocumentsCategoryAdapter(Activity, categories, OpenCategory));
+		}
+	}
+
 	/// <summary>
 	/// Opens the document list of one category across all accounts held by the host.
 	/// </summary>
 	private void OpenCategory(EDocumentsCategory category) {
-		var accounts = base.a.a.ak.p;
-		new DocumentsListModel(accounts.Select(account => account.id), base.a.a.ak.q.Value, base.a.a.ak.r.Value, category.category, category.label, 1).InvokeNavigation(false);
+		var selection = Container.Page.AccountSelection;
+		new DocumentsListModel(selection.PrimaryAccounts.Select(account => account.id), selection.FromDate.Value, selection.ToDate.Value, category.category, category.label, 1).InvokeNavigation(false);
 	}
 
 	internal override void NotifyDataSetChanged() {
 	}
 
 	private void HandleBackArrowClicked(object sender, EventArgs e) {
-		base.a.a.w();
+		core2.smobile.Navigator.Pop(false);
 	}
 
 	private void UpdateActivity() {
-		var enabled = base.a.a.u(true);
+		// A changed account or date selection reloads the categories; otherwise the filter panel closes.
+		var enabled = Container.Page.AccountSelection.refresh();
+		if (enabled) {
+			Container.Page.LoadDocumentCategories();
+		}
 		if (enabled == false) {
-			this.m();
+			this.CloseContextualView();
 			this.f();
 		}
 	}
@@ -74,7 +92,7 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 	}
 
 	private void HandleMenuClicked(object sender, EventArgs e) {
-		this.h();
+		OpenContextualView(new DocumentsFilterFragment(Container.Page.AccountSelection, UpdateActivity));
 	}
 
 	private void HandleHandlerArrowClicked(object sender, EventArgs e) {

@@ -69,6 +69,23 @@ internal sealed partial class DocumentPicker
 		this.manageGalleryCameraPermission();
 	}
 
+	/// <summary>
+	/// Stores the camera capture as the pending transfer: the photo is written to pFileName in the
+	/// temporary folder, which SelectedFile then names. Request code 1 marks a camera result, read
+	/// back from SelectedFile.
+	/// </summary>
+	public void TakePhoto(String pFileName)
+	{
+		this.attemptDocumentTransfer = delegate
+		{
+			this.SelectedFile = new File(System.IO.Path.Combine(System.IO.Path.GetTempPath(), pFileName));
+			Intent intent = new Intent(Android.Provider.MediaStore.ActionImageCapture);
+			intent.PutExtra(Android.Provider.MediaStore.ExtraOutput, FileExtensions.ToContentUri(this.SelectedFile));
+			this.Ios_Media_StartCamera(intent, DocumentRequestCode);
+		};
+		this.manageGalleryCameraPermission();
+	}
+
 	public void ScanDocument(core2.OOBDocument pOobDocument = null)
 	{
 		core2.smobile.Navigator.OpenScanDocument(pOobDocument);

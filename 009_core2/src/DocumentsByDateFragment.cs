@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 internal sealed partial class DocumentsByDateFragment : SequentialPage<DocumentsListModel>, IReadModeView, IViewPresenter, IReloadable, IFilePresenter {
     private ScreenFragment contextualFragment;
@@ -22,6 +23,71 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     }
 
     protected override void ManageData() { }
+
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container) {
+        this.ScreenView = inflater.Inflate(this.layoutId, container, false);
+        this.headerLayout = this.ScreenView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.header_layout);
+        this.headerView = this.ScreenView.FindViewById(Resource.Id.header_view);
+        this.emptyLayout = this.ScreenView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.empty_layout);
+        this.emptyImage = this.ScreenView.FindViewById<Android.Widget.ImageView>(Resource.Id.empty_image);
+        this.emptyLabel = this.ScreenView.FindViewById<Android.Widget.TextView>(Resource.Id.empty_label);
+        this.listView = this.ScreenView.FindViewById<Android.Widget.ExpandableListView>(Resource.Id.documents_list);
+        this.footerView = this.ScreenView.FindViewById(Resource.Id.footer_view);
+        this.ScreenView.FindViewById(Resource.Id.load_button).Click += this.OnLoadFirstPageClick;
+        this.ScreenView.FindViewById(Resource.Id.filter_button).Click += this.OnFilterClick;
+        this.ScreenView.FindViewById(Resource.Id.refresh_button).Click += this.OnRefreshClick;
+        this.ScreenView.FindViewById(Resource.Id.mark_all_read_button).Click += this.OnMarkAllReadClick;
+        this.adapter = new DocumentsExpandableAdapter(this.Activity, null, this.OpenDocumentDetail);
+        this.listView.SetAdapter(this.adapter);
+        this.listView.SetOnScrollListener(new ScrollEndListener(this.LoadNextPage));
+    }
+
+    protected override void ManageView() {
+        this.ReloadData(AccountOrigin.Manual);
+    }
+
+    public void ResetToReadModeAndRefresh() {
+        this.n();
+        this.ReloadData(AccountOrigin.Manual);
+    }
+
+    private void LoadNextPage() {
+        this.h(true);
+        this.Page.LoadNextPage();
+    }
+
+    private void OpenDocumentDetail(int groupIndex, int childIndex) {
+        var handler = new DocumentOpenHandler { owner = this, document = this.Page.IsBusy.ElementAt(groupIndex).Value[childIndex] };
+        this.contextualFragment = new DocumentDetailFragment(handler.document, handler.OpenPdf, this.CloseContextualView);
+        this.OpenContextualView(this.contextualFragment);
+    }
+
+    /// <summary>
+    /// The empty state shows while no document is loaded.
+    /// </summary>
+    private void b() {
+        bool empty = this.Page.IsBusy.Count == 0;
+        this.emptyLayout.Visibility = empty ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
+        this.listView.Visibility = empty ? Android.Views.ViewStates.Gone : Android.Views.ViewStates.Visible;
+    }
+
+    private void h(bool loading) {
+        this.footerView.Visibility = loading ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
+    }
+
+    private void q() {
+        this.CloseContextualView();
+    }
+
+    private void d() {
+        this.contextualFragment = new DocumentsFilterFragment(this.Page.AccountFilter, this.RefreshPage);
+        this.OpenContextualView(this.contextualFragment);
+    }
+
+    private void n() {
+        this.actionMode?.Finish();
+        this.actionMode = null;
+    }
 
     public void ReloadData(AccountOrigin origin) {
         if (this.adapter != null) {
@@ -49,7 +115,7 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     private void MarkAllRead() {
         // Runs before the page marks everything read, so the view is updated before the change in
         // the data.
-        this.vqx.d();
+        this.n();
         this.Page.MarkAllAsRead();
     }
 
@@ -85,7 +151,7 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
         // A handled action ends the action mode; otherwise the selection is cleared before the
         // mode is closed.
         if (args.Handled) {
-            this.m();
+            this.MarkAllRead();
         }
         else {
             this.Page.ClearSelection();

@@ -17,6 +17,37 @@ internal sealed partial class DocumentsExpandableAdapter : ExpandableListAdapter
     private static readonly Drawable expandedDrawable;
     private static readonly Drawable collapsedDrawable;
 
+    public DocumentsExpandableAdapter(Activity activity, Action<int, int, bool> onGroupClick, Action<int, int> onChildClick) : base(activity) {
+        this.activity = activity;
+        this.onGroupClick = onGroupClick;
+        this.onChildClick = onChildClick;
+    }
+
+    public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent) {
+        var document = this.groups.ElementAt(groupPosition).Value[childPosition];
+        if (convertView == null) {
+            convertView = this.activity.LayoutInflater.Inflate(Resource.Layout.document_row, null);
+            convertView.Click += this.OnChildClick;
+        }
+        convertView.FindViewById<TextView>(Resource.Id.date_label).Text = document.creationDate.ToDateString();
+        convertView.FindViewById(Resource.Id.unread_marker).Visibility = document.read ? ViewStates.Gone : ViewStates.Visible;
+        convertView.FindViewById<CheckBox>(Resource.Id.checkbox).Checked = document.isSelected;
+        convertView.Tag = new GroupClickTag { groupIndex = groupPosition, childIndex = childPosition };
+        return convertView;
+    }
+
+    /// <summary>
+    /// In selection mode a tap selects or unselects the document; selectedGroup counts the
+    /// selected documents.
+    /// </summary>
+    private void b(object sender, EventArgs e) {
+        var l_Data = (GroupClickTag)(sender as View).Tag;
+        var document = this.groups.ElementAt(l_Data.groupIndex).Value[l_Data.childIndex];
+        document.isSelected = !document.isSelected;
+        this.selectedGroup += document.isSelected ? 1 : -1;
+        this.NotifyDataSetChanged();
+    }
+
     public void SetGroups(Dictionary<DateTime, List<core2.wsDocument>> groups) {
         this.groups = groups;
         this.NotifyDataSetChanged();

@@ -42,7 +42,7 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
 
         if ((GetAdapter() as DomiciliationExpandableAdapter).IsInitialized)
         {
-            i();
+            ApplyFilters();
         }
     }
 
@@ -53,7 +53,7 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
 
     private void OnStatusChanged(Domiciliation p, DomStatusTypeEnum newValue)
     {
-        a.orpeLists.d(p, newValue);
+        Container.Page.SubmitDomStatusChange(p, newValue);
     }
 
     internal void SetItems(DomListByAccount[] pDomList)
@@ -75,7 +75,7 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
 
         if ((GetAdapter() as DomiciliationExpandableAdapter).IsInitialized)
         {
-            i();
+            ApplyFilters();
         }
         else
         {
@@ -95,8 +95,8 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
             placeholderView.SetBackgroundResource(2131099866);
         }
 
-        uni.Visibility = ViewStates.Gone;
-        unh.Visibility = ViewStates.Visible;
+        listView.Visibility = ViewStates.Gone;
+        emptyView.Visibility = ViewStates.Visible;
     }
 
     private void InitFilters()
@@ -139,16 +139,16 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
         // The dialog gets UpdateEmptyState2 and OnStatusChanged as its callbacks.
         detailView = new DomiciliationDialog(UpdateEmptyState2, item, OnStatusChanged);
         OpenContextualView(detailView, false);
-        d(false);
+        SetMenuEnabled(false);
     }
 
     private void OnPrimaryClick(object pSender, EventArgs pE)
     {
-        h();
+        ResetFilters();
     }
 
     private void OnSecondaryClick(object pSender, EventArgs pE)
     {
-        i();
+        ApplyFilters();
     }
 }

@@ -71,6 +71,23 @@ internal partial class DomiciliationPage : ScreenBase3<IOrpeView>, ax, IScreen ,
             .SetSuccessHandler(OnOrpeCancelled).SetBusinessErrorsHandler(null).Start(OperationDialog.CANCELLATION);
     }
 
+    /// <summary>
+    /// The mandate keeps its new status locally once the server accepts it, and the list is sorted
+    /// again.
+    /// </summary>
+    public bool SubmitDomStatusChange(Domiciliation pDom, DomStatusTypeEnum pStatus)
+    {
+        return CreateServiceCall<wsHandleDomiciliationIn, wsHandleDomiciliationOut>()
+            .SetStartAction((context, resultHandler) => smobile.comcore.wsHandleDomiciliation(context, pDom.domId, pStatus, resultHandler))
+            .SetSuccessHandler((request, response) =>
+            {
+                pDom.status = pStatus;
+                SortDomList();
+                View.DomStatusChangeOK(response.successMessage, false);
+            })
+            .SetBusinessErrorsHandler(errors => View.DomStatusChangeKO()).Start(AltStatusCode);
+    }
+
     private void OnRecurrentPaymentsLoaded(wsRequest pRequest, wsGetAllRecurrentPaymentsOut pResponse)
     {
         OrpeListsByAccount = pResponse.orpeListsByAccount;

@@ -45,7 +45,7 @@ class DortelioController
 			this.TryHandleSuccess(response);
 			callback(response);
 		});
-		sGAuthClient.GenerateDortelioRequest(method, requestId, product, this.Flow.Host.a());
+		sGAuthClient.GenerateDortelioRequest(method, requestId, product, this.Flow.Host.GetLtContext());
 	}
 	
 	public void SendPortalResponse(string samlResponse, string relayState, comcore.comcoreResultHandler<wsRequest, SGResponse> callback)
@@ -136,7 +136,7 @@ class DortelioController
 			string challenge = response.Result.challenge;
 			string deviceKey = smobile.configStore.d();
 			string encryptedPin = smobile.ApiUrls.ComputeSaltedHash(pin);
-			string mid = smobile.configStore.g();
+			string mid = smobile.configStore.GetRequiredUid();
 			// The hash joins device key, mid, encrypted PIN and challenge in this order; any
 			// change in order gives a different hash.
 			string hash = encryption.sha2(string.Concat(deviceKey, mid, encryptedPin, challenge));

@@ -13,6 +13,13 @@ internal class EditableAlertModel : IDualChoiceDialog, IBannerContent
     private Action cbKo;
 
 
+    public EditableAlertModel(string pDescription, Action pOk, Action pKo)
+    {
+        Description = pDescription;
+        OkCallback = pOk;
+        KoCallback = pKo;
+    }
+
     public SImages Background
     {
         get { return SImages.Undefined; }
@@ -31,8 +38,7 @@ internal class EditableAlertModel : IDualChoiceDialog, IBannerContent
         {
             return this.description;
         }
-        // Because the setter is private and the shown code has no constructor, the description
-        // stays null.
+        // Set only by the constructor.
         private set { this.description = value; }
     }
     public string OkLabel

@@ -16,7 +16,7 @@ internal class ElectronicStatementsPromo : FeatureRedirectAction<ConventionEvent
         var cduInformation = smobile.eventRouter.GetConventionInfo().cduConventionInformation;
         // Only type 0 qualifies; a missing CDU information blocks the promo.
         if (cduInformation == null || cduInformation.type != 0) return false;
-        if (smobile.m.er) return false;
+        if (smobile.mailDocuments.MailSent) return false;
         // Shown only while electronic statements are still off in the cache.
         return !smobile.comcore.cache.ElectronicStatementsEnabled;
     }

@@ -21,8 +21,8 @@ internal abstract class ExpandableListScreen<T0, T1>: TypedHostController<OrpeDo
 
 	private bool adapterBound;
 
-	private ExpandableListView listView;
-	private View emptyView;
+	protected ExpandableListView listView;
+	protected View emptyView;
 	protected View placeholderView;
 
 

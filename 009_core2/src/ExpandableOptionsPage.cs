@@ -7,6 +7,10 @@ internal class ExpandableOptionsPage : SlidingOptionsPanel
 	private bool showSecondary;
 	private bool useAlternateLayout;
 	private Action<bool> onToggle;
+	public ExpandableOptionsPage(Android.App.Activity pActivity, Android.Widget.IListAdapter pAdapter, Action<int> pOptionSelected) : base(pActivity, pAdapter, pOptionSelected)
+	{
+	}
+
 	public string Title { get => title; private set => title = value; }
 	public bool IsLarge { get => isLarge; private set => isLarge = value; }
 	/// <summary>

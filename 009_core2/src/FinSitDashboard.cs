@@ -31,11 +31,11 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
     {
         get
         {
-            return core2.smobile.AppFlags.IsDebugMode;
+            return core2.smobile.configStore.IsDebugMode;
         }
         set
         {
-            core2.smobile.AppFlags.IsDebugMode = value;
+            core2.smobile.configStore.IsDebugMode = value;
         }
     }
 

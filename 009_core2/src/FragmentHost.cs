@@ -14,7 +14,7 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
   /// </summary>
   internal override bool OnPageChanged(SearchPage source, SearchPage target)
   {
-    SecuritiesListingPage presenter = this.a;
+    SecuritiesListingPage presenter = this.Page;
     ID selectedID = (target as SecurityListPageBase<FragmentHost>).PageId;
 
     presenter.SetCategoryId(selectedID);
@@ -30,7 +30,7 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
 
   private void BuildNavbar(SearchPage page)
   {
-    this.SetHeader(DisplayMode.Accepted, page.ay_, true);
+    this.SetHeader(DisplayMode.Accepted, page.Title, true);
     HasOptionsMenu = true;
   }
 
@@ -50,7 +50,7 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
 
     Refreshing = true;
     // Every page in i must be a SecurityListPageBase for the cast to yield a page.
-    foreach (SearchPage page in i)
+    foreach (SearchPage page in Pages)
     {
       var storesPage = page as SecurityListPageBase<FragmentHost>;
 
@@ -59,7 +59,7 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
     }
 
     // Repopulation is triggered only after all pages have entered refresh.
-    this.a.TriggerRepopulation();
+    this.Page.TriggerRepopulation();
   }
 
   public override void StopRefresh()
@@ -68,7 +68,7 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
       return;
 
     this.Refreshing = false;
-    foreach (SearchPage page in i)
+    foreach (SearchPage page in Pages)
     {
       var storesPage = page as SecurityListPageBase<FragmentHost>;
       storesPage.StopRefresh();
@@ -82,13 +82,28 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
   {
     // Filterable pages receive results through the filter fragment. Any other page must be a
     // GenericPageFragment.
-    if (this.k is FilterableSecurityPage)
+    if (this.SelectedPage is FilterableSecurityPage)
     {
-      ((SecurityFilterFragment)this.k).ShowSearchResults(pSecurities, pTooManyResults);
+      ((SecurityFilterFragment)this.SelectedPage).ShowSearchResults(pSecurities, pTooManyResults);
       return;
     }
 
-    ((GenericPageFragment<FragmentHost>)this.k).ShowSearchResults(pSecurities, pTooManyResults);
+    ((GenericPageFragment<FragmentHost>)this.SelectedPage).ShowSearchResults(pSecurities, pTooManyResults);
+  }
+
+  /// <summary>
+  /// The results go to the page that asked for them, found by its id; a failed request changes
+  /// nothing.
+  /// </summary>
+  public void PopulateFilteredResults(ID pageID, bool pSuccess, SecurityCategoryExtended[] pData)
+  {
+    if (!pSuccess)
+      return;
+    foreach (SearchPage page in Pages)
+    {
+      if (page is SecurityListPageBase<FragmentHost> storesPage && pageID.Equals(storesPage.PageId))
+        storesPage.ManageView(pData);
+    }
   }
 
   protected override NavigationEvent GetEvent(SearchPage page)

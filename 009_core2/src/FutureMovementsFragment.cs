@@ -78,7 +78,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
         this.TitleLabel.Text = TranslationExtensions.Translate(StringTable.GetString(125361), Dict.Main);
       else
         this.TitleLabel.Text = TranslationExtensions.Translate(StringTable.GetString(125316), Dict.Main);
-      ((Android.Views.View) this.ad).Visibility = Android.Views.ViewStates.Gone;
+      ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Gone;
     }
     else
       base.PrepareEmptyState();
@@ -109,8 +109,8 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
     base.OpenContextualView(frag, keepOptionMenu);
     if (!this.ap_)
       return;
-    if (this.ad != null)
-      ((Android.Views.View) this.ad).Visibility = Android.Views.ViewStates.Gone;
+    if (this.aq != null)
+      ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Gone;
   }
 
   private void CancelIfAllowed(TransactionInformation transaction)
@@ -136,14 +136,14 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
 
   private void ShowActionView()
   {
-    if (this.ad != null)
-      ((Android.Views.View) this.ad).Visibility = Android.Views.ViewStates.Visible;
+    if (this.aq != null)
+      ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Visible;
   }
 
   private void HideActionView()
   {
-    if (this.ad != null)
-      ((Android.Views.View) this.ad).Visibility = Android.Views.ViewStates.Gone;
+    if (this.aq != null)
+      ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Gone;
   }
 
   private Dictionary<string, List<FilterItem>> filters = new Dictionary<string, List<FilterItem>>();
@@ -156,6 +156,20 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
   private void OnSecondaryClicked(object sender, EventArgs e)
   {
     this.b();
+  }
+
+  /// <summary>
+  /// Shows only the movements matching the selected filters; with none selected, all of them.
+  /// </summary>
+  private void c()
+  {
+    List<string> active = FilterItem.GetActiveFilters(System.Linq.Enumerable.ToList(System.Linq.Enumerable.SelectMany(this.filters.Values, f => f)));
+    this.HistoryGroups.ReplaceMonths(active == null || active.Count == 0 ? this.MonthSegments : HistoryData.FilterMonths(this.MonthSegments, active));
+  }
+
+  private void b()
+  {
+    this.OpenContextualView(new FilterDialogFragment(this.c, this.filters));
   }
 
   private void ReloadAfterCancel()

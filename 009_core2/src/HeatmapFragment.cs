@@ -103,6 +103,51 @@ internal abstract class HeatmapFragment : TypedHostController<PortfolioPage>
 	}
 
 	/// <summary>
+	/// One pager page per heatmap, with its best side above its worst side.
+	/// </summary>
+	private void Populate()
+	{
+		_pager.RemoveAllViews();
+		foreach (HeatMap heatmap in Heatmaps.heatMaps)
+		{
+			AView page = Inflater.Inflate(Resource.Layout.heatmap_page, _pager, false);
+			PrepareHeatmapSide(page.FindViewById<ViewGroup>(Resource.Id.best_side), heatmap, true);
+			PrepareHeatmapSide(page.FindViewById<ViewGroup>(Resource.Id.worst_side), heatmap, false);
+			_pager.AddView(page);
+		}
+	}
+
+	protected void PopulateSide(ViewGroup parent, String period, ID[] securities, bool isPositive)
+	{
+		AddSideTitle(parent, period);
+		for (int i = 0; i < securities.Length; i++)
+			AddCell(parent, securities[i].key, i, isPositive);
+	}
+
+	protected void PopulateSide(ViewGroup parent, String period, System.Collections.Generic.List<HeatmapCell> cells, bool isPositive)
+	{
+		AddSideTitle(parent, period);
+		for (int i = 0; i < cells.Count; i++)
+			AddCell(parent, cells[i].Security.description, i, isPositive);
+	}
+
+	private void AddSideTitle(ViewGroup parent, String period)
+	{
+		parent.RemoveAllViews();
+		parent.AddView(new TextView(Context) { Text = period });
+	}
+
+	/// <summary>
+	/// Cells fade with their rank, the first one fully coloured.
+	/// </summary>
+	private void AddCell(ViewGroup parent, String text, int rank, bool isBest)
+	{
+		TextView cell = new TextView(Context) { Text = text };
+		cell.SetBackgroundColor(GetCellColor(rank, isBest));
+		parent.AddView(cell);
+	}
+
+	/// <summary>
 	/// A period legend shown descending and a non-period legend shown ascending have fixed texts;
 	/// other cases depend on the presenter.
 	/// </summary>
@@ -116,7 +161,7 @@ internal abstract class HeatmapFragment : TypedHostController<PortfolioPage>
 		{
 			return TranslationExtensions.Translate(StringTable.GetString(71805), Dict.Main);
 		}
-		if (Host.Presenter.UsesMinimumTitle())
+		if (Container.Page.UsesMinimumTitle())
 		{
 			return TranslationExtensions.Translate(StringTable.GetString(71869), Dict.Main);
 		}

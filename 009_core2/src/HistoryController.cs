@@ -37,6 +37,18 @@ internal sealed partial class HistoryController : AccountDashboard
   }
 
   /// <summary>
+  /// Once the movement is cancelled, the screen confirms it and the movements are loaded again.
+  /// </summary>
+  public void CancelFuturePayment(ID pMovementID)
+  {
+    this.CreateServiceCall<wsCancelFutureMovementIn, wsCancelFutureMovementOut>().SetStartAction((context, handler) => smobile.comcore.wsCancelFutureMovement(context, pMovementID, handler)).SetSuccessHandler((request, response) =>
+    {
+      this.View.FutureMovementCanceled();
+      smobile.DispatchEvent(new CancelledEvent());
+    }).SetBusinessErrorsHandler(null).Start(1003);
+  }
+
+  /// <summary>
   /// Sends the mail about a transaction; errors are shown by the screen.
   /// </summary>
   public void a(TransactionMail pMail)

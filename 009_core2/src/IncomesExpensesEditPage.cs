@@ -50,6 +50,24 @@ internal class IncomesExpensesEditPage : ScreenBase3<IActionEnablerView>, IIncom
 		View.ReloadData(pAnimate ? AccountOrigin.Automatic : AccountOrigin.Manual);
 	}
 
+	///Called when an amount was typed in a row
+	/// <summary>
+	/// Called when an amount was typed in a row
+	/// </summary>
+	public void UpdateElementAmount(IncomeExpenseElement pElement, string pText, bool pAnimate){
+		pElement.amount.value = Utilities2.ParseDoubleOrDefault(pText, 0);
+		UpdateRentCreditAmount(pAnimate);
+		EnableAction();
+	}
+
+	///Called when clicking the save button
+	/// <summary>
+	/// Called when clicking the save button
+	/// </summary>
+	public void Save(){
+		CreateServiceCall<wsPLSaveIncomesExpensesIn, wsPLSaveIncomesExpensesOut>().SetStartAction(SaveIncomesExpensesData).SetSuccessHandler(OnSaveCompleted).SetBusinessErrorsHandler(null).Run();
+	}
+
 	private void EnableAction(){
 		View.EnableAction(HasValidElements());
 	}

@@ -38,6 +38,13 @@ internal abstract class IncomesExpensesPage2 : DataScreenBase<IIncomesExpensesVi
 		CreateServiceCall<wsPLIncomesExpensesIn, wsPLIncomesExpensesOut> ().SetStartAction (smobile.comcore.wsPLIncomesExpenses).SetSuccessHandler (RePopulate).SetBusinessErrorsHandler (null).Start (1003);
 	}
 
+	public override bool BindData(wsPLIncomesExpensesIn pRequest, wsPLIncomesExpensesOut pResponse)
+	{
+		incomes = pResponse.incomes;
+		expenses = pResponse.expenses;
+		return true;
+	}
+
 	private void Repopulate(wsPLIncomesExpensesIn pRequest, wsPLIncomesExpensesOut pResponse){
 		BindData (pRequest, pResponse);
 		SetDataLoaded ();

@@ -15,6 +15,14 @@ class InflaterViewController : AccountPickerBase2
 	}
 
 	/// <summary>
+	/// The overlay is titled after the card it shows.
+	/// </summary>
+	internal void BindData(core2.CreditCardInformation pCardInformation)
+	{
+		title = pCardInformation.cardTypeLabel;
+	}
+
+	/// <summary>
 	/// Only sets the flag; nothing else on screen changes here.
 	/// </summary>
 	private void OnCloseInformationClick(object sender, EventArgs e)

@@ -70,7 +70,7 @@ internal partial class KeypadView : ScreenFragment, View.IOnClickListener
 	/// <summary>
 	/// The digits typed on the keypad, shown in a text view and read as a number.
 	/// </summary>
-	sealed class KeypadValue
+	internal sealed class KeypadValue
 	{
 		readonly TextView display;
 		readonly int maxLength;

@@ -420,6 +420,8 @@ abstract class NavigationControllerBase : ControllerBase
     /// <param name="pModal">is being displayed in a modal chain</param>
     public abstract void OpenVPOOrders(bool pModal = false);
 
+    public abstract void OpenVPOAdvisor(InvokationSource pSource, bool pModal = false);
+
     /// <summary>
     /// Open the CDU Adress
     /// </summary>
@@ -501,6 +503,14 @@ abstract class NavigationControllerBase : ControllerBase
     public abstract void RedirectToNewsCenter(RedirectionState pContext);
 
     public abstract bool RedirectToPLStep(RedirectionState pContext, PersonalLoanStepEnum pStep);
+
+    /// <summary>
+    /// Opens the loan's signature step again, keeping the source the loan was started from.
+    /// </summary>
+    public bool OpenSignaturePageChain(InvokationSource pSource)
+    {
+        return RedirectToPLStep(new RedirectionState(pSource, RedirectionTarget.none, null), PersonalLoanStepEnum.SIGNOFFER);
+    }
 
     public abstract void RedirectToPLResult(RedirectionState pContext, PLStatusResultEnum pStatus, LoanRecord pRecord);
 

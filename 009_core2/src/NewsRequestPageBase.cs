@@ -133,6 +133,25 @@ internal abstract partial class NewsRequestPageBase : DataScreenBase<ISignatureV
         smobile.ApiUrls.DelayedExecution(1000d, RetryRequest);
     }
 
+    public void Authenticate(string pSamlResponse)
+    {
+        signatureHelper.SendPortalResponse(GetRequestId(), pSamlResponse, null);
+    }
+
+    /// <summary>
+    /// Asks for a new request for the chosen product; a failure shows the error message.
+    /// </summary>
+    public void SwitchToProduct(LTProduct pProduct)
+    {
+        Product = pProduct;
+        this.CreateServiceCall<wsRequest, SGSAMLRequest>()
+            .SetStartAction(this.ProvideResignProtocol)
+            .SetSuccessHandler(this.OnRequestReloaded)
+            .SetErrorHandler(this.OnResignError, false)
+            .SetBusinessErrorsHandler(this.ShowBusinessErrors)
+            .Start(StepLoading);
+    }
+
     public void StartSignature()
     {
         signatureHelper.CancelAuth(VC);

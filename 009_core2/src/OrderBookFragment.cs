@@ -39,12 +39,12 @@ internal sealed class OrderBookFragment: StorePage<SecuritiesCategoryListPage>, 
     }
 
     /// <summary>
-    /// Returns false through d when the presenter is not a SearchPage, since the cast then yields
+    /// Returns false through PushChild when the presenter is not a SearchPage, since the cast then yields
     /// null.
     /// </summary>
     public bool AddDetailVC(IViewPresenter vc)
     {
-        return this.listFragment.d(vc as SearchPage, false);
+        return this.listFragment.PushChild(vc as SearchPage);
     }
 
     /// <summary>
@@ -78,6 +78,6 @@ internal sealed class OrderBookFragment: StorePage<SecuritiesCategoryListPage>, 
     public override void StopRefresh()
     {
         base.StopRefresh();
-        this.listFragment.m();
+        this.listFragment.StopRefresh();
     }
 }

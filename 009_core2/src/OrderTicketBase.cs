@@ -117,6 +117,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     /// </summary>
     protected override void ManageData()
     {
+        this.VCLabels = base.Page.OrderFlow2;
         if (this.optionsMenu != null)
             this.UpdateActionButton();
     }
@@ -420,6 +421,54 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
         widget.FindViewById<TextView>(2131297512).Text = base.Page.Order.OperationId;
         widget.FindViewById<TextView>(2131297513).Text = string.IsNullOrEmpty(base.Page.Order.ReferenceNumber) ? StringTable.GetString(66631) : base.Page.Order.ReferenceNumber;
         return widget;
+    }
+
+    /// <summary>
+    /// The market section names the order's trading exchange; subclasses adapt its layout to the
+    /// exchange.
+    /// </summary>
+    virtual protected View PrepareMarketSection()
+    {
+        this.MarketSection = ScreenView.FindViewById(Resource.Id.order_market_section);
+        this.marketNameText = this.MarketSection.FindViewById<TextView>(Resource.Id.order_market_name);
+        this.marketNameText.Text = base.Page.Order.TradingExchange?.name;
+        this.UpdateMarketSectionLayout(this.marketNameText.LayoutParameters as RelativeLayout.LayoutParams, base.Page.Order.TradingExchange);
+        return this.MarketSection;
+    }
+
+    virtual protected void UpdateMarketSectionLayout(RelativeLayout.LayoutParams pParams, Exchange pMarket)
+    {
+    }
+
+    /// <summary>
+    /// The account sections show the order's accounts; tapping one opens its picker.
+    /// </summary>
+    virtual protected View PrepareCurrentAccountSection()
+    {
+        this.CurrentAccountSection = ScreenView.FindViewById(Resource.Id.order_current_account_section);
+        this.currentAccountText = this.CurrentAccountSection.FindViewById<TextView>(Resource.Id.order_current_account);
+        this.CurrentAccountSection.Click += this.CurrentAccountClicked;
+        this.UpdateCurrentAccount();
+        return this.CurrentAccountSection;
+    }
+
+    virtual protected View PreparePortfolioSection()
+    {
+        this.PortfolioSection = ScreenView.FindViewById(Resource.Id.order_portfolio_section);
+        this.portfolioText = this.PortfolioSection.FindViewById<TextView>(Resource.Id.order_portfolio);
+        this.PortfolioSection.Click += this.PortfolioAccountClicked;
+        this.UpdatePortfolio();
+        return this.PortfolioSection;
+    }
+
+    protected void UpdateCurrentAccount()
+    {
+        this.currentAccountText.Text = base.Page.Order.CurrentAccount?.GetName();
+    }
+
+    protected void UpdatePortfolio()
+    {
+        this.portfolioText.Text = base.Page.Order.SecurityAccount?.GetName();
     }
 
     private void OnNavigationActionClicked(object sender, EventArgs e)

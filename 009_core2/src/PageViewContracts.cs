@@ -66,7 +66,7 @@ interface IListScreen : IViewPresenter
 /// <summary>
 /// Implemented by the view of ProductNavigator.
 /// </summary>
-interface INavigationListView : IViewPresenter
+interface INavigationListView : IViewPresenter, IReloadable
 {
 }
 
@@ -241,7 +241,7 @@ interface EncouragementViewModel : IViewPresenter
 /// <summary>
 /// Implemented by the view of LoanDemandPage.
 /// </summary>
-interface LoanDemandView : IViewPresenter
+interface LoanDemandView : IViewPresenter, IFilePresenter
 {
 }
 

@@ -25,4 +25,15 @@ internal partial class PaymentAnimationListener : Java.Lang.Object, ValueAnimato
 	{
 		state = pState;
 	}
+
+	/// <summary>
+	/// Once the payment is stopped, the next frame hands over to the cancel action.
+	/// </summary>
+	public void OnAnimationUpdate(ValueAnimator animation)
+	{
+		if (state == core2.PaymentAnimationState.Stopped)
+		{
+			onCancel?.Invoke();
+		}
+	}
 }

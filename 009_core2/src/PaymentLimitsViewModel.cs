@@ -55,7 +55,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
 
     public void CanRefresh()
     {
-        this.AuthFlow.Start(View);
+        CanReturn();
     }
 
     protected override void CreateNavigationEvent()

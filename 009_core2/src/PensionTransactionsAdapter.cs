@@ -33,6 +33,20 @@ internal class PensionTransactionsAdapter : ExpandableListAdapterBase
         return trxByYear[groupPosition].Transactions.Length;
     }
 
+    /// <summary>
+    /// A transaction shows its name, date, amount and net amount.
+    /// </summary>
+    public override Android.Views.View GetChildView(int groupPosition, int childPosition, bool isLastChild, Android.Views.View convertView, Android.Views.ViewGroup parent)
+    {
+        Android.Views.View row = convertView ?? HostActivity.LayoutInflater.Inflate(Resource.Layout.pension_transaction_view, null);
+        core2.SPensionTransaction transaction = trxByYear[groupPosition].Transactions[childPosition];
+        row.FindViewById<Android.Widget.TextView>(Resource.Id.pension_transaction_type).Text = transaction.Name;
+        row.FindViewById<Android.Widget.TextView>(Resource.Id.pension_transaction_date).Text = transaction.TransactionDate.ToString("dd/MM/yyyy");
+        row.FindViewById<Android.Widget.TextView>(Resource.Id.pension_transaction_subscription).Text = transaction.Amount?.GetPretty();
+        row.FindViewById<Android.Widget.TextView>(Resource.Id.pension_transaction_details).Text = transaction.NetAmount?.GetPretty();
+        return row;
+    }
+
     public override string GetGroupHeader(int groupPosition)
     {
         return trxByYear[groupPosition].GetHeaderText();

@@ -28,6 +28,66 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
     {
     }
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(LayoutId, container, false);
+        contentView = ScreenView.FindViewById(Resource.Id.loan_content);
+        titleText = ScreenView.FindViewById<TextView>(Resource.Id.loan_title);
+        objectList = ScreenView.FindViewById<RecyclerView>(Resource.Id.loan_objects);
+        amountPanel = ScreenView.FindViewById<RelativeLayout>(Resource.Id.loan_amount_panel);
+        amountText = ScreenView.FindViewById<TextView>(Resource.Id.loan_amount);
+        amountSeekBar = ScreenView.FindViewById<SeekBar>(Resource.Id.loan_amount_picker);
+        durationText = ScreenView.FindViewById<TextView>(Resource.Id.loan_duration);
+        yearsSeekBar = ScreenView.FindViewById<SeekBar>(Resource.Id.loan_years_picker);
+        monthlyText = ScreenView.FindViewById<TextView>(Resource.Id.loan_monthly);
+        infoPanel = ScreenView.FindViewById<RelativeLayout>(Resource.Id.loan_info_panel);
+        infoText = ScreenView.FindViewById<TextView>(Resource.Id.loan_info);
+        nextButton = ScreenView.FindViewById<Button>(Resource.Id.loan_next);
+        continueButton = ScreenView.FindViewById<Button>(Resource.Id.loan_continue);
+        overlay = ScreenView.FindViewById(Resource.Id.loan_overlay);
+        amountPanel.Click += OnAmountClick;
+        amountSeekBar.ProgressChanged += OnAmountChanged;
+        yearsSeekBar.ProgressChanged += OnYearsChanged;
+        nextButton.Click += OnNextClick;
+        continueButton.Click += OnContinueClick;
+    }
+
+    /// <summary>
+    /// Back is swallowed while the simulation is being saved (action 1).
+    /// </summary>
+    private bool IsBackBlocked => IsLoading;
+
+    /// <summary>
+    /// Amount and duration are shown as plain numbers; before the simulation data arrives nothing
+    /// is shown.
+    /// </summary>
+    private void UpdateLabels()
+    {
+        if (Page.currentSimulation == null)
+        {
+            return;
+        }
+        amountText.Text = Page.selectedAmount.ToString();
+        durationText.Text = Page.loanYears.ToString();
+    }
+
+    public void UpdateLoanInformation(string taeg, string monthlyCost)
+    {
+        infoText.Text = taeg;
+        monthlyText.Text = monthlyCost;
+    }
+
+    /// <summary>
+    /// The keypad's validated amount; the keypad closes and the pickers follow the new amount.
+    /// </summary>
+    private void OnAmountEntered(int amount, bool standardValue)
+    {
+        Page.SetAmount(amount);
+        CloseContextualView();
+        UpdatePickers();
+        UpdateLabels();
+    }
+
     protected override void ManageView()
     {
         UpdateInfoPanel();
@@ -159,6 +219,14 @@ internal sealed class PersonalLoanAmountStep : PersonalLoanSimulationPage
     {
     }
 
+    /// <summary>
+    /// Once the simulation is saved, the incomes and expenses step follows.
+    /// </summary>
+    protected override void SaveSimulationSuccess(wsPLSaveLoanSimulationIn pRequest, wsPLSaveLoanSimulationOut pResponse)
+    {
+        OpenMovementCategorisation();
+    }
+
     private void OpenMovementCategorisation()
     {
         core2.smobile.Navigator.OpenMovementCategorisation(CanReturn());
@@ -183,7 +251,7 @@ internal sealed class LoanDetailsStep : PersonalLoanOverviewPage
 
     internal new void CanReturn()
     {
-        new LoanRecordCreatePage(new RecordPageHost(true), LoanData.loanDataSummary.pLoandataSummarySubscribeInsurance, LoanData.children, LoanData.maritalStatus, LoanData.hasProperty, LoanData.coBorrower).InvokeNavigation(false);
+        new LoanRecordCreatePage(new RecordPageHost(true), locals.loanDataSummary.pLoandataSummarySubscribeInsurance, locals.children, locals.maritalStatus, locals.hasProperty, locals.coBorrower).InvokeNavigation(false);
     }
 
     /// <summary>

@@ -52,13 +52,18 @@ internal abstract partial class PersonalLoanOverviewPage : DataScreenBase<IMarit
 		return true;
 	}
 
+	private void OnHasPropertyChanged(bool pHasProperty)
+	{
+		locals.hasProperty = pHasProperty;
+	}
+
 	///Toggles the insurance subscription and tracks it.
 	/// <summary>
 	/// Toggles the insurance subscription and tracks it.
 	/// </summary>
 	internal void ToggleInsuranceSubscription ()
 	{
-		PersonalLoanDataSummary pLLoanDataSummary = locals.loanDataSummary;
+		LoanDataSummary pLLoanDataSummary = locals.loanDataSummary;
 		// This mutates the loaded response in place, so the toggled choice persists until the data
 		// is rebound.
 		pLLoanDataSummary.pLoandataSummarySubscribeInsurance = !locals.loanDataSummary.pLoandataSummarySubscribeInsurance;
@@ -79,7 +84,7 @@ internal abstract partial class PersonalLoanOverviewPage : DataScreenBase<IMarit
 		smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokePLFeinDocument, null);
 		// The document requested depends on the current insurance choice, so it follows any toggle
 		// made earlier.
-		return OpenFeinDocumentWithId(locals.loanDataSummary.pLoandataSummarySubscribeInsurance ? new ID(0, 310) : new ID(0, 313), VC);
+		return InvokeDocument(locals.loanDataSummary.pLoandataSummarySubscribeInsurance ? new ID(0, 310) : new ID(0, 313), VC);
 	}
 
 	///Called when this fragment is presented to the user

@@ -180,6 +180,12 @@ internal abstract partial class LoanDemandPage : ScreenBase3<LoanDemandView>, IL
 		OpenConvention();
 	}
 
+	private void OnLoanRecordLoaded(wsPLGetLoanRecordIn pIn, wsPLGetLoanRecordOut pOut)
+	{
+		LoanRecord = pOut.loanRecord;
+		SetDataLoaded();
+	}
+
 	public bool SubmitInsuranceChoice()
 	{
 		smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokePLFeinDocument, null);

@@ -108,6 +108,11 @@ internal partial class CoBorrowerPage : ScreenBase3<IDataListView>, ICoBorrowerC
         Items = list;
     }
 
+    private void SetHasCoBorrower(bool pHasCoBorrower)
+    {
+        coBorrower.hasCoBorrower = pHasCoBorrower;
+    }
+
     private void SetCoBorrowerName(string pName)
     {
         coBorrower.coBorrowerName = pName;

@@ -25,9 +25,10 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 	/// Action run the next time the screen is displayed.
 	/// </summary>
 	private Action action;
-	private int currentIndex;
-	private int pageCount;
-	private int maxLoanAmountCoBorrower;
+	///Destination, amount and duration asked for by an app link; 0 when not given.
+	private int initialDestinationId;
+	private int initialAmount;
+	private int initialDuration;
 	private List<PersonalLoanCategoryEnum> _personalLoanCategories;
 
 	/// <summary>
@@ -65,12 +66,12 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 		this.currentTab = pStep;
 	}
 
-	protected PersonalLoanSimulationPage(PersonalLoanStepEnum pStep, int pCurrentIndex, int pPageCount, int pMaxLoanAmountCoBorrower, IViewPresenter pVC) : base(pVC)
+	protected PersonalLoanSimulationPage(PersonalLoanStepEnum pStep, int pLoanDestinationId, int pLoanAmount, int pLoanDuration, IViewPresenter pVC) : base(pVC)
 	{
 		this.currentTab = pStep;
-		this.currentIndex = pCurrentIndex;
-		this.pageCount = pPageCount;
-		this.maxLoanAmountCoBorrower = pMaxLoanAmountCoBorrower;
+		this.initialDestinationId = pLoanDestinationId;
+		this.initialAmount = pLoanAmount;
+		this.initialDuration = pLoanDuration;
 	}
 
 	public override void Init()
@@ -194,7 +195,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 	/// </summary>
 	private void GoBack ()
 	{
-		smobile.Navigator.Pop(GetDestinationID());
+		smobile.Navigator.Pop(CanReturn());
 	}
 
 	///Clamp and set the loan duration in years.
@@ -256,6 +257,82 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 	protected override void CreateNavigationEvent ()
 	{
 		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePLSimulation, Navigation.Source, null);
+	}
+
+	/// <summary>
+	/// Both simulation tables are prepared; an app link's destination, amount and duration are
+	/// used when they fit, otherwise the defaults of the selected table.
+	/// </summary>
+	private void OnSimulationDataLoaded(wsPLGetLoanSimulationDataIn pRequest, wsPLGetLoanSimulationDataOut pResponse)
+	{
+		responseNewCar = pResponse.newCarSimulationData;
+		responseOtherCars = pResponse.otherCarsSimulationData;
+		responseNewCar.Initialize();
+		responseOtherCars.Initialize();
+		if (Enum.IsDefined(typeof(PersonalLoanCategoryEnum), initialDestinationId) && (PersonalLoanCategoryEnum)initialDestinationId != PersonalLoanCategoryEnum.NONE)
+		{
+			selectedCategory = (PersonalLoanCategoryEnum)initialDestinationId;
+		}
+		currentSimulation = GetCurrentSimulationData();
+		bool linkFits = initialAmount > 0 && initialDuration > 0 && ValidateEffortSituationTestedAndEffortDuration(initialAmount, initialDuration);
+		selectedAmount = linkFits ? initialAmount : currentSimulation.defaultAmount;
+		loanYears = linkFits ? initialDuration : currentSimulation.defaultDuration;
+		currentSimulation.CalculateForAmount(selectedAmount);
+		View.UpdatePickers();
+		TypeValidEffortDuration();
+		SetDataLoaded();
+	}
+
+	/// <summary>
+	/// Reloads the simulation tables, e.g. when the loan step changes.
+	/// </summary>
+	private void GetMoreInfo()
+	{
+		CreateServiceCall<wsPLGetLoanSimulationDataIn, wsPLGetLoanSimulationDataOut>().SetStartAction(smobile.comcore.wsPLGetLoanSimulationData).SetSuccessHandler(OnSimulationDataLoaded).SetBusinessErrorsHandler(ShowFeedback).Start(2);
+	}
+
+	/// <summary>
+	/// Amounts outside the limits of both tables show the table's amount error; otherwise the
+	/// simulation is saved.
+	/// </summary>
+	private void OnContinue(int pAmount)
+	{
+		if (!ValidateEffortSituationTestedAndEffortDuration(pAmount, loanYears))
+		{
+			((IViewPresenter)View).ShowFeedback(false, currentSimulation.GetAmountError());
+			return;
+		}
+		EffortSimulation();
+	}
+
+	/// <summary>
+	/// Saves the chosen destination, amount, duration and its monthly cost (action 1).
+	/// </summary>
+	private void EffortSimulation()
+	{
+		smobile.NavigationDispatcher.LogAction(ActionEventCategoryMap(selectedCategory), null);
+		double monthlyCost = currentSimulation[loanYears - 1].MonthlyCost;
+		CreateServiceCall<wsPLSaveLoanSimulationIn, wsPLSaveLoanSimulationOut>().SetStartAction((ServiceContext pContext, comcore.comcoreResultHandler<wsPLSaveLoanSimulationIn, wsPLSaveLoanSimulationOut> pHandler) => smobile.comcore.wsPLSaveLoanSimulation(pContext, selectedCategory, selectedAmount, loanYears, monthlyCost, pHandler)).SetSuccessHandler(SaveSimulationSuccess).SetBusinessErrorsHandler(ShowFeedback).Start(1);
+	}
+
+	/// <summary>
+	/// Keeps the amount within the table's limits and recomputes the yearly simulations.
+	/// </summary>
+	public void SetAmount(int pAmount)
+	{
+		selectedAmount = Math.Max(currentSimulation.minAmount, Math.Min(currentSimulation.maxAmount, pAmount));
+		currentSimulation.CalculateForAmount(selectedAmount);
+		TypeValidEffortDuration();
+	}
+
+	/// <summary>
+	/// Shows the rate and monthly cost of the selected duration.
+	/// </summary>
+	private void TypeValidEffortDuration()
+	{
+		PPAnnualSimulation simulation = currentSimulation[loanYears - 1];
+		View.UpdateLoanInformation(simulation.Taeg.ToString("0.00"), simulation.MonthlyCost.ToString("0.00"));
+		View.RefreshUI();
 	}
 
 	protected abstract void SaveSimulationSuccess (wsPLSaveLoanSimulationIn pRequest, wsPLSaveLoanSimulationOut pResponse);

@@ -53,6 +53,27 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 	protected PfmBaseScreen () {
 	}
 
+	protected override void PrepareView (LayoutInflater inflater,ViewGroup container) {
+		ScreenView=inflater.Inflate(Layout,container,false);
+		PrepareGoalsSection();
+	}
+
+	/// <summary>
+	/// Finds the views shared by both dashboards; a layout without one of them leaves it null.
+	/// The goals label opens the saving goals.
+	/// </summary>
+	protected virtual void PrepareGoalsSection () {
+		overlayImage=ScreenView.FindViewById<ImageView>(Resource.Id.pfm_overlay);
+		emptyView=ScreenView.FindViewById(Resource.Id.pfm_empty_view);
+		View goals=ScreenView.FindViewById(Resource.Id.goalsTextView);
+		if(goals != null)
+			goals.Click+=OnGoalsClick;
+	}
+
+	protected override void ManageView () {
+		ManageInOutSection();
+	}
+
 	/// <summary>
 	/// When q() returns true the back press is consumed and Enable runs instead of leaving the
 	/// screen.
@@ -97,11 +118,13 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 	/// </summary>
 	public virtual void Enable () {
 		Page.Reset();
-		overlayImage.Visibility=ViewStates.Visible;
+		if(overlayImage != null)
+			overlayImage.Visibility=ViewStates.Visible;
 	}
 	public virtual void Disable () {
-		Page.f();
-		overlayImage.Visibility=ViewStates.Gone;
+		Page.DoReload();
+		if(overlayImage != null)
+			overlayImage.Visibility=ViewStates.Gone;
 	}
 	private void OnAlimentationAccountPicked (AccountPickedArgs ps) {
 		q();
@@ -127,13 +150,62 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 	public void ShowNextMessage () {
 		// The message is selected before Page.h(), so the selection uses the current stage.
 		messagePage.SelectItem(Page.Stage);
-		Page.h();
+		Page.PFM_Refresh();
 	}
 	public void UpdatePFMInformation () {
 		// Safe to call before the message page is set up; it just returns.
 		if(messagePage == null)
 			return;
-		messagePage.a(Page.StateCode);
+		messagePage.SetItems(Page.StateCode);
+	}
+
+	private AccountPickerDialog3 accountsPicker;
+
+	/// <summary>
+	/// Closes the account picker; returns whether one was open.
+	/// </summary>
+	private bool q() {
+		if(accountsPicker == null || !accountsPicker.IsOpen)
+			return false;
+		accountsPicker.Hide();
+		accountsPicker=null;
+		return true;
+	}
+
+	public void ShowSavingAccounts (Account[] accounts) {
+		accountsPicker=new AccountPickerDialog3(Activity,null,null,accounts,OnGoalAccountPicked);
+		accountsPicker.Show();
+	}
+
+	public void ShowSavingAccountsForSave (Account[] savingGoalAccounts) {
+		accountsPicker=new AccountPickerDialog3(Activity,null,null,savingGoalAccounts,OnAlimentationAccountPicked);
+		accountsPicker.Show();
+	}
+
+	/// <summary>
+	/// A goal without an id is a new one, saved on the beneficiary account.
+	/// </summary>
+	public void OpenSavingGoalCreation (Account beneficiary,Account[] debitAccounts) {
+		core2.smobile.Navigator.OpenPFMGoalDetails(null,debitAccounts,new Account[] { beneficiary });
+	}
+
+	public virtual void ReloadData (AccountOrigin origin) {
+		SetDataLoaded();
+	}
+
+	protected virtual void ToggleGoalsSectionEmptyState (bool pEnable) {
+		if(emptyView != null)
+			emptyView.Visibility=pEnable?ViewStates.Visible:ViewStates.Gone;
+	}
+
+	protected virtual void ToggleCatDeactivateEmptyState (bool pEnable) {
+		if(emptyView != null)
+			emptyView.Visibility=pEnable?ViewStates.Visible:ViewStates.Gone;
+	}
+
+	protected virtual void ShowInOutEmptyState () {
+		if(emptyView != null)
+			emptyView.Visibility=ViewStates.Visible;
 	}
 
 	[Serializable]

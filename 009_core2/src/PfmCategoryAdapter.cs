@@ -29,6 +29,16 @@ internal sealed partial class PfmCategoryAdapter:BaseAdapter {
 		return position;
 	}
 
+	/// <summary>
+	/// A row shows the category's label; tapping it reports the category.
+	/// </summary>
+	public override View GetView(int position, View convertView, ViewGroup parent) {
+		View row = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+		row.FindViewById<TextView>(Resource.Id.bodyText).Text = categories[position].category.GetLabel();
+		row.Click += new CategoryClickHandler { owner = this, item = categories[position] }.OnCategoryClicked;
+		return row;
+	}
+
 	private Action<PFMCategoryEnum> categoryClicked;
 	/// <summary>
 	/// Replaces the whole array and redraws the list.

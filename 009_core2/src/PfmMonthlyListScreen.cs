@@ -21,16 +21,16 @@ internal sealed class PfmMonthlyListScreen:BaseFragment {
 	/// The header refresh is posted so it runs after the list has laid out its rows.
 	/// </summary>
 	protected override void RestoreListViewState () {
-		if(uzk != null) {
-			((uzk as ExpandableListView)).Post(RestoreHeader);
-			IListStateful state=uzq;
+		if(lstTransactions != null) {
+			((lstTransactions as ExpandableListView)).Post(RestoreHeader);
+			IListStateful state=saver;
 			if(state == null)
 				return;
-			state.OnRestore((base.uzk));
+			state.OnRestore((base.lstTransactions));
 		}
 	}
 	protected override void BindData () {
-		var elv=uzk as ExpandableListView;
+		var elv=lstTransactions as ExpandableListView;
 		if(elv != null)
 			elv.SetAdapter(adapter);
 		base.BindData();
@@ -53,11 +53,11 @@ internal sealed class PfmMonthlyListScreen:BaseFragment {
 	}
 
 	protected override void OnScroll (object sender,AbsListView.ScrollEventArgs e) {
-		long position=(uzk as ExpandableListView).GetExpandableListPosition(e.FirstVisibleItem);
+		long position=(lstTransactions as ExpandableListView).GetExpandableListPosition(e.FirstVisibleItem);
 		int group=ExpandableListView.GetPackedPositionGroup(position);
 		// The header changes only when the top row's group is different and expanded.
-		if(uzp != group && (uzk as ExpandableListView).IsGroupExpanded(group)) {
-			uzp=group;
+		if(topPos != group && (lstTransactions as ExpandableListView).IsGroupExpanded(group)) {
+			topPos=group;
 			RefreshHeader(group);
 		}
 	}
@@ -65,16 +65,33 @@ internal sealed class PfmMonthlyListScreen:BaseFragment {
 		// Expands the current month's group; FindGroupIndex returns -1 when that month is absent
 		// from the list.
 		this.adapter.SetMonthGroups(monthGroups);
-		((uzk as ExpandableListView)).ExpandGroup(this.adapter.FindGroupIndex(currentMonth));
+		((lstTransactions as ExpandableListView)).ExpandGroup(this.adapter.FindGroupIndex(currentMonth));
 	}
 	internal override void NotifyDataSetChanged () {
 	}
+
+	/// <summary>
+	/// The months are listed by category; the list is built on the first call.
+	/// </summary>
+	internal void Populate (List<PFMCategoriesForMonth> monthGroups) {
+		months=monthGroups;
+		if(adapter == null)
+			adapter=new MonthlyCategoriesAdapter(Activity,months);
+		else
+			adapter.SetMonthGroups(months);
+		loaded=true;
+		BindData();
+	}
+
+	protected override void RefreshHeader (int group) {
+		headerText.Text=DateTimeExtensions.ToMonthYearName(months[group].yearMonth);
+	}
 	private void UpdateHeader () {
-		long position=((uzk as ExpandableListView)).GetExpandableListPosition(((AdapterView)uzk).FirstVisiblePosition);
+		long position=((lstTransactions as ExpandableListView)).GetExpandableListPosition(((AdapterView)lstTransactions).FirstVisiblePosition);
 		RefreshHeader(ExpandableListView.GetPackedPositionGroup(position));
 	}
 	private void RestoreHeader () {
-		long position=((uzk as ExpandableListView)).GetExpandableListPosition(((AdapterView)uzk).FirstVisiblePosition);
+		long position=((lstTransactions as ExpandableListView)).GetExpandableListPosition(((AdapterView)lstTransactions).FirstVisiblePosition);
 		RefreshHeader(ExpandableListView.GetPackedPositionGroup(position));
 	}
 }

@@ -27,7 +27,7 @@ class PfmOverviewPage : TypedSearchPageContainer<MailRequestFlow>, IPfmFilterVie
 	public void ApplyFilteredResults()
 	{
 		// Assumes the comparison page exists; unlike the reload paths there is no null check.
-		comparison.ShowFilteredComparison(Page.Comparison);
+		comparison.UpdateData(Page.Comparison);
 	}
 
 	protected override NavigationEvent GetEvent(SearchPage page)
@@ -43,6 +43,11 @@ class PfmOverviewPage : TypedSearchPageContainer<MailRequestFlow>, IPfmFilterVie
 			return NavigationEvent.invokePFMAnalyze;
 		// Any page not held here maps to no navigation event.
 		return NavigationEvent.none;
+	}
+
+	public void SetCurrentPage(int pIndex)
+	{
+		SetCurrentIndex(pIndex);
 	}
 
 	internal override bool OnPageChanged(SearchPage source, SearchPage target)

@@ -13,6 +13,12 @@ internal partial class PfmOverviewScreen:PfmBaseScreen
 	public PfmOverviewScreen () {
 	}
 
+	protected override void PrepareGoalsSection () {
+		base.PrepareGoalsSection();
+		goalsLabel=ScreenView.FindViewById<TextView>(Resource.Id.pfm_goals_label);
+		goalsIcon=ScreenView.FindViewById<ImageView>(Resource.Id.pfm_goals_icon);
+	}
+
 	/// <summary>
 	/// The in/out section is refreshed after the base reload so it sees the reloaded data.
 	/// </summary>
@@ -30,6 +36,14 @@ internal partial class PfmOverviewScreen:PfmBaseScreen
 	protected override void ToggleCatDeactivateEmptyState(bool pEnable) {
 		base.ToggleCatDeactivateEmptyState(pEnable);
 		goalsIcon.Visibility=goalsLabel.Visibility=pEnable?ViewStates.Gone:ViewStates.Visible;
+	}
+	/// <summary>
+	/// Without incomes or expenses in the overview, the in/out section shows its empty state.
+	/// </summary>
+	protected override void ManageInOutSection() {
+		PFMCategoryOverview overview=Page.Navigation?.categorisationOverview;
+		if(overview == null || ((overview.incomes == null || overview.incomes.Length == 0) && (overview.expenses == null || overview.expenses.Length == 0)))
+			ShowInOutEmptyState();
 	}
 	protected override void ShowInOutEmptyState() {
 		base.ShowInOutEmptyState();

@@ -35,7 +35,7 @@ internal sealed class PhoneCallScreen : SequentialPage<AdvisorPage>, IUiRefresha
         // Spaces and dots are stripped from the advisor number before the callable check.
         var phone = Page.AdvisorInfo.phoneNumber.Replace(" ", "").Replace(".", "");
 
-        if (((AppFlags)core2.smobile.AppSettings).IsCallable(phone))
+        if (core2.smobile.AppSettings.CallPhoneNumber(phone))
         {
             core2.smobile.NavigationDispatcher.LogAction(ActionEvent.callBranch, null);
         }

@@ -4,6 +4,16 @@ class PhoneTypePage : WizardStepScreen<ContactEditScreenBase>, IPhoneTypeView, I
 {
     private ExpandableOptionsPage optionsPage;
 
+    /// <summary>
+    /// The phone types are offered in their order; the first, no type, goes back.
+    /// </summary>
+    public void OpenPhoneTypeChoiceBottomSheet()
+    {
+        PhoneTypeEnum[] types = (PhoneTypeEnum[])System.Enum.GetValues(typeof(PhoneTypeEnum));
+        optionsPage = new ExpandableOptionsPage(Activity, new Android.Widget.ArrayAdapter<string>(Activity, Resource.Layout.list_body_text_item, System.Array.ConvertAll(types, type => type.PhoneTypeLabel())), OnOptionSelected);
+        optionsPage.Show();
+    }
+
     public void ReloadData(AccountOrigin origin)
     {
         ItemAdapter.SetItems(Model.ContactItems);

@@ -38,8 +38,8 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
         if (num != 0)
         {
             int num2;
-            // The outcome of AppFlags.h picks PIN login over forced strong authentication.
-            if (smobile.AppFlags.h())
+            // A configured PIN picks PIN login over forced strong authentication.
+            if (smobile.configStore.HasPinConfigured())
             {
                 num2 = 1;
             }
@@ -69,11 +69,11 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
         CreateServiceCall<wsRemovePINIn, wsRemovePINOut>()
             .SetStartAction(delegate(ServiceContext pContext,
                 comcore.comcoreResultHandler<wsRemovePINIn, wsRemovePINOut> pHandler) { 
-                // The ID is built from AppFlags.g and the fixed value 5001.
-                smobile.comcore.wsRemovePIN(pContext, new ID(smobile.AppFlags.g(), 5001), pHandler);
+                // The ID is built from the stored uid and the fixed value 5001.
+                smobile.comcore.wsRemovePIN(pContext, new ID(smobile.configStore.GetRequiredUid(), 5001), pHandler);
             })
             .SetSuccessHandler(OnPinRemoved)
-            .SetBusinessErrorsHandler()
+            .SetBusinessErrorsHandler(null)
             .Start(2);
     }
 
@@ -82,7 +82,7 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
         ((IViewPresenter) View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(18306)));
         // Clears the local PIN flag only after the server confirms the removal, so a failed call
         // leaves it set.
-        smobile.AppFlags.i(false);
+        smobile.configStore.SetPinConfigured(false);
     }
 
     public void IsNavigationIdle()
@@ -90,7 +90,7 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
         CreateServiceCall<wsBlockConventionIn, wsBlockConventionOut>()
             .SetStartAction(smobile.comcore.wsBlockConvention)
             .SetSuccessHandler(OnConventionBlocked)
-            .SetBusinessErrorsHandler()
+            .SetBusinessErrorsHandler(null)
             .Start(3);
     }
 

@@ -21,11 +21,11 @@ internal sealed partial class PinEntryPage : SequentialPage<PinModal>, IPinSetup
 	/// </summary>
 	static readonly string[] aLabels = new string[]
 	{
-		smobile.Capability.IsAvailable ? TranslationExtensions.Translate(StringTable.GetString(94307), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(94223), Dict.Main),
-		smobile.Capability.IsAvailable ? TranslationExtensions.Translate(StringTable.GetString(94289), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(94332), Dict.Main),
+		smobile.biometricStore.IsAvailable ? TranslationExtensions.Translate(StringTable.GetString(94307), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(94223), Dict.Main),
+		smobile.biometricStore.IsAvailable ? TranslationExtensions.Translate(StringTable.GetString(94289), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(94332), Dict.Main),
 		TranslationExtensions.Translate(StringTable.GetString(94387), Dict.Main),
 		TranslationExtensions.Translate(StringTable.GetString(94336), Dict.Main),
-		smobile.Capability.IsAvailable ? TranslationExtensions.Translate(StringTable.GetString(94451), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(94357), Dict.Main)
+		smobile.biometricStore.IsAvailable ? TranslationExtensions.Translate(StringTable.GetString(94451), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(94357), Dict.Main)
 	};
 
 	/// <summary>
@@ -44,7 +44,7 @@ internal sealed partial class PinEntryPage : SequentialPage<PinModal>, IPinSetup
 	{
 		get
 		{
-			if (!smobile.Capability.IsAvailable)
+			if (!smobile.biometricStore.IsAvailable)
 			{
 				return TranslationExtensions.Translate("ModalSmallPIN_actionTextModifyPIN", Dict.Main);
 			}
@@ -110,6 +110,15 @@ internal sealed partial class PinEntryPage : SequentialPage<PinModal>, IPinSetup
 	protected override void ActionButtonWasPressed()
 	{
 		this.HideKeyboardAndTest();
+	}
+
+	/// <summary>
+	/// The keyboard closes, then the entry is confirmed through an authentication.
+	/// </summary>
+	void HideKeyboardAndTest()
+	{
+		HideKeyboard();
+		Page.AuthenticateThen(true, () => SubmitPINChange(true), true);
 	}
 
 	public void SetPINSuccess()

@@ -8,6 +8,8 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 	private TextView mValue;
 	private TextView mHint;
 	private bool mHasInput;
+	private lu.telvevel.snetmobile.PYQBeneficiaryCardView IconView;
+	private KeypadView.KeypadValue Keypad;
 
 	protected FrameLayout Container {
 		get { return mContainer; }
@@ -41,12 +43,13 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 			return;
 		}
 
-		IconView.SetIcon(Page.Source.IconUrl, Page.Source.WalletName);
+		IconView.SetIcon(Page.Source.Rank, Page.Source.Title);
 	}
 
 	private void BindValueView()
 	{
 		Value = ScreenView.FindViewById<TextView>(2131298696);
+		Keypad = new KeypadView.KeypadValue(Value, 8, null);
 	}
 
 	public void OnClick(View v)
@@ -58,13 +61,13 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 
 		if (char.IsDigit(pressed))
 		{
-			Keypad.AddDigit((int)char.GetNumericValue(pressed));
+			Keypad.HandleInput((int)char.GetNumericValue(pressed));
 		}
 
 		// Backspace is ignored while the page is busy; clear is not.
 		if (v.Id == 2131296675 && !Page.IsBusy)
 		{
-			Keypad.RemoveLastDigit();
+			Keypad.Delete();
 		}
 
 		if (v.Id == 2131296677)
@@ -73,11 +76,12 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 		}
 
 		// The amount is copied to the page after every key so validation sees the current value.
-		Page.EnteredAmount.value = Keypad.GetValue();
+		Page.EnteredAmount.value = Keypad.Value;
 
 		// The options menu is rebuilt only when the action button's visibility no longer matches
 		// the keypad's completeness.
-		if ((Keypad.IsComplete && ActionButtonView.IsVisible) || (!Keypad.IsComplete && !ActionButtonView.IsVisible))
+		bool complete = Keypad.Value > 0;
+		if ((complete && ActionVisible) || (!complete && !ActionVisible))
 		{
 			Activity.InvalidateOptionsMenu();
 		}

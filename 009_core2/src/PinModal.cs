@@ -11,4 +11,19 @@ internal sealed class PinModal : PinSetupScreen, IModalSmall
 	{
 	}
 
+	/// <summary>
+	/// The beneficiary is removed once the user has confirmed with a strong authentication.
+	/// </summary>
+	internal void ApplyAction(string pBenefId)
+	{
+		AuthenticateThen(true, delegate
+		{
+			CreateServiceCall<wsRemoveBeneficiaryIn, wsRemoveBeneficiaryOut>()
+				.SetStartAction((context, handler) => smobile.comcore.wsRemoveBeneficiary(context, new ID(pBenefId, ID.TYPE_BENEFICIARY), handler))
+				.SetSuccessHandler((request, response) => smobile.Navigator.StopChain(true, null))
+				.SetBusinessErrorsHandler(null)
+				.Run();
+		}, true);
+	}
+
 }

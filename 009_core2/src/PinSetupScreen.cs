@@ -18,25 +18,21 @@ class PinSetupScreen : ScreenBase3<IPinSetupView>, IPinSetupController, IScreen,
     {
         pinMode = pMode;
         pinCode = pPin;
-        int contextMode = smobile.AppFlags.UsesVerifyFlow() ? ModeVerify : ModeCreate;
+        int contextMode = smobile.configStore.HasPinConfigured() ? ModeVerify : ModeCreate;
         HasVerifiedContext = !(pinMode == contextMode);
     }
 
     public void AuthenticateThen(bool reqPin, Action doAction, bool cancelable)
     {
-        if (smobile.Authenticator.IsAvailable)
+        if (smobile.biometricStore.IsAvailable)
         {
             if (reqPin)
             {
-                smobile.Authenticator.EnsureStrongAuthentification(View, (bool pauth) => {
-                    doAction();
-                }, pinCode, cancelable);
+                smobile.Navigator.ForceStrongAuthForAction(doAction, null);
             }
             else
             {
-                smobile.Authenticator.ShowPasswordVerificationPanel(View, (bool pauth) => {
-                    doAction();
-                }, cancelable);
+                smobile.Navigator.ShowPinLogin(doAction, AuthenticationSource.App);
             }
         }
     }

@@ -140,7 +140,7 @@ internal partial class PinVerificationScreen2 : ScreenBase3<IPinView2>, ICancell
 		pinFlow.CancelAuth (View);
 		if (pinFlow.IsPending)
 		{
-			this.j (null);
+			this.OnPinVerificationFailed (null);
 		}
 	}
 

@@ -33,8 +33,7 @@ internal class PlaceholderScreen:SequentialPage<RotatorSectionScreen>,IScreenLif
 		public static readonly ScreenClickHandlers Instance=new ScreenClickHandlers();
 
 		internal void OpenFirstPage (object sender,EventArgs e) {
-			// Navigates with the URL returned by ApiUrls.ac().
-			new FirstPageNavigator(core2.smobile.ApiUrls.ac()).a();
+			new FirstPageNavigator(core2.smobile.ApiUrls.GetDocumentationPath()).InvokeNavigation();
 		}
 		internal void OpenSecondPage (object sender,EventArgs e) {
 			new OptInPresenter(new AccountsPage()).InvokeNavigation(false);

@@ -149,6 +149,14 @@ internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoVie
         lAction();
     }
 
+    /// <summary>
+    /// The heatmap legend uses its minimum title while some positions have no performance.
+    /// </summary>
+    public bool UsesMinimumTitle()
+    {
+        return PortfolioData != null && PortfolioData.isPerformanceUnavailableForSomePositions;
+    }
+
     public string GetRotatorSection()
     {
         return StringTable.GetString(15535);

@@ -9,6 +9,8 @@ internal partial class PortfolioPage : TypedSearchPageContainer<SitFinRedirectPa
 
 	bool fabExpanded;
 
+	bool fabBlocked;
+
 	protected string GetAccountName()
 	{
 		// A missing product name becomes an empty string, so callers never get null.
@@ -49,7 +51,7 @@ internal partial class PortfolioPage : TypedSearchPageContainer<SitFinRedirectPa
 	{
 		// Menu item id 1 is the more button; base handling still runs afterwards.
 		if (item.ItemId == 1)
-			MoreButtonWasPressed();
+			OpenInformationModal();
 
 		return base.OnOptionsItemSelected(item);
 	}
@@ -72,6 +74,33 @@ internal partial class PortfolioPage : TypedSearchPageContainer<SitFinRedirectPa
 	void IAccountInfoView.PopulateAccountMetaInformation(bool visible, core2.DataSection[] sections)
 	{
 		contentPage.UpdateContextualView(visible, sections);
+	}
+
+	/// <summary>
+	/// The content page shows its spinner while the portfolio is fetched again.
+	/// </summary>
+	public void StartRefresh()
+	{
+		contentPage?.ShowRefreshing();
+		Page.CanReturn();
+	}
+
+	public void StopRefresh()
+	{
+		contentPage?.HideRefreshing();
+	}
+
+	private void UpdateFab(bool pLoading, bool pEnabled, bool pVisible)
+	{
+		ToggleActionLoader(pLoading, pEnabled, pVisible);
+	}
+
+	private void SetPagerEnabled(bool pEnabled)
+	{
+		if (pEnabled)
+			UnblockSwipe();
+		else
+			BlockSwipe();
 	}
 
 	public void AliasChanged()

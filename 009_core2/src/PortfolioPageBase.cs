@@ -26,6 +26,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     private PositionsAdapter positionsAdapter;
     private AccountInformationView accountInformationView;
     private View tradingActionButton;
+    private ExpandableListView positionsList;
 
     public abstract int Layout { get; }
     public abstract int ContextualMargin { get; }
@@ -64,7 +65,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     {
         // Saves the list scroll state before the base pause so it can be restored when the page
         // comes back.
-        listState?.OnSave(uiq);
+        listState?.OnSave(positionsList);
 
         base.OnPause();
     }
@@ -76,8 +77,18 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     private List<core2.SecurityPositionsGroup> LoadPositionGroups()
     {
         var groups = Portfolio.securities?.ToList();
-        base.b = groups != null;
+        base.IsMarked = groups != null;
         return groups;
+    }
+
+    /// <summary>
+    /// Shows the portfolio's positions, grouped as the server sends them.
+    /// </summary>
+    internal virtual void ManageView(core2.wsGetPortfolioOut data)
+    {
+        Portfolio = data;
+        PositionGroups = LoadPositionGroups();
+        BindAdapter();
     }
 
     protected virtual void BindAdapter()
@@ -89,7 +100,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
             return;
         }
 
-        uiq.SetAdapter(positionsAdapter);
+        positionsList.SetAdapter(positionsAdapter);
     }
 
     internal override void NotifyDataSetChanged()
@@ -100,12 +111,12 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     public void TryRefresh()
     {
         // Refresh is skipped unless the check on the current account passes.
-        if (!l(Container.a.qwq))
+        if (Container.Page.Account == null)
         {
             return;
         }
 
-        Container.a.c();
+        Container.Page.CanRefresh();
     }
 
     private void OnContextualActionClicked(object pSender, EventArgs pEvent)
@@ -115,7 +126,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     private void OpenAccount(core2.Account pAccount)
     {
         CloseContextualView();
-        Container.a.a(pAccount);
+        Container.Page.OpenAccountRedirect(pAccount);
     }
 
     /// <summary>
@@ -145,9 +156,29 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
         }
     }
 
+    public virtual void HideListView()
+    {
+        positionsList.Visibility = ViewStates.Gone;
+        placeholderView.Visibility = ViewStates.Visible;
+    }
+
+    /// <summary>
+    /// Back at the start the header details show again, at the given opacity out of 255.
+    /// </summary>
+    private void ShowHeaderDetails(int alpha)
+    {
+        headerLabelView.Visibility = headerTitleView.Visibility = headerValueView.Visibility = ViewStates.Visible;
+        headerView.Alpha = alpha / 255f;
+    }
+
+    private void FadeHeader(int alpha)
+    {
+        headerView.Alpha = alpha / 255f;
+    }
+
     public virtual void ShowListView()
     {
-        uiq.Visibility = ViewStates.Visible;
+        positionsList.Visibility = ViewStates.Visible;
         placeholderView.Visibility = ViewStates.Gone;
     }
 
@@ -190,7 +221,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     {
         // Group and child positions index straight into the portfolio securities, so the adapter
         // groups must stay in the same order as Portfolio.securities.
-        new SecurityDetailPage(Portfolio.securities[pEvent.GroupPosition].securities[pEvent.ChildPosition], Container.a.qwq, null, new DefaultFilterSink())
+        new SecurityDetailPage(Portfolio.securities[pEvent.GroupPosition].securities[pEvent.ChildPosition], Container.Page.Account, null, new DefaultFilterSink())
             .InvokeNavigation(false);
 
         // Marks the click consumed so the list does not apply its own default handling.
@@ -208,10 +239,10 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
                 this.HideHeaderDetails();
                 break;
             case FlexibleSpaceController.ProgressState.Start:
-                this.v(alpha);
+                this.ShowHeaderDetails(alpha);
                 break;
             case FlexibleSpaceController.ProgressState.End:
-                this.w(alpha);
+                this.FadeHeader(alpha);
                 break;
         }
     }

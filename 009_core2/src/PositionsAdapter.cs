@@ -38,4 +38,15 @@ internal sealed class PositionsAdapter : CategoryAdapterBase
     }
 
     public override int GroupCount => this.Groups.Count;
+
+    /// <summary>
+    /// A position shows its security and valuation.
+    /// </summary>
+    public override Android.Views.View GetChildView(int groupPosition, int childPosition, bool isLastChild, Android.Views.View convertView, Android.Views.ViewGroup parent)
+    {
+        Android.Views.View row = convertView ?? HostActivity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+        core2.SecurityPortfolioDetail position = this.Groups[groupPosition].securities[childPosition];
+        row.FindViewById<Android.Widget.TextView>(Resource.Id.bodyText).Text = position.description + " " + position.valuation?.GetPretty();
+        return row;
+    }
 }

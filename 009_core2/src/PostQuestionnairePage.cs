@@ -208,6 +208,53 @@ internal sealed class PostQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         return true;
         }
     /// <summary>
+    /// A country list opens the country picker; any other list opens its own elements.
+    /// </summary>
+    public override void NavigateTo(OoBaseSelectItem itemClicked)
+        {
+        if (itemClicked.ListType == OoSelectItemListTypeMenu.Country)
+        {
+        smobile.Navigator.OpenOOCountries(itemClicked, UpdateCDUDependentQuestions, new CountryList(countries), false);
+        return;
+        }
+        smobile.Navigator.OpenSelectableElementPicker(itemClicked.SelectableList, UpdateCDUDependentQuestions, false);
+        }
+    public override void OnContinueClick()
+        {
+        if (CurrentQuestion.IsDataValid())
+        {
+        ShowNext();
+        return;
+        }
+        ((IViewPresenter)View).ShowFeedback(false, CurrentQuestion.DataInvalidMessage, null, false);
+        }
+    /// <summary>
+    /// After the last question, or when one question was reviewed, the summary opens.
+    /// </summary>
+    protected override void ShowNext()
+        {
+        if (isSummaryMode || IsLastQuestion)
+        {
+        OpenSummary();
+        return;
+        }
+        CurrentIndex++;
+        View.DisplayQuestion();
+        View.ManageContinueButton();
+        }
+    /// <summary>
+    /// The questions are built again from the survey and the professional data picked so far.
+    /// </summary>
+    public override bool ReloadProposals()
+        {
+        if (field == null)
+        {
+        return false;
+        }
+        Questions = core2.OoPostQuestionnaireHelper.GetPostOnBoardingQuestionnaire(field, countries);
+        return false;
+        }
+    /// <summary>
     /// Función para crear el evento de navegación
     /// </summary>
     protected override void CreateNavigationEvent()

@@ -20,9 +20,9 @@ internal class PracticalToolsPage : ScreenBase3<ToolsScreenModel>, IRotatorConte
     void InitElements()
     {
         Items = new List<PracticalToolItem>();
-        // The shortcut item is added only when shortcuts are enabled, so the list can begin at
+        // The shortcut item (the mail shortcuts) is added only with an active session, so the list can begin at
         // Order 1 and list positions differ from Order values.
-        if (smobile.eventRouter.AreShortcutsEnabled())
+        if (smobile.eventRouter.IsSessionActive())
         {
             Items.Add(new PracticalToolItem
             {

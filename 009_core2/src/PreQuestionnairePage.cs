@@ -183,6 +183,50 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         }
         }
     /// <summary>
+    /// A country list opens the country picker; any other list opens its own elements.
+    /// </summary>
+    public override void NavigateTo(OoBaseSelectItem itemClicked)
+        {
+        if (itemClicked.ListType == OoSelectItemListTypeMenu.Country)
+        {
+        smobile.Navigator.OpenOOCountries(itemClicked, UpdateDependentQuestions, new CountryList(countries), false);
+        return;
+        }
+        smobile.Navigator.OpenSelectableElementPicker(itemClicked.SelectableList, UpdateDependentQuestions, false);
+        }
+    /// <summary>
+    /// The dependent label follows the answer just given; the page is then drawn again.
+    /// </summary>
+    public override bool ReloadProposals()
+        {
+        prepopulate_q2(CurrentQuestion);
+        return false;
+        }
+    /// <summary>
+    /// After the last question, or when one question was reviewed, the summary opens.
+    /// </summary>
+    protected override void ShowNext()
+        {
+        if (isReviewMode || IsLastQuestion)
+        {
+        CanRefresh();
+        return;
+        }
+        CurrentIndex++;
+        DisplayCurrentQuestion();
+        }
+    /// <summary>
+    /// The number is checked against the residence country and the civil title given earlier.
+    /// </summary>
+    private void ValidateNif(string pNif)
+        {
+        CreateServiceCall<rsPublicRequest, rsOperationResultOut>()
+         .SetStartAction((c, rh) => smobile.comcore.rsOoValidateNif(c, _postQ1.OnboardPersInfoTen, _postQ1.OnboardPersInfoTwo, pNif, rh))
+         .SetSuccessHandler(OnNifValidated)
+         .SetBusinessErrorsHandler(null)
+         .Run();
+        }
+    /// <summary>
     /// Metodo para abrir el resumen
     /// </summary>
     internal void CanRefresh()

@@ -67,6 +67,24 @@ internal class PreQuestionnaireSummaryPage : QuestionnaireBase, IQuestionnaireVi
 		View.ManageContinueButton(IsDataValid());
 	}
 
+	/// <summary>
+	/// An editable row opens its question again.
+	/// </summary>
+	public override void DisplayQuestionnaire(int position)
+	{
+		OoSummaryEditElement element = Summary[position] as OoSummaryEditElement;
+		if (element != null)
+			core2.smobile.Navigator.OpenOOPreQuestion(new OoQuestionViewModel(element.Question), false);
+	}
+
+	/// <summary>
+	/// The answers given, the phone number is confirmed next.
+	/// </summary>
+	public override void Continue()
+	{
+		core2.smobile.Navigator.OpenOOCaptcha(Responses.OnboardPersInfoFort.OnboardPersInfoFortPrefix + Responses.OnboardPersInfoFort.OnboardPersInfoFortTelNr, false, false);
+	}
+
 	public override void QuitQuestionnaire()
 	{
 		((IViewPresenter)View).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84132), Dict.Oo), new Action(CanRefresh), (Action)null);

@@ -40,12 +40,27 @@ partial class PreferenceListAdapter : RecyclerView.Adapter
     private Activity activity;
     private System.Action<int> itemClicked;
 
+    public PreferenceListAdapter(Activity pActivity, List<ListItem> pItems, System.Action<int> pItemClicked, CountryPhoneCode[] pCountryPhoneCodes = null)
+    {
+        activity = pActivity;
+        items = pItems ?? new List<ListItem>();
+        itemClicked = pItemClicked;
+        countryPhoneCodes = pCountryPhoneCodes ?? new CountryPhoneCode[0];
+    }
+
     public override int ItemCount => items.Count;
     
     public void SetItems(List<ListItem> pItems)
     {
         items = pItems;
         NotifyDataSetChanged();
+    }
+
+    public void ReloadItems(int[] pPositions, List<ListItem> pItems)
+    {
+        items = pItems;
+        foreach (int position in pPositions)
+            NotifyItemChanged(position);
     }
 
     private bool IsEmptyItem(int i) => items[i] is EmptyItem;
@@ -456,4 +471,234 @@ partial class PreferenceListAdapter : RecyclerView.Adapter
         return position;
     }
 
+
+    private static void SetText(TextView rView, string rText)
+    {
+        if (rView == null) return;
+        rView.Text = rText;
+        rView.Visibility = string.IsNullOrEmpty(rText) ? ViewStates.Gone : ViewStates.Visible;
+    }
+
+    private static void SetImage(ImageView rView, SImages rImage)
+    {
+        if (rView == null) return;
+        if (rImage == SImages.Undefined)
+        {
+            rView.Visibility = ViewStates.Gone;
+            return;
+        }
+        rView.Visibility = ViewStates.Visible;
+        rView.SetImageResource(lu.telvevel.snetmobile.SImagesUtils.GetIdentifier(rImage, rView.Context));
+    }
+
+    /// <summary>
+    /// Click handlers are removed before being added, so a recycled row never holds two.
+    /// </summary>
+    private void SetClick(View rView, int rPosition, EventHandler rHandler)
+    {
+        if (rView == null) return;
+        rView.Tag = rPosition;
+        rView.Click -= rHandler;
+        rView.Click += rHandler;
+    }
+
+    private void BindLinesItem(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as QuoteRowHolder;
+        var item = items[position] as LinesItem;
+        SetText(row.SymbolLabel, item.Title);
+        SetText(row.PriceLabel, string.Join(System.Environment.NewLine, item.Lines));
+        SetClick(holder.ItemView, position, OnLinesItemClicked);
+    }
+
+    private void OnLinesItemClicked(object rSender, EventArgs rE) => ItemAt<LinesItem>(rSender).Callback?.Invoke();
+
+    private void BindTitledItem(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as IconTextRowHolder;
+        var item = items[position] as TitledItem;
+        SetText(row.TitleLabel, item.Title);
+        SetClick(row.Container ?? holder.ItemView, position, OnItemClicked);
+    }
+
+    private void BindPhoneNumberItem(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as OrderFormRowHolder;
+        var item = items[position] as PhoneNumberFormData;
+        SetText(row.LabelText, item.Subtitle);
+        SetImage(row.LeftIcon, item.Images);
+        if (row.ValueInput != null)
+        {
+            row.ValueInput.Tag = position;
+            row.ValueInput.Text = item.Detail;
+        }
+        if (row.TypeSpinner != null)
+        {
+            row.TypeSpinner.Tag = position;
+            row.TypeSpinner.ItemSelected -= OnCountryCodeSelected;
+            row.TypeSpinner.Adapter = new CountryPhoneCodeAdapter(activity, 17367048 /* android.R.layout.simple_spinner_item */, countryPhoneCodes);
+            int selected = Array.FindIndex(countryPhoneCodes, c => c.dialingCode == item.Prefix);
+            if (selected >= 0) row.TypeSpinner.SetSelection(selected);
+            row.TypeSpinner.ItemSelected += OnCountryCodeSelected;
+        }
+        SetClick(row.RightIcon, position, OnPhoneSubmitClicked);
+    }
+
+    private void BindIdItem(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as ContentViewHolder;
+        var item = items[position] as IdItem;
+        SetText(row.LabelText, item.Subtitle);
+        if (row.InputField != null) row.InputField.Text = item.Detail;
+        SetImage(row.ClearIcon, item.Image);
+        SetClick(row.Container ?? holder.ItemView, position, OnIdItemClicked);
+    }
+
+    private void BindLabeledItem(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as IconLabelRowHolder;
+        var item = items[position] as LabeledItem;
+        SetText(row.TitleLabel, item.Label);
+        SetText(row.ValueLabel, item.Hint);
+        SetClick(row.Container ?? holder.ItemView, position, OnItemClicked);
+    }
+
+    private void BindImageActionItem(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as InputRowHolder;
+        var item = items[position] as ImageActionItem2;
+        SetText(row.LabelText, item.Subtitle);
+        SetImage(row.ClearIcon, item.Image);
+        if (row.InputField != null)
+        {
+            row.InputField.AfterTextChanged -= OnAfterTextChanged;
+            row.InputField.Tag = position;
+            row.InputField.Text = item.Detail;
+            row.InputField.AfterTextChanged += OnAfterTextChanged;
+        }
+        if (item.Callback != null) SetClick(row.Container ?? holder.ItemView, position, OnImageActionClicked);
+    }
+
+    private void OnImageActionClicked(object rSender, EventArgs rE) => ItemAt<ImageActionItem2>(rSender).Callback?.Invoke();
+
+    private void BindAccountAddressData(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as TitleValueRowHolder;
+        var item = items[position] as AccountAddressData;
+        SetText(row.TitleLabel, item.Caption);
+        var lines = new List<string>();
+        foreach (var part in new[] { item.Description, item.Street, item.City, item.Country })
+        {
+            if (!string.IsNullOrEmpty(part)) lines.Add(part);
+        }
+        SetText(row.ValueLabel, string.Join(System.Environment.NewLine, lines));
+        if (holder.ItemView is CompoundButton toggle)
+        {
+            toggle.CheckedChange -= OnAddressCheckedChanged;
+            toggle.Tag = position;
+            toggle.Checked = item.IsToggleChecked;
+            toggle.CheckedChange += OnAddressCheckedChanged;
+        }
+    }
+
+    private void BindToggleItem(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as SubtitleRowHolder;
+        var item = items[position] as ToggleItem;
+        SetText(row.TitleLabel, item.Caption);
+        SetText(row.SubtitleLabel, item.Description);
+        BindToggle(holder.ItemView, position, item);
+    }
+
+    private void BindToggleItemDefault(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as ThumbnailRowHolder;
+        var item = items[position] as ToggleItemDefault;
+        SetText(row.TitleLabel, item.Caption);
+        SetText(row.SubtitleLabel, item.Description);
+        BindToggle(row.Container ?? holder.ItemView, position, item);
+    }
+
+    /// <summary>
+    /// The row's switch is the first CompoundButton found in it.
+    /// </summary>
+    private void BindToggle(View rRow, int position, ToggleItem item)
+    {
+        var toggle = FindCompoundButton(rRow);
+        if (toggle == null) return;
+        toggle.CheckedChange -= OnToggleCheckedChanged;
+        toggle.Tag = position;
+        toggle.Checked = item.IsToggleChecked;
+        toggle.CheckedChange += OnToggleCheckedChanged;
+    }
+
+    private static CompoundButton FindCompoundButton(View rView)
+    {
+        if (rView is CompoundButton button) return button;
+        if (rView is ViewGroup group)
+        {
+            for (int i = 0; i < group.ChildCount; i++)
+            {
+                var found = FindCompoundButton(group.GetChildAt(i));
+                if (found != null) return found;
+            }
+        }
+        return null;
+    }
+
+    private void BindImageActionData(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as IconLabelViewHolder;
+        var item = items[position] as ImageActionData;
+        SetText(row.Label, item.Label);
+        SetImage(row.Icon, item.Images);
+        SetClick(holder.ItemView, position, OnImageActionDataClicked);
+    }
+
+    private void BindExtendedImageActionData(RecyclerView.ViewHolder holder, int position)
+    {
+        BindImageActionData(holder, position);
+        var row = holder as IconLabelDetailViewHolder;
+        var item = items[position] as ExtendedImageActionData;
+        SetText(row.Subtitle, item.Description);
+        SetImage(row.Badge, item.ExtraImages);
+    }
+
+    private void OnImageActionDataClicked(object rSender, EventArgs rE) => ItemAt<ImageActionData>(rSender).OnSelected?.Invoke();
+
+    private void BindSignatureImage(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as ImageRowViewHolder;
+        var item = items[position] as SignatureImageData;
+        if (row.LeftImage != null && item.SignatureBytes != null && item.SignatureBytes.Length > 0)
+        {
+            row.LeftImage.SetImageBitmap(Android.Graphics.BitmapFactory.DecodeByteArray(item.SignatureBytes, 0, item.SignatureBytes.Length));
+        }
+        SetImage(row.RightImage, item.Images);
+        SetClick(holder.ItemView, position, OnSignatureClicked);
+    }
+
+    private void OnSignatureClicked(object rSender, EventArgs rE) => ItemAt<SignatureImageData>(rSender).OnCompleted?.Invoke();
+
+    /// <summary>
+    /// The item of the row whose view sent the event; the view's Tag holds its position.
+    /// </summary>
+    private T ItemAt<T>(object rSender) where T : ListItem => items[int.Parse((rSender as View).Tag.ToString())] as T;
+
+    private void BindDateItem(RecyclerView.ViewHolder holder, int position)
+    {
+        var row = holder as SectionRowHolder;
+        var item = items[position] as DateItem;
+        SetText(row.TitleLabel, item.Title);
+        SetText(row.ValueLabel, item.StartDate.ToShortDateString());
+        SetClick(row.Container ?? holder.ItemView, position, OnDateItemClicked);
+    }
+
+    private void OnDateItemClicked(object rSender, EventArgs rE)
+    {
+        int tag = int.Parse((rSender as View).Tag.ToString());
+        var item = items[tag] as DateItem;
+        var dialog = new Android.App.DatePickerDialog(activity, (s, e) => SetDate(tag, e.Date), item.StartDate.Year, item.StartDate.Month - 1, item.StartDate.Day);
+        dialog.Show();
+    }
 }

@@ -253,6 +253,27 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 		smobile.comcore.wsVPOGetProductCard(context, this.orderData, handler);
 	}
 
+	/// <summary>
+	/// Adds one card group: its header row, then one row per card, marked available when the card
+	/// is already added.
+	/// </summary>
+	private void AddCards(VPOProductCard[] cards, string header)
+	{
+		this.StateCode.Add(new HeaderItem
+		{
+			Header = header
+		});
+		foreach (VPOProductCard card in cards)
+		{
+			this.StateCode.Add(new ProductCardDataItem
+			{
+				CardType = card.cardType,
+				IsAvailable = card.isAdded,
+				OnAction = this.OpenConfiguration
+			});
+		}
+	}
+
 	private void AddHeader(string header)
 	{
 		this.UserActions.Add(new HeaderItem

@@ -14,6 +14,13 @@ internal class ProductListAdapter : ExpandableListAdapterBase {
 	PFMProduct[] _services;
 	List<Account> _accounts;
 
+	public ProductListAdapter(Activity context, PFMProduct[] services, List<Account> accounts) : base(context)
+	{
+		_context = context;
+		_services = services ?? new PFMProduct[0];
+		_accounts = accounts;
+	}
+
 	public override int GroupCount{ 
 		get {
 			return 1; 
@@ -34,6 +41,17 @@ internal class ProductListAdapter : ExpandableListAdapterBase {
 	public override string GetGroupHeader (int groupPosition)
 	{
 		return TranslationExtensions.Translate (StringTable.GetString (79051), Dict.Main);
+	}
+
+	/// <summary>
+	/// One row per product, showing its label.
+	/// </summary>
+	public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+	{
+		if (convertView == null)
+			convertView = _context.LayoutInflater.Inflate(Resource.Layout.product_list_item, null);
+		convertView.FindViewById<Android.Widget.TextView>(Resource.Id.lblServiceName).Text = GetChild(groupPosition, childPosition).label;
+		return convertView;
 	}
 
 	/// <summary>

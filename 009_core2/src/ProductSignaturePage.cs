@@ -59,14 +59,27 @@ internal partial class ProductSignaturePage : SignaturePageBase, hg, dw, IScreen
         base.Init();
         // A transport error is sent through the business-error path with null, so it shows the
         // generic message and closes the screen.
-        CreateServiceCall<wsOOBGetProductToSignIn, wsOOBGetProductToSignOut>().SetStartAction(smobile.comcore.wsOOBGetProductToSign).SetSuccessHandler(a).SetErrorHandler(delegate (string message)
+        CreateServiceCall<wsOOBGetProductToSignIn, wsOOBGetProductToSignOut>().SetStartAction(smobile.comcore.wsOOBGetProductToSign).SetSuccessHandler(OnProductToSignLoaded).SetErrorHandler(delegate (string message)
         {
             ShowServiceError(null);
         }, false).SetBusinessErrorsHandler(ShowServiceError).Run();
     }
+    /// <summary>
+    /// Keeps the documents to sign; a signature is pending while any of them is unsigned.
+    /// </summary>
+    private void OnProductToSignLoaded(wsOOBGetProductToSignIn request, wsOOBGetProductToSignOut response)
+    {
+        SignatureItems = new List<OOBSignaturePDF>(response.pdfs ?? new OOBSignaturePDF[0]);
+        HasPendingSignature = SignatureItems.Any((OOBSignaturePDF pdf) => !pdf.pdfIsSigned);
+        SetDataLoaded();
+    }
+    private void OnSignedDocumentSet(wsOOBSetSignedDocumentIn request, wsOOBSetSignedDocumentOut response)
+    {
+        View.UpdateDocumentSignatureStatus();
+    }
     public bool CanSignPdf(OOBSignaturePDF pdf)
     {
-        return r(pdf.pdfId, View);
+        return InvokeDocument(pdf.pdfId, View);
     }
     public override void Exit()
     {
@@ -79,7 +92,7 @@ internal partial class ProductSignaturePage : SignaturePageBase, hg, dw, IScreen
     private void SubmitSignedDocument()
     {
         // Runs under step 11, SignedDocumentStep in the base class.
-        CreateServiceCall<wsOOBSetSignedDocumentIn, wsOOBSetSignedDocumentOut>().SetStartAction(smobile.comcore.wsOOBSetSignedDocument).SetSuccessHandler(e).SetBusinessErrorsHandler(ShowServiceError).Start(11);
+        CreateServiceCall<wsOOBSetSignedDocumentIn, wsOOBSetSignedDocumentOut>().SetStartAction(smobile.comcore.wsOOBSetSignedDocument).SetSuccessHandler(OnSignedDocumentSet).SetBusinessErrorsHandler(ShowServiceError).Start(11);
     }
     protected override void ExitSignatureController()
     {

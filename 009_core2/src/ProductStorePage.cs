@@ -92,6 +92,62 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 		this.LoadStoreItemStatus();
 	}
 
+	public override bool BindData(core2.wsVPOGetOrdersIn pRequest, core2.wsVPOGetOrdersOut pResponse)
+	{
+		ordersOut = pResponse;
+		return true;
+	}
+
+	/// <summary>
+	/// The product list is built once the item flags are known.
+	/// </summary>
+	private void OnStoreItemStatusLoaded(core2.wsGetStoreItemStatusIn request, core2.wsGetStoreItemStatusOut response)
+	{
+		storeItems = response.StoreItems ?? new core2.StoreItem[0];
+		GetProductList();
+		SetDataLoaded();
+	}
+
+	private void OnSPensionApplicationStarted(core2.wsSPensionStartApplicationIn request, core2.wsSPensionStartApplicationOut response)
+	{
+		core2.smobile.Navigator.OpenSPensionSimulator(false);
+	}
+
+	/// <summary>
+	/// Headers open nothing. Each product type starts its own flow; the Cedies entry is the UNKNOWN
+	/// one carrying the Cedies action code.
+	/// </summary>
+	internal void OpenProduct(RecordBase product)
+	{
+		ProductDetails details = product as ProductDetails;
+		if (details == null)
+		{
+			return;
+		}
+		selectedProduct = product;
+		switch (details.ProductType)
+		{
+		case core2.VPOProductTypeEnum.PERSONAL_LOAN:
+			this.RedirectToPersonalLoanStep();
+			break;
+		case core2.VPOProductTypeEnum.SPENSION:
+			this.StartSPensionApplication();
+			break;
+		case core2.VPOProductTypeEnum.SPEEDINVEST:
+			core2.smobile.Navigator.OpenSpeedInvestOnBoarding(new RedirectionState(core2.InvokationSource.store, core2.RedirectionTarget.none, null));
+			break;
+		case core2.VPOProductTypeEnum.UNKNOWN:
+			if (details.Code == core2.CediesPresentation.CediesStoreAction)
+			{
+				this.StartCediesApplication();
+			}
+			break;
+		default:
+			core2.smobile.Navigator.BuildPackageSubscriptionProcess(details.ProductType).InvokeNavigation(false);
+			break;
+		}
+	}
+
 	public void IsNavigationIdle()
 	{
 		switch (base.Navigation.Target)
@@ -323,7 +379,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 	{
 		((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(57985), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(58004), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(58084), core2.Dict.Main), delegate
 		{
-			core2.smobile.Navigator.OpenSPensionContractSynthesis(back: false);
+			core2.smobile.Navigator.OpenSPensionContractSynthesis(false);
 		}, null);
 	}
 
@@ -372,7 +428,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 
 	private void OnCediesApplicationStarted(core2.wsCediesStartApplicationIn request, core2.wsCediesStartApplicationOut response)
 	{
-		core2.smobile.Navigator.OpenCediesPublicity(response, back: false);
+		core2.smobile.Navigator.OpenCediesPublicity(response, false);
 	}
 
 	/// <summary>
@@ -467,7 +523,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 	/// </summary>
 	public void OpenRacineCheck()
 	{
-		core2.smobile.Navigator.RequestAuthentication(new AuthenticationRequest
+		core2.smobile.Navigator.Authenticate(new AuthenticationRequest
 		{
 			OnSuccess = OnAuthenticated,
 			OnFailure = delegate

@@ -26,12 +26,17 @@ class ProductStorePage2 : TypedSearchPageContainer<ProductStorePage>, IPageView,
 	{
 	}
 
+	public void ReloadData(AccountOrigin origin)
+	{
+		Page.GetProductList();
+	}
+
 	/// <summary>
 	/// While navigation is locked, the back press is reported as handled.
 	/// </summary>
 	internal override bool BackButtonWasPressed()
 	{
-		return IsNavigationLocked;
+		return IsBlocked;
 	}
 
 	protected override NavigationEvent GetEvent(SearchPage page)
@@ -44,7 +49,7 @@ class ProductStorePage2 : TypedSearchPageContainer<ProductStorePage>, IPageView,
 	/// </summary>
 	internal override bool OnPageChanged(SearchPage source, SearchPage target)
 	{
-		SetDisplayMode(DisplayMode.Rejected, target.Title, true);
+		SetHeader(DisplayMode.Rejected, target.Title, true);
 		return true;
 	}
 }

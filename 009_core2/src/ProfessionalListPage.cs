@@ -115,6 +115,23 @@ internal sealed class ProfessionalListPage : ScreenBase3<IFilteredResultsView>, 
 		smobile.Navigator.OpenNewMessage(TranslationExtensions.Translate(StringTable.GetString(35114), Dict.Main), string.Empty, string.Empty, CanReturn());
 	}
 
+	public void Search(string pName)
+	{
+		ProfessionalSearchRequest request = new ProfessionalSearchRequest { SearchName = pName, Owner = this };
+		CreateServiceCall<wsCDUProfessionalDataSearchIn, wsCDUProfessionalDataSearchOut>()
+			.SetStartAction(request.SearchProfessionalData)
+			.SetSuccessHandler(OnSearchResult)
+			.SetBusinessErrorsHandler(null)
+			.Start(DefaultLevel);
+	}
+
+	private void OnSearchResult(wsCDUProfessionalDataSearchIn pRequest, wsCDUProfessionalDataSearchOut pResponse)
+	{
+		Navigation = false;
+		Elements = new GeneralIndex(pResponse.professionalDataList ?? new CDUElement[0]);
+		View.PopulateFilteredResults();
+	}
+
 	protected override void CreateNavigationEvent()
 	{
 	}

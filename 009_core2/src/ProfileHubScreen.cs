@@ -24,10 +24,55 @@ internal partial class ProfileHubScreen : SequentialPage<ProfileMenuPage>, INifV
 	{
 	}
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(ContentLayoutId, container, false);
+		itemRecycler = ScreenView.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.profile_items);
+		itemRecycler.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(Context));
+		itemRecycler.SetAdapter(new PreferenceListAdapter(Activity, base.Page.Items, OnRowClicked));
+		revueLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.profile_revue_layout);
+		revueButton = ScreenView.FindViewById<Button>(Resource.Id.profile_revue_button);
+		revueButton.Click += OnRevueClicked;
+		documentPicker = new DocumentPicker(this, StartActivityForResult, StartActivityForResult);
+	}
+
+	/// <summary>
+	/// A row carries the item number NavigateTo expects; rows without one open nothing.
+	/// </summary>
+	private void OnRowClicked(int position)
+	{
+		if (base.Page.Items[position] is TaggedItem row && row.Number > 0)
+		{
+			OnItemSelected(row.Number);
+		}
+	}
+
+	public void PresentNifInformation()
+	{
+		ReloadData(AccountOrigin.Manual);
+	}
+
+	/// <summary>
+	/// The options are the page's titles (Navigation); the third, deleting the picture, is there
+	/// only while a picture is held.
+	/// </summary>
+	public void ShowImageSelectionBottomSheet()
+	{
+		new AlertDialog.Builder(Activity).SetItems(base.Page.Navigation.ToArray(), (sender, e) => OnPictureOptionSelected(e.Which)).Show();
+	}
+
+	/// <summary>
+	/// The previewed picture is saved as the profile picture.
+	/// </summary>
+	private void ShowPreview(Bitmap pBitmap, byte[] pPicture)
+	{
+		base.Page.SaveProfilePicture(pPicture);
+	}
+
 	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
 	{
 		// The first menu item is captured before the base call runs.
-		OptionsItem = menu.GetItem(0);
+		ActionMenuItem = menu.GetItem(0);
 		base.OnCreateOptionsMenu(menu, inflater);
 	}
 
@@ -72,12 +117,12 @@ internal partial class ProfileHubScreen : SequentialPage<ProfileMenuPage>, INifV
 		{
 			imageUri = FileExtensions.ToContentUri(documentPicker.SelectedFile);
 		}
-		new ImageLoadRequest(new ImagePreviewScreen(), imageUri, new Action<Bitmap, byte[]>(ShowPreview)).Execute(core2.smobile.AppSettings.CurrentContext, null);
+		new ImageLoadRequest(new ImagePreviewScreen(), imageUri, new Action<Bitmap, byte[]>(ShowPreview)).InvokeNavigation(false);
 	}
 
 	internal override bool BackButtonWasPressed()
 	{
-		return ConfirmBack();
+		return base.BackButtonWasPressed();
 	}
 
 	public void EnableRevue(bool pEnable)

@@ -16,6 +16,22 @@ internal sealed class ProfileMenuPage : DashboardScreenBase
 	}
 
 	/// <summary>
+	/// The picture is kept for the session once saved, and its listeners redraw with it. It runs as
+	/// the picture action (2), like the deletion.
+	/// </summary>
+	public void SaveProfilePicture(byte[] pPicture)
+	{
+		CreateServiceCall<core2.wsCDUSaveProfilePictureIn, core2.wsCDUSaveProfilePictureOut>().SetStartAction(delegate (core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsCDUSaveProfilePictureIn, core2.wsCDUSaveProfilePictureOut> pHandler)
+		{
+			core2.smobile.comcore.wsCDUSaveProfilePicture(pContext, core2.CDUTypeOperationEnum.VALIDATING, pPicture, pHandler);
+		}).SetSuccessHandler(delegate
+		{
+			core2.smobile.eventRouter.rawData = pPicture;
+			core2.smobile.DispatchEvent(new ContinueRequestedEvent());
+		}).SetBusinessErrorsHandler(null).Start(DeletePictureRequest);
+	}
+
+	/// <summary>
 	/// Items 1 to 6 open the profile sections; item 2 shows only a system alert and stays on this
 	/// page.
 	/// </summary>

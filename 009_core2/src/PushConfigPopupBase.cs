@@ -39,7 +39,16 @@ internal abstract partial class PushConfigPopupBase : ImpressionLimitedAction<Pu
 		// The impression is counted before showing, and MaxImpressions is 1, so the popup shows at
 		// most once per counter key.
 		RecordImpression();
-		TriggerEvent.Item.ShowInformativePopup(new EditableAlertModel(PushConfigDescription, a, b));
+		TriggerEvent.Item.ShowInformativePopup(new EditableAlertModel(PushConfigDescription, ConfigurePush, ExecuteCallbackOnCancel));
+	}
+
+	/// <summary>
+	/// Accepting turns the push on for this popup's setting, then lets the caller go on.
+	/// </summary>
+	private void ConfigurePush()
+	{
+		core2.smobile.MobileAppSession.EnablePush(PushConfigKey);
+		ExecuteCallbackOnCancel();
 	}
 
 	private void ExecuteCallbackOnCancel()

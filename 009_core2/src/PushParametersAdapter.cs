@@ -16,6 +16,19 @@ internal sealed class PushParametersAdapter : BaseAdapter, CompoundButton.IOnChe
 
 	private readonly System.Action<PushParameter, bool> _cb;
 
+	public PushParametersAdapter(Android.App.Activity context, PushParameter[] settings, System.Action<PushParameter, bool> onChanged)
+	{
+		_context = context;
+		_settingValues = settings;
+		_cb = onChanged;
+	}
+
+	public void SetItems(PushParameter[] settings)
+	{
+		SettingValues = settings;
+		NotifyDataSetChanged();
+	}
+
 	private PushParameter[] SettingValues
 	{
 		get { return _settingValues; }
@@ -51,6 +64,34 @@ internal sealed class PushParametersAdapter : BaseAdapter, CompoundButton.IOnChe
 		// The holder is stored in the tag so the next recycle of this view can find it.
 		parent.Tag = settingCellView;
 		return parent;
+	}
+
+	/// <summary>
+	/// The switch carries the row position in its tag, so OnCheckedChanged finds its parameter.
+	/// </summary>
+	public override View GetView(int position, View convertView, ViewGroup parent)
+	{
+		PushParameter setting = SettingValues[position];
+		View view = GetCellView(convertView, setting);
+		((ItemViewHolder2)view.Tag).Bind(setting);
+		CompoundButton toggle = view.FindViewById<CompoundButton>(Resource.Id.push_row_switch);
+		toggle.SetOnCheckedChangeListener(null);
+		toggle.Tag = position;
+		toggle.Checked = setting.enabled;
+		toggle.SetOnCheckedChangeListener(this);
+		return view;
+	}
+
+	/// <summary>
+	/// The new state is stored on the parameter before the callback runs; the row is redrawn so
+	/// its slider follows the switch.
+	/// </summary>
+	public void OnCheckedChanged(CompoundButton buttonView, bool isChecked)
+	{
+		PushParameter setting = SettingValues[int.Parse(buttonView.Tag.ToString())];
+		setting.enabled = isChecked;
+		_cb?.Invoke(setting, true);
+		NotifyDataSetChanged();
 	}
 
 	public override int Count => (SettingValues == null) ? 0 : SettingValues.Length;

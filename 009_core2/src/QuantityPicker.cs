@@ -12,7 +12,7 @@ class QuantityPicker : ScreenBase3<IEstimationView>, ISecurityQuantityInput, ISc
 
     public string Title { get; private set; }
 
-    public string Instruction => OrderTypeExtensions.IsBuy(Direction) ? Dict.Buy22 : Dict.Sell18;
+    public string Instruction => OrderTypeExtensions.IsBuy(Direction) ? DictKeys.Buy22 : DictKeys.Sell18;
 
     public double Quantity { get; private set; }
 

@@ -1,7 +1,7 @@
 using Android.Views;
 using Android.Widget;
 
-internal partial class QuestionProposalSection : TypedGroupHost<bqp>
+internal partial class QuestionProposalSection : TypedGroupHost<QuestionnaireHost>
 {
 	private Android.Support.V7.Widget.RecyclerView recyclerView;
 
@@ -15,7 +15,7 @@ internal partial class QuestionProposalSection : TypedGroupHost<bqp>
 		{
 			// The alpha is adjusted only while this section's stack index differs from the current
 			// one on the owning host.
-			return this.stackIndex != base.a.a.ssy;
+			return this.stackIndex != Container.Page.CurrentIndex;
 		}
 	}
 
@@ -36,18 +36,18 @@ internal partial class QuestionProposalSection : TypedGroupHost<bqp>
 	/// </summary>
 	private void RefreshProposals()
 	{
-		base.a.a.ReloadProposals();
-		base.a.ManageContinueButton();
+		Container.Page.ReloadProposals();
+		Container.ManageContinueButton();
 	}
 
 	internal override void NotifyDataSetChanged()
 	{
-		this.wcq.NotifyDataSetChanged();
+		this.recyclerView.GetAdapter().NotifyDataSetChanged();
 	}
 
 	public void NavigateToItem(core2.OoBaseSelectItem selectItem)
 	{
-		base.a.NavigateTo(selectItem);
+		Container.Page.NavigateTo(selectItem);
 	}
 
 	public void PopPage()

@@ -7,20 +7,20 @@ internal class QuestionnaireWebFragment : SequentialPage<CgoAcceptancePage>, Acc
     private WebView webView;
 
     /// <summary>
-    /// ac is set only when z is true at view creation. OnPageLoaded clears it once the page
-    /// finishes loading.
+    /// The screen shows as loading from view creation when it has a web page; OnPageLoaded clears
+    /// it once the page finishes loading.
     /// </summary>
     public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
     {
         View view = base.OnCreateView(inflater, container, savedInstanceState);
-        if (z)
-            ac = true;
+        if (webView != null)
+            IsLoading = true;
         return view;
     }
 
     private void OnPageLoaded()
     {
-        ac = false;
+        IsLoading = false;
         SetActionButton(Page.ConsentSubtitle, true, true);
     }
 

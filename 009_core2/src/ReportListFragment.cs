@@ -7,6 +7,19 @@ internal sealed class ReportListFragment : SequentialPage<WorkflowOptionsScreen>
     private PairListAdapter mAdapter;
     private StringPairList mItems = new StringPairList();
 
+    /// <summary>
+    /// One row per option, with the subtitle of the same index when there is one.
+    /// </summary>
+    protected override void ManageData()
+    {
+        mItems = new StringPairList();
+        string[] subtitles = Page.Subtitles;
+        for (int i = 0; i < Page.options.Length; i++)
+        {
+            mItems.AddPair(Page.options[i], subtitles != null && i < subtitles.Length ? subtitles[i] : null);
+        }
+    }
+
     public override void BlockForAction(int pAction)
     {
         if (pAction != 1)
@@ -19,12 +32,12 @@ internal sealed class ReportListFragment : SequentialPage<WorkflowOptionsScreen>
     public override void UnblockForAction(int pAction, bool pSuccess = true)
     {
         // Only action 1 drives this screen's loader; on unblock the base always gets success, and
-        // a failure is only passed on through n.
+        // a failure leaves the button enabled.
         if (pAction != 1)
             return;
 
         base.UnblockForAction(pAction, true);
-        n(false, !pSuccess, false);
+        ToggleActionLoader(false, !pSuccess, false);
     }
 
     internal override bool BackButtonWasPressed()

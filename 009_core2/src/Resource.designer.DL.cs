@@ -16,6 +16,21 @@ public partial class Resource {
 	}
 
 	public partial class Id {
+		public const int worst_side = 0x7f09509f;
+		public const int best_side = 0x7f09509e;
+		public const int unread_marker = 0x7f09509d;
+		public const int mark_all_read_button = 0x7f09509c;
+		public const int refresh_button = 0x7f09509b;
+		public const int filter_button = 0x7f09509a;
+		public const int load_button = 0x7f095099;
+		public const int footer_view = 0x7f095098;
+		public const int documents_list = 0x7f095097;
+		public const int empty_label = 0x7f095096;
+		public const int empty_image = 0x7f095095;
+		public const int empty_layout = 0x7f095094;
+		public const int header_view = 0x7f095093;
+		public const int header_layout = 0x7f095092;
+		public const int content_web_view = 0x7f095091;
 		public const int account_label = 0x7f095032;
 		public const int account_name = 0x7f09507d;
 		public const int accounts_list = 0x7f095033;
@@ -146,6 +161,10 @@ public partial class Resource {
 		public const int non_affected_amount = 0x7f095078;
 		public const int offer_config_divider = 0x7f09503e;
 		public const int open_button = 0x7f09503f;
+		public const int order_limit_input = 0x7f09508d;
+		public const int order_type_limit = 0x7f09508f;
+		public const int order_type_market = 0x7f09508e;
+		public const int order_type_stop_limit = 0x7f095090;
 		public const int pin_input = 0x7f095054;
 		public const int price_label = 0x7f09501b;
 		public const int primary_label = 0x7f09501c;
@@ -193,6 +212,8 @@ public partial class Resource {
 	}
 
 	public partial class Layout {
+		public const int heatmap_page = 0x7f0c5021;
+		public const int document_row = 0x7f0c5020;
 		public const int account_picker_item = 0x7f0c501c;
 		public const int barcode_scanner = 0x7f0c5011;
 		public const int bn_astherelate = 0x7f0c5002;
@@ -266,6 +287,7 @@ public partial class Resource {
 		public const int list_item_choose_country = 0x7f0c500d;
 		public const int lottie_action_screen = 0x7f0c501d;
 		public const int order_quantity = 0x7f0c5019;
+		public const int order_type_page = 0x7f0c501f;
 		public const int pair_item_row = 0x7f0c5013;
 		public const int savings_challenge_dialog_actions_bar = 0x7f0c500e;
 		public const int savings_challenge_dialog_content = 0x7f0c500f;

@@ -75,6 +75,38 @@ public partial class Resource {
 		public const int summary_title = 0x7f09601d;
 		public const int summary_subtitle = 0x7f09601e;
 		public const int summary_slider = 0x7f096020;
+		public const int loan_content = 0x7f096021;
+		public const int loan_title = 0x7f096022;
+		public const int loan_objects = 0x7f096023;
+		public const int loan_amount_panel = 0x7f096024;
+		public const int loan_amount = 0x7f096025;
+		public const int loan_amount_picker = 0x7f096026;
+		public const int loan_duration = 0x7f096027;
+		public const int loan_years_picker = 0x7f096028;
+		public const int loan_monthly = 0x7f096029;
+		public const int loan_info_panel = 0x7f09602a;
+		public const int loan_info = 0x7f09602b;
+		public const int loan_next = 0x7f09602c;
+		public const int loan_continue = 0x7f09602d;
+		public const int loan_overlay = 0x7f09602e;
+		public const int loan_details_table = 0x7f09602f;
+		public const int profile_items = 0x7f096030;
+		public const int profile_revue_layout = 0x7f096031;
+		public const int profile_revue_button = 0x7f096032;
+		public const int push_row_title = 0x7f096033;
+		public const int push_row_subtitle = 0x7f096034;
+		public const int push_row_switch = 0x7f096035;
+		public const int push_row_value = 0x7f096036;
+		public const int push_row_seekbar = 0x7f096037;
+		public const int push_row_container = 0x7f096038;
+		public const int push_row_divider = 0x7f096039;
+		public const int pfm_goals_icon = 0x7f09603a;
+		public const int pfm_goals_label = 0x7f09603b;
+		public const int pfm_empty_view = 0x7f09603c;
+		public const int pfm_overlay = 0x7f09603d;
+		public const int robo_invest_chart = 0x7f09603e;
+		public const int robo_invest_monthly = 0x7f09603f;
+		public const int robo_invest_subscribe = 0x7f096040;
 	}
 
 	public partial class Layout {
@@ -145,6 +177,11 @@ public partial class Resource {
 		public const int news_loader_row = 0x7f0c600e;
 		public const int news_archive_row = 0x7f0c600f;
 		public const int summary_page = 0x7f0c6010;
+		public const int product_list_item = 0x7f0c6011;
+		public const int personal_loan_choice_page = 0x7f0c01fe;
+		public const int personal_loan_page = 0x7f0c6012;
+		public const int push_parameter_row = 0x7f0c0212;
+		public const int push_parameter_seekbar_row = 0x7f0c0213;
 		public const int transaction_list_adapter_item = 0x7f0c0193;
 		public const int transaction_list_adapter_item_2 = 0x7f0c0233;
 		public const int transaction_list_adapter_item_3 = 0x7f0c0232;

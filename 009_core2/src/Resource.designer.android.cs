@@ -446,6 +446,7 @@ public partial class Resource {
 		public const int yfbcv = 0x7f09306d;
 		public const int yhhwt = 0x7f09306e;
 		public const int ynity = 0x7f09306f;
+		public const int expense_list = 0x7f093071;
 	}
 
 	public partial class Layout {
@@ -513,6 +514,7 @@ public partial class Resource {
 		public const int splayout = 0x7f0c3022;
 		public const int step_item = 0x7f0c3023;
 		public const int toolbar_right_icon = 0x7f0c3024;
+		public const int incomes_expenses_page = 0x7f0c3026;
 	}
 
 	public partial class Style {

@@ -47,6 +47,30 @@ internal partial class RiskQuestionnaireStep : FeatureScreen<IDisclaimerPresente
 			this.UpdateRiskQuestionnaire(core2.MifidQuestionnaireHandleEnum.MIFID_HANDLE_VALIDATE, (request, response) => { });
 	}
 
+	private void UpdateRiskQuestionnaire(core2.MifidQuestionnaireHandleEnum handleType, Action<core2.wsUpdateMifidQuestionnaireIn, core2.wsUpdateMifidQuestionnaireOut> onUpdated)
+	{
+		CreateServiceCall<core2.wsUpdateMifidQuestionnaireIn, core2.wsUpdateMifidQuestionnaireOut>()
+			.SetStartAction((pContext, pHandler) => core2.smobile.comcore.wsUpdateMifidQuestionnaire(pContext, Questionnaire.responsesOBJINV, Questionnaire.responsesSITFIN, Questionnaire.responsesCONN, handleType, dataKey, false, pHandler))
+			.SetSuccessHandler(onUpdated)
+			.SetBusinessErrorsHandler(null)
+			.Start(1);
+	}
+
+	/// <summary>
+	/// Impacts reported by the update are shown as a disclaimer that must be resolved first;
+	/// without any, the chain goes on.
+	/// </summary>
+	private void OnRiskUpdated(core2.wsUpdateMifidQuestionnaireIn request, core2.wsUpdateMifidQuestionnaireOut response)
+	{
+		if (response.impacts != null && response.impacts.Length > 0)
+		{
+			isPendingDisclaimer = true;
+			this.View.PresentDisclaimer(response.impacts);
+			return;
+		}
+		roboQuestionnaireRedirect(new core2.RoboQuestionnaireArgs(this.Questionnaire, true));
+	}
+
 	protected override void CreateNavigationEvent() {
 		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeSpeedInvestRisksInfo, this.Navigation.Source, null);
 	}

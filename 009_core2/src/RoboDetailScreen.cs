@@ -220,7 +220,7 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 
 		return CreateServiceCall<wsHandleRoboLifecycleIn, wsHandleRoboLifecycleOut>()
 			.SetStartAction(RequestClose)
-			.SetSuccessHandler(k)
+			.SetSuccessHandler(OnContractClosed)
 			.SetBusinessErrorsHandler(OnCloseError)
 			.Start(CloseRequestCode);
 	}
@@ -282,7 +282,7 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 		// amount.
 		if (paymentData.amount.value > robo?.availableAmount?.value)
 		{
-			paymentHandler.q();
+			paymentHandler.RaiseReset();
 			return false;
 		}
 
@@ -363,6 +363,15 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 
 		// Tell the world something just happened.
 		smobile.DispatchEvent(new PausedEvent());
+	}
+
+	/// <summary>
+	/// Once closed, listeners refresh and the screen is left.
+	/// </summary>
+	private void OnContractClosed(wsHandleRoboLifecycleIn request, wsHandleRoboLifecycleOut response)
+	{
+		smobile.DispatchEvent(new RefreshedEvent());
+		smobile.Navigator.Pop(CanReturn());
 	}
 
 	/// <summary>
@@ -473,9 +482,9 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 			return;
 		}
 
-		// The standing order is replaced only after a successful cancel, then the details are
+		// The standing order is dropped only after a successful cancel, then the details are
 		// redrawn.
-		robo.orpe = ab();
+		robo.orpe = null;
 
 		IInvestmentOverviewView VCItemOk = VC;
 		if (VCItemOk == null) return;

@@ -12,6 +12,8 @@ sealed partial class RoboInvestFragment : SequentialPage<InvestmentModel>, ISpee
 	private int mOpenDialogID;
 	private RoboInvestDetailsBridge mDetails;
 	private KeypadView mModifyHandler = null;
+	private lu.telvevel.snetmobile.ChartWebView loadCover;
+	private bool blockedEntries;
 	internal override bool HasNavigationBar
 	{
 		get
@@ -26,6 +28,57 @@ sealed partial class RoboInvestFragment : SequentialPage<InvestmentModel>, ISpee
 	}
 
 	protected override void ManageData() { }
+
+	/// <summary>
+	/// The chart page starts loading at once, so the simulation can be drawn on it once it arrives.
+	/// Entries are ignored while the simulation is recalculated (action 1).
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(LayoutId, container, false);
+		loadCover = ScreenView.FindViewById<lu.telvevel.snetmobile.ChartWebView>(Resource.Id.robo_invest_chart);
+		mInitialCapitalCell = ScreenView.FindViewById<TextView>(Resource.Id.robo_invest_fragment_view);
+		mMonthlyContributionCell = ScreenView.FindViewById<TextView>(Resource.Id.robo_invest_monthly);
+		mInitialCapitalCell.Click += (sender, e) => { if (!blockedEntries) InitialCapitalTouched(sender, e); };
+		mMonthlyContributionCell.Click += (sender, e) => { if (!blockedEntries) MonthlyContributionTouched(sender, e); };
+		ScreenView.FindViewById(Resource.Id.robo_invest_subscribe).Click += EnterActualEntry;
+		loadCover.Load();
+	}
+
+	public void UpdateTextualInformations(SpeedInvestSimulationsDecorator pSimulation)
+	{
+		mInitialCapitalCell.Text = pSimulation.InitialCapital.GetPrettyUnsigned(DecimalFormat.NoDecimals);
+		mMonthlyContributionCell.Text = pSimulation.MonthlyInvestment.GetPrettyUnsigned(DecimalFormat.NoDecimals);
+	}
+
+	/// <summary>
+	/// A new simulation gets a new chart bridge, drawn once the chart page is ready.
+	/// </summary>
+	public void ReloadData(SpeedInvestSimulationsDecorator pSimulation)
+	{
+		mDetails = new RoboInvestDetailsBridge(pSimulation, null, null);
+		UpdateTextualInformations(pSimulation);
+		LoadData();
+	}
+
+	/// <summary>
+	/// A validated keypad value goes to the simulator, which is then recalculated.
+	/// </summary>
+	private void CloseInitialCapital(int pValue, bool pStandard)
+	{
+		Page.Simulator.SetInitialCapital(pValue);
+		CloseContextualView();
+		UpdateTextualInformations(Page.Simulator);
+		Page.CanReturn();
+	}
+
+	private void CloseMonthlyInvestment(int pValue, bool pStandard)
+	{
+		Page.Simulator.SetMonthlyInvestment(pValue);
+		CloseContextualView();
+		UpdateTextualInformations(Page.Simulator);
+		Page.CanReturn();
+	}
 
 	private void LoadData() { loadCover.AttachPostLoadingFunction(StringTable.GetString(75413), mDetails); }
 
@@ -74,12 +127,11 @@ sealed partial class RoboInvestFragment : SequentialPage<InvestmentModel>, ISpee
 	private void EnterActualEntry(object pSender, EventArgs pEvent) { Page.CanReturn(); }
 
 	/// <summary>
-	/// Each handler passes the other cell, so the cell ids chosen in OpenProperInvestmentModifier
-	/// depend on this crossing.
+	/// Each handler passes its own cell; OpenProperInvestmentModifier tells them apart by id.
 	/// </summary>
-	private void MonthlyContributionTouched(object pSender, EventArgs pEvent) { OpenProperInvestmentModifier(mInitialCapitalCell); }
+	private void MonthlyContributionTouched(object pSender, EventArgs pEvent) { OpenProperInvestmentModifier(mMonthlyContributionCell); }
 
-	private void InitialCapitalTouched(object pSender, EventArgs pEvent) { OpenProperInvestmentModifier(mMonthlyContributionCell); }
+	private void InitialCapitalTouched(object pSender, EventArgs pEvent) { OpenProperInvestmentModifier(mInitialCapitalCell); }
 
 	/// <summary>
 	/// Keypad validation only; it returns the simulator's check and changes nothing itself.

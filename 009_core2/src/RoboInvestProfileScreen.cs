@@ -157,7 +157,7 @@ internal abstract partial class RoboInvestProfileScreen : ScreenBase3<IChartRefr
 
 	public void IsNavigationIdle()
 	{
-		smobile.Navigator.r(base.Navigation.Source);
+		smobile.Navigator.ReturnToSourceRoot(base.Navigation.Source);
 	}
 
 	/// <summary>

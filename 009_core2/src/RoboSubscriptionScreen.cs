@@ -35,6 +35,56 @@ internal partial class RoboSubscriptionScreen : ScreenBase3<IDataSectionView>, d
 	}
 
 	/// <summary>
+	/// Loads the subscription for the amounts chosen before: the first as initial capital, the
+	/// second as the standing order's amount.
+	/// </summary>
+	public override void Init()
+	{
+		base.Init();
+		Orpe orpe = secondaryCapital == null ? null : new Orpe { amount = secondaryCapital };
+		CreateServiceCall<wsHandleRoboSubscriptionIn, wsHandleRoboSubscriptionOut>()
+			.SetStartAction((context, handler) => smobile.comcore.wsHandleRoboSubscription(context, defaultCapital, orpe, false, handler))
+			.SetSuccessHandler(OnSubscriptionLoaded)
+			.SetBusinessErrorsHandler(null)
+			.Run();
+	}
+
+	private void OnSubscriptionLoaded(wsHandleRoboSubscriptionIn request, wsHandleRoboSubscriptionOut response)
+	{
+		SetSubscription(request, response);
+		SetDataLoaded();
+	}
+
+	/// <summary>
+	/// Sends the current capital and standing order as an update; the answer replaces the
+	/// subscription and the view redraws.
+	/// </summary>
+	private void UpdateSubscription()
+	{
+		CreateServiceCall<wsHandleRoboSubscriptionIn, wsHandleRoboSubscriptionOut>()
+			.SetStartAction((context, handler) => smobile.comcore.wsHandleRoboSubscription(context, Subscription.initialCapital, Subscription.orpe, true, handler))
+			.SetSuccessHandler(OnSubscriptionUpdated)
+			.SetBusinessErrorsHandler(null)
+			.Start(1003);
+	}
+
+	private void OnSubscriptionUpdated(wsHandleRoboSubscriptionIn request, wsHandleRoboSubscriptionOut response)
+	{
+		SetSubscription(request, response);
+		View.UpdateData();
+		View.SetRightNavigationButton(TrySubscribe());
+	}
+
+	/// <summary>
+	/// A changed standing order is kept and the subscription recomputed.
+	/// </summary>
+	private void SetOrpe(Orpe orpe)
+	{
+		Subscription.orpe = orpe;
+		UpdateSubscription();
+	}
+
+	/// <summary>
 	/// Update the RoboInvest subscription from the service response.
 	/// </summary>
 	public bool SetSubscription(wsHandleRoboSubscriptionIn request, wsHandleRoboSubscriptionOut response)
@@ -79,7 +129,7 @@ internal partial class RoboSubscriptionScreen : ScreenBase3<IDataSectionView>, d
 			if (onValid != null)
 				onValid();
 
-			e(c, true).g(1003);
+			UpdateSubscription();
 
 			return true;
 		}
@@ -110,8 +160,8 @@ internal partial class RoboSubscriptionScreen : ScreenBase3<IDataSectionView>, d
 	{
 		base.CatchEvent(pE);
 		// Both event types carry a standing order and are handled the same way.
-		if (pE is OrpeChangedEvent) k(((OrpeChangedEvent)pE).Orpe);
-		if (pE is OrpeEvent) k(((OrpeEvent)pE).Orpe);
+		if (pE is OrpeChangedEvent) SetOrpe(((OrpeChangedEvent)pE).Orpe);
+		if (pE is OrpeEvent) SetOrpe(((OrpeEvent)pE).Orpe);
 	}
 
 	/// <summary>

@@ -455,7 +455,7 @@ internal partial class OrpeSectionsScreen : SequentialPage<RoboSubscriptionScree
         this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(73896), core2.Dict.Main), enable, true);
     }
 }
-internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>, IBackHandler, IViewPresenter, IFilePresenter
+internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>, IBackHandler, IConventionDocumentsView, IViewPresenter, IFilePresenter
 {
     private readonly List<ActionButton> documentButtons = new List<ActionButton>();
     private Android.Widget.ListView documentList;

@@ -116,9 +116,9 @@ internal abstract partial class RotatorBase : IEventListener
         // The old bullet is deactivated before the new one is activated, so at most one bullet is
         // active at a time.
         if (null != this.SelectedItem)
-            this.SelectedItem.Deactivate();
+            SetActive(this.SelectedItem, false);
         this.SelectedItem = touchedItem;
-        this.SelectedItem.Activate();
+        SetActive(this.SelectedItem, true);
 
         return true;
     }
@@ -139,8 +139,18 @@ internal abstract partial class RotatorBase : IEventListener
         if (null == SelectedItem)
             return;
 
-        SelectedItem.Deactivate();
+        SetActive(SelectedItem, false);
         SelectedItem = null;
+    }
+
+    /// <summary>
+    /// The selected bullet is the active one and shows pressed.
+    /// </summary>
+    private static void SetActive(BulletNode item, bool active)
+    {
+        item.IsActive = active;
+        item.IsSelected = active;
+        item.View?.SetPressed(active);
     }
 
     public void LogStatus(string message)

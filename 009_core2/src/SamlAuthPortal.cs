@@ -37,7 +37,7 @@ internal partial class SamlAuthPortal : SamlAuthorizationBase, ICancellable, ISu
 		this.authFlow = new DortelioController (this, pDevice);
 	}
 
-	private SamlAuthPortal (IViewPresenter pContext, string pTitle) : base (pContext)
+	protected SamlAuthPortal (IViewPresenter pContext, string pTitle) : base (pContext)
 	{
 		this.Title = pTitle;
 	}

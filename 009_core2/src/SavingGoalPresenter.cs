@@ -89,6 +89,12 @@ internal abstract partial class SavingGoalPresenter :
         SetDataLoaded();
     }
 
+    public override bool BindData(wsPFMGetSavingGoalIn pRequest, wsPFMGetSavingGoalOut pResponse)
+    {
+        SavingGoal = pResponse.savingGoal;
+        return true;
+    }
+
     void GetAccounts()
     {
         CreateServiceCall<wsPFMGetDebitAndSavingGoalAccountsIn, wsPFMGetDebitAndSavingGoalAccountsOut>().SetStartAction(smobile.comcore.wsPFMGetDebitAndSavingGoalAccounts).SetSuccessHandler(GetAccountsSuccessAction).SetBusinessErrorsHandler(null).Start(7);

@@ -64,8 +64,9 @@ internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IRel
 	}
 
 	/// <summary>
-	/// Result 0 reports a message through the picker, only when one is attached; 1 opens the
-	/// selected document through the page; 2 takes a third path. Any other value is ignored.
+	/// Result 0 picks a file of the type string-table entry 130938 names, only when a picker is
+	/// attached; 1 opens the selected document once the camera may be used; 2 picks a document from
+	/// the gallery. Any other value is ignored.
 	/// </summary>
 	private void HandlePickerResult(int result)
 	{
@@ -74,14 +75,14 @@ internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IRel
 		case 0:
 			if (this.documentPicker != null)
 			{
-				this.documentPicker.a(StringTable.GetString(130938));
+				this.documentPicker.Pick(StringTable.GetString(130938));
 			}
 			break;
 		case 1:
-			base.Page.t(new Action(this.OpenSelectedDocument), null);
+			core2.smobile.CameraHelper.RequestCameraAccess(new Action(this.OpenSelectedDocument), null);
 			break;
 		case 2:
-			this.q();
+			this.documentPicker.BeginPick();
 			break;
 		}
 	}

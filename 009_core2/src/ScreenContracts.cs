@@ -42,5 +42,5 @@ interface by { }                        // PackageSelectionPage
 interface it { }                        // TransactionHistoryPageBase
 interface rq { }                        // TransactionHistoryPage
 interface ICodeScreen : IViewPresenter { }        // CodeEntryFragment, the view of TokenActivationScreen
-interface IRefreshableScreen : IViewPresenter { } // ToggleScreen, the view of CardAddressPage
+interface IRefreshableScreen : IViewPresenter, IReloadable { } // ToggleScreen, the view of CardAddressPage
 interface ICityStreetView : IViewPresenter { }   // SelectableListPage2, the view of CityStreetPickerBase

@@ -55,9 +55,49 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
 
 	protected abstract int Layout { get; }
 
+	/// <summary>
+	/// An empty page shows its information text instead of the list.
+	/// </summary>
+	protected virtual void BindAdapter()
+	{
+		if (IsEmpty)
+		{
+			mListView.Visibility = ViewStates.Gone;
+			emptyView.Visibility = ViewStates.Visible;
+			emptyResultView.Text = _resultInfoText;
+			return;
+		}
+		mListView.SetAdapter(categoryAdapter);
+		RestoreBaseLocation();
+	}
+
 	public abstract void SetPageMetaInformations();
 
 	protected abstract Android.App.Activity GetAdapterContext();
+
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		Render(ScreenView = inflater.Inflate(Layout, container, false));
+	}
+
+	/// <summary>
+	/// Binds the list, its empty state and pull to refresh; data that came before the view is shown
+	/// now.
+	/// </summary>
+	protected virtual void Render(View v)
+	{
+		swipeLayout = v.FindViewById<SwipeRefreshLayout>(Resource.Id.swipe_layout);
+		swipeLayout.Refresh += OnRefreshInvoked;
+		mListView = v.FindViewById<ExpandableListView>(Resource.Id.security_list);
+		mListView.ChildClick += OnChildClick;
+		mListView.GroupClick += OnGroupClick;
+		emptyView = v.FindViewById(Resource.Id.security_list_empty);
+		emptyResultView = v.FindViewById<TextView>(Resource.Id.security_list_empty_text);
+		if (categoryAdapter != null || IsEmpty)
+		{
+			BindAdapter();
+		}
+	}
 
     public SecurityListPageBase(string contextName) : base(contextName)
     {
@@ -130,6 +170,11 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
 		categoryAdapter.NotifyDataSetChanged();
     }
 
+	public void ReloadData(AccountOrigin origin)
+	{
+		ManageView(categories);
+	}
+
 	internal void UpdateCategories(SecurityCategoryExtended[] pData)
     {
 		// The assignment keeps the page field and the adapter's source array pointing at the same
@@ -155,7 +200,7 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
 
 	protected virtual void OnRefreshInvoked()
     {
-        ((IRefreshable2)base.mController).StartRefresh(); 
+        ((IRefreshable2)GetController()).StartRefresh(); 
 	}
 
 	private void OnChildClick(object sender, ExpandableListView.ChildClickEventArgs e)
@@ -285,6 +330,38 @@ internal abstract partial class FilterableSecurityPage : SecurityListPageBase<Fr
 		}
 	}
 
+	protected void UpdateFilterAction(bool isFiltering)
+	{
+		SetFilterActionVisibility(ViewStates.Visible);
+		SetFilterApplyActionVisibility(isFiltering ? ViewStates.Visible : ViewStates.Gone);
+	}
+
+	protected virtual void OnFilterStarted()
+	{
+		StartRefresh();
+	}
+
+	/// <summary>
+	/// A filtered reply replaces the shown categories; either way the refresh ends and the filter
+	/// panel closes.
+	/// </summary>
+	protected void ManageFilterReponses(bool pSuccess, SecurityCategoryExtended[] pData)
+	{
+		StopRefresh();
+		if (pSuccess)
+		{
+			if (categoryAdapter == null)
+			{
+				ManageView(pData);
+			}
+			else
+			{
+				UpdateCategories(pData);
+			}
+		}
+		ExitContextualMode();
+	}
+
 	protected void HideFilterAction()
     {
 		SetFilterActionVisibility(ViewStates.Gone);
@@ -311,6 +388,14 @@ internal abstract partial class FilterableSecurityPage : SecurityListPageBase<Fr
 	}
 
 	/// <summary>
+	/// Opens the filter drawer over the page; closing it leaves the contextual mode.
+	/// </summary>
+	protected void OnFilterInvoked(object sender, EventArgs e)
+	{
+		OpenContextualView(filterDrawer = new FilterDrawer(ExitContextualMode, activeFilter));
+	}
+
+	/// <summary>
 	/// Filter-started handling runs only when ApplyFilter reports that a request began.
 	/// </summary>
 	protected void OnFilterChanged(object sender, EventArgs e)
@@ -329,7 +414,7 @@ internal abstract partial class FilterableSecurityPage : SecurityListPageBase<Fr
 	/// </summary>
 	public virtual void ExitContextualMode()
     {
-		if (IsUsingContextualView)
+		if (ap_)
         {
 			CloseContextualView();
 		}
@@ -420,6 +505,26 @@ internal sealed class CategoryListAdapter : CategoryAdapterBase
         NotifyDataSetChanged();
 	}
 
+	public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+	{
+		if (convertView == null)
+		{
+			convertView = HostActivity.LayoutInflater.Inflate(Resource.Layout.security_category_row, null);
+			convertView.Tag = new CategoryViewHolder
+			{
+				TitleText = convertView.FindViewById<TextView>(Resource.Id.security_category_row_title),
+				ValueText = convertView.FindViewById<TextView>(Resource.Id.security_category_row_value),
+				StatusText = convertView.FindViewById<TextView>(Resource.Id.security_category_row_status)
+			};
+		}
+		CategoryViewHolder holder = (CategoryViewHolder)convertView.Tag;
+		SecurityOverview security = GetSecurity(groupPosition, childPosition);
+		holder.TitleText.Text = security.name;
+		holder.ValueText.Text = security.amount?.GetPretty();
+		holder.StatusText.Text = security.performanceAmount?.GetPretty();
+		return convertView;
+	}
+
 	public SecurityCategoryExtended GetCategory(int position)
     {
 		return categories[position];
@@ -488,7 +593,7 @@ ISecurityFilterView, ITextSearchView, IViewPresenter, IRefreshable2, IReloadable
 
     IStoreFilterView Store
     {
-        get { return (IStoreFilterView)(object)mDispatchHandler; }
+        get { return (IStoreFilterView)(object)GetController(); }
     }
 
 	protected override int Layout
@@ -499,7 +604,7 @@ ISecurityFilterView, ITextSearchView, IViewPresenter, IRefreshable2, IReloadable
         }
     }
 
-	internal override int ContextualAnchor
+	internal int ContextualAnchor
     {
         get
         {
@@ -534,7 +639,7 @@ ISecurityFilterView, ITextSearchView, IViewPresenter, IRefreshable2, IReloadable
     {
         base.ManageView(data);
 
-		if (IsOnScreen == true)
+		if (IsVisible == true)
         {
             SetPageMetaInformations();
 		}
@@ -543,8 +648,8 @@ ISecurityFilterView, ITextSearchView, IViewPresenter, IRefreshable2, IReloadable
 
     public override void SetPageMetaInformations()
     {
-        mMetaInformations.SetTitle(DisplayMode.Cancelled, Title, true);
-        mMetaInformations.SetSubtitle(PageInfos);
+        ActionBarHost.SetTitle(DisplayMode.Cancelled, Title, true);
+        ActionBarHost.SetSubtitle(PageInfos);
 	}
 
 	/// <summary>
@@ -610,7 +715,7 @@ internal class SimpleCategoryPage<TContainer> : SecurityListPageBase<TContainer>
 {
     ITextQueryHost QueryHost
     {
-        get { return (ITextQueryHost)(object)mDispatchHandler; }
+        get { return (ITextQueryHost)(object)GetController(); }
     }
 
 	protected override int Layout
@@ -635,7 +740,7 @@ internal class SimpleCategoryPage<TContainer> : SecurityListPageBase<TContainer>
     {
         base.ManageView(data);
 
-		if (IsOnScreen == true)
+		if (IsVisible == true)
         {
             SetPageMetaInformations();
 		}
@@ -644,8 +749,8 @@ internal class SimpleCategoryPage<TContainer> : SecurityListPageBase<TContainer>
 
     public override void SetPageMetaInformations()
     {
-        mMetaInformations.SetTitle(DisplayMode.Cancelled, Title, true);
-        mMetaInformations.SetSubtitle(PageInfos);
+        ActionBarHost.SetTitle(DisplayMode.Cancelled, Title, true);
+        ActionBarHost.SetSubtitle(PageInfos);
 	}
 
 	/// <summary>

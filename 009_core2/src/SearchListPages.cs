@@ -79,6 +79,20 @@ internal partial class StringListAdapter : BaseAdapter
         return position;
     }
 
+    /// <summary>
+    /// Only one row shows as selected: marking a row clears the one marked before.
+    /// </summary>
+    public void MarkSelected(View row)
+    {
+        if (selectedView != null)
+        {
+            selectedView.FindViewById<ImageView>(2131298276).Selected = false;
+        }
+        selectedView = row;
+        row.FindViewById<ImageView>(2131298276).Selected = true;
+        selectedValue = row.FindViewById<TextView>(2131296960).Text;
+    }
+
     public override View GetView(int position, View convertView, ViewGroup parent)
     {
         if (convertView == null)
@@ -122,6 +136,14 @@ internal class CountryPhoneCodeAdapter : ArrayAdapter<CountryPhoneCode>
 internal sealed partial class GroupedCountryAdapter : FilterableAdapter, ISectionIndexer
 {
     private readonly Activity activity;
+
+    public GroupedCountryAdapter(Activity pActivity, CountryIndex pCountries, bool pShowSelector, ID pSelectedKey) : base(pActivity)
+    {
+        activity = pActivity;
+        Index = AllCountries = pCountries;
+        ShowSelector = pShowSelector;
+        SelectedKey = pSelectedKey;
+    }
 
     private CountryIndex Index { get; set; }
 
@@ -245,6 +267,11 @@ internal class GroupedSearchListPage : SearchableListFragment<CityStreetZipPage>
     protected override void ManageView()
     {
         PrepareSearchWidget(false);
+    }
+
+    public void PopulateZipCodeResults(CDUCityStreet[] results)
+    {
+        ((CityStreetAdapter)ItemsPanel).SetCityStreets(results);
     }
 
     private void OnChildClick(object sender, ExpandableListView.ChildClickEventArgs e)

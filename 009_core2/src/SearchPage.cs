@@ -6,4 +6,9 @@ internal abstract class SearchPage : HostedControllerBase<SearchPageContainer>
     internal SearchPage(string pIdentifierITI) : base(pIdentifierITI)
     {
     }
+
+    /// <summary>
+    /// The activity's toolbar, which shows the page's title and information.
+    /// </summary>
+    protected lu.telvevel.snetmobile.SToolbar ActionBarHost => ((lu.telvevel.snetmobile.BaseActivity)Activity).ToolBar;
 }

@@ -90,4 +90,15 @@ internal abstract class SectionAdapterBase : RecyclerView.Adapter
         }
         return cellerViewBinder.CreateHolder(parent);
     }
+
+    /// <summary>
+    /// The binder that takes the model binds it, knowing the models before and after it.
+    /// </summary>
+    public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+    {
+        object model = this.GetContainedModel(position);
+        object previous = this.dataStore.ContainsKey(position - 1) ? this.GetContainedModel(position - 1) : null;
+        object next = this.dataStore.ContainsKey(position + 1) ? this.GetContainedModel(position + 1) : null;
+        this.binders.First(binder => binder.CanHandle(model)).Bind(this.Context, model, holder, previous, next);
+    }
 }

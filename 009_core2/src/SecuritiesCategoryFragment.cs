@@ -13,6 +13,39 @@ internal class SecuritiesCategoryFragment : SimpleCategoryPage<FragmentHost>, IS
 {
 	private IStoreFilterView FilterView => (IStoreFilterView)GetController();
 
+	private FrameLayout RootLayout;
+
+	private ProgressBar loader;
+
+	private bool Loaded;
+
+	/// <summary>
+	/// Shows the loader while the page waits for its data.
+	/// </summary>
+	private bool AwaitingData
+	{
+		set
+		{
+			if (loader != null)
+			{
+				loader.Visibility = value ? ViewStates.Visible : ViewStates.Gone;
+			}
+		}
+	}
+
+	/// <summary>
+	/// The page sits in a frame with a loader; each new view gets a new frame.
+	/// </summary>
+	protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		if (RootLayout == null || RootLayout.ChildCount > 1)
+		{
+			RootLayout = new FrameLayout(inflater.Context);
+			RootLayout.AddView(loader = new ProgressBar(inflater.Context));
+		}
+		base.InitView(inflater, container, savedInstanceState);
+	}
+
 	/// <summary>
 	/// Optional arguments let the page be built from its uid alone.
 	/// </summary>

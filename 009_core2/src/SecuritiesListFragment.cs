@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using Android.App;
 using Android.Content;
@@ -47,6 +48,14 @@ internal partial class SecuritiesListFragment : TypedHostController<OrderBookFra
 
 	private ListView _lvTabContent;
 
+	private View filterAction;
+
+	private View filterApplyAction;
+
+	public event EventHandler OnFilterInvoked;
+
+	public event EventHandler OnFilterApplied;
+
 	public bool FilterOpen { get; set; }
 
 	public String CurrentTitle
@@ -78,6 +87,70 @@ internal partial class SecuritiesListFragment : TypedHostController<OrderBookFra
 		else if (this.CategoryPages != null) { this.ShowCategories(this.CategoryPages); }
 
 		return v;
+	}
+
+	/// <summary>
+	/// Binds the tab list, the search and the filter actions; the toolbar's back control pops the
+	/// page shown over the list.
+	/// </summary>
+	private void Render(View v, LayoutInflater inflater)
+	{
+		_lvTabContent = v.FindViewById<ListView>(Resource.Id.securities_tab_list);
+		_lvTabContent.ItemClick += RenderPressed;
+		if (_search == null) _search = new SecuritySearchView(Container);
+		_search.Prepare(inflater.Context, v);
+		filterAction = v.FindViewById(Resource.Id.filter_action);
+		filterAction.Click += (sender, e) =>
+		{
+			FilterOpen = true;
+			OnFilterInvoked?.Invoke(this, e);
+		};
+		filterApplyAction = v.FindViewById(Resource.Id.filter_apply_action);
+		filterApplyAction.Click += (sender, e) => OnFilterApplied?.Invoke(this, e);
+		ActionBarHost.AddListener(lu.telvevel.snetmobile.SToolbar.PropertyListener.DetailLeftIcon_Click, this);
+	}
+
+	/// <summary>
+	/// Each page is one row of the tab list, shown by its own id and description.
+	/// </summary>
+	private void ShowCategories(SecuritiesCategoryPage[] pages)
+	{
+		CategoryPages = pages;
+		CategoryAdapter = new CategoryAdapter(Activity, pages.Select(page => new SecurityCategoryExtended { categoryId = page.categoryPageId, description = page.description }).ToArray());
+		BindAdapter();
+	}
+
+	/// <summary>
+	/// A page with categories of its own shows them as a tab.
+	/// </summary>
+	private static bool IsTabPage(SecuritiesCategoryPage page)
+	{
+		return page.categories != null;
+	}
+
+	public void OnFilterClosed()
+	{
+		FilterOpen = false;
+	}
+
+	private SearchPage GetTopChild()
+	{
+		return _children.LastOrDefault();
+	}
+
+	/// <summary>
+	/// Shows the page over the list and tracks it, so that back pops it again; a missing page is
+	/// refused.
+	/// </summary>
+	internal bool PushChild(SearchPage target)
+	{
+		if (target == null)
+		{
+			return false;
+		}
+		ChildFragmentManager.BeginTransaction().Replace(Resource.Id.securities_detail, target).AddToBackStack(null).Commit();
+		_children.Add(_currentFragment = target);
+		return true;
 	}
 
 	protected virtual void BindAdapter()
@@ -144,7 +217,7 @@ internal partial class SecuritiesListFragment : TypedHostController<OrderBookFra
 			ActionBarHost.SetSubtitle((_currentFragment as IPageMetaData).PageInfos);
 		}
 		// The toolbar is always made visible again after going back.
-		ActionBarHost.CatchEvent(new ToolbarVisibilityEvent { Visible = true });
+		ActionBarHost.CatchEvent(new ToolbarVisibilityEvent { VisibilityActed = true, VisibilityDone = true });
 
 		this.HideFilterAction();
 	}
@@ -191,6 +264,11 @@ internal partial class SecuritiesListFragment : TypedHostController<OrderBookFra
 	public void RefreshData()
 	{
 		this._mainFragment.StartRefresh();
+	}
+
+	public void StopRefresh()
+	{
+		this._mainFragment.StopRefresh();
 	}
 
 	private void OnSearchStateRestoreBack(object sender, EventArgs e)

@@ -178,6 +178,56 @@ internal partial class SecuritiesListingPage : PanelBase<ISecurityFilterView>, I
 		return false;
 	}
 
+	/// <summary>
+	/// Each fund or bond page gets the filter its type offers; ApplyFilter picks pages by it.
+	/// </summary>
+	private void OnPagesLoaded()
+	{
+		foreach (SecuritiesCategoryPage page in Pages)
+		{
+			page.Extra = FilterDictionary.CreateFilterFor(page.categoryPageId);
+		}
+	}
+
+	private bool RequestFundFilter(ID[] categoryIds, FundFilterProvider pFilter)
+	{
+		FundFilter filter = pFilter?.BuildFilter();
+		return filter != null && RequestFilteredSecurities(categoryIds, (context, handler) => smobile.comcore.wsSecuritiesGetSecurities(context, CurrentCategoryId, filter, PreferredId, handler));
+	}
+
+	private bool RequestBondFilter(ID[] categoryIds, BondFilterCollection pFilter)
+	{
+		BondFilter filter = pFilter?.BuildBondFilter();
+		return filter != null && RequestFilteredSecurities(categoryIds, (context, handler) => smobile.comcore.wsSecuritiesGetSecurities(context, CurrentCategoryId, filter, PreferredId, handler));
+	}
+
+	/// <summary>
+	/// The filtered reply goes to every matching page; a failed request ends their filtering
+	/// without data.
+	/// </summary>
+	private bool RequestFilteredSecurities(ID[] categoryIds, Action<ServiceContext, comcore.comcoreResultHandler<wsSecuritiesGetSecuritiesIn, wsSecuritiesGetSecuritiesOut>> pRequest)
+	{
+		return CreateServiceCall<wsSecuritiesGetSecuritiesIn, wsSecuritiesGetSecuritiesOut>().SetStartAction(pRequest)
+			.SetSuccessHandler((request, response) => OnFilteredSecuritiesLoaded(request, response, categoryIds))
+			.SetBusinessErrorsHandler(delegate (wsBusinessError[] pErrors)
+			{
+				ReportBusinessError(pErrors);
+				foreach (ID categoryId in categoryIds)
+				{
+					VC.PopulateFilteredResults(categoryId, false, null);
+				}
+			})
+			.Run();
+	}
+
+	private void ShowUnfilteredResults(ID[] categoryIds)
+	{
+		foreach (ID categoryId in categoryIds)
+		{
+			VC.PopulateFilteredResults(categoryId, true, GetStorePage(categoryId)?.categories);
+		}
+	}
+
 	private void OnFilteredSecuritiesLoaded(wsSecuritiesGetSecuritiesIn request, wsSecuritiesGetSecuritiesOut response, ID[] categoryIds)
 	{
 		ID[] array = categoryIds;

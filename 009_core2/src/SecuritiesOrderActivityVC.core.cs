@@ -230,6 +230,36 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 		return this.SubmitSecurityRequest(new Action<core2.wsSecuritiesHandleSecurityIn, core2.wsSecuritiesHandleSecurityOut>(this.OnOrderVerified), new Action<core2.wsBusinessError[]>(this.OnVerifyFailed), 1);
 	}
 	
+	/// <summary>
+	/// The check prices the order and gives its simulation, whose execution count can be printed.
+	/// </summary>
+	private void ApplyCheckResponse(core2.wsSecuritiesHandleSecurityOut pResponse)
+	{
+		this.Order.SetTotalAmount(pResponse.totalAmount);
+		this.Order.SetSettlementAmount(pResponse.settlementAmount);
+		this.FExecCount = pResponse.simulatedOrder;
+	}
+
+	private void ApplyCheckErrors(core2.wsBusinessError[] pBusinessErrors)
+	{
+		this.ShowBusinessErrors(pBusinessErrors, null);
+	}
+
+	private void OnOrderVerified(core2.wsSecuritiesHandleSecurityIn pRequest, core2.wsSecuritiesHandleSecurityOut pResponse)
+	{
+		this.ApplyCheckResponse(pResponse);
+		this.View.MoveToValidationScreen();
+	}
+
+	/// <summary>
+	/// The confirmation is shown once the order is sent; closing it returns to where the order came
+	/// from.
+	/// </summary>
+	private void OnOrderExecuted(core2.wsSecuritiesHandleSecurityIn pRequest, core2.wsSecuritiesHandleSecurityOut pResponse)
+	{
+		((IViewPresenter)this.View).ShowFeedback(true, this.Order.GetConfirmationText(), new Action(this.RedirectToOrigin), true);
+	}
+
 	private void OnCheckLoaded(core2.wsSecuritiesHandleSecurityIn pRequest, core2.wsSecuritiesHandleSecurityOut pResponse)
 	{
 		this.ApplyCheckResponse(pResponse);
@@ -336,7 +366,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 
 	public Boolean ShowDocument(core2.ID pPushKey)
 	{
-		return base.UserActions(pPushKey, this.View);
+		return base.InvokeDocument(pPushKey, this.View);
 	}
 
 	/// <summary>
@@ -408,7 +438,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 
 	private void OnPdfCountLoaded(core2.wsGetPDFExecutionCountIn pRequest, core2.wsGetPDFExecutionCountOut pResponse)
 	{
-		this.HandlePdfExecutionCount(pResponse, this.View);
+		this.View.PresentFile(pResponse.file, pResponse.path);
 	}
 
 	private void RequestExecution(core2.ServiceContext pServiceContext, core2.comcore.comcoreResultHandler<core2.wsSecuritiesHandleSecurityIn, core2.wsSecuritiesHandleSecurityOut> pResultHandler)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using core2;
 
 internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, wsGetSecurityDetailIn, wsGetSecurityDetailOut>, IMarketSwitch, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
@@ -274,7 +275,7 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 
 	public SecurityDetailPage(SearchedSecurity s, IViewPresenter pContext) : base(pContext)
 	{
-		a(s.name, s.id.key, s.codeTelvevel, s.securityType);
+		SetOverview(s.name, s.id.key, s.codeTelvevel);
 	}
 
 	/// <summary>
@@ -284,12 +285,12 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 	{
 		if (s.securityType == SecuritiesTypeEnum.SECURITY_COMMODITY)
 		{
-			this.a(s.name, s.id.key, s.codeTelvevel, s.securityType);
+			this.SetOverview(s.name, s.id.key, s.codeTelvevel);
 			return;
 		}
 		else
 		{
-			this.a(s.name, s.isin, s.codeTelvevel, s.securityType);
+			this.SetOverview(s.name, s.isin, s.codeTelvevel);
 		}
 	}
 
@@ -340,7 +341,56 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 		// Once the user has picked an exchange, no exchange type is sent; before that, the
 		// portfolio's exchange type is sent.
 		string exchange = this.IsExchangeSelected ? null : this.ExchangeType;
-		this.b(new Action<wsGetSecurityDetailIn, wsGetSecurityDetailOut>(OnDetailLoaded), null, exchange).h();
+		this.RequestDetail(new Action<wsGetSecurityDetailIn, wsGetSecurityDetailOut>(OnDetailLoaded), null, exchange).Run();
+	}
+
+	void SetOverview(string name, string isinOrKey, string code)
+	{
+		this.Description = name;
+		this.IsinNumber = isinOrKey;
+		this.ValueCode = code;
+	}
+
+	/// <summary>
+	/// Portfolio securities are looked up with their deposit place and last exchange, the others in
+	/// the store.
+	/// </summary>
+	ServiceCallBuilder<wsGetSecurityDetailIn, wsGetSecurityDetailOut> RequestDetail(Action<wsGetSecurityDetailIn, wsGetSecurityDetailOut> onLoaded, ID exchange, string exchangeType)
+	{
+		return this.CreateServiceCall<wsGetSecurityDetailIn, wsGetSecurityDetailOut>().SetStartAction(delegate (ServiceContext context, comcore.comcoreResultHandler<wsGetSecurityDetailIn, wsGetSecurityDetailOut> cbk)
+		{
+			if (this.IsPortfolioSecurity)
+			{
+				smobile.comcore.wsGetSecurityDetailFromPortfolio(context, this.IsinNumber, this.ValueCode, this.LastRefreshDateTime, this.DepositPlaceCode, this.LastExchange, exchange, exchangeType, cbk);
+				return;
+			}
+			smobile.comcore.wsGetSecurityDetailFromStore(context, this.IsinNumber, this.ValueCode, this.LastRefreshDateTime, exchange, exchangeType, cbk);
+		}).SetSuccessHandler(onLoaded).SetBusinessErrorsHandler(null);
+	}
+
+	/// <summary>
+	/// Keeps the detail and adds its information rows: the exchange, which opens the market
+	/// switcher, the held amount for a portfolio security, and the documents. No detail binds
+	/// nothing.
+	/// </summary>
+	bool BindDetail(SecurityGeneralDetail pDetail)
+	{
+		if (pDetail == null)
+		{
+			return false;
+		}
+		this.SecurityDetail = pDetail;
+		this.CurrentExchange = pDetail.exchanges?.FirstOrDefault(exchange => exchange.exchangeId.Equals(this.LastExchange)) ?? pDetail.exchanges?.FirstOrDefault();
+		if (this.IsPortfolioSecurity)
+		{
+			pDetail.AddExchangeEntryWithAmount(this.IsinNumber, this.CurrentExchange, this.OpenForId, this.OpenForPdfCosts, VC.ShowMarketSwitcher, null, this.Valuation, this.ShowNotice);
+		}
+		else
+		{
+			pDetail.AddExchangeEntry(this.IsinNumber, this.CurrentExchange, this.OpenForId, this.OpenForPdfCosts, VC.ShowMarketSwitcher);
+		}
+		this.UpdateRefreshLabel(this.PriceDateTime, this.PriceQuality);
+		return true;
 	}
 
 	public void OnDetailLoaded(wsGetSecurityDetailIn request, wsGetSecurityDetailOut response)
@@ -366,8 +416,8 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 	void OnIsinLookupLoaded(wsSecuritiesGetSecurityFromIsinIn request, wsSecuritiesGetSecurityFromIsinOut response)
 	{
 		SecurityOverview overview = response.overview;
-		this.a(overview.name, overview.isin, overview.codeTelvevel, overview.securityType);
-		if (this.f(response.detail))
+		this.SetOverview(overview.name, overview.isin, overview.codeTelvevel);
+		if (this.BindDetail(response.detail))
 		{
 			SetDataLoaded();
 		}
@@ -377,17 +427,17 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 	{
 		smobile.NavigationDispatcher.LogAction(ActionEvent.switchMarket, null);
 		// Reloads the detail for the chosen exchange id and type and repopulates the screen.
-		this.b(new Action<wsGetSecurityDetailIn, wsGetSecurityDetailOut>(RePopulate), pMarket.exchangeId, pMarket.exchangeType).g(5);
+		this.RequestDetail(new Action<wsGetSecurityDetailIn, wsGetSecurityDetailOut>(RePopulate), pMarket.exchangeId, pMarket.exchangeType).Start(5);
 	}
 
 	void ShowError(string error)
 	{
-		smobile.ApiUrls.c(TranslationExtensions.Translate(StringTable.GetString(14218), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(14232), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(14310), Dict.Main));
+		smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(14218), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(14232), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(14310), Dict.Main));
 	}
 
 	public override bool BindData(wsGetSecurityDetailIn pRequest, wsGetSecurityDetailOut pResponse)
 	{
-		return this.f((pResponse != null) ? pResponse.security : null);
+		return this.BindDetail((pResponse != null) ? pResponse.security : null);
 	}
 
 	void UpdateRefreshLabel(DateTime dt, string timeZone)
@@ -404,7 +454,7 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 	public void OpenForId(DeferredActionItem pr, ID id)
 	{
 		this.actionItem = pr;
-		this.r(id, VC);
+		this.InvokeDocument(id, VC);
 	}
 
 	public void OpenForPdfCosts(DeferredActionItem pr)
@@ -503,6 +553,6 @@ internal partial class SecurityDetailPage : DataScreenBase<IMarketSwitcherView, 
 
 	void OnPdfCostAndChargesLoaded(wsGetPDFCostAndChargesIn request, wsGetPDFCostAndChargesOut response)
 	{
-		this.k(response, VC);
+		VC.PresentFile(response.file, response.path);
 	}
 }

@@ -11,6 +11,10 @@ internal sealed partial class SecurityFilterFragment : FilterableSecurityPage
 
 	private View _root;
 
+	private View _filterAction;
+
+	private View _filterApplyAction;
+
 	protected override int Layout => 2131493519;
 
 	public SecurityFilterFragment(string uid, ID parentPageID, string pageCaption, FilterDictionary defaultFilter)
@@ -22,6 +26,24 @@ internal sealed partial class SecurityFilterFragment : FilterableSecurityPage
 	protected override Activity GetAdapterContext()
 	{
 		return Host.Activity;
+	}
+
+	/// <summary>
+	/// The filter actions are bound before the base view, whose first binding sets their
+	/// visibility.
+	/// </summary>
+	protected override void Render(View v)
+	{
+		_root = v;
+		_pageMetaInformations = v.FindViewById<TextView>(Resource.Id.security_page_infos);
+		_filterAction = v.FindViewById(Resource.Id.filter_action);
+		_filterAction.Click += OnFilterInvoked;
+		_filterApplyAction = v.FindViewById(Resource.Id.filter_apply_action);
+		_filterApplyAction.Click += OnFilterChanged;
+		base.Render(v);
+		if (_search == null) _search = new SecuritySearchView(Host as SecuritySearchView.ISearchView);
+		_search.Prepare(Context, v);
+		SetPageMetaInformations();
 	}
 
 	/// <summary>
@@ -42,7 +64,7 @@ internal sealed partial class SecurityFilterFragment : FilterableSecurityPage
 	protected override bool ApplyFilter(ID queryPageID, FilterDictionary filter)
 	{
 		// Filtering is delegated to the host's presenter; its result is returned unchanged.
-		return Host.Presenter.ApplyFilter(queryPageID, filter);
+		return Container.Page.ApplyFilter(queryPageID, filter);
 	}
 
 	#region contextual mode

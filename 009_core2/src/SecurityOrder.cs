@@ -350,6 +350,19 @@ internal partial class SecurityOrder
         OrderDateLimit = date;
     }
     /// <summary>
+    /// Applies the order type with its limit and returns the success code the order ticket checks.
+    /// </summary>
+    public string SetOrderType(core2.SecurityOrderTypeEnum pType, core2.Amount pLimit)
+    {
+        OrderType = pType;
+        LimitRate = pLimit;
+        return StringTable.GetString(72217);
+    }
+    public void SetTradingExchange(core2.Exchange exchange)
+    {
+        TradingExchange = exchange;
+    }
+    /// <summary>
     /// For limit and limit-stop orders the price always comes from the trading exchange, and the
     /// amount passed in is ignored. A buy takes the ask price and a sell the bid price.
     /// TradingExchange must be set before this is called for such orders.

@@ -26,6 +26,33 @@ internal partial class SeekBarItemHolder : ItemViewHolder2, SeekBar.IOnSeekBarCh
 	protected PushParameter pushParameter;
 	public override int Layout => 2131493395;
 
+	public override View GetView(LayoutInflater inflater)
+	{
+		View view = base.GetView(inflater);
+		container = view.FindViewById(Resource.Id.push_row_container);
+		valueText = view.FindViewById<TextView>(Resource.Id.push_row_value);
+		seekBar = view.FindViewById<SeekBar>(Resource.Id.push_row_seekbar);
+		divider = view.FindViewById(Resource.Id.push_row_divider);
+		seekBar.SetOnSeekBarChangeListener(this);
+		return view;
+	}
+
+	/// <summary>
+	/// The slider has one step per offered limit and starts on the current one; it is shown only
+	/// while the push is on.
+	/// </summary>
+	public override void Bind(PushParameter parameter)
+	{
+		base.Bind(parameter);
+		pushParameter = null;
+		CreditPushInformation information = parameter.creditPushInformation;
+		seekBar.Max = Math.Max(0, information.availableLimits.Length - 1);
+		seekBar.Progress = Math.Max(0, Array.FindIndex(information.availableLimits, (Amount limit) => limit.value == information.limit.value));
+		valueText.Text = information.limit.GetPretty();
+		container.Visibility = parameter.enabled ? ViewStates.Visible : ViewStates.Gone;
+		pushParameter = parameter;
+	}
+
 	/// <summary>
 	/// Required by the listener interface; only progress changes are handled.
 	/// </summary>
@@ -34,6 +61,11 @@ internal partial class SeekBarItemHolder : ItemViewHolder2, SeekBar.IOnSeekBarCh
 	/// </summary>
 	public void OnProgressChanged(SeekBar seekBar, int progress, bool fromUser)
 	{
+		// Progress set while binding, before the parameter is attached, changes nothing.
+		if (pushParameter == null)
+		{
+			return;
+		}
 		CreditPushInformation information = pushParameter.creditPushInformation;
 		information.limit = information.availableLimits[progress];
 		valueText.Text = information.limit.GetPretty();

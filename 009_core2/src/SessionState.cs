@@ -109,6 +109,20 @@ internal partial class SessionState : ControllerBase
         core2.smobile.comcore.wsRenewSession(Context, wsRenewSessionOutReceived);
     }
 
+    /// <summary>
+    /// Ends the session on the server; the sign-in level is dropped whatever the answer, then
+    /// pCallback runs.
+    /// </summary>
+    public void j(Action pCallback, bool pBackground)
+    {
+        core2.smobile.comcore.wsLogout(Context, pBackground, pResponse =>
+        {
+            core2.smobile.comcore.ReleaseService(Context);
+            SetAuthType(AuthenticationType.None);
+            pCallback?.Invoke();
+        });
+    }
+
     public void SaveAddressForValidation()
     {
         core2.smobile.comcore.wsCDUSaveAddressData(Context, CDUTypeOperationEnum.VALIDATINGSOLICITATION, new CDUAddressData(), new CDUImpactedAccount[0], null, DateTime.MinValue, wsCDUSaveAddressDataOutReceived);

@@ -19,6 +19,25 @@ internal partial class SlidingOptionsPanel
 	private EventHandler dismissedHandler;
 	private EventHandler cancelledHandler;
 
+	protected SlidingOptionsPanel()
+	{
+	}
+
+	/// <summary>
+	/// Without a container the panel is shown as a dialog.
+	/// </summary>
+	protected SlidingOptionsPanel(Activity pActivity, IListAdapter pAdapter, Action<int> pOptionSelected, ViewGroup pContainer = null)
+	{
+		hostActivity = pActivity;
+		listAdapter = pAdapter;
+		optionSelected = pOptionSelected;
+		containerGroup = pContainer;
+		if (pContainer == null)
+		{
+			dialog = new Dialog(pActivity);
+		}
+	}
+
 	/// <summary>
 	/// -2 is the layout value for wrap content, and it is also used as the slide-in start offset in
 	/// ShowInContainer.

@@ -118,6 +118,14 @@ internal abstract class StorageStateBase : ControllerBase
         StoreStringValue(BuildKey(StringTable.GetString(16502)), Guid.NewGuid().ToString(StringTable.GetString(16450)));
     }
 
+    /// <summary>
+    /// The device key: the id StoreNewUid stored at first launch.
+    /// </summary>
+    public string d()
+    {
+        return RetrieveStringValue(BuildKey(StringTable.GetString(16502)));
+    }
+
     protected string BuildKey(string pName)
     {
         // Every key carries the prefix version 3, so values saved under another version are not

@@ -3,6 +3,11 @@ internal sealed class TabletPortfolioPage : PortfolioPageBase
     public override int Layout => 2131493380;
     public override int ContextualMargin => 85;
 
+    /// <summary>
+    /// The side panel's overview chart.
+    /// </summary>
+    private lu.telvevel.snetmobile.ChartWebView x => ScreenView?.FindViewById<lu.telvevel.snetmobile.ChartWebView>(Resource.Id.portfolio_overview_chart);
+
     public TabletPortfolioPage(string pIdentifierITI, core2.Account pAccount) : base(pIdentifierITI, pAccount)
     {
     }

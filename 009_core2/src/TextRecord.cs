@@ -34,4 +34,19 @@ internal class TextRecord
     public string Text15 { get; private set; }
 
     public string Text16 { get; private set; }
+
+    public string BondUnits { get; private set; }
+
+    public string FundUnits { get; private set; }
+
+    /// <summary>
+    /// The units captions name the kind of security the order section shows, for a buy or a sell.
+    /// </summary>
+    public TextRecord(SecurityOrder pOrder)
+    {
+        bool isBuy = core2.OrderTypeExtensions.IsBuy(pOrder.OperationType);
+        Text08 = SecurityOrder.GetSecurityTypeDescription(core2.SecuritiesTypeEnum.SECURITY_COMMODITY, isBuy);
+        BondUnits = SecurityOrder.GetSecurityTypeDescription(core2.SecuritiesTypeEnum.SECURITY_BOND, isBuy);
+        FundUnits = SecurityOrder.GetSecurityTypeDescription(core2.SecuritiesTypeEnum.SECURITY_FUND, isBuy);
+    }
 }

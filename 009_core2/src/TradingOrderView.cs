@@ -1,3 +1,4 @@
+using System;
 using Android.Graphics;
 using Android.Support.V4.Content;
 using Android.Views;
@@ -36,8 +37,9 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     protected override void ManageView()
     {
         base.ManageView();
-        // The push explanation appears only when no information document is required and z is set.
-        if (!Page.Order.RequiresInformationDocument() && z)
+        // The push explanation appears only when no information document is required and the
+        // ticket is a step of a sequence.
+        if (!Page.Order.RequiresInformationDocument() && IsSequential)
         {
             smobile.DispatchEvent(new PushNotificationEvent(this, ExplainPushEnum.FinInstruments, null));
         }
@@ -91,6 +93,34 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
         unitsText.SetTextColor(new Color(ContextCompat.GetColor(Context, (Page.Order.HasNonZeroQuantity() ? 17170444 : 2131099762))));
     }
 
+    /// <summary>
+    /// Each picker opens in a titled dialog kept here, so that the pick can close it; none opens
+    /// while another dialog is open.
+    /// </summary>
+    public override void UnitsSectionClicked(object sender, EventArgs e)
+    {
+        if (UpdateTotalAmount())
+            return;
+        string title = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(66116), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(66163), Dict.Main);
+        new QuantityPicker(Page.Order, OnQuantityPicked, estimationDialog = new EstimationDialog(title, new OrderModel(Page.Order.RequiresInformationDocument(), true))).InvokeHome();
+    }
+
+    public override void CurrentAccountClicked(object sender, EventArgs e)
+    {
+        if (UpdateTotalAmount())
+            return;
+        string title = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(66435), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(66466), Dict.Main);
+        new BuyAccountsView(Page.Order, Page.Accounts, OnCurrentAccountPicked, currentAccountDialog = new InstructionDialog5(title, new AccountPickerSheet(false))).InvokeHome();
+    }
+
+    public override void PortfolioAccountClicked(object sender, EventArgs e)
+    {
+        if (UpdateTotalAmount())
+            return;
+        string title = Page.IsBuyOrder ? TranslationExtensions.Translate("aerCzhd5azy+00KZ_^gSZg", Dict.Main) : TranslationExtensions.Translate("K7d_Kj7Rmzy-cJNVSkKQaw", Dict.Main);
+        new PortfolioAccountsView(Page.Order, Page.AccountOptions, OnSecurityAccountPicked, securityAccountDialog = new InstructionDialog5(title, new AccountPickerSheet(false))).InvokeHome();
+    }
+
     private void OnQuantityPicked(QuantityPickedArgs args)
     {
         // c returns the string-table entry 70400 on success. Any other value is shown as an error
@@ -118,7 +148,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     {
         // Only the first picked account is used, so args.accounts must hold at least one entry.
         Page.Order.SetCurrentAccount(args.accounts[0]);
-        f();
+        UpdateCurrentAccount();
 
         if (currentAccountDialog != null)
         {
@@ -134,7 +164,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     private bool OnSecurityAccountPicked(AccountPickedArgs args)
     {
         Page.Order.SetSecurityAccount(args.accounts[0]);
-        g();
+        UpdatePortfolio();
 
         if (securityAccountDialog != null)
         {

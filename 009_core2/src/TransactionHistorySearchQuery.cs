@@ -175,8 +175,8 @@ internal class TransactionHistorySearchQuery : IFinSitHistorySearchQuery
 	}
 
 	/// <summary>
-	/// Builds the service request from the typed text and the advanced criteria. Amounts that do
-	/// not parse, a minimum above the maximum or a start after the end fail the build.
+	/// Builds the service request from the typed text and the advanced criteria. An amount that
+	/// does not parse fails the build.
 	/// </summary>
 	public bool tryBuild()
 	{
@@ -186,9 +186,9 @@ internal class TransactionHistorySearchQuery : IFinSitHistorySearchQuery
 		bool hasTo = !string.IsNullOrEmpty(maxValue);
 		bool hasStart = IsWithinRange(start);
 		bool hasEnd = IsWithinRange(End);
-		if ((hasFrom && !TryParseAmount(minValue, out from)) || (hasTo && !TryParseAmount(maxValue, out to)) || (hasFrom && hasTo && from > to) || (hasStart && hasEnd && start > End))
+		if ((hasFrom && !TryParseAmount(minValue, out from)) || (hasTo && !TryParseAmount(maxValue, out to)))
 		{
-			error = TranslationExtensions.Translate("search.error.invalidCriteria", Dict.Main);
+			error = TranslationExtensions.Translate("DEFAULT_ERROR_MESSAGE", Dict.Main);
 			return false;
 		}
 		isAdvanced = hasFrom || hasTo || hasStart || hasEnd || isCredit || isDebit;

@@ -37,16 +37,12 @@ internal partial class TranslationsPage : ScreenBase3<IPageHost>, IScreen, core2
     }
 
     /// <summary>
-    /// Each of the presentation steps takes its texts from the onboarding word book.
+    /// The presentation steps are made once the word book is there; no texts are known for them,
+    /// so they carry none.
     /// </summary>
     private void StepPopulate() {
         for (int i = 0; i < presentationItems.Length; i++) {
-            string step = "OoPresentation" + (i + 1);
-            presentationItems[i] = new OoPresentationItem {
-                StepTitle = TranslationExtensions.Translate(step + "StepTitle", Dict.Oo),
-                Title = TranslationExtensions.Translate(step + "Title", Dict.Oo),
-                Text = TranslationExtensions.Translate(step + "Text", Dict.Oo)
-            };
+            presentationItems[i] = new OoPresentationItem();
         }
     }
 

@@ -25,7 +25,7 @@ internal sealed class OrderTypeHeaderSection : SimpleOrderSections, IOrderDialog
 
         // Runs after base.PrepareCells so the buy/sell caption replaces whatever the base set on
         // the same view.
-        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.orderType) ? TranslationExtensions.Translate(StringTable.GetString(72267), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72293), Dict.Main);
+        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72267), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72293), Dict.Main);
     }
 
 	/// <summary>
@@ -53,7 +53,15 @@ internal abstract class BondSectionBase : OrderSectionsBase
     private View _bondView;
     protected TextView MinAmountText;
 
-    protected abstract View PrepareNomialFacialUnitaire();
+    /// <summary>
+    /// The nominal section shows the bond's minimum amount.
+    /// </summary>
+    protected virtual View PrepareNomialFacialUnitaire()
+    {
+        View section = RootView.FindViewById(Resource.Id.order_bond_section);
+        MinAmountText = section.FindViewById<TextView>(Resource.Id.order_bond_min_amount);
+        return section;
+    }
 
     public View BondView
     {
@@ -74,7 +82,7 @@ internal abstract class BondSectionBase : OrderSectionsBase
 
         // Until the security has been read there is no bond minimum amount, so a fixed placeholder
         // text is shown.
-        MinAmountText.Text = Order.hasBeenRead ? core2.smobile.NumberFormatter.FormatAmount(Order.readSecurity.bondMinAmount, DecimalFormat.Fixed2Decimals) : StringTable.GetString(72365);
+        MinAmountText.Text = Order.Security != null ? core2.smobile.NumberFormatter.ConvertToString(Order.Security.BuyAndSellProperties.bondMinAmount, DecimalFormat.Fixed2Decimals) : StringTable.GetString(72365);
     }
 
     /// <summary>
@@ -99,7 +107,7 @@ internal sealed class BondOrderTypeSection : BondSectionBase, IOrderDialogView, 
         base.PrepareCells();
 
         // Same buy/sell caption rule as the plain header section, with bond-specific texts.
-        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.orderType) ? TranslationExtensions.Translate(StringTable.GetString(72337), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72371), Dict.Main);
+        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72337), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72371), Dict.Main);
     }
 
 	public bool IsDialogOpen()
@@ -124,7 +132,15 @@ internal abstract class FundSectionBase : OrderSectionsBase
 	protected TextView FundManagerText;
 
 
-	protected abstract View PreparePromotorSection();
+	/// <summary>
+	/// The promoter section shows the fund's manager.
+	/// </summary>
+	protected virtual View PreparePromotorSection()
+	{
+		View section = RootView.FindViewById(Resource.Id.order_fund_section);
+		FundManagerText = section.FindViewById<TextView>(Resource.Id.order_fund_manager);
+		return section;
+	}
 
 	public View FundView
 	{
@@ -169,7 +185,7 @@ internal sealed class FundOrderTypeSection : FundSectionBase, IOrderDialogView, 
         base.PrepareCells();
 
         // Sets the fund-specific buy/sell caption after the base fills the units label.
-        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.orderType) ? TranslationExtensions.Translate(StringTable.GetString(72415), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72441), Dict.Main);
+        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72415), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72441), Dict.Main);
     }
 
 	public bool IsDialogOpen()
@@ -288,7 +304,7 @@ internal sealed class OrderBookDetailsPage : ScreenFragment
 
         if (mRevokeOrder != null)
         {
-			Confirm(TranslationExtensions.Translate(StringTable.GetString(72559), Dict.Main), DoCancel, null);
+			ShowConfirmDialog(TranslationExtensions.Translate(StringTable.GetString(72559), Dict.Main), DoCancel, null);
         }
     }
 

@@ -64,7 +64,7 @@ internal abstract partial class BeneficiaryEditorBase : ScreenFragment
         ErrorLabelOf(step).Visibility = ViewStates.Gone;
     }
 
-    protected void MarkStepInvalid(Tuple<int, string> step)
+    internal void MarkStepInvalid(Tuple<int, string> step)
     {
         TextView label = ErrorLabelOf(step);
         label.Text = step.Item2;
@@ -267,6 +267,24 @@ internal sealed partial class GroupedBeneficiaryAdapter : FilterableAdapter, ISe
         set { nonCollapsableValues = value; }
     }
 
+    public GroupedBeneficiaryAdapter(Activity pActivity) : base(pActivity)
+    {
+        activity = pActivity;
+    }
+
+    /// <summary>
+    /// A row shows the beneficiary's name and IBAN.
+    /// </summary>
+    public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+    {
+        if (convertView == null)
+            convertView = activity.LayoutInflater.Inflate(Resource.Layout.preference_list_adapter_item_10, null);
+        core2.Beneficiary item = GetBeneficiary(groupPosition, childPosition);
+        convertView.FindViewById<TextView>(Resource.Id.title_label).Text = item.name;
+        convertView.FindViewById<TextView>(Resource.Id.subtitle_label).Text = item.iban;
+        return convertView;
+    }
+
     public override View GetGroupView(int groupPosition, bool isExpanded, View header, ViewGroup parent)
     {
         if (header == null)
@@ -451,7 +469,7 @@ internal sealed class OrderViewDialog : TypedControllerWrapper<DateSelectionOpti
 {
     public OrderViewDialog() : base(new DateSelectionOptions(false), TranslationExtensions.Translate(StringTable.GetString(72869), core2.Dict.Main), false)
     {
-        u = a.GetInstruction();
+        Subtitle = mPicker.GetInstruction();
     }
 }
 
@@ -562,7 +580,74 @@ internal abstract partial class OrderSectionsWithDepositBase : OrderSectionsBase
     protected TextView orderTypeLabel;
     protected TextView depositPlaceLabel;
 
-    protected abstract View PrepareDepositPlaceSection();
+    /// <summary>
+    /// The date, order type and market sections open their pickers; the deposit place is shown.
+    /// </summary>
+    public override void PrepareCells()
+    {
+        DateSection = RootView.FindViewById(Resource.Id.order_date_section);
+        OrderTypeSection = RootView.FindViewById(Resource.Id.order_type_section);
+        MarketSection2 = RootView.FindViewById(Resource.Id.order_market_section);
+        limitDateLabel = DateSection.FindViewById<TextView>(Resource.Id.order_date_value);
+        orderTypeLabel = OrderTypeSection.FindViewById<TextView>(Resource.Id.order_type_value);
+        DateSection.Click += OrderLimitDateSectionClicked;
+        OrderTypeSection.Click += OrderTypeSectionClicked;
+        MarketSection2.Click += MarketSectionClicked;
+        PrepareDepositPlaceSection();
+        UpdateLimitDateLabel();
+        UpdateOrderTypeLabel();
+    }
+
+    public override IEnumerable<View> GatherIndicators()
+    {
+        return new View[] { DateSection, OrderTypeSection };
+    }
+
+    protected virtual View PrepareDepositPlaceSection()
+    {
+        View section = RootView.FindViewById(2131296514);
+        TextView caption = section.FindViewById<TextView>(2131296515);
+        caption.Text = VCLabels.Text11;
+        depositPlaceLabel = section.FindViewById<TextView>(2131296516);
+        // Falls back to a fixed string when the order has no security note.
+        depositPlaceLabel.Text = Order.SecurityNote ?? StringTable.GetString(73051);
+        section.Visibility = ViewStates.Visible;
+        return section;
+    }
+
+    protected virtual void OnOrderMarketPicked(core2.MarketPickedArgs args)
+    {
+        Order.SetTradingExchange(args.market);
+        Sections.UpdateMarketPrice();
+        Sections.UpdateActionButton();
+    }
+
+    protected void OnDateChanged(core2.DateChangeArgs args)
+    {
+        Order.SetOrderDateLimit(args.date);
+        UpdateLimitDateLabel();
+        Sections.UpdateActionButton();
+    }
+
+    protected void OnOrderTypeChanged(core2.OrderTypeChangeArgs args)
+    {
+        string result = Order.SetOrderType(args.value, args.limit);
+        // Any result other than this string is treated as a message: it is shown as feedback, and
+        // the order type is applied from that feedback's callback.
+        if (result == StringTable.GetString(72217))
+        {
+            OnOrderTypeApplied();
+            return;
+        }
+        core2.smobile.Navigator.Peek().ShowFeedback(false, result, new Action(OnOrderTypeApplied), true);
+    }
+
+    private void OnOrderTypeApplied()
+    {
+        UpdateOrderTypeLabel();
+        Sections.UpdateMarketPrice();
+        Sections.UpdateActionButton();
+    }
 
     protected abstract void OrderLimitDateSectionClicked(object sender, EventArgs e);
     protected abstract void OrderTypeSectionClicked(object sender, EventArgs e);
@@ -619,18 +704,6 @@ internal sealed partial class StandardOrderSections : OrderSectionsWithDepositBa
             : TranslationExtensions.Translate(StringTable.GetString(72971), core2.Dict.Main);
     }
 
-    protected override View PrepareDepositPlaceSection()
-    {
-        View section = RootView.FindViewById(2131296514);
-        TextView caption = section.FindViewById<TextView>(2131296515);
-        caption.Text = VCLabels.Text11;
-        depositPlaceLabel = section.FindViewById<TextView>(2131296516);
-        // Falls back to a fixed string when the order has no security note.
-        depositPlaceLabel.Text = Order.SecurityNote ?? StringTable.GetString(73051);
-        section.Visibility = ViewStates.Visible;
-        return section;
-    }
-
     protected override void OrderLimitDateSectionClicked(object sender, EventArgs e)
     {
         // The "as" cast requires Sections to be a TradingOrderView, or this throws
@@ -682,7 +755,7 @@ internal sealed partial class StandardOrderSections : OrderSectionsWithDepositBa
         return false;
     }
 
-    private void OnDateChanged(core2.DateChangeArgs args)
+    private new void OnDateChanged(core2.DateChangeArgs args)
     {
         // The order is updated before the label so that the label reads the new limit. The action
         // button is refreshed last, once the dialog is gone.
@@ -725,20 +798,33 @@ internal sealed partial class PlainOrderSections : OrderSectionsWithDepositBase
     {
         if (!Sections.BlockUI())
             return;
-        new MarketPickerViewModel(Order, new Action<core2.MarketPickedArgs>(OnOrderMarketPicked), new att(false)).InvokeNavigation(true);
+        new MarketPickerViewModel(Order, new Action<core2.MarketPickedArgs>(OnOrderMarketPicked), new MarketListPage(false)).InvokeNavigation(true);
+    }
+}
+
+/// <summary>
+/// View of MarketPickerViewModel when no dialog is used: one row a market, a tap picks it.
+/// </summary>
+internal sealed class MarketListPage : SequentialPage<MarketPickerViewModel>, ViewModelContext
+{
+    public MarketListPage(bool pSequential) : base(pSequential)
+    {
     }
 
-    private void OnOrderTypeChanged(core2.OrderTypeChangeArgs args)
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
-        string result = Order.h(args.value, args.limit);
-        // Any result other than this string is treated as a message: it is shown as feedback, and
-        // the order type is applied from that feedback's callback.
-        if (result == StringTable.GetString(72217))
+        LinearLayout list = new LinearLayout(inflater.Context) { Orientation = Orientation.Vertical };
+        foreach (core2.Exchange exchange in Page.availableExchanges)
         {
-            OnOrderTypeApplied();
-            return;
+            TextView row = new TextView(inflater.Context) { Text = exchange.name };
+            row.Click += (sender, e) => Page.SelectExchange(exchange);
+            list.AddView(row);
         }
-        core2.smobile.Navigator.Peek().ShowFeedback(false, result, new Action(OnOrderTypeApplied), true);
+        ScreenView = list;
+    }
+
+    protected override void ManageData()
+    {
     }
 }
 

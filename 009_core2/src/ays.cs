@@ -36,6 +36,38 @@ internal abstract partial class OrpeItemBase : ScreenFragment
 
     protected abstract string UpdateLabel { get; }
 
+    protected OrpeItemBase(Action pCloseAction, Orpe pOrpe, Action<Orpe> pUpdate, Action<Orpe> pDelete) : base(pCloseAction)
+    {
+        orpe = pOrpe;
+        updateAction = pUpdate;
+        deleteAction = pDelete;
+    }
+
+    /// <summary>
+    /// The item's beneficiary, amount and next execution, with update and delete as its actions.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        rootView = v;
+        layoutInflater = inflater;
+        titleText = v.FindViewById<TextView>(Resource.Id.orpe_item_title);
+        amountText = v.FindViewById<TextView>(Resource.Id.orpe_item_amount);
+        dateText = v.FindViewById<TextView>(Resource.Id.orpe_item_date);
+        v.FindViewById(Resource.Id.orpe_item_close).Click += OnCloseClick;
+        AddActionButton(new ActionButton(OnUpdate, UpdateLabel));
+        AddActionButton(new ActionButton(OnDelete, DeleteLabel));
+        ShowItem();
+    }
+
+    private void ShowItem()
+    {
+        if (titleText == null)
+            return;
+        titleText.Text = orpe.beneficiary?.name;
+        amountText.Text = orpe.amount?.GetPretty();
+        dateText.Text = orpe.nextExecutionDate?.ToShortDateString();
+    }
+
     protected abstract string DeleteLabel { get; }
 
     /// <summary>
@@ -65,7 +97,7 @@ internal abstract partial class OrpeItemBase : ScreenFragment
             return;
 
         // Deletion never runs directly; it waits for the user to confirm the translated prompt.
-        m(TranslationExtensions.Translate(StringTable.GetString(70851), Dict.Main), ConfirmDelete, null);
+        ShowConfirmDialog(TranslationExtensions.Translate(StringTable.GetString(70851), Dict.Main), ConfirmDelete, null);
     }
 
     /// <summary>
@@ -74,7 +106,7 @@ internal abstract partial class OrpeItemBase : ScreenFragment
     public void BindItem(Orpe pOrpe)
     {
         orpe = pOrpe;
-        b(true);
+        ShowItem();
     }
 
     private void ConfirmDelete()

@@ -7,7 +7,7 @@ using Android.Support.V7.Widget;
 using System.Collections.Generic;
 using System.Linq;
 using core2;
-using core2.smobile;
+using static core2.smobile;
 
 /// <summary>
 /// The assets' header page
@@ -15,6 +15,7 @@ using core2.smobile;
 abstract class GoalsOverviewScreen : SequentialPage<SavingGoalsScreen>, ISavingAccountsView, IViewPresenter, IReloadable
 {
 	private SavingGoalsAdapter goalsAdapter;
+	private AccountPickerDialog3 accountsPicker;
 	protected RecyclerView GoalsRecycler;
     protected View HeaderView;
     protected HeaderItemDecoration HeaderDecoration;
@@ -40,9 +41,65 @@ abstract class GoalsOverviewScreen : SequentialPage<SavingGoalsScreen>, ISavingA
         // Nothing, overridden by children.
     }
 
+	/// <summary>
+	/// The header (HeaderRecyclerViewLayout) sits above the goals as a decoration of the list.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Layout, container, false);
+		GoalsRecycler = ScreenView.FindViewById<RecyclerView>(Resource.Id.goals_recycler);
+		GoalsRecycler.SetLayoutManager(new LinearLayoutManager(Context));
+		HeaderDecoration = new HeaderItemDecoration(Context, GoalsRecycler, HeaderRecyclerViewLayout);
+		HeaderView = HeaderDecoration.DecoratedView;
+		HeaderView.SetPadding(0, HeaderTopPadding, 0, 0);
+		GoalsRecycler.AddItemDecoration(HeaderDecoration);
+		ManageHeaderSection();
+	}
+
+	protected override void ManageView()
+	{
+		ManageGoalsHeaderSection();
+		ManageGoalsSection();
+	}
+
+	public void ReloadData(AccountOrigin origin)
+	{
+		ManageView();
+	}
+
 	protected virtual void ManageHeaderSection()
     {
-		this.c.Click += Header_Click;
+		this.HeaderView.Click += Header_Click;
+	}
+
+	protected virtual void ManageGoalsHeaderSection()
+	{
+	}
+
+	public void ShowSavingAccounts(Account[] accounts)
+	{
+		accountsPicker = new AccountPickerDialog3(Activity, null, null, accounts, OnDebitAccountPicked);
+		accountsPicker.Show();
+	}
+
+	/// <summary>
+	/// A goal without an id is a new one, saved on the beneficiary account.
+	/// </summary>
+	public void OpenSavingGoalCreation(Account beneficiary, Account[] debitAccounts)
+	{
+		Navigator.OpenPFMGoalDetails(null, debitAccounts, new Account[] { beneficiary });
+	}
+
+	/// <summary>
+	/// Closes the account picker; returns whether one was open.
+	/// </summary>
+	private bool CloseAccountPicker()
+	{
+		if (accountsPicker == null || !accountsPicker.IsOpen)
+			return false;
+		accountsPicker.Hide();
+		accountsPicker = null;
+		return true;
 	}
 
 	protected virtual void ManageGoalsSection()
@@ -66,7 +123,7 @@ abstract class GoalsOverviewScreen : SequentialPage<SavingGoalsScreen>, ISavingA
     // Called when the debit account has been picked.
     private void OnDebitAccountPicked(AccountPickedArgs args)
     {
-		this.q();
+		this.CloseAccountPicker();
 		// With no picked account, creation is opened with null.
 		base.Page.OpenGoalCreation(args.accounts.FirstOrDefault());
 	}
@@ -95,6 +152,7 @@ class TotalGoalsScreen : GoalsOverviewScreen
 	{
 		base.ManageGoalsHeaderSection();
 
+		this.totalAmountText = HeaderView.FindViewById<Android.Widget.TextView>(Resource.Id.goals_total_amount);
 		this.totalAmountText.Text = this.Page.SavingGoalsResult.totalAmount.GetPretty();
 	}
 }
@@ -185,6 +243,34 @@ class SavingGoalsAdapter : RecyclerView.Adapter
 	private List<GoalOverviewsAdapter> overviewAdapters;
 	public Action<core2.ID> OnGoalSelected;
 
+	public SavingGoalsAdapter(Context context, PFMSavingGoalByAccount[] goalsByAccount)
+	{
+		this.context = context;
+		this.goalsByAccount = goalsByAccount ?? new PFMSavingGoalByAccount[0];
+		this.overviewAdapters = new List<GoalOverviewsAdapter>();
+	}
+
+	/// <summary>
+	/// The nested column lists the account's goals; the other columns show the amount given to no
+	/// goal.
+	/// </summary>
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		PFMSavingGoalByAccount account = this.goalsByAccount[this.GetAccountIndex(position)];
+		switch (holder)
+		{
+			case NestedListViewHolder nested:
+				GoalOverviewsAdapter overviews = new GoalOverviewsAdapter(this.context, account.savingGoals, this.NotifyGoalSelected);
+				this.overviewAdapters.Add(overviews);
+				nested.NestedRecycler.SetLayoutManager(new LinearLayoutManager(this.context, LinearLayoutManager.Horizontal, false));
+				nested.NestedRecycler.SetAdapter(overviews);
+				break;
+			case TwoLineViewHolder row:
+				row.ValueText.Text = account.nonAffectedAmount?.GetPretty();
+				break;
+		}
+	}
+
 	/// <summary>
 	/// Each account takes one row of GetColumnCount cells: with 4 accounts and 3 columns the
 	/// adapter has 12 items.
@@ -237,7 +323,7 @@ class SavingGoalsAdapter : RecyclerView.Adapter
 		{
 			if (AppSettings.af)
 			{
-				return new bep(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.assets_goals_carousel_item_viewholder, parent, false));
+				return new GoalTextViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.assets_goals_carousel_item_viewholder, parent, false));
 			}
 			return new GoalTextViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.assets_goals_carousel_item_viewholder, parent, false));
 		}
@@ -245,7 +331,7 @@ class SavingGoalsAdapter : RecyclerView.Adapter
 		// list holder.
 		if (viewType == 2)
 		{
-			return new ber(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.assets_goals_carousel_entity_viewholder, parent, false));
+			return new GoalTextViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.assets_goals_carousel_entity_viewholder, parent, false));
 		}
 		return new NestedListViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.assets_goals_carousel_viewholder, parent, false));
 	}
@@ -316,6 +402,16 @@ sealed class GoalsListAdapter : Android.Widget.BaseAdapter
 		return (long)position;
 	}
 
+	public override View GetView(int position, View convertView, ViewGroup parent)
+	{
+		View row = convertView ?? this.activity.LayoutInflater.Inflate(Resource.Layout.assets_goals_carousel_default_item_viewholder, null);
+		PFMSavingGoalOverview overview = this.overviews[position];
+		row.FindViewById<TextView>(Resource.Id.name_label).Text = overview.name;
+		row.FindViewById<TextView>(Resource.Id.amount_label).Text = overview.currentAmount?.GetPretty();
+		row.Click += new OverviewClickClosure { Owner = this, Overview = overview }.Run;
+		return row;
+	}
+
 	internal void SetOverviews(PFMSavingGoalOverview[] overviews)
 	{
 	    this.overviews = overviews;
@@ -354,6 +450,30 @@ class GoalOverviewsAdapter : RecyclerView.Adapter
 	private readonly Context context;
 	private readonly Action<core2.ID> onGoalSelected;
 	private PFMSavingGoalOverview[] overviews;
+
+	public GoalOverviewsAdapter(Context context, PFMSavingGoalOverview[] overviews, Action<core2.ID> onGoalSelected)
+	{
+		this.context = context;
+		this.overviews = overviews ?? new PFMSavingGoalOverview[0];
+		this.onGoalSelected = onGoalSelected;
+	}
+
+	/// <summary>
+	/// A goal shows its name, amount, image and progress; tapping it selects the goal.
+	/// </summary>
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		PFMSavingGoalOverview overview = this.overviews[position];
+		BaseRowHolder row = (BaseRowHolder)holder;
+		row.NameLabel.Text = overview.name;
+		row.AmountLabel.Text = overview.currentAmount?.GetPretty();
+		if (row.IconImage != null && overview.image != null)
+			new ImageLoadClosure { Owner = this, Index = position, Image = row.IconImage }.Run();
+		if (holder is ProgressViewHolder progress)
+			progress.Progress.Progress = (int)overview.currentPercentage;
+		row.ItemView.SetOnClickListener(new GoalClickListener(this.onGoalSelected, overview.id));
+	}
+
 	public void SetOverviews(PFMSavingGoalOverview[] overviews)
 	{
 		// Unlike GoalsListAdapter, this setter does not notify, and ItemCount throws while
@@ -388,12 +508,12 @@ class GoalOverviewsAdapter : RecyclerView.Adapter
 
     private sealed class ProgressAlphaClosure
     {
-        public PrimaryRowHolder Owner;
+        public ProgressViewHolder Owner;
 
 		public void Run()
         {
             // Alpha 255 makes the progress drawable fully opaque again.
-            this.Owner.b.Seekbar.ProgressDrawable.SetAlpha(255);
+            this.Owner.Progress.ProgressDrawable.SetAlpha(255);
         }
     }
 }
@@ -485,11 +605,46 @@ partial class ImagePreviewScreen : SequentialPage<ImageLoadRequest>, IImageHost,
 
     }
 
+    private Android.Graphics.Bitmap image;
+    private byte[] imageBytes;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.image_preview_screen, container, false);
+        previewImage = ScreenView.FindViewById<ImageView>(Resource.Id.preview_image);
+        actionImage = ScreenView.FindViewById<ImageView>(Resource.Id.preview_action);
+        actionImage.Click += OnActionClicked;
+    }
+
     protected override void ManageView()
 	{
-		// Posting defers e until the view is attached and laid out.
-		this.vff.Post(new Action(this.e));
+		// Posting defers LoadImage until the view is attached and laid out.
+		this.previewImage.Post(new Action(this.LoadImage));
 	}
+
+    /// <summary>
+    /// Reads the picked image and shows it.
+    /// </summary>
+    private void LoadImage()
+    {
+        using (System.IO.Stream input = Activity.ContentResolver.OpenInputStream(Page.ImageUri))
+        using (System.IO.MemoryStream buffer = new System.IO.MemoryStream())
+        {
+            input.CopyTo(buffer);
+            imageBytes = buffer.ToArray();
+        }
+        image = Android.Graphics.BitmapFactory.DecodeByteArray(imageBytes, 0, imageBytes.Length);
+        previewImage.SetImageBitmap(image);
+    }
+
+    /// <summary>
+    /// The shown image is handed back and the preview closes.
+    /// </summary>
+    private void OnActionClicked(object sender, EventArgs e)
+    {
+        Page.OnImageLoaded?.Invoke(image, imageBytes);
+        Navigator.Pop(false);
+    }
 
     private void PerformActionClick()
     {

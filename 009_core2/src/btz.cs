@@ -34,7 +34,8 @@ internal class OrderSubmitContent<TSource, TItem> : SequentialPage<SelectableLis
     /// </summary>
     public void ShowSubmitButton(bool isEnabled)
     {
-        SwitchSaveSubmitButtonVisibility(isEnabled);
+        SetActionButton(ActionText, isEnabled, true);
+        (Wrapper as ISubmitButtonView)?.ShowSubmitButton(isEnabled);
     }
     #endregion Methods
 }
@@ -52,11 +53,11 @@ internal sealed class OrderSubmitDialog<TSource, TItem> : TypedControllerWrapper
     public override Android.App.Dialog OnCreateDialog(Android.OS.Bundle savedInstanceState)
     {
         Android.App.Dialog dialog = base.OnCreateDialog(savedInstanceState);
-        actionButton.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(dialog.Context, 2131099835)));
-        actionButton.Text = core2.SPensionPresentation.ActionContinue;
+        MenuButton.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(dialog.Context, 2131099835)));
+        MenuButton.Text = core2.SPensionPresentation.ActionContinue;
         // Invisible rather than Gone keeps the button's space in the layout, so the dialog does
         // not shift when it appears.
-        actionButton.Visibility = IsDismissed.Page.ActionButtonActivated() ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
+        MenuButton.Visibility = mPicker.Page.ActionButtonActivated() ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
         return dialog;
     }
 
@@ -65,7 +66,7 @@ internal sealed class OrderSubmitDialog<TSource, TItem> : TypedControllerWrapper
     public void ShowSubmitButton(bool isEnabled)
     {
         // Same rule as at creation: hidden buttons keep their space.
-        actionButton.Visibility = isEnabled ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
+        MenuButton.Visibility = isEnabled ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
     }
     #endregion Methods
 }

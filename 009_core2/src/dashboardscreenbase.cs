@@ -112,7 +112,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 
 	/// <summary>
 	/// Rebuilds the navigation titles each time it is called. A third title is added and IsBusy is
-	/// set only while eventRouter.bz is not null.
+	/// set only while a profile picture is held (eventRouter.rawData).
 	/// </summary>
 	public void CanRefresh() {
 		IsBusy = false;
@@ -120,7 +120,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 		list.Add(TranslationExtensions.Translate("header_object", Dict.Main));
 		list.Add(TranslationExtensions.Translate("cdu.revenu.headerTitle", Dict.Main));
 		Navigation = list;
-		if (smobile.eventRouter.bz != null) {
+		if (smobile.eventRouter.rawData != null) {
 			Navigation.Add(TranslationExtensions.Translate("cdu.update.file.cta", Dict.Main));
 			IsBusy = true;
 		}

@@ -55,6 +55,19 @@ internal partial class SavingGoalsScreen : DataScreenBase<ISavingAccountsView, w
         this.CreateServiceCall<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>>(smobile.comcore.wsPFMGetSavingGoals)).SetSuccessHandler(new Action<wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>(RePopulate)).SetBusinessErrorsHandler(null).Start(1003);
     }
 
+    public override bool BindData(wsPFMGetSavingGoalsIn pRequest, wsPFMGetSavingGoalsOut pResponse)
+    {
+        StoreSavingGoals(pResponse);
+        return true;
+    }
+
+    private void PostInitGoals(wsPFMGetDebitAndSavingGoalAccountsIn pRequest, wsPFMGetDebitAndSavingGoalAccountsOut pResponse)
+    {
+        this.sourceAccounts = pResponse.debitAccounts;
+        this.beneficiaryAccounts = pResponse.savingGoalAccounts;
+        SetDataLoaded();
+    }
+
     private void StoreSavingGoals(wsPFMGetSavingGoalsOut e)
     {
         SavingGoalsResult = e;
@@ -257,6 +270,12 @@ internal partial class ImagePickerScreen : ScreenBase3<mx>, dm, IScreen, IRemote
         base.Init();
 
         this.CreateServiceCall<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>>(smobile.comcore.wsPFMGetProjectLibraryImages)).SetSuccessHandler(new Action<wsPFMGetProjectLibraryImagesIn, wsPFMGetProjectLibraryImagesOut>(OnLibraryImagesLoaded)).SetBusinessErrorsHandler(null).Run();
+    }
+
+    private void OnLibraryImagesLoaded(wsPFMGetProjectLibraryImagesIn pRequest, wsPFMGetProjectLibraryImagesOut pResponse)
+    {
+        LibraryImages = pResponse.libraryImages ?? new PFMImage[0];
+        SetDataLoaded();
     }
 
     /// <summary>
@@ -524,6 +543,25 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, dq
         this.CreateServiceCall<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>>(this.PopulateFirst)).SetSuccessHandler(new Action<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>(this.OnSimulationComputed)).SetBusinessErrorsHandler(new Action<wsBusinessError[]>(this.OnWSResponse)).Start(2);
     }
 
+    /// <summary>
+    /// The first project simulation is selected until the user picks another one.
+    /// </summary>
+    private void OnSimulationComputed(wsPFMComputeSimulationIn pRequest, wsPFMComputeSimulationOut pResponse)
+    {
+        this.Navigation = pResponse;
+        this.didSimulate = true;
+        this.gProjSimul = (pResponse.projectSimulationData != null && pResponse.projectSimulationData.Length != 0) ? pResponse.projectSimulationData[0] : null;
+        View.ShowSimulation();
+    }
+
+    /// <summary>
+    /// The standing order suggested by the selected project simulation.
+    /// </summary>
+    private Orpe BuildSuggestedOrpe()
+    {
+        return this.gProjSimul?.suggestedOrpe;
+    }
+
     private void OnWSResponse(wsBusinessError[] errors)
     {
         string arg = null;
@@ -587,7 +625,7 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, dq
             this.PopulateNextStep();
             return;
         }
-        callback(new OrpePickedArgs(this.buildPFMSavingGoal()));
+        callback(new OrpePickedArgs(this.BuildSuggestedOrpe()));
     }
 
     protected override void CreateNavigationEvent()

@@ -62,15 +62,16 @@ namespace core2 {
 		}
 
 		/// <summary>
-		/// The goal's details; the goal amount, the standing order and the end date can be edited
-		/// through the given actions.
+		/// The goal's details: current amount, goal amount, standing order and end date, in that
+		/// order; the last three can be edited through the given actions. No label texts are known
+		/// for these rows, so they carry none.
 		/// </summary>
 		public DataSection[] GetDetailInformation(System.Action pEditAmount, System.Action pEditOrpe, System.Action pEditEndDate) {
 			SectionTuple[] lines = {
-				new SectionTuple { label = TranslationExtensions.Translate("savinggoal.detail.currentAmount", Dict.Main), value = currentAmount.GetPretty() },
-				new ActionItem(TranslationExtensions.Translate("savinggoal.detail.goalAmount", Dict.Main), goalAmount.GetPretty(), pEditAmount),
-				new ActionItem(TranslationExtensions.Translate("savinggoal.detail.orpe", Dict.Main), HasOrpe() ? orpe.amount.GetPretty() : string.Empty, pEditOrpe),
-				new ActionItem(TranslationExtensions.Translate("savinggoal.detail.endDate", Dict.Main), DateTimeExtensions.ToRelativeDateString(endDate, RelativeDate.ServerNow), pEditEndDate)
+				new SectionTuple { value = currentAmount.GetPretty() },
+				new ActionItem(null, goalAmount.GetPretty(), pEditAmount),
+				new ActionItem(null, HasOrpe() ? orpe.amount.GetPretty() : string.Empty, pEditOrpe),
+				new ActionItem(null, DateTimeExtensions.ToRelativeDateString(endDate, RelativeDate.ServerNow), pEditEndDate)
 			};
 			return new[] { new DataSection { dataSection = name, lines = lines } };
 		}

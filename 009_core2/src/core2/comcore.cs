@@ -534,6 +534,12 @@ namespace core2
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
         }
 
+        public void wsCancelFutureMovement(ServiceContext context, ID pMovementID, comcoreResultHandler<wsCancelFutureMovementIn, wsCancelFutureMovementOut> cb)
+        {
+            var _request = new wsCancelFutureMovementIn() { movementID = pMovementID };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
         public void wsFutureMovements(ServiceContext context, ID pAccountID, comcoreResultHandler<wsFutureMovementsIn, wsFutureMovementsOut> cb)
         {
             var _request = new wsFutureMovementsIn() { accountID = pAccountID };
@@ -2191,10 +2197,21 @@ namespace core2
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
         }
 
+        public void wsHandleDomiciliation(ServiceContext context, ID pDomId, DomStatusTypeEnum pStatus, comcoreResultHandler<wsHandleDomiciliationIn, wsHandleDomiciliationOut> cb)
+        {
+            var _request = new wsHandleDomiciliationIn { domId = pDomId, status = pStatus };
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
         public void wsHandleOrpe(ServiceContext context, Orpe pOrpe, OrpeActionEnum pAction, string pDortelioContextID, comcoreResultHandler<wsHandleOrpeIn, wsHandleOrpeOut> cb)
         {
             var _request = new wsHandleOrpeIn { orpe = pOrpe, orpeAction = pAction, dortelioContextID = pDortelioContextID };
             this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, _request, cb, false);
+        }
+
+        public void wsLogout(ServiceContext context, bool pBackground, comcoreResultHandler<wsLogoutIn, wsLogoutOut> cb)
+        {
+            this.concreteServices.Call(context, MethodBase.GetCurrentMethod().Name, new wsLogoutIn(), (smCallResponse<wsLogoutIn, wsLogoutOut> response) => HandleLogoutResponse(response, cb), pBackground);
         }
 
         public void wsRenewSession(ServiceContext context, comcoreResultHandler<wsRenewSessionIn, wsRenewSessionOut> cb)

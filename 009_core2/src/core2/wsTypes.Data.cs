@@ -248,9 +248,7 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class CDUElementCountry {
-        public string value;
-        public ID key;
+    public partial class CDUElementCountry : CDUElement {
         public bool Favoris;
     }
 
@@ -262,7 +260,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class CDUElementOccupation : CDUElement {
-        public bool HasEmployers;
+        public bool? HasEmployers;
     }
 
 
@@ -694,7 +692,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class FinSitEndAction {
-        public string redirectionType;
+        public EndActionEnum redirectionType;
     }
 
 
@@ -705,7 +703,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class FinSitEndActionTPP {
-        public string redirectionType;
+        public EndActionEnum redirectionType;
     }
 
 
@@ -737,6 +735,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class HeatMapCollection {
+        public HeatMap[] heatMaps;
     }
 
 
@@ -774,7 +773,7 @@ namespace core2 {
     public partial class IncomesExpenses {
         public bool isIncomes;
         public Amount amount;
-        public System.Collections.Generic.IEnumerable<IncomeExpenseElement> elements;
+        public IncomeExpenseElement[] elements;
     }
 
 
@@ -1117,8 +1116,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PFMCategoryOverview {
-        public string[] expenses;
-        public string[] incomes;
+        public PFMCategoryWithAmount[] expenses;
+        public PFMCategoryWithAmount[] incomes;
     }
 
 
@@ -1209,7 +1208,7 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class PFMProduct {
+    public partial class PFMProduct : Product {
     }
 
 
@@ -1504,7 +1503,7 @@ namespace core2 {
     public partial class RoboPaymentData {
         public RoboDirectionTypeEnum roboPaymentDirection;
         public Account otherAccount;
-        public string roboAccount;
+        public Account roboAccount;
         public Amount amount;
     }
 

@@ -140,6 +140,17 @@ namespace core2 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
+    public enum EndActionEnum {
+        NEW_GOAL,
+        NEW_LOAN,
+        ADD_ACCOUNT,
+        NEW_SPEEDINVEST,
+    }
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "0.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public enum ExplainPushEnum {
         FinInstruments,
         FollowUpRequests,

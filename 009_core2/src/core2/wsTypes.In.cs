@@ -281,6 +281,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCancelFutureMovementIn : wsRequest {
+        public ID movementID;
     }
 
 
@@ -1068,6 +1069,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsHandleDomiciliationIn : wsRequest {
+        public ID domId;
+        public DomStatusTypeEnum status;
     }
 
 

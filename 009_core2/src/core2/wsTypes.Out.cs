@@ -136,6 +136,10 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCDUGetProDataOut : wsResponse {
+        public CDUProfessionalData professionalData;
+        public CDUStatus[] cduProfessionalDataStatusList;
+        public CDUOccupationsOfStatus[] cduProfessionalDataOccupationList;
+        public CDUElement[] cduProfessionalDataSectorList;
     }
 
 
@@ -190,6 +194,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCDUProfessionalDataSearchOut : wsResponse {
+        public CDUElement[] professionalDataList;
     }
 
 
@@ -453,6 +458,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsFutureMovementsOut : wsResponse {
+        public TransactionHistoryMonthData[] records;
     }
 
 
@@ -613,6 +619,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetCreditCardsPaymentParamsOut : wsResponse {
+        public PaymentParameter[] paymentParams;
+        public CreditCard3DS creditCard3DS;
     }
 
 
@@ -859,6 +867,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetPDFCostAndChargesOut : wsResponse {
+        public string file;
+        public string path;
     }
 
 
@@ -881,6 +891,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetPDFExecutionCountOut : wsResponse {
+        public string file;
+        public string path;
     }
 
 
@@ -984,7 +996,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetRoboDetailOut : wsResponse {
-        public string robo;
+        public Robo robo;
     }
 
 
@@ -1010,7 +1022,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetSecurityDetailOut : wsResponse {
-        public string security;
+        public SecurityGeneralDetail security;
     }
 
 
@@ -1031,6 +1043,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetStoreItemStatusOut : wsResponse {
+        public StoreItem[] StoreItems;
     }
 
 
@@ -1051,6 +1064,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsHandleDomiciliationOut : wsResponse {
+        public string successMessage;
     }
 
 
@@ -1332,6 +1346,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsOOBGetProductToSignOut : wsResponse {
+        public OOBSignaturePDF[] pdfs;
     }
 
 
@@ -1527,6 +1542,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPFMGetProjectLibraryImagesOut : wsResponse {
+        public PFMImage[] libraryImages;
     }
 
 
@@ -1549,7 +1565,7 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPFMGetSavingGoalsOut : wsResponse {
         public Amount totalAmount;
-        public string savingGoalsByAccount;
+        public PFMSavingGoalByAccount[] savingGoalsByAccount;
     }
 
 
@@ -1637,6 +1653,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPLGetLoanRecordOut : wsResponse {
+        public LoanRecord loanRecord;
     }
 
 
@@ -1659,6 +1676,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPLGetLoanSimulationDataOut : wsResponse {
+        public PersonalLoanSimulationData newCarSimulationData;
+        public PersonalLoanSimulationData otherCarsSimulationData;
     }
 
 
@@ -1679,6 +1698,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPLIncomesExpensesOut : wsResponse {
+        public IncomesExpenses incomes;
+        public IncomesExpenses expenses;
     }
 
 
@@ -1708,6 +1729,7 @@ namespace core2 {
         public MaritalStatusEnum maritalStatus;
         public bool hasProperty;
         public LoanDataSummary loanDataSummary;
+        public CoBorrower coBorrower;
     }
 
 
@@ -2268,6 +2290,9 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsSecuritiesHandleSecurityOut : wsResponse {
+        public Amount totalAmount;
+        public Amount settlementAmount;
+        public SimulatedOrder simulatedOrder;
     }
 
 

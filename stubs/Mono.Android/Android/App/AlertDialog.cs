@@ -36,6 +36,8 @@ namespace Android.App
             string negativeText;
             EventHandler<DialogClickEventArgs> positiveHandler;
             EventHandler<DialogClickEventArgs> negativeHandler;
+            string[] items;
+            EventHandler<DialogClickEventArgs> itemHandler;
 
             public Builder(Context context)
             {
@@ -74,12 +76,26 @@ namespace Android.App
                 return this;
             }
 
+            /// <summary>
+            /// A list of choices; a click reports the item's index as Which and closes the dialog.
+            /// </summary>
+            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler)
+            {
+                this.items = items;
+                itemHandler = handler;
+                return this;
+            }
+
             public AlertDialog Create()
             {
                 var dialog = new AlertDialog(context);
                 var layout = new LinearLayout(context) { Orientation = Orientation.Vertical };
                 layout.AddView(new TextView(context) { Id = Android.Resource.Id.Title, Text = title });
                 layout.AddView(new TextView(context) { Id = Android.Resource.Id.Message, Text = message });
+                for (int i = 0; items != null && i < items.Length; i++)
+                {
+                    AddButton(dialog, layout, -1, items[i], itemHandler, i);
+                }
                 AddButton(dialog, layout, Android.Resource.Id.Button1, positiveText, positiveHandler, ButtonPositive);
                 AddButton(dialog, layout, Android.Resource.Id.Button2, negativeText, negativeHandler, ButtonNegative);
                 dialog.SetContentView(layout);

@@ -22,6 +22,8 @@ namespace Android.Graphics
 
         public bool Contains(int x, int y) => x >= Left && x < Right && y >= Top && y < Bottom;
 
+        public void SetEmpty() => Set(0, 0, 0, 0);
+
         public void Set(int left, int top, int right, int bottom)
         {
             Left = left;

@@ -300,6 +300,10 @@ namespace Android.Views
 
         public float Rotation { get; set; }
 
+        public float ScaleX { get; set; } = 1;
+
+        public float ScaleY { get; set; } = 1;
+
         public TextAlignment TextAlignment { get; set; }
 
         public float TranslationX { get; set; }

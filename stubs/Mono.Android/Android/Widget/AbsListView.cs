@@ -59,12 +59,6 @@ namespace Android.Widget
 
         public event EventHandler<ScrollEventArgs> Scroll;
 
-        /// <summary>
-        /// Every item is laid out, so the first and last items are the visible ones.
-        /// </summary>
-        public int FirstVisiblePosition => 0;
-
-        public int LastVisiblePosition => ChildCount - 1;
 
         public Graphics.Color CacheColorHint { get; set; }
 

@@ -9,6 +9,13 @@ namespace Android.Widget
 {
     public abstract class AdapterView : ViewGroup
     {
+        /// <summary>
+        /// Every item is laid out, so the first and last items are the visible ones.
+        /// </summary>
+        public int FirstVisiblePosition => 0;
+
+        public int LastVisiblePosition => ChildCount - 1;
+
         protected AdapterView(Context context) : base(context)
         {
         }

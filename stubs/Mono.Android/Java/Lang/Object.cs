@@ -29,6 +29,11 @@ namespace Java.Lang
             return value == null ? null : new String(value);
         }
 
+        public static explicit operator string(Object value)
+        {
+            return value?.ToString();
+        }
+
         public static explicit operator int(Object value)
         {
             return value is Float f ? (int)f.FloatValue() : ((Integer)value).IntValue();

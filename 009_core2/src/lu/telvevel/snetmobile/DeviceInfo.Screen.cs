@@ -37,6 +37,7 @@ namespace lu.telvevel.snetmobile
             screenOrientation = metrics.HeightPixels;
             horizontal = metrics.WidthPixels > metrics.HeightPixels;
             wide = IsWide(Application.Context);
+            IsTablet = wide;
             Diagonal = Math.Sqrt(Math.Pow(metrics.WidthPixels, 2) + Math.Pow(metrics.HeightPixels, 2)) / metrics.DensityDpi;
         }
 

@@ -34,6 +34,14 @@ namespace lu.telvevel.snetmobile
             private set { diagonal = value; }
         }
 
+        /// <summary>
+        /// A number can be called only on a device that has telephony.
+        /// </summary>
+        public bool IsCallable(string pPhone)
+        {
+            return !string.IsNullOrEmpty(pPhone) && Android.App.Application.Context.PackageManager.HasSystemFeature(Android.Content.PM.PackageManager.FeatureTelephony);
+        }
+
         public override float GetKeyboardHeight()
         {
             return -1;

@@ -38,6 +38,78 @@ class ExpensesPageController : IncomesExpensesPage2
 	internal ExpensesPageController() : base(tracker_data()) { }
 }
 
+/// <summary>
+/// The incomes and expenses of the loan request, one group each; a group's footer opens its editor.
+/// </summary>
+class ExpensesPagePresenter : SequentialPage<IncomesExpensesPage2>, IIncomesExpensesView
+{
+	private RecyclerView recycler;
+
+	internal ExpensesPagePresenter(bool isSequential) : base(isSequential) { }
+
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.incomes_expenses_page, container, false);
+		recycler = ScreenView.FindViewById<RecyclerView>(Resource.Id.expense_list);
+		recycler.SetLayoutManager(new LinearLayoutManager(Context));
+		SetHeader(DisplayMode.Pending, Page.Title, true);
+		SetActionButton(Page.Continue, true, true);
+	}
+
+	protected override void ManageData() { }
+
+	protected override void ManageView()
+	{
+		ReloadData(AccountOrigin.Automatic);
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		Page.OnContinue();
+	}
+
+	public void ReloadData(AccountOrigin origin)
+	{
+		var groups = new List<IncomesExpenses> { Page.incomes, Page.expenses }.FindAll(ie => ie != null);
+		recycler.SetAdapter(new IncomesExpensesAdapter(Context, groups, Page.OpenIncomesExpensesEditor));
+	}
+}
+
+/// <summary>
+/// The editor of one group: the amounts are typed in its rows and saved with the main button.
+/// </summary>
+class ExpenseManagementRedirectedFragment : SequentialPage<IncomesExpensesEditPage>, IActionEnablerView
+{
+	private IncomeExpenseElementAdapter adapter;
+
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.incomes_expenses_page, container, false);
+		var recycler = ScreenView.FindViewById<RecyclerView>(Resource.Id.expense_list);
+		recycler.SetLayoutManager(new LinearLayoutManager(Context));
+		recycler.SetAdapter(adapter = new IncomeExpenseElementAdapter(Context, Page.workingData, true, null, Page.UpdateElementAmount));
+		SetHeader(DisplayMode.Pending, Page.Title, true);
+		SetActionButton(Page.Continue, Page.HasValidElements(), true);
+	}
+
+	protected override void ManageData() { }
+
+	protected override void ActionButtonWasPressed()
+	{
+		Page.Save();
+	}
+
+	public void EnableAction(bool pEnable)
+	{
+		SetActionEnabled(pEnable);
+	}
+
+	public void ReloadData(AccountOrigin origin)
+	{
+		adapter.Refresh(Page.workingData);
+	}
+}
+
 #endregion
 
 #region Expense management display
@@ -54,6 +126,14 @@ partial class IncomesExpensesAdapter : RecyclerView.Adapter
 	private Context mContext;
 
 	private Action<bool> onActionHandler;
+
+	public IncomesExpensesAdapter(Context pContext, List<IncomesExpenses> pIE, Action<bool> pOnAction)
+	{
+		mContext = pContext;
+		mIE = pIE;
+		onActionHandler = pOnAction;
+		mElementAdapters = pIE.ConvertAll(ie => new IncomeExpenseElementAdapter(pContext, ie, false, pOnAction, null));
+	}
     
 	// Properties
 	// =========================================================================
@@ -63,6 +143,13 @@ partial class IncomesExpensesAdapter : RecyclerView.Adapter
 		// There is one nested list per IncomesExpenses group; mIE must be set before the first
 		// layout.
 		get { return mIE.Count; }
+	}
+
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		RecyclerView recycler = ((NestedListViewHolder2)holder).recycler;
+		recycler.SetLayoutManager(new LinearLayoutManager(mContext));
+		recycler.SetAdapter(mElementAdapters[position]);
 	}
 
 	public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
@@ -105,6 +192,15 @@ partial class IncomeExpenseElementAdapter : RecyclerView.Adapter
 	private bool mIsEditing;
 
 	private View mFocusedView;
+
+	public IncomeExpenseElementAdapter(Context pContext, IncomesExpenses pIE, bool pIsEditing, Action<bool> pOnAction, Action<IncomeExpenseElement, String, bool> pUpdateDescriptionHandler)
+	{
+		mContext = pContext;
+		mExpense = pIE;
+		mIsEditing = pIsEditing;
+		onActionHandler = pOnAction;
+		mUpdateDescriptionHandler = pUpdateDescriptionHandler;
+	}
 
 	// Properties
 	// =========================================================================
@@ -183,6 +279,34 @@ partial class IncomeExpenseElementAdapter : RecyclerView.Adapter
 		var vn = new AmountInputHolder(itemView);
 
 		return vn;
+	}
+
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		switch (holder)
+		{
+			case ElementHeaderViewHolder header:
+				header.titleText.Text = TranslationExtensions.Translate(mExpense.isIncomes ? "incomeExpensesFrag2TotalNetMonthlyRentadded" : "incomeExpensesFrag2TotalNetMonthlyCreditadded", Dict.Main);
+				header.amountText.Text = mExpense.amount.GetPrettyUnsigned();
+				break;
+			case ElementImageViewHolder footer:
+				footer.ItemView.Click -= FooterClicked;
+				footer.ItemView.Click += FooterClicked;
+				break;
+			case AmountInputHolder cell:
+				IncomeExpenseElement element = mExpense.elements[position - 1];
+				cell.TitleLabel.Text = element.category.GetIncomeExpenseCategoryLabel();
+				cell.AmountInput.Text = element.amount.GetPrettyUnsignedRaw();
+				cell.AmountInput.Enabled = mIsEditing;
+				cell.AmountInput.SetOnEditorActionListener(new EditorActionListener(element, mUpdateDescriptionHandler));
+				cell.ItemView.SetOnClickListener(new ElementViewClickListener(cell));
+				break;
+		}
+	}
+
+	private void FooterClicked(object sender, EventArgs e)
+	{
+		onActionHandler?.Invoke(mExpense.isIncomes);
 	}
 
 	private void SetFocusedView(View view)
@@ -293,6 +417,15 @@ partial class EditorActionListener : Java.Lang.Object, TextView.IOnEditorActionL
 		mElement                   = pElement;
 		mUpdateDescriptionHandler = pUpdateDescriptionHandler;
 	}
+
+	/// <summary>
+	/// The typed amount goes to the handler when the keyboard's action is pressed; Done animates the new total.
+	/// </summary>
+	public bool OnEditorAction(TextView v, Android.Views.InputMethods.ImeAction actionId, KeyEvent e)
+	{
+		mUpdateDescriptionHandler?.Invoke(mElement, v.Text, actionId == Android.Views.InputMethods.ImeAction.Done);
+		return false;
+	}
 }
 
 partial class ElementViewClickListener : Java.Lang.Object, View.IOnClickListener
@@ -302,6 +435,11 @@ partial class ElementViewClickListener : Java.Lang.Object, View.IOnClickListener
 	public ElementViewClickListener(AmountInputHolder pHolder)
 	{
 		mHolder = pHolder;
+	}
+
+	public void OnClick(View v)
+	{
+		mHolder.AmountInput.RequestFocus();
 	}
 }
 

@@ -57,6 +57,8 @@ namespace lu.telvevel.snetmobile
         /// <summary>
         /// The branch at the marker's place becomes the selected one and its detail is refreshed.
         /// </summary>
+        internal agence SelectedBranch => Page.Branches.ElementAtOrDefault(selectedIndex);
+
         private void OnMarkerClick(object sender, GoogleMap.MarkerClickEventArgs e)
         {
             selectedIndex = Page.Branches.ToList().FindIndex(b => b.lat == e.Marker.Position.Latitude && b.lon == e.Marker.Position.Longitude);

@@ -281,221 +281,6 @@ internal sealed class OrpeScreen : OrpeScreenBase<ChainHostScreen>
 	}
 }
 
-internal sealed partial class RoboInvestDetailsPagerAdapter : PagerAdapter, View.IOnTouchListener
-{
-	private readonly RoboDetailAdditionalInformation additionalInformation;
-	private RoboInvestDonutBridge donutBridge;
-	private RoboInvestLineBridge lineBridge;
-	private TextView[] seriesLabels;
-	private TextView[] valueLabels;
-	private ImageView legendIcon;
-	private TableLayout holdingsTable;
-
-	public readonly string TopHoldingsTag = StringTable.GetString(80528);
-
-	public RoboInvestDetailsPagerAdapter(RoboDetailAdditionalInformation information)
-	{
-		additionalInformation = information;
-	}
-
-	public override float GetPageWidth(int position)
-	{
-		return 1f;
-	}
-
-	/// <summary>
-	/// The page order differs by device. Tablets combine content into three pages, and phones use
-	/// five separate pages. Positions outside those ranges return null, so Count must not exceed
-	/// the page count of the current layout.
-	/// </summary>
-	public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
-	{
-		if (smobile.AppSettings.IsTablet)
-		{
-			switch (position)
-			{
-				case 0:
-					return this.CreateLineChartPage(container);
-				case 1:
-					return this.CreateChartsPage(container);
-				case 2:
-					return this.CreateDetailsOverviewPage(container);
-				default:
-					return null;
-			}
-		}
-		else
-		{
-			switch (position)
-			{
-				case 0:
-					return this.CreateLineChartPage(container);
-				case 1:
-					return this.CreateDonutChartPage(container);
-				case 2:
-					return this.CreateDetailsPage(container);
-				case 3:
-					return this.CreateSectorAllocationPage(container);
-				case 4:
-					return this.CreateTopHoldingsPage(container);
-				default:
-					return null;
-			}
-		}
-	}
-
-	public override int Count
-	{
-		get
-		{
-			// The page count comes from the data, not from the layout, so it has to agree with the
-			// positions handled in InstantiateItem.
-			return additionalInformation.InformationCount;
-		}
-	}
-
-	public override bool IsViewFromObject(View view, Java.Lang.Object objectValue)
-	{
-		return view == objectValue;
-	}
-
-	/// <summary>
-	/// Picks the first page that has something to show: the line chart first, then the donut chart.
-	/// If both are empty, it falls back to the details page, which is index 1 on tablets and 2 on
-	/// phones. The bridges must already be created, or this throws.
-	/// </summary>
-	public int GetFirstPageWithData()
-	{
-		if (!lineBridge.IsCurrentSerieEmpty())
-		{
-			return 0;
-		}
-
-		if (!donutBridge.IsEmpty())
-		{
-			return 1;
-		}
-
-		if (smobile.AppSettings.IsTablet)
-		{
-			return 1;
-		}
-		else
-		{
-			return 2;
-		}
-	}
-
-	private TextView CreateHeader(Context context, string key, string text)
-	{
-		TextView textView = new TextView(context)
-		{
-			Id = key.GetHashCode(),
-			Gravity = GravityFlags.Center
-		};
-		textView.SetTextColor(new Color(ContextCompat.GetColor(context, 2131099692)));
-		textView.SetTextSize(ComplexUnitType.Dip, 12f);
-		Android.Widget.LinearLayout.LayoutParams layoutParams = new Android.Widget.LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
-		layoutParams.Gravity = GravityFlags.Center;
-		textView.LayoutParameters = layoutParams;
-		textView.SetPadding(0, DimensionConverter.DpToPx(5), 0, 0);
-		textView.Text = text;
-		return textView;
-	}
-
-	private LinearLayout CreateVerticalContainer(Context context)
-	{
-		LinearLayout linearLayout = new LinearLayout(context)
-		{
-			Orientation = Orientation.Vertical,
-			LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
-		};
-		linearLayout.SetBackgroundColor(new Color(ContextCompat.GetColor(context, Android.Resource.Color.Transparent)));
-		return linearLayout;
-	}
-
-	private LinearLayout CreateHorizontalContainer(Context context)
-	{
-		LinearLayout linearLayout = new LinearLayout(context)
-		{
-			Orientation = Orientation.Horizontal,
-			WeightSum = 2f,
-			LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
-		};
-		linearLayout.SetBackgroundColor(new Color(ContextCompat.GetColor(context, Android.Resource.Color.Transparent)));
-		return linearLayout;
-	}
-
-	private View CreateSectorAllocationPage(ViewGroup container)
-	{
-		var view = this.CreateVerticalContainer(container.Context);
-		view.AddView(
-			this.CreateHeader(view.Context, StringTable.GetString(79883), TranslationExtensions.Translate(StringTable.GetString(79902), Dict.Main))
-		);
-
-		if (additionalInformation.sectorAllocation == null || additionalInformation.sectorAllocation.Length == 0)
-		{
-			view.AddView(this.CreateEmptyView(view));
-		}
-		else
-		{
-			view.AddView(this.CreateSectorAllocationView(view.Context, StringTable.GetString(79988)));
-		}
-
-		container.AddView(view);
-		return view;
-	}
-
-	private View CreateTopHoldingsPage(ViewGroup container)
-	{
-		var view = this.CreateVerticalContainer(container.Context);
-		view.AddView(
-			this.CreateHeader(container.Context, StringTable.GetString(79940), TranslationExtensions.Translate(StringTable.GetString(79962), Dict.Main))
-		);
-
-		if (additionalInformation.topHoldings != null && additionalInformation.topHoldings.Length > 0)
-		{
-			view.AddView(this.CreateTopHoldingsView(view.Context, StringTable.GetString(80048)));
-			// The tag is set only when holdings exist, so finding this tag implies the holdings
-			// table was built.
-			view.Tag = TopHoldingsTag;
-		}
-		else
-		{
-			view.AddView(this.CreateEmptyView(view));
-		}
-
-		container.AddView(view);
-		return view;
-	}
-
-	public bool OnTouch(View v, MotionEvent e)
-	{
-		// Returning true consumes every touch event sent to this listener.
-		return true;
-	}
-
-	private void ResetClicked(object sender, EventArgs e)
-	{
-		this.ResetSelection();
-	}
-
-	private void ShowAmountsClicked(object sender, EventArgs e)
-	{
-		this.ShowPercentages(false);
-	}
-
-	private void ShowPercentagesClicked(object sender, EventArgs e)
-	{
-		this.ShowPercentages(true);
-	}
-
-	private void ShowAmountsSelected(object sender, EventArgs e)
-	{
-		this.ShowPercentages(false);
-	}
-}
-
 internal abstract class RoboInvestChartFragmentBase : TypedFragmentHost<RoboInvestPerformanceHistoryPhonePage>
 {
 	protected RoboInvestProfile profile;
@@ -553,6 +338,23 @@ internal partial class RoboInvestChartFragment : RoboInvestChartFragmentBase, Vi
 	{
 		this.ChartWebView.AttachPostLoadingFunction(StringTable.GetString(79622), this.bridge);
 	}
+
+	protected lu.telvevel.snetmobile.ChartWebView ChartWebView;
+
+	/// <summary>
+	/// The chart is drawn once the web view has been laid out.
+	/// </summary>
+	public void OnGlobalLayout()
+	{
+		this.ChartWebView.ViewTreeObserver.RemoveOnGlobalLayoutListener(this);
+		this.PopulateChart();
+	}
+
+	public void PopulateChart()
+	{
+		this.ChartWebView.Load();
+		this.AttachChartInitialization();
+	}
 }
 
 internal sealed class RoboInvestPerformanceHistoryScreen : RoboInvestProfileScreen
@@ -571,7 +373,7 @@ internal sealed class RoboInvestPerformanceHistoryScreen : RoboInvestProfileScre
 
 	public override void ShowRoboContract()
 	{
-		new ConventionModel(new DocumentsScreen()).Open(((BasePresenter)this).Navigation.Host, smobile.AppSettings.IsPhone);
+		new ConventionModel(new DocumentsScreen()).InvokeWithSource(((BasePresenter)this).Navigation.Source, smobile.AppSettings.IsPhone);
 	}
 
 	internal RoboInvestPerformanceHistoryScreen(bool isSequential) : base(CreateContent(), isSequential)

@@ -4,6 +4,15 @@ namespace Android.Content.PM
     public class PackageManager : Java.Lang.Object
     {
         public const string FeatureFingerprint = "android.hardware.fingerprint";
+        public const string FeatureTelephony = "android.hardware.telephony";
+
+        /// <summary>
+        /// The host device has no hardware features.
+        /// </summary>
+        public bool HasSystemFeature(string name)
+        {
+            return false;
+        }
 
         public Intent GetLaunchIntentForPackage(string packageName)
         {

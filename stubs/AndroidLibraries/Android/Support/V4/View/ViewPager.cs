@@ -28,6 +28,8 @@ namespace Android.Support.V4.View
 
         public int CurrentItem { get; private set; }
 
+        public int PageMargin { get; set; }
+
         public PagerAdapter Adapter
         {
             get => adapter;

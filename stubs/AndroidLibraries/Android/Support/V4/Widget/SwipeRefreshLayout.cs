@@ -22,5 +22,7 @@ namespace Android.Support.V4.Widget
         }
 
         public virtual bool Refreshing { get; set; }
+
+        public event EventHandler Refresh;
     }
 }

@@ -5,8 +5,21 @@ namespace Android.Support.V7.Widget
 {
     public class LinearLayoutManager : RecyclerView.LayoutManager
     {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+
         public LinearLayoutManager(Context context)
         {
         }
+
+        public LinearLayoutManager(Context context, int orientation, bool reverseLayout)
+        {
+            Orientation = orientation;
+            ReverseLayout = reverseLayout;
+        }
+
+        public int Orientation { get; set; } = Vertical;
+
+        public bool ReverseLayout { get; set; }
     }
 }

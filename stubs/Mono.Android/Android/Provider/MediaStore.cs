@@ -1,0 +1,9 @@
+// Stand-in for Android.Provider.MediaStore (Android host, not available here): the camera capture intent action and its output extra.
+namespace Android.Provider
+{
+    public static class MediaStore
+    {
+        public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE";
+        public const string ExtraOutput = "output";
+    }
+}
