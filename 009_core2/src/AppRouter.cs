@@ -49,6 +49,17 @@ internal sealed partial class AppRouter : NavigationControllerBase
     }
 
     /// <summary>
+    /// The home screen goes in first, under every screen pushed later.
+    /// </summary>
+    public override void Init()
+    {
+        var home = new LogoutEventController();
+        home.Init();
+        MainFragment = (DashboardFragment) home.GetVC();
+        InitTopProcess(home);
+    }
+
+    /// <summary>
     /// True while the rotator menu is open over the screens.
     /// </summary>
     public bool IsRotatorOpen => null != GetRotator() && GetRotator().IsOpen;

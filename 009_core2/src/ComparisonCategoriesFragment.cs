@@ -18,14 +18,25 @@ internal sealed class ComparisonCategoriesFragment : ComparisonFragmentBase
 
 		// When ShowExpensesComparison is true this binds the income list, and otherwise the
 		// expense list.
-		list.SetCategories(Host.Page.ShowExpensesComparison ? comparison.incomesCategories : comparison.expensesCategories);
+		list.SetCategories(Container.Page.ShowExpensesComparison ? comparison.incomesCategories : comparison.expensesCategories);
 
-		if (listView != null)
+		if (lstTransactions != null)
 		{
 			// Resets the scroll so the first row after any header is shown when new data arrives.
-			listView.SetSelectionAfterHeaderView();
+			lstTransactions.SetSelectionAfterHeaderView();
 			RefreshHeader(0);
 		}
+	}
+
+	protected override void InitAdapter()
+	{
+		adapter = new ComparisonCategoriesAdapter(Activity, comparison.GetComparisonByCategory(Container.Page.ShowExpensesComparison));
+	}
+
+	protected override void OpenFilters()
+	{
+		filterDialog = new ComparisonFilterPage(ExitFilters) { Filter = Container.Page.comparisonFilter };
+		OpenContextualView(filterDialog);
 	}
 
 	protected override void ExitFilters()
@@ -38,7 +49,7 @@ internal sealed class ComparisonCategoriesFragment : ComparisonFragmentBase
 	{
 		// The clicked position indexes the list for the same flag, so that list must be ordered
 		// like the rows shown.
-		var category = comparison.GetComparisonByCategory(Host.Page.ShowExpensesComparison)[e.Position].category;
+		var category = comparison.GetComparisonByCategory(Container.Page.ShowExpensesComparison)[e.Position].category;
 
 		PFMCategoryEnum[] categories = new PFMCategoryEnum[]{category};
 	}
@@ -121,6 +132,16 @@ internal sealed class ComparisonCategoriesAdapter : ComparisonBaseAdapter
 	/// Replacing the array and notifying makes the list rebind; Count reads source, so a null list
 	/// throws on the next layout.
 	/// </summary>
+	/// <summary>
+	/// A row shows its category's label.
+	/// </summary>
+	public override View GetView(int position, View convertView, ViewGroup parent)
+	{
+		View row = convertView ?? activity.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+		row.FindViewById<TextView>(Resource.Id.bodyText).Text = source[position].category.GetLabel();
+		return row;
+	}
+
 	internal void SetCategories(PFMComparisonByCategory[] list)
 	{
 		this.source = list;

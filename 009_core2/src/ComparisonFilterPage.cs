@@ -13,6 +13,36 @@ internal sealed partial class ComparisonFilterPage : ScreenFragment
 	NumberPicker startMonthPicker, startYearPicker, endMonthPicker, endYearPicker;
 	View monthlyComparisonOption, periodComparisonOption;
 	public Action ApplyCallback;
+	TextView isMonthlyComparisonTitle;
+
+	public ComparisonFilterPage(Action closeCallback) : base(closeCallback)
+	{
+	}
+
+	protected override void PrepareView(LayoutInflater inflater, View v)
+	{
+		monthlyComparisonOption = v.FindViewById(Resource.Id.comparison_monthly_option);
+		periodComparisonOption = v.FindViewById(Resource.Id.comparison_period_option);
+		isMonthlyComparisonTitle = v.FindViewById<TextView>(Resource.Id.comparison_title);
+		monthlyComparisonOption.Click += (sender, e) => SetMonthlyComparison(true);
+		periodComparisonOption.Click += (sender, e) => SetMonthlyComparison(false);
+	}
+
+	void SetMonthlyComparison(bool isMonthly)
+	{
+		Filter.isMonthlyComparison = isMonthly;
+		BindFilter();
+	}
+
+	/// <summary>
+	/// The chosen comparison kind is marked and named.
+	/// </summary>
+	void BindFilter()
+	{
+		monthlyComparisonOption.Selected = Filter.isMonthlyComparison;
+		periodComparisonOption.Selected = !Filter.isMonthlyComparison;
+		DisplayData();
+	}
 
 	protected override int Layout
 	{

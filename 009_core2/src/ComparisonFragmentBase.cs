@@ -49,21 +49,21 @@ internal abstract partial class ComparisonFragmentBase : BaseFragment
 
     protected override void RestoreListViewState()
     {
-        if (listView != null)
+        if (lstTransactions != null)
         {
-            _stateRestorer?.OnRestore(listView);
+            saver?.OnRestore(lstTransactions);
         }
     }
 
     protected override void BindData()
     {
         // The view may not be created yet; data is bound again from OnStart when it is.
-        if (listView == null)
+        if (lstTransactions == null)
         {
             return;
         }
 
-        listView.Adapter = adapter;
+        lstTransactions.Adapter = adapter;
         base.BindData();
     }
 
@@ -90,6 +90,23 @@ internal abstract partial class ComparisonFragmentBase : BaseFragment
 
     void ResetButton_Click(object sender, EventArgs e)
     {
-        ResetFilters();
+        ExitFilters();
+    }
+
+    /// <summary>
+    /// Leaves filter mode; the filter page is dropped.
+    /// </summary>
+    protected virtual void ExitFilters()
+    {
+        filterDialog = null;
+    }
+
+    /// <summary>
+    /// The header names the month of the first compared period.
+    /// </summary>
+    protected override void RefreshHeader(int firstVisibleItem)
+    {
+        if (sl1_title != null && comparison != null)
+            sl1_title.Text = DateTimeExtensions.ToMonthYearName(comparison.GetFirstComparisonDate());
     }
 }

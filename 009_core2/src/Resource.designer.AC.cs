@@ -46,6 +46,15 @@ public partial class Resource {
 		public const int orpe_item_amount = 0x7f094021;
 		public const int orpe_item_date = 0x7f094022;
 		public const int orpe_item_close = 0x7f094023;
+		public const int comparison_monthly_option = 0x7f094024;
+		public const int comparison_period_option = 0x7f094025;
+		public const int comparison_title = 0x7f094026;
+		public const int robo_balance = 0x7f094027;
+		public const int robo_details = 0x7f094028;
+		public const int robo_invest = 0x7f094029;
+		public const int robo_execute = 0x7f09402a;
+		public const int robo_close = 0x7f09402b;
+		public const int robo_overview = 0x7f09402c;
 	}
 
 	public partial class Drawable {
@@ -75,5 +84,7 @@ public partial class Resource {
 		public const int consent_page = 0x7f0c400f;
 		public const int orpe_item_detail = 0x7f0c024f;
 		public const int robo_orpe_item_detail = 0x7f0c0238;
+		public const int comparison_filter_page = 0x7f0c01af;
+		public const int robo_detail_page = 0x7f0c4010;
 	}
 }

@@ -53,7 +53,7 @@ internal abstract partial class OrpeItemBase : ScreenFragment
         titleText = v.FindViewById<TextView>(Resource.Id.orpe_item_title);
         amountText = v.FindViewById<TextView>(Resource.Id.orpe_item_amount);
         dateText = v.FindViewById<TextView>(Resource.Id.orpe_item_date);
-        v.FindViewById(Resource.Id.orpe_item_close).Click += OnCloseClick;
+        v.FindViewById(Resource.Id.orpe_item_close).Click += (sender, e) => CloseCallback?.Invoke();
         AddActionButton(new ActionButton(OnUpdate, UpdateLabel));
         AddActionButton(new ActionButton(OnDelete, DeleteLabel));
         ShowItem();

@@ -1139,6 +1139,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class PFMComparisonByCategory {
+        public PFMCategoryEnum category;
     }
 
 

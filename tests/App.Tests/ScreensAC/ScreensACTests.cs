@@ -101,4 +101,62 @@ namespace App.Tests.ScreensAC
             Assert.False(left.ContainsKey("family"));
         }
     }
+
+    /// <summary>
+    /// The country picker lists the favourites first, under their own empty key, then the others
+    /// under their initial letter in alphabetical order.
+    /// </summary>
+    public class CountryIndexTests
+    {
+        static CDUElementCountry Country(string name, bool favourite) =>
+            new CDUElementCountry { value = name, key = new ID(name, 1), Favoris = favourite };
+
+        [Fact]
+        public void FavouritesComeFirstAndTheOthersAreGroupedByLetter()
+        {
+            var index = new CountryIndex(new[] { Country("Luxembourg", true), Country("Belgium", false), Country("Brazil", false), Country("Austria", false) });
+
+            Assert.Equal("Luxembourg", index.GetCountry(0, 0).value);
+            Assert.Equal("Austria", index.GetCountry(1, 0).value);
+            Assert.Equal("Brazil", index.GetCountry(2, 1).value);
+            Assert.Null(index.GetCountry(5, 0));
+        }
+    }
+
+    /// <summary>
+    /// The movements screen shows what its presenter holds: the first history page as it came,
+    /// future movements through the same month records.
+    /// </summary>
+    public class AccountDashboardTests
+    {
+        static AccountDashboard Dashboard(int idType) =>
+            new AccountDashboard(new Account { id = new ID("LU00", idType), accountAlias = "Current" }, AccountDashboard.HistoryMode, null, null, null);
+
+        static TransactionHistoryMonthData Month(int year, int month, string transactionKey) =>
+            new TransactionHistoryMonthData { year = year, month = month, transactionData = new[] { new TransactionInformation { id = new ID(transactionKey, 1) } } };
+
+        [Fact]
+        public void TheFirstHistoryPageIsKeptAndADebitCardTakesItsBalance()
+        {
+            var dashboard = Dashboard(1601);
+            var response = new wsTransactionHistoryOut { records = new[] { Month(2024, 5, "T1") }, creditCardBalance = new Amount(12.5, "EUR") };
+
+            dashboard.OnTransactionHistoryLoaded(new wsTransactionHistoryIn { year = 2024, month = 5 }, response);
+
+            Assert.Same(response, dashboard.TransactionHistory);
+            Assert.Same(response.creditCardBalance, dashboard.Account.balance);
+            Assert.Null(dashboard.SelectedTransaction);
+        }
+
+        [Fact]
+        public void FutureMovementsAreShownAsMonthRecords()
+        {
+            var dashboard = Dashboard(1);
+            var months = new[] { Month(2024, 6, "F1") };
+
+            dashboard.OnFutureMovementsLoaded(new wsFutureMovementsIn(), new wsFutureMovementsOut { records = months });
+
+            Assert.Same(months, dashboard.TransactionHistory.records);
+        }
+    }
 }

@@ -13,9 +13,13 @@ namespace App.Tests.ScreensDL
     /// <summary>
     /// Screens D–L: the profile hub's picture options and the documents listed by month.
     /// </summary>
-    [Collection("core2 statics")]
+    [Collection("Host")]
     public class ScreensDLTests
     {
+        public class Screens : Android.Support.V4.App.FragmentActivity
+        {
+        }
+
         public ScreensDLTests()
         {
             var formatter = new DatabaseInitializer(new smobile());
@@ -50,7 +54,12 @@ namespace App.Tests.ScreensDL
             var page = new DocumentsListModel(new ID[0], new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), new ID("folder", 2), "Statements", 1);
             Assert.Equal("Statements", page.GetTitle());
             var view = (ScreenBase)page.GetVC();
-            View root = view.OnCreateView(LayoutInflater.From(new Application()), null, null);
+            ActivityThread.Launch(new Application(), typeof(Screens));
+            Android.OS.Looper.MainLooper.RunUntilIdle(50);
+            var activity = (Screens)ActivityThread.Current;
+            activity.SupportFragmentManager.BeginTransaction().Add(Android.Resource.Id.Content, view, "documents").Commit();
+            Android.OS.Looper.MainLooper.RunUntilIdle(50);
+            View root = view.View;
             var list = root.FindViewById<ExpandableListView>(Resource.Id.documents_list);
             Assert.Equal(ViewStates.Visible, root.FindViewById(Resource.Id.empty_layout).Visibility);
             Assert.Equal(ViewStates.Gone, list.Visibility);

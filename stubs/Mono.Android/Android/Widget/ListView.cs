@@ -12,6 +12,14 @@ namespace Android.Widget
 
         public int DividerHeight { get; set; }
 
+        /// <summary>
+        /// A list here has no header views, so the first item is selected.
+        /// </summary>
+        public void SetSelectionAfterHeaderView()
+        {
+            SetSelection(0);
+        }
+
         public ListView(Context context) : base(context)
         {
         }

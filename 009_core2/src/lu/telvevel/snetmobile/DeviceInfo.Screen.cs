@@ -81,9 +81,12 @@ namespace lu.telvevel.snetmobile
             return IsWide(ctx) ? ScreenOrientation.Unspecified : ScreenOrientation.Portrait;
         }
 
+        /// <summary>
+        /// Once started, a phone stays upright either way up; a tablet still turns freely.
+        /// </summary>
         public static ScreenOrientation lockPhoneOrientationIfNeedToBe(Context ctx)
         {
-            return GetOrientation(ctx);
+            return IsWide(ctx) ? ScreenOrientation.Unspecified : ScreenOrientation.SensorPortrait;
         }
     }
 }

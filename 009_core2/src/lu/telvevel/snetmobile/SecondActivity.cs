@@ -145,11 +145,10 @@ namespace lu.telvevel.snetmobile
             // constructed only once.
             f.LayoutChange -= OnWindowSizeCalculated;
 
-            // When no app exists yet, constructing it is the only step on this pass; pushing the
-            // activity happens only when an app already exists but has no navigator.
+            // When no app exists yet it is constructed first; the activity is then pushed when
+            // the app has no navigator.
             if (GlobalActivity == null) {
                 GlobalActivity = new smobile(this);
-                return;
             }
             if (core2.smobile.Navigator == null) {
                 GlobalActivity.PushActivity(this);

@@ -168,6 +168,7 @@ namespace lu.telvevel.snetmobile
 			// This replaces the root instead of pushing onto the stack, and builds a fresh router
 			// each time.
 			RootActivity = activity;
+			Init();
 			Navigator = new AppRouter(this);
 			Navigator.Init();
 			DispatchEvent(new StartedEvent());

@@ -5,6 +5,7 @@ namespace Android.Content.PM
     {
         Unspecified = -1,
         Portrait = 1,
-        SensorLandscape = 6
+        SensorLandscape = 6,
+        SensorPortrait = 7
     }
 }
