@@ -13,7 +13,7 @@ internal partial class ServiceCallQueue
 		// Queue processing is triggered right after adding, so a call may run before Enqueue
 		// returns.
 		this.queue.Add(call);
-		this.ProcessNext();
+		this.b();
 	}
 
 	/// <summary>
@@ -37,26 +37,7 @@ internal partial class ServiceCallQueue
 			return;
 		}
 		this.isProcessing = false;
-		this.ProcessNext();
-	}
-
-	/// <summary>
-	/// Runs the next queued call unless one is still in progress.
-	/// </summary>
-	private void ProcessNext()
-	{
-		if (this.isProcessing)
-		{
-			return;
-		}
-		QueuedCall next;
-		if (!this.queue.TryTake(out next))
-		{
-			return;
-		}
-		this.current = next;
-		this.isProcessing = true;
-		next.Execute();
+		this.b();
 	}
 
 	/// <summary>

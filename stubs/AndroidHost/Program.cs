@@ -194,7 +194,8 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Looks in the top dialog first, then in the activity.
+        /// Looks in the top dialog first, then in the activity; a view that is not shown can't be
+        /// reached.
         /// </summary>
         static View Find(string idName)
         {
@@ -204,7 +205,8 @@ namespace AndroidHost
                 return null;
             }
             Dialog dialog = Dialog.Showing.LastOrDefault();
-            return dialog != null ? dialog.FindViewById(id) : ActivityThread.Current.FindViewById(id);
+            View view = dialog != null ? dialog.FindViewById(id) : ActivityThread.Current.FindViewById(id);
+            return view != null && view.IsShown ? view : null;
         }
     }
 }
