@@ -1,7 +1,7 @@
 using System;
 using core2;
 
-abstract class FeedbackScreenBase : ScreenBase3<IHtmlView>, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IModalSmall
+abstract class FeedbackScreenBase : ScreenBase3<IHtmlView>, IQuestionnaireScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IModalSmall
 {
     public const int ModalLevel = 1;
     protected PanelState Content;

@@ -2,7 +2,7 @@ using System;
 using core2;
 using System.Collections.Generic;
 
-partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IAccountPickerScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 	// Members
 	private List<ListItem> accountItems;

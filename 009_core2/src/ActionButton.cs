@@ -13,7 +13,6 @@ sealed partial class ActionButton
 	private Android.Widget.TextView textView;
 	private Android.Content.Context context;
 	private lu.telvevel.snetmobile.ActionView ulo;
-	private readonly int icon;
 	public int Index
 	{
 		get
@@ -98,7 +97,6 @@ sealed partial class ActionButton
 	}
 	public ActionButton(System.Action callback, int icon, string text) : this(callback, text, NoValue)
 	{
-		this.icon = icon;
 	}
 	public void StartLoading()
 	{

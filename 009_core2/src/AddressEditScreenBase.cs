@@ -6,7 +6,7 @@ using core2;
 /// <summary>
 /// Base screen for editing the postal address
 /// </summary>
-internal abstract partial class AddressEditScreenBase : StepControllerBase<IAttachmentView>, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal abstract partial class AddressEditScreenBase : StepControllerBase<IAttachmentView>, IVerifiable, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     #region Constants
 

@@ -16,11 +16,7 @@ internal partial class AppEventTracker : ControllerBase
 
     public const int MaxStoredEvents = 500;
 
-    /// <summary>
-    /// The events are saved to and read back from one file.
-    /// </summary>
     public const string MOBILE_PERSISENT_FILE_EVENTS = "app_events.json";
-    public const string MOBILE_PERSISENT_FILE_APP_EVENT = MOBILE_PERSISENT_FILE_EVENTS;
 
     /// <summary>
     /// Buffer of events waiting to be handed over. TakePendingEvents and SaveEvents both replace or
@@ -145,7 +141,7 @@ internal partial class AppEventTracker : ControllerBase
             {
                 // Runs on both the success and failure paths. The store call is made only when
                 // deserialization succeeded, because && short-circuits.
-                deserializationSuccess = deserializationSuccess && smobile.configStore.WriteFileContents(MOBILE_PERSISENT_FILE_EVENTS, string.Empty);
+                deserializationSuccess = deserializationSuccess && smobile.configStore.DeleteFile(MOBILE_PERSISENT_FILE_EVENTS);
             }
         }
         else
@@ -173,7 +169,7 @@ internal partial class AppEventTracker : ControllerBase
         try
         {
             string content = JsonConvert.SerializeObject(_deserializedEvents);
-            retVal = smobile.configStore.WriteFileContents(MOBILE_PERSISENT_FILE_APP_EVENT, content);
+            retVal = smobile.configStore.WriteFileContents(MOBILE_PERSISENT_FILE_EVENTS, content);
         }
         catch (Exception)
         {

@@ -34,9 +34,9 @@ class AppLinkRouter : ControllerBase
 			base(session)
 	{
 		links.Add(new core2.AppLink(LinkLuxFunds).Execute(OpenSecurityDetail));
-		links.Add(new core2.AppLink(LinkDigicash).Execute(HandleCurrentAccount));
-		links.Add(new core2.AppLink(LinkSpeedInvest).Execute(HandleLoan));
-		links.Add(new core2.AppLink(LinkPersonalLoan).Execute(HandleAuthority));
+		links.Add(new core2.AppLink(ParamSuccess).Execute(HandleCurrentAccount));
+		links.Add(new core2.AppLink(ParamCancel).Execute(HandleLoan));
+		links.Add(new core2.AppLink(ParamError).Execute(HandleAuthority));
 		links.Add(new core2.AppLink(LinkProductStore).Execute(OpenProductStore));
 		links.Add(new core2.AppLink(LinkOpenBankAuth).Execute(OpenBankAuthorization));
 		links.Add(new core2.AppLink(LinkAppleWallet).Execute(OpenAppleWallet));

@@ -1474,7 +1474,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     }
 
     /// <summary>
-    /// No process is bound to a menu tag in this build, so nothing is invoked.
+    /// No process is bound to a menu tag, so nothing is invoked.
     /// </summary>
     public override bool InvokeController(string tag)
     {
@@ -2955,7 +2955,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         /// <summary>
         /// In mifid state the questionnaire ends here by stopping the chain without a final page.
-        /// Every other state goes on to bbf.
+        /// Every other state goes on to the performance history screen.
         /// </summary>
         internal bool h(core2.RoboQuestionnaireArgs args)
         {

@@ -6,7 +6,7 @@ using core2;
 /// PIN step of an authentication flow; IsEnabled starts true and IsPinRequired comes from the
 /// caller.
 /// </summary>
-internal class AuthPinScreen : ScreenBase3<IPinView2>, IBackable, ISubtitledView, IScreen, IInternetServiceBound, IModalSmall
+internal class AuthPinScreen : ScreenBase3<IPinView2>, IAuthPinPresenter, IBackable, ISubtitledView, IScreen, IInternetServiceBound, IModalSmall
 {
 	public const int BaseStage = 1;
 

@@ -1,6 +1,6 @@
 using core2;
 
-internal class BankInfoScreen : ScreenBase3<IBankBetaView>, IScreen, IWeakAuthentificationC, IModalSmall
+internal class BankInfoScreen : ScreenBase3<IBankBetaView>, IBankScreen, IScreen, IWeakAuthentificationC, IModalSmall
 {
 	public BankInfo[] Banks { get; private set; }
 

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC {
+internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBeneficiaryPage, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC {
 	public const int DefaultMode = 1;
 	core2.PaymentType paymentType;
 	List<ListItem> stateCode;

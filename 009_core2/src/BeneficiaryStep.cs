@@ -2,7 +2,7 @@ using System;
 using Android.Widget;
 using core2;
 
-internal class BeneficiaryStep : CreditorChangeStepBase, IAccountPickerArgs, IViewPresenter
+internal class BeneficiaryStep : CreditorChangeStepBase, IBeneficiaryStepModel, IAccountPickerArgs, IViewPresenter
 {
     private const int MainLayout = 2131492923;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using core2;
-internal abstract partial class BranchListPresenter : ScreenBase3<BranchModel>, IScreen, IRotatorSectionProvider, IDataBound, IInternetServiceBound
+internal abstract partial class BranchListPresenter : ScreenBase3<BranchModel>, IAgencyView, IScreen, IRotatorSectionProvider, IDataBound, IInternetServiceBound
 {
 	public const int BranchListMode = 0;
 	public const int BranchMapMode = 1;

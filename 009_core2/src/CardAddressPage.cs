@@ -6,7 +6,7 @@ using core2;
 /// Shows the holder address of one card and can request a PIN re-send for it; every call uses the
 /// card ID captured at construction.
 /// </summary>
-class CardAddressPage : DataScreenBase<IRefreshableScreen, wsGetCardHolderAddressIn, wsGetCardHolderAddressOut>, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+class CardAddressPage : DataScreenBase<IRefreshableScreen, wsGetCardHolderAddressIn, wsGetCardHolderAddressOut>, ICardAddressPresenter, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
 	public CreditCardInformation cardInfo;
 	public List<ListItem> ContentItems { get; private set; }

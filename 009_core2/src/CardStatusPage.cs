@@ -1,7 +1,7 @@
 using System;
 using core2;
 
-class CardStatusPage : ScreenBase3<IActionButtonScreen>, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+class CardStatusPage : ScreenBase3<IActionButtonScreen>, ICardStatusPresenter, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
 	public const int BlockFlag = 3;
 

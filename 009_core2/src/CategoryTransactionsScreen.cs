@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut>, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC {
+partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2.wsPFMGetIncomesAndExpensesTransactionsIn, core2.wsPFMGetIncomesAndExpensesTransactionsOut>, ICategoryTransactionsModel, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC {
     public const int FirstKind = 1;
     public const int SecondKind = 2;
     public const int ThirdKind = 3;

@@ -1,7 +1,7 @@
 using core2;
 using System;
 
-internal partial class CediesApplication : ScreenBase3<CediesView>, IScreen
+internal partial class CediesApplication : ScreenBase3<CediesView>, ICediesApplication, IScreen
 {
     private wsCediesStartApplicationOut m_response;
     public CediesScannedData ScannedData;

@@ -1,6 +1,6 @@
 using core2;
 
-internal partial class CgoAcceptancePage : ScreenBase3<AcceptanceViewModel>, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class CgoAcceptancePage : ScreenBase3<AcceptanceViewModel>, IPageEvents, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     public static int RequestCount = 1;
 

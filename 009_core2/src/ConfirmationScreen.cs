@@ -8,7 +8,7 @@ using Android.Views.Animations;
 using Android.Widget;
 using core2;
 
-internal class ConfirmationScreen : SequentialPage<SectionPage>, IViewPresenter
+internal class ConfirmationScreen : SequentialPage<SectionPage>, IConfirmable, IViewPresenter
 {
     private TextView branchNumber;
     private TextView location;

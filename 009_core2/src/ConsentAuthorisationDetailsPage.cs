@@ -1,6 +1,6 @@
 using core2;
 
-abstract class ConsentAuthorisationDetailsPage : ScreenBase3<IConsentDetailsView>, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+abstract class ConsentAuthorisationDetailsPage : ScreenBase3<IConsentDetailsView>, IConsentDetailsPresenter, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
 	/// <summary>
 	/// The ID is fixed at construction; the details call always asks for this consent.

@@ -7,7 +7,7 @@ using core2;
 /// Lists open-banking consents under the No entry and authorisations under the Yes entry; each
 /// entry keeps its own groups.
 /// </summary>
-class ConsentAuthorisationsPage : DataScreenBase<IConsentAuthorisationsView, wsOBGetConsentAuthorisationsIn, wsOBGetConsentAuthorisationsOut>, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+class ConsentAuthorisationsPage : DataScreenBase<IConsentAuthorisationsView, wsOBGetConsentAuthorisationsIn, wsOBGetConsentAuthorisationsOut>, IConsentAuthorisationsPresenter, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
 	public ConsentState SelectedAuthorisation { get; private set; }
 	public List<ConsentState> AuthorisationTypes { get; private set; }

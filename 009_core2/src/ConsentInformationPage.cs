@@ -3,7 +3,7 @@ using core2;
 /// <summary>
 /// Read-only page: the consent is supplied up front, so no remote call is made.
 /// </summary>
-internal class ConsentInformationPage : BasePresenter, IScreen, IWeakAuthentificationC
+internal class ConsentInformationPage : BasePresenter, IInfoPage, IScreen, IWeakAuthentificationC
 {
 	public ConsentInformation Information { get; private set; }
 

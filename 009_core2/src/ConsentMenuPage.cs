@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using core2;
 
-class ConsentMenuPage : ScreenBase3<IConsentMenuView>, IScreen
+class ConsentMenuPage : ScreenBase3<IConsentMenuView>, IConsentMenuPresenter, IScreen
 {
 	internal ConsentMenuPage(IViewPresenter pIFragmentBase) : base(pIFragmentBase) {  }
 	public List<TreeNode> CanNavigateTo()

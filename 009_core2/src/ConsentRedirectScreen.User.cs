@@ -3,7 +3,7 @@ using core2;
 /// <summary>
 /// Holds the consent id and state taken from the open-banking redirect.
 /// </summary>
-class ConsentRedirectScreen : ScreenBase3<ConsentRedirectModel>, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
+class ConsentRedirectScreen : ScreenBase3<ConsentRedirectModel>, IConsentScreen, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
 {
     public const int InitialStep = 1;
     string mConsentId;

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using core2;
 using static core2.comcore;
 
-internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IContextualAuthenticationC
+internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, IConsentPage, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IContextualAuthenticationC
 {
 	public const int MaxAttempts = 2;
 

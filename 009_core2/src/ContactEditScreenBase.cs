@@ -5,7 +5,7 @@ using core2;
 /// <summary>
 /// Screen for editing the phone numbers and the e-mail address
 /// </summary>
-internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView>, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView>, IContactScreen, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     #region Constants
 

@@ -25,7 +25,7 @@ using static Android.Support.V7.Widget.RecyclerView;
 using Android.Net;
 using ID = core2.ID;
 
-internal class ContractSignaturePage : BasePdfSignaturePage<OrderSignatureScreen>, IPdfDocumentView, IViewPresenter, IFilePresenter
+internal class ContractSignaturePage : BasePdfSignaturePage<OrderSignatureScreen>, ISignable, IPdfDocumentView, IViewPresenter, IFilePresenter
 {
 	protected override void ManageView()
 	{

@@ -3,7 +3,7 @@ using Android.Views;
 using Android.Widget;
 using core2;
 
-internal partial class ContractSignaturePage2 : BasePdfSignaturePage<ProductSignaturePage>, IPdfDocumentView, IViewPresenter, IFilePresenter
+internal partial class ContractSignaturePage2 : BasePdfSignaturePage<ProductSignaturePage>, IContractSignatureModel, IPdfDocumentView, IViewPresenter, IFilePresenter
 {
     private TextView deraStatusText;
     private ImageView deraStatusIcon;

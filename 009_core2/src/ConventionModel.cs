@@ -1,15 +1,15 @@
 using core2;
 
 /// <summary>
-/// The documents of the robo-advice convention; each one opens as a file.
-/// </summary>
-/// <summary>
 /// View of ConventionModel: it presents the convention's documents as files.
 /// </summary>
 interface IConventionDocumentsView : IViewPresenter, IFilePresenter
 {
 }
 
+/// <summary>
+/// The documents of the robo-advice convention; each one opens as a file.
+/// </summary>
 internal sealed class ConventionModel : ScreenBase3<IConventionDocumentsView>, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
 	public wsGetRoboConventionOut Convention { get; private set; }

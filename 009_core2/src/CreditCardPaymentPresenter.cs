@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IScreen, IRotatorSectionProvider, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
+partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IPaymentView, IScreen, IRotatorSectionProvider, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
 {
     public const int StepCount = 3;
 

@@ -6,7 +6,7 @@ using core2;
 /// <summary>
 /// Lists the digital wallets the card is registered in, each with a relative last-use text.
 /// </summary>
-internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, ICreditCardHost, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     private List<CreditCardItem> cardItems;
 

@@ -3,11 +3,8 @@
 /// </summary>
 internal class DialogPageBase : SequentialPage<AmountPicker2>, IAmountPickerOptions
 {
-	protected bool ToolbarHidden { get; private set; }
-
 	public DialogPageBase(bool pToolbarHidden, bool pIsSequential) : base(pIsSequential)
 	{
-		ToolbarHidden = pToolbarHidden;
 	}
 
 	public virtual int GetId()

@@ -5,7 +5,7 @@ using core2;
 using core2.publicapi;
 using lu.telvevel.snetmobile;
 
-internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPage>, ICountrySelectionView, IBackPressHandler, IViewPresenter, TextView.IOnEditorActionListener
+internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPage>, IListSearch, ICountrySelectionView, IBackPressHandler, IViewPresenter, TextView.IOnEditorActionListener
 {
     protected override int layout { get { return Resource.Layout.fragment_pick_country; } }
     protected override int listViewID { get { return Resource.Id.listView1; } }

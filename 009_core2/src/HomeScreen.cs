@@ -335,7 +335,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 
 	public void PromptLogoutIfNeeded()
 	{
-		// The prompt is shown only when Navigator.v() is false. Cancel uses the shared no-op
+		// The prompt is shown only when Navigator.TryOpenOnBoardingFlow() is false. Cancel uses the shared no-op
 		// action, so the prompt always has a non-null cancel action.
 		if (!core2.smobile.Navigator.TryOpenOnBoardingFlow())
 		{

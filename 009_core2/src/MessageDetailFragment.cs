@@ -54,6 +54,6 @@ internal class MessageDetailFragment : SequentialPage<MailDetailPage>, ICorrespo
     }
 
     private void OnReplyClick(object sender, EventArgs e) {
-        core2.smobile.DispatchEvent(new MailMetaEvent(new core2.MailMetaInformation { subject = this.Page.Mail.subject }));
+        this.Page.CanRefresh();
     }
 }

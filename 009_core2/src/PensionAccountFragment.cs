@@ -53,34 +53,5 @@ internal sealed partial class PensionAccountFragment : TransactionsFragmentBase
         // The base screen must be laid out first, so the fields are filled only after the parent
         // has built the view.
         base.ManageView();
-        // The pension fields declared above are handled once the shared transaction screen is
-        // ready.
-        HideUnavailablePensionFields();
-    }
-
-    /// <summary>
-    /// The pension estimate figures (company, insurability, social security and public pension
-    /// years, end dates and amounts) have no source in what this screen receives:
-    /// SPensionDashboardPage carries only the savings-pension details. Until such data exists the
-    /// fields stay hidden rather than showing empty values.
-    /// </summary>
-    private void HideUnavailablePensionFields()
-    {
-        TextView[] fields =
-        {
-            CompanyValue, CompanyYears, InsurabilityValue, SocialSecurityYears, TPCPublicSectorYears,
-            TPCPrivateSectorYears, TPCIndependentYears, TPCPublicPensionYears, CompanyEndDate,
-            SocialSecurityEndDate, TPCPublicSectorEndDate, TPCPrivateSectorEndDate, TPCIndependentEndDate,
-            TPCPublicPensionEndDate, FirstTypeDescription, FirstYearValue, FirstRateValue,
-            FirstEstimatedAmountValue, FirstMinimiumAmountValue, FirstMaximumAmountValue, SecondYearValue,
-            SecondRateValue, SecondEstimatedAmountValue, WarningMessageArea
-        };
-        foreach (TextView field in fields)
-        {
-            if (field != null)
-            {
-                field.Visibility = ViewStates.Gone;
-            }
-        }
     }
 }

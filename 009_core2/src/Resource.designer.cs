@@ -85,7 +85,6 @@ public partial class Resource {
 		public const int littleTextInactive = 0x7f06300a;
 		public const int main_color_medium_gray = 0x7f06300b;
 		public const int main_primary = 0x7f06300c;
-		public const int orpe_key_text = 0x7f06002c;
 		public const int queen_blue = 0x7f06300d;
 		public const int seekbar_indicator = 0x7f060078;
 		public const int selector_action_text = 0x7f06008b;
@@ -157,7 +156,6 @@ public partial class Resource {
 		public const int goalCat_holidays = 0x7f083037;
 		public const int goalCat_others = 0x7f083038;
 		public const int help_center_logo = 0x7f083039;
-		public const int home_block_icon_default = 0x7f08303a;
 		public const int home_facture = 0x7f08303b;
 		public const int ic_Send_inactive = 0x7f08303c;
 		public const int ic_bank = 0x7f08303d;
@@ -911,8 +909,6 @@ public partial class Resource {
 		public const int consent_bullet_item = 0x7f0c015b;
 		public const int consent_footer_item = 0x7f0c0195;
 		public const int consent_section_item = 0x7f0c015c;
-		public const int credit_card_params_item = 0x7f0c300d;
-		public const int credit_card_params_separator_item = 0x7f0c300e;
 		public const int document_category_item = 0x7f0c0076;
 		public const int document_section = 0x7f0c300f;
 		public const int domiciliation_publishing_house_item = 0x7f0c3010;
@@ -929,7 +925,6 @@ public partial class Resource {
 		public const int expense_header_item = 0x7f0c01f8;
 		public const int fin_sit_pending_card_item = 0x7f0c3014;
 		public const int finsit_project_card = 0x7f0c3015;
-		public const int fragment_dashboard_product = 0x7f0c3016;
 		public const int list_item_bancontact = 0x7f0c3017;
 		public const int loan_object_item = 0x7f0c01fd;
 		public const int oo_binary_choice_item = 0x7f0c3018;
@@ -962,7 +957,6 @@ public partial class Resource {
 		public const int creditor_change_beneficiary_step = 0x7f0c003b;
 		public const int creditor_change_second_step = 0x7f0c01e7;
 		public const int account_list_row = 0x7f0c020c;
-		public const int contact_row = 0x7f0c021a;
 		public const int slayout_presentation_frame_pfm_categories = 0x7f0c4000;
 		public const int communication_form = 0x7f0c4001;
 		public const int list_pick_city_first_item = 0x7f0c4002;
@@ -1126,7 +1120,6 @@ public partial class Resource {
 		public const int robo_payment_screen = 0x7f0c0242;
 		public const int shortcuts_panel = 0x7f0c600b;
 		public const int mail_list_item = 0x7f0c600c;
-		public const int choice_screen = 0x7f0c035b;
 		public const int news_row = 0x7f0c600d;
 		public const int news_loader_row = 0x7f0c600e;
 		public const int news_archive_row = 0x7f0c600f;
@@ -1197,17 +1190,7 @@ public partial class Resource {
 		public const int DottedLineView_dotted_thickness = 3;
 		public const int DottedLineView_orientation = 4;
 		public static int[] IndicatorSeekBar = new int[] { Attribute.isb_indicatorCheckedColor, Attribute.isb_tickDrawable, Attribute.isb_indicatorNormalColor, Attribute.isb_tickSpacing, Attribute.isb_progressColor, Attribute.isb_seekbar, Attribute.isb_ticks };
-		public const int IndicatorSeekBar_isb_indicatorCheckedColor = 0;
-		public const int IndicatorSeekBar_isb_tickDrawable = 1;
-		public const int IndicatorSeekBar_isb_indicatorNormalColor = 2;
-		public const int IndicatorSeekBar_isb_tickSpacing = 3;
-		public const int IndicatorSeekBar_isb_progressColor = 4;
-		public const int IndicatorSeekBar_isb_seekbar = 5;
-		public const int IndicatorSeekBar_isb_ticks = 6;
 		public static int[] SPagerIndicator = new int[] { Attribute.spg_binding, Attribute.spg_iconNormal, Attribute.spg_iconSelected };
-		public const int SPagerIndicator_spg_binding = 0;
-		public const int SPagerIndicator_spg_iconNormal = 1;
-		public const int SPagerIndicator_spg_iconSelected = 2;
 		public static int[] SPicker = new int[] { Attribute.spi_height, Attribute.spi_lineColor, Attribute.spi_lineSpacing, Attribute.spi_otherItemTextColor, Attribute.spi_otherItemTextFontFamily, Attribute.spi_otherItemTextSize, Attribute.spi_selectedItemTextColor, Attribute.spi_selectedItemTextFontFamily, Attribute.spi_selectedItemTextSize, Attribute.spi_visibleItems };
 		public const int SPicker_spi_height = 0;
 		public const int SPicker_spi_lineColor = 1;
@@ -1220,9 +1203,6 @@ public partial class Resource {
 		public const int SPicker_spi_selectedItemTextSize = 8;
 		public const int SPicker_spi_visibleItems = 9;
 		public static int[] SelectorActionView = new int[] { Attribute.sav_highlightSelection, Attribute.sav_defaultTextColor, Attribute.sav_selectedTextColor };
-		public const int SelectorActionView_sav_highlightSelection = 0;
-		public const int SelectorActionView_sav_defaultTextColor = 1;
-		public const int SelectorActionView_sav_selectedTextColor = 2;
 	}
 }
 #pragma warning restore 1591

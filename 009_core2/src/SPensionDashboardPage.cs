@@ -179,7 +179,7 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
 
     private void UserActionPayment()
     {
-        smobile.Navigator.BuildPaymentChain(CurrentAccount, InvokationSource.sitfin_redirect).InvokeWithCallback(false, null);
+        smobile.Navigator.BuildPaymentChain(CurrentAccount, InvokationSource.spension).InvokeWithCallback(false, null);
     }
 
     private void UserActionChangeDom()

@@ -211,19 +211,17 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	}
 
 	/// <summary>
-	/// Shows a panel over this screen; the option menu stays only when keepOptionMenu is set.
-	/// </summary>
-	/// <summary>
 	/// The panel open over this screen, if any.
 	/// </summary>
 	protected ScreenFragment ContextualView { get; private set; }
 
+	/// <summary>
+	/// Shows a panel over this screen; the option menu stays only when keepOptionMenu is set.
+	/// </summary>
 	internal virtual void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
 	{
-		ScreenBase host = ContextualHost;
-		frag.SetHost(host);
 		ContextualView = frag;
-		ap_ = lu.telvevel.snetmobile.smobile.ActivityRouter.PushContextual(frag, host);
+		ap_ = lu.telvevel.snetmobile.smobile.ActivityRouter.PushContextual(frag, ContextualHost);
 		if (ap_ && !keepOptionMenu)
 			HasOptionsMenu = false;
 	}

@@ -10,19 +10,16 @@ abstract class StepControllerBase<TView> : StepBase, IControllerHost<TView>, ISc
 	protected StepControllerBase(IViewPresenter view) : base(view) { }
 
 	/// <summary>
-	/// Shows the errors a save reported; returns true when there were any.
+	/// Shows the first error's message; returns true when there were any.
 	/// </summary>
-	protected bool a(string pErrors) {
-		if (string.IsNullOrEmpty(pErrors)) return false;
-		((IViewPresenter)Controller).ShowFeedback(false, pErrors, () => { }, true);
+	protected bool a(wsBusinessError[] pErrors) {
+		if (pErrors == null || pErrors.Length == 0) return false;
+		((IViewPresenter)Controller).ShowFeedback(false, pErrors[0]?.clientMsg, () => { }, true);
 		return true;
 	}
 
-	/// <summary>
-	/// Shows the first error's message.
-	/// </summary>
 	protected void HandleBusinessErrors(wsBusinessError[] pErrors) {
-		a(pErrors != null && pErrors.Length != 0 ? pErrors[0]?.clientMsg : null);
+		a(pErrors);
 	}
 
 	/// <summary>

@@ -1,11 +1,10 @@
 namespace core2
 {
     /// <summary>
-    /// Where a navigation was started from; none (the default) means no source was set.
+    /// Where a navigation was started from.
     /// </summary>
     public enum InvokationSource
     {
-        none,
         direct_access,
         widget,
         store,

@@ -31,7 +31,6 @@ namespace core2 {
         NEWS_MEDIA_IMAGE,
         NEWS_MEDIA_VIDEO,
         NEWS_MEDIA_BUTTON,
-        NEWS_MEDIA_NONE,
     }
 
     /// <summary>

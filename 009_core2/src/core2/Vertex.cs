@@ -11,14 +11,6 @@ namespace core2
         public float scaleFactor;
         public float yTranslation;
 
-        /// <summary>
-        /// CreateTransitionVertex changes only beta, so the angle returned here moves by the same
-        /// amount as beta.
-        /// </summary>
-        public Vertex()
-        {
-        }
-
         public Vertex(Vertex orig)
         {
             origin = orig.origin;
@@ -29,6 +21,10 @@ namespace core2
             yTranslation = orig.yTranslation;
         }
 
+        /// <summary>
+        /// CreateTransitionVertex changes only beta, so the angle returned here moves by the same
+        /// amount as beta.
+        /// </summary>
         public float GetAngle() => beta + alpha;
 
         /// <summary>

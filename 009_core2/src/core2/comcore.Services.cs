@@ -22,14 +22,6 @@ namespace core2
 
     public interface ifServices
     {
-        void TimerEnabled(bool pTimerEnabled);
-        void AddResponseAnalyzer(ifwsResponseAnalyzer pA);
-        bool DidSessionReallyTimeOut();
-        bool AbortRequest();
-        void ResetCookies();
-        CookieContainer GetCookies();
-        void SetCertificate(X509Certificate pC, int pProblemCode);
-        void CalculateSecurityHeader(string pBody);
     }
 
     public interface ifConcreteServices

@@ -41,6 +41,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class AppEventProperty {
+        public string name;
+        public string value;
     }
 
 
@@ -337,6 +339,9 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class CDUProfessionalDataDashBoard {
+        public string CDUProfessionalDataStatusDescription;
+        public string CDUProfessionalDataEmployerDescription;
+        public string CDUProfessionalDataOccupationDescription;
     }
 
 
@@ -841,7 +846,6 @@ namespace core2 {
         public string body;
         public System.DateTime timestamp;
         public bool existAttach;
-        public string ID;
     }
 
 

@@ -2089,6 +2089,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsRemoveBeneficiaryIn : wsRequest {
+        public ID beneficiaryId;
     }
 
 
@@ -2266,6 +2267,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsSaveBeneficiaryIn : wsRequest {
+        public Beneficiary beneficiary;
     }
 
 

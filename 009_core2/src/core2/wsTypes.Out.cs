@@ -105,6 +105,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCDUGetContactDataOut : wsResponse {
+        public CDUContactData ContactData;
     }
 
 
@@ -115,7 +116,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCDUGetCountryListOut : wsResponse {
-        public System.Collections.Generic.IEnumerable<CDUElementCountry> CountryList;
+        public CDUElementCountry[] CountryList;
     }
 
 
@@ -235,7 +236,6 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCDUSaveProfessionnalDataOut : wsResponse {
-        public string errors;
         public bool finishedEducation;
     }
 
@@ -267,7 +267,6 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsCDUSaveTaxDataOut : wsResponse {
-        public string errors;
     }
 
 
@@ -522,7 +521,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetBeneficiariesOut : wsResponse {
-        public System.Collections.Generic.IEnumerable<Beneficiary> beneficiaries;
+        public Beneficiary[] beneficiaries;
     }
 
 
@@ -543,7 +542,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetCardHolderAddressOut : wsResponse {
-        public System.Collections.Generic.IEnumerable<string> carHolderAdress1;
+        public string carHolderAdress1;
         public string carHolderAdress2;
     }
 
@@ -576,6 +575,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetCountriesPhoneCodeOut : wsResponse {
+        public CountryPhoneCode[] CountryPhoneCodes;
     }
 
 
@@ -673,6 +673,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetDestinationAccountsOut : wsResponse {
+        public Beneficiary[] destinationAccounts;
     }
 
 
@@ -1532,6 +1533,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsPFMGetProductsOut : wsResponse {
+        public PFMProduct[] products;
     }
 
 
@@ -2534,7 +2536,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPODeleteProductCardOut : wsResponse {
-        public System.Collections.Generic.IEnumerable<VPOProductCard> cardListing;
+        public VPOProductCard[] cardListing;
     }
 
 
@@ -2545,6 +2547,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPOGetAccountsForCcEdOut : wsResponse {
+        public Account[] accounts;
     }
 
 
@@ -2575,6 +2578,8 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPOGetOrderSignatureOut : wsResponse {
+        public bool hasCession;
+        public string basketId;
     }
 
 
@@ -2627,7 +2632,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPOGetProductCardOut : wsResponse {
-        public System.Collections.Generic.IEnumerable<VPOProductCard> cardListing;
+        public VPOProductCard[] cardListing;
     }
 
 
@@ -2671,7 +2676,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPOSaveCardConfigurationOut : wsResponse {
-        public System.Collections.Generic.IEnumerable<VPOProductCard> cardListing;
+        public VPOProductCard[] cardListing;
         public bool success;
     }
 

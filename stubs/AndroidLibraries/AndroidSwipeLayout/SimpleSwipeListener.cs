@@ -1,4 +1,4 @@
-// Stand-in for AndroidSwipeLayout.SimpleSwipeListener (Android library, not available here): a swipe listener whose callbacks do nothing unless overridden.
+// Stand-in for AndroidSwipeLayout.SimpleSwipeListener (Android host, not available here): a swipe listener whose callbacks do nothing unless overridden.
 namespace AndroidSwipeLayout
 {
     public class SimpleSwipeListener : Java.Lang.Object

@@ -1,7 +1,5 @@
-// Stand-in for AndroidSwipeLayout.SwipeLayout (Android library, not available here): a frame whose top child can be swiped aside to show the one below.
-using System;
+// Stand-in for AndroidSwipeLayout.SwipeLayout (Android host, not available here): a frame whose top child can be swiped aside to show the one below.
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 
@@ -9,19 +7,7 @@ namespace AndroidSwipeLayout
 {
     public class SwipeLayout : FrameLayout
     {
-        public SwipeLayout(Context context) : base(context)
-        {
-        }
-
         public SwipeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public SwipeLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        protected SwipeLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

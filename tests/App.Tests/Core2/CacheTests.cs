@@ -7,9 +7,15 @@ namespace App.Tests.Core2
     /// <summary>
     /// Good responses fill the cache that the screens read.
     /// </summary>
+    [Collection(CoreStatics.Name)]
     public class CacheTests
     {
         readonly cache cache = new cache();
+
+        public CacheTests()
+        {
+            Core.Install();
+        }
 
         static Account NewAccount(string key, int type, string currency, bool isDefault = false, bool intraRoot = false)
         {

@@ -1,7 +1,5 @@
-// Stand-in for Facebook.Shimmer.ShimmerFrameLayout (Android library, not available here): a frame that shimmers while content loads; keeps whether it shimmers.
-using System;
+// Stand-in for Facebook.Shimmer.ShimmerFrameLayout (Android host, not available here): a frame that shimmers while content loads; keeps whether it shimmers.
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 
@@ -9,28 +7,8 @@ namespace Facebook.Shimmer
 {
     public class ShimmerFrameLayout : FrameLayout
     {
-        public ShimmerFrameLayout(Context context) : base(context)
-        {
-        }
-
         public ShimmerFrameLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
-        }
-
-        protected ShimmerFrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
-        public bool IsShimmerStarted { get; private set; }
-
-        public void StartShimmer()
-        {
-            IsShimmerStarted = true;
-        }
-
-        public void StopShimmer()
-        {
-            IsShimmerStarted = false;
         }
     }
 }

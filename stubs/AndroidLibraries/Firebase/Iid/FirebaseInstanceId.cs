@@ -1,4 +1,4 @@
-// Stand-in for Firebase.Iid.FirebaseInstanceId (Firebase messaging library, not available here): the device's push identity; no push server here, so no token.
+// Stand-in for Firebase.Iid.FirebaseInstanceId (Android host, not available here): the device's push identity; no push server here, so no token.
 namespace Firebase.Iid
 {
     public sealed class FirebaseInstanceId : Java.Lang.Object

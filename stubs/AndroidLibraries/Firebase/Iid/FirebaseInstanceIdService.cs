@@ -1,4 +1,4 @@
-// Stand-in for Firebase.Iid.FirebaseInstanceIdService (Firebase messaging library, not available here): told when the device's push token changes.
+// Stand-in for Firebase.Iid.FirebaseInstanceIdService (Android host, not available here): told when the device's push token changes.
 using Android.App;
 
 namespace Firebase.Iid

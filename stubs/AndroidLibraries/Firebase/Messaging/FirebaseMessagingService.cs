@@ -1,4 +1,4 @@
-// Stand-in for Firebase.Messaging.FirebaseMessagingService (Firebase messaging library, not available here): receives push messages; none arrive here.
+// Stand-in for Firebase.Messaging.FirebaseMessagingService (Android host, not available here): receives push messages; none arrive here.
 using Android.App;
 
 namespace Firebase.Messaging

@@ -1,4 +1,4 @@
-// Stand-in for Grantland.Widget.AutofitHelper (Android library, not available here): shrinks a text view's text between a minimum and a maximum size to fit.
+// Stand-in for Grantland.Widget.AutofitHelper (Android host, not available here): shrinks a text view's text between a minimum and a maximum size to fit.
 using Android.Widget;
 
 namespace Grantland.Widget

@@ -25,11 +25,6 @@ namespace Android.Animation
             Interpolator = value;
         }
 
-        public void AddListener(IAnimatorListener listener)
-        {
-            listeners.Add(listener);
-        }
-
         public virtual void Start()
         {
             IsRunning = true;

@@ -19,10 +19,6 @@ namespace Android.App
             Context = context;
         }
 
-        public Dialog(Context context, int themeResId) : this(context)
-        {
-        }
-
         protected Dialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
@@ -42,12 +38,6 @@ namespace Android.App
         internal FrameLayout Content => content ?? (content = new FrameLayout(Context) { Id = Android.Resource.Id.Content });
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
-
-        public void SetContentView(int layoutResID)
-        {
-            Content.RemoveAllViews();
-            LayoutInflater.Inflate(layoutResID, Content, true);
-        }
 
         public void SetContentView(View view)
         {

@@ -35,8 +35,6 @@ namespace Android.Content
 
         public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager();
 
-        public virtual PM.ApplicationInfo ApplicationInfo { get; } = new PM.ApplicationInfo();
-
         public virtual string PackageName => Android.App.Application.Context.GetType().Namespace;
 
         /// <summary>
@@ -64,11 +62,6 @@ namespace Android.Content
         public virtual void StartActivity(Intent intent)
         {
             Android.App.ActivityThread.StartActivity(intent, null);
-        }
-
-        public void StartActivity(Type type)
-        {
-            StartActivity(new Intent(this, type));
         }
     }
 }

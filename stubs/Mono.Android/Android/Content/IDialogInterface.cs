@@ -5,8 +5,5 @@ namespace Android.Content
 {
     public interface IDialogInterface : IJavaObject
     {
-        void Cancel();
-
-        void Dismiss();
     }
 }

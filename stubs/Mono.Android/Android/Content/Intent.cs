@@ -16,7 +16,6 @@ namespace Android.Content
         public const string ExtraText = "android.intent.extra.TEXT";
 
         readonly Bundle extras = new Bundle();
-        readonly List<string> categories = new List<string>();
 
         public Intent()
         {
@@ -46,10 +45,6 @@ namespace Android.Content
         public string Type { get; set; }
 
         public ActivityFlags Flags { get; set; }
-
-        public ICollection<string> Categories => categories;
-
-        public Bundle Extras => extras.KeySet().Count == 0 ? null : new Bundle(extras);
 
         /// <summary>
         /// There is no chooser here: the target intent itself is returned.
@@ -90,30 +85,7 @@ namespace Android.Content
             return this;
         }
 
-        public Intent AddCategory(string category)
-        {
-            categories.Add(category);
-            return this;
-        }
-
-        public bool HasExtra(string name)
-        {
-            return extras.ContainsKey(name);
-        }
-
         public Intent PutExtra(string name, string value)
-        {
-            extras.Put(name, value);
-            return this;
-        }
-
-        public Intent PutExtra(string name, int value)
-        {
-            extras.Put(name, value);
-            return this;
-        }
-
-        public Intent PutExtra(string name, bool value)
         {
             extras.Put(name, value);
             return this;
@@ -123,27 +95,6 @@ namespace Android.Content
         {
             extras.Put(name, value);
             return this;
-        }
-
-        public Intent PutParcelableArrayListExtra(string name, IList<IParcelable> value)
-        {
-            extras.Put(name, value);
-            return this;
-        }
-
-        public string GetStringExtra(string name)
-        {
-            return extras.GetString(name);
-        }
-
-        public int GetIntExtra(string name, int defaultValue)
-        {
-            return extras.GetInt(name, defaultValue);
-        }
-
-        public bool GetBooleanExtra(string name, bool defaultValue)
-        {
-            return extras.GetBoolean(name, defaultValue);
         }
 
         public IParcelable GetParcelableExtra(string name)

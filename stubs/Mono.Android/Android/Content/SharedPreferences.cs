@@ -50,25 +50,6 @@ namespace Android.Content
             }
         }
 
-        public IDictionary<string, object> All
-        {
-            get
-            {
-                lock (values)
-                {
-                    return new Dictionary<string, object>(values);
-                }
-            }
-        }
-
-        public bool Contains(string key)
-        {
-            lock (values)
-            {
-                return values.ContainsKey(key);
-            }
-        }
-
         public ISharedPreferencesEditor Edit()
         {
             return new SharedPreferencesEditor(this);
@@ -83,12 +64,6 @@ namespace Android.Content
         }
 
         public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
-
-        public float GetFloat(string key, float defValue) => Get(key, defValue);
-
-        public int GetInt(string key, int defValue) => Get(key, defValue);
-
-        public long GetLong(string key, long defValue) => Get(key, defValue);
 
         public string GetString(string key, string defValue) => Get(key, defValue);
 

@@ -22,21 +22,9 @@ namespace Android.Content
 
         public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
 
-        public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
-
-        public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-
-        public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
-
         public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
 
         public ISharedPreferencesEditor Remove(string key) => Put(key, null);
-
-        public ISharedPreferencesEditor Clear()
-        {
-            clear = true;
-            return this;
-        }
 
         public bool Commit()
         {
@@ -44,11 +32,6 @@ namespace Android.Content
             clear = false;
             changes.Clear();
             return true;
-        }
-
-        public void Apply()
-        {
-            Commit();
         }
     }
 }

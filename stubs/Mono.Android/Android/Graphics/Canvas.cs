@@ -5,10 +5,6 @@ namespace Android.Graphics
     {
         int saveCount = 1;
 
-        public Canvas()
-        {
-        }
-
         public Canvas(Bitmap bitmap)
         {
             Width = bitmap.Width;
@@ -49,10 +45,6 @@ namespace Android.Graphics
         {
         }
 
-        public void DrawBitmap(Bitmap bitmap, Matrix matrix, Paint paint)
-        {
-        }
-
         public void DrawCircle(float cx, float cy, float radius, Paint paint)
         {
         }
@@ -66,10 +58,6 @@ namespace Android.Graphics
         }
 
         public void DrawRect(float left, float top, float right, float bottom, Paint paint)
-        {
-        }
-
-        public void DrawRect(RectF rect, Paint paint)
         {
         }
 

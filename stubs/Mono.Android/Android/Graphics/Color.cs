@@ -31,11 +31,6 @@ namespace Android.Graphics
 
         public byte B => (byte)argb;
 
-        public int ToArgb()
-        {
-            return argb;
-        }
-
         public static Color Argb(int alpha, int red, int green, int blue)
         {
             return new Color((alpha & 0xFF) << 24 | (red & 0xFF) << 16 | (green & 0xFF) << 8 | blue & 0xFF);

@@ -6,9 +6,7 @@ namespace Android.Graphics
     public class Matrix : Java.Lang.Object
     {
         public const int MscaleX = 0;
-        public const int MskewX = 1;
         public const int MtransX = 2;
-        public const int MskewY = 3;
         public const int MscaleY = 4;
         public const int MtransY = 5;
 
@@ -16,11 +14,6 @@ namespace Android.Graphics
 
         public Matrix()
         {
-        }
-
-        public Matrix(Matrix src)
-        {
-            Set(src);
         }
 
         public void Set(Matrix src)
@@ -55,12 +48,6 @@ namespace Android.Graphics
         public bool PostTranslate(float dx, float dy)
         {
             PostConcat(1, 0, dx, 0, 1, dy);
-            return true;
-        }
-
-        public bool PostScale(float sx, float sy)
-        {
-            PostConcat(sx, 0, 0, 0, sy, 0);
             return true;
         }
 
@@ -103,11 +90,7 @@ namespace Android.Graphics
         {
             public static readonly ScaleToFit Fill = new ScaleToFit();
 
-            public static readonly ScaleToFit Start = new ScaleToFit();
-
             public static readonly ScaleToFit Center = new ScaleToFit();
-
-            public static readonly ScaleToFit End = new ScaleToFit();
         }
     }
 }

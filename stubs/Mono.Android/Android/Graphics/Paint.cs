@@ -38,10 +38,6 @@ namespace Android.Graphics
 
         public Xfermode Xfermode { get; private set; }
 
-        public ColorFilter ColorFilter { get; private set; }
-
-        public Typeface Typeface { get; private set; }
-
         public void SetStyle(Style style)
         {
             PaintStyle = style;
@@ -50,10 +46,6 @@ namespace Android.Graphics
         public PathEffect SetPathEffect(PathEffect effect) => PathEffect = effect;
 
         public Xfermode SetXfermode(Xfermode xfermode) => Xfermode = xfermode;
-
-        public ColorFilter SetColorFilter(ColorFilter filter) => ColorFilter = filter;
-
-        public Typeface SetTypeface(Typeface typeface) => Typeface = typeface;
 
         public void SetShadowLayer(float radius, float dx, float dy, Color shadowColor)
         {

@@ -67,8 +67,6 @@ namespace Android.Graphics
         public sealed class Direction
         {
             public static readonly Direction Cw = new Direction();
-
-            public static readonly Direction Ccw = new Direction();
         }
 
         public sealed class FillType

@@ -7,11 +7,6 @@ namespace Android.Graphics
         {
         }
 
-        public PointF(float x, float y)
-        {
-            Set(x, y);
-        }
-
         public float X { get; set; }
 
         public float Y { get; set; }

@@ -3,13 +3,6 @@ namespace Android.Locations
 {
     public class Location : Java.Lang.Object
     {
-        public Location(string provider)
-        {
-            Provider = provider;
-        }
-
-        public string Provider { get; }
-
         public double Latitude { get; set; }
 
         public double Longitude { get; set; }

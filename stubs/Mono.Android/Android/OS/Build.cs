@@ -7,8 +7,6 @@ namespace Android.OS
 
         public static string Manufacturer => "AndroidHost";
 
-        public static string Fingerprint => "AndroidHost/host/host:9/host/1:user/release-keys";
-
         public class VERSION : Java.Lang.Object
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.P;

@@ -11,27 +11,9 @@ namespace Android.OS
         {
         }
 
-        public Bundle(Bundle bundle)
-        {
-            foreach (var pair in bundle.values)
-            {
-                values[pair.Key] = pair.Value;
-            }
-        }
-
-        public ICollection<string> KeySet()
-        {
-            return values.Keys;
-        }
-
         public bool ContainsKey(string key)
         {
             return values.ContainsKey(key);
-        }
-
-        public void Remove(string key)
-        {
-            values.Remove(key);
         }
 
         internal object Get(string key)
@@ -55,34 +37,9 @@ namespace Android.OS
             Put(key, value);
         }
 
-        public int GetInt(string key, int defaultValue = 0)
-        {
-            return Get(key) is int value ? value : defaultValue;
-        }
-
-        public void PutInt(string key, int value)
-        {
-            Put(key, value);
-        }
-
-        public bool GetBoolean(string key, bool defaultValue = false)
-        {
-            return Get(key) is bool value ? value : defaultValue;
-        }
-
-        public void PutBoolean(string key, bool value)
-        {
-            Put(key, value);
-        }
-
         public IParcelable GetParcelable(string key)
         {
             return Get(key) as IParcelable;
-        }
-
-        public void PutParcelable(string key, IParcelable value)
-        {
-            Put(key, value);
         }
     }
 }

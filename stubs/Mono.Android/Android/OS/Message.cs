@@ -3,11 +3,5 @@ namespace Android.OS
 {
     public sealed class Message : Java.Lang.Object
     {
-        internal Message(int what)
-        {
-            What = what;
-        }
-
-        public int What { get; }
     }
 }

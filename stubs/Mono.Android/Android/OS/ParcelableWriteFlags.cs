@@ -6,6 +6,5 @@ namespace Android.OS
     [Flags]
     public enum ParcelableWriteFlags
     {
-        None = 0
     }
 }

@@ -30,9 +30,7 @@ namespace Android.Renderscripts
 
         public enum MipmapControl
         {
-            MipmapNone,
-            MipmapFull,
-            MipmapOnSyncToTexture
+            MipmapFull
         }
     }
 }

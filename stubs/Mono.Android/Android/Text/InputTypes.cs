@@ -6,8 +6,6 @@ namespace Android.Text
     [Flags]
     public enum InputTypes
     {
-        Null = 0,
-        ClassText = 1,
         ClassNumber = 2,
         ClassPhone = 3,
         TextVariationEmailAddress = 32,

@@ -67,7 +67,6 @@ namespace Android.Text
         public enum Alignment
         {
             AlignNormal,
-            AlignOpposite,
             AlignCenter
         }
     }

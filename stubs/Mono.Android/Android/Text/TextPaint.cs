@@ -3,10 +3,6 @@ namespace Android.Text
 {
     public class TextPaint : Graphics.Paint
     {
-        public TextPaint()
-        {
-        }
-
         public TextPaint(Graphics.PaintFlags flags) : base(flags)
         {
         }

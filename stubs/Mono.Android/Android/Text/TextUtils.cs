@@ -5,10 +5,7 @@ namespace Android.Text
     {
         public enum TruncateAt
         {
-            Start,
-            Middle,
-            End,
-            Marquee
+            End
         }
     }
 }

@@ -6,7 +6,6 @@ namespace Android.Util
     [Flags]
     public enum Base64Flags
     {
-        Default = 0,
         NoWrap = 2
     }
 }

@@ -10,7 +10,5 @@ namespace Android.Util
         string GetAttributeName(int index);
 
         string GetAttributeValue(int index);
-
-        string GetAttributeValue(string namespaceUri, string name);
     }
 }

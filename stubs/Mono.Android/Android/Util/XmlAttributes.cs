@@ -24,10 +24,5 @@ namespace Android.Util
         {
             return attributes[index].Value;
         }
-
-        public string GetAttributeValue(string namespaceUri, string name)
-        {
-            return (string)attributes.FirstOrDefault(a => a.Name == XName.Get(name, namespaceUri ?? ""));
-        }
     }
 }

@@ -4,7 +4,6 @@ namespace Android.Views
     public enum DescendantFocusability
     {
         BeforeDescendants = 0x20000,
-        AfterDescendants = 0x40000,
         BlockDescendants = 0x60000
     }
 }

@@ -3,14 +3,6 @@ namespace Android.Views
 {
     public class KeyEvent : Java.Lang.Object
     {
-        public KeyEvent(KeyEventActions action, Keycode code)
-        {
-            Action = action;
-            KeyCode = code;
-        }
-
         public KeyEventActions Action { get; }
-
-        public Keycode KeyCode { get; }
     }
 }

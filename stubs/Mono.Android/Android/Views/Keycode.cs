@@ -3,7 +3,6 @@ namespace Android.Views
 {
     public enum Keycode
     {
-        Back = 4,
-        Enter = 66
+        Back = 4
     }
 }

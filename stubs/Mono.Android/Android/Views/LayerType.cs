@@ -3,8 +3,6 @@ namespace Android.Views
 {
     public enum LayerType
     {
-        None = 0,
-        Software = 1,
-        Hardware = 2
+        Software = 1
     }
 }

@@ -3,7 +3,6 @@ namespace Android.Views
 {
     public enum MeasureSpecMode
     {
-        Unspecified = 0,
         Exactly = 1 << 30,
         AtMost = 2 << 30
     }

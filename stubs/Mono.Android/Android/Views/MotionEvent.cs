@@ -7,29 +7,11 @@ namespace Android.Views
 
         readonly float[] ys;
 
-        MotionEvent(MotionEventActions action, float[] xs, float[] ys, long eventTime = 0)
-        {
-            Action = action;
-            EventTime = eventTime;
-            this.xs = xs;
-            this.ys = ys;
-        }
-
-        /// <summary>
-        /// Makes a one-pointer event at (x, y), as the host's touch input does.
-        /// </summary>
-        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
-        {
-            return new MotionEvent(action, new[] { x }, new[] { y }, eventTime);
-        }
-
         public MotionEventActions Action { get; }
 
         public long EventTime { get; }
 
         public MotionEventActions ActionMasked => Action & MotionEventActions.Mask;
-
-        public int PointerCount => xs.Length;
 
         public float RawX => xs[0];
 

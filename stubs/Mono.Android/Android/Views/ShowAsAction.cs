@@ -6,8 +6,6 @@ namespace Android.Views
     [Flags]
     public enum ShowAsAction
     {
-        Never = 0,
-        IfRoom = 1,
         Always = 2,
         WithText = 4
     }

@@ -3,7 +3,6 @@ namespace Android.Views
 {
     public enum StatusBarVisibility
     {
-        Visible = 0,
         Hidden = 1
     }
 }

@@ -141,11 +141,6 @@ namespace Android.Views
 
         public class FocusChangeEventArgs : EventArgs
         {
-            public FocusChangeEventArgs(bool hasFocus)
-            {
-                HasFocus = hasFocus;
-            }
-
             public bool HasFocus { get; }
         }
 
@@ -468,8 +463,6 @@ namespace Android.Views
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & ~ModeMask) | ((int)mode & ModeMask);
 
             public static int GetSize(int measureSpec) => measureSpec & ~ModeMask;
-
-            public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & ModeMask);
         }
 
         public interface IOnLongClickListener : IJavaObject
@@ -484,15 +477,7 @@ namespace Android.Views
 
         public class GenericMotionEventArgs : EventArgs
         {
-            public GenericMotionEventArgs(bool handled, MotionEvent e)
-            {
-                Handled = handled;
-                Event = e;
-            }
-
             public bool Handled { get; set; }
-
-            public MotionEvent Event { get; }
         }
 
         public class TouchEventArgs : EventArgs

@@ -63,22 +63,12 @@ namespace Android.Views
             AddView(child, -1);
         }
 
-        public virtual void AddView(View child, int width, int height)
-        {
-            AddView(child, new LayoutParams(width, height));
-        }
-
         public virtual void RemoveView(View view)
         {
             if (children.Remove(view))
             {
                 view.Parent = null;
             }
-        }
-
-        public virtual void RemoveViewAt(int index)
-        {
-            RemoveView(children[index]);
         }
 
         public virtual void RemoveAllViews()
@@ -153,17 +143,12 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)
             {
                 Width = width;
                 Height = height;
-            }
-
-            public LayoutParams(LayoutParams source) : this(source.Width, source.Height)
-            {
             }
 
             public int Width { get; set; }
@@ -174,10 +159,6 @@ namespace Android.Views
         public class MarginLayoutParams : LayoutParams
         {
             public MarginLayoutParams(int width, int height) : base(width, height)
-            {
-            }
-
-            public MarginLayoutParams(LayoutParams source) : base(source)
             {
             }
 

@@ -1,4 +1,4 @@
-// The host's window service (Android host, not available here): serves the one display.
+// Stand-in for the window service (Android host, not available here): serves the one display.
 namespace Android.Views
 {
     internal sealed class WindowManager : Java.Lang.Object, IWindowManager

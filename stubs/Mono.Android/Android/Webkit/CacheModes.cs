@@ -3,10 +3,6 @@ namespace Android.Webkit
 {
     public enum CacheModes
     {
-        Default = -1,
-        Normal = 0,
-        CacheElseNetwork = 1,
-        NoCache = 2,
-        CacheOnly = 3
+        NoCache = 2
     }
 }

@@ -3,6 +3,5 @@ namespace Android.Webkit
 {
     public enum ClientError
     {
-        Unknown = -1
     }
 }

@@ -22,10 +22,6 @@ namespace Android.Widget
         {
         }
 
-        protected AbsListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public int SelectorResource { get; private set; }
 
         public void SetSelector(int resID)

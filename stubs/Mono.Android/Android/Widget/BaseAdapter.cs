@@ -12,35 +12,18 @@ namespace Android.Widget
 
         public virtual bool HasStableIds => false;
 
-        public virtual int ViewTypeCount => 1;
-
         public abstract Java.Lang.Object GetItem(int position);
 
         public abstract long GetItemId(int position);
 
         public abstract View GetView(int position, View convertView, ViewGroup parent);
 
-        public virtual int GetItemViewType(int position)
-        {
-            return 0;
-        }
-
         public virtual bool IsEnabled(int position)
         {
             return true;
         }
 
-        public virtual bool AreAllItemsEnabled()
-        {
-            return true;
-        }
-
         public virtual void NotifyDataSetChanged()
-        {
-            Changed?.Invoke();
-        }
-
-        public virtual void NotifyDataSetInvalidated()
         {
             Changed?.Invoke();
         }

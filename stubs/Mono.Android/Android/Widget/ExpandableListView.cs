@@ -29,10 +29,6 @@ namespace Android.Widget
         {
         }
 
-        protected ExpandableListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public event EventHandler<ChildClickEventArgs> ChildClick;
 
         public event EventHandler<GroupClickEventArgs> GroupClick;
@@ -52,11 +48,6 @@ namespace Android.Widget
 
         public void SetGroupIndicator(Drawable groupIndicator)
         {
-        }
-
-        public void SetSelectedGroup(int groupPosition)
-        {
-            SmoothScrollToPosition(groupPosition);
         }
 
         public bool IsGroupExpanded(int groupPosition) => expanded.Contains(groupPosition);

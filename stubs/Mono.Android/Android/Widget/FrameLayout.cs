@@ -32,13 +32,6 @@ namespace Android.Widget
             public LayoutParams(int width, int height) : base(width, height)
             {
             }
-
-            public LayoutParams(int width, int height, GravityFlags gravity) : base(width, height)
-            {
-                Gravity = gravity;
-            }
-
-            public GravityFlags Gravity { get; set; }
         }
     }
 }

@@ -10,10 +10,6 @@ namespace Android.Widget
 
         int GetChildrenCount(int groupPosition);
 
-        Java.Lang.Object GetGroup(int groupPosition);
-
-        Java.Lang.Object GetChild(int groupPosition, int childPosition);
-
         long GetGroupId(int groupPosition);
 
         long GetChildId(int groupPosition, int childPosition);
@@ -21,7 +17,5 @@ namespace Android.Widget
         View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
 
         View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
-
-        bool IsChildSelectable(int groupPosition, int childPosition);
     }
 }

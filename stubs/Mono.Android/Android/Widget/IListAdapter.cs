@@ -8,8 +8,6 @@ namespace Android.Widget
     {
         int Count { get; }
 
-        Java.Lang.Object GetItem(int position);
-
         long GetItemId(int position);
 
         View GetView(int position, View convertView, ViewGroup parent);

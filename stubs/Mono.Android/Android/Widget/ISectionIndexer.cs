@@ -5,10 +5,6 @@ namespace Android.Widget
 {
     public interface ISectionIndexer : IJavaObject
     {
-        int GetPositionForSection(int sectionIndex);
-
         int GetSectionForPosition(int position);
-
-        Java.Lang.Object[] GetSections();
     }
 }

@@ -55,13 +55,7 @@ namespace Android.Widget
         public enum ScaleType
         {
             Matrix,
-            FitXy,
-            FitStart,
-            FitCenter,
-            FitEnd,
-            Center,
-            CenterCrop,
-            CenterInside
+            FitCenter
         }
 
         public Graphics.ColorFilter ColorFilter { get; private set; }

@@ -31,8 +31,6 @@ namespace Android.Widget
 
         public Orientation Orientation { get; set; }
 
-        public float WeightSum { get; set; } = -1;
-
         public GravityFlags Gravity { get; private set; }
 
         public void SetGravity(GravityFlags gravity)
@@ -49,10 +47,6 @@ namespace Android.Widget
             public LayoutParams(int width, int height, float weight) : base(width, height)
             {
                 Weight = weight;
-            }
-
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source)
-            {
             }
 
             public float Weight { get; set; }

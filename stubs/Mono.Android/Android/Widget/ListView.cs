@@ -1,7 +1,5 @@
 // Stand-in for Android.Widget.ListView (Android host, not available here): a vertical list of adapter items.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 
 namespace Android.Widget
@@ -29,10 +27,6 @@ namespace Android.Widget
         }
 
         public ListView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        protected ListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
     }

@@ -8,15 +8,7 @@ namespace Android.Widget
 {
     public class NumberPicker : LinearLayout
     {
-        public NumberPicker(Context context) : base(context)
-        {
-        }
-
         public NumberPicker(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected NumberPicker(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

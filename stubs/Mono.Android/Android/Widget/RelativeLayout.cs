@@ -38,10 +38,6 @@ namespace Android.Widget
             {
             }
 
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source)
-            {
-            }
-
             public void AddRule(LayoutRules verb)
             {
                 rules[verb] = -1;

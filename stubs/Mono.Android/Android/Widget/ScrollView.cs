@@ -37,10 +37,5 @@ namespace Android.Widget
             ScrollX = x;
             ScrollY = y;
         }
-
-        public void SmoothScrollTo(int x, int y)
-        {
-            ScrollTo(x, y);
-        }
     }
 }

@@ -1,27 +1,12 @@
 // Stand-in for Android.Widget.Spinner (Android host, not available here): a drop-down list view that keeps its adapter and selection.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
-using Android.Views;
 
 namespace Android.Widget
 {
     public class Spinner : AdapterView
     {
-        public Spinner(Context context) : base(context)
-        {
-        }
-
         public Spinner(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public Spinner(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        protected Spinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

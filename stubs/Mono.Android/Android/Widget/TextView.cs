@@ -103,11 +103,6 @@ namespace Android.Widget
             CursorVisible = visible;
         }
 
-        public void SetText(string value, BufferType type)
-        {
-            Text = value;
-        }
-
         public void SetText(Java.Lang.ICharSequence text, BufferType type)
         {
             Text = text?.ToString();
@@ -210,9 +205,7 @@ namespace Android.Widget
 
         public enum BufferType
         {
-            Normal = 0,
-            Spannable = 1,
-            Editable = 2
+            Spannable = 1
         }
     }
 }

@@ -1,7 +1,5 @@
 // Stand-in for Android.Widget.ViewSwitcher (Android host, not available here): a frame that shows one of its children at a time.
-using System;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 
@@ -11,15 +9,7 @@ namespace Android.Widget
     {
         int displayed;
 
-        public ViewSwitcher(Context context) : base(context)
-        {
-        }
-
         public ViewSwitcher(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected ViewSwitcher(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

@@ -3,10 +3,6 @@ namespace Java.IO
 {
     public class File : Java.Lang.Object
     {
-        public File()
-        {
-        }
-
         public File(string path)
         {
             Path = path;

@@ -18,12 +18,6 @@ namespace Java.Interop
             floating = 0;
         }
 
-        public JniArgumentValue(float value)
-        {
-            integral = 0;
-            floating = value;
-        }
-
         public JniArgumentValue(IntPtr value) : this(value.ToInt64()) { }
     }
 }

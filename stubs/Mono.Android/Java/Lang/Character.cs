@@ -17,11 +17,6 @@ namespace Java.Lang
             this.value = value;
         }
 
-        public char CharValue()
-        {
-            return value;
-        }
-
         /// <summary>
         /// Maps .NET's UnicodeCategory, indexed by its value, to Java's number for the same category.
         /// </summary>

@@ -3,7 +3,6 @@ namespace Javax.Crypto
 {
     public enum CipherMode
     {
-        EncryptMode = 1,
         DecryptMode = 2
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android.Gms.Maps.CameraUpdate (Android library, not available here): where to move the map's camera.
+// Stand-in for Android.Gms.Maps.CameraUpdate (Android host, not available here): where to move the map's camera.
 using Android.Gms.Maps.Model;
 
 namespace Android.Gms.Maps

@@ -1,4 +1,4 @@
-// Stand-in for Android.Gms.Maps.CameraUpdateFactory (Android library, not available here): makes camera moves.
+// Stand-in for Android.Gms.Maps.CameraUpdateFactory (Android host, not available here): makes camera moves.
 using Android.Gms.Maps.Model;
 
 namespace Android.Gms.Maps

@@ -1,4 +1,4 @@
-// Stand-in for Android.Gms.Maps.GoogleMap (Android library, not available here): the map; keeps where the camera is and whether the my-location layer is on, a marker click raises MarkerClick.
+// Stand-in for Android.Gms.Maps.GoogleMap (Android host, not available here): the map; keeps where the camera is and whether the my-location layer is on, a marker click raises MarkerClick.
 using System;
 using Android.Gms.Maps.Model;
 
@@ -17,23 +17,9 @@ namespace Android.Gms.Maps
             CameraPosition = update.Target;
         }
 
-        public bool PerformMarkerClick(Marker marker)
-        {
-            var args = new MarkerClickEventArgs(marker);
-            MarkerClick?.Invoke(this, args);
-            return args.Handled;
-        }
-
         public class MarkerClickEventArgs : EventArgs
         {
-            public MarkerClickEventArgs(Marker marker)
-            {
-                Marker = marker;
-            }
-
             public Marker Marker { get; }
-
-            public bool Handled { get; set; } = true;
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android.Gms.Maps.IOnMapReadyCallback (Android library, not available here): told when the map is ready.
+// Stand-in for Android.Gms.Maps.IOnMapReadyCallback (Android host, not available here): told when the map is ready.
 using Android.Runtime;
 
 namespace Android.Gms.Maps

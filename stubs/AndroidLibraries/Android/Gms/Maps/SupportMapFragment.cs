@@ -1,4 +1,4 @@
-// Stand-in for Android.Gms.Maps.SupportMapFragment (Android library, not available here): a fragment showing a map; the map is handed out at once.
+// Stand-in for Android.Gms.Maps.SupportMapFragment (Android host, not available here): a fragment showing a map; the map is handed out at once.
 using Android.OS;
 using Android.Views;
 
@@ -6,16 +6,9 @@ namespace Android.Gms.Maps
 {
     public class SupportMapFragment : Android.Support.V4.App.Fragment
     {
-        readonly GoogleMap map = new GoogleMap();
-
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             return new Android.Widget.FrameLayout(inflater.Context);
-        }
-
-        public void GetMapAsync(IOnMapReadyCallback callback)
-        {
-            callback.OnMapReady(map);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.Constraints.ConstraintSet (Android library, not available here): a set of constraints copied from a layout and applied back; the host does not lay out by constraints, so applying changes nothing.
+// Stand-in for Android.Support.Constraints.ConstraintSet (Android host, not available here): a set of constraints copied from a layout and applied back; the host does not lay out by constraints, so applying changes nothing.
 namespace Android.Support.Constraints
 {
     public class ConstraintSet : Java.Lang.Object

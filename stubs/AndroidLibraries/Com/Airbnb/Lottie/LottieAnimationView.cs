@@ -1,9 +1,7 @@
-// Stand-in for Com.Airbnb.Lottie.LottieAnimationView (Android library, not available here): plays a Lottie animation; keeps its progress and whether it plays, and a play reports its end at once.
-using System;
+// Stand-in for Com.Airbnb.Lottie.LottieAnimationView (Android host, not available here): plays a Lottie animation; keeps its progress and whether it plays, and a play reports its end at once.
 using System.Collections.Generic;
 using Android.Animation;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 
@@ -13,15 +11,7 @@ namespace Com.Airbnb.Lottie
     {
         readonly List<Animator.IAnimatorListener> listeners = new List<Animator.IAnimatorListener>();
 
-        public LottieAnimationView(Context context) : base(context)
-        {
-        }
-
         public LottieAnimationView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected LottieAnimationView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for Com.Bumptech.Glide.Glide (Android library, not available here): entry point of the image loader.
+// Stand-in for Com.Bumptech.Glide.Glide (Android host, not available here): entry point of the image loader.
 using Android.Content;
 
 namespace Com.Bumptech.Glide

@@ -1,4 +1,4 @@
-// Stand-in for Com.Bumptech.Glide.RequestBuilder (Android library, not available here): one image load; nothing is fetched here, so the target shows the placeholder.
+// Stand-in for Com.Bumptech.Glide.RequestBuilder (Android host, not available here): one image load; nothing is fetched here, so the target shows the placeholder.
 using Android.Widget;
 
 namespace Com.Bumptech.Glide

@@ -1,4 +1,4 @@
-// Stand-in for Com.Bumptech.Glide.RequestManager (Android library, not available here): starts image loads.
+// Stand-in for Com.Bumptech.Glide.RequestManager (Android host, not available here): starts image loads.
 namespace Com.Bumptech.Glide
 {
     public class RequestManager : Java.Lang.Object

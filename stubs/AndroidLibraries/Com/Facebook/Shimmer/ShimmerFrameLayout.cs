@@ -1,7 +1,5 @@
-// Stand-in for Com.Facebook.Shimmer.ShimmerFrameLayout (Android library, not available here): a frame that shows a shimmer over its content while it loads.
-using System;
+// Stand-in for Com.Facebook.Shimmer.ShimmerFrameLayout (Android host, not available here): a frame that shows a shimmer over its content while it loads.
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 
@@ -9,15 +7,7 @@ namespace Com.Facebook.Shimmer
 {
     public class ShimmerFrameLayout : FrameLayout
     {
-        public ShimmerFrameLayout(Context context) : base(context)
-        {
-        }
-
         public ShimmerFrameLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected ShimmerFrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

@@ -8,7 +8,5 @@ namespace Android.Content.PM
         public string VersionName { get; set; }
 
         public int VersionCode { get; set; }
-
-        public ApplicationInfo ApplicationInfo { get; set; } = new ApplicationInfo();
     }
 }

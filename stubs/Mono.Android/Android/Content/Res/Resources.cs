@@ -67,12 +67,6 @@ namespace Android.Content.Res
             return entry.Value;
         }
 
-        public string GetResourceTypeName(int resid)
-        {
-            Load();
-            return byId.TryGetValue(resid, out var entry) ? entry.Key : throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
-        }
-
         /// <summary>
         /// The host has no colour values, so every colour that exists is opaque black.
         /// </summary>

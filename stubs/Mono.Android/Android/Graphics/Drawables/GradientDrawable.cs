@@ -60,13 +60,7 @@ namespace Android.Graphics.Drawables
         public enum Orientation
         {
             TopBottom,
-            TrBl,
-            RightLeft,
-            BrTl,
-            BottomTop,
-            BlTr,
-            LeftRight,
-            TlBr
+            LeftRight
         }
     }
 }

@@ -4,8 +4,6 @@ namespace Android.Graphics.Drawables
     public enum ShapeType
     {
         Rectangle = 0,
-        Oval = 1,
-        Line = 2,
-        Ring = 3
+        Oval = 1
     }
 }

@@ -17,11 +17,6 @@ namespace Android.Graphics.Drawables
 
         public Drawable Current { get; private set; }
 
-        public bool SetState(int[] stateSet)
-        {
-            return OnStateChange(stateSet);
-        }
-
         protected virtual bool OnStateChange(int[] state)
         {
             var match = states.FirstOrDefault(entry => entry.Key.All(state.Contains)).Value;

@@ -3,6 +3,5 @@ namespace Android.Views.Animations
 {
     public class AccelerateInterpolator : Java.Lang.Object, IInterpolator
     {
-        public float GetInterpolation(float input) => input * input;
     }
 }

@@ -10,10 +10,6 @@ namespace Android.Views.Animations
         {
         }
 
-        protected Animation(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
         public virtual long Duration { get; set; }
@@ -40,12 +36,6 @@ namespace Android.Views.Animations
 
         public class AnimationEndEventArgs : EventArgs
         {
-            public AnimationEndEventArgs(Animation animation)
-            {
-                Animation = animation;
-            }
-
-            public Animation Animation { get; }
         }
     }
 }

@@ -3,8 +3,6 @@ namespace Android.Views.Animations
 {
     public enum Dimension
     {
-        Absolute = 0,
-        RelativeToSelf = 1,
-        RelativeToParent = 2
+        RelativeToSelf = 1
     }
 }

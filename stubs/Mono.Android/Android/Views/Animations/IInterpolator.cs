@@ -5,6 +5,5 @@ namespace Android.Views.Animations
 {
     public interface IInterpolator : IJavaObject
     {
-        float GetInterpolation(float input);
     }
 }

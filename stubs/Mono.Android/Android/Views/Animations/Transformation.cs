@@ -3,6 +3,5 @@ namespace Android.Views.Animations
 {
     public class Transformation : Java.Lang.Object
     {
-        public virtual float Alpha { get; set; } = 1;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Android.Gms.Maps.Model.LatLng (Android library, not available here): a latitude and longitude.
+// Stand-in for Android.Gms.Maps.Model.LatLng (Android host, not available here): a latitude and longitude.
 namespace Android.Gms.Maps.Model
 {
     public sealed class LatLng : Java.Lang.Object

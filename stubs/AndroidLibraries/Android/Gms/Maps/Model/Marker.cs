@@ -1,13 +1,8 @@
-// Stand-in for Android.Gms.Maps.Model.Marker (Android library, not available here): a pin on the map; keeps its place and whether it was removed.
+// Stand-in for Android.Gms.Maps.Model.Marker (Android host, not available here): a pin on the map; keeps its place and whether it was removed.
 namespace Android.Gms.Maps.Model
 {
     public sealed class Marker : Java.Lang.Object
     {
-        public Marker(LatLng position)
-        {
-            Position = position;
-        }
-
         public LatLng Position { get; }
 
         public bool IsRemoved { get; private set; }

@@ -1,7 +1,5 @@
-// Stand-in for Android.Support.Design.Widget.AppBarLayout (Android library, not available here): the vertical bar that holds a toolbar and its title.
-using System;
+// Stand-in for Android.Support.Design.Widget.AppBarLayout (Android host, not available here): the vertical bar that holds a toolbar and its title.
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 
@@ -9,15 +7,7 @@ namespace Android.Support.Design.Widget
 {
     public class AppBarLayout : LinearLayout
     {
-        public AppBarLayout(Context context) : base(context)
-        {
-        }
-
         public AppBarLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected AppBarLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
     }

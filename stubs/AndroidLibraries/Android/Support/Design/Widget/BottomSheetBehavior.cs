@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.Design.Widget.BottomSheetBehavior (Android library, not available here): the state (collapsed, expanded) of a bottom sheet.
+// Stand-in for Android.Support.Design.Widget.BottomSheetBehavior (Android host, not available here): the state (collapsed, expanded) of a bottom sheet.
 using Android.Views;
 
 namespace Android.Support.Design.Widget

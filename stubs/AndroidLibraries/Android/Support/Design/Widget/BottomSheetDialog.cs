@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.Design.Widget.BottomSheetDialog (Android library, not available here): a dialog laid out as a bottom sheet.
+// Stand-in for Android.Support.Design.Widget.BottomSheetDialog (Android host, not available here): a dialog laid out as a bottom sheet.
 using Android.App;
 using Android.Content;
 

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.Design.Widget.BottomSheetDialogFragment (Android library, not available here): a dialog fragment shown as a sheet from the bottom.
+// Stand-in for Android.Support.Design.Widget.BottomSheetDialogFragment (Android host, not available here): a dialog fragment shown as a sheet from the bottom.
 using Android.App;
 using Android.OS;
 

@@ -1,9 +1,7 @@
-// Stand-in for Android.Support.V4.App.DialogFragment (Android library, not available here): a fragment shown in its own dialog; dismissing the dialog removes the fragment.
-using System;
+// Stand-in for Android.Support.V4.App.DialogFragment (Android host, not available here): a fragment shown in its own dialog; dismissing the dialog removes the fragment.
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Runtime;
 
 namespace Android.Support.V4.App
 {
@@ -12,10 +10,6 @@ namespace Android.Support.V4.App
         bool dismissed;
 
         public DialogFragment()
-        {
-        }
-
-        protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

@@ -1,7 +1,6 @@
-// Stand-in for Android.Support.V4.App.Fragment (Android library, not available here): a part of an activity with its own views and lifecycle, run by its FragmentManager.
+// Stand-in for Android.Support.V4.App.Fragment (Android host, not available here): a part of an activity with its own views and lifecycle, run by its FragmentManager.
 using System;
 using Android.Content;
-using Android.Content.Res;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
@@ -31,14 +30,6 @@ namespace Android.Support.V4.App
         public FragmentActivity Activity => FragmentManager?.Activity;
 
         public Context Context => Activity;
-
-        public Resources Resources => Activity.Resources;
-
-        public LayoutInflater LayoutInflater => LayoutInflater.From(Activity);
-
-        public Fragment ParentFragment => FragmentManager?.Parent;
-
-        public Bundle Arguments { get; set; }
 
         public virtual View View { get; internal set; }
 
@@ -71,11 +62,6 @@ namespace Android.Support.V4.App
         public bool ShouldShowRequestPermissionRationale(string permission)
         {
             return false;
-        }
-
-        public void StartActivity(Intent intent)
-        {
-            Activity.StartActivity(intent);
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.App.FragmentActivity (Android library, not available here): an activity whose fragments follow its lifecycle; back pops their back stack first.
+// Stand-in for Android.Support.V4.App.FragmentActivity (Android host, not available here): an activity whose fragments follow its lifecycle; back pops their back stack first.
 using System;
 using Android.OS;
 using Android.Runtime;

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.App.FragmentManager (Android library, not available here): runs committed transactions on the main loop, keeps the back stack and moves fragments with its activity's lifecycle.
+// Stand-in for Android.Support.V4.App.FragmentManager (Android host, not available here): runs committed transactions on the main loop, keeps the back stack and moves fragments with its activity's lifecycle.
 using System.Collections.Generic;
 using System.Linq;
 using Android.OS;
@@ -31,8 +31,6 @@ namespace Android.Support.V4.App
 
         internal Fragment Parent { get; }
 
-        public IList<Fragment> Fragments => added.ToList();
-
         public int BackStackEntryCount => backStack.Count;
 
         public IBackStackEntry GetBackStackEntryAt(int index)
@@ -48,11 +46,6 @@ namespace Android.Support.V4.App
         public Fragment FindFragmentByTag(string tag)
         {
             return added.LastOrDefault(f => f.Tag == tag);
-        }
-
-        public Fragment FindFragmentById(int id)
-        {
-            return added.LastOrDefault(f => f.Id == id);
         }
 
         internal int Enqueue(FragmentTransaction transaction)
@@ -178,11 +171,6 @@ namespace Android.Support.V4.App
             new Handler(Looper.MainLooper).Post(() => PopBackStackImmediate());
         }
 
-        public void PopBackStack(string name, int flags)
-        {
-            new Handler(Looper.MainLooper).Post(() => PopBackStackImmediate(name, flags));
-        }
-
         public void PopBackStack(int id, int flags)
         {
             new Handler(Looper.MainLooper).Post(() =>
@@ -299,8 +287,6 @@ namespace Android.Support.V4.App
 
         public interface IBackStackEntry : Android.Runtime.IJavaObject
         {
-            int Id { get; }
-
             string Name { get; }
         }
 
@@ -312,8 +298,6 @@ namespace Android.Support.V4.App
             {
                 this.transaction = transaction;
             }
-
-            public int Id => transaction.BackStackId;
 
             public string Name => transaction.Name;
         }

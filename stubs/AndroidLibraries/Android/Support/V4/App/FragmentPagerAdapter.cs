@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.App.FragmentPagerAdapter (Android library, not available here): a pager adapter whose pages are fragments, added into the pager through its fragment manager.
+// Stand-in for Android.Support.V4.App.FragmentPagerAdapter (Android host, not available here): a pager adapter whose pages are fragments, added into the pager through its fragment manager.
 using Android.Views;
 
 namespace Android.Support.V4.App

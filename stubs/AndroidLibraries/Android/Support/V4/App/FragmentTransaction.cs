@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.App.FragmentTransaction (Android library, not available here): fragment changes that run together on the main loop once committed.
+// Stand-in for Android.Support.V4.App.FragmentTransaction (Android host, not available here): fragment changes that run together on the main loop once committed.
 using System.Collections.Generic;
 
 namespace Android.Support.V4.App
@@ -74,16 +74,6 @@ namespace Android.Support.V4.App
         public FragmentTransaction Remove(Fragment fragment)
         {
             return Do(Command.Remove, fragment);
-        }
-
-        public FragmentTransaction Hide(Fragment fragment)
-        {
-            return Do(Command.Hide, fragment);
-        }
-
-        public FragmentTransaction Show(Fragment fragment)
-        {
-            return Do(Command.Show, fragment);
         }
 
         /// <summary>

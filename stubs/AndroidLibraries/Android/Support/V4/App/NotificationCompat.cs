@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.App.NotificationCompat (Android library, not available here): builds notifications on systems without channels.
+// Stand-in for Android.Support.V4.App.NotificationCompat (Android host, not available here): builds notifications on systems without channels.
 using Android.App;
 using Android.Content;
 

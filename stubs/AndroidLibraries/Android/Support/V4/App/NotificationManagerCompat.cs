@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.App.NotificationManagerCompat (Android library, not available here): the device's notification settings; the host allows notifications.
+// Stand-in for Android.Support.V4.App.NotificationManagerCompat (Android host, not available here): the device's notification settings; the host allows notifications.
 using Android.Content;
 
 namespace Android.Support.V4.App

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.Content.ContextCompat (Android library, not available here): reads resources through the context.
+// Stand-in for Android.Support.V4.Content.ContextCompat (Android host, not available here): reads resources through the context.
 using Android.Content;
 
 namespace Android.Support.V4.Content

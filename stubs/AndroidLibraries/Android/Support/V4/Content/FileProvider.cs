@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.Content.FileProvider (Android library, not available here): hands out content URIs for the app's files.
+// Stand-in for Android.Support.V4.Content.FileProvider (Android host, not available here): hands out content URIs for the app's files.
 using Android.Content;
 
 namespace Android.Support.V4.Content

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.OS.CancellationSignal (Android library, not available here): lets a running operation be cancelled.
+// Stand-in for Android.Support.V4.OS.CancellationSignal (Android host, not available here): lets a running operation be cancelled.
 namespace Android.Support.V4.OS
 {
     public class CancellationSignal : Java.Lang.Object

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.View.PagerAdapter (Android library, not available here): gives a ViewPager its pages; a change of data rebuilds the pager's pages.
+// Stand-in for Android.Support.V4.View.PagerAdapter (Android host, not available here): gives a ViewPager its pages; a change of data rebuilds the pager's pages.
 using System;
 using Android.Views;
 

@@ -1,5 +1,4 @@
-// Stand-in for Android.Support.V4.View.ViewPager (Android library, not available here): holds every page its adapter makes and shows the current one; a page change is reported to its listeners.
-using System;
+// Stand-in for Android.Support.V4.View.ViewPager (Android host, not available here): holds every page its adapter makes and shows the current one; a page change is reported to its listeners.
 using System.Collections.Generic;
 using Android.Content;
 using Android.Runtime;
@@ -19,10 +18,6 @@ namespace Android.Support.V4.View
         }
 
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

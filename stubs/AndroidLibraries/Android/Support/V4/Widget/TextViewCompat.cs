@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.Widget.TextViewCompat (Android library, not available here): applies a text appearance style to a text view; styles are not read here.
+// Stand-in for Android.Support.V4.Widget.TextViewCompat (Android host, not available here): applies a text appearance style to a text view; styles are not read here.
 using Android.Widget;
 
 namespace Android.Support.V4.Widget

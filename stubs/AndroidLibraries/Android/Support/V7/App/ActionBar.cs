@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V7.App.ActionBar (Android library, not available here): the activity's app bar, shown by its toolbar; keeps its title.
+// Stand-in for Android.Support.V7.App.ActionBar (Android host, not available here): the activity's app bar, shown by its toolbar; keeps its title.
 namespace Android.Support.V7.App
 {
     public class ActionBar : Java.Lang.Object

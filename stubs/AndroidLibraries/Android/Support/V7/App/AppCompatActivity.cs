@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V7.App.AppCompatActivity (Android library, not available here): the support library's activity base.
+// Stand-in for Android.Support.V7.App.AppCompatActivity (Android host, not available here): the support library's activity base.
 using System;
 using Android.Runtime;
 using Android.Support.V4.App;

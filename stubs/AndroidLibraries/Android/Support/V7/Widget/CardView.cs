@@ -1,7 +1,5 @@
-// Stand-in for Android.Support.V7.Widget.CardView (Android library, not available here): a frame with rounded corners and a shadow.
-using System;
+// Stand-in for Android.Support.V7.Widget.CardView (Android host, not available here): a frame with rounded corners and a shadow.
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 
@@ -9,19 +7,7 @@ namespace Android.Support.V7.Widget
 {
     public class CardView : FrameLayout
     {
-        public CardView(Context context) : base(context)
-        {
-        }
-
         public CardView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public CardView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        protected CardView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
     }

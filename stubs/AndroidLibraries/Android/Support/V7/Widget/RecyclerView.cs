@@ -1,8 +1,7 @@
-// Stand-in for Android.Support.V7.Widget.RecyclerView (Android library, not available here): a list that shows one child view per adapter item.
+// Stand-in for Android.Support.V7.Widget.RecyclerView (Android host, not available here): a list that shows one child view per adapter item.
 using System;
 using System.Collections.Generic;
 using Android.Content;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 
@@ -13,21 +12,8 @@ namespace Android.Support.V7.Widget
         Adapter adapter;
         LayoutManager layoutManager;
         readonly List<ItemDecoration> decorations = new List<ItemDecoration>();
-        readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
-
-        public RecyclerView(Context context) : base(context)
-        {
-        }
 
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public RecyclerView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
-        protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -71,16 +57,6 @@ namespace Android.Support.V7.Widget
             decorations.Add(decor);
         }
 
-        public void AddOnScrollListener(OnScrollListener listener)
-        {
-            scrollListeners.Add(listener);
-        }
-
-        public void RemoveOnScrollListener(OnScrollListener listener)
-        {
-            scrollListeners.Remove(listener);
-        }
-
         public virtual void SmoothScrollToPosition(int position)
         {
         }
@@ -121,10 +97,6 @@ namespace Android.Support.V7.Widget
             internal readonly List<RecyclerView> recyclerViews = new List<RecyclerView>();
 
             protected Adapter()
-            {
-            }
-
-            protected Adapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
             {
             }
 
@@ -184,8 +156,6 @@ namespace Android.Support.V7.Widget
             public int ItemViewType { get; internal set; }
 
             public int AdapterPosition { get; internal set; } = -1;
-
-            public int LayoutPosition => AdapterPosition;
         }
 
         public abstract class LayoutManager : Java.Lang.Object
@@ -208,10 +178,6 @@ namespace Android.Support.V7.Widget
         public abstract class OnScrollListener : Java.Lang.Object
         {
             public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
-            {
-            }
-
-            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
             {
             }
         }

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V7.Widget.SwitchCompat (Android library, not available here): an on/off switch with captions and thumb and track drawables.
+// Stand-in for Android.Support.V7.Widget.SwitchCompat (Android host, not available here): an on/off switch with captions and thumb and track drawables.
 using System;
 using Android.Content;
 using Android.Graphics.Drawables;

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V7.Widget.Toolbar (Android library, not available here): the app bar; keeps its title, navigation icon, logo and menu.
+// Stand-in for Android.Support.V7.Widget.Toolbar (Android host, not available here): the app bar; keeps its title, navigation icon, logo and menu.
 using System;
 using Android.Content;
 using Android.Graphics.Drawables;

@@ -1,4 +1,4 @@
-// Stand-in for Com.Bumptech.Glide.Request.RequestOptions (Android library, not available here): options of an image load, such as the placeholder.
+// Stand-in for Com.Bumptech.Glide.Request.RequestOptions (Android host, not available here): options of an image load, such as the placeholder.
 namespace Com.Bumptech.Glide.Request
 {
     public class RequestOptions : Java.Lang.Object

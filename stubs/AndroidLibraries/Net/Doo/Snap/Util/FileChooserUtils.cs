@@ -1,4 +1,4 @@
-// Stand-in for Net.Doo.Snap.Util.FileChooserUtils (scanner library, not available here): the file path behind a picked uri; only file uris have one here.
+// Stand-in for Net.Doo.Snap.Util.FileChooserUtils (Android host, not available here): the file path behind a picked uri; only file uris have one here.
 using Android.Content;
 
 namespace Net.Doo.Snap.Util

@@ -1,4 +1,4 @@
-// Stand-in for Android.Support.V4.Hardware.Fingerprint.FingerprintManagerCompat (Android library, not available here): the fingerprint reader; the host has none.
+// Stand-in for Android.Support.V4.Hardware.Fingerprint.FingerprintManagerCompat (Android host, not available here): the fingerprint reader; the host has none.
 namespace Android.Support.V4.Hardware.Fingerprint
 {
     public class FingerprintManagerCompat : Java.Lang.Object

@@ -1,4 +1,4 @@
-// Stand-in for Net.Doo.Snap.Util.Bitmap.BitmapUtils (scanner library, not available here): decodes an image file, giving null when it cannot.
+// Stand-in for Net.Doo.Snap.Util.Bitmap.BitmapUtils (Android host, not available here): decodes an image file, giving null when it cannot.
 using Android.Graphics;
 
 namespace Net.Doo.Snap.Util.Bitmap
