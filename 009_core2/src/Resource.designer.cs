@@ -93,6 +93,7 @@ public partial class Resource {
 		public const int message_dialog_fragment_color_2 = 0x7f06006e;
 		public const int message_list_view_color = 0x7f0600dd;
 		public const int confirm_background = 0x7f067000;
+		public const int chart_header_text = 0x7f06002c;
 	}
 
 	public partial class Drawable {
@@ -297,6 +298,7 @@ public partial class Resource {
 		public const int pin_keypad_page_drawable = 0x7f08024d;
 		public const int view_item_desactivated = 0x7f086004;
 		public const int view_item_selected = 0x7f086005;
+		public const int home_block_icon_default = 0x7f08c000;
 	}
 
 	public partial class Id {
@@ -889,6 +891,47 @@ public partial class Resource {
 		public const int transaction_mail_send = 0x7f097021;
 		public const int wallet_last_used_label = 0x7f097002;
 		public const int wallet_name_label = 0x7f097001;
+		public const int button0 = 0x7f09a000;
+		public const int button1 = 0x7f09a001;
+		public const int button2 = 0x7f09a002;
+		public const int button3 = 0x7f09a003;
+		public const int button4 = 0x7f09a004;
+		public const int button5 = 0x7f09a005;
+		public const int button6 = 0x7f09a006;
+		public const int button7 = 0x7f09a007;
+		public const int button8 = 0x7f09a008;
+		public const int button9 = 0x7f09a009;
+		public const int grid_view = 0x7f090351;
+		public const int title_icon = 0x7f0903df;
+		public const int footnote_label = 0x7f090950;
+		public const int deposit_place_section = 0x7f090102;
+		public const int deposit_place_title = 0x7f090103;
+		public const int deposit_place_value = 0x7f090104;
+		public const int string_list_text = 0x7f09010b;
+		public const int tuple_title = 0x7f09029d;
+		public const int tuple_label = 0x7f09029f;
+		public const int tuple_value = 0x7f0902a1;
+		public const int payment_request_title = 0x7f090332;
+		public const int payment_request_subtitle = 0x7f090333;
+		public const int payment_request_caption_title = 0x7f090334;
+		public const int row_divider = 0x7f0903a4;
+		public const int command_icon = 0x7f0903fe;
+		public const int avatar_image = 0x7f090418;
+		public const int payment_request_animation = 0x7f090458;
+		public const int order_limit_date_title = 0x7f0904f1;
+		public const int order_type_title = 0x7f090514;
+		public const int payment_goal_section = 0x7f090545;
+		public const int payment_source_section = 0x7f09054e;
+		public const int search_beneficiary_list = 0x7f0907b2;
+		public const int beneficiary_group_header_title = 0x7f0907b3;
+		public const int search_beneficiary_overlay = 0x7f0907b4;
+		public const int search_beneficiary_view = 0x7f0907b6;
+		public const int row_text = 0x7f0908ba;
+		public const int id_action_subtitle = 0x7f090902;
+		public const int id_action_title = 0x7f09094e;
+		public const int command_title = 0x7f090994;
+		public const int single_text_label = 0x7f0909d1;
+		public const int avatar_name = 0x7f0909ea;
 	}
 
 	public partial class Layout {
@@ -1161,6 +1204,58 @@ public partial class Resource {
 		public const int transaction_edit_view = 0x7f0c0113;
 		public const int transaction_history_row = 0x7f0c7003;
 		public const int wallet_card_row = 0x7f0c009a;
+		public const int branch_detail_fragment = 0x7f0c0026;
+		public const int string_list_row = 0x7f0c0027;
+		public const int searchable_list_page = 0x7f0c005b;
+		public const int section_tuple_cell = 0x7f0c00bf;
+		public const int section_tuple_colored_cell = 0x7f0c00c1;
+		public const int section_tuple_image_cell = 0x7f0c00c2;
+		public const int section_tuple_label_value_cell = 0x7f0c00c3;
+		public const int section_tuple_deferred_action_cell = 0x7f0c00c4;
+		public const int section_tuple_action_cell = 0x7f0c00c5;
+		public const int section_tuple_image_action_cell = 0x7f0c00c6;
+		public const int section_tuple_cell_highlighted = 0x7f0c00c7;
+		public const int section_tuple_colored_cell_highlighted = 0x7f0c00c8;
+		public const int section_tuple_deferred_action_cell_highlighted = 0x7f0c00c9;
+		public const int section_tuple_action_cell_highlighted = 0x7f0c00ca;
+		public const int city_street_group_header = 0x7f0c00ce;
+		public const int account_alias_view = 0x7f0c00e1;
+		public const int card_alias_view = 0x7f0c00e4;
+		public const int payment_request_title_item = 0x7f0c00f7;
+		public const int payment_request_animation_item = 0x7f0c00f8;
+		public const int payment_request_subtitle_item = 0x7f0c00f9;
+		public const int payment_request_caption_item = 0x7f0c00fa;
+		public const int advanced_search_view = 0x7f0c0119;
+		public const int bank_list_fragment = 0x7f0c0155;
+		public const int order_book_details_page = 0x7f0c019a;
+		public const int action_navigation_page = 0x7f0c019b;
+		public const int order_ticket_form = 0x7f0c019d;
+		public const int order_ticket_form_standard = 0x7f0c019e;
+		public const int order_ticket_bond = 0x7f0c01a0;
+		public const int order_ticket_commodity = 0x7f0c01a1;
+		public const int order_ticket_fund = 0x7f0c01a2;
+		public const int order_ticket_plain = 0x7f0c01a3;
+		public const int category_picker_screen = 0x7f0c01b4;
+		public const int saving_goal_payment_form = 0x7f0c01cc;
+		public const int beneficiary_editor_view = 0x7f0c01e9;
+		public const int beneficiary_search_fragment = 0x7f0c0252;
+		public const int beneficiary_group_header = 0x7f0c0254;
+		public const int sign_documents_page = 0x7f0c027c;
+		public const int card_list_subtitle_row = 0x7f0c02b5;
+		public const int card_list_flagged_text_row = 0x7f0c02b6;
+		public const int card_list_separator_row = 0x7f0c02b7;
+		public const int card_list_image_row = 0x7f0c02bb;
+		public const int card_list_title_row = 0x7f0c02bc;
+		public const int card_list_id_action_row = 0x7f0c02bd;
+		public const int card_list_command_row = 0x7f0c02be;
+		public const int card_list_request_history_row = 0x7f0c02bf;
+		public const int card_list_product_type_row = 0x7f0c02c0;
+		public const int card_list_product_card_row = 0x7f0c02c1;
+		public const int card_list_id_select_row = 0x7f0c02c2;
+		public const int card_list_label_row = 0x7f0c02c9;
+		public const int credit_card_params_item = 0x7f0cc000;
+		public const int credit_card_params_separator_item = 0x7f0cc001;
+		public const int fragment_dashboard_product = 0x7f0cc002;
 	}
 
 	public partial class Style {

@@ -12,6 +12,7 @@ internal class SummaryRowItem : ListItem
     public CreditCardsForParameterActionEnum CreditCardAction;
 
     public bool ShowSeparator;
+    public bool HasFullWidthSeparator;
     public bool ShowArrow;
 
     public SummaryRowItem()

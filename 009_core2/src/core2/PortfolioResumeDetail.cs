@@ -70,20 +70,8 @@ namespace core2
 
     public sealed class PortfolioOverviewBridge : AbsDonutBridge
     {
-        /// <summary>
-        /// One slice a group of positions, sized by the group's valuation and printed as its share
-        /// of the market value, which is shown in the middle.
-        /// </summary>
-        public PortfolioOverviewBridge(SecurityPositionsGroup[] pGroups, Amount pMarketValue)
+        public PortfolioOverviewBridge(SecurityPositionsGroup[] pGroups, Amount pMarketValue) : base(pGroups, pMarketValue)
         {
-            Categories = (pGroups ?? new SecurityPositionsGroup[0]).Select(group => new JavaScriptBridge.Category
-            {
-                Label = group.category?.description,
-                Value = group.securities?.Sum(position => position.valuation?.value ?? 0) ?? 0,
-                Currency = pMarketValue?.currency
-            }).ToList();
-            PrintedCategories = Categories.Select(category => pMarketValue == null || pMarketValue.value == 0 ? 0f : (float)(category.Value / pMarketValue.value * 100)).ToList();
-            Situation = new ExtendedCategory { Label = pMarketValue?.GetPretty(), Value = pMarketValue?.value ?? 0, Currency = pMarketValue?.currency };
         }
 
         public override string LabelNoData
@@ -113,6 +101,26 @@ namespace core2
         private List<JavaScriptBridge.Category> mCategories;
         private List<float> mPrintedCategories;
         private ExtendedCategory mSituation;
+
+        protected AbsDonutBridge()
+        {
+        }
+
+        /// <summary>
+        /// One slice a group of positions, sized by the group's valuation and printed as its share
+        /// of the market value, which is shown in the middle.
+        /// </summary>
+        protected AbsDonutBridge(SecurityPositionsGroup[] pGroups, Amount pMarketValue)
+        {
+            Categories = (pGroups ?? new SecurityPositionsGroup[0]).Select(group => new JavaScriptBridge.Category
+            {
+                Label = group.category?.description,
+                Value = group.securities?.Sum(position => position.valuation?.value ?? 0) ?? 0,
+                Currency = pMarketValue?.currency
+            }).ToList();
+            PrintedCategories = Categories.Select(category => pMarketValue == null || pMarketValue.value == 0 ? 0f : (float)(category.Value / pMarketValue.value * 100)).ToList();
+            Situation = new ExtendedCategory { Label = pMarketValue?.GetPretty(), Value = pMarketValue?.value ?? 0, Currency = pMarketValue?.currency };
+        }
 
         public virtual int DonutWidthInPercent
         {

@@ -39,6 +39,10 @@ namespace core2
 
     public string BackgroundColor;
 
+    public RoboInvestDonutBridge(SecurityPositionsGroup[] pGroups, Amount pMarketValue) : base(pGroups, pMarketValue)
+    {
+    }
+
 
     /// <summary>
     /// True when no categories exist, which is the case that shows LabelNoData.

@@ -53,7 +53,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class BalanceWithDate {
-        public string amount;
+        public Amount amount;
         public System.DateTime closingDate;
     }
 
@@ -1494,8 +1494,11 @@ namespace core2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class RoboDetailAdditionalInformation {
         public int InformationCount;
-        public string[] sectorAllocation;
-        public string[] topHoldings;
+        public SecurityChart[] performanceChart;
+        public SecurityPositionsGroup[] securities;
+        public Amount marketValue;
+        public RoboSectorData[] sectorAllocation;
+        public SectionTuple[] topHoldings;
     }
 
 

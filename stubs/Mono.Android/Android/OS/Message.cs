@@ -3,5 +3,6 @@ namespace Android.OS
 {
     public sealed class Message : Java.Lang.Object
     {
+        public int What { get; set; }
     }
 }

@@ -4,6 +4,7 @@ namespace Android.Util
     public enum ComplexUnitType
     {
         Px = 0,
+        Dip = 1,
         Sp = 2
     }
 }

@@ -73,6 +73,17 @@ namespace Android.Widget
 
         public static int GetPackedPositionGroup(long packedPosition) => (int)(packedPosition >> 32);
 
+        /// <summary>
+        /// Moves the list to the group's row, past the rows of the groups before it.
+        /// </summary>
+        public void SetSelectedGroup(int groupPosition)
+        {
+            int flatListPosition = 0;
+            for (int group = 0; group < groupPosition; group++)
+                flatListPosition += 1 + (IsGroupExpanded(group) ? adapter.GetChildrenCount(group) : 0);
+            SetSelection(flatListPosition);
+        }
+
         public bool ExpandGroup(int groupPosition)
         {
             if (!expanded.Add(groupPosition))

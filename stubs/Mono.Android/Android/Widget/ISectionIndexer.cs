@@ -6,5 +6,7 @@ namespace Android.Widget
     public interface ISectionIndexer : IJavaObject
     {
         int GetSectionForPosition(int position);
+
+        Java.Lang.Object[] GetSections();
     }
 }

@@ -9,6 +9,7 @@ namespace Android.Widget
         AlignParentLeft = 9,
         AlignParentTop = 10,
         AlignParentRight = 11,
+        AlignParentBottom = 12,
         CenterInParent = 13,
         CenterHorizontal = 14,
         CenterVertical = 15

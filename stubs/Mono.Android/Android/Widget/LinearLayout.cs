@@ -31,6 +31,8 @@ namespace Android.Widget
 
         public Orientation Orientation { get; set; }
 
+        public float WeightSum { get; set; }
+
         public GravityFlags Gravity { get; private set; }
 
         public void SetGravity(GravityFlags gravity)

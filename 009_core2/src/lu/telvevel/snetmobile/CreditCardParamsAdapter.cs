@@ -70,10 +70,10 @@ public class CreditCardParamsAdapter : global::Android.Support.V7.Widget.Recycle
 			// The position is kept in the tag so the one shared click listener can find the item
 			// that was tapped.
 			castedHolder.ItemView.Tag = position;
-			castedHolder.Title.Text = item.title;
+			castedHolder.Title.Text = item.Item;
 
-			castedHolder.Icon.SetImageDrawable(global::Android.Support.V4.Content.ContextCompat.GetDrawable(castedHolder.Icon.Context, SImagesUtils.GetIdentifier (item.iconName, castedHolder.Icon.Context)));
-			castedHolder.Text.Text = item.type;
+			castedHolder.Icon.SetImageDrawable(global::Android.Support.V4.Content.ContextCompat.GetDrawable(castedHolder.Icon.Context, SImagesUtils.GetIdentifier (item.Image, castedHolder.Icon.Context)));
+			castedHolder.Text.Text = item.Value;
 			
 			// Holders are recycled; this adapter is attached once per view instead of on every
 			// bind.
@@ -82,20 +82,20 @@ public class CreditCardParamsAdapter : global::Android.Support.V7.Widget.Recycle
               castedHolder.ItemView.SetOnClickListener(this);
           }
 
-			castedHolder.TopSeparator.Visibility = item.showTopSeparator ? ViewStates.Visible : ViewStates.Gone;
+			castedHolder.TopSeparator.Visibility = item.ShowSeparator ? ViewStates.Visible : ViewStates.Gone;
 
 			castedHolder.BottomSeparator.Visibility = ViewStates.Visible;
 			// The bottom separator's layout is rebuilt on every bind because a recycled view may
 			// have come from a row with a different separator width.
 			RelativeLayout.LayoutParams bottomSeparatorParams = new RelativeLayout.LayoutParams (RelativeLayout.LayoutParams.MatchParent, DimensionConverter.DpToPx (1));
 			// A row that is not full-width is indented 10dp on the left.
-			bottomSeparatorParams.SetMargins (item.hasFullWidthSeparator ? 0 : DimensionConverter.DpToPx (10), 0, 0, 0);
+			bottomSeparatorParams.SetMargins (item.HasFullWidthSeparator ? 0 : DimensionConverter.DpToPx (10), 0, 0, 0);
 			bottomSeparatorParams.AddRule (LayoutRules.AlignParentBottom);
 			castedHolder.BottomSeparator.LayoutParameters = bottomSeparatorParams;
 
             // The early return leaves the previous subtitle text on a recycled view, but it is
             // hidden, so it is not shown.
-            if (string.IsNullOrEmpty(item.subtitle))
+            if (string.IsNullOrEmpty(item.ItemProductID))
               {
                   castedHolder.Subtitle.Visibility = ViewStates.Gone;
                   return;
@@ -105,7 +105,7 @@ public class CreditCardParamsAdapter : global::Android.Support.V7.Widget.Recycle
                   castedHolder.Subtitle.Visibility = ViewStates.Visible;
               }
 
-			castedHolder.Subtitle.Text = item.subtitle;
+			castedHolder.Subtitle.Text = item.ItemProductID;
 		}
 
 		internal void SetItems(List<ListItem> newData)
@@ -118,7 +118,7 @@ public class CreditCardParamsAdapter : global::Android.Support.V7.Widget.Recycle
 		{
 			// The tag holds the position at bind time; if SetItems swaps the list before a rebind,
 			// the index points into the new list.
-			mScrollToCallback ((mItems [(int)v.Tag] as SummaryRowItem).action);
+			mScrollToCallback ((mItems [(int)v.Tag] as SummaryRowItem).CreditCardAction);
 		}
 	}
 }

@@ -78,10 +78,10 @@ namespace lu.telvevel.snetmobile
             // Investment deposits never show an amount, even when they have balances. When the
             // amount is hidden the date goes too. A non-null balance list must hold at least one
             // entry, because index 0 is read.
-            if (c.listOfBalances != null && c.id.getType() != IDType.IDTYPEInvestDeposit) //définir le solde affiché
+            if (c.listOfBalances != null && c.id.getType() != ID.TYPE_ACCOUNT_DEPOT_TITRES) //définir le solde affiché
             {
                 holder1.AmountLabel.Visibility = ViewStates.Visible;
-                holder1.AmountLabel.BindAmount(context, c.listOfBalances[0].amount);
+                holder1.AmountLabel.BindAmount(context, c.listOfBalances[0].amount, string.Empty);
             }
             else
             {
@@ -170,7 +170,7 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         private void ShowValue(CardRowHolder pholder, bool pShowValue)
         {
-            if (core2.smobile.AppFlags.IsDebugMode)
+            if (core2.smobile.configStore.IsDebugMode)
             {
 
                 pholder.AmountLabel.Visibility = pShowValue ? ViewStates.Visible : ViewStates.Invisible;

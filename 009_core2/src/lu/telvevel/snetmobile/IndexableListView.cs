@@ -298,6 +298,169 @@ internal partial class SectionIndexOverlay
         handler.RemoveMessages(StateHidden);
         handler.SendEmptyMessageAtTime(StateHidden, Android.OS.SystemClock.UptimeMillis() + delay);
     }
+
+    private  const   Int32            FadeInterval = 20;
+    private  const   Int64            FadeDelay = 1000;
+
+    public SectionIndexOverlay(Context context, ExpandableListView listView)
+    {
+        this.density = context.Resources.DisplayMetrics.Density;
+        this.scaledDensity = context.Resources.DisplayMetrics.ScaledDensity;
+        this.barWidth = 20 * density;
+        this.barMargin = 10 * density;
+        this.previewPadding = 5 * density;
+        this.listView = listView;
+        this.handler = new FadeHandler(FadeInterval, this);
+        this.currentSection = -1;
+        this.h(listView.ExpandableListAdapter);
+        this.e(listView.Width, listView.Height, 0, 0);
+    }
+
+    public void
+    b(Canvas canvas)
+    {
+        if (state == StateHidden)
+        {
+            return;
+        }
+
+        canvas.DrawRoundRect(barRect, 5 * density, 5 * density, new Paint { AntiAlias = true, Color = Color.Black, Alpha = (Int32)(64 * alpha) });
+
+        if (sections == null || sections.Length == 0)
+        {
+            return;
+        }
+
+        if (PreviewEnabled && isIndexing && currentSection >= 0)
+        {
+            Paint previewPaint = new Paint { AntiAlias = true, Color = Color.White, TextSize = 50 * scaledDensity };
+            Single previewSize = 2 * previewPadding + previewPaint.Descent() - previewPaint.Ascent();
+            RectF previewRect = new RectF((listWidth - previewSize) / 2, (listHeight - previewSize) / 2, (listWidth + previewSize) / 2, (listHeight + previewSize) / 2);
+            canvas.DrawRoundRect(previewRect, 5 * density, 5 * density, new Paint { AntiAlias = true, Color = Color.Black, Alpha = 96 });
+            canvas.DrawText(sections[currentSection], previewRect.Left + (previewSize - previewPaint.MeasureText(sections[currentSection])) / 2, previewRect.Top + previewPadding - previewPaint.Ascent(), previewPaint);
+        }
+
+        Paint indexPaint = new Paint { AntiAlias = true, Color = Color.White, Alpha = (Int32)(255 * alpha), TextSize = 12 * scaledDensity };
+        Single sectionHeight = (barRect.Height() - 2 * barMargin) / sections.Length;
+        for (Int32 i = 0; i < sections.Length; i++)
+        {
+            canvas.DrawText(sections[i], barRect.Left + (barWidth - indexPaint.MeasureText(sections[i])) / 2, barRect.Top + barMargin + sectionHeight * i - indexPaint.Ascent(), indexPaint);
+        }
+    }
+
+    /// <summary>
+    /// A touch that starts on the visible bar selects the group under it until the finger lifts.
+    /// </summary>
+    public Boolean
+    d(MotionEvent ev)
+    {
+        switch (ev.ActionMasked)
+        {
+            case MotionEventActions.Down:
+                if (state != StateHidden && Contains(ev.GetX(), ev.GetY()))
+                {
+                    this.i(StateVisible);
+                    isIndexing = true;
+                    currentSection = GetSectionByPoint(ev.GetY());
+                    SelectGroup(currentSection);
+                    return true;
+                }
+                break;
+            case MotionEventActions.Move:
+                if (isIndexing)
+                {
+                    if (Contains(ev.GetX(), ev.GetY()))
+                    {
+                        currentSection = GetSectionByPoint(ev.GetY());
+                        SelectGroup(currentSection);
+                    }
+                    return true;
+                }
+                break;
+            case MotionEventActions.Up:
+                Boolean wasIndexing = isIndexing;
+                isIndexing = false;
+                currentSection = -1;
+                StartFade();
+                return wasIndexing;
+        }
+
+        return false;
+    }
+
+    public void
+    e(Int32 w, Int32 h, Int32 oldw, Int32 oldh)
+    {
+        listWidth = w;
+        listHeight = h;
+        barRect = new RectF(w - barMargin - barWidth, barMargin, w - barMargin, h - barMargin);
+    }
+
+    public void
+    h(IExpandableListAdapter adapter)
+    {
+        sectionIndexer = adapter as ISectionIndexer;
+        sections = sectionIndexer == null ? null : Array.ConvertAll(sectionIndexer.GetSections(), section => (String)section);
+    }
+
+    /// <summary>
+    /// Showing fades in from nothing, fading waits FadeDelay before it fades out; FadeHandler
+    /// steps both.
+    /// </summary>
+    private void
+    i(Int32 newState)
+    {
+        state = newState;
+
+        switch (state)
+        {
+            case StateHidden:
+                alpha = 0;
+                handler.RemoveMessages(StateHidden);
+                break;
+            case StateShowing:
+                alpha = 0;
+                ScheduleFade(0);
+                break;
+            case StateVisible:
+                alpha = 1;
+                handler.RemoveMessages(StateHidden);
+                break;
+            case StateFading:
+                alpha = 1;
+                ScheduleFade(FadeDelay);
+                break;
+        }
+
+        Invalidate2();
+    }
+
+    /// <summary>
+    /// One step of a fade in or out; true while the fade goes on.
+    /// </summary>
+    public Boolean
+    Step()
+    {
+        if (state == StateShowing)
+        {
+            alpha = Math.Min(1, alpha + 0.2f);
+            if (alpha >= 1)
+            {
+                this.i(StateVisible);
+            }
+        }
+        else if (state == StateFading)
+        {
+            alpha = Math.Max(0, alpha - 0.2f);
+            if (alpha <= 0)
+            {
+                this.i(StateHidden);
+            }
+        }
+
+        Invalidate2();
+        return state == StateShowing || state == StateFading;
+    }
 }
 
 internal class FadeHandler : Android.OS.Handler
@@ -309,5 +472,14 @@ internal class FadeHandler : Android.OS.Handler
     {
         this.interval = interval;
         this.overlay = overlay;
+    }
+
+    public override void
+    HandleMessage(Android.OS.Message msg)
+    {
+        if (overlay.Step())
+        {
+            SendEmptyMessageAtTime(msg.What, Android.OS.SystemClock.UptimeMillis() + interval);
+        }
     }
 }

@@ -223,4 +223,153 @@ internal sealed partial class RoboInvestDetailsPagerAdapter : PagerAdapter, View
 	{
 		this.ShowPercentages(false);
 	}
+
+	public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object objectValue)
+	{
+		container.RemoveView((View)objectValue);
+	}
+
+	private View CreateLineChartPage(ViewGroup container)
+	{
+		this.lineBridge = new RoboInvestLineBridge(additionalInformation.performanceChart);
+		return this.CreateChartPage(container, this.lineBridge.IsCurrentSerieEmpty());
+	}
+
+	private View CreateDonutChartPage(ViewGroup container)
+	{
+		this.donutBridge = new RoboInvestDonutBridge(additionalInformation.securities, additionalInformation.marketValue);
+		return this.CreateChartPage(container, this.donutBridge.IsEmpty());
+	}
+
+	/// <summary>
+	/// A chart, or the no-data text when it has nothing to show. The chart's web view keeps every
+	/// touch, see OnTouch.
+	/// </summary>
+	private View CreateChartPage(ViewGroup container, bool empty)
+	{
+		var view = this.CreateVerticalContainer(container.Context);
+		if (empty)
+		{
+			view.AddView(this.CreateEmptyView(view));
+		}
+		else
+		{
+			var chart = new lu.telvevel.snetmobile.ChartWebView(view.Context, null);
+			chart.SetOnTouchListener(this);
+			chart.Load();
+			view.AddView(chart);
+		}
+		container.AddView(view);
+		return view;
+	}
+
+	/// <summary>
+	/// Tablets show the donut beside the sector allocation.
+	/// </summary>
+	private View CreateChartsPage(ViewGroup container)
+	{
+		return this.CreateSideBySidePage(container, this.CreateDonutChartPage, this.CreateSectorAllocationPage);
+	}
+
+	/// <summary>
+	/// Tablets show the details beside the top holdings.
+	/// </summary>
+	private View CreateDetailsOverviewPage(ViewGroup container)
+	{
+		return this.CreateSideBySidePage(container, this.CreateDetailsPage, this.CreateTopHoldingsPage);
+	}
+
+	private View CreateSideBySidePage(ViewGroup container, Func<ViewGroup, View> createLeft, Func<ViewGroup, View> createRight)
+	{
+		var view = this.CreateHorizontalContainer(container.Context);
+		createLeft(view);
+		createRight(view);
+		container.AddView(view);
+		return view;
+	}
+
+	/// <summary>
+	/// The donut's legend: a row a slice with its value, and the buttons that switch the values
+	/// between percentages and amounts. The donut page must have been made first.
+	/// </summary>
+	private View CreateDetailsPage(ViewGroup container)
+	{
+		var view = this.CreateVerticalContainer(container.Context);
+		List<JavaScriptBridge.Category> categories = this.donutBridge.Categories;
+		this.seriesLabels = new TextView[categories.Count];
+		this.valueLabels = new TextView[categories.Count];
+		for (int i = 0; i < categories.Count; i++)
+		{
+			TableRow row = this.CreateRow(view.Context, categories[i].Label, null);
+			this.seriesLabels[i] = (TextView)row.GetChildAt(0);
+			this.valueLabels[i] = (TextView)row.GetChildAt(1);
+			view.AddView(row);
+		}
+
+		foreach (EventHandler clicked in new EventHandler[] { this.ShowPercentagesClicked, this.ShowAmountsClicked, this.ResetClicked })
+		{
+			var button = new Button(view.Context);
+			button.Click += clicked;
+			view.AddView(button);
+		}
+
+		this.ResetSelection();
+		container.AddView(view);
+		return view;
+	}
+
+	private void ResetSelection()
+	{
+		this.ShowPercentages(true);
+	}
+
+	private void ShowPercentages(bool percentages)
+	{
+		for (int i = 0; i < this.valueLabels.Length; i++)
+		{
+			JavaScriptBridge.Category category = this.donutBridge.Categories[i];
+			this.valueLabels[i].Text = percentages ? new Amount(this.donutBridge.PrintedCategories[i], Amount.PERCENTAGE_SIGN).GetPretty() : new Amount(category.Value, category.Currency).GetPretty();
+		}
+	}
+
+	private View CreateEmptyView(ViewGroup parent)
+	{
+		return new TextView(parent.Context)
+		{
+			Text = TranslationExtensions.Translate("ii.available_donnees", Dict.Main),
+			Gravity = GravityFlags.Center
+		};
+	}
+
+	private View CreateSectorAllocationView(Context context, string key)
+	{
+		var table = new TableLayout(context) { Id = key.GetHashCode() };
+		foreach (RoboSectorData sector in additionalInformation.sectorAllocation)
+		{
+			TableRow row = this.CreateRow(context, sector.GetSectorString(), new Amount(sector.percentage, Amount.PERCENTAGE_SIGN).GetPretty());
+			var icon = new ImageView(context);
+			icon.SetImageResource(lu.telvevel.snetmobile.SImagesUtils.GetIdentifier(RoboInvestTools.GetImageForSector(sector.sector), context));
+			row.AddView(icon, 0);
+			table.AddView(row);
+		}
+		return table;
+	}
+
+	private View CreateTopHoldingsView(Context context, string key)
+	{
+		this.holdingsTable = new TableLayout(context) { Id = key.GetHashCode() };
+		foreach (SectionTuple holding in additionalInformation.topHoldings)
+		{
+			this.holdingsTable.AddView(this.CreateRow(context, holding.label, holding.value));
+		}
+		return this.holdingsTable;
+	}
+
+	private TableRow CreateRow(Context context, string label, string value)
+	{
+		var row = new TableRow(context);
+		row.AddView(new TextView(context) { Text = label });
+		row.AddView(new TextView(context) { Text = value });
+		return row;
+	}
 }

@@ -13,6 +13,8 @@ namespace Android.Support.V4.View
 
         PagerAdapter adapter;
 
+        readonly List<Android.Views.View> added = new List<Android.Views.View>();
+
         public ViewPager(Context context) : base(context)
         {
         }
@@ -40,11 +42,20 @@ namespace Android.Support.V4.View
             }
         }
 
+        /// <summary>
+        /// Pages the adapter added to the pager are replaced; children declared in the layout stay,
+        /// for an adapter may hand those back as its pages.
+        /// </summary>
         void Populate()
         {
-            RemoveAllViews();
+            foreach (Android.Views.View page in added)
+                RemoveView(page);
+            added.Clear();
+            int declared = ChildCount;
             for (int position = 0; adapter != null && position < adapter.Count; position++)
                 adapter.InstantiateItem(this, position);
+            for (int i = declared; i < ChildCount; i++)
+                added.Add(GetChildAt(i));
         }
 
         public void AddOnPageChangeListener(IOnPageChangeListener listener)
