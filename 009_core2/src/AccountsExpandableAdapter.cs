@@ -18,6 +18,12 @@ internal sealed class AccountsExpandableAdapter : ExpandableListAdapterBase
     private AccountsOverview lAccountsList;
     private List<Account> lClickableAccountList;
 
+    internal AccountsExpandableAdapter(Activity activity, AccountsOverview accounts, List<Account> clickableAccounts = null) : base(activity)
+    {
+        this.activity = activity;
+        lAccountsList = accounts;
+        lClickableAccountList = clickableAccounts;
+    }
 
     /// <summary>
     /// A fresh header is inflated on every call, ignoring the recycled view.
@@ -71,5 +77,18 @@ internal sealed class AccountsExpandableAdapter : ExpandableListAdapterBase
     public override int GetChildrenCount(int groupPosition)
     {
         return lAccountsList.GetSectionData(groupPosition).Count;
+    }
+
+    public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+    {
+        return AccountsOverviewAdapter.BindAccountRow(activity, convertView, GetChild(groupPosition, childPosition));
+    }
+
+    /// <summary>
+    /// With no clickable list every account can be picked; otherwise only the listed ones.
+    /// </summary>
+    public override bool IsChildSelectable(int groupPosition, int childPosition)
+    {
+        return lClickableAccountList == null || lClickableAccountList.Contains(GetChild(groupPosition, childPosition));
     }
 }

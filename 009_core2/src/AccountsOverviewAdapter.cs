@@ -55,4 +55,21 @@ internal class AccountsOverviewAdapter : ExpandableListAdapterBase
     {
         return overview.GetSectionData(groupPosition).Count;
     }
+
+    public override Android.Views.View GetChildView(int groupPosition, int childPosition, bool isLastChild, Android.Views.View convertView, Android.Views.ViewGroup parent)
+    {
+        return BindAccountRow(activity, convertView, GetAccount(groupPosition, childPosition));
+    }
+
+    /// <summary>
+    /// One account a row: its alias and its balance.
+    /// </summary>
+    internal static Android.Views.View BindAccountRow(Android.App.Activity activity, Android.Views.View row, core2.Account account)
+    {
+        if (row == null)
+            row = activity.LayoutInflater.Inflate(Resource.Layout.message_list_adapter_item_2, null);
+        row.FindViewById<Android.Widget.TextView>(Resource.Id.account_title).Text = account.accountAlias;
+        row.FindViewById<Android.Widget.TextView>(Resource.Id.account_amount).Text = account.balance?.GetPretty();
+        return row;
+    }
 }

@@ -4,7 +4,6 @@ using Android.Text;
 using Android.Views;
 using core2;
 using Android.Widget;
-using core2.languages.enums;
 
 /// <summary>
 /// Form for confirming or editing a saved payee; when an update callback is given, it keeps a copy
@@ -72,7 +71,7 @@ internal sealed class BeneficiaryFormFragment : BeneficiaryEditorBase
         // IBAN field instead of moving on.
         if (string.IsNullOrEmpty(Iban) || !iban.validateIBANCheckSum(Iban))
         {
-            initiateIbanComputing(IbanStep);
+            initiateIbanComputing(ibanInput);
             return;
         }
 
@@ -148,7 +147,7 @@ internal sealed class BeneficiaryFormFragment : BeneficiaryEditorBase
 
     private void initiateIbanComputing(EditText et)
     {
-        new IbanUtils(et, settings.COMMUNICATION_LINE_REGEX, updateIbanComputing, null, null, null, false);
+        new IbanUtils(et, settings.COMMUNICATION_LINE_REGEX, updateIbanComputing);
         // The handler is added again on every call, so repeated invalid IBANs stack up duplicate
         // focus handlers.
         et.FocusChange += this.onEditFocusChange;
@@ -158,6 +157,18 @@ internal sealed class BeneficiaryFormFragment : BeneficiaryEditorBase
     {
         this.ReadinessChanged(IsReadyForValidation());
         this.savePreviousValues(editText);
+    }
+
+    /// <summary>
+    /// Hands the beneficiary to the owner: as an update when the form differs from its starting
+    /// values, otherwise as unchanged.
+    /// </summary>
+    private void savePreviousValues(EditText editText)
+    {
+        if (HasChanges())
+            callSelected();
+        else
+            callUnSelected();
     }
 
     private void onEditFocusChange(object sender, View.FocusChangeEventArgs e)

@@ -84,6 +84,25 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 			View.DisplayContinueButton(false);
 		}
 	}
+	/// <summary>
+	/// The recent contacts follow their own heading.
+	/// </summary>
+	void AddLatestContacts(ShareContentModel[] contacts) {
+		StateCode.Add(new NamedItem() {Name = BeneficiaryRecent});
+		StateCode.AddRange(contacts);
+	}
+	ShareContentModel ToShareContent(core2.BeneficiaryUser user) {
+		var contact = new ShareContentModel() {Title = user.Name, Rank = user.Image ?? new core2.ImageContent()};
+		contact.Tags.Add(user.PhoneNumber);
+		return contact;
+	}
+	void SearchUsers(string phoneNumber) {
+		CreateServiceCall<core2.wsPayconiqSearchUsersIn,core2.wsPayconiqSearchUsersOut>()
+			.SetStartAction(new UserSearchRequest() {Query = phoneNumber}.Search)
+			.SetSuccessHandler(OnUsersSearched)
+			.SetBusinessErrorsHandler(OnSearchFailed)
+			.Run();
+	}
 	internal void SelectManualBeneficiary() {
 		// The search uses the number typed into Tags[0]. It is started before the
 		// manual-beneficiary action is dispatched.

@@ -18,6 +18,13 @@ class BeneficiarySpinnerAdapter : BaseAdapter
     private Activity activity;
     private View view;
 
+    public BeneficiarySpinnerAdapter(Activity activity, List<string> items, List<string> descriptions)
+    {
+        this.activity = activity;
+        this.items = items;
+        this.descriptions = descriptions;
+    }
+
     public override View GetView(int position, View convertView, ViewGroup parent)
     {
         var view = convertView;

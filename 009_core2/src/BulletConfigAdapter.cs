@@ -17,6 +17,27 @@ sealed class BulletConfigAdapter : BaseAdapter, IMobileCellReorder
 	Action<List<bulletConfiguration>> onTabWasClicked;
 	Activity mParent;
 
+	public BulletConfigAdapter(Activity parent, List<bulletConfiguration> items, Action<List<bulletConfiguration>> onTabWasClicked)
+	{
+		mParent = parent;
+		mList = items;
+		this.onTabWasClicked = onTabWasClicked;
+		mobileCellPosition = -1;
+	}
+
+	/// <summary>
+	/// The moved cell takes the other's place and the new order is reported.
+	/// </summary>
+	public void SwapItems(int from, int to)
+	{
+		var moved = mList[from];
+		mList[from] = mList[to];
+		mList[to] = moved;
+		mMobileCellPosition = to;
+		NotifyDataSetChanged();
+		onTabWasClicked?.Invoke(mList);
+	}
+
 	public List<bulletConfiguration> Items
 	{
 		get

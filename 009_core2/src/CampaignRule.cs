@@ -46,6 +46,14 @@ internal abstract partial class CampaignRule<D> : FeatureRedirectAction<D>
 		return base.CanExecute();
 	}
 
+	/// <summary>
+	/// A campaign that is not tied to app updates stays active.
+	/// </summary>
+	private bool EventIsActive()
+	{
+		return !OnlyShowForAppUpdate;
+	}
+
 	private void resetIfNewCampaign()
 	{
 		// Example: if the stored key is "A" and the Identifier is "B", the counter goes to 0 and

@@ -124,8 +124,37 @@ internal sealed partial class CardConfigurationScreen : ScreenBase3<IOwnerNameSe
 		base.Init();
 		// Loads this order's card configuration as soon as the screen starts. Rows can only be
 		// built after that data arrives.
-		CreateServiceCall<wsVPOGetCardConfigurationDataIn, wsVPOGetCardConfigurationDataOut>().SetStartAction(LoadCardConfiguration).SetSuccessHandler(a).SetBusinessErrorsHandler(null)
+		CreateServiceCall<wsVPOGetCardConfigurationDataIn, wsVPOGetCardConfigurationDataOut>().SetStartAction(LoadCardConfiguration).SetSuccessHandler(OnCardConfigurationLoaded).SetBusinessErrorsHandler(null)
 			.Run();
+	}
+
+	/// <summary>
+	/// The first holder name is selected and every name becomes a choice of the name panel.
+	/// </summary>
+	private void OnCardConfigurationLoaded(wsVPOGetCardConfigurationDataIn request, wsVPOGetCardConfigurationDataOut response)
+	{
+		cardHolderNames = response.cardHolderNames;
+		CardHolderName = cardHolderNames[0];
+		foreach (VPOCardHolderName name in cardHolderNames)
+		{
+			AddNameRow(name);
+		}
+		phone = response.phone;
+		CardHolderReference = response.cardHolderReference;
+		Amount = response.amount;
+		AmountOptions = response.availableAmounts;
+		BuildRows();
+		RefreshView();
+	}
+
+	/// <summary>
+	/// The rows are rebuilt with the chosen name and shown again once this screen has the focus.
+	/// </summary>
+	public void ConfirmSelectedNameChanged(int selectedName)
+	{
+		CardHolderName = cardHolderNames[selectedName];
+		BuildRows();
+		pendingAction = RefreshView;
 	}
 
 	/// <summary>

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using Android.Widget;
 using core2;
+using lu.telvevel.snetmobile;
 
 [PrimaryLayout(0, 40, 0, 0)]
 internal sealed class CategoryPicker : ScreenFragment
@@ -21,6 +23,26 @@ internal sealed class CategoryPicker : ScreenFragment
     /// Picks one of two layouts depending on the alternate-layout flag.
     /// </summary>
     protected override int Layout => useAlternateLayout ? 2131492989 : 2131492988;
+
+    /// <summary>
+    /// Cancel closes with false and Validate with true.
+    /// </summary>
+    public CategoryPicker(Android.App.Activity activity, List<SelectionEntry> entries, Action<int> itemSelected, Action<bool> closed, bool alternateLayout = false) : base(null)
+    {
+        listAdapter = new ListingAdapter(activity, entries, true, Resource.Layout.listing_entry_item, null);
+        onItemSelected = itemSelected;
+        onClosed = closed;
+        useAlternateLayout = alternateLayout;
+        AddActionButton(new ActionButton(() => onClosed?.Invoke(false), Iban));
+        AddActionButton(new ActionButton(() => onClosed?.Invoke(true), Bic));
+    }
+
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v)
+    {
+        listView = v.FindViewById<ListView>(Resource.Id.choice_list);
+        listView.Adapter = listAdapter;
+        listView.ItemClick += OnItemClicked;
+    }
 
     /// <summary>
     /// The adapter refreshes before the callback so the selection redraws even if the callback

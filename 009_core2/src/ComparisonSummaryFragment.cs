@@ -13,10 +13,32 @@ internal sealed class ComparisonSummaryFragment : ComparisonFragmentBase
 
         ((ComparisonDualAdapter)adapter).SetCategories(comparison.expensesCategories, comparison.incomesCategories);
 
-        if (listView != null)
+        if (lstTransactions != null)
         {
-            listView.SetSelectionAfterHeaderView();
+            lstTransactions.SetSelectionAfterHeaderView();
             RefreshHeader(0);
         }
+    }
+
+    protected override void InitAdapter()
+    {
+        adapter = new ComparisonDualAdapter(Activity, comparison.expensesCategories, comparison.incomesCategories, null);
+    }
+
+    /// <summary>
+    /// The filter page opens in a dialog.
+    /// </summary>
+    protected override void OpenFilters()
+    {
+        filterDialog = new ComparisonFilterPage(ExitFilters) { Filter = Container.Page.comparisonFilter };
+        filterDialogFragment = new ComparisonFilterDialog(filterDialog);
+        filterDialogFragment.Show(FragmentManager, null);
+    }
+
+    protected override void ExitFilters()
+    {
+        filterDialogFragment?.Dismiss();
+        filterDialogFragment = null;
+        base.ExitFilters();
     }
 }

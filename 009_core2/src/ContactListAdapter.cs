@@ -15,6 +15,14 @@ internal partial class ContactListAdapter : RecyclerView.Adapter
 
 	protected View HeaderView { get; private set; }
 
+	public ContactListAdapter(Activity activity, List<ListItem> items, Action<ShareContentModel> itemClickHandler, Action<ShareContentModel, int> longClickHandler)
+	{
+		Activity = activity;
+		Items = items;
+		this.itemClickHandler = itemClickHandler;
+		LongClickHandler = longClickHandler;
+	}
+
 	public void SetItems(List<ListItem> items)
 	{
 		Items = items;
@@ -57,6 +65,21 @@ internal partial class ContactListAdapter : RecyclerView.Adapter
 														   .Inflate(2131493402, parent, false));
 			default:
 				return null;
+		}
+	}
+
+	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+	{
+		switch (holder)
+		{
+			case ChatViewHolder chat:
+				chat.Bind((NamedItem)Items[position]);
+				break;
+			case ContactViewHolder contact:
+				contact.Bind((ShareContentModel)Items[position]);
+				contact.ItemView.Tag = position;
+				contact.ItemView.Click += OnRowSelect;
+				break;
 		}
 	}
 

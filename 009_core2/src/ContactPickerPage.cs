@@ -19,7 +19,13 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 	#endregion
 	#region Member variables
 	private int pScrollPosition;
+	private System.Collections.Generic.List<ShareContentModel> phoneContacts;
 	#endregion
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.contact_picker_page, container, false);
+	}
+
 	protected override void ManageData()
 	{
 	}
@@ -32,6 +38,85 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 
 	private void ManageHeaderView()
 	{
+	}
+
+	/// <summary>
+	/// Lists the page's contacts; the phone's own contacts are read once, on the first pass.
+	/// </summary>
+	private void e()
+	{
+		SearchBox = ScreenView.FindViewById<EditText>(Resource.Id.contact_search);
+		EmptyText = ScreenView.FindViewById<TextView>(Resource.Id.contact_empty);
+		EmptyText.Text = Page.BeneficiaryNoResult;
+		EmptyText.Visibility = Android.Views.ViewStates.Gone;
+		ManageRecycleContact();
+		Adapter = new ContactListAdapter(Activity, Page.StateCode, ChoosePhone, SelectContact);
+		RecyclerView.SetAdapter(Adapter);
+		if (phoneContacts != null)
+		{
+			return;
+		}
+		phoneContacts = new System.Collections.Generic.List<ShareContentModel>();
+		SearchBox.TextChanged += OnSearchTextChanged;
+		BrowseContact();
+	}
+
+	/// <summary>
+	/// The typed text filters the list and is the number a manual search looks for.
+	/// </summary>
+	private void OnSearchTextChanged(object sender, TextChangedEventArgs args)
+	{
+		string text = args.Text.ToString();
+		var items = text.Length == 0 ? Page.StateCode : Page.StateCode.Where(new ContactFilter { textArgs = args }.Matches).ToList();
+		Adapter.SetItems(items);
+		Adapter.NotifyDataSetChanged();
+		EmptyText.Visibility = items.Count == 0 ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
+		Page.UserActions.Tags = new System.Collections.Generic.List<string> { text };
+		DisplayContinueButton(text.Length > 0);
+	}
+
+	/// <summary>
+	/// One contact row: its name, and its phone numbers read from the phone rows of its id.
+	/// </summary>
+	private void j(ICursor cursor)
+	{
+		var contact = new ShareContentModel
+		{
+			Title = cursor.GetString(cursor.GetColumnIndex(ContactsContract.Contacts.InterfaceConsts.DisplayName)),
+			Rank = new ImageContent()
+		};
+		string id = cursor.GetString(cursor.GetColumnIndex(ContactsContract.Contacts.InterfaceConsts.Id));
+		GetContactList(Android.App.Application.Context.ContentResolver.Query(ContactsContract.CommonDataKinds.Phone.ContentUri, null, ContactsContract.CommonDataKinds.Phone.InterfaceConsts.ContactId + " = ?", new[] { id }, null), new PhoneLoader { contact = contact, owner = this }.ReadPhone);
+		if (contact.Tags.Count > 0)
+		{
+			phoneContacts.Add(contact);
+		}
+	}
+
+	/// <summary>
+	/// Contacts that share a name are shown once.
+	/// </summary>
+	private void k()
+	{
+		Page.StateCode.AddRange(phoneContacts.GroupBy(ContactSelectors.Instance.SelectName).Select(ContactSelectors.Instance.SelectFirst));
+		Adapter.NotifyDataSetChanged();
+	}
+
+	private void ChoosePhone(ShareContentModel contact)
+	{
+		var numbers = contact.Tags.Select((number, index) => contact.Items[index] + " " + number).ToArray();
+		new Android.App.AlertDialog.Builder(Activity)
+			.SetTitle(Page.BeneficiaryMultiPhoneTitle)
+			.SetItems(numbers, (sender, args) => SelectContact(contact, args.Which))
+			.Show();
+	}
+
+	private void SelectContact(ShareContentModel contact, int phoneIndex)
+	{
+		Page.UserActions.Title = contact.Title;
+		Page.UserActions.Rank = contact.Rank;
+		Page.UserActions.Tags = new System.Collections.Generic.List<string> { contact.Tags[phoneIndex] };
+		Page.SelectManualBeneficiary();
 	}
 
 	private void ManageRecycleContact()

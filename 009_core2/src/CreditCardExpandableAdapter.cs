@@ -41,4 +41,22 @@ internal class CreditCardExpandableAdapter : BaseExpandableListAdapter
     public override Java.Lang.Object GetGroup(int groupPosition) { return null; }
     public override long GetGroupId(int groupPosition) { return groupPosition; }
     public override bool IsChildSelectable(int groupPosition, int childPosition) { return true; }
+
+    /// <summary>
+    /// A group names the account its cards are linked to.
+    /// </summary>
+    public override View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent)
+    {
+        View row = convertView ?? context.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+        CreditCardInformation[] cards = accounts[groupPosition].creditCards;
+        row.FindViewById<TextView>(Resource.Id.bodyText).Text = cards.Length > 0 ? cards[0].linkedAccount : string.Empty;
+        return row;
+    }
+
+    public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
+    {
+        View row = convertView ?? context.LayoutInflater.Inflate(Resource.Layout.list_body_text_item, null);
+        row.FindViewById<TextView>(Resource.Id.bodyText).Text = accounts[groupPosition].creditCards[childPosition].cardNumber;
+        return row;
+    }
 }

@@ -33,6 +33,23 @@ internal partial class CreditCardInformationView : SwitchablePageBase
         return;
     }
 
+    /// <summary>
+    /// The page's one action starts with the follow-up push explanation.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        base.PrepareView(inflater, v);
+        this.actionButton = new ActionButton(new System.Action(this.ShowFollowUpExplanation), null);
+        AddActionButton(this.actionButton);
+        PrepareActions();
+    }
+
+    public void a(core2.CreditCardInformation pInformation)
+    {
+        this.card = pInformation;
+        a(pInformation.datasections);
+    }
+
     protected override void PrepareActions()
     {
         base.PrepareActions();
@@ -45,6 +62,19 @@ internal partial class CreditCardInformationView : SwitchablePageBase
     {
         core2.smobile.DispatchEvent(new PushNotificationEvent(base.Bic, core2.ExplainPushEnum.FollowUpRequests, new System.Action(this.OnExplanationDone)));
         return;
+    }
+
+    /// <summary>
+    /// After the explanation the card action is confirmed (option 0) or cancelled (option 1).
+    /// </summary>
+    private void OnExplanationDone()
+    {
+        var options = new System.Collections.Generic.List<lu.telvevel.snetmobile.SelectionEntry>
+        {
+            new lu.telvevel.snetmobile.SelectionEntry(0, 0, TranslationExtensions.Translate(CoreRes.Button_Validate_0011, core2.Dict.Main)),
+            new lu.telvevel.snetmobile.SelectionEntry(1, 0, TranslationExtensions.Translate(CoreRes.Button_Cancel_0010, core2.Dict.Main))
+        };
+        ShowSheet(new ExpandableOptionsPage(Activity, new ListingAdapter(Activity, options, false, Resource.Layout.listing_entry_item, null), this.OnOptionSelected));
     }
 
     /// <summary>

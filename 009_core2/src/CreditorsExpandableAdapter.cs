@@ -28,6 +28,14 @@ internal sealed class CreditorsExpandableAdapter : FilterableAdapter
 
     private bool IsSelectable { get; set; }
 
+    public CreditorsExpandableAdapter(Activity pActivity, CreditorInfo[] pCreditors, CreditorInfo[] pSelectedCreditors, bool pIsSelectable) : base(pActivity)
+    {
+        activity = pActivity;
+        Creditors = pCreditors;
+        SelectedCreditors = pSelectedCreditors;
+        IsSelectable = pIsSelectable;
+    }
+
     public override int GroupCount
     {
         get

@@ -24,6 +24,13 @@ internal class CurrencyListAdapter : Adapter
 	private string selectedCode;
 	public Action<int> onItemClick;
 
+	public CurrencyListAdapter(Context context, List<VPOCurrency> currencies, string selectedCode)
+	{
+		this.context = context;
+		this.currencies = currencies;
+		this.selectedCode = selectedCode;
+	}
+
 	public string SelectedCode { get => selectedCode; set => selectedCode = value; }
 	public override int ItemCount => currencies.Count;
 
@@ -35,6 +42,19 @@ internal class CurrencyListAdapter : Adapter
 	public override ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 	{
 		return new ImageRowHolder(LayoutInflater.From(parent.Context).Inflate(2131493349, parent, false));
+	}
+
+	/// <summary>
+	/// The row shows the currency code and marks the selected one; its Tag holds its position.
+	/// </summary>
+	public override void OnBindViewHolder(ViewHolder holder, int position)
+	{
+		var row = (ImageRowHolder)holder;
+		holder.ItemView.Tag = position;
+		row.TitleLabel.Text = currencies[position].Currency;
+		row.Icon.Visibility = currencies[position].Currency == SelectedCode ? ViewStates.Visible : ViewStates.Invisible;
+		holder.ItemView.Click -= OnCurrencyClick;
+		holder.ItemView.Click += OnCurrencyClick;
 	}
 
 	/// <summary>

@@ -94,6 +94,7 @@ public partial class Resource {
 		public const int message_list_view_color = 0x7f0600dd;
 		public const int confirm_background = 0x7f067000;
 		public const int chart_header_text = 0x7f06002c;
+		public const int ic_karry_grey = 0x7f06d000;
 	}
 
 	public partial class Drawable {
@@ -299,6 +300,7 @@ public partial class Resource {
 		public const int view_item_desactivated = 0x7f086004;
 		public const int view_item_selected = 0x7f086005;
 		public const int home_block_icon_default = 0x7f08c000;
+		public const int chevron_down = 0x7f08d000;
 	}
 
 	public partial class Id {
@@ -932,6 +934,21 @@ public partial class Resource {
 		public const int command_title = 0x7f090994;
 		public const int single_text_label = 0x7f0909d1;
 		public const int avatar_name = 0x7f0909ea;
+		public const int contact_list = 0x7f0906de;
+		public const int ben2 = 0x7f09d000;
+		public const int push_cell_image = 0x7f09d001;
+		public const int push_cell_text = 0x7f09d002;
+		public const int contact_search = 0x7f09d003;
+		public const int contact_empty = 0x7f09d004;
+		public const int comparison_row_amount = 0x7f090576;
+		public const int comparison_row_percent = 0x7f090577;
+		public const int comparison_row_icon = 0x7f090578;
+		public const int comparison_row_expense_bar = 0x7f09057f;
+		public const int comparison_row_income_bar = 0x7f090580;
+		public const int comparison_row_title = 0x7f090581;
+		public const int comparison_dual_expenses = 0x7f09e000;
+		public const int comparison_dual_incomes = 0x7f09e001;
+		public const int selectable_card_list = 0x7f090e00;
 	}
 
 	public partial class Layout {
@@ -1256,6 +1273,18 @@ public partial class Resource {
 		public const int credit_card_params_item = 0x7f0cc000;
 		public const int credit_card_params_separator_item = 0x7f0cc001;
 		public const int fragment_dashboard_product = 0x7f0cc002;
+		public const int beneficiary_form_fragment = 0x7f0c00cb;
+		public const int account_tab = 0x7f0c01e0;
+		public const int contact_list_item = 0x7f0c021a;
+		public const int add_beneficiary_spinner_item = 0x7f0cd000;
+		public const int item_push_cell = 0x7f0cd001;
+		public const int contact_picker_page = 0x7f0cd002;
+		public const int category_picker = 0x7f0c007c;
+		public const int category_picker_alternate = 0x7f0c007d;
+		public const int currency_list_item = 0x7f0c01e5;
+		public const int comparison_dual_row = 0x7f0ce000;
+		public const int listing_entry_item = 0x7f0ce001;
+		public const int selectable_card_view = 0x7f0c0e00;
 	}
 
 	public partial class Style {

@@ -8,6 +8,14 @@ sealed partial class SectionViewBuilder
 	private int paddingStart;
 	private int paddingEnd;
 
+	public SectionViewBuilder(Android.Content.Context pContext, core2.SectionTuple pSection, int pPaddingStart, int pPaddingEnd)
+	{
+		context = pContext;
+		section = pSection;
+		paddingStart = pPaddingStart;
+		paddingEnd = pPaddingEnd;
+	}
+
 	public Android.Views.View CreateSectionView()
 	{
 		// Default layout unless the section is one of the image kinds below.
@@ -26,5 +34,12 @@ sealed partial class SectionViewBuilder
 		view.SetPadding(paddingStart, 0, paddingEnd, 0);
 
 		return BindSectionView(view, section);
+	}
+
+	private static Android.Views.View BindSectionView(Android.Views.View view, core2.SectionTuple tuple)
+	{
+		view.FindViewById<Android.Widget.TextView>(Resource.Id.tuple_label).Text = tuple.label;
+		view.FindViewById<Android.Widget.TextView>(Resource.Id.tuple_value).Text = tuple.value;
+		return view;
 	}
 }

@@ -20,6 +20,23 @@ internal class SelectableCardView : ScreenFragment
 
     protected override int Layout => Resource.Layout.selectable_card_view;
 
+    public SelectableCardView(List<ListItem> pItems, int pSelectedIndex, Action pCloseAction, Action<int> pSelectAction) : base(pCloseAction)
+    {
+        Items = pItems;
+        SelectedIndex = pSelectedIndex;
+        CloseAction = pCloseAction;
+        SelectAction = pSelectAction;
+    }
+
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v)
+    {
+        CardsList = v.FindViewById<RecyclerView>(Resource.Id.selectable_card_list);
+        CardsList.SetLayoutManager(new LinearLayoutManager(Context));
+        CardsAdapter = new CardPagerAdapter2(Context, Items) { selectedIndex = SelectedIndex, onIndexChanged = SetSelectedIndex };
+        CardsList.SetAdapter(CardsAdapter);
+        v.FindViewById(Resource.Id.close_button).Click += CloseClick;
+    }
+
     /// <summary>
     /// Order matters: mark the selection in the adapter and redraw, close the panel, then report
     /// the index.
@@ -55,6 +72,6 @@ internal class SelectableCardView : ScreenFragment
     protected override void CreateNavigationEvent()
     {
         // Sends the card details event without data.
-        smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeCardDetailsInformation, null);
+        core2.smobile.NavigationDispatcher.LogNavigationSimple(NavigationEvent.invokeCardDetailsInformation, null);
     }
 }

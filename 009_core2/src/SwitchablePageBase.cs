@@ -27,6 +27,13 @@ internal abstract class SwitchablePageBase : ScreenFragment
     }
 
     /// <summary>
+    /// Set-up of the page's action buttons; subclasses with actions extend it.
+    /// </summary>
+    protected virtual void PrepareActions()
+    {
+    }
+
+    /// <summary>
     /// Shows the account's information sections in place of the loader.
     /// </summary>
     public void a(core2.DataSection[] pInformations)

@@ -56,4 +56,38 @@ internal class TouchGestureListener : Java.Lang.Object, IOnTouchListener
         customizableCalculation = calculation;
         useDefault = false;
     }
+
+    /// <summary>
+    /// Drags the view along x when flag_direction is 0, else along y; a release within the tap
+    /// timeout counts as a click.
+    /// </summary>
+    public bool OnTouch(View v, MotionEvent e)
+    {
+        if (!useDefault)
+            return customizableCalculation(e);
+
+        switch (e.ActionMasked)
+        {
+            case MotionEventActions.Down:
+                downTime = DateTime.Now;
+                _xDelta = e.RawX - v.TranslationX;
+                _yDelta = e.RawY - v.TranslationY;
+                handlerSwipeActive?.Invoke(v, EventArgs.Empty);
+                return true;
+            case MotionEventActions.Move:
+                if (flag_direction == 0)
+                    v.TranslationX = e.RawX - _xDelta;
+                else
+                    v.TranslationY = e.RawY - _yDelta;
+                handlerDrag?.Invoke(v, EventArgs.Empty);
+                return true;
+            case MotionEventActions.Up:
+            case MotionEventActions.Cancel:
+                handlerSwipeInactive?.Invoke(v, EventArgs.Empty);
+                if (e.ActionMasked == MotionEventActions.Up && (DateTime.Now - downTime).TotalMilliseconds < TapTimeout)
+                    v.PerformClick();
+                return true;
+        }
+        return false;
+    }
 }

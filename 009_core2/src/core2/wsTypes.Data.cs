@@ -103,6 +103,9 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class BeneficiaryUser {
+        public string Name;
+        public string PhoneNumber;
+        public ImageContent Image;
     }
 
 

@@ -2568,6 +2568,11 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsVPOGetCardConfigurationDataOut : wsResponse {
+        public VPOCardHolderName[] cardHolderNames;
+        public CDUPhone phone;
+        public string cardHolderReference;
+        public Amount amount;
+        public Amount[] availableAmounts;
     }
 
 

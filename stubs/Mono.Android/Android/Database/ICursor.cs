@@ -7,9 +7,13 @@ namespace Android.Database
     {
         bool MoveToFirst();
 
+        bool MoveToNext();
+
         int GetColumnIndex(string columnName);
 
         string GetString(int columnIndex);
+
+        int GetInt(int columnIndex);
 
         void Close();
     }

@@ -31,6 +31,8 @@ namespace Android.Support.V4.App
 
         public Context Context => Activity;
 
+        public Android.Content.Res.Resources Resources => Activity?.Resources;
+
         public virtual View View { get; internal set; }
 
         public string Tag { get; internal set; }
