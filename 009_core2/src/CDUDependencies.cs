@@ -65,6 +65,15 @@ internal abstract partial class ElementIndex<T> : Dictionary<string, IEnumerable
 
     public int GetElementCount() => _elements.Count();
 
+    /// <summary>
+    /// Null when the group or the position in it does not exist.
+    /// </summary>
+    public T GetElementAt(int pGroup, int pChild)
+    {
+        string key = GetKeyAt(pGroup);
+        return key == null ? null : this[key].ElementAtOrDefault(pChild);
+    }
+
     public virtual string[] GetIndexer() => Keys.ToArray();
 
     /// <summary>
@@ -95,14 +104,7 @@ internal class CountryIndex : ElementIndex<CDUElementCountry>
     {
     }
 
-    /// <summary>
-    /// Null when the group or the position in it does not exist.
-    /// </summary>
-    public CDUElementCountry GetCountry(int pGroup, int pChild)
-    {
-        string key = GetKeyAt(pGroup);
-        return key == null ? null : this[key].ElementAtOrDefault(pChild);
-    }
+    public CDUElementCountry GetCountry(int pGroup, int pChild) => GetElementAt(pGroup, pChild);
 
     #endregion
 

@@ -102,6 +102,8 @@ internal abstract class DeviceInfoBase : ControllerBase
 
     public bool ShowOrderTitles { get; set; }
 
+    public bool CurrencyPickerInstruction { get; set; }
+
     public bool SkipAnimations { get; set; }
 
     public bool PopTarget { get; set; }

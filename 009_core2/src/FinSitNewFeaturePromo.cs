@@ -13,7 +13,7 @@ internal class FinSitNewFeaturePromo : PromoScreenBase<ItemOnlyEvent>, IImagePat
 	protected override void Redirect()
 	{
 		// Opens the video for the item carried by the triggering event.
-		smobile.Navigator.OpenVideo(base.TriggerEvent.Item, smobile.ApiUrls.ad());
+		smobile.Navigator.OpenVideo(base.TriggerEvent.Item, smobile.ApiUrls.GetHelpUrl());
 	}
 
 	/// <summary>

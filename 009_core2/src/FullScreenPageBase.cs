@@ -14,4 +14,17 @@ internal abstract class FullScreenPageBase<T> : ScreenBase3<T>, IFullScreenMode,
     /// Create Navigation Event
     /// </summary>
     protected override void CreateNavigationEvent() { }
+
+    public void StartFullScreen() => View.StartFullScreen();
+
+    public void StopFullScreen() => View.StopFullScreen();
+}
+
+/// <summary>
+/// The view of a FullScreenPageBase: it shows itself full screen and back.
+/// </summary>
+internal interface bkw : IViewPresenter
+{
+    void StartFullScreen();
+    void StopFullScreen();
 }

@@ -26,6 +26,14 @@ internal sealed partial class GroupedElementAdapter : FilterableAdapter, ISectio
 	/// </summary>
 	public override int GroupCount => (Data == null) ? 0 : Data.EntryCount;
 
+	public GroupedElementAdapter(Activity pContext, bool pIsSelectable, core2.ID pSelectedKey = null, core2.CDUElement pFallbackElement = null) : base(pContext)
+	{
+		context = pContext;
+		IsSelectable = pIsSelectable;
+		SelectedKey = pSelectedKey;
+		FallbackElement = pFallbackElement;
+	}
+
 	public void SetData(GeneralIndex data)
 	{
 		Data = AllData = data;

@@ -59,7 +59,7 @@ partial class InformationDocumentStep : ScreenBase3<DocumentModel>, ISecurityIns
 
     public bool OpenDocument()
     {
-        return UserActions(this.DocumentId, View);
+        return InvokeDocument(this.DocumentId, View);
     }
 
     public virtual void Done()
@@ -72,7 +72,19 @@ partial class InformationDocumentStep : ScreenBase3<DocumentModel>, ISecurityIns
         }
     }
 
+    private void LoadKidDocument()
+    {
+        this.OpenDocument();
+    }
+
+    private void LoadKiidDocument()
+    {
+        this.OpenDocument();
+    }
+
     protected override void CreateNavigationEvent()
     {
     }
 }
+
+interface DocumentModel : IViewPresenter, IFilePresenter { } // AdaptationSettings, the view of InformationDocumentStep

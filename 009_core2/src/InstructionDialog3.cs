@@ -2,9 +2,9 @@ using Android.App;
 using Android.OS;
 using core2;
 
-class InstructionDialog3 : TypedControllerWrapper<InstructionPresenter>, IAccountPickerListener, IAccountPickerArgs, IViewPresenter
+class InstructionDialog3 : TypedControllerWrapper<DefaultInstructionSource>, IAccountPickerListener, IAccountPickerArgs, IViewPresenter
 {
-	public InstructionDialog3(InstructionPresenter presenter, string tag) : base(presenter, tag, false)
+	public InstructionDialog3(DefaultInstructionSource presenter, string tag) : base(presenter, tag, false)
 	{
 	}
 
@@ -12,7 +12,7 @@ class InstructionDialog3 : TypedControllerWrapper<InstructionPresenter>, IAccoun
 	{
 		// The instruction is read from the controller before the base dialog is built, so the
 		// dialog shows its current text.
-		Instruction = Controller.GetInstruction();
+		Subtitle = mPicker.GetInstruction();
 		return base.OnCreateDialog(savedInstanceState);
 	}
 }

@@ -5,6 +5,7 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using core2;
+using lu.telvevel.snetmobile;
 
 /// <inheritdoc />
 /// <summary>
@@ -15,6 +16,13 @@ partial class ItemListAdapter : BaseAdapter
     private List<ListItem> data;
     private Context context;
     private Action<int, int> itemAction;
+
+    public ItemListAdapter(Context context, List<ListItem> data, Action<int, int> itemAction)
+    {
+        this.context = context;
+        this.data = data;
+        this.itemAction = itemAction;
+    }
 
     /// <inheritdoc />
     public override int Count => data.Count;
@@ -59,6 +67,102 @@ partial class ItemListAdapter : BaseAdapter
 
 	    // A row of any other type falls through and returns convertView, which may be null.
 	    return convertView;
+    }
+    #endregion
+
+    #region Rows
+
+    private static View Inflate(int layout, ViewGroup parent)
+    {
+        return LayoutInflater.From(parent.Context).Inflate(layout, parent, false);
+    }
+
+    /// <summary>
+    /// A tapped row reports its Number and its position through itemAction.
+    /// </summary>
+    private View MakeColoredItemView(ColoredItem2 element, View convertView, ViewGroup parent)
+    {
+        View row = Inflate(Resource.Layout.preference_list_adapter_item_6, parent);
+        row.FindViewById<TextView>(Resource.Id.title_label).Text = element.Label;
+        TextView value = row.FindViewById<TextView>(Resource.Id.value_label);
+        value.Text = element.Hint;
+        value.SetTextColor(element.Color.ForAndroid());
+        row.Click += (sender, e) => itemAction?.Invoke(element.Number, data.IndexOf(element));
+        return row;
+    }
+
+    private View MakeToggleConfirmationItemView(ToggleConfirmationData element, View convertView, ViewGroup parent)
+    {
+        return MakeToggleRow(element.Message, null, element.IsConfirmed, element.IsVisible, parent, isChecked =>
+        {
+            element.IsConfirmed = isChecked;
+            element.OnAnswered?.Invoke(isChecked);
+        });
+    }
+
+    private View MakeToggleItemView(ToggleItemPlain element, View convertView, ViewGroup parent)
+    {
+        return MakeToggleRow(element.Caption, element.Description, element.IsToggleChecked, element.IsVisible, parent, isChecked =>
+        {
+            element.IsToggleChecked = isChecked;
+            element.ToggleChanged?.Invoke(isChecked);
+        });
+    }
+
+    /// <summary>
+    /// An item that is not visible shows a disabled switch.
+    /// </summary>
+    private static View MakeToggleRow(string title, string subtitle, bool isChecked, bool isEnabled, ViewGroup parent, Action<bool> checkedChanged)
+    {
+        View row = Inflate(Resource.Layout.card_payment_toggle_row, parent);
+        row.FindViewById<TextView>(Resource.Id.title_label).Text = title;
+        row.FindViewById<TextView>(Resource.Id.subtitle_label).Text = subtitle;
+        CompoundButton toggle = row.FindViewById<CompoundButton>(Resource.Id.payment_toggle);
+        toggle.Checked = isChecked;
+        toggle.Enabled = isEnabled;
+        toggle.CheckedChange += (sender, e) => checkedChanged(e.IsChecked);
+        return row;
+    }
+
+    private View MakeImageActionItemView(ImageActionItemBasic element, int position, View convertView, ViewGroup parent)
+    {
+        View row = Inflate(Resource.Layout.preference_list_adapter_item_7, parent);
+        row.FindViewById<TextView>(Resource.Id.label_text).Text = element.Subtitle;
+        EditText editText = row.FindViewById<EditText>(Resource.Id.input_field);
+        editText.Text = element.Detail;
+        editText.Enabled = element.IsVisible;
+        editText.Tag = position;
+        editText.AfterTextChanged += DescriptionTextChanged;
+        ImageView image = row.FindViewById<ImageView>(Resource.Id.clear_icon);
+        if (element.Image == SImages.Undefined)
+            image.Visibility = ViewStates.Gone;
+        else
+            image.SetImageResource(SImagesUtils.GetIdentifier(element.Image, context));
+        image.Click += (sender, e) => element.Callback?.Invoke();
+        return row;
+    }
+
+    /// <summary>
+    /// The picker runs from EndDate up to CreatedDate; a picked date redraws the list.
+    /// </summary>
+    private View MakeDateItemView(DateItemDefault element, View convertView, ViewGroup parent)
+    {
+        View row = Inflate(Resource.Layout.preference_list_adapter_item_13, parent);
+        row.FindViewById<TextView>(Resource.Id.title_label).Text = element.Title;
+        row.FindViewById<TextView>(Resource.Id.value_label).Text = element.StartDate.ToDateString();
+        row.Enabled = element.IsVisible;
+        row.Click += (sender, e) =>
+        {
+            var dialog = new Android.App.DatePickerDialog(context, (s, args) =>
+            {
+                SetDate(element, args.Date);
+                NotifyDataSetChanged();
+            }, element.StartDate.Year, element.StartDate.Month - 1, element.StartDate.Day);
+            dialog.DatePicker.MinDate = element.EndDate.ToUnixTime() * 1000L;
+            dialog.DatePicker.MaxDate = element.CreatedDate.ToUnixTime() * 1000L;
+            dialog.Show();
+        };
+        return row;
     }
     #endregion
 

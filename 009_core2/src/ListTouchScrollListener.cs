@@ -12,6 +12,15 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 	private float lastY;
 	private int touchStartOffset;
 	private int idleOffset;
+	private ListTouchState state;
+
+	public ListTouchScrollListener(ListView listView, AccountPickerBase2.PickerHost host)
+	{
+		this.listView = listView;
+		this.host = host;
+		listView.SetOnTouchListener(this);
+		listView.SetOnScrollListener(this);
+	}
 	public bool OnTouch(View v, MotionEvent e)
 	{
 		if (e.Action == MotionEventActions.Down)
@@ -32,6 +41,36 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 	{
 		touchStartY = e.GetY();
 		touchStartOffset = GetFirstItemOffset();
+	}
+
+	/// <summary>
+	/// A drag (not a tap) leaves the list Active, so the snap in c runs once its scrolling stops.
+	/// </summary>
+	private void b(MotionEvent e, View v)
+	{
+		lastY = e.GetY();
+		if (lastY != touchStartY)
+		{
+			state = ListTouchState.Active;
+		}
+	}
+
+	/// <summary>
+	/// A first row left partly shown after a drag is snapped the way the list moved: out of view
+	/// when it moved up, fully into view when it moved down.
+	/// </summary>
+	private void c()
+	{
+		if (state != ListTouchState.Active)
+		{
+			return;
+		}
+		state = ListTouchState.Idle;
+		if (idleOffset > 0 && idleOffset < listView.GetChildAt(0).Height)
+		{
+			int position = listView.FirstVisiblePosition;
+			listView.SmoothScrollToPositionFromTop(idleOffset < touchStartOffset ? position + 1 : position, host.v, 200);
+		}
 	}
 
 	public void OnScroll(AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount)

@@ -301,6 +301,8 @@ public partial class Resource {
 		public const int view_item_selected = 0x7f086005;
 		public const int home_block_icon_default = 0x7f08c000;
 		public const int chevron_down = 0x7f08d000;
+		public const int calendar_day_selected = 0x7f080207;
+		public const int calendar_day_default = 0x7f080208;
 	}
 
 	public partial class Id {
@@ -949,6 +951,18 @@ public partial class Resource {
 		public const int comparison_dual_expenses = 0x7f09e000;
 		public const int comparison_dual_incomes = 0x7f09e001;
 		public const int selectable_card_list = 0x7f090e00;
+		public const int information_document_acknowledge = 0x7f090a00;
+		public const int information_document_content = 0x7f090a01;
+		public const int information_document_open = 0x7f090a02;
+		public const int calendar_highlight = 0x7f090661;
+		public const int calendar_date = 0x7f090662;
+		public const int date_picker_title = 0x7f090b00;
+		public const int date_picker_month = 0x7f090b01;
+		public const int date_picker_previous = 0x7f090b02;
+		public const int date_picker_next = 0x7f090b03;
+		public const int date_picker_cancel = 0x7f090b04;
+		public const int date_picker_confirm = 0x7f090b05;
+		public const int date_picker_weeks = 0x7f090b06;
 	}
 
 	public partial class Layout {
@@ -1285,6 +1299,10 @@ public partial class Resource {
 		public const int comparison_dual_row = 0x7f0ce000;
 		public const int listing_entry_item = 0x7f0ce001;
 		public const int selectable_card_view = 0x7f0c0e00;
+		public const int information_document_page = 0x7f0c0a00;
+		public const int date_picker_dialog2 = 0x7f0c0b00;
+		public const int date_picker_day = 0x7f0c0b01;
+		public const int item_list_screen = 0x7f0c0d00;
 	}
 
 	public partial class Style {

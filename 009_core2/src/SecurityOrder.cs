@@ -333,6 +333,10 @@ internal partial class SecurityOrder
         return StringTable.GetString(70400);
     }
 
+    public string GetInformationNotice()
+    {
+        return Security.informationNotice;
+    }
     public void SetDescription(string text)
     {
         Description = text;

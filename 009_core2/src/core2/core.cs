@@ -91,6 +91,9 @@ namespace core2 {
         public InformationDocumentEnum informationDocument;
         
         /// <remarks/>
+        public string informationNotice;
+        
+        /// <remarks/>
         public string securityName;
         
         /// <remarks/>
