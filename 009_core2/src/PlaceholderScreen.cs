@@ -33,7 +33,7 @@ internal class PlaceholderScreen:SequentialPage<RotatorSectionScreen>,IScreenLif
 		public static readonly ScreenClickHandlers Instance=new ScreenClickHandlers();
 
 		internal void OpenFirstPage (object sender,EventArgs e) {
-			new FirstPageNavigator(core2.smobile.ApiUrls.GetDocumentationPath()).InvokeNavigation();
+			new FirstPageNavigator(core2.smobile.ApiUrls.GetPrivacyUrl()).InvokeNavigation();
 		}
 		internal void OpenSecondPage (object sender,EventArgs e) {
 			new OptInPresenter(new AccountsPage()).InvokeNavigation(false);
