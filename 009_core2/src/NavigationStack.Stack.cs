@@ -4,9 +4,7 @@ using Android.Support.V4.App;
 
 internal sealed partial class NavigationStack
 {
-    private readonly List<Fragment> fragments = new List<Fragment>();
-
-    private List<Fragment> Fragments => fragments;
+    private readonly List<Fragment> Fragments = new List<Fragment>();
 
     private FragmentManager Manager => lu.telvevel.snetmobile.smobile.CurrentActivity.SupportFragmentManager;
 

@@ -214,7 +214,7 @@ internal sealed class MessageListAdapter : RecyclerView.Adapter
 	}
 }
 
-internal sealed partial class MixedListAdapter2 : RecyclerView.Adapter
+internal sealed class MixedListAdapter2 : RecyclerView.Adapter
 {
 	private readonly Context mContext;
 	public List<ListItem> items;
@@ -278,10 +278,7 @@ internal sealed partial class MixedListAdapter2 : RecyclerView.Adapter
 				return null;
 		}
 	}
-}
 
-internal partial class MixedListAdapter2
-{
 	public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 	{
 		switch (holder)

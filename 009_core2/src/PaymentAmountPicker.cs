@@ -92,7 +92,7 @@ internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, ib, IScreen
 		base.Init();
 		IsBusy = false;
 		// Any kind other than Send gets the request title.
-		Title = (Kind == core2.PaymentType.Send) ? SendTitle : RequestTitle;
+		Title = (Kind == core2.PaymentType.SEND) ? SendTitle : RequestTitle;
 		SetDataLoaded();
 	}
 

@@ -12,7 +12,6 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// The presenter this view shows.
 	/// </summary>
 	protected BasePresenter ukh;
-	private ControllerWrapper wrapper;
 
 	/// <summary>
 	/// True while a contextual view is open over this screen.
@@ -59,13 +58,13 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// </summary>
 	internal void SetWrapper(ControllerWrapper pWrapper)
 	{
-		wrapper = pWrapper;
+		Wrapper = pWrapper;
 	}
 
 	/// <summary>
 	/// The dialog the screen is shown in, or null when it stands on its own.
 	/// </summary>
-	internal ControllerWrapper Wrapper => wrapper;
+	internal ControllerWrapper Wrapper { get; private set; }
 
 	public virtual void Init()
 	{

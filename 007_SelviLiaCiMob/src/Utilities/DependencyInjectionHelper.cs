@@ -7,28 +7,23 @@ namespace SelviLia.Ci.Mob.Utilities
 {
     /// <summary>
     /// Registry of the module's services: a registered type is built on each Resolve, its constructor
-    /// parameters resolved in turn; a registered instance is handed out as it is.
+    /// parameters resolved in turn.
     /// </summary>
     public static class DependencyInjectionHelper
     {
-        static readonly Dictionary<Type, Func<object>> registrations = new Dictionary<Type, Func<object>>();
+        static readonly Dictionary<Type, Type> registrations = new Dictionary<Type, Type>();
 
         public static void RegisterType<TInterface, TImplementation>() where TImplementation : TInterface
         {
-            registrations[typeof(TInterface)] = () => Create(typeof(TImplementation));
-        }
-
-        public static void RegisterInstance<TInterface>(TInterface instance)
-        {
-            registrations[typeof(TInterface)] = () => instance;
+            registrations[typeof(TInterface)] = typeof(TImplementation);
         }
 
         public static T Resolve<T>() => (T)Resolve(typeof(T));
 
         public static object Resolve(Type type)
         {
-            if (registrations.TryGetValue(type, out var create))
-                return create();
+            if (registrations.TryGetValue(type, out var implementation))
+                return Create(implementation);
             if (type.IsInterface || type.IsAbstract)
                 throw new DependencyInjectionException($"No registration for {type.FullName}");
             return Create(type);

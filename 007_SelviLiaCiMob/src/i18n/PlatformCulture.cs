@@ -1,7 +1,7 @@
 namespace SelviLia.Ci.Mob.i18n
 {
     /// <summary>
-    /// A platform locale name such as "fr-LU" split into its language and region codes.
+    /// A platform locale name such as "fr-LU" and its language code.
     /// </summary>
     public class PlatformCulture
     {

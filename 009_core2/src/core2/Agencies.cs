@@ -76,7 +76,7 @@ namespace core2
         {
             foreach (agence current in this.sourceList)
             {
-                current.calculateDistance(pLat, pLong);
+                double distance = current.calculateDistance(pLat, pLong);
             }
             this.sourceList.Sort(new Comparison<agence>(this.CompareByDistance));
         }

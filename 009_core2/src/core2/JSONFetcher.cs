@@ -54,10 +54,6 @@ namespace core2
         }
 
         /// <summary>
-        /// The callback gets status 1 with the parsed object, or 2 with null when the file could
-        /// not be read or parsed.
-        /// </summary>
-        /// <summary>
         /// Fetches and parses the reply; when the fetch fails and a local file is named, that file
         /// is parsed instead.
         /// </summary>
@@ -71,6 +67,10 @@ namespace core2
             });
         }
 
+        /// <summary>
+        /// The callback gets status 1 with the parsed object, or 2 with null when the file could
+        /// not be read or parsed.
+        /// </summary>
         public void FetchAsObjectWithLocalFile(Action<JSONFetcher, int, JObject> pCB, string pLocalFile)
         {
             string lLocalCachedContent = smobile.ApiUrls.ReadFile(pLocalFile);

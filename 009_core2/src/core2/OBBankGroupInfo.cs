@@ -26,9 +26,6 @@ namespace core2
             get { return image; }
             private set { image = value; }
         }
-        /// <summary>
-        /// Callback run when the entry's image is tapped; it may be null if nothing assigned it.
-        /// </summary>
         public OBBankGroupInfo(int pId, string pTitle, SImages pImage, Action pOnImageClicked)
         {
             Id = pId;
@@ -37,6 +34,9 @@ namespace core2
             OnImageClickedCallback = pOnImageClicked;
         }
 
+        /// <summary>
+        /// Callback run when the entry's image is tapped; it may be null if nothing assigned it.
+        /// </summary>
         Action onImageClickedCallback;
         public Action OnImageClickedCallback
         {

@@ -19,6 +19,5 @@ namespace core2 {
     public enum PaymentType {
         SEND,
         REQUEST,
-        Send,
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.Reflection;
 using Android.App;
 using Android.Support.V4.View;
@@ -79,7 +78,7 @@ namespace App.Tests.AndroidLayer
         {
             Core.Install();
             Application.Context = new Application();
-            typeof(TranslationManager).GetField("culture", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(core2.smobile.NumberFormatter, new CultureInfo("en-US"));
+            Core.InstallEnglishFormatter();
         }
 
         static SecurityPositionsGroup Group(string name, double valuation)

@@ -1,10 +1,9 @@
-using System.Globalization;
-using System.Reflection;
 using Android.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
+using App.Tests.Core2;
 using core2;
 using Xunit;
 
@@ -13,14 +12,12 @@ namespace App.Tests.AndroidLayer
     /// <summary>
     /// The loan request's incomes and expenses: the overview shows each loaded group, the editor takes typed amounts.
     /// </summary>
-    [Collection("core2 statics")]
+    [Collection(CoreStatics.Name)]
     public class IncomesExpensesTests
     {
         public IncomesExpensesTests()
         {
-            var formatter = new DatabaseInitializer(new smobile());
-            typeof(TranslationManager).GetField("culture", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(formatter, new CultureInfo("en-US"));
-            smobile.NumberFormatter = formatter;
+            Core.InstallEnglishFormatter();
         }
 
         static IncomesExpenses Group(bool isIncomes, params double[] amounts)

@@ -50,7 +50,7 @@ namespace App.Tests.Auth
 
         class Navigation : INavigationService
         {
-            public readonly List<Type> ViewModels = new List<Type>();
+            public static readonly List<Type> ViewModels = new List<Type>();
             public Task NavigateToAsync<TViewModel>() { ViewModels.Add(typeof(TViewModel)); return Task.CompletedTask; }
         }
 
@@ -86,8 +86,8 @@ namespace App.Tests.Auth
         [Fact]
         public void ChoiceOfSignInShowsTheChosenWorkflowThenOpensIt()
         {
-            var navigation = new Navigation();
-            DependencyInjectionHelper.RegisterInstance<INavigationService>(navigation);
+            Navigation.ViewModels.Clear();
+            DependencyInjectionHelper.RegisterType<INavigationService, Navigation>();
             var page = Open(new AuthChoiceView());
             var buttons = ((StackLayout)page.Content).Children.OfType<StackLayout>().ElementAt(1).Children.Cast<Button>().ToList();
             var modeLabel = ((StackLayout)page.Content).Children.OfType<Label>().ElementAt(1);
@@ -97,7 +97,7 @@ namespace App.Tests.Auth
             Assert.Equal("ASSOCIATION", modeLabel.Text);
             Assert.False(buttons[1].IsEnabled);
             Assert.Equal("Information:ASSOCIATION", alerts.Single());
-            Assert.Equal(typeof(AssociationViewModel), navigation.ViewModels.Single());
+            Assert.Equal(typeof(AssociationViewModel), Navigation.ViewModels.Single());
             Assert.Equal(SelectAuthWorkflowResults.ERROR, ((AuthChoiceViewModel)page.BindingContext).SelectWorkflow(new OidcWorkflowService()));
         }
 

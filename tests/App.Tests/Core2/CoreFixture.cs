@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
 using core2;
 using SQLite;
 using Xunit;
@@ -82,6 +84,16 @@ namespace App.Tests.Core2
             smobile.AppSettings = new TestDevice();
             smobile.NumberFormatter = new DatabaseInitializer(new smobile());
             return storage;
+        }
+
+        /// <summary>
+        /// A fresh number formatter that writes amounts the en-US way.
+        /// </summary>
+        public static void InstallEnglishFormatter()
+        {
+            var formatter = new DatabaseInitializer(new smobile());
+            typeof(TranslationManager).GetField("culture", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(formatter, new CultureInfo("en-US"));
+            smobile.NumberFormatter = formatter;
         }
     }
 }

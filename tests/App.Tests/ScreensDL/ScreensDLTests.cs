@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
-using System.Reflection;
 using Android.App;
 using Android.Views;
 using Android.Widget;
+using App.Tests.Core2;
 using core2;
 using Xunit;
 
@@ -22,9 +21,7 @@ namespace App.Tests.ScreensDL
 
         public ScreensDLTests()
         {
-            var formatter = new DatabaseInitializer(new smobile());
-            typeof(TranslationManager).GetField("culture", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(formatter, new CultureInfo("en-US"));
-            smobile.NumberFormatter = formatter;
+            Core.InstallEnglishFormatter();
             smobile.eventRouter = new SessionState(null);
         }
 

@@ -32,13 +32,11 @@ namespace Android.Views
             return this;
         }
 
-        public ViewPropertyAnimator WithEndAction(Action runnable)
+        public ViewPropertyAnimator WithEndAction(Java.Lang.IRunnable runnable)
         {
-            endAction = runnable;
+            endAction = runnable.Run;
             return this;
         }
-
-        public ViewPropertyAnimator WithEndAction(Java.Lang.IRunnable runnable) => WithEndAction(runnable.Run);
 
         public void Start()
         {

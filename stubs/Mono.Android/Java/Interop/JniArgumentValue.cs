@@ -6,7 +6,6 @@ namespace Java.Interop
     public struct JniArgumentValue
     {
         readonly long integral;
-        readonly double floating;
 
         public JniArgumentValue(bool value) : this(value ? 1L : 0L) { }
 
@@ -15,7 +14,6 @@ namespace Java.Interop
         public JniArgumentValue(long value)
         {
             integral = value;
-            floating = 0;
         }
 
         public JniArgumentValue(IntPtr value) : this(value.ToInt64()) { }

@@ -1,18 +1,15 @@
 // Stand-in for Java.Interop.TypeManager (Android host, not available here): maps Java class names to managed types.
 using System;
-using System.Collections.Generic;
 
 namespace Java.Interop
 {
     public static class TypeManager
     {
-        static readonly Dictionary<string, Converter<string, Type>> packageLookups = new Dictionary<string, Converter<string, Type>>();
-
+        /// <summary>
+        /// With no JVM no Java class names come in to be mapped, so the lookups are not kept.
+        /// </summary>
         public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups)
         {
-            lock (packageLookups)
-                for (int i = 0; i < packages.Length; i++)
-                    packageLookups[packages[i]] = lookups[i];
         }
 
         public static string LookupTypeMapping(string[] mappings, string javaType)

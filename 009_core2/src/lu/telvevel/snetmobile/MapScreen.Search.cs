@@ -54,11 +54,11 @@ namespace lu.telvevel.snetmobile
             CenterOnCurrentLocation();
         }
 
+        internal agence SelectedBranch => Page.Branches.ElementAtOrDefault(selectedIndex);
+
         /// <summary>
         /// The branch at the marker's place becomes the selected one and its detail is refreshed.
         /// </summary>
-        internal agence SelectedBranch => Page.Branches.ElementAtOrDefault(selectedIndex);
-
         private void OnMarkerClick(object sender, GoogleMap.MarkerClickEventArgs e)
         {
             selectedIndex = Page.Branches.ToList().FindIndex(b => b.lat == e.Marker.Position.Latitude && b.lon == e.Marker.Position.Longitude);
@@ -72,15 +72,9 @@ namespace lu.telvevel.snetmobile
     /// </summary>
     internal sealed class SearchCoordinator : ifsmSearchable
     {
-        internal interface SearchCallbacks
+        internal interface SearchCallbacks : ISearchToggle
         {
-            IMenuItem SearchIcon { get; }
-
             void FilterBranches(string text);
-
-            void BlockSearchMode();
-
-            void UnblockSearchMode();
         }
 
         private readonly SearchCallbacks callbacks;

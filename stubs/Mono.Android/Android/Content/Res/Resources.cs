@@ -16,7 +16,7 @@ namespace Android.Content.Res
             ["String"] = "string", ["Style"] = "style"
         };
 
-        static Dictionary<int, KeyValuePair<string, string>> byId;
+        static Dictionary<int, string> byId;
         static Dictionary<string, int> byName;
 
         internal static Resources App { get; } = new Resources();
@@ -31,7 +31,7 @@ namespace Android.Content.Res
             {
                 return;
             }
-            var ids = new Dictionary<int, KeyValuePair<string, string>>();
+            var ids = new Dictionary<int, string>();
             var names = new Dictionary<string, int>();
             var designer = AppDomain.CurrentDomain.GetAssemblies()
                 .Select(assembly => new { assembly, attribute = assembly.GetCustomAttribute<ResourceDesignerAttribute>() })
@@ -48,7 +48,7 @@ namespace Android.Content.Res
                     foreach (FieldInfo field in nested.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
                     {
                         int id = (int)field.GetValue(null);
-                        ids[id] = new KeyValuePair<string, string>(type, package + field.Name);
+                        ids[id] = package + field.Name;
                         names[package + type + "/" + field.Name] = id;
                     }
                 }
@@ -60,11 +60,11 @@ namespace Android.Content.Res
         public string GetResourceEntryName(int resid)
         {
             Load();
-            if (!byId.TryGetValue(resid, out var entry))
+            if (!byId.TryGetValue(resid, out string entry))
             {
                 throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
             }
-            return entry.Value;
+            return entry;
         }
 
         /// <summary>

@@ -17,8 +17,6 @@ namespace Android.Support.V4.App
 
         public bool Cancelable { get; set; } = true;
 
-        public bool ShowsDialog { get; set; } = true;
-
         public void SetStyle(int style, int theme)
         {
         }
@@ -64,12 +62,9 @@ namespace Android.Support.V4.App
 
         internal override void PrepareView()
         {
-            if (ShowsDialog)
-            {
-                Dialog = OnCreateDialog(null);
-                Dialog.CancelEvent += (sender, e) => OnCancel(Dialog);
-                Dialog.DismissEvent += (sender, e) => OnDismiss(Dialog);
-            }
+            Dialog = OnCreateDialog(null);
+            Dialog.CancelEvent += (sender, e) => OnCancel(Dialog);
+            Dialog.DismissEvent += (sender, e) => OnDismiss(Dialog);
         }
 
         public override void OnActivityCreated(Bundle savedInstanceState)

@@ -43,11 +43,9 @@ namespace Android.Support.V4.App
 
         public bool IsRemoving { get; internal set; }
 
-        public bool IsHidden { get; internal set; }
-
         public bool IsResumed => State == FragmentManager.Resumed;
 
-        public bool IsVisible => IsAdded && !IsHidden && View != null;
+        public bool IsVisible => IsAdded && View != null;
 
         public bool RetainInstance { get; set; }
 
@@ -99,10 +97,6 @@ namespace Android.Support.V4.App
         {
         }
 
-        public virtual void OnAttach(Context context)
-        {
-        }
-
         public virtual void OnCreate(Bundle savedInstanceState)
         {
         }
@@ -141,14 +135,6 @@ namespace Android.Support.V4.App
         }
 
         public virtual void OnDestroy()
-        {
-        }
-
-        public virtual void OnDetach()
-        {
-        }
-
-        public virtual void OnHiddenChanged(bool hidden)
         {
         }
 

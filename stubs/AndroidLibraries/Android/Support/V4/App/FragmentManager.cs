@@ -88,12 +88,6 @@ namespace Android.Support.V4.App
                     case FragmentTransaction.Command.Remove:
                         Detach(op.Fragment, transaction.OnBackStack);
                         break;
-                    case FragmentTransaction.Command.Hide:
-                        SetHidden(op.Fragment, true);
-                        break;
-                    case FragmentTransaction.Command.Show:
-                        SetHidden(op.Fragment, false);
-                        break;
                 }
             }
             if (transaction.OnBackStack)
@@ -123,12 +117,6 @@ namespace Android.Support.V4.App
                         break;
                     case FragmentTransaction.Command.Remove:
                         Attach(op.Fragment);
-                        break;
-                    case FragmentTransaction.Command.Hide:
-                        SetHidden(op.Fragment, false);
-                        break;
-                    case FragmentTransaction.Command.Show:
-                        SetHidden(op.Fragment, true);
                         break;
                 }
             }
@@ -199,16 +187,6 @@ namespace Android.Support.V4.App
             MoveTo(fragment, kept ? Created : 0);
         }
 
-        void SetHidden(Fragment fragment, bool hidden)
-        {
-            fragment.IsHidden = hidden;
-            if (fragment.View != null)
-            {
-                fragment.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
-            }
-            fragment.OnHiddenChanged(hidden);
-        }
-
         internal void DispatchState(int target)
         {
             state = target;
@@ -225,7 +203,6 @@ namespace Android.Support.V4.App
                 switch (++fragment.State)
                 {
                     case Created:
-                        fragment.OnAttach(Activity);
                         fragment.OnCreate(null);
                         break;
                     case ViewCreated:
@@ -258,7 +235,6 @@ namespace Android.Support.V4.App
                         break;
                     case Created:
                         fragment.OnDestroy();
-                        fragment.OnDetach();
                         break;
                 }
             }
@@ -276,10 +252,6 @@ namespace Android.Support.V4.App
             if (fragment.View != null)
             {
                 container?.AddView(fragment.View);
-                if (fragment.IsHidden)
-                {
-                    fragment.View.Visibility = ViewStates.Gone;
-                }
                 fragment.OnViewCreated(fragment.View, null);
             }
             fragment.OnActivityCreated(null);

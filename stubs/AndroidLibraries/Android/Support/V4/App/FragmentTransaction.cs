@@ -9,9 +9,7 @@ namespace Android.Support.V4.App
         {
             Add,
             Remove,
-            Replace,
-            Hide,
-            Show
+            Replace
         }
 
         internal sealed class Op

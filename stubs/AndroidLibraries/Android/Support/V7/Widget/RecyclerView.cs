@@ -61,11 +61,6 @@ namespace Android.Support.V7.Widget
         {
         }
 
-        public virtual bool CanScrollVertically(int direction)
-        {
-            return false;
-        }
-
         public int GetChildAdapterPosition(View child)
         {
             return IndexOfChild(child);
