@@ -122,6 +122,9 @@ namespace lu.telvevel.snetmobile
 			MobileAppSession = new PushNotificationService(instance);
 			appLinkRouter = new AppLinkRouter(instance);
 			mailDocuments = new MailDocumentsScreen(instance);
+			NavigationDispatcher = new AppEventTracker(instance);
+			CameraHelper = new PermissionResultHandler(instance);
+			eventObserver = new WalletSession(instance);
 			configStore.Init();
 			NumberFormatter.Init();
 			ApiUrls.Init();

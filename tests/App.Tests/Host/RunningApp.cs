@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Android.App;
+using Android.OS;
+using lu.telvevel.snetmobile;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace App.Tests.Host
+{
+    /// <summary>
+    /// The app on the Android stand-in, started once the way its splash screen starts it: the
+    /// handlers are built (InitHeadless), then MainActivity opens, builds the router and pushes the
+    /// home screen. On a first launch StorageStateBase.StoreNewUid throws (README, "Start"); the
+    /// handlers' Inits that InitHeadless runs after it are run here, and nothing else is set.
+    /// </summary>
+    internal static class RunningApp
+    {
+        static readonly Dictionary<FieldInfo, object> handlers = new Dictionary<FieldInfo, object>();
+
+        internal static AppRouter Router => smobile.ActivityRouter;
+
+        /// <summary>
+        /// Starts the app, or puts its handlers back in their static slots where other tests
+        /// replaced them, and returns to the home screen (the root, under the router's stack).
+        /// </summary>
+        internal static void Start()
+        {
+            if (handlers.Count == 0)
+            {
+                var application = new Application();
+                ActivityThread.Launch(application, typeof(MainActivity));
+                try
+                {
+                    smobile.InitHeadless(application, false);
+                }
+                catch (FormatException)
+                {
+                    core2.smobile.NumberFormatter.Init();
+                    core2.smobile.ApiUrls.Init();
+                    core2.smobile.AppSettings.Init();
+                    core2.smobile.MobileAppSession.Init();
+                }
+                Settle();
+                foreach (Type type in new[] { typeof(core2.smobile), typeof(smobile) })
+                {
+                    foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    {
+                        if (!field.IsLiteral && !field.IsInitOnly)
+                        {
+                            handlers[field] = field.GetValue(null);
+                        }
+                    }
+                }
+            }
+            foreach (KeyValuePair<FieldInfo, object> handler in handlers)
+            {
+                handler.Key.SetValue(null, handler.Value);
+            }
+            while (Router.Peek() != null)
+            {
+                Router.Pop(false);
+                Settle();
+            }
+        }
+
+        /// <summary>
+        /// Puts the presenter's screen on top, as the router does once an invocation has passed its
+        /// gates and run the presenter's Init. The invocation itself can't run here: each Init logs
+        /// the navigation under the device id, which the blocked start never stored. Build the
+        /// presenter as the router's route does.
+        /// </summary>
+        internal static void Show(BasePresenter presenter)
+        {
+            Router.PushProcess(presenter, ViewTransition.SlideIn);
+            Settle();
+        }
+
+        /// <summary>
+        /// Runs the main loop until the work posted on it is done.
+        /// </summary>
+        internal static void Settle()
+        {
+            Looper.MainLooper.RunUntilIdle(100);
+        }
+
+        /// <summary>
+        /// What a successful strong sign-in leaves: the session's level, and a call that has just
+        /// ended, so the session has not timed out.
+        /// </summary>
+        internal static void SignIn()
+        {
+            object analyzer = typeof(core2.comcore).GetField("requestAnalyzer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(core2.smobile.comcore);
+            ((core2.ifwsRequestAnalyzer)analyzer).CallEnded(Utilities2.GetUnixTimestamp());
+            core2.smobile.eventRouter.SetAuthType(core2.AuthenticationType.Strong);
+        }
+    }
+}
