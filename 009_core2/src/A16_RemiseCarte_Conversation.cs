@@ -236,6 +236,9 @@ internal class PfmCategoriesScreen : PfmBaseScreen
 	{
 		base.PrepareGoalsSection();
 		goalsEmptyState = ScreenView.FindViewById(Resource.Id.load_goals_empty_state);
+		pictoImage = ScreenView.FindViewById<ImageView>(Resource.Id.pfm_categories_picto);
+		viewPager = ScreenView.FindViewById<ViewPager>(Resource.Id.pfm_categories_pager);
+		pagerIndicator = ScreenView.FindViewById<lu.telvevel.snetmobile.SPagerIndicator>(Resource.Id.pfm_categories_indicator);
 	}
 
 	private void SetViewHeight(int pId, int pHeight)
@@ -284,6 +287,14 @@ internal class PfmSettingsPage : SequentialPage<PfmSettingsPresenter>, IRefresha
 	{
 		PrepareView(inflater, container);
 		return ScreenView;
+	}
+
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.expandable_menu_page, container, false);
+		menuList = ScreenView.FindViewById<ExpandableListView>(Resource.Id.menu_list);
+		menuList.ChildClick += OnChildClick;
+		menuList.GroupClick += OnGroupClick;
 	}
 
 	public override void OnResume()

@@ -16,7 +16,9 @@ internal sealed class AdaptationSettings : SequentialPage<InformationDocumentSte
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
         ScreenView = inflater.Inflate(Resource.Layout.information_document_page, container, false);
+        ScreenView.FindViewById<TextView>(Resource.Id.information_document_header).Text = Page.Header;
         ScreenView.FindViewById<TextView>(Resource.Id.information_document_content).Text = Page.Content;
+        ScreenView.FindViewById<TextView>(Resource.Id.information_document_summary).Text = Page.Summary;
         ScreenView.FindViewById(Resource.Id.information_document_open).Click += (sender, e) => Page.OpenDocument();
         acknowledge = ScreenView.FindViewById<CheckBox>(Resource.Id.information_document_acknowledge);
         SetHeader(DisplayMode.Pending, Page.Title, true);

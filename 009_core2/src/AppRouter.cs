@@ -67,7 +67,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     public PanelFragment Coordinator
     {
         get { return coordinator; }
-        private set { coordinator = value; }
+        set { coordinator = value; }
     }
 
     private DashboardFragment MainFragment
@@ -418,6 +418,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     public override void Pop(bool pModal = false)
     {
         this.navigationStack.Pop(pModal);
+        FocusTop();
     }
 
     //@category override
@@ -425,13 +426,23 @@ internal sealed partial class AppRouter : NavigationControllerBase
     {
         // This relies on navigationStack being the concrete NavigationStack. Another
         // INavigationStack implementation would make the cast yield null and throw.
-        return (this.navigationStack as NavigationStack).PopTo<T>();
+        return (this.navigationStack as NavigationStack).PopTo<T>() && FocusTop();
     }
 
     //@category override
     public override bool PopAll(bool pAnimated)
     {
-        return this.navigationStack.PopAll(pAnimated);
+        return this.navigationStack.PopAll(pAnimated) && FocusTop();
+    }
+
+    /// <summary>
+    /// The screen a pop reveals, the home screen under an empty stack, is told it has the focus
+    /// again, as the screen a push covers is told it will lose it.
+    /// </summary>
+    private bool FocusTop()
+    {
+        (Peek() ?? GetMainVC())?.GetController()?.OnFocus();
+        return true;
     }
 
     //@category override
@@ -1474,10 +1485,41 @@ internal sealed partial class AppRouter : NavigationControllerBase
     }
 
     /// <summary>
-    /// No process is bound to a menu tag, so nothing is invoked.
+    /// A menu bullet's tag opens the screen its bullet stands for: the home bullet returns home,
+    /// the others go through their routes. A tag with no route invokes nothing.
     /// </summary>
     public override bool InvokeController(string tag)
     {
+        switch (tag)
+        {
+            case core2.bulletConfiguration.TAG_SITFIN:
+                ReturnToHome();
+                return true;
+            case core2.bulletConfiguration.TAG_PRODUCTSTORE:
+                OpenVPOStore(null);
+                return true;
+            case core2.bulletConfiguration.TAG_PAYCONIQ:
+                OpenPayconiqDashboard(null);
+                return true;
+            case core2.bulletConfiguration.TAG_RECURRINGPAYMENTS:
+                OpenRecurringPayments();
+                return true;
+            case core2.bulletConfiguration.TAG_INSTRUMENTSFIN:
+                OpenFinInstruments();
+                return true;
+            case core2.bulletConfiguration.TAG_BUDGETASSISTANT:
+                OpenMia();
+                return true;
+            case core2.bulletConfiguration.TAG_AGENCIES:
+                OpenAgencies();
+                return true;
+            case core2.bulletConfiguration.TAG_VIREMENT:
+                return BuildPaymentChain().InvokeWithCallback(false, null);
+            case core2.bulletConfiguration.TAG_SIMULATORS:
+                OpenSimulators();
+                return true;
+        }
+
         return false;
     }
 

@@ -20,6 +20,19 @@ internal abstract partial class AuthenticationScreen<T> : SequentialPage<T> wher
     {
     }
 
+    /// <summary>
+    /// The portal is shown in the screen's web view: its loads drive the loader and the SAML
+    /// response it returns goes to the authorization.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.authentication_screen, container, false);
+        this.ViewUI = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
+        this.ViewUI.WebHandler.LoadingEnded += PortalLoaded;
+        this.ViewUI.WebHandler.SamlResponseReceived += OnAuthorizationReceived;
+        this.ViewUI.Error += (sender, error) => PortalFailedToLoad(sender, EventArgs.Empty);
+    }
+
     protected override void ManageView()
     {
         this.ViewUI.Visibility = ViewStates.Visible;

@@ -36,6 +36,8 @@ internal class ConfirmDialog : MessageDialogFragment
 	internal ConfirmDialog(string pMessage, System.Action pOk, System.Action pKo) : base(false, pMessage, pOk, true)
 	{
 		CancelAction = pKo;
+		ButtonTextYes = TranslationExtensions.Translate(CoreRes.Button_Validate_0011, core2.Dict.Main);
+		ButtonTextNo = TranslationExtensions.Translate(CoreRes.Button_Cancel_0010, core2.Dict.Main);
 	}
 
 	/// <summary>
@@ -62,8 +64,7 @@ internal class ConfirmDialog : MessageDialogFragment
 		button2.Text = ButtonTextNo;
 		button2.Click += OnKoClicked;
 
-		// The Yes label is upper-cased while the No label is shown as given; a null ButtonTextYes
-		// throws here.
+		// The Yes label is upper-cased while the No label is shown as given.
 		TextView button = root.FindViewById<TextView>(Resource.Id.alert_question_b1_non);
 		button.Text = ButtonTextYes.ToUpper();
 		button.Click += OnOkClicked;

@@ -21,6 +21,15 @@ sealed class ConsentGroupScreen : SequentialPage<ConsentMenuPage>, IConsentMenuV
 		return ScreenView;
 	}
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.expandable_menu_page, container, false);
+		_expListView = ScreenView.FindViewById<ExpandableListView>(Resource.Id.menu_list);
+		_expListView.GroupClick += OnGroupClick;
+		_expList = Page.CanNavigateTo();
+		_expListView.SetAdapter(_adapter = new ExpandableItemAdapter(Activity, _expList));
+	}
+
 	protected override void ManageData()
 	{
 	}

@@ -16,6 +16,20 @@ partial class ConsentListPresenter : TypedHostController<ConsentAuthorizationPag
 		Presenter = pState;
 	}
 
+	/// <summary>
+	/// The list shows the state's groups; a tap on an authorisation opens its form.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.consent_list_page, container, false);
+		_listView = ScreenView.FindViewById<ExpandableListView>(Resource.Id.consent_list);
+		_emptyLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.consent_list_empty);
+		_listView.ChildClick += OnChildClick;
+		_groups = Presenter.Groups;
+		_adapter = new lu.telvevel.snetmobile.OBConsentAuthListAdapter(Activity, _groups);
+		BindAdapter();
+	}
+
 	void OnChildClick(object sender, ExpandableListView.ChildClickEventArgs e)
 	{
 		// Child positions map directly to AuthorizationList; the trailing extra row has no entry

@@ -8,6 +8,18 @@ internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
     private ActionButton actionButton;
 
     /// <summary>
+    /// The delete view carries the screen's action button; renew opens the consent's renewal.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.consent_screen, container, false);
+        actionView = ScreenView.FindViewById(Resource.Id.consent_delete);
+        actionView.Click += OnDeleteClick;
+        actionButton = new ActionButton(() => OnDeleteClick(actionView, EventArgs.Empty), string.Empty);
+        ScreenView.FindViewById(Resource.Id.consent_renew).Click += OnRenewClick;
+    }
+
+    /// <summary>
     /// Deletion happens only if the user confirms the prompt. Nothing runs on cancel.
     /// </summary>
     private void OnDeleteClick(object sender, EventArgs e)
@@ -16,7 +28,7 @@ internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
     }
 
     /// <summary>
-    /// Action 3 toggles the progress indicator. Here vxv must not be null.
+    /// Action 3, the deletion, shows the action button's progress.
     /// </summary>
     public override void BlockForAction(int pAction)
     {

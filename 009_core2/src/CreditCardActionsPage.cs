@@ -21,6 +21,25 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 		protected override void ManageData(){
 		}
 
+		protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container) {
+			ScreenView = inflater.Inflate(Resource.Layout.credit_card_actions_page, container, false);
+			mViewPager = ScreenView.FindViewById<Android.Support.V4.View.ViewPager>(Resource.Id.card_actions_pager);
+			mRecyclerView = ScreenView.FindViewById<RecyclerView>(Resource.Id.card_actions_list);
+			mRecyclerView.SetLayoutManager(new LinearLayoutManager(Context));
+		}
+
+		/// <summary>
+		/// Once the cards are loaded, the pager shows one page a card, opened on the current card,
+		/// and the list its actions.
+		/// </summary>
+		protected override void ManageView(){
+			if (Page.CardInformations == null)
+				return;
+			mViewPager.Adapter = mCardPagerAdapter = new CardPagerAdapter(Page.CardInformations, SetPageMargin);
+			mViewPager.SetCurrentItem(Page.FindCurrentCardIndex(), false);
+			mRecyclerView.SetAdapter(new lu.telvevel.snetmobile.CreditCardParamsAdapter(Page.Actions, HandleOnMenuTouch));
+		}
+
 		void ManageCreditCardLabel(core2.CreditCardInformation cardInfos) {
 			this.SetHeader(DisplayMode.Rejected, cardInfos.cardTypeLabel, true);
 			labelCard = cardInfos.cardTypeLabel;

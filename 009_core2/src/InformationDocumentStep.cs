@@ -41,6 +41,10 @@ partial class InformationDocumentStep : ScreenBase3<DocumentModel>, ISecurityIns
         this.Title = pParent.Description;
         this.OperationId = pParent.OperationId;
         this.ReferenceNumber = pParent.ReferenceNumber;
+        // The step's texts name the operation, its trade and what confirming it does.
+        this.Header = pParent.GetOperationTitle();
+        this.Instruction = pParent.GetTradeLabel();
+        this.Summary = pParent.GetConfirmationText();
         _done = pDone;
         this.Content = pParent.GetInformationNotice();
         // The document id pairs type 301 with the order's reference number.

@@ -23,6 +23,7 @@ internal sealed class MifidChapterStep : RoboQuestionnaireStepBase
 		: base(pState, pExecutionLanguage, pVC)
 	{
 		this.QuestionnaireOut = pData;
+		this.InitResponseList();
 		this.onCompleted = pRoboQuestionnaireRedirect;
 	}
 

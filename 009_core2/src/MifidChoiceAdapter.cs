@@ -16,6 +16,13 @@ internal class MifidChoiceAdapter : BaseAdapter
   private MifidQuestion question;
   private ImageView selectedIcon;
 
+  public MifidChoiceAdapter(Activity activity, MifidQuestion question, List<MifidQuestionResponse> responses)
+  {
+    this.activity = activity;
+    this.question = question;
+    this.responses = responses;
+  }
+
   public override Object GetItem(int position) => (Object) null;
 
   public override long GetItemId(int position) => 0;

@@ -122,9 +122,12 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
             this.UpdateActionButton();
     }
 
+    /// <summary>
+    /// The type-specific sections find their views in the ticket's view.
+    /// </summary>
     public new void SetView(View v)
     {
-        
+        this.Strategy.SetView(v);
     }
 
     public TextRecord VCLabels

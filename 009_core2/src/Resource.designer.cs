@@ -954,6 +954,24 @@ public partial class Resource {
 		public const int information_document_acknowledge = 0x7f090a00;
 		public const int information_document_content = 0x7f090a01;
 		public const int information_document_open = 0x7f090a02;
+		public const int pfm_categories_pager = 0x7f09f200;
+		public const int pfm_categories_indicator = 0x7f09f201;
+		public const int pfm_categories_picto = 0x7f09f202;
+		public const int consent_delete = 0x7f09f203;
+		public const int consent_renew = 0x7f09f204;
+		public const int consent_list = 0x7f09f205;
+		public const int consent_list_empty = 0x7f09f206;
+		public const int card_actions_pager = 0x7f09f207;
+		public const int card_actions_list = 0x7f09f208;
+		public const int information_document_header = 0x7f09f209;
+		public const int information_document_summary = 0x7f09f20a;
+		public const int auth_web_view = 0x7f09f20b;
+		public const int map_container = 0x7f09f20c;
+		public const int map_search_panel = 0x7f09f20d;
+		public const int map_branch_list = 0x7f09f20e;
+		public const int menu_list = 0x7f09f20f;
+		public const int auth_error_view = 0x7f09f210;
+		public const int auth_retry = 0x7f09f211;
 		public const int calendar_highlight = 0x7f090661;
 		public const int calendar_date = 0x7f090662;
 		public const int date_picker_title = 0x7f090b00;
@@ -963,6 +981,27 @@ public partial class Resource {
 		public const int date_picker_cancel = 0x7f090b04;
 		public const int date_picker_confirm = 0x7f090b05;
 		public const int date_picker_weeks = 0x7f090b06;
+		public const int questionnaire_proposals = 0x7f09f600;
+		public const int questionnaire_consent = 0x7f09f601;
+		public const int questionnaire_instruction = 0x7f09f602;
+		public const int questionnaire_question = 0x7f09f603;
+		public const int questionnaire_product = 0x7f09f604;
+		public const int pyq_token_instruction = 0x7f09f500;
+		public const int pyq_token_input = 0x7f09f501;
+		public const int pyq_token_information = 0x7f09f502;
+		public const int pyq_setup_list = 0x7f09f503;
+		public const int pyq_p2p_payee = 0x7f09f504;
+		public const int pyq_p2p_amount = 0x7f09f505;
+		public const int pyq_p2p_account = 0x7f09f506;
+		public const int pyq_p2p_recipient_name = 0x7f09f507;
+		public const int pyq_p2p_recipient_message = 0x7f09f508;
+		public const int other_transfers_accounts = 0x7f09f509;
+		public const int domiciliation_source_account = 0x7f09f50a;
+		public const int domiciliation_target_account = 0x7f09f50b;
+		public const int domiciliation_creditors = 0x7f09f50c;
+		public const int professional_info_list = 0x7f09f50d;
+		public const int goal_editor_instruction = 0x7f09f50e;
+		public const int goal_editor_simulations = 0x7f09f50f;
 	}
 
 	public partial class Layout {
@@ -1300,6 +1339,13 @@ public partial class Resource {
 		public const int listing_entry_item = 0x7f0ce001;
 		public const int selectable_card_view = 0x7f0c0e00;
 		public const int information_document_page = 0x7f0c0a00;
+		public const int consent_screen = 0x7f0cf200;
+		public const int consent_list_page = 0x7f0cf201;
+		public const int credit_card_actions_page = 0x7f0cf202;
+		public const int authentication_screen = 0x7f0cf203;
+		public const int map_screen = 0x7f0cf204;
+		public const int expandable_menu_page = 0x7f0cf205;
+		public const int simulator_list_screen = 0x7f0cf206;
 		public const int date_picker_dialog2 = 0x7f0c0b00;
 		public const int date_picker_day = 0x7f0c0b01;
 		public const int item_list_screen = 0x7f0c0d00;

@@ -50,6 +50,22 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
     {
     }
 
+    /// <summary>
+    /// The login portal is shown in the web view, whose loads drive the loader and whose SAML
+    /// response goes to the authorization; a failed portal shows the normal view with its retry.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.authentication_screen, container, false);
+        wnk = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
+        NormalV = ScreenView.FindViewById(Resource.Id.auth_error_view);
+        ScreenView.FindViewById(Resource.Id.auth_retry).Click += RetryButton_Click;
+        wnk.WebHandler.LoadingStarted += LoginWebView_LoadingStarted;
+        wnk.WebHandler.LoadingEnded += LoginWebView_LoadingFinished;
+        wnk.WebHandler.SamlResponseReceived += LoginWebView_ResponseReceived;
+        wnk.Error += LoginWebView_Error;
+    }
+
     protected override void ManageView()
     {
         UpdateViewState();

@@ -18,6 +18,7 @@ internal sealed partial class SitfinQuestionnaireStep : RoboQuestionnaireStepBas
 	public SitfinQuestionnaireStep(wsGetMifidQuestionnaireOut pMifidQuestionnaireOut, string pMission, RoboQuestionnaireState pState, Func<RoboQuestionnaireArgs, bool> pFinishCallback, IViewPresenter pView) : base(pState, pMission, pView)
 	{
 		QuestionnaireOut = pMifidQuestionnaireOut;
+		InitResponseList();
 		onCompleted = pFinishCallback;
 	}
 

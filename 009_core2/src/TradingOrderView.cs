@@ -27,6 +27,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
         // Set after base.PrepareView, so later lookups such as GetScrollableContent search the
         // order-type layout.
         ScreenView = inflater.Inflate(OrderTypeLayout, container, false);
+        SetView(ScreenView);
     }
 
     protected override ScrollView GetScrollableContent()

@@ -289,10 +289,12 @@ internal sealed class CurrencyPickerPage :
 	}
 	
 	/// <summary>
-	/// Replaces the whole selection object, so the currency passed to the constructor is dropped.
+	/// Replaces the whole selection object, so the currency passed to the constructor is dropped,
+	/// and hands the picked currency on.
 	/// </summary>
 	public void SelectCurrency(VPOCurrency tmp_currency) {
 		SelectedCurrency = tmp_currency;
+		delegate_OnCurrencyTypePicked(new CurrencyTypePickedArgs(SelectedCurrency.Currency));
 	}
 	
 	public void OnCurrenciesLoaded(

@@ -65,6 +65,22 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     {
     }
 
+    /// <summary>
+    /// The login portal is shown in the web view, whose loads drive the loader and whose SAML
+    /// response goes to the authorization; a failed portal shows the normal view with its retry.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Layout, container, false);
+        wod = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
+        NormalV = ScreenView.FindViewById(Resource.Id.auth_error_view);
+        ScreenView.FindViewById(Resource.Id.auth_retry).Click += RetryButton_Click;
+        wod.WebHandler.LoadingStarted += LoginWebView_LoadingStarted;
+        wod.WebHandler.LoadingEnded += LoginWebView_LoadingFinished;
+        wod.WebHandler.SamlResponseReceived += LoginWebView_ResponseReceived;
+        wod.Error += LoginWebView_Error;
+    }
+
     protected override void ManageView()
     {
         // The error state shows the normal view with retry; otherwise the web login view is shown.

@@ -24,10 +24,12 @@ namespace App.Tests.Host
 
         /// <summary>
         /// Starts the app, or puts its handlers back in their static slots where other tests
-        /// replaced them, and returns to the home screen (the root, under the router's stack).
+        /// replaced them, signs out and returns to the home screen (the root, under the router's
+        /// stack).
         /// </summary>
         internal static void Start()
         {
+            Settle();
             if (handlers.Count == 0)
             {
                 var application = new Application();
@@ -59,6 +61,7 @@ namespace App.Tests.Host
             {
                 handler.Key.SetValue(null, handler.Value);
             }
+            core2.smobile.eventRouter.SetAuthType(core2.AuthenticationType.None);
             while (Router.Peek() != null)
             {
                 Router.Pop(false);

@@ -49,6 +49,8 @@ namespace Android.Views
 
         public virtual bool Activated { get; set; }
 
+        public virtual bool Pressed { get; set; }
+
         public virtual float Alpha { get; set; } = 1;
 
         public virtual Java.Lang.Object Tag { get; set; }
@@ -294,6 +296,8 @@ namespace Android.Views
         }
 
         public float Rotation { get; set; }
+
+        public float Z { get; set; }
 
         public float ScaleX { get; set; } = 1;
 

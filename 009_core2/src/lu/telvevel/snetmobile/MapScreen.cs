@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.Content;
 using Android.Content.PM;
 using Android.Gms.Maps;
@@ -79,6 +80,26 @@ namespace lu.telvevel.snetmobile
         }
         #endregion
         protected override void ManageData() { }
+        /// <summary>
+        /// The branch list sits in the search panel; the map is a child fragment, and its fields
+        /// are taken once the map is ready.
+        /// </summary>
+        protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+        {
+            ScreenView = inflater.Inflate(Resource.Layout.map_screen, container, false);
+            searchPanel = ScreenView.FindViewById<LinearLayout>(Resource.Id.map_search_panel);
+            branchListView = ScreenView.FindViewById<ListView>(Resource.Id.map_branch_list);
+            branchListView.Adapter = branchAdapter = new BranchSpinnerAdapter(Activity, Page.Branches?.ToArray());
+            searchCoordinator = new SearchCoordinator(this);
+            touchWrapper = new TouchableMap();
+            ChildFragmentManager.BeginTransaction().Add(Resource.Id.map_container, touchWrapper).Commit();
+            touchWrapper.GetMapAsync(mapReadyCallback = new MapReadyCallback(OnMapReady));
+        }
+        private void OnMapReady(GoogleMap googleMap)
+        {
+            map = googleMap;
+            EnableMapInteraction();
+        }
         public void SetSearchIconVisible(bool visible)
         {
             if (SearchIcon != null)

@@ -127,6 +127,20 @@ namespace lu.telvevel.snetmobile
         }
 
         /// <summary>
+        /// Gives a new router its parts on this screen: the layer over the screens that holds the
+        /// menu, the tab bar under the screens, and the panel of the menu's presenter.
+        /// </summary>
+        internal void AttachRouter(AppRouter router)
+        {
+            router.ActivityHost = new MapOverlay(this) { Visibility = ViewStates.Gone };
+            router.ActivityHost.Navigator = new Rotator(router.ActivityHost);
+            FindViewById<ViewGroup>(Android.Resource.Id.Content).AddView(router.ActivityHost);
+            router.Session2 = new TabBarLayout(this);
+            ((ViewGroup)f).AddView(router.Session2);
+            router.Coordinator = (PanelFragment)new NonFocusableFragment().GetVC();
+        }
+
+        /// <summary>
         /// We know that these are the dimension of the drawing area, that's why resizing a layout needs to happen here
         /// </summary>
         public void OnWindowSizeCalculated(object sender, View.LayoutChangeEventArgs e)

@@ -40,6 +40,21 @@ namespace lu.telvevel.snetmobile
             simulatorListView.SetGroupIndicator(null);
         }
         protected override void ManageData() { }
+        protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+        {
+            ScreenView = inflater.Inflate(Resource.Layout.simulator_list_screen, container, false);
+            InitListView();
+        }
+        /// <summary>
+        /// Once the simulators are loaded, the list shows them by context.
+        /// </summary>
+        protected override void ManageView()
+        {
+            if (Page.SimulatorsByContext == null)
+                return;
+            simulatorAdapter = new SimulatorListAdapter(Activity, Page.SimulatorsByContext);
+            BindListView();
+        }
         private void BindListView()
         {
             simulatorListView.SetAdapter(simulatorAdapter);

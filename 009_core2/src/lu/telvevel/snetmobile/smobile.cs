@@ -73,9 +73,17 @@ namespace lu.telvevel.snetmobile
 		/// </summary>
 		internal int LifecycleStatus { get; private set; } = LIFECYCLE_ACTIVE;
 
+		/// <summary>
+		/// Back from the background, the app tells its parts it is resumed.
+		/// </summary>
 		internal void LifecycleChange(int status)
 		{
+			bool resumed = status == LIFECYCLE_ACTIVE && LifecycleStatus == LIFECYCLE_BACKGROUND;
 			LifecycleStatus = status;
+			if (resumed)
+			{
+				DispatchEvent(new ResumedEvent());
+			}
 		}
 
 		internal void LifecycleChange(LifecycleStatusEnum status)
@@ -173,6 +181,7 @@ namespace lu.telvevel.snetmobile
 			RootActivity = activity;
 			Init();
 			Navigator = new AppRouter(this);
+			((MainActivity)activity).AttachRouter(ActivityRouter);
 			Navigator.Init();
 			DispatchEvent(new StartedEvent());
         }

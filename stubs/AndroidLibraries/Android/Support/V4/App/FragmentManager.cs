@@ -248,11 +248,12 @@ namespace Android.Support.V4.App
                 container = (ViewGroup)(Parent != null ? Parent.View.FindViewById(fragment.Id) : Activity.FindViewById(fragment.Id));
             }
             fragment.PrepareView();
-            fragment.View = fragment.OnCreateView(LayoutInflater.From(Activity), container, null);
-            if (fragment.View != null)
+            Android.Views.View created = fragment.OnCreateView(LayoutInflater.From(Activity), container, null);
+            fragment.View = created;
+            if (created != null)
             {
-                container?.AddView(fragment.View);
-                fragment.OnViewCreated(fragment.View, null);
+                container?.AddView(created);
+                fragment.OnViewCreated(created, null);
             }
             fragment.OnActivityCreated(null);
         }

@@ -1,0 +1,353 @@
+using System;
+using System.Collections.Generic;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using core2;
+using lu.telvevel.snetmobile;
+using Net.Doo.Snap.Camera;
+
+// The router's views of the product, order, document and message screens: each draws its
+// presenter's data in a plain column and hands the user's taps to the presenter.
+
+interface IStmtDetailS : IViewPresenter { }                  // DocumentScanPage
+
+/// <summary>
+/// The column these views draw in: the screen's title, the given views, then its main button, so
+/// the base screen sets the title and the button and sends the button's taps to
+/// ActionButtonWasPressed.
+/// </summary>
+internal static class PlainColumn
+{
+    internal static LinearLayout Build(Android.Content.Context context, params View[] views)
+    {
+        var column = new LinearLayout(context) { Orientation = Orientation.Vertical };
+        column.AddView(new TextView(context) { Id = Resource.Id.screen_title });
+        foreach (View view in views)
+            column.AddView(view);
+        column.AddView(new Button(context) { Id = Resource.Id.action_button });
+        return column;
+    }
+}
+
+/// <summary>
+/// The packages on offer, one card each; picking a card picks its package.
+/// </summary>
+internal sealed class bob : RouterView<PackageSelectionPage>, IModalPresenter
+{
+    private TextView instructionLabel;
+
+    private RecyclerView packageList;
+
+    private List<ListItem> packages;
+
+    public bob(bool pSequential = false) : base(pSequential) { }
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        instructionLabel = new TextView(Context);
+        packageList = new RecyclerView(Context, null);
+        ScreenView = PlainColumn.Build(Context, instructionLabel, packageList);
+    }
+
+    protected override void ManageData()
+    {
+        // The packages arrive with the presenter's call; until then the list is empty.
+        packages = Page.PrimaryItems ?? new List<ListItem>();
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, Page.ProductLabel, true);
+        instructionLabel.Text = Page.Navigation;
+        packageList.SetAdapter(new DetailListAdapter(packages, null));
+    }
+
+    public void CloseModal() => Page.StopNavigationChain();
+}
+
+/// <summary>
+/// One package's details: its title, its information lines and its footnote.
+/// </summary>
+internal sealed class bqs : RouterView<PackageDetailPage>, IModalDismissView
+{
+    private RecyclerView detailList;
+
+    private OoPackageItem package;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        detailList = new RecyclerView(Context, null);
+        ScreenView = PlainColumn.Build(Context, detailList);
+    }
+
+    protected override void ManageData()
+    {
+        package = Page.PackageItem;
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, package.Title, true);
+        detailList.SetAdapter(new OoDetailPackageAdapter(package.PackageDetails.InfoListing, package.Footnote));
+    }
+
+    public void CloseModal() => Page.StopNavigationChain();
+}
+
+/// <summary>
+/// The order's summary: its title, and the button that sends the order.
+/// </summary>
+internal sealed class boc : RouterView<OrderSummaryPage>, IOrderSummaryView
+{
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = PlainColumn.Build(Context);
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, Page.Name, true);
+        SetActionButton(Page.PrimaryActionLabel, true, true);
+    }
+
+    protected override void ActionButtonWasPressed() => Page.IsNavigationIdle();
+}
+
+/// <summary>
+/// The document scan screen's title, subtitle and hint.
+/// </summary>
+internal sealed class bkz : RouterView<DocumentScanPage>, IStmtDetailS
+{
+    private TextView subtitleLabel;
+
+    private TextView hintLabel;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        subtitleLabel = new TextView(Context);
+        hintLabel = new TextView(Context);
+        ScreenView = PlainColumn.Build(Context, subtitleLabel, hintLabel);
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, Page.TitleText, true);
+        subtitleLabel.Text = Page.SubtitleText;
+        hintLabel.Text = Page.HintText;
+    }
+}
+
+/// <summary>
+/// The cards that can go with the product, under their group headers, a card marked when it is
+/// added; a card opens its configuration, and continue hands the added cards on.
+/// </summary>
+internal sealed class boa : RouterView<ProductCardPage>, ICardConfigurationView
+{
+    private TextView subtitleLabel;
+
+    private LinearLayout cardList;
+
+    private List<ListItem> entries;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        subtitleLabel = new TextView(Context);
+        cardList = new LinearLayout(Context) { Orientation = Orientation.Vertical };
+        ScreenView = PlainColumn.Build(Context, subtitleLabel, cardList);
+    }
+
+    protected override void ManageData()
+    {
+        // The cards arrive with the presenter's call; until then the list is empty.
+        entries = Page.StateCode ?? new List<ListItem>();
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, Page.IsBusy, true);
+        subtitleLabel.Text = Page.Subtitle;
+        cardList.RemoveAllViews();
+        foreach (ListItem entry in entries)
+        {
+            switch (entry)
+            {
+                case HeaderItem header:
+                    cardList.AddView(new TextView(Context) { Text = header.Header });
+                    break;
+                case LabelItem label:
+                    cardList.AddView(new TextView(Context) { Text = label.Text });
+                    break;
+                case ProductCardDataItem card:
+                    var row = new TextView(Context) { Selected = card.IsAvailable };
+                    row.Click += (sender, e) => card.OnAction();
+                    cardList.AddView(row);
+                    break;
+            }
+        }
+        ToggleContinue();
+    }
+
+    protected override void ActionButtonWasPressed() => Page.PickCard();
+
+    /// <summary>
+    /// The card configuration (CardConfigurationScreen) has neither a view nor a route to open it
+    /// by, so the list is only redrawn.
+    /// </summary>
+    public void OpenCardConfiguration() => SetDataLoaded();
+
+    public void RefreshUI() => SetDataLoaded();
+
+    /// <summary>
+    /// Continue is open once a card is added, or at once when the product may go without one.
+    /// </summary>
+    public void ToggleContinue() => SetActionEnabled(Page.allowEmpty || Page.HasHighlightedEntry());
+}
+
+/// <summary>
+/// The news of the news centre, one row each; a row opens its news. Where the user has not
+/// allowed publicity, the main button leads to the consent for it.
+/// </summary>
+internal sealed class ToolbarSettings : RouterView<GdprRedirectController>, ICommercialCommunicationView
+{
+    private LinearLayout newsList;
+
+    private List<News> news;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        newsList = new LinearLayout(Context) { Orientation = Orientation.Vertical };
+        ScreenView = PlainColumn.Build(Context, newsList);
+    }
+
+    protected override void ManageData()
+    {
+        news = Page.NewsItems;
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, Page.GetHeaderText(), true);
+        newsList.RemoveAllViews();
+        foreach (News item in news)
+        {
+            var row = new TextView(Context) { Text = item.NewsMediaCaption };
+            row.Click += (sender, e) => Page.NavigateTo(item);
+            newsList.AddView(row);
+        }
+    }
+
+    /// <summary>
+    /// Once the presenter has loaded the news, the commercial-communication area follows the
+    /// user's consent to publicity.
+    /// </summary>
+    public override void SetDataLoaded()
+    {
+        base.SetDataLoaded();
+        ManageCommercialCommunicationArea();
+    }
+
+    public void ManageCommercialCommunicationArea() => SetActionButton(null, true, !Page.UserActions);
+
+    protected override void ActionButtonWasPressed() => Page.RedirectToGDPR();
+}
+
+/// <summary>
+/// A message: its page title, title and details, and its button.
+/// </summary>
+internal sealed class bqn : RouterView<MessageScreen>, ScreenModel2
+{
+    private TextView titleLabel;
+
+    private TextView detailsLabel;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        titleLabel = new TextView(Context);
+        detailsLabel = new TextView(Context);
+        ScreenView = PlainColumn.Build(Context, titleLabel, detailsLabel);
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, Page.Message.PageTitle, true);
+        titleLabel.Text = Page.Message.Title;
+        detailsLabel.Text = Page.Message.Details;
+        SetActionButton(Page.Message.ButtonTitle, true, true);
+    }
+
+    /// <summary>
+    /// The button runs the message's own action; a message without one goes back home.
+    /// </summary>
+    protected override void ActionButtonWasPressed() => (Page.Message.ButtonAction ?? new Action(Page.CanNavigateTo))();
+}
+
+/// <summary>
+/// The QR scanner: the camera preview, and the close button that ends the scan.
+/// </summary>
+internal sealed class BarcodeScanScreen : RouterView<QrScanScreen>, IQrScanView
+{
+    private ScanbotCameraView scanbotCameraView;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.barcode_scanner, container, false);
+        scanbotCameraView = ScreenView.FindViewById<ScanbotCameraView>(Resource.Id.scanbot_camera_view);
+        ScreenView.FindViewById(Resource.Id.close_button).Click += (sender, e) => Page.StopNavigationChain();
+        // This scan has no form to enter the code by hand.
+        ScreenView.FindViewById(Resource.Id.enter_manually_button).Visibility = ViewStates.Gone;
+    }
+
+    public override void OnResume()
+    {
+        base.OnResume();
+        scanbotCameraView.OnResume();
+    }
+
+    public override void OnPause()
+    {
+        base.OnPause();
+        scanbotCameraView.OnPause();
+    }
+}
+
+/// <summary>
+/// The loan offer's summary, the date of the first instalment, and continue, which saves the date
+/// with the loan record.
+/// </summary>
+internal sealed class LoanContext : RouterView<ConventionRequestScreen>, LoanDemandView
+{
+    private TextView summaryLabel;
+
+    private DatePicker firstDatePicker;
+
+    private LoanRecord record;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        summaryLabel = new TextView(Context);
+        firstDatePicker = new DatePicker(Context);
+        ScreenView = PlainColumn.Build(Context, summaryLabel, firstDatePicker);
+    }
+
+    protected override void ManageData()
+    {
+        record = Page.LoanRecord;
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, Page.SummaryHeading, true);
+        summaryLabel.Text = Page.SummaryText;
+        // The record arrives with the presenter's call; continue waits for it.
+        if (record != null)
+            firstDatePicker.UpdateDate(record.periodicity.Year, record.periodicity.Month - 1, record.periodicity.Day);
+        SetActionButton(Page.ContinueButtonText, record != null, true);
+    }
+
+    protected override void ActionButtonWasPressed()
+    {
+        Page.SetApplyFirstDate(firstDatePicker.DateTime);
+        Page.IsNavigationIdle();
+    }
+}
