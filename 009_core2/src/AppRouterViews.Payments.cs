@@ -25,13 +25,10 @@ internal sealed class bsx : RouterView<PayconiqTokenPage>, ITokenLockView
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
-        LinearLayout root = new LinearLayout(Activity) { Orientation = Orientation.Vertical };
-        root.AddView(new TextView(Activity) { Id = Resource.Id.screen_title });
-        root.AddView(instructionLabel = new TextView(Activity) { Id = Resource.Id.pyq_token_instruction });
-        root.AddView(tokenInput = new EditText(Activity) { Id = Resource.Id.pyq_token_input });
-        root.AddView(informationLabel = new TextView(Activity) { Id = Resource.Id.pyq_token_information });
-        root.AddView(new Button(Activity) { Id = Resource.Id.action_button });
-        ScreenView = root;
+        ScreenView = PlainColumn.Build(Activity,
+            instructionLabel = new TextView(Activity) { Id = Resource.Id.pyq_token_instruction },
+            tokenInput = new EditText(Activity) { Id = Resource.Id.pyq_token_input },
+            informationLabel = new TextView(Activity) { Id = Resource.Id.pyq_token_information });
         // Stage holds the token's number of characters, which the route passes in.
         tokenInput.SetFilters(new Android.Text.IInputFilter[] { new Android.Text.InputFilterLengthFilter(Page.Stage) });
         tokenInput.AfterTextChanged += (sender, e) => SetActionEnabled(tokenInput.Text.Length == Page.Stage);
@@ -122,15 +119,12 @@ internal sealed class AccountEntryScreen : RouterView<PayconiqP2PInitiation>, IR
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
-        LinearLayout root = new LinearLayout(Activity) { Orientation = Orientation.Vertical };
-        root.AddView(new TextView(Activity) { Id = Resource.Id.screen_title });
-        root.AddView(payeeLabel = new TextView(Activity) { Id = Resource.Id.pyq_p2p_payee });
-        root.AddView(amountLabel = new TextView(Activity) { Id = Resource.Id.pyq_p2p_amount });
-        root.AddView(accountLabel = new TextView(Activity) { Id = Resource.Id.pyq_p2p_account });
-        root.AddView(nameInput = new EditText(Activity) { Id = Resource.Id.pyq_p2p_recipient_name });
-        root.AddView(messageInput = new EditText(Activity) { Id = Resource.Id.pyq_p2p_recipient_message });
-        root.AddView(new Button(Activity) { Id = Resource.Id.action_button });
-        ScreenView = root;
+        ScreenView = PlainColumn.Build(Activity,
+            payeeLabel = new TextView(Activity) { Id = Resource.Id.pyq_p2p_payee },
+            amountLabel = new TextView(Activity) { Id = Resource.Id.pyq_p2p_amount },
+            accountLabel = new TextView(Activity) { Id = Resource.Id.pyq_p2p_account },
+            nameInput = new EditText(Activity) { Id = Resource.Id.pyq_p2p_recipient_name },
+            messageInput = new EditText(Activity) { Id = Resource.Id.pyq_p2p_recipient_message });
         nameInput.AfterTextChanged += (sender, e) => Page.RecipientName = nameInput.Text;
         messageInput.AfterTextChanged += (sender, e) => Page.RecipientMessage = messageInput.Text;
     }
@@ -246,12 +240,10 @@ internal sealed class brs : RouterView<TransferDomiciliationPage>, qo
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
-        LinearLayout root = new LinearLayout(Activity) { Orientation = Orientation.Vertical };
-        root.AddView(sourceLabel = new TextView(Activity) { Id = Resource.Id.domiciliation_source_account });
-        root.AddView(targetLabel = new TextView(Activity) { Id = Resource.Id.domiciliation_target_account });
-        root.AddView(creditorList = new ListView(Activity) { Id = Resource.Id.domiciliation_creditors });
-        root.AddView(new Button(Activity) { Id = Resource.Id.action_button });
-        ScreenView = root;
+        ScreenView = PlainColumn.Build(Activity,
+            sourceLabel = new TextView(Activity) { Id = Resource.Id.domiciliation_source_account },
+            targetLabel = new TextView(Activity) { Id = Resource.Id.domiciliation_target_account },
+            creditorList = new ListView(Activity) { Id = Resource.Id.domiciliation_creditors });
     }
 
     protected override void ManageData()
@@ -286,10 +278,8 @@ internal sealed class bwx : RouterView<ProfessionalInfoStep>, IListRefreshView
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
-        LinearLayout root = new LinearLayout(Activity) { Orientation = Orientation.Vertical };
-        root.AddView(new ListView(Activity) { Id = Resource.Id.professional_info_list, Adapter = adapter = new ItemListAdapter2(new List<PairItem>()) });
-        root.AddView(new Button(Activity) { Id = Resource.Id.action_button });
-        ScreenView = root;
+        ScreenView = PlainColumn.Build(Activity,
+            new ListView(Activity) { Id = Resource.Id.professional_info_list, Adapter = adapter = new ItemListAdapter2(new List<PairItem>()) });
     }
 
     protected override void ManageData()
@@ -330,14 +320,11 @@ internal sealed class SimulationView : RouterView<SavingGoalEditorScreen>, ISimu
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
-        LinearLayout root = new LinearLayout(Activity) { Orientation = Orientation.Vertical };
-        root.AddView(new TextView(Activity) { Id = Resource.Id.screen_title });
-        root.AddView(instructionLabel = new TextView(Activity) { Id = Resource.Id.goal_editor_instruction });
-        root.AddView(amountLabel = new TextView(Activity) { Id = Resource.Id.edit_goal_amount });
-        root.AddView(endDateLabel = new TextView(Activity) { Id = Resource.Id.edit_goal_end_date });
-        root.AddView(simulationList = new ListView(Activity) { Id = Resource.Id.goal_editor_simulations });
-        root.AddView(new Button(Activity) { Id = Resource.Id.action_button });
-        ScreenView = root;
+        ScreenView = PlainColumn.Build(Activity,
+            instructionLabel = new TextView(Activity) { Id = Resource.Id.goal_editor_instruction },
+            amountLabel = new TextView(Activity) { Id = Resource.Id.edit_goal_amount },
+            endDateLabel = new TextView(Activity) { Id = Resource.Id.edit_goal_end_date },
+            simulationList = new ListView(Activity) { Id = Resource.Id.goal_editor_simulations });
         endDateLabel.Click += (sender, e) => new DateRangePicker(Page.EndDate, OnEndDatePicked, new DateSelectionPage(false)).InvokeNavigation(false);
         simulationList.ItemClick += (sender, e) => Page.SelectProjectSimulation(e.Position);
     }

@@ -28,12 +28,9 @@ internal abstract class PickerView<P> : RouterView<P> where P : BasePresenter
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
-        LinearLayout page = new LinearLayout(inflater.Context) { Orientation = Orientation.Vertical };
-        page.AddView(new TextView(inflater.Context) { Id = Resource.Id.screen_title });
-        page.AddView(InstructionLabel = new TextView(inflater.Context) { Id = Resource.Id.section_title });
-        PrepareContent(page);
-        page.AddView(new Button(inflater.Context) { Id = Resource.Id.action_button });
-        ScreenView = page;
+        LinearLayout content = new LinearLayout(inflater.Context) { Orientation = Orientation.Vertical };
+        PrepareContent(content);
+        ScreenView = PlainColumn.Build(inflater.Context, InstructionLabel = new TextView(inflater.Context) { Id = Resource.Id.section_title }, content);
     }
 
     /// <summary>

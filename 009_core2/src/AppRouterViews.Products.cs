@@ -13,24 +13,6 @@ using Net.Doo.Snap.Camera;
 interface IStmtDetailS : IViewPresenter { }                  // DocumentScanPage
 
 /// <summary>
-/// The column these views draw in: the screen's title, the given views, then its main button, so
-/// the base screen sets the title and the button and sends the button's taps to
-/// ActionButtonWasPressed.
-/// </summary>
-internal static class PlainColumn
-{
-    internal static LinearLayout Build(Android.Content.Context context, params View[] views)
-    {
-        var column = new LinearLayout(context) { Orientation = Orientation.Vertical };
-        column.AddView(new TextView(context) { Id = Resource.Id.screen_title });
-        foreach (View view in views)
-            column.AddView(view);
-        column.AddView(new Button(context) { Id = Resource.Id.action_button });
-        return column;
-    }
-}
-
-/// <summary>
 /// The packages on offer, one card each; picking a card picks its package.
 /// </summary>
 internal sealed class bob : RouterView<PackageSelectionPage>, IModalPresenter

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Android.Views;
+using Android.Widget;
 
 // The views that the router gives the presenters it builds, where no other file holds them. Each
 // draws its presenter's data through the base screen; the presenter named beside it is its page.
@@ -19,6 +21,24 @@ internal abstract class RouterView<P> : SequentialPage<P> where P : BasePresente
     public void ReloadData(AccountOrigin origin)
     {
         SetDataLoaded();
+    }
+}
+
+/// <summary>
+/// The column these views draw in: the screen's title, the given views, then its main button, so
+/// the base screen sets the title and the button and sends the button's taps to
+/// ActionButtonWasPressed.
+/// </summary>
+internal static class PlainColumn
+{
+    internal static LinearLayout Build(Android.Content.Context context, params View[] views)
+    {
+        var column = new LinearLayout(context) { Orientation = Orientation.Vertical };
+        column.AddView(new TextView(context) { Id = Resource.Id.screen_title });
+        foreach (View view in views)
+            column.AddView(view);
+        column.AddView(new Button(context) { Id = Resource.Id.action_button });
+        return column;
     }
 }
 

@@ -73,12 +73,13 @@ namespace App.Tests.Host
         /// Puts the presenter's screen on top, as the router does once an invocation has passed its
         /// gates and run the presenter's Init. The invocation itself can't run here: each Init logs
         /// the navigation under the device id, which the blocked start never stored. Build the
-        /// presenter as the router's route does.
+        /// presenter as the router's route does. Returns the screen's view.
         /// </summary>
-        internal static void Show(BasePresenter presenter)
+        internal static Android.Views.View Show(BasePresenter presenter)
         {
             Router.PushProcess(presenter, ViewTransition.SlideIn);
             Settle();
+            return ((Android.Support.V4.App.Fragment)presenter.GetVC()).View;
         }
 
         /// <summary>

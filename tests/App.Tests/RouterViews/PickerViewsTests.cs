@@ -19,8 +19,7 @@ namespace App.Tests.RouterViews
         static View Shown(BasePresenter presenter)
         {
             RunningApp.Start();
-            RunningApp.Show(presenter);
-            return ((Android.Support.V4.App.Fragment)presenter.GetVC()).View;
+            return RunningApp.Show(presenter);
         }
 
         static string TextOf(View view, int id) => view.FindViewById<TextView>(id).Text;

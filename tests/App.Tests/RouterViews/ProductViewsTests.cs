@@ -18,12 +18,6 @@ namespace App.Tests.RouterViews
     [Collection("Host")]
     public class ProductViewsTests
     {
-        static View Show(BasePresenter presenter)
-        {
-            RunningApp.Show(presenter);
-            return ((ScreenBase)presenter.GetVC()).View;
-        }
-
         static IEnumerable<View> Tree(View view)
         {
             yield return view;
@@ -55,7 +49,7 @@ namespace App.Tests.RouterViews
                 },
             });
 
-            View screen = Show(page);
+            View screen = RunningApp.Show(page);
 
             Assert.Equal(page.ProductLabel, Title(screen));
             Assert.Equal("Two cards", ((View)Text(screen, "Plus").Parent).FindViewById<TextView>(Resource.Id.subtitle_label).Text);
@@ -71,7 +65,7 @@ namespace App.Tests.RouterViews
             RunningApp.Start();
             var package = new OoPackageItem { Title = "Young", PackageDetails = new OoPackageDetails { InfoListing = new[] { "Free card", "No fees" } }, Footnote = "Under 26" };
 
-            View screen = Show(new PackageDetailPage(new bqs(), package));
+            View screen = RunningApp.Show(new PackageDetailPage(new bqs(), package));
 
             Assert.Equal("Young", Title(screen));
             Assert.NotNull(Text(screen, "Free card"));
@@ -86,7 +80,7 @@ namespace App.Tests.RouterViews
             BankServices services = BankServices.Answer(new wsVPOHandleOrderOut());
             var page = new OrderSummaryPage(3, new ProductOrderData { productType = VPOProductTypeEnum.CREDITCARD }, new boc());
 
-            View screen = Show(page);
+            View screen = RunningApp.Show(page);
 
             Assert.Equal(page.Name, Title(screen));
             Assert.Equal(page.PrimaryActionLabel, Action(screen).Text);
@@ -101,7 +95,7 @@ namespace App.Tests.RouterViews
             RunningApp.Start();
             var page = new DocumentScanPage(new bkz(), null);
 
-            View screen = Show(page);
+            View screen = RunningApp.Show(page);
 
             Assert.Equal(page.TitleText, Title(screen));
             Assert.NotNull(Text(screen, page.SubtitleText));
@@ -118,7 +112,7 @@ namespace App.Tests.RouterViews
             var credit = new VPOProductCard { cardType = VPOProductCardType.CREDIT_CARD, isAdded = false };
             page.CatchEvent(new VPOCardConfigured(new wsVPOSaveCardConfigurationOut { cardListing = new[] { debit, credit } }));
 
-            View screen = Show(page);
+            View screen = RunningApp.Show(page);
 
             Assert.Equal(page.IsBusy, Title(screen));
             Assert.NotNull(Text(screen, page.Subtitle));
@@ -141,7 +135,7 @@ namespace App.Tests.RouterViews
                 var first = new News { NewsMediaCaption = "Rates", NewsId = new ID(0, 1) };
                 var second = new News { NewsMediaCaption = "Cards", NewsId = new ID(0, 2) };
                 var page = new GdprRedirectController(new ToolbarSettings());
-                View screen = Show(page);
+                View screen = RunningApp.Show(page);
                 Assert.Equal(ViewStates.Gone, Action(screen).Visibility);
 
                 typeof(NewsCenterPageBase).GetMethod("OnNewsLoaded", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -167,7 +161,7 @@ namespace App.Tests.RouterViews
             bool pressed = false;
             var message = new OoMessageItem { PageTitle = "Done", Title = "Signed", Details = "We will call you", ButtonTitle = "Next", ButtonAction = () => pressed = true };
 
-            View screen = Show(new MessageScreen(false, new bqn(), message));
+            View screen = RunningApp.Show(new MessageScreen(false, new bqn(), message));
 
             Assert.Equal("Done", Title(screen));
             Assert.NotNull(Text(screen, "Signed"));
@@ -183,7 +177,7 @@ namespace App.Tests.RouterViews
             RunningApp.Start();
             var page = new QrScanScreen(new BarcodeScanScreen());
 
-            View screen = Show(page);
+            View screen = RunningApp.Show(page);
 
             Assert.NotNull(screen.FindViewById(Resource.Id.scanbot_camera_view));
             screen.FindViewById(Resource.Id.close_button).PerformClick();
@@ -199,7 +193,7 @@ namespace App.Tests.RouterViews
             typeof(LoanDemandPage).GetMethod("OnLoanRecordLoaded", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(page, new object[] { null, new wsPLGetLoanRecordOut { loanRecord = new LoanRecord { periodicity = new DateTime(2027, 3, 5) } } });
 
-            View screen = Show(page);
+            View screen = RunningApp.Show(page);
 
             Assert.Equal(page.SummaryHeading, Title(screen));
             Assert.NotNull(Text(screen, page.SummaryText));

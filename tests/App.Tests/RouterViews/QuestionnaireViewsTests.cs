@@ -13,8 +13,6 @@ namespace App.Tests.RouterViews
     [Collection("Host")]
     public class QuestionnaireViewsTests
     {
-        static View ScreenOf(IViewPresenter view) => ((Android.Support.V4.App.Fragment)view).View;
-
         static string TextOf(View screen, int id) => screen.FindViewById<TextView>(id).Text;
 
         static CreditCardInformation Card() => new CreditCardInformation
@@ -42,9 +40,7 @@ namespace App.Tests.RouterViews
                 new core2.publicapi.OOPackage { Code = "Y", Key = "Young", Comment = "Under 30", Label = "Young pack", InfoListing = new List<string> { "Card" } },
                 new core2.publicapi.OOPackage { Code = "A", Key = "Active", Comment = "Working", Label = "Active pack", InfoListing = new List<string> { "Cards" } }
             });
-            RunningApp.Show(page);
-
-            var rows = (ViewGroup)ScreenOf(page.View);
+            var rows = (ViewGroup)RunningApp.Show(page);
             Assert.Equal("Young", TextOf(rows.GetChildAt(1), Resource.Id.title_label));
             Assert.Equal("Working", TextOf(rows.GetChildAt(2), Resource.Id.subtitle_label));
             rows.GetChildAt(2).PerformClick();
@@ -64,9 +60,7 @@ namespace App.Tests.RouterViews
                 new OoQuestionViewModel { Id = "q1", Label = "Your name", Proposals = new List<OoQuestionItem> { new OoInputItem { Id = "name", PlaceHolder = "Name" } } },
                 new OoQuestionViewModel { Id = "q2", Label = "Your town", Proposals = new List<OoQuestionItem> { new OoInputItem { Id = "town", PlaceHolder = "Town" } } }
             });
-            RunningApp.Show(page);
-
-            View screen = ScreenOf(page.View);
+            View screen = RunningApp.Show(page);
             Assert.Equal("Your name", TextOf(screen, Resource.Id.subtitle_label));
             Assert.False(screen.FindViewById(Resource.Id.action_button).Enabled);
             screen.FindViewById<EditText>(Resource.Id.value_input).Text = "Ann";
@@ -88,9 +82,7 @@ namespace App.Tests.RouterViews
                 questionnaireSITFIN = new MifidQuestionnaire { questionList = new[] { Question("Q1", "How long?", "1 year", "5 years"), Question("Q2", "How much?", "Little", "Much") } }
             };
             var step = new SitfinQuestionnaireStep(questionnaire, "FR", RoboQuestionnaireState.edit_all_quest, args => true, new QuestionScreenModel(true));
-            RunningApp.Show(step);
-
-            View screen = ScreenOf(step.View);
+            View screen = RunningApp.Show(step);
             Assert.Equal(step.Title, TextOf(screen, Resource.Id.screen_title));
             Assert.Equal("How long?", TextOf(screen, Resource.Id.questionnaire_question));
             Assert.False(screen.FindViewById(Resource.Id.action_button).Enabled);
@@ -109,9 +101,7 @@ namespace App.Tests.RouterViews
         {
             RunningApp.Start();
             var page = (CreditLimitPage)RunningApp.Router.CreateCardLimitProcess(Card(), true);
-            RunningApp.Show(page);
-
-            View screen = ScreenOf(page.View);
+            View screen = RunningApp.Show(page);
             var limits = screen.FindViewById<ListView>(Resource.Id.list_view);
             Assert.Equal(new Amount(2500, "EUR").GetPrettyUnsigned(), ((TextView)limits.GetChildAt(1)).Text);
             Assert.False(screen.FindViewById(Resource.Id.action_button).Enabled);
@@ -130,9 +120,7 @@ namespace App.Tests.RouterViews
         {
             RunningApp.Start();
             var page = new EndDatePage(Card(), new Amount(2500, "EUR"), new azo(), true);
-            RunningApp.Show(page);
-
-            View screen = ScreenOf(page.View);
+            View screen = RunningApp.Show(page);
             var picker = screen.FindViewById<DatePicker>(Resource.Id.date_picker);
             Assert.Equal(page.EndDate.Date, picker.DateTime);
             System.DateTime tooLate = page.MaxDate.AddDays(1);
@@ -152,9 +140,7 @@ namespace App.Tests.RouterViews
             // The limit picker the action opens asks for a sign-in.
             RunningApp.SignIn();
             var page = (CreditCardLimitPage)RunningApp.Router.CreateCardLimitProcess(Card(), false);
-            RunningApp.Show(page);
-
-            View screen = ScreenOf(page.View);
+            View screen = RunningApp.Show(page);
             Assert.Equal(new Amount(1000, "EUR").GetPrettyUnsigned(), TextOf(screen, Resource.Id.amount_label));
             Assert.True(screen.FindViewById<CheckBox>(Resource.Id.checkbox).Checked);
             screen.FindViewById(Resource.Id.checkbox).PerformClick();
