@@ -19,6 +19,19 @@ internal class AccountListHostScreen : TypedHostController<ProductStorePage2>
 
     }
 
+    /// <summary>
+    /// The list shows the store's products; a tapped row opens its product.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.account_list_host_screen, container, false);
+        mList = ScreenView.FindViewById<ListView>(Resource.Id.account_list);
+        mList.ItemClick += OnRowClick;
+        // Before the store's products are loaded the list is empty.
+        mAdapter = new AccountListAdapter(Activity, Container.Page.productList ?? new List<RecordBase>());
+        BindAdapter();
+    }
+
     protected void BindAdapter()
     {
         // The list may not be created yet. In that case binding is skipped.

@@ -15,6 +15,13 @@ internal class AccountRecyclerScreen : TypedHostController<ProductStorePage2>
     {
     }
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.account_recycler_screen, container, false);
+        mList = ScreenView.FindViewById<RecyclerView>(Resource.Id.account_recycler);
+        mList.SetLayoutManager(new LinearLayoutManager(Activity));
+    }
+
     protected void BindAdapter()
     {
         if (this.mList != null)

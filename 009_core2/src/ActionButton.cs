@@ -98,6 +98,21 @@ sealed partial class ActionButton
 	public ActionButton(System.Action callback, int icon, string text) : this(callback, text, NoValue)
 	{
 	}
+	/// <summary>
+	/// Builds the button's view: its action view and, under it, its text; a press on either runs
+	/// the callback.
+	/// </summary>
+	public Android.Views.View CreateView(Android.Content.Context pContext)
+	{
+		this.context = pContext;
+		Android.Views.View view = Android.Views.LayoutInflater.From(this.context).Inflate(Resource.Layout.action_button_item, null, false);
+		this.ulo = view.FindViewById<lu.telvevel.snetmobile.ActionView>(Resource.Id.actionLoader);
+		this.textView = view.FindViewById<Android.Widget.TextView>(Resource.Id.actionTitle);
+		this.textView.Text = this.Text;
+		this.ulo.Click += HandleClick;
+		this.textView.Click += HandleSecondaryClick;
+		return view;
+	}
 	public void StartLoading()
 	{
 		this.ulo?.ShowLoading();

@@ -26,9 +26,28 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
 
     protected abstract void ManageProductView();
 
+    /// <summary>
+    /// The typed alias goes to the page as it is typed; the keyboard's Done key submits it.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Layout, container, false);
+        SubtitleText = ScreenView.FindViewById<Android.Widget.TextView>(Resource.Id.alias_subtitle);
+        AliasInput = ScreenView.FindViewById<Android.Widget.EditText>(Resource.Id.alias_input);
+        AliasInput.AfterTextChanged += (sender, e) => base.Page.Alias = AliasInput.Text;
+        AliasInput.EditorAction += OnEditorAction;
+        PrepareProductView();
+    }
+
     protected override void ManageData()
     {
         return;
+    }
+
+    protected override void ManageView()
+    {
+        ManageAliasView();
+        ManageProductView();
     }
 
     /// <summary>

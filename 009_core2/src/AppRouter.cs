@@ -287,7 +287,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void CatchEvent(core2.Event pE)
     {
-        // The base handler always runs first. The top screen gets the event only when no active
+        // The base handler always runs first. The screens get the event only when no active
         // process claims it.
         base.CatchEvent(pE);
 
@@ -296,7 +296,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             return;
         }
 
-        this.ForwardToTopScreen(pE);
+        this.ForwardToScreens(pE);
     }
 
     private bool ForwardToActiveProcess(core2.Event pE)
@@ -310,9 +310,16 @@ internal sealed partial class AppRouter : NavigationControllerBase
         return true;
     }
 
-    private void ForwardToTopScreen(core2.Event pE)
+    /// <summary>
+    /// Every screen on the stack gets the event, the top one first, so a screen under others hears
+    /// what the one in front reports, and acts on it once it has the focus again.
+    /// </summary>
+    private void ForwardToScreens(core2.Event pE)
     {
-        Peek()?.GetController()?.CatchEvent(pE);
+        foreach (IViewPresenter screen in GetAllPrimaryVCs())
+        {
+            screen.GetController()?.CatchEvent(pE);
+        }
     }
 
     public void SetSpinnerVisible(bool visible)
@@ -1518,6 +1525,8 @@ internal sealed partial class AppRouter : NavigationControllerBase
             case core2.bulletConfiguration.TAG_SIMULATORS:
                 OpenSimulators();
                 return true;
+            case core2.bulletConfiguration.TAG_PRACTICAL_TOOLS:
+                return new PracticalToolsPage(new PracticalToolsView()).InvokeNavigation(false);
         }
 
         return false;

@@ -213,7 +213,8 @@ internal sealed class bbw : PickerView<NamePickerScreen>, mw
 }
 
 /// <summary>
-/// The library's images, by their category; a tap picks one and the action button continues.
+/// The library's images, by their category, and the gallery; a tap picks an image, or opens the
+/// gallery for one of the user's own, and the action button continues.
 /// </summary>
 internal sealed class bbx : PickerView<ImagePickerScreen>, mx
 {
@@ -225,6 +226,26 @@ internal sealed class bbx : PickerView<ImagePickerScreen>, mx
     protected override void PrepareContent(LinearLayout page)
     {
         page.AddView(imageRows = new LinearLayout(page.Context) { Id = Resource.Id.list_view, Orientation = Orientation.Vertical });
+        Button gallery = new Button(page.Context) { Id = Resource.Id.image_picker_gallery };
+        gallery.Click += (sender, e) => StartActivityForResult(Android.Content.Intent.CreateChooser(new Android.Content.Intent().SetType(DocumentPicker.ImageMimeType).SetAction(StringTable.GetString(115451)), ""), ImagePickerScreen.ImageRequestCode);
+        page.AddView(gallery);
+    }
+
+    /// <summary>
+    /// The picked file's bytes are the goal's picture, in place of a library image.
+    /// </summary>
+    public override void OnActivityResult(int requestCode, int resultCode, Android.Content.Intent data)
+    {
+        base.OnActivityResult(requestCode, resultCode, data);
+        if (requestCode != ImagePickerScreen.ImageRequestCode || resultCode != (int)Android.App.Result.Ok)
+            return;
+        using (System.IO.Stream input = Activity.ContentResolver.OpenInputStream(data.Data))
+        using (System.IO.MemoryStream buffer = new System.IO.MemoryStream())
+        {
+            input.CopyTo(buffer);
+            Page.SetPickedBytes(buffer.ToArray());
+        }
+        MarkRow(imageRows, null);
     }
 
     protected override void ManageData()

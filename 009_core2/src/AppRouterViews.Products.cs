@@ -162,7 +162,11 @@ internal sealed class boa : RouterView<ProductCardPage>, ICardConfigurationView
                     break;
                 case ProductCardDataItem card:
                     var row = new TextView(Context) { Selected = card.IsAvailable };
-                    row.Click += (sender, e) => card.OnAction();
+                    row.Click += (sender, e) =>
+                    {
+                        Page.highlight = card;
+                        card.OnAction();
+                    };
                     cardList.AddView(row);
                     break;
             }
@@ -173,10 +177,9 @@ internal sealed class boa : RouterView<ProductCardPage>, ICardConfigurationView
     protected override void ActionButtonWasPressed() => Page.PickCard();
 
     /// <summary>
-    /// The card configuration (CardConfigurationScreen) has neither a view nor a route to open it
-    /// by, so the list is only redrawn.
+    /// The tapped card's configuration; its save comes back to the page as VPOCardConfigured.
     /// </summary>
-    public void OpenCardConfiguration() => SetDataLoaded();
+    public void OpenCardConfiguration() => new CardConfigurationScreen(Page.Position, Page.sessionId, Page.orderData, Page.highlight, new CardConfigurationView()).InvokeNavigation(false);
 
     public void RefreshUI() => SetDataLoaded();
 
@@ -184,6 +187,68 @@ internal sealed class boa : RouterView<ProductCardPage>, ICardConfigurationView
     /// Continue is open once a card is added, or at once when the product may go without one.
     /// </summary>
     public void ToggleContinue() => SetActionEnabled(Page.allowEmpty || Page.HasHighlightedEntry());
+}
+
+/// <summary>
+/// A card's configuration rows: a row with an action opens it (the holder's name, contact or
+/// address), and the main button saves the configuration once the form is complete.
+/// </summary>
+internal sealed class CardConfigurationView : RouterView<CardConfigurationScreen>, IOwnerNameSelectionView
+{
+    private LinearLayout rowList;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        rowList = new LinearLayout(Context) { Orientation = Orientation.Vertical };
+        ScreenView = PlainColumn.Build(Context, rowList);
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, Page.Title, true);
+        rowList.RemoveAllViews();
+        // The rows arrive with the presenter's call; until then the list is empty.
+        foreach (ListItem item in Page.Rows ?? new List<ListItem>())
+        {
+            switch (item)
+            {
+                case AmountItem field:
+                    AddRow(field.Title, field.Subtitle, field.Rank3);
+                    break;
+                case ActionTextItem field:
+                    AddRow(field.Title, field.Address, field.Rank5);
+                    break;
+                case AmountsItem field:
+                    AddRow(field.Title, field.Subtitle, 0);
+                    break;
+                case LabelItem label:
+                    rowList.AddView(new TextView(Context) { Text = label.Text });
+                    break;
+            }
+        }
+        SetActionButton(Page.Caption, Page.IsFormValid(), true);
+    }
+
+    private void AddRow(string title, string value, int action)
+    {
+        rowList.AddView(new TextView(Context) { Text = title });
+        var valueLabel = new TextView(Context) { Text = value };
+        valueLabel.Click += (sender, e) => Page.HandleRowAction(action);
+        rowList.AddView(valueLabel);
+    }
+
+    protected override void ActionButtonWasPressed() => Page.SaveConfiguration();
+
+    public void RefreshUI() => SetDataLoaded();
+
+    /// <summary>
+    /// The names to choose from, under the description; a tap picks one.
+    /// </summary>
+    public void CreateConfigurationOwnerNamePanel(List<ListItem> possibleNames, string selectionDescription)
+    {
+        new Android.App.AlertDialog.Builder(Activity).SetTitle(selectionDescription)
+            .SetItems(possibleNames.ConvertAll(name => ((HeaderItem)name).Header).ToArray(), (sender, e) => Page.ConfirmSelectedNameChanged(e.Which)).Show();
+    }
 }
 
 /// <summary>
@@ -265,7 +330,8 @@ internal sealed class bqn : RouterView<MessageScreen>, ScreenModel2
 }
 
 /// <summary>
-/// The QR scanner: the camera preview, and the close button that ends the scan.
+/// The QR scanner: the camera preview, whose codes go to the presenter's scan, and the close
+/// button that ends the scan.
 /// </summary>
 internal sealed class BarcodeScanScreen : RouterView<QrScanScreen>, IQrScanView
 {
@@ -275,6 +341,7 @@ internal sealed class BarcodeScanScreen : RouterView<QrScanScreen>, IQrScanView
     {
         ScreenView = inflater.Inflate(Resource.Layout.barcode_scanner, container, false);
         scanbotCameraView = ScreenView.FindViewById<ScanbotCameraView>(Resource.Id.scanbot_camera_view);
+        scanbotCameraView.CodeScanned += (sender, code) => Page.StartQrScan(code);
         ScreenView.FindViewById(Resource.Id.close_button).Click += (sender, e) => Page.StopNavigationChain();
         // This scan has no form to enter the code by hand.
         ScreenView.FindViewById(Resource.Id.enter_manually_button).Visibility = ViewStates.Gone;

@@ -82,3 +82,30 @@ internal sealed class TabBarLayout : Android.Widget.LinearLayout
 
     public bool IsAnimating { get; set; }
 }
+
+/// <summary>
+/// The practical tools, each with its description; a tap opens the tool.
+/// </summary>
+internal sealed class PracticalToolsView : RouterView<PracticalToolsPage>, ToolsScreenModel
+{
+    private LinearLayout toolList;
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        toolList = new LinearLayout(Context) { Orientation = Orientation.Vertical };
+        ScreenView = PlainColumn.Build(Context, toolList);
+    }
+
+    protected override void ManageView()
+    {
+        SetHeader(DisplayMode.Pending, core2.PracticalToolsPresentation.PageTitle, true);
+        toolList.RemoveAllViews();
+        foreach (PracticalToolItem tool in Page.Items)
+        {
+            var row = new TextView(Context) { Text = tool.Title };
+            row.Click += (sender, e) => Page.OpenToolAt(tool.Order);
+            toolList.AddView(row);
+            toolList.AddView(new TextView(Context) { Text = tool.Description });
+        }
+    }
+}

@@ -53,6 +53,21 @@ internal abstract class BasePdfSignaturePage<T> : SequentialPage<T> where T : Si
         pText.Selected = pSigned;
     }
 
+    /// <summary>
+    /// The panel lists the documents, each with its status; a tap on a document opens its signing.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.pdf_signature_page, container, false);
+        PdfPanel = ScreenView.FindViewById(Resource.Id.pdf_panel);
+        ContractStatusText = ScreenView.FindViewById<TextView>(Resource.Id.pdf_contract_status_text);
+        ContractStatusIcon = ScreenView.FindViewById<ImageView>(Resource.Id.pdf_contract_status_icon);
+        CessionStatusText = ScreenView.FindViewById<TextView>(Resource.Id.pdf_cession_status_text);
+        CessionStatusIcon = ScreenView.FindViewById<ImageView>(Resource.Id.pdf_cession_status_icon);
+        ScreenView.FindViewById(Resource.Id.pdf_contract_row).Click += OnPdfContractClick;
+        ScreenView.FindViewById(Resource.Id.pdf_cession_row).Click += OnPdfCessionClick;
+    }
+
     protected override void ManageData()
     {
     }

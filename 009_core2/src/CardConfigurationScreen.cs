@@ -158,6 +158,15 @@ internal sealed partial class CardConfigurationScreen : ScreenBase3<IOwnerNameSe
 	}
 
 	/// <summary>
+	/// Sends the configuration; OnCardConfigurationSaved takes the answer.
+	/// </summary>
+	public void SaveConfiguration()
+	{
+		CreateServiceCall<wsVPOSaveCardConfigurationIn, wsVPOSaveCardConfigurationOut>().SetStartAction(SaveCardConfiguration).SetSuccessHandler(OnCardConfigurationSaved).SetBusinessErrorsHandler(null)
+			.Run();
+	}
+
+	/// <summary>
 	/// A failed save does nothing here. On success the event is dispatched before the pop, so
 	/// listeners get the response while this screen is still on the stack.
 	/// </summary>

@@ -90,7 +90,7 @@ class CduOperationPage : WizardStepScreen<AddressStepNavigator>, IAttachmentView
         OpenContextualView(new CancelDialog(null));
     }
 
-    private void NavigateToItem(int pItem)
+    protected override void NavigateToItem(int pItem)
     {
         Model.NavigateTo(pItem);
     }

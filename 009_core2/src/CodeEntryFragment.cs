@@ -10,6 +10,13 @@ internal class CodeEntryFragment : SequentialPage<TokenActivationScreen>, ICodeS
     /// </summary>
     private EditText CodeInput;
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.code_entry_page, container, false);
+        CodeInput = ScreenView.FindViewById<EditText>(Resource.Id.code_entry_input);
+        CodeInput.AfterTextChanged += CodeInputField_AfterTextChanged;
+    }
+
     protected override void ManageData()
     {
     }

@@ -10,6 +10,14 @@ internal partial class ContractSignaturePage2 : BasePdfSignaturePage<ProductSign
     private View contractRow;
     private View cessionRow;
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        deraStatusText = ScreenView.FindViewById<TextView>(Resource.Id.pdf_dera_status_text);
+        deraStatusIcon = ScreenView.FindViewById<ImageView>(Resource.Id.pdf_dera_status_icon);
+        ScreenView.FindViewById(Resource.Id.pdf_dera_row).Click += OnPdfDeraClick;
+    }
+
     protected override void ManageView()
     {
         base.ManageView();

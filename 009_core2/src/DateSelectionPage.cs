@@ -28,6 +28,16 @@ sealed class DateSelectionPage : SequentialPage<DateRangePicker>, IDatePickerMar
 	{
 	}
 
+	/// <summary>
+	/// The picker opens on the presenter's date and tells this page each date picked.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(LayoutResource, container, false);
+		selectedDateLabel = ScreenView.FindViewById<TextView>(Resource.Id.date_selection_label);
+		ScreenView.FindViewById<DatePicker>(Resource.Id.date_selection_picker).Init(Page.SelectedDate.Year, Page.SelectedDate.Month - 1, Page.SelectedDate.Day, this);
+	}
+
 	protected override void ManageData()
 	{
 	}

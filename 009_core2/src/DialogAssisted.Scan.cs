@@ -30,6 +30,7 @@ internal partial class BarcodeScannerPage : SequentialPage<ScannerPresenterBase>
 		ScreenView = inflater.Inflate(Resource.Layout.barcode_scanner, container, false);
 		this.container = ScreenView.FindViewById<FrameLayout>(Resource.Id.scanner_container);
 		this.scanbotCameraView = ScreenView.FindViewById<ScanbotCameraView>(Resource.Id.scanbot_camera_view);
+		this.scanbotCameraView.CodeScanned += OnCodeScanned;
 		ScreenView.FindViewById(Resource.Id.close_button).Click += OnCloseClicked;
 		ScreenView.FindViewById(Resource.Id.enter_manually_button).Click += OnEnterManuallyClicked;
 	}
@@ -104,6 +105,15 @@ internal partial class BarcodeScannerPage : SequentialPage<ScannerPresenterBase>
 	private void OnUnrecognizedScan(object sender, EventArgs e)
 	{
 		OnErrorReceived(StringTable.GetString(101488));
+	}
+
+	/// <summary>
+	/// The code the camera read goes to the presenter. The SDK's own path, its frame handler and
+	/// ScanResultCallback, needs its Java side for a BarcodeScanningResult's items.
+	/// </summary>
+	private void OnCodeScanned(object sender, string code)
+	{
+		Page.OnQRCodeReceived(code);
 	}
 
 	private void OnEnterManuallyClicked(object sender, EventArgs e)

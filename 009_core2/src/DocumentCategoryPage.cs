@@ -24,6 +24,21 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 	}
 
 	/// <summary>
+	/// The header, whose tap opens the filter panel, over the list of categories; categories set
+	/// before the views existed are shown now.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container) {
+		ScreenView = _rootView = inflater.Inflate(_layoutId, container, false);
+		_headerView = _rootView.FindViewById(Resource.Id.document_category_header);
+		_contentLayout = _rootView.FindViewById<RelativeLayout>(Resource.Id.document_category_content);
+		_titleText = _rootView.FindViewById<TextView>(Resource.Id.document_category_page_title);
+		_recyclerView = _rootView.FindViewById<RecyclerView>(Resource.Id.document_category_list);
+		_recyclerView.SetLayoutManager(new LinearLayoutManager(Activity));
+		_headerView.Click += HandleMenuClicked;
+		SetCategories(_categories);
+	}
+
+	/// <summary>
 	/// Header and content are refreshed only once their views exist; before that, only the
 	/// categories are stored.
 	/// </summary>

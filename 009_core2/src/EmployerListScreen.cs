@@ -48,6 +48,14 @@ internal class EmployerListScreen : SearchableListFragment<ProfessionalListPage>
 	{
 	}
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		base.PrepareView(inflater, container);
+		infoLabel = ScreenView.FindViewById<TextView>(Resource.Id.employer_info_label);
+		infoLayout = ScreenView.FindViewById<LinearLayout>(Resource.Id.employer_info_layout);
+		notFoundLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.employer_not_found);
+	}
+
 	protected override void ManageView()
 	{
 		// In navigation mode the not-found layout is shown and the list visibility is left

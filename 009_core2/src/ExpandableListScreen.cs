@@ -36,6 +36,20 @@ internal abstract class ExpandableListScreen<T0, T1>: TypedHostController<OrpeDo
 
 	internal abstract void OpenDetails(T1 item);
 
+	/// <summary>
+	/// The list with its empty view and the placeholder behind it; a tapped row opens its details.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(LayoutRes, container, false);
+		listView = ScreenView.FindViewById<ExpandableListView>(Resource.Id.expandable_list);
+		emptyView = ScreenView.FindViewById(Resource.Id.expandable_list_empty);
+		placeholderView = ScreenView.FindViewById(Resource.Id.expandable_list_placeholder);
+		listView.ChildClick += OnChildClick;
+		adapter = GetAdapter();
+		BindAdapter();
+	}
+
 
 	/// <summary>
 	/// Returns true when the empty view is shown. The empty state is tied to IsLoaded being true,

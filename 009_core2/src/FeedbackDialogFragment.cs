@@ -317,15 +317,35 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
         this.Gravity = this.placement.Value;
     }
 
+    /// <summary>
+    /// The dialog's frame, built with the dialog so that subclasses can place its panels: the main
+    /// panel holds the content panel, whose scroll container takes the content, the actions panel
+    /// and the state switcher.
+    /// </summary>
+    private FrameLayout frame;
+
     public override Dialog OnCreateDialog(Bundle savedInstanceState)
     {
         this.ContentDialog = base.OnCreateDialog(savedInstanceState);
         this.ContentDialog.SetCancelable(!this.IsSticky);
+        this.frame = new FrameLayout(this.Activity);
+        this.QuickInvestPanel = new RelativeLayout(this.Activity);
+        this.frame.AddView(this.QuickInvestPanel, new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
+        this.ContentPanel = new RelativeLayout(this.Activity);
+        this.QuickInvestPanel.AddView(this.ContentPanel, new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
+        this.ScrollContainer = new ScrollView(this.Activity);
+        this.ContentPanel.AddView(this.ScrollContainer, new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
+        this.ActionsPanel = new RelativeLayout(this.Activity);
+        this.QuickInvestPanel.AddView(this.ActionsPanel, new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent));
+        this.StateSwitcher = new ViewSwitcher(this.Activity, null);
+        this.QuickInvestPanel.AddView(this.StateSwitcher, new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent));
+        this.ContentDialog.SetContentView(this.frame);
         return this.ContentDialog;
     }
 
     /// <summary>
-    /// The dialog shows its title and subtitle above the content the subclass builds.
+    /// The dialog shows its title above the content the subclass builds, in its scroll container;
+    /// the subtitle is the switcher's banner.
     /// </summary>
     public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
     {
@@ -333,14 +353,15 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
         this.TitleText = new TextView(this.Activity) { Text = this.Title };
         this.MessageText = new TextView(this.Activity) { Text = this.Subtitle };
         root.AddView(this.TitleText);
-        root.AddView(this.MessageText);
+        this.StateSwitcher.AddView(this.MessageText);
         this.ContentView = this.InitContentView(root);
         if (this.ContentView != null && this.ContentView.Parent == null)
             root.AddView(this.ContentView);
         this.MenuButton = new Button(this.Activity) { Enabled = this.menuEnabled };
         this.MenuButton.Click += this.OnMenuSelected;
         root.AddView(this.MenuButton);
-        return root;
+        this.ScrollContainer.AddView(root);
+        return this.frame;
     }
 
     private bool menuEnabled = true;

@@ -89,6 +89,16 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 		}
 	}
 
+	/// <summary>
+	/// The subject and body fields; emptying either clears it in the draft.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, View v)
+	{
+		this.subjectView = v.FindViewById<TextView>(Resource.Id.mail_compose_subject);
+		this.subjectView.TextChanged += this.OnSubjectTextChanged;
+		v.FindViewById<TextView>(Resource.Id.mail_compose_body).TextChanged += this.OnBodyTextChanged;
+	}
+
 	public override void OnViewCreated(View view, Bundle savedInstanceState)
 	{
 		base.OnViewCreated(view, savedInstanceState);

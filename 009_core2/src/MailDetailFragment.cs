@@ -49,9 +49,29 @@ sealed partial class MailDetailFragment : ScreenFragment
         this.attachmentHandler = pAttachment;
     }
 
+    /// <summary>
+    /// The subject over the mail's body, its attachment link and its reply, delete and forward
+    /// actions; a mail set while the panel was hidden is drawn now.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        this.subjectLabel = v.FindViewById<TextView>(Resource.Id.mail_detail_subject);
+        this.contentView = v.FindViewById<WebView>(Resource.Id.mail_detail_body);
+        this.actionSwitcher = v.FindViewById<ViewSwitcher>(Resource.Id.mail_detail_actions);
+        v.FindViewById(Resource.Id.mail_detail_attachment).Click += this.OnAttachmentClick;
+        this.AddActionButton(this.replyButton = new ActionButton(this.OnReplyClick, string.Empty));
+        this.AddActionButton(this.deleteButton = new ActionButton(this.ConfirmDelete, string.Empty));
+        this.AddActionButton(this.forwardButton = new ActionButton(this.OnForwardClick, string.Empty));
+        if (this.mail != null)
+        {
+            this.ShowMail();
+        }
+    }
+
     private void ShowMail()
     {
         this.subjectLabel.Text = this.mail.subject;
+        ((WebView)this.contentView).LoadData(this.mail.body, "text/html", "utf-8");
     }
 
     protected override int Layout

@@ -89,6 +89,23 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         }
     }
 
+    /// <summary>
+    /// The mailbox shows the received mails, the sent mails and the document categories on three
+    /// pages, each titled by its folder.
+    /// </summary>
+    protected override void InitView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
+    {
+        inboxView = new InboxListPage(TranslationExtensions.Translate(StringTable.GetString(40091), core2.Dict.Main));
+        outboxView = new MessageListFragment(TranslationExtensions.Translate(StringTable.GetString(40093), core2.Dict.Main));
+        documentsPage = new DocumentCategoryPage(TranslationExtensions.Translate(StringTable.GetString(40166), core2.Dict.Main));
+        foreach (SearchPage page in new SearchPage[] { inboxView, outboxView, documentsPage })
+        {
+            page.ShowSearchResults(this);
+            AddPage(page);
+        }
+        base.InitView(inflater, container, savedInstanceState);
+    }
+
     protected override void ManageView()
     {
         // The picker is recreated on every view build so it binds to this instance's

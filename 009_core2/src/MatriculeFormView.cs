@@ -14,6 +14,12 @@ internal partial class MatriculeFormView : SequentialPage<CediesApplication>, Ce
     private bool shouldSearchTask = true;
 	
 	//METHODS
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.matricule_form_view, container, false);
+		searchInformationSubtitle = ScreenView.FindViewById<EditText>(Resource.Id.matricule_input);
+	}
+
 	protected override void ManageData(){}
 	protected override void ManageView()
 	{

@@ -15,6 +15,15 @@ internal class MessageDetailFragment : SequentialPage<MailDetailPage>, ICorrespo
 
     private int LayoutId => 2131493175;
 
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container) {
+        ScreenView = inflater.Inflate(LayoutId, container, false);
+        subjectLabel = ScreenView.FindViewById<TextView>(Resource.Id.message_detail_subject);
+        dateLabel = ScreenView.FindViewById<TextView>(Resource.Id.message_detail_date);
+        bodyLabel = ScreenView.FindViewById<TextView>(Resource.Id.message_detail_body);
+        attachmentView = ScreenView.FindViewById(Resource.Id.message_detail_attachment);
+        replyLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.message_detail_reply);
+    }
+
     protected override void ManageData() { }
 
     protected override void ManageView() {

@@ -63,6 +63,42 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	}
 
 	/// <summary>
+	/// The list with its empty view and its two actions; groups set before the list existed are
+	/// bound now.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.message_list_page, container, false);
+		MailList = ScreenView.FindViewById<ExpandableListView>(Resource.Id.mail_list);
+		emptyLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.mail_list_empty);
+		contextualBackground = ScreenView.FindViewById(Resource.Id.mail_list_background);
+		primaryActionView = ScreenView.FindViewById(Resource.Id.mail_list_primary_action);
+		secondaryActionView = ScreenView.FindViewById(Resource.Id.mail_list_secondary_action);
+		primaryActionView.Click += OnPrimaryActionClicked;
+		secondaryActionView.Click += OnSecondaryActionClicked;
+		MailList.Touch += OnListTouched;
+		MailList.GroupClick += ListPredicates.groupClickHandler ?? (ListPredicates.groupClickHandler = ListPredicates.Instance.IgnoreGroupClick);
+		MailList.ChildClick += OnMailClicked;
+		InitActions();
+		if (MailAdapter != null)
+		{
+			BindAdapter();
+		}
+	}
+
+	/// <summary>
+	/// A tapped mail opens in the detail panel over the list; the panel shows the mail once it is
+	/// loaded (ShowMailBody). The panel's actions are this list's, in their declared order.
+	/// </summary>
+	private void OnMailClicked(object sender, ExpandableListView.ChildClickEventArgs e)
+	{
+		core2.MailMetaInformation mail = MailAdapter.GetMail(e.GroupPosition, e.ChildPosition);
+		detailFragment = new MailDetailFragment(mail, ArchiveMail, DeleteMail, StarMail, DiscardMailId, CloseContextualView);
+		OpenContextualView(detailFragment);
+		Container.Page.LoadMail(mail.ID);
+	}
+
+	/// <summary>
 	/// The adapter is created once. Groups are assigned only while it has none, and later refreshes
 	/// go through other paths.
 	/// </summary>

@@ -14,6 +14,23 @@ internal class PresentationPage : TypedFragmentHost<PresentationHostPage>
     }
 
     #region OVERRIDE
+    /// <summary>
+    /// The step's titles and text over its animation; an item set before the views existed is
+    /// shown now.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.presentation_page, container, false);
+        stepTitleText = ScreenView.FindViewById<TextView>(Resource.Id.presentation_step_title);
+        titleText = ScreenView.FindViewById<TextView>(Resource.Id.presentation_title);
+        bodyText = ScreenView.FindViewById<TextView>(Resource.Id.presentation_body);
+        animationView = ScreenView.FindViewById<Com.Airbnb.Lottie.LottieAnimationView>(Resource.Id.presentation_animation);
+        if (item != null)
+        {
+            UpdateViews();
+        }
+    }
+
     public override void OnPause()
     {
         base.OnPause();
@@ -72,6 +89,21 @@ internal class PresentationHostPage : TypedTabbedPageContainer<TranslationsPage>
     {
     }
     #endregion
+
+    /// <summary>
+    /// One page a presentation step, each showing its item.
+    /// </summary>
+    protected override void InitView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
+    {
+        for (int i = 0; i < pages.Length; i++)
+        {
+            pages[i] = new PresentationPage();
+            pages[i].ShowSearchResults(this);
+            pages[i].SetItem(Page.presentationItems[i]);
+            AddPage(pages[i]);
+        }
+        base.InitView(inflater, container, savedInstanceState);
+    }
 
     /// <summary>
     /// Shows the no-navigation button only when the target is the last of the four presentation

@@ -14,6 +14,23 @@ internal class OrpeDomPage : TypedSearchPageContainer<OrpeDetailPage>, IOrpeView
 		this.domLists = base.Page.DomListsByAccount;
 	}
 
+	/// <summary>
+	/// The standing orders and the direct debits on two pages, filled from the page's lists.
+	/// </summary>
+	protected override void InitView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
+	{
+		this.orpePage = new OrpeListPage(string.Empty);
+		this.domPage = new DomiciliationListPage(string.Empty);
+		foreach (SearchPage page in new SearchPage[] { this.orpePage, this.domPage })
+		{
+			page.ShowSearchResults(this);
+			AddPage(page);
+		}
+		base.InitView(inflater, container, savedInstanceState);
+		this.orpePage.SetItems(this.orpeLists, base.Page.CurrentOrpe);
+		this.domPage.SetItems(this.domLists);
+	}
+
 	internal override bool OnPageChanged(SearchPage source, SearchPage target)
 	{
 		// The header title follows the target page on every change.

@@ -22,6 +22,33 @@ internal class PayconiqDashboardPage2 : TypedSearchPageContainer<PayconiqDashboa
 		
 	}
 
+	/// <summary>
+	/// The transactions' loading, reload and show-more views, over the pager that the container
+	/// adds.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.pyq_dashboard, container, false);
+		transactionsEmptyView = ScreenView.FindViewById(Resource.Id.pyq_transactions_empty);
+		transactionsReloadableView = ScreenView.FindViewById(Resource.Id.pyq_transactions_reload);
+		transactionsShowMoreView = ScreenView.FindViewById(Resource.Id.pyq_transactions_show_more);
+		transactionsShowMoreView.Click += OnShowMoreEvent;
+	}
+
+	/// <summary>
+	/// The payments and the requests on two pages, indexed as the presenter's pages.
+	/// </summary>
+	protected override void InitView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
+	{
+		fragments = new List<RecyclerPageBase> { new PaymentPage2(), new RequestPage() };
+		foreach (RecyclerPageBase page in fragments)
+		{
+			page.ShowSearchResults(this);
+			AddPage(page);
+		}
+		base.InitView(inflater, container, savedInstanceState);
+	}
+
 	void IPaymentRequestView.Refresh(bool pIsRefreshing)
 	{
 		UpdateVisibilities();

@@ -170,6 +170,19 @@ partial class PayconiqDashboardPage : ScreenBase3<IPaymentRequestView>, IPayconi
     }
 
     /// <summary>
+    /// A scanned payment opens its overview once the scanner has closed and this page has the
+    /// focus again; the dashboard's limit bounds the amount to pick.
+    /// </summary>
+    public override void CatchEvent(Event pE)
+    {
+        base.CatchEvent(pE);
+        if (pE is PaymentOrderDetailsEvent order)
+        {
+            Execute(() => core2.smobile.Navigator.OpenPayconiqScanOverview(order.Source, order.Target, order.Reference, order.Iban, order.Identification, order.Purpose, order.Currency, order.IsUrgent, order.AmountChoice, MaxAmount), null);
+        }
+    }
+
+    /// <summary>
     /// A deferred action runs once on the next focus and is then cleared, so it never repeats.
     /// </summary>
     public override void OnFocus()

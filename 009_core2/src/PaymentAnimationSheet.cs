@@ -1,5 +1,7 @@
 using System;
 using Android.Content;
+using Android.OS;
+using Android.Views;
 using Android.Widget;
 using Com.Airbnb.Lottie;
 
@@ -17,6 +19,18 @@ internal class PaymentAnimationSheet : BottomSheetPage
 
 	public PaymentAnimationSheet(Action pOnCancel) : base(pOnCancel)
 	{
+	}
+
+	/// <summary>
+	/// The sheet's animation tells its listener each frame, so a stopped payment cancels the sheet.
+	/// </summary>
+	public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		contentView = inflater.Inflate(Resource.Layout.payment_animation_sheet, container, false);
+		animationView = contentView.FindViewById<LottieAnimationView>(Resource.Id.payment_animation);
+		statusText = contentView.FindViewById<TextView>(Resource.Id.payment_status);
+		animationView.AddAnimatorUpdateListener(animationListener = new PaymentAnimationListener(animationView, () => OnCancel(Dialog)));
+		return contentView;
 	}
 
 	public void SetAnimationState(core2.PaymentAnimationState pState)

@@ -27,6 +27,38 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 		paymentData = Page.PaymentData;
 	}
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		base.PrepareView(inflater, container);
+		sectionGroup = ScreenView.FindViewById<ViewGroup>(Resource.Id.payment_bill_section);
+		menuDateChoice = ScreenView.FindViewById<TextView>(Resource.Id.payment_date_choice);
+		headerSection.Click += OnDebitAccountWasClicked;
+		beneficiarySection.Click += OnBenefAccountWasClicked;
+		communicationSection.Click += OnCommentaryWasClicked;
+		menuDateChoice.Click += OnExecutionDateSelected;
+	}
+
+	/// <summary>
+	/// Shows the payment's sections; a page opened from an account has them once the debit
+	/// accounts are loaded.
+	/// </summary>
+	protected override void ManageView()
+	{
+		if (paymentData == null)
+			return;
+		PrepareDebitSection(paymentData.account);
+		PrepareCreditSection(paymentData.beneficiary);
+		PrepareAmountSection(new Amount(paymentData.amount, paymentData.account?.balance?.currency ?? Amount.defaultCurrencyApp));
+		CopyPaymentCommunicationToUI();
+		ManageDateChoice();
+		ManageBillSection();
+	}
+
+	public override void CopyPaymentCommunicationToUI()
+	{
+		communicationLabel.Text = string.Join(" ", paymentData.communication.communication1, paymentData.communication.communication2, paymentData.communication.communication3, paymentData.communication.communication4).Trim();
+	}
+
 	internal override bool BackButtonWasPressed()
 	{
 		// When the page is expanded, Back collapses it instead of prompting; returning true always

@@ -235,6 +235,15 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
         this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(127988), core2.Dict.Main), isEnabled, true);
     }
 
+    /// <summary>
+    /// The action item offers the form's action, enabled while the form is complete.
+    /// </summary>
+    public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+    {
+        base.OnCreateOptionsMenu(menu, inflater);
+        this.ToggleOptionsMenu(base.Page.IsComplete());
+    }
+
     public void ExpandAndClose()
     {
         this.Expand();
@@ -390,6 +399,13 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
         ScreenView = inflater.Inflate(LayoutRes, container, false);
+        this.headerSection = ScreenView.FindViewById<ViewGroup>(Resource.Id.payment_header_section);
+        this.beneficiarySection = ScreenView.FindViewById<ViewGroup>(Resource.Id.payment_beneficiary_section);
+        this.communicationSection = ScreenView.FindViewById<ViewGroup>(Resource.Id.payment_communication_section);
+        this.amountLabel = ScreenView.FindViewById<TextView>(Resource.Id.payment_amount);
+        this.beneficiaryLabel = ScreenView.FindViewById<TextView>(Resource.Id.payment_beneficiary);
+        this.communicationLabel = ScreenView.FindViewById<TextView>(Resource.Id.payment_communication);
+        this.SaveBeneficiaryCheckBox = ScreenView.FindViewById<CheckBox>(Resource.Id.payment_save_beneficiary);
     }
 
     protected void SetEditing(bool editing)
@@ -420,7 +436,6 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
 
     protected void Expand()
     {
-        this.IsExpanded = true;
         this.ToggleOptionsMenu(base.Page.IsComplete());
     }
 
@@ -439,6 +454,7 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     protected virtual void Disable()
     {
         this.IsLocked = true;
+        this.IsExpanded = true;
         this.DisableSections();
         foreach (View view in this.subViews)
         {

@@ -19,11 +19,26 @@ using Uri = Android.Net.Uri;
 
 class ProductStorePage2 : TypedSearchPageContainer<ProductStorePage>, IPageView, IViewPresenter, IReloadable
 {
-	private AccountListScreen accountList;
+	private AccountListHostScreen accountList;
 	private AccountRecyclerScreen accountRecycler;
 
 	protected override void ManageData()
 	{
+	}
+
+	/// <summary>
+	/// The store's products and its accounts on two pages.
+	/// </summary>
+	protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		accountList = new AccountListHostScreen();
+		accountRecycler = new AccountRecyclerScreen();
+		foreach (SearchPage page in new SearchPage[] { accountList, accountRecycler })
+		{
+			page.ShowSearchResults(this);
+			AddPage(page);
+		}
+		base.InitView(inflater, container, savedInstanceState);
 	}
 
 	public void ReloadData(AccountOrigin origin)

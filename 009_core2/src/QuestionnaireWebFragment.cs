@@ -18,6 +18,17 @@ internal class QuestionnaireWebFragment : SequentialPage<CgoAcceptancePage>, Acc
         return view;
     }
 
+    /// <summary>
+    /// The page ends loading in the web view, which then offers the consent.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.questionnaire_web_page, container, false);
+        lu.telvevel.snetmobile.OrelyWebView page = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.questionnaire_web_view);
+        page.WebHandler.LoadingEnded += (sender, e) => OnPageLoaded();
+        webView = page;
+    }
+
     private void OnPageLoaded()
     {
         IsLoading = false;

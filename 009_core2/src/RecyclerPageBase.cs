@@ -20,6 +20,17 @@ internal abstract class RecyclerPageBase : TypedHostController<PayconiqDashboard
     public RecyclerPageBase(string title) : base(title) { }
 
     /// <summary>
+    /// The page's list, showing the rows given so far.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Layout, container, false);
+        recyclerView = ScreenView.FindViewById<RecyclerView>(Resource.Id.pyq_pager_list);
+        recyclerView.SetLayoutManager(layoutManager = new LinearLayoutManager(Activity));
+        recyclerView.SetAdapter(adapter ?? (adapter = new TransactionListAdapter(Activity)));
+    }
+
+    /// <summary>
     /// The given view stands in for the list while it has no rows.
     /// </summary>
     protected virtual void PrepareEmptyStateView(View pView)

@@ -19,6 +19,21 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
     private View contentView;
     private lu.telvevel.snetmobile.SPensionWebView chartView;
 
+    /// <summary>
+    /// The contract types and the chart scroll together above the button, which simulates.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.spension_simulator_page, container, false);
+        svGlobal = ScreenView.FindViewById<ScrollView>(Resource.Id.spension_scroll);
+        chartView = ScreenView.FindViewById<lu.telvevel.snetmobile.SPensionWebView>(Resource.Id.spension_chart);
+        button2 = ScreenView.FindViewById<TextView>(Resource.Id.spension_simulate);
+        button2.Click += OnSimulateClick;
+        Android.Support.V7.Widget.RecyclerView contractTypes = ScreenView.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.spension_contract_types);
+        contractTypes.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(Activity));
+        contractTypes.SetAdapter(contractTypeAdapter = new SelectableListAdapter<core2.SPensionContractType>(Activity, null));
+    }
+
     protected override void ManageData()
     {
     }

@@ -66,6 +66,14 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// </summary>
 	internal ControllerWrapper Wrapper { get; private set; }
 
+	/// <summary>
+	/// A screen offers the toolbar's action item unless it turns its options menu off.
+	/// </summary>
+	protected ScreenBase()
+	{
+		HasOptionsMenu = true;
+	}
+
 	public virtual void Init()
 	{
 	}
@@ -112,6 +120,7 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 		ActionEnabled = pEnabled;
 		ActionVisible = pVisible;
 		UpdateChrome();
+		UpdateActionItem();
 	}
 
 	/// <summary>
@@ -126,12 +135,54 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	protected void SetMenuEnabled(bool pEnabled)
 	{
 		ActionMenuItem?.SetEnabled(pEnabled);
+		if (ActionMenuItem?.ActionView != null)
+			ActionMenuItem.ActionView.Enabled = pEnabled;
 	}
 
 	protected void SetActionEnabled(bool pEnabled)
 	{
 		ActionEnabled = pEnabled;
 		UpdateChrome();
+		UpdateActionItem();
+	}
+
+	/// <summary>
+	/// The toolbar's action item shows the main action: its text on the item's view.
+	/// </summary>
+	private void UpdateActionItem()
+	{
+		if (ActionMenuItem == null)
+			return;
+		ActionMenuItem.SetEnabled(ActionEnabled);
+		ActionMenuItem.SetVisible(ActionVisible);
+		if (ActionMenuItem.ActionView is Android.Widget.TextView action)
+		{
+			action.Text = ActionText;
+			action.Enabled = ActionEnabled;
+			action.Visibility = ActionVisible ? ViewStates.Visible : ViewStates.Gone;
+		}
+	}
+
+	/// <summary>
+	/// The menu's first item is the action item; it takes the action's current state.
+	/// </summary>
+	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+	{
+		if (menu.Size() > 0)
+			ActionMenuItem = menu.GetItem(0);
+		UpdateActionItem();
+		base.OnCreateOptionsMenu(menu, inflater);
+	}
+
+	/// <summary>
+	/// Selecting the action item presses the screen's main action.
+	/// </summary>
+	public override bool OnOptionsItemSelected(IMenuItem item)
+	{
+		if (item != ActionMenuItem)
+			return base.OnOptionsItemSelected(item);
+		ActionButtonWasPressed();
+		return true;
 	}
 
 	private void UpdateChrome()

@@ -138,11 +138,21 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 	{
 		return base.GetType().GetCustomAttributes(core2.smobile.AppSettings.ac ? typeof(SecondaryLayoutAttribute) : typeof(PrimaryLayoutAttribute), false)[0] as ScreenLayoutAttribute;
 	}
+	/// <summary>
+	/// Opened over its host as a contextual view, the fragment shows its content view.
+	/// </summary>
+	public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
+	{
+		return this.CreateContentView(inflater);
+	}
 	public Android.Views.View CreateContentView(Android.Views.LayoutInflater inflater)
 	{
 		Android.Views.View view = inflater.Inflate(this.Layout, null, false);
 		this.ContentView = view;
 		this.PrepareView(inflater, this.ContentView);
+		// The buttons added so far are shown under the content.
+		foreach (ActionButton button in this.buttons)
+			(this.ContentView as Android.Views.ViewGroup)?.AddView(button.CreateView(inflater.Context));
 		return this.ContentView;
 	}
 	public virtual void PrepareContentView(Android.Views.LayoutInflater inflater, Android.Views.View v)

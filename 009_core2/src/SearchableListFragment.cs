@@ -44,6 +44,10 @@ abstract partial class SearchableListFragment<T> : SequentialPage<T>, IListHost,
 		EmptyStatePanel = ScreenView.FindViewById<RelativeLayout>(emptyStateID);
 		EmptyStateImage = ScreenView.FindViewById<ImageView>(emptyStateImageViewID);
 		EmptyStateLabel = ScreenView.FindViewById<TextView>(emptyStateLabelID);
+		SearchInput = ScreenView.FindViewById<EditText>(Resource.Id.search_input);
+		// A screen that handles the keyboard's action key takes it from the search input.
+		if (this is TextView.IOnEditorActionListener listener)
+			SearchInput?.SetOnEditorActionListener(listener);
 	}
 
 	/// <summary>

@@ -24,6 +24,16 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
     #endregion
 
     #region Life time
+    /// <summary>
+    /// The login screen holds the biometric button, which asks for the biometric access.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.strong_auth, container, false);
+        LoginScreen = ScreenView.FindViewById<ViewGroup>(Resource.Id.login_screen);
+        ScreenView.FindViewById(Resource.Id.biometric_button).Click += BiometricButton_Click;
+    }
+
     protected override void ManageData()
     {
     }

@@ -7,6 +7,13 @@ internal class SummaryFragment : SequentialPage<QuestionnaireBase>, ICollectionC
     private RecyclerView mOoSummaryRecyclerview;
     private OoSummaryAdapter mOoSummaryAdapter;
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.oo_summary_page, container, false);
+        mOoSummaryRecyclerview = ScreenView.FindViewById<RecyclerView>(Resource.Id.summary_list);
+        mOoSummaryRecyclerview.SetLayoutManager(new LinearLayoutManager(Activity));
+    }
+
     protected override void ManageData()
     {
     }

@@ -30,8 +30,17 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
 
     protected abstract NavigationEvent GetEvent(T0 page);
 
+    /// <summary>
+    /// Pages are added while the view is built, before the pager exists; the first one starts
+    /// selected.
+    /// </summary>
     protected virtual void AddPage(T0 child)
     {
+        if (pagerAdapter == null)
+        {
+            pagerAdapter = new PageAdapter<T0>(ChildFragmentManager);
+            SelectedPage = child;
+        }
         pagerAdapter.Pages.Add(child);
     }
 
@@ -52,9 +61,8 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
     /// </summary>
     private void CreatePager(LayoutInflater inflater, ViewGroup container)
     {
-        g = new lu.telvevel.snetmobile.NonSwipeableViewPager(inflater.Context);
-        pagerAdapter = new PageAdapter<T0>(ChildFragmentManager);
-        g.Adapter = pagerAdapter;
+        g = new lu.telvevel.snetmobile.NonSwipeableViewPager(inflater.Context) { Id = Resource.Id.swipe_pager };
+        g.AddOnPageChangeListener(new PageChangeListener { owner = this });
         if (ScreenView is ViewGroup layout)
         {
             layout.AddView(g);
@@ -62,6 +70,42 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
         else
         {
             ScreenView = g;
+        }
+    }
+
+    /// <summary>
+    /// The pages added while the view was built join the pager once the screen's view holds it.
+    /// </summary>
+    public override void OnViewCreated(View view, Bundle savedInstanceState)
+    {
+        base.OnViewCreated(view, savedInstanceState);
+        g.Adapter = pagerAdapter ?? (pagerAdapter = new PageAdapter<T0>(ChildFragmentManager));
+        ResetPages();
+    }
+
+    /// <summary>
+    /// The next view build adds its pages anew.
+    /// </summary>
+    public override void OnDestroyView()
+    {
+        base.OnDestroyView();
+        pagerAdapter = null;
+    }
+
+    /// <summary>
+    /// A page switch asks the container first; the selected page follows when it agrees.
+    /// </summary>
+    private sealed class PageChangeListener : Android.Support.V4.View.ViewPager.SimpleOnPageChangeListener
+    {
+        public SwipePageContainer<T0> owner;
+
+        public override void OnPageSelected(int position)
+        {
+            T0 target = owner.Pages[position];
+            if (owner.OnPageChanged(owner.SelectedPage, target))
+            {
+                owner.SelectedPage = target;
+            }
         }
     }
 

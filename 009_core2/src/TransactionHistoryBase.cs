@@ -72,8 +72,36 @@ internal abstract partial class TransactionHistoryBase :
     /// </summary>
     protected Android.Views.View aq;
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.transaction_history_page, container, false);
+        HistoryList = ScreenView.FindViewById<ExpandableListView>(Resource.Id.history_list);
+        BalanceLabel = ScreenView.FindViewById<TextView>(Resource.Id.history_balance);
+        PrimaryLabel = ScreenView.FindViewById<TextView>(Resource.Id.history_month_balance);
+        ContextualPanel = ScreenView.FindViewById<RelativeLayout>(Resource.Id.history_contextual_panel);
+        foldingView = ScreenView.FindViewById(Resource.Id.history_folding);
+        transactionHistoryEmptyState = ScreenView.FindViewById<RelativeLayout>(Resource.Id.history_empty_state);
+        IconView = ScreenView.FindViewById<ImageView>(Resource.Id.history_empty_icon);
+        TitleLabel = ScreenView.FindViewById<TextView>(Resource.Id.history_empty_title);
+        ContentContainer = ScreenView.FindViewById<ViewGroup>(Resource.Id.history_content);
+        HistoryList.SetOnChildClickListener(this);
+        HistoryList.SetOnGroupClickListener(this);
+    }
+
     protected override void ManageData()
     {
+        Account = Page.Account;
+    }
+
+    /// <summary>
+    /// Shows the movements once the presenter has loaded them.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (Page.TransactionHistory != null)
+        {
+            ReloadData(AccountOrigin.Automatic);
+        }
     }
 
     /// <summary>

@@ -48,6 +48,18 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
     return this.Page.Product?.GetName() ?? this.Page.Account.GetName();
   }
 
+  protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+  {
+    base.PrepareView(inflater, container);
+    this.balanceHeaderLayout = this.ScreenView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.history_balance_header);
+    this.secondaryHeaderLayout = this.ScreenView.FindViewById<Android.Widget.RelativeLayout>(Resource.Id.history_secondary_header);
+    this.miaActivationContainer = this.ScreenView.FindViewById<Android.Views.ViewGroup>(Resource.Id.history_mia_activation);
+    this.miaCategoriesContainer = this.ScreenView.FindViewById<Android.Views.ViewGroup>(Resource.Id.history_mia_categories);
+    this.miaActivationContainer.Click += this.OnMiaCategorisationClicked;
+    this.miaCategoriesContainer.Click += this.OnMiaCategorisationClicked;
+    this.HistoryList.Scroll += this.OnHistoryScroll;
+  }
+
   private void OnMiaCategorisationClicked(object sender, EventArgs e)
   {
     this.Page.OpenMiaCategorisation();

@@ -82,8 +82,33 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
         base.Page.CanReturn();
     }
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.category_transactions_screen, container, false);
+        this.listView = ScreenView.FindViewById<ExpandableListView>(Resource.Id.category_transactions_list);
+        this.amountText = ScreenView.FindViewById<TextView>(Resource.Id.category_transactions_amount);
+        this.monthText = ScreenView.FindViewById<TextView>(Resource.Id.category_transactions_month);
+        this.headerMonthText = ScreenView.FindViewById<TextView>(Resource.Id.category_transactions_header_month);
+        this.overlayContainer = ScreenView.FindViewById<ViewGroup>(Resource.Id.category_transactions_overlay);
+        this.listView.SetAdapter(this.monthsAdapter = new MonthlyTransactionsAdapter(Activity, null));
+        this.listView.ChildClick += this.OnTransactionClicked;
+        this.listView.ScrollStateChanged += this.OnListScrollStateChanged;
+        this.overlayContainer.Click += this.OnOverlayClicked;
+    }
+
     protected override void ManageData()
     {
+    }
+
+    /// <summary>
+    /// Shows the months once the presenter has loaded them.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (base.Page.CategorisedTransactions != null)
+        {
+            this.ReloadData(AccountOrigin.Automatic);
+        }
     }
 
     private void OnListScrollStateChanged(object sender, Android.Widget.AbsListView.ScrollStateChangedEventArgs args)

@@ -36,7 +36,7 @@ class VerificationPage : WizardStepScreen<ProfessionalInfoPage>, IPageContext, I
         }
     }
 
-    private void NavigateToItem(int pItem)
+    protected override void NavigateToItem(int pItem)
     {
         Model.NavigateTo(pItem);
     }

@@ -17,6 +17,21 @@ abstract class WizardStepScreen<TStep> : ScreenBase where TStep: StepBase {
 		IsSequential = isSequential;
 	}
 
+	/// <summary>
+	/// The step's rows; a tap on a row goes to NavigateToItem.
+	/// </summary>
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.wizard_step_screen, container, false);
+		ItemRecycler = ScreenView.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.wizard_step_list);
+		ItemRecycler.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(Activity));
+		ItemRecycler.SetAdapter(ItemAdapter = new PreferenceListAdapter(Activity, null, NavigateToItem));
+	}
+
+	protected virtual void NavigateToItem(int pItem)
+	{
+	}
+
 	protected override void ManageData()
 	{
 	}

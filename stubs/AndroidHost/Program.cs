@@ -104,13 +104,19 @@ namespace AndroidHost
 
         /// <summary>
         /// The current activity's class, then each shown view one a line (type, id name, text),
-        /// then any dialog shown over it.
+        /// then its shown menu items (id name, text, whether disabled), then any dialog shown over
+        /// it.
         /// </summary>
         internal static string Render()
         {
             var screen = new StringBuilder();
             screen.AppendLine(ActivityThread.Current.GetType().FullName);
             RenderView(screen, ActivityThread.Current.Content, 1);
+            foreach (OptionsMenuItem item in ActivityThread.Current.OptionsMenu.Items.Where(i => i.IsVisible))
+            {
+                string text = item.ActionView is TextView action ? action.Text : item.Title;
+                screen.Append("  menu item ").Append(IdName(item.ItemId)).Append(" \"").Append(text).Append('"').AppendLine(Pressable(item) ? "" : " (disabled)");
+            }
             foreach (Dialog dialog in Dialog.Showing)
             {
                 screen.AppendLine("dialog " + dialog.GetType().FullName);
@@ -174,6 +180,12 @@ namespace AndroidHost
                         ActivityThread.Current.OnBackPressed();
                     }
                     return null;
+                case "click" when words.Length == 2 && FindItem(words[1]) is OptionsMenuItem item:
+                    if (!Pressable(item))
+                    {
+                        return words[1] + " is disabled";
+                    }
+                    return item.ActionView != null ? (item.ActionView.PerformClick() ? null : "nothing handles a click on " + words[1]) : (ActivityThread.Current.OnOptionsItemSelected(item) ? null : "nothing handles " + words[1]);
                 case "click" when words.Length == 2:
                     View clicked = Find(words[1]);
                     if (clicked == null)
@@ -188,9 +200,64 @@ namespace AndroidHost
                     }
                     field.Text = words.Length == 3 ? words[2] : "";
                     return null;
+                case "scan" when words.Length >= 2:
+                    // The user shows the camera a code that reads as the rest of the line.
+                    string code = command.Trim().Substring(4).Trim();
+                    return Shown<Net.Doo.Snap.Camera.ScanbotCameraView>(ActivityThread.Current.Content)?.Scan(code) == true ? null : "no camera running on the screen";
+                case "pick" when words.Length >= 2:
+                    // The user picks this file in the gallery the app opened.
+                    string path = System.IO.Path.GetFullPath(command.Trim().Substring(4).Trim());
+                    if (!System.IO.File.Exists(path))
+                    {
+                        return "no file " + path;
+                    }
+                    var picked = new Android.Content.Intent().SetData(Android.Net.Uri.Parse(new Uri(path).AbsoluteUri));
+                    return ActivityThread.DeliverResult(Result.Ok, picked) ? null : "nothing waits for a pick";
                 default:
-                    return "commands: screen, click ID, type ID TEXT, back, quit";
+                    return "commands: screen, click ID, type ID TEXT, scan TEXT, pick PATH, back, quit";
             }
+        }
+
+        /// <summary>
+        /// The first shown view of type T in the tree.
+        /// </summary>
+        static T Shown<T>(View view) where T : View
+        {
+            if (view.Visibility != ViewStates.Visible)
+            {
+                return null;
+            }
+            if (view is T found)
+            {
+                return found;
+            }
+            if (view is ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    T inner = Shown<T>(group.GetChildAt(i));
+                    if (inner != null)
+                    {
+                        return inner;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A menu item is pressed on its action view, if it has one; neither can be pressed while
+        /// disabled.
+        /// </summary>
+        static bool Pressable(OptionsMenuItem item) => item.IsEnabled && (item.ActionView?.Enabled ?? true);
+
+        /// <summary>
+        /// A shown item of the current activity's options menu, while no dialog covers it.
+        /// </summary>
+        static OptionsMenuItem FindItem(string idName)
+        {
+            int id = ActivityThread.Current.Resources.GetIdentifier(idName, "id", null);
+            return id == 0 || Dialog.Showing.Any() ? null : ActivityThread.Current.OptionsMenu.Items.FirstOrDefault(i => i.ItemId == id && i.IsVisible);
         }
 
         /// <summary>

@@ -13,6 +13,8 @@ namespace Android.App
     {
         FrameLayout content;
         Window window;
+        MenuInflater menuInflater;
+        bool menuInvalidated;
 
         public Activity() : base(null)
         {
@@ -36,12 +38,44 @@ namespace Android.App
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
 
-        public MenuInflater MenuInflater { get; } = new MenuInflater();
+        public MenuInflater MenuInflater => menuInflater ?? (menuInflater = new MenuInflater(this));
 
         public string Title { get; set; }
 
+        /// <summary>
+        /// The options menu as last built: the activity's items, then those of its fragments.
+        /// </summary>
+        internal OptionsMenu OptionsMenu { get; } = new OptionsMenu();
+
+        /// <summary>
+        /// The menu is built again on the main loop, once however often it is invalidated before.
+        /// </summary>
         public void InvalidateOptionsMenu()
         {
+            if (menuInvalidated)
+            {
+                return;
+            }
+            menuInvalidated = true;
+            Looper.MainLooper.Enqueue(() =>
+            {
+                menuInvalidated = false;
+                OptionsMenu.Clear();
+                if (!IsDestroyed && OnCreatePanelMenu(0, OptionsMenu))
+                {
+                    OnPreparePanel(0, null, OptionsMenu);
+                }
+            }, 0);
+        }
+
+        public virtual bool OnCreatePanelMenu(int featureId, IMenu menu)
+        {
+            return OnCreateOptionsMenu(menu);
+        }
+
+        public virtual bool OnPreparePanel(int featureId, View view, IMenu menu)
+        {
+            return OnPrepareOptionsMenu(menu);
         }
 
         /// <summary>
@@ -112,6 +146,22 @@ namespace Android.App
             else
             {
                 Looper.MainLooper.Enqueue(action, 0);
+            }
+        }
+
+        /// <summary>
+        /// An intent that names an activity of the app starts it; any other goes to another app,
+        /// here the host's gallery, whose user answers it with a pick (ActivityThread.DeliverResult).
+        /// </summary>
+        public void StartActivityForResult(Intent intent, int requestCode)
+        {
+            if (intent.ActivityType != null)
+            {
+                StartActivity(intent);
+            }
+            else
+            {
+                ActivityThread.AwaitResult(this, requestCode);
             }
         }
 
@@ -195,6 +245,7 @@ namespace Android.App
             BaseContext = application;
             Intent = intent;
             OnCreate(null);
+            InvalidateOptionsMenu();
         }
 
         internal void PerformStart(bool restart)
@@ -227,6 +278,11 @@ namespace Android.App
         {
             IsDestroyed = true;
             OnDestroy();
+        }
+
+        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            OnActivityResult(requestCode, resultCode, data);
         }
 
         internal void PerformNewIntent(Intent intent)

@@ -98,6 +98,36 @@ namespace Android.App
             }
         }
 
+        static Activity resultActivity;
+
+        static int resultRequestCode;
+
+        /// <summary>
+        /// The activity waits for another app's answer, here the host's user's.
+        /// </summary>
+        internal static void AwaitResult(Activity activity, int requestCode)
+        {
+            resultActivity = activity;
+            resultRequestCode = requestCode;
+        }
+
+        /// <summary>
+        /// Hands the answer to the activity that waits for one, as the system does when the other
+        /// app ends; false when none waits.
+        /// </summary>
+        internal static bool DeliverResult(Result resultCode, Intent data)
+        {
+            Activity activity = resultActivity;
+            if (activity == null || !stack.Contains(activity))
+            {
+                return false;
+            }
+            int requestCode = resultRequestCode;
+            resultActivity = null;
+            Looper.MainLooper.Enqueue(() => activity.PerformActivityResult(requestCode, resultCode, data), 0);
+            return true;
+        }
+
         internal static void Finish(Activity activity)
         {
             Looper.MainLooper.Enqueue(() => Remove(activity), 0);

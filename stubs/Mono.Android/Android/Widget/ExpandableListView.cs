@@ -1,4 +1,4 @@
-// Stand-in for Android.Widget.ExpandableListView (Android host, not available here): shows each group and, under an expanded group, its children; a click on a group toggles it unless GroupClick handles it, a click on a child raises ChildClick.
+// Stand-in for Android.Widget.ExpandableListView (Android host, not available here): shows each group and, under an expanded group, its children; a click on a group toggles it unless its group-click listener or GroupClick handles it, a click on a child tells its child-click listener and raises ChildClick.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -16,6 +16,10 @@ namespace Android.Widget
         readonly HashSet<int> expanded = new HashSet<int>();
 
         bool building;
+
+        IOnChildClickListener childClickListener;
+
+        IOnGroupClickListener groupClickListener;
 
         public ExpandableListView(Context context) : base(context)
         {
@@ -44,6 +48,16 @@ namespace Android.Widget
             if (adapter is BaseExpandableListAdapter next)
                 next.Changed += Rebuild;
             Rebuild();
+        }
+
+        public void SetOnChildClickListener(IOnChildClickListener onChildClickListener)
+        {
+            childClickListener = onChildClickListener;
+        }
+
+        public void SetOnGroupClickListener(IOnGroupClickListener onGroupClickListener)
+        {
+            groupClickListener = onGroupClickListener;
         }
 
         public void SetGroupIndicator(Drawable groupIndicator)
@@ -122,15 +136,23 @@ namespace Android.Widget
                 {
                     int c = child;
                     View childView = adapter.GetChildView(g, c, c == count - 1, null, this);
-                    childView.Click += (sender, e) => ChildClick?.Invoke(this, new ChildClickEventArgs(this, childView, g, c, adapter.GetChildId(g, c)));
+                    childView.Click += (sender, e) => OnChildClicked(childView, g, c);
                     AddView(childView);
                 }
             }
             building = false;
         }
 
+        void OnChildClicked(View childView, int group, int child)
+        {
+            childClickListener?.OnChildClick(this, childView, group, child, adapter.GetChildId(group, child));
+            ChildClick?.Invoke(this, new ChildClickEventArgs(this, childView, group, child, adapter.GetChildId(group, child)));
+        }
+
         void OnGroupClicked(View groupView, int group)
         {
+            if (groupClickListener != null && groupClickListener.OnGroupClick(this, groupView, group, adapter.GetGroupId(group)))
+                return;
             var args = new GroupClickEventArgs(this, groupView, group, adapter.GetGroupId(group));
             GroupClick?.Invoke(this, args);
             if (GroupClick != null && args.Handled)

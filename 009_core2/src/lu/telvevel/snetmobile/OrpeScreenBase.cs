@@ -59,6 +59,11 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 		}
 
 		base.PrepareView(inflater, container);
+		periodicitySection = ScreenView.FindViewById(Resource.Id.orpe_periodicity_section);
+		headerSection.Click += DebitAccountSectionClicked;
+		amountLabel.Click += AmountSectionClicked;
+		communicationSection.Click += CommunicationSectionClicked;
+		periodicitySection.Click += PeriodicitySectionClicked;
 	}
 
 	protected override void ManageData()

@@ -133,6 +133,7 @@ namespace lu.telvevel.snetmobile
 			NavigationDispatcher = new AppEventTracker(instance);
 			CameraHelper = new PermissionResultHandler(instance);
 			eventObserver = new WalletSession(instance);
+			biometricStore = new SecureStorage(instance);
 			configStore.Init();
 			NumberFormatter.Init();
 			ApiUrls.Init();

@@ -1,4 +1,4 @@
-// Stand-in for Com.Airbnb.Lottie.LottieAnimationView (Android host, not available here): plays a Lottie animation; keeps its progress and whether it plays, and a play reports its end at once.
+// Stand-in for Com.Airbnb.Lottie.LottieAnimationView (Android host, not available here): plays a Lottie animation; keeps its progress and whether it plays, and a play reports its frame and its end at once.
 using System.Collections.Generic;
 using Android.Animation;
 using Android.Content;
@@ -10,6 +10,8 @@ namespace Com.Airbnb.Lottie
     public class LottieAnimationView : ImageView
     {
         readonly List<Animator.IAnimatorListener> listeners = new List<Animator.IAnimatorListener>();
+
+        readonly List<ValueAnimator.IAnimatorUpdateListener> updateListeners = new List<ValueAnimator.IAnimatorUpdateListener>();
 
         public LottieAnimationView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
@@ -31,10 +33,17 @@ namespace Com.Airbnb.Lottie
             listeners.Add(listener);
         }
 
+        public void AddAnimatorUpdateListener(ValueAnimator.IAnimatorUpdateListener updateListener)
+        {
+            updateListeners.Add(updateListener);
+        }
+
         public void PlayAnimation()
         {
             IsAnimating = true;
             Progress = 1;
+            foreach (var updateListener in updateListeners.ToArray())
+                updateListener.OnAnimationUpdate(null);
             IsAnimating = false;
             foreach (var listener in listeners.ToArray())
                 listener.OnAnimationEnd(null);

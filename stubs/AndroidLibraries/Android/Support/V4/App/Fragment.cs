@@ -49,7 +49,23 @@ namespace Android.Support.V4.App
 
         public bool RetainInstance { get; set; }
 
-        public bool HasOptionsMenu { get; set; }
+        bool hasOptionsMenu;
+
+        /// <summary>
+        /// A change on an added fragment builds its activity's options menu again.
+        /// </summary>
+        public bool HasOptionsMenu
+        {
+            get => hasOptionsMenu;
+            set
+            {
+                if (hasOptionsMenu != value && IsAdded)
+                {
+                    Activity.InvalidateOptionsMenu();
+                }
+                hasOptionsMenu = value;
+            }
+        }
 
         public void SetHasOptionsMenu(bool hasMenu)
         {
@@ -65,11 +81,11 @@ namespace Android.Support.V4.App
         }
 
         /// <summary>
-        /// The started screen reports no result here, so OnActivityResult is not called back.
+        /// The activity starts it for this fragment, which gets the result in OnActivityResult.
         /// </summary>
         public void StartActivityForResult(Intent intent, int requestCode)
         {
-            Activity.StartActivity(intent);
+            Activity.StartActivityFromFragment(this, intent, requestCode);
         }
 
         /// <summary>

@@ -174,6 +174,28 @@ namespace Android.Support.V4.App
             fragment.IsRemoving = false;
             added.Add(fragment);
             MoveTo(fragment, state);
+            if (fragment.HasOptionsMenu)
+            {
+                Activity.InvalidateOptionsMenu();
+            }
+        }
+
+        /// <summary>
+        /// Each added fragment that has a menu adds its items, then its own fragments theirs.
+        /// </summary>
+        internal bool DispatchCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+        {
+            bool any = false;
+            foreach (Fragment fragment in added.ToList())
+            {
+                if (fragment.HasOptionsMenu)
+                {
+                    fragment.OnCreateOptionsMenu(menu, inflater);
+                    any = true;
+                }
+                any |= fragment.Children?.DispatchCreateOptionsMenu(menu, inflater) ?? false;
+            }
+            return any;
         }
 
         /// <summary>
@@ -185,6 +207,10 @@ namespace Android.Support.V4.App
             fragment.IsRemoving = true;
             added.Remove(fragment);
             MoveTo(fragment, kept ? Created : 0);
+            if (fragment.HasOptionsMenu)
+            {
+                Activity.InvalidateOptionsMenu();
+            }
         }
 
         internal void DispatchState(int target)

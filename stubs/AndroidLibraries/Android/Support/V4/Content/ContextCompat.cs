@@ -10,8 +10,25 @@ namespace Android.Support.V4.Content
             return context.Resources.GetColor(id);
         }
 
+        /// <summary>
+        /// A drawable file of the app that lists an animation's frames gives an animation.
+        /// </summary>
         public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id)
         {
+            string name;
+            try
+            {
+                name = context.Resources.GetResourceEntryName(id);
+            }
+            catch (Android.Content.Res.Resources.NotFoundException)
+            {
+                return new ResourceDrawable(id);
+            }
+            string file = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Resources", "drawable", name + ".xml");
+            if (System.IO.File.Exists(file) && System.Xml.Linq.XElement.Load(file).Name.LocalName == "animation-list")
+            {
+                return new Android.Graphics.Drawables.AnimationDrawable();
+            }
             return new ResourceDrawable(id);
         }
 

@@ -3,6 +3,15 @@ namespace Android.Support.V4.Hardware.Fingerprint
 {
     public class FingerprintManagerCompat : Java.Lang.Object
     {
+        public static FingerprintManagerCompat From(Android.Content.Context context)
+        {
+            return new FingerprintManagerCompat();
+        }
+
+        public bool IsHardwareDetected => false;
+
+        public bool HasEnrolledFingerprints => false;
+
         public class CryptoObject : Java.Lang.Object
         {
             public CryptoObject(Javax.Crypto.Cipher cipher)
