@@ -235,7 +235,6 @@ internal abstract class LimitView<P, A> : ActionFragment<P, A> where P : LimitPa
         PrepareContent(inflater.Context);
         disclaimerLabel = new TextView(inflater.Context) { Id = Resource.Id.disclaimer_label, Visibility = ViewStates.Gone };
         Content.AddView(disclaimerLabel);
-        Content.AddView(new Button(inflater.Context) { Id = Resource.Id.action_button });
         var frame = new FrameLayout(inflater.Context);
         frame.AddView(Content);
         ScreenView = frame;

@@ -25,9 +25,8 @@ internal abstract class RouterView<P> : SequentialPage<P> where P : BasePresente
 }
 
 /// <summary>
-/// The column these views draw in: the screen's title, the given views, then its main button, so
-/// the base screen sets the title and the button and sends the button's taps to
-/// ActionButtonWasPressed.
+/// The column these views draw in: the screen's title, then the given views, so the base screen
+/// sets the title; the main action is the toolbar's action item.
 /// </summary>
 internal static class PlainColumn
 {
@@ -37,7 +36,6 @@ internal static class PlainColumn
         column.AddView(new TextView(context) { Id = Resource.Id.screen_title });
         foreach (View view in views)
             column.AddView(view);
-        column.AddView(new Button(context) { Id = Resource.Id.action_button });
         return column;
     }
 }

@@ -25,6 +25,12 @@ internal class PreQuestionnaireSummaryPage : QuestionnaireBase, IQuestionnaireVi
 		Responses = pResponses;
 	}
 
+	public override void Init()
+	{
+		base.Init();
+		Populate();
+	}
+
 	protected override void Populate()
 	{
 		// An invalid residence answer is replaced with an empty one, so the summary shows it as

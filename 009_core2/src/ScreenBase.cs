@@ -81,9 +81,6 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 	{
 		InitView(inflater, container, savedInstanceState);
-		View action = ScreenView?.FindViewById(Resource.Id.action_button);
-		if (action != null)
-			action.Click += (sender, e) => ActionButtonWasPressed();
 		UpdateChrome();
 		return ScreenView;
 	}
@@ -106,7 +103,8 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	}
 
 	/// <summary>
-	/// The text of the screen's main button; pressing it calls ActionButtonWasPressed.
+	/// The text of the screen's main action, shown on the toolbar's action item; pressing it calls
+	/// ActionButtonWasPressed.
 	/// </summary>
 	protected string ActionText { get; private set; }
 
@@ -119,7 +117,6 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 		ActionText = pText;
 		ActionEnabled = pEnabled;
 		ActionVisible = pVisible;
-		UpdateChrome();
 		UpdateActionItem();
 	}
 
@@ -142,7 +139,6 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	protected void SetActionEnabled(bool pEnabled)
 	{
 		ActionEnabled = pEnabled;
-		UpdateChrome();
 		UpdateActionItem();
 	}
 
@@ -193,12 +189,6 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 		{
 			title.Text = HeaderTitle;
 			title.Visibility = HeaderVisible ? ViewStates.Visible : ViewStates.Gone;
-		}
-		if (ScreenView.FindViewById(Resource.Id.action_button) is Android.Widget.TextView action)
-		{
-			action.Text = ActionText;
-			action.Enabled = ActionEnabled;
-			action.Visibility = ActionVisible ? ViewStates.Visible : ViewStates.Gone;
 		}
 	}
 

@@ -24,8 +24,8 @@ namespace App.Tests.Host
 
         /// <summary>
         /// Starts the app, or puts its handlers back in their static slots where other tests
-        /// replaced them, signs out and returns to the home screen (the root, under the router's
-        /// stack).
+        /// replaced them, signs out, closes the dialogs left open and returns to the home screen
+        /// (the root, under the router's stack).
         /// </summary>
         internal static void Start()
         {
@@ -62,6 +62,10 @@ namespace App.Tests.Host
                 handler.Key.SetValue(null, handler.Value);
             }
             core2.smobile.eventRouter.SetAuthType(core2.AuthenticationType.None);
+            foreach (Dialog dialog in Dialog.Showing.ToArray())
+            {
+                dialog.Dismiss();
+            }
             while (Router.Peek() != null)
             {
                 Router.Pop(false);
@@ -81,6 +85,11 @@ namespace App.Tests.Host
             Settle();
             return ((Android.Support.V4.App.Fragment)presenter.GetVC()).View;
         }
+
+        /// <summary>
+        /// The view of the toolbar's action item, which carries the top screen's main action.
+        /// </summary>
+        internal static Android.Widget.TextView ActionItem => (Android.Widget.TextView)ActivityThread.Current.OptionsMenu.FindItem(Resource.Id.toolbar_action).ActionView;
 
         /// <summary>
         /// Runs the main loop until the work posted on it is done.

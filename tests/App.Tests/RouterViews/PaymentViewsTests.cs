@@ -31,7 +31,7 @@ namespace App.Tests.RouterViews
 
             Assert.Equal("Type the code sent by SMS", Find<TextView>(view, Resource.Id.pyq_token_instruction).Text);
             EditText input = Find<EditText>(view, Resource.Id.pyq_token_input);
-            Button validate = Find<Button>(view, Resource.Id.action_button);
+            TextView validate = RunningApp.ActionItem;
             Assert.Equal("Validate", validate.Text);
             input.Text = "123";
             Assert.False(validate.Enabled);
@@ -79,7 +79,7 @@ namespace App.Tests.RouterViews
             Assert.Equal("Current account", Find<TextView>(view, Resource.Id.pyq_p2p_account).Text);
             Find<EditText>(view, Resource.Id.pyq_p2p_recipient_name).Text = "Anna M.";
             Find<EditText>(view, Resource.Id.pyq_p2p_recipient_message).Text = "Lunch";
-            Find<Button>(view, Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
             RunningApp.Settle();
 
             BankTransferDraft sent = drafts.Single();
@@ -138,7 +138,7 @@ namespace App.Tests.RouterViews
             Assert.Equal("Old account", Find<TextView>(view, Resource.Id.domiciliation_source_account).Text);
             Assert.Equal("New account", Find<TextView>(view, Resource.Id.domiciliation_target_account).Text);
             Assert.Equal(new[] { "Telecom", "Insurer" }, Rows(Find<ListView>(view, Resource.Id.domiciliation_creditors)));
-            Exception logged = Record.Exception(() => Find<Button>(view, Resource.Id.action_button).PerformClick());
+            Exception logged = Record.Exception(() => RunningApp.ActionItem.PerformClick());
 
             // The presenter logs the request under the device id, which the blocked start never
             // stored, before it hands the transfer on.
@@ -156,7 +156,7 @@ namespace App.Tests.RouterViews
 
             var list = Find<ListView>(view, Resource.Id.professional_info_list);
             Assert.Equal(new[] { "Employed", "Bank", "Clerk" }, Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i).FindViewById<TextView>(Resource.Id.value_label).Text));
-            Find<Button>(view, Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
 
             Assert.Same(questionnaire, next.questionnaire);
         }
@@ -182,7 +182,7 @@ namespace App.Tests.RouterViews
             var list = Find<ListView>(view, Resource.Id.goal_editor_simulations);
             Assert.Equal(new[] { new Amount(50, "EUR").GetPretty(), new Amount(100, "EUR").GetPretty() }, Rows(list));
             list.GetChildAt(1).PerformClick();
-            Find<Button>(view, Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
 
             Assert.Same(simulations[1].suggestedOrpe, picked.orpe);
         }

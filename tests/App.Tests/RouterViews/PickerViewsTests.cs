@@ -75,7 +75,7 @@ namespace App.Tests.RouterViews
             ViewGroup rows = List(screen, Resource.Id.list_view);
             Assert.Equal("Savings", TextOf(rows.GetChildAt(2), Resource.Id.account_title));
             rows.GetChildAt(2).PerformClick();
-            screen.FindViewById(Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
             Assert.Same(savings, continued);
         }
 
@@ -87,7 +87,7 @@ namespace App.Tests.RouterViews
             View screen = Shown(presenter);
 
             Assert.Equal(presenter.Instruction, TextOf(screen, Resource.Id.section_title));
-            View action = screen.FindViewById(Resource.Id.action_button);
+            View action = RunningApp.ActionItem;
             Assert.False(action.Enabled);
             screen.FindViewById<EditText>(Resource.Id.value_input).Text = "Holidays";
             Assert.True(action.Enabled);
@@ -107,7 +107,7 @@ namespace App.Tests.RouterViews
             ViewGroup rows = List(screen, Resource.Id.list_view);
             Assert.Equal(SavingGoalCategoryEnum.HOLIDAYS.GetLabel(), ((TextView)rows.GetChildAt(1)).Text);
             rows.GetChildAt(1).PerformClick();
-            screen.FindViewById(Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
             Assert.Same(beach, picked.pickedImage);
 
             var categories = new CategoryPickerScreen(args => true, new CategoryPickerView(true)) { Categories = new List<SavingGoalCategoryEnum> { SavingGoalCategoryEnum.HOUSING, SavingGoalCategoryEnum.GIFTS } };
@@ -133,7 +133,7 @@ namespace App.Tests.RouterViews
             presenter.View.PopulateFilteredResults();
             ViewGroup rows = List(screen, Resource.Id.list_view);
             Assert.Equal("Water Co", TextOf(rows.GetChildAt(2), Resource.Id.element_list_adapter_view_1));
-            View action = screen.FindViewById(Resource.Id.action_button);
+            View action = RunningApp.ActionItem;
             Assert.False(action.Enabled);
             rows.GetChildAt(2).PerformClick();
             Assert.True(action.Enabled);
@@ -151,7 +151,7 @@ namespace App.Tests.RouterViews
             EditText input = screen.FindViewById<EditText>(Resource.Id.amount_input);
             Assert.Equal("0", input.Text);
             input.Text = "250.5";
-            screen.FindViewById(Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
             Assert.Equal(250.5, picked.amount);
         }
     }

@@ -31,7 +31,7 @@ namespace App.Tests.RouterViews
 
         static string Title(View screen) => screen.FindViewById<TextView>(Resource.Id.screen_title).Text;
 
-        static Button Action(View screen) => screen.FindViewById<Button>(Resource.Id.action_button);
+        static TextView Action => RunningApp.ActionItem;
 
         [Fact]
         public void PackageSelectionListsThePackagesAndPicksTheTappedOne()
@@ -83,8 +83,8 @@ namespace App.Tests.RouterViews
             View screen = RunningApp.Show(page);
 
             Assert.Equal(page.Name, Title(screen));
-            Assert.Equal(page.PrimaryActionLabel, Action(screen).Text);
-            Action(screen).PerformClick();
+            Assert.Equal(page.PrimaryActionLabel, Action.Text);
+            Action.PerformClick();
             RunningApp.Settle();
             Assert.IsType<wsVPOHandleOrderIn>(services.Requests.Single());
         }
@@ -117,8 +117,8 @@ namespace App.Tests.RouterViews
             Assert.Equal(page.IsBusy, Title(screen));
             Assert.NotNull(Text(screen, page.Subtitle));
             Assert.Equal(new[] { true, false }, Tree(screen).OfType<TextView>().Where(view => view.HasOnClickListeners && !(view is Button)).Select(view => view.Selected));
-            Assert.True(Action(screen).Enabled);
-            Action(screen).PerformClick();
+            Assert.True(Action.Enabled);
+            Action.PerformClick();
             Assert.Equal(new[] { debit }, picked.selectedCards);
         }
 
@@ -136,13 +136,13 @@ namespace App.Tests.RouterViews
                 var second = new News { NewsMediaCaption = "Cards", NewsId = new ID(0, 2) };
                 var page = new GdprRedirectController(new ToolbarSettings());
                 View screen = RunningApp.Show(page);
-                Assert.Equal(ViewStates.Gone, Action(screen).Visibility);
+                Assert.Equal(ViewStates.Gone, Action.Visibility);
 
                 typeof(NewsCenterPageBase).GetMethod("OnNewsLoaded", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(page, new object[] { null, new wsGetNewsOut { NewsCenter = new NewsCenterInfo { NewsList = new[] { first, second } } } });
 
                 Assert.Equal(page.GetHeaderText(), Title(screen));
-                Assert.Equal(ViewStates.Visible, Action(screen).Visibility);
+                Assert.Equal(ViewStates.Visible, Action.Visibility);
                 // Opening a news logs it under the device id, which the blocked start never stored.
                 Assert.Equal("#16548", Assert.ThrowsAny<Exception>(() => Text(screen, "Cards").PerformClick()).Message);
                 Assert.Equal(NewsMessageReadStatus.MSG_READ_STATUS_SEEN, second.StatusLecture);
@@ -166,8 +166,8 @@ namespace App.Tests.RouterViews
             Assert.Equal("Done", Title(screen));
             Assert.NotNull(Text(screen, "Signed"));
             Assert.NotNull(Text(screen, "We will call you"));
-            Assert.Equal("Next", Action(screen).Text);
-            Action(screen).PerformClick();
+            Assert.Equal("Next", Action.Text);
+            Action.PerformClick();
             Assert.True(pressed);
         }
 
@@ -198,9 +198,9 @@ namespace App.Tests.RouterViews
             Assert.Equal(page.SummaryHeading, Title(screen));
             Assert.NotNull(Text(screen, page.SummaryText));
             Assert.Equal(new DateTime(2027, 3, 5), Tree(screen).OfType<DatePicker>().Single().DateTime);
-            Assert.Equal(page.ContinueButtonText, Action(screen).Text);
+            Assert.Equal(page.ContinueButtonText, Action.Text);
             // Setting the date logs it under the device id, which the blocked start never stored.
-            Assert.Equal("#16548", Assert.ThrowsAny<Exception>(() => Action(screen).PerformClick()).Message);
+            Assert.Equal("#16548", Assert.ThrowsAny<Exception>(() => Action.PerformClick()).Message);
         }
     }
 }

@@ -62,15 +62,15 @@ namespace App.Tests.RouterViews
             });
             View screen = RunningApp.Show(page);
             Assert.Equal("Your name", TextOf(screen, Resource.Id.subtitle_label));
-            Assert.False(screen.FindViewById(Resource.Id.action_button).Enabled);
+            Assert.False(RunningApp.ActionItem.Enabled);
             screen.FindViewById<EditText>(Resource.Id.value_input).Text = "Ann";
             Assert.Equal("Ann", ((OoInputItem)page.Questions[0].Proposals[0]).Value);
-            Assert.True(screen.FindViewById(Resource.Id.action_button).Enabled);
-            screen.FindViewById(Resource.Id.action_button).PerformClick();
+            Assert.True(RunningApp.ActionItem.Enabled);
+            RunningApp.ActionItem.PerformClick();
 
             Assert.Equal(1, page.CurrentIndex);
             Assert.Equal("Your town", TextOf(screen, Resource.Id.subtitle_label));
-            Assert.False(screen.FindViewById(Resource.Id.action_button).Enabled);
+            Assert.False(RunningApp.ActionItem.Enabled);
         }
 
         [Fact]
@@ -85,14 +85,14 @@ namespace App.Tests.RouterViews
             View screen = RunningApp.Show(step);
             Assert.Equal(step.Title, TextOf(screen, Resource.Id.screen_title));
             Assert.Equal("How long?", TextOf(screen, Resource.Id.questionnaire_question));
-            Assert.False(screen.FindViewById(Resource.Id.action_button).Enabled);
+            Assert.False(RunningApp.ActionItem.Enabled);
             View secondChoice = screen.FindViewById<ListView>(Resource.Id.list_view).GetChildAt(1);
             Assert.Equal("5 years", TextOf(secondChoice, Resource.Id.textView_question));
             secondChoice.PerformClick();
 
             Assert.True(secondChoice.Activated);
             Assert.Equal("5 years", step.FindResponses(new ID("Q1", 1))[0].responseCode.key);
-            screen.FindViewById(Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
             Assert.Equal("How much?", TextOf(screen, Resource.Id.questionnaire_question));
         }
 
@@ -104,12 +104,12 @@ namespace App.Tests.RouterViews
             View screen = RunningApp.Show(page);
             var limits = screen.FindViewById<ListView>(Resource.Id.list_view);
             Assert.Equal(new Amount(2500, "EUR").GetPrettyUnsigned(), ((TextView)limits.GetChildAt(1)).Text);
-            Assert.False(screen.FindViewById(Resource.Id.action_button).Enabled);
+            Assert.False(RunningApp.ActionItem.Enabled);
             limits.GetChildAt(1).PerformClick();
 
             Assert.Equal(2500, page.SelectedLimit.value);
             Assert.Equal(new Amount(2500, "EUR").GetPrettyUnsigned(), TextOf(screen, Resource.Id.amount_label));
-            Assert.True(screen.FindViewById(Resource.Id.action_button).Enabled);
+            Assert.True(RunningApp.ActionItem.Enabled);
             page.View.PresentDisclaimer("Revolving", new[] { "First line", "Second line" });
             Assert.Equal("Revolving\nFirst line\nSecond line", TextOf(screen, Resource.Id.disclaimer_label));
             Assert.Equal(ViewStates.Visible, screen.FindViewById(Resource.Id.disclaimer_label).Visibility);
@@ -125,12 +125,12 @@ namespace App.Tests.RouterViews
             Assert.Equal(page.EndDate.Date, picker.DateTime);
             System.DateTime tooLate = page.MaxDate.AddDays(1);
             picker.UpdateDate(tooLate.Year, tooLate.Month - 1, tooLate.Day);
-            Assert.False(screen.FindViewById(Resource.Id.action_button).Enabled);
+            Assert.False(RunningApp.ActionItem.Enabled);
             System.DateTime inRange = page.StartDate.AddDays(10);
             picker.UpdateDate(inRange.Year, inRange.Month - 1, inRange.Day);
 
             Assert.Equal(inRange.Date, page.EndDate);
-            Assert.True(screen.FindViewById(Resource.Id.action_button).Enabled);
+            Assert.True(RunningApp.ActionItem.Enabled);
         }
 
         [Fact]
@@ -145,7 +145,7 @@ namespace App.Tests.RouterViews
             Assert.True(screen.FindViewById<CheckBox>(Resource.Id.checkbox).Checked);
             screen.FindViewById(Resource.Id.checkbox).PerformClick();
             Assert.False(page.IsFinalPick);
-            screen.FindViewById(Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
             RunningApp.Settle();
 
             var next = (CreditLimitPage)RunningApp.Router.Peek().GetController();

@@ -121,9 +121,9 @@ namespace App.Tests.ScreenFields
             Assert.Equal(order.GetOperationTitle(), Find<TextView>(Resource.Id.information_document_header).Text);
             Assert.Equal("notice", Find<TextView>(Resource.Id.information_document_content).Text);
             Assert.Equal(order.GetConfirmationText(), Find<TextView>(Resource.Id.information_document_summary).Text);
-            Assert.Equal(order.GetTradeLabel(), Find<TextView>(Resource.Id.action_button).Text);
+            Assert.Equal(order.GetTradeLabel(), RunningApp.ActionItem.Text);
             Find<CheckBox>(Resource.Id.information_document_acknowledge).Checked = true;
-            Find<View>(Resource.Id.action_button).PerformClick();
+            RunningApp.ActionItem.PerformClick();
             Assert.True(done);
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using Android.Support.V4.Content;
 using Android.Content.PM;
 
 namespace lu.telvevel.snetmobile
@@ -18,6 +20,19 @@ namespace lu.telvevel.snetmobile
 
 		public PermissionResultHandler(core2.smobile mobile) : base(mobile)
 		{
+		}
+
+		/// <summary>
+		/// The granted callback runs when the system has given the camera; otherwise the denied
+		/// one that the base keeps.
+		/// </summary>
+		public override void RequestCameraAccess(Action pCameraGrantedCallback, Action pCameraDeniedCallback)
+		{
+			base.RequestCameraAccess(pCameraGrantedCallback, pCameraDeniedCallback);
+			if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Android.Manifest.Permission.Camera) == Permission.Granted)
+				pCameraGrantedCallback();
+			else
+				CameraCallback();
 		}
 
 		internal void storeLocationPermissionState(Permission[] grantResults)

@@ -1,0 +1,205 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using App.Tests.Host;
+using core2;
+using lu.telvevel.snetmobile;
+using Xunit;
+
+namespace App.Tests.Navigation
+{
+    /// <summary>
+    /// The camera's scans, the gallery's picks, the card configuration and the practical tools,
+    /// reaching what waits for them. The test plays the host's user through the host's commands.
+    /// </summary>
+    [Collection("Host")]
+    public class ScanAndPickTests
+    {
+        static T Find<T>(int id) where T : View => ActivityThread.Current.FindViewById<T>(id);
+
+        static System.Collections.Generic.IEnumerable<View> Taps(View view)
+        {
+            if (view.HasOnClickListeners && view.Visibility == ViewStates.Visible && view.Id != Resource.Id.action_button)
+                yield return view;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (View inner in Taps(group.GetChildAt(i)))
+                        yield return inner;
+        }
+
+        static string User(string command) => AndroidHost.Program.Execute(command);
+
+        /// <summary>
+        /// Blocked start: each presenter's Init logs its navigation under the device id, which a
+        /// first launch never stored, so an invocation stops there, before the push.
+        /// </summary>
+        static string StoppedAt(Action action)
+        {
+            Exception stop = Record.Exception(action);
+            Assert.Equal("#16548", stop?.Message);
+            return stop.StackTrace;
+        }
+
+        static string PickedFile(byte[] content)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "h5-picked-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(path, content);
+            return path;
+        }
+
+        [Fact]
+        public void AScannedCediesCodeGoesToTheScannersCheck()
+        {
+            RunningApp.Start();
+            RunningApp.Show(new CediesQrScanner(new wsCediesStartApplicationOut(), new BarcodeScannerPage()));
+
+            // Blocked start: the check logs its action under the device id before it parses the code.
+            Assert.Contains("CediesQrScanner.ValidateQRCodeScanned", StoppedAt(() => User("scan {\"LoanAmount\":1500}")));
+        }
+
+        [Fact]
+        public void TheCediesFormTakesTheScannedCodeAndAsksForTheRegistrationNumber()
+        {
+            RunningApp.Start();
+            var start = new wsCediesStartApplicationOut
+            {
+                MustFillRegistrationNumber = true,
+                CurrentAccounts = new[] { new Account { label = "Current" } },
+                LoanData = new LoanData { ActualAmount = new LoanAmount() }
+            };
+            var form = new CediesApplication(start, CediesScannedData.InitFromQRCode("{\"LoanAmount\":1500}"), new MatriculeFormView());
+
+            RunningApp.Show(form);
+
+            Assert.Equal(1500m, form.ScannedData.LoanAmount);
+            Assert.Equal("Current", form.ScannedData.CurrentAccount);
+            Assert.True(Find<EditText>(Resource.Id.matricule_input).IsShown);
+        }
+
+        [Fact]
+        public void AScannedPayconiqCodeLeadsFromTheDashboardToTheScanPayment()
+        {
+            RunningApp.Start();
+            var services = BankServices.Answer(new wsPayconiqScanQrCodeOut
+            {
+                Result = new PayconiqQrCodeResult
+                {
+                    Creditor = new IdentifyCreditor { Name = "Shop" },
+                    Amount = new PayconiqAmount { Total = 12.5m, Currency = "EUR", Option = AmountOption.FIXED },
+                    PaymentId = "P1"
+                }
+            });
+            var dashboard = new PayconiqDashboardPage(new PayconiqDashboardPage2());
+            RunningApp.Show(dashboard);
+            RunningApp.Show(new QrScanScreen(new BarcodeScanScreen()));
+
+            // The payment opens once the scanner has closed and the dashboard has the focus.
+            string trace = StoppedAt(() => User("scan https://payconiq.example/P1"));
+
+            Assert.Equal("https://payconiq.example/P1", services.Requests.OfType<wsPayconiqScanQrCodeIn>().Single().Url);
+            Assert.Same(dashboard, RunningApp.Router.Peek().GetController());
+            Assert.Contains("AppRouter.OpenPayconiqScanOverview", trace);
+            Assert.Contains("PayconiqLinkState.OnAmountPicked", trace);
+        }
+
+        [Fact]
+        public void ACardOpensItsConfigurationWhoseSaveComesBackToTheCardPage()
+        {
+            RunningApp.Start();
+            var card = new VPOProductCard { cardType = VPOProductCardType.DEBIT_CARD, isAdded = false };
+            var added = new VPOProductCard { cardType = VPOProductCardType.DEBIT_CARD, isAdded = true };
+            BankServices.Answer(new wsVPOSaveCardConfigurationOut { success = true, cardListing = new[] { added } });
+            CardPickedArgs picked = null;
+            var order = new ProductOrderData { productType = VPOProductTypeEnum.CREDITCARD };
+            var cards = new ProductCardPage(2, order, args => { picked = args; return true; }, new boa(), false);
+            cards.CatchEvent(new VPOCardConfigured(new wsVPOSaveCardConfigurationOut { cardListing = new[] { card } }));
+            View row = Taps(RunningApp.Show(cards)).Single();
+
+            string trace = StoppedAt(() => row.PerformClick());
+            Assert.Contains("boa.OpenCardConfiguration", trace);
+            Assert.Contains("CardConfigurationScreen.CreateNavigationEvent", trace);
+            Assert.Equal(VPOProductCardType.DEBIT_CARD, cards.highlight.CardType);
+
+            var configuration = new CardConfigurationScreen(cards.Position, cards.sessionId, order, cards.highlight, new CardConfigurationView());
+            RunningApp.Show(configuration);
+            typeof(CardConfigurationScreen).GetMethod("OnCardConfigurationLoaded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(configuration, new object[]
+            {
+                null, new wsVPOGetCardConfigurationDataOut { cardHolderNames = new[] { new VPOCardHolderName() }, phone = new CDUPhone { PhoneNumber = "621" }, cardHolderReference = "REF", amount = new Amount(1000, "EUR") }
+            });
+            RunningApp.ActionItem.PerformClick();
+            RunningApp.Settle();
+
+            Assert.Same(cards, RunningApp.Router.Peek().GetController());
+            Assert.True(RunningApp.ActionItem.Enabled);
+            RunningApp.ActionItem.PerformClick();
+            Assert.Equal(new[] { added }, picked.selectedCards);
+        }
+
+        [Fact]
+        public void APickedImageReachesTheProfileHubsPreviewAndIsSavedAsThePicture()
+        {
+            RunningApp.Start();
+            var services = BankServices.Answer();
+            byte[] image = { 1, 2, 3, 4 };
+            var profile = new ProfileMenuPage();
+            RunningApp.Show(profile);
+            profile.CanRefresh();
+            var hub = (ProfileHubScreen)RunningApp.Router.Peek();
+
+            hub.ShowImageSelectionBottomSheet();
+            // The second option picks from the gallery.
+            Taps(Dialog.Showing.Last().Content).ElementAt(1).PerformClick();
+            Assert.Null(User("pick " + PickedFile(image)));
+
+            // Blocked start: the preview's invocation authenticates first, and the sign-in page
+            // logs its navigation under the device id.
+            Assert.Contains("ProfileHubScreen.OnActivityResult", StoppedAt(RunningApp.Settle));
+            var picked = (Android.Net.Uri)typeof(ProfileHubScreen).GetField("imageUri", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hub);
+            var showPreview = (Action<Android.Graphics.Bitmap, byte[]>)Delegate.CreateDelegate(typeof(Action<Android.Graphics.Bitmap, byte[]>), hub, "ShowPreview");
+            RunningApp.Show(new ImageLoadRequest(new ImagePreviewScreen(), picked, showPreview));
+            Find<View>(Resource.Id.preview_action).PerformClick();
+
+            Assert.Equal(image, services.Requests.OfType<wsCDUSaveProfilePictureIn>().Single().picture);
+        }
+
+        [Fact]
+        public void AGalleryPickGivesTheSavingGoalItsPicture()
+        {
+            RunningApp.Start();
+            ImagePickedArgs picked = null;
+            RunningApp.Show(new ImagePickerScreen(args => { picked = args; return true; }, new bbx(true)));
+            byte[] image = { 7, 8, 9 };
+
+            Find<View>(Resource.Id.image_picker_gallery).PerformClick();
+            Assert.Null(User("pick " + PickedFile(image)));
+            RunningApp.Settle();
+            RunningApp.ActionItem.PerformClick();
+
+            Assert.Equal(image, picked.pickedBytes);
+            Assert.Null(picked.pickedImage);
+        }
+
+        [Fact]
+        public void ThePracticalToolsBulletShowsTheToolsAndBranchesOpensTheAgencies()
+        {
+            RunningApp.Start();
+            RunningApp.Router.TryShowMenu();
+            var bullet = (View)RunningApp.Router.GetRotator().Bullets.Single(b => b.Tag == bulletConfiguration.TAG_PRACTICAL_TOOLS).View;
+
+            string trace = StoppedAt(() => bullet.PerformClick());
+            RunningApp.Router.GetRotator().Close();
+            Assert.Contains("AppRouter.InvokeController", trace);
+            Assert.Contains("PracticalToolsPage.CreateNavigationEvent", trace);
+
+            var tools = new PracticalToolsPage(new PracticalToolsView());
+            View screen = RunningApp.Show(tools);
+            TextView branches = ((ViewGroup)((ViewGroup)screen).GetChildAt(1)).GetChildAt(0) as TextView;
+            Assert.Equal(tools.Items.Select(t => t.Title).First(), branches.Text);
+            Assert.Contains("AppRouter.OpenAgencies", StoppedAt(() => branches.PerformClick()));
+        }
+    }
+}
