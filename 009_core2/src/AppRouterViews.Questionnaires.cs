@@ -43,25 +43,21 @@ internal sealed class bqr : RouterView<OoQuestionnairePage>, OoQuestionnaireView
 }
 
 /// <summary>
-/// PreQuestionnairePage and PostQuestionnairePage: the current question with its proposals, its
-/// consent when it asks for one, and continue once it is complete.
+/// PreQuestionnairePage and PostQuestionnairePage: one page a question with its proposals, the
+/// current one shown, its consent when it asks for one, and continue once it is complete.
 /// </summary>
 internal sealed class QuestionnaireHost : TypedGroupPageContainer<QuestionnaireScreenBase>, IPageReloadView
 {
-    private RecyclerView proposalList;
-
     private CheckBox consentBox;
 
     private core2.OoQuestionViewModel question;
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
-        proposalList = new RecyclerView(inflater.Context, null) { Id = Resource.Id.questionnaire_proposals };
-        proposalList.SetLayoutManager(new LinearLayoutManager(inflater.Context));
         consentBox = new CheckBox(inflater.Context, null) { Id = Resource.Id.questionnaire_consent };
         // A click, not a change of the box, toggles the consent: drawing the box changes it too.
         consentBox.Click += (sender, e) => Page.CanReturn();
-        ScreenView = PlainColumn.Build(inflater.Context, proposalList, consentBox);
+        ScreenView = PlainColumn.Build(inflater.Context, consentBox);
     }
 
     protected override void ManageData()
@@ -69,11 +65,32 @@ internal sealed class QuestionnaireHost : TypedGroupPageContainer<QuestionnaireS
         question = Page.Questions == null ? null : Page.CurrentQuestion;
     }
 
+    /// <summary>
+    /// The pages come with the questions: the pre-onboarding's question groups, the
+    /// post-onboarding's proposal sections, each at its step.
+    /// </summary>
     protected override void ManageView()
     {
         if (question == null)
             return;
-        proposalList.SetAdapter(new OoQuestionnaireAdapter(Activity, question, OnResponseChanged, Page.NavigateTo, ShowInfo));
+        if (pagerAdapter == null || pagerAdapter.Count == 0)
+        {
+            for (int i = 0; i < Page.Questions.Count; i++)
+            {
+                AlphaHeaderPage page = Page.QuestionnaireType == core2.OoQuestionnaryType.PRE
+                    ? (AlphaHeaderPage)new QuestionnaireQuestionGroup(Page.Questions[i], 1f, i)
+                    : new QuestionProposalSection(Page.Questions[i], 1f, i);
+                page.ShowSearchResults(this);
+                AddPage(page);
+            }
+        }
+        // Once the pager is on screen, it turns to the current question, drawn anew: an answer may
+        // have changed its label.
+        if (View != null)
+        {
+            SetCurrentIndex(Page.CurrentIndex);
+            Pages[Page.CurrentIndex].NotifyDataSetChanged();
+        }
         consentBox.Text = question.ConsentLbl;
         consentBox.Checked = question.ConsentTimestamp != 0;
         consentBox.Visibility = string.IsNullOrEmpty(question.ConsentLbl) ? ViewStates.Gone : ViewStates.Visible;
@@ -81,17 +98,13 @@ internal sealed class QuestionnaireHost : TypedGroupPageContainer<QuestionnaireS
     }
 
     /// <summary>
-    /// As in the question groups: the proposals are reloaded first, so continue follows them.
+    /// Questions loaded before the view existed: the pager starts at the current one.
     /// </summary>
-    private void OnResponseChanged()
+    public override void OnViewCreated(View view, Android.OS.Bundle savedInstanceState)
     {
-        Page.ReloadProposals();
-        ManageContinueButton();
-    }
-
-    private void ShowInfo(string pInfo)
-    {
-        ShowFeedback(true, pInfo);
+        base.OnViewCreated(view, savedInstanceState);
+        if (question != null)
+            SetCurrentIndex(Page.CurrentIndex);
     }
 
     protected override void ActionButtonWasPressed()

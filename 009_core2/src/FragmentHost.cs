@@ -9,6 +9,52 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
   }
 
   /// <summary>
+  /// Once the store pages have come: one page each, filterable for bonds and funds, showing its
+  /// categories; the pager turns to the current category.
+  /// </summary>
+  protected override void ManageView()
+  {
+    if (this.Page.FallbackId == 0)
+      return;
+    if (pagerAdapter == null || pagerAdapter.Count == 0)
+    {
+      for (int i = 0; i < this.Page.FallbackId; i++)
+      {
+        SecuritiesCategoryPage storePage = this.Page.GetStorePage(i);
+        SecurityListPageBase<FragmentHost> page = FilterDictionary.IsBondFilterId(storePage.categoryPageId) ?
+          SearchAdapterFactory.CreateFilterablePage(storePage.description, storePage.categoryPageId, null, storePage.Extra) : SearchAdapterFactory.CreateSecurityListPage(storePage.description, storePage.categoryPageId, null);
+        page.ShowSearchResults(this);
+        AddPage(page);
+      }
+    }
+    foreach (SearchPage page in Pages)
+    {
+      var storesPage = page as SecurityListPageBase<FragmentHost>;
+      storesPage.ManageView(this.Page.GetStorePage(storesPage.PageId).categories);
+    }
+    if (View != null)
+      ShowCurrentCategory();
+  }
+
+  /// <summary>
+  /// Pages added before the view existed: the pager starts at the current category.
+  /// </summary>
+  public override void OnViewCreated(Android.Views.View view, Android.OS.Bundle savedInstanceState)
+  {
+    base.OnViewCreated(view, savedInstanceState);
+    ShowCurrentCategory();
+  }
+
+  private void ShowCurrentCategory()
+  {
+    for (int i = 0; i < this.Page.FallbackId; i++)
+    {
+      if (this.Page.IsCurrentCategoryPage(i))
+        SetCurrentIndex(i);
+    }
+  }
+
+  /// <summary>
   /// target must be a SecurityListPageBase, or reading PageId fails. The category is set before the
   /// navbar is rebuilt.
   /// </summary>

@@ -61,6 +61,18 @@ partial class QuestionnaireQuestionGroup : TypedGroupHost<QuestionnaireHost>
     private int UseStep { get; }
 
     /// <summary>
+    /// The question's proposals; an answer reloads them and the continue button, a list opens its
+    /// choices.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        recycler = new RecyclerView(inflater.Context, null) { Id = Resource.Id.questionnaire_proposals };
+        recycler.SetLayoutManager(new LinearLayoutManager(inflater.Context));
+        recycler.SetAdapter(new lu.telvevel.snetmobile.OoQuestionnaireAdapter(Activity, Question, ReloadProposals, NavigateTo, info => ShowFeedback(true, info)));
+        ScreenView = recycler;
+    }
+
+    /// <summary>
     /// Proposals are reloaded before the continue button is updated, so the button state reflects
     /// the reloaded answers.
     /// </summary>

@@ -28,6 +28,16 @@ internal sealed class OrderBookFragment: StorePage<SecuritiesCategoryListPage>, 
         return true;
     }
 
+    /// <summary>
+    /// The list shows the category pages once they have come.
+    /// </summary>
+    protected override void ManageView()
+    {
+        base.ManageView();
+        if (this.Page.CategoryPages != null)
+            this.listFragment.SetCategoryPages(this.Page.CategoryPages);
+    }
+
     protected override SearchPage BuildStoreRoot(string pTitle)
     {
         return this.listFragment = new SecuritiesListFragment(pTitle);

@@ -39,6 +39,26 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
     {
     }
 
+    /// <summary>
+    /// The months of the book with their orders, or the empty zone; a book loaded before the view
+    /// is shown now.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(LayoutResource, container, false);
+        refreshLayout = ScreenView.FindViewById<Android.Support.V4.Widget.SwipeRefreshLayout>(Resource.Id.order_book_refresh);
+        expandableListView = ScreenView.FindViewById<Android.Widget.ExpandableListView>(Resource.Id.order_book_list);
+        noDataZone = ScreenView.FindViewById(Resource.Id.order_book_empty);
+        textNoResult = ScreenView.FindViewById<Android.Widget.TextView>(Resource.Id.order_book_empty_text);
+        expandableListView.SetOnChildClickListener(this);
+        expandableListView.SetOnGroupClickListener(this);
+        refreshLayout.Refresh += Refresh_Click;
+        if (adapter != null)
+        {
+            this.ShowOrderBook();
+        }
+    }
+
     public override void OnPause()
     {
         // The list scroll and expansion state is saved on pause so it can be restored on the next

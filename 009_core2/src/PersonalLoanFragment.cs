@@ -14,6 +14,29 @@ sealed partial class PersonalLoanFragment : TypedSearchPageContainer<PersonalLoa
 
 	protected override NavigationEvent GetEvent(SearchPage page) { return NavigationEvent.none; }
 
+	/// <summary>
+	/// One page a loan on offer, each titled by its loan.
+	/// </summary>
+	protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		foreach (PersonalLoan loan in Page.LoanOptions)
+		{
+			PersonalLoanPage page = new PersonalLoanPage(loan);
+			page.ShowSearchResults(this);
+			AddPage(page);
+		}
+		base.InitView(inflater, container, savedInstanceState);
+	}
+
+	/// <summary>
+	/// The pager opens on the loan that was picked.
+	/// </summary>
+	public override void OnViewCreated(View view, Bundle savedInstanceState)
+	{
+		base.OnViewCreated(view, savedInstanceState);
+		SetCurrentIndex(Page.SelectedIndex);
+	}
+
 	internal sealed partial class PersonalLoanPage : TypedHostController<PersonalLoanFragment>
 	{
 		private KeypadView mModifyHandler = null;

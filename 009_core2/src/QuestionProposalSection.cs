@@ -31,6 +31,18 @@ internal partial class QuestionProposalSection : TypedGroupHost<QuestionnaireHos
 	}
 
 	/// <summary>
+	/// The question's proposals; an answer reloads them and the continue button, a list opens its
+	/// choices.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		this.recyclerView = new Android.Support.V7.Widget.RecyclerView(inflater.Context, null) { Id = Resource.Id.questionnaire_proposals };
+		this.recyclerView.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(inflater.Context));
+		this.recyclerView.SetAdapter(new lu.telvevel.snetmobile.OoQuestionnaireAdapter(Activity, this.ViewModel, RefreshProposals, NavigateToItem, info => ShowFeedback(true, info)));
+		ScreenView = this.recyclerView;
+	}
+
+	/// <summary>
 	/// The proposals are reloaded first, so the continue button is managed against the refreshed
 	/// list.
 	/// </summary>

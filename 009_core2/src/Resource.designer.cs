@@ -1098,6 +1098,14 @@ public partial class Resource {
 		public const int presentation_animation = 0x7f09a221;
 		public const int image_picker_gallery = 0x7f09a500;
 		public const int matricule_input = 0x7f09a501;
+		public const int order_book_refresh = 0x7f09a600;
+		public const int order_book_list = 0x7f09a601;
+		public const int order_book_empty = 0x7f09a602;
+		public const int order_book_empty_text = 0x7f09a603;
+	}
+
+	public partial class Menu {
+		public const int toolbar_search = 0x7f0d0002;
 	}
 
 	public partial class Layout {

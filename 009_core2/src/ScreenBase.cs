@@ -112,6 +112,8 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 
 	protected bool ActionVisible { get; private set; }
 
+	private bool actionSet;
+
 	protected void SetActionButton(string pText, bool pEnabled, bool pVisible)
 	{
 		ActionText = pText;
@@ -147,6 +149,7 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// </summary>
 	private void UpdateActionItem()
 	{
+		actionSet = true;
 		if (ActionMenuItem == null)
 			return;
 		ActionMenuItem.SetEnabled(ActionEnabled);
@@ -160,13 +163,15 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	}
 
 	/// <summary>
-	/// The menu's first item is the action item; it takes the action's current state.
+	/// The menu's first item is the action item; it takes the action's current state once the
+	/// screen has set it, so the pages a screen holds leave the screen's action as it is.
 	/// </summary>
 	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
 	{
 		if (menu.Size() > 0)
 			ActionMenuItem = menu.GetItem(0);
-		UpdateActionItem();
+		if (actionSet)
+			UpdateActionItem();
 		base.OnCreateOptionsMenu(menu, inflater);
 	}
 

@@ -121,6 +121,15 @@ internal partial class SecuritiesListFragment : TypedHostController<OrderBookFra
 	}
 
 	/// <summary>
+	/// Loaded pages are shown at once when the list exists, otherwise once it is built.
+	/// </summary>
+	internal void SetCategoryPages(SecuritiesCategoryPage[] pages)
+	{
+		if (_lvTabContent == null) CategoryPages = pages;
+		else ShowCategories(pages);
+	}
+
+	/// <summary>
 	/// A page with categories of its own shows them as a tab.
 	/// </summary>
 	private static bool IsTabPage(SecuritiesCategoryPage page)

@@ -30,6 +30,16 @@ internal sealed class StoreFragment: StorePage<FinInstrumentsOverviewPage>
     }
 
     /// <summary>
+    /// The root page lists the store's categories once they have come.
+    /// </summary>
+    protected override void ManageView()
+    {
+        base.ManageView();
+        if (this.Page.Categories != null)
+            this.rootPage.ManageView(this.Page.Categories);
+    }
+
+    /// <summary>
     /// Keeps the built page in rootPage, so the overrides below require BuildStoreRoot to have run
     /// first.
     /// </summary>

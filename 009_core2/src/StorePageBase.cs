@@ -57,6 +57,21 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
     }
 
     /// <summary>
+    /// The root page and the order book, each titled as the header names it.
+    /// </summary>
+    protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+    {
+        StoreRoot = BuildStoreRoot(TranslationExtensions.Translate("919", Dict.Main));
+        CurrentIndex = new OrderBookFragment2(TranslationExtensions.Translate("321", Dict.Main));
+        foreach (SearchPage page in new SearchPage[] { StoreRoot, CurrentIndex })
+        {
+            page.ShowSearchResults(this);
+            AddPage(page);
+        }
+        base.InitView(inflater, container, savedInstanceState);
+    }
+
+    /// <summary>
     /// Nothing to do here; data reaches this screen through ManageView and the order-book
     /// callbacks.
     /// </summary>

@@ -31,17 +31,25 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
     protected abstract NavigationEvent GetEvent(T0 page);
 
     /// <summary>
-    /// Pages are added while the view is built, before the pager exists; the first one starts
-    /// selected.
+    /// Pages are added while the view is built, before the pager exists, or once the data they show
+    /// has come; the first one starts selected.
     /// </summary>
     protected virtual void AddPage(T0 child)
     {
         if (pagerAdapter == null)
         {
             pagerAdapter = new PageAdapter<T0>(ChildFragmentManager);
+        }
+        if (pagerAdapter.Pages.Count == 0)
+        {
             SelectedPage = child;
         }
         pagerAdapter.Pages.Add(child);
+        if (g != null && g.Adapter == pagerAdapter)
+        {
+            ResetPages();
+            pagerAdapter.NotifyDataSetChanged();
+        }
     }
 
     internal virtual bool OnPageChanged(T0 source, T0 target)

@@ -60,16 +60,17 @@ namespace App.Tests.RouterViews
                 new OoQuestionViewModel { Id = "q1", Label = "Your name", Proposals = new List<OoQuestionItem> { new OoInputItem { Id = "name", PlaceHolder = "Name" } } },
                 new OoQuestionViewModel { Id = "q2", Label = "Your town", Proposals = new List<OoQuestionItem> { new OoInputItem { Id = "town", PlaceHolder = "Town" } } }
             });
-            View screen = RunningApp.Show(page);
-            Assert.Equal("Your name", TextOf(screen, Resource.Id.subtitle_label));
+            RunningApp.Show(page);
+            var host = (QuestionnaireHost)page.GetVC();
+            Assert.Equal("Your name", TextOf(host.SelectedPage.View, Resource.Id.subtitle_label));
             Assert.False(RunningApp.ActionItem.Enabled);
-            screen.FindViewById<EditText>(Resource.Id.value_input).Text = "Ann";
+            host.SelectedPage.View.FindViewById<EditText>(Resource.Id.value_input).Text = "Ann";
             Assert.Equal("Ann", ((OoInputItem)page.Questions[0].Proposals[0]).Value);
             Assert.True(RunningApp.ActionItem.Enabled);
             RunningApp.ActionItem.PerformClick();
 
             Assert.Equal(1, page.CurrentIndex);
-            Assert.Equal("Your town", TextOf(screen, Resource.Id.subtitle_label));
+            Assert.Equal("Your town", TextOf(host.SelectedPage.View, Resource.Id.subtitle_label));
             Assert.False(RunningApp.ActionItem.Enabled);
         }
 

@@ -23,24 +23,10 @@ namespace App.Tests.ScreenFields
         static void Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
 
-        sealed class NoBiometrics : BiometricSecretStore
-        {
-            public NoBiometrics() : base(core2.smobile.core) { }
-
-            protected override void StoreSecret(string secret, System.Action okCB, System.Action<string> koCB) { }
-
-            protected override void DeleteSecret(System.Action okCB, System.Action<string> koCB) { }
-
-            protected override void AccessSecret(System.Action<string> okCB, System.Action<string> koCB) { }
-        }
-
         [Fact]
         public void TheSignInScreensShowTheirLoginViewAndTakeTheTypedCode()
         {
             RunningApp.Start();
-            // The app has no biometric store (its secure storage is not in the first commit); the
-            // screen asks one on every resume.
-            core2.smobile.biometricStore = new NoBiometrics();
             var request = new AuthenticationRequest { AuthType = AuthenticationType.Weak };
             var pin = new AuthPinScreen(request, request.IsNotOpenBanking(), new StrongAuthFragment());
 

@@ -1,4 +1,4 @@
-// Stand-in for Android.Views.MenuInflater (Android host, not available here): fills a menu from the app's menu XML, read like a layout from Resources/layout.
+// Stand-in for Android.Views.MenuInflater (Android host, not available here): fills a menu from the app's menu XML in Resources/menu, or in Resources/layout where the app declares it as a layout.
 using System;
 using System.IO;
 using System.Xml.Linq;
@@ -24,7 +24,12 @@ namespace Android.Views
         /// </summary>
         public void Inflate(int menuRes, IMenu menu)
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "layout", context.Resources.GetResourceEntryName(menuRes) + ".xml");
+            string name = context.Resources.GetResourceEntryName(menuRes) + ".xml";
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "menu", name);
+            if (!File.Exists(file))
+            {
+                file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "layout", name);
+            }
             foreach (XElement element in XDocument.Load(file).Root.Elements("item"))
             {
                 string id = (string)element.Attribute(XName.Get("id", AndroidNs));

@@ -21,6 +21,10 @@ namespace Android.Support.V4.App
             {
                 fragmentManager.BeginTransaction().Add(container.Id, fragment).CommitNow();
             }
+            else if (fragment.View != null && fragment.View.Parent == null)
+            {
+                container.AddView(fragment.View);
+            }
             return fragment;
         }
 
