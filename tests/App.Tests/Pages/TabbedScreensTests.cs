@@ -140,5 +140,80 @@ namespace App.Tests.Pages
             Assert.Equal(4, host.Pages.Count);
             Assert.Equal(new[] { "Step 3", "Text 3" }, Texts(host.Pages[3].View).Skip(1));
         }
-    }
+    
+        static SecuritiesOrderBookMonthData Month(params string[] orders) => new SecuritiesOrderBookMonthData
+        {
+            year = 2026, month = 5, orderBookEntries = orders.Select(order => new SecuritiesOrderBookEntry { orderId = new ID(order, 1), name = order }).ToArray()
+        };
+
+        [Fact]
+        public void TheStoreListsItsCategoriesAndItsOrderBookTheOrdersOfEachMonth()
+        {
+            RunningApp.Start();
+            var presenter = new FinInstrumentsOverviewPage(FinInstrumentsPage.AUTO, new StoreFragment());
+            presenter.OnOverviewLoaded(null, new wsSecuritiesFinancialInstrumentsOverviewOut
+            {
+                store = new[] { new SecurityCategoryExtended { categoryId = new ID("F", 1), description = "Funds", securities = new[] { new SecurityOverview { name = "World fund" } } } },
+                orderBook = new wsSecuritiesGetOrderBookOut { orderBookMonthDataRecords = new[] { Month("Bond order") } },
+            });
+            RunningApp.Show(presenter);
+
+            var store = (StoreFragment)presenter.GetVC();
+            Assert.IsType<GenericPageFragment<StoreFragment>>(store.SelectedPage);
+            Assert.Contains("World fund", Texts(store.SelectedPage.View));
+            store.ShowOrderBook();
+            Assert.IsType<OrderBookFragment2>(store.SelectedPage);
+            Assert.Contains("Bond order", Texts(store.SelectedPage.View));
+        }
+
+        [Fact]
+        public void TheOrderBookScreenListsTheCategoryPagesOnItsFirstPage()
+        {
+            RunningApp.Start();
+            var presenter = new SecuritiesCategoryListPage(FinInstrumentsPage.AUTO, new OrderBookFragment());
+            presenter.OnSecuritiesLoaded(null, new wsSecuritiesFinancialInstrumentsCompleteOut
+            {
+                store = new[] { new core2.SecuritiesCategoryPage { categoryPageId = new ID("S", 1), description = "Shares" } },
+                orderBook = new wsSecuritiesGetOrderBookOut { orderBookMonthDataRecords = new SecuritiesOrderBookMonthData[0] },
+            });
+            RunningApp.Show(presenter);
+
+            var orderBook = (OrderBookFragment)presenter.GetVC();
+            Assert.IsType<SecuritiesListFragment>(orderBook.SelectedPage);
+            Assert.Contains("Shares", Texts(Find<ListView>(Resource.Id.securities_tab_list)));
+        }
+
+        [Fact]
+        public void TheFundsListingShowsOneStorePageACategoryAndOpensOnTheCurrentOne()
+        {
+            RunningApp.Start();
+            var presenter = new SecuritiesListingPage(new ID("B", 1), new ID("B", 1), new FragmentHost());
+            presenter.OnSecuritiesLoaded(null, new wsSecuritiesGetSecuritiesOut { pages = new[]
+            {
+                new core2.SecuritiesCategoryPage { categoryPageId = new ID("A", 1), description = "Shares", categories = new[] { new SecurityCategoryExtended { categoryId = new ID("A1", 1), securities = new[] { new SecurityOverview { name = "Steel" } } } } },
+                new core2.SecuritiesCategoryPage { categoryPageId = new ID("B", 1), description = "Trackers", categories = new[] { new SecurityCategoryExtended { categoryId = new ID("B1", 1), securities = new[] { new SecurityOverview { name = "World index" } } } } },
+            } });
+            RunningApp.Show(presenter);
+
+            var listing = (FragmentHost)presenter.GetVC();
+            Assert.Equal(2, listing.Pages.Count);
+            Assert.Same(listing.Pages[1], listing.SelectedPage);
+            Assert.Contains("World index", Texts(listing.Pages[1].View));
+            Assert.Contains("Steel", Texts(listing.Pages[0].View));
+        }
+
+        [Fact]
+        public void ThePersonalLoanSimulatorShowsOneLoanAPageAndOpensOnThePickedOne()
+        {
+            RunningApp.Start();
+            var loans = new PersonalLoan[] { new OrangeSliderLoanProduct(), new OrangeLoanProduct(), new RedLoanProduct() };
+            var presenter = new PersonalLoanRotatorItem(loans[1], loans, new PersonalLoanFragment());
+            RunningApp.Show(presenter);
+
+            var simulator = (PersonalLoanFragment)presenter.GetVC();
+            Assert.Equal(3, simulator.Pages.Count);
+            Assert.Same(loans[1], ((PersonalLoanFragment.PersonalLoanPage)simulator.SelectedPage).Loan);
+            Assert.Equal(core2.smobile.NumberFormatter.FormatAmount(loans[1].Amount, DecimalFormat.NoDecimals), simulator.SelectedPage.View.FindViewById<TextView>(Resource.Id.amount_label).Text);
+        }
+}
 }
