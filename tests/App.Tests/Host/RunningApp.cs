@@ -92,6 +92,23 @@ namespace App.Tests.Host
         internal static Android.Widget.TextView ActionItem => (Android.Widget.TextView)ActivityThread.Current.OptionsMenu.FindItem(Resource.Id.toolbar_action).ActionView;
 
         /// <summary>
+        /// The view with this id on the current activity's screen.
+        /// </summary>
+        internal static T Find<T>(int id) where T : Android.Views.View => ActivityThread.Current.FindViewById<T>(id);
+
+        /// <summary>
+        /// A view and every view under it.
+        /// </summary>
+        internal static IEnumerable<Android.Views.View> Tree(Android.Views.View view)
+        {
+            yield return view;
+            if (view is Android.Views.ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (Android.Views.View child in Tree(group.GetChildAt(i)))
+                        yield return child;
+        }
+
+        /// <summary>
         /// Runs the main loop until the work posted on it is done.
         /// </summary>
         internal static void Settle()

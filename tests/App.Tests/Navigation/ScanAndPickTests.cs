@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +10,7 @@ using App.Tests.Host;
 using core2;
 using lu.telvevel.snetmobile;
 using Xunit;
+using static App.Tests.Host.RunningApp;
 
 namespace App.Tests.Navigation
 {
@@ -19,17 +21,7 @@ namespace App.Tests.Navigation
     [Collection("Host")]
     public class ScanAndPickTests
     {
-        static T Find<T>(int id) where T : View => ActivityThread.Current.FindViewById<T>(id);
-
-        static System.Collections.Generic.IEnumerable<View> Taps(View view)
-        {
-            if (view.HasOnClickListeners && view.Visibility == ViewStates.Visible && view.Id != Resource.Id.action_button)
-                yield return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (View inner in Taps(group.GetChildAt(i)))
-                        yield return inner;
-        }
+        static IEnumerable<View> Taps(View view) => Tree(view).Where(tap => tap.HasOnClickListeners && tap.Visibility == ViewStates.Visible);
 
         static string User(string command) => AndroidHost.Program.Execute(command);
 

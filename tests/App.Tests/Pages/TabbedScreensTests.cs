@@ -9,6 +9,7 @@ using Android.Widget;
 using App.Tests.Host;
 using core2;
 using Xunit;
+using static App.Tests.Host.RunningApp;
 
 namespace App.Tests.Pages
 {
@@ -19,17 +20,6 @@ namespace App.Tests.Pages
     [Collection("Host")]
     public class TabbedScreensTests
     {
-        static T Find<T>(int id) where T : View => ActivityThread.Current.FindViewById<T>(id);
-
-        static IEnumerable<View> Tree(View view)
-        {
-            yield return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (View child in Tree(group.GetChildAt(i)))
-                        yield return child;
-        }
-
         static IEnumerable<string> Texts(View view) => Tree(view).OfType<TextView>().Select(text => text.Text);
 
         /// <summary>

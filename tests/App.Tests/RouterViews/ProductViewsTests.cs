@@ -8,6 +8,7 @@ using Android.Widget;
 using App.Tests.Host;
 using core2;
 using Xunit;
+using static App.Tests.Host.RunningApp;
 
 namespace App.Tests.RouterViews
 {
@@ -18,15 +19,6 @@ namespace App.Tests.RouterViews
     [Collection("Host")]
     public class ProductViewsTests
     {
-        static IEnumerable<View> Tree(View view)
-        {
-            yield return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (View child in Tree(group.GetChildAt(i)))
-                        yield return child;
-        }
-
         static TextView Text(View screen, string text) => Tree(screen).OfType<TextView>().Single(view => view.Text == text);
 
         static string Title(View screen) => screen.FindViewById<TextView>(Resource.Id.screen_title).Text;

@@ -7,6 +7,7 @@ using Android.Widget;
 using App.Tests.Host;
 using core2;
 using Xunit;
+using static App.Tests.Host.RunningApp;
 
 namespace App.Tests.ScreenFields
 {
@@ -17,8 +18,6 @@ namespace App.Tests.ScreenFields
     [Collection("Host")]
     public class HistoryBudgetPaymentTests
     {
-        static T Find<T>(int id) where T : View => ActivityThread.Current.FindViewById<T>(id);
-
         static string[] Texts(ViewGroup list) => Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i))
             .SelectMany(row => row is TextView text ? new[] { text } : Enumerable.Range(0, ((ViewGroup)row).ChildCount).Select(i => ((ViewGroup)row).GetChildAt(i)).OfType<TextView>())
             .Select(text => text.Text).Where(text => !string.IsNullOrEmpty(text)).ToArray();

@@ -8,6 +8,7 @@ using Android.Widget;
 using App.Tests.Host;
 using core2;
 using Xunit;
+using static App.Tests.Host.RunningApp;
 
 namespace App.Tests.ScreenFields
 {
@@ -18,8 +19,6 @@ namespace App.Tests.ScreenFields
     [Collection("Host")]
     public class RoutedScreensTests
     {
-        static T Find<T>(int id) where T : View => ActivityThread.Current.FindViewById<T>(id);
-
         static void Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
 

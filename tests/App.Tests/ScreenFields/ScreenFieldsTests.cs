@@ -10,6 +10,7 @@ using App.Tests.Host;
 using core2;
 using lu.telvevel.snetmobile;
 using Xunit;
+using static App.Tests.Host.RunningApp;
 
 namespace App.Tests.ScreenFields
 {
@@ -19,8 +20,6 @@ namespace App.Tests.ScreenFields
     [Collection("Host")]
     public class ScreenFieldsTests
     {
-        static T Find<T>(int id) where T : View => ActivityThread.Current.FindViewById<T>(id);
-
         static int DrawableId(ImageView dot) => (int)dot.Drawable.GetType().GetProperty("Id").GetValue(dot.Drawable);
 
         /// <summary>
