@@ -21,10 +21,8 @@ class FragmentHost : SearchablePageBase<SecuritiesListingPage>, ISecurityFilterV
       for (int i = 0; i < this.Page.FallbackId; i++)
       {
         SecuritiesCategoryPage storePage = this.Page.GetStorePage(i);
-        SecurityListPageBase<FragmentHost> page = FilterDictionary.IsBondFilterId(storePage.categoryPageId) ?
-          SearchAdapterFactory.CreateFilterablePage(storePage.description, storePage.categoryPageId, null, storePage.Extra) : SearchAdapterFactory.CreateSecurityListPage(storePage.description, storePage.categoryPageId, null);
-        page.ShowSearchResults(this);
-        AddPage(page);
+        AddPage(FilterDictionary.IsBondFilterId(storePage.categoryPageId) ?
+          SearchAdapterFactory.CreateFilterablePage(storePage.description, storePage.categoryPageId, null, storePage.Extra) : SearchAdapterFactory.CreateSecurityListPage(storePage.description, storePage.categoryPageId, null));
       }
     }
     foreach (SearchPage page in Pages)

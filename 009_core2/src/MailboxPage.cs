@@ -98,11 +98,9 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         inboxView = new InboxListPage(TranslationExtensions.Translate(StringTable.GetString(40091), core2.Dict.Main));
         outboxView = new MessageListFragment(TranslationExtensions.Translate(StringTable.GetString(40093), core2.Dict.Main));
         documentsPage = new DocumentCategoryPage(TranslationExtensions.Translate(StringTable.GetString(40166), core2.Dict.Main));
-        foreach (SearchPage page in new SearchPage[] { inboxView, outboxView, documentsPage })
-        {
-            page.ShowSearchResults(this);
-            AddPage(page);
-        }
+        AddPage(inboxView);
+        AddPage(outboxView);
+        AddPage(documentsPage);
         base.InitView(inflater, container, savedInstanceState);
     }
 

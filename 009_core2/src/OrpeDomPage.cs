@@ -21,11 +21,8 @@ internal class OrpeDomPage : TypedSearchPageContainer<OrpeDetailPage>, IOrpeView
 	{
 		this.orpePage = new OrpeListPage(string.Empty);
 		this.domPage = new DomiciliationListPage(string.Empty);
-		foreach (SearchPage page in new SearchPage[] { this.orpePage, this.domPage })
-		{
-			page.ShowSearchResults(this);
-			AddPage(page);
-		}
+		AddPage(this.orpePage);
+		AddPage(this.domPage);
 		base.InitView(inflater, container, savedInstanceState);
 		this.orpePage.SetItems(this.orpeLists, base.Page.CurrentOrpe);
 		this.domPage.SetItems(this.domLists);

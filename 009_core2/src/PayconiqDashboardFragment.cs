@@ -41,11 +41,7 @@ internal class PayconiqDashboardPage2 : TypedSearchPageContainer<PayconiqDashboa
 	protected override void InitView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
 	{
 		fragments = new List<RecyclerPageBase> { new PaymentPage2(), new RequestPage() };
-		foreach (RecyclerPageBase page in fragments)
-		{
-			page.ShowSearchResults(this);
-			AddPage(page);
-		}
+		fragments.ForEach(AddPage);
 		base.InitView(inflater, container, savedInstanceState);
 	}
 

@@ -21,9 +21,7 @@ sealed partial class PersonalLoanFragment : TypedSearchPageContainer<PersonalLoa
 	{
 		foreach (PersonalLoan loan in Page.LoanOptions)
 		{
-			PersonalLoanPage page = new PersonalLoanPage(loan);
-			page.ShowSearchResults(this);
-			AddPage(page);
+			AddPage(new PersonalLoanPage(loan));
 		}
 		base.InitView(inflater, container, savedInstanceState);
 	}

@@ -33,11 +33,8 @@ class ProductStorePage2 : TypedSearchPageContainer<ProductStorePage>, IPageView,
 	{
 		accountList = new AccountListHostScreen();
 		accountRecycler = new AccountRecyclerScreen();
-		foreach (SearchPage page in new SearchPage[] { accountList, accountRecycler })
-		{
-			page.ShowSearchResults(this);
-			AddPage(page);
-		}
+		AddPage(accountList);
+		AddPage(accountRecycler);
 		base.InitView(inflater, container, savedInstanceState);
 	}
 

@@ -63,11 +63,8 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
     {
         StoreRoot = BuildStoreRoot(TranslationExtensions.Translate("919", Dict.Main));
         CurrentIndex = new OrderBookFragment2(TranslationExtensions.Translate("321", Dict.Main));
-        foreach (SearchPage page in new SearchPage[] { StoreRoot, CurrentIndex })
-        {
-            page.ShowSearchResults(this);
-            AddPage(page);
-        }
+        AddPage(StoreRoot);
+        AddPage(CurrentIndex);
         base.InitView(inflater, container, savedInstanceState);
     }
 
