@@ -381,6 +381,21 @@ internal class AccountManagementPage : SequentialPage<AccountManagementPresenter
 		this.Products = base.Page.Products;
 	}
 
+	/// <summary>
+	/// The products under their header; the action saves once they are loaded.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		productList = new ExpandableListView(Context);
+		ScreenView = PlainColumn.Build(Context, productList);
+	}
+
+	protected override void ManageView()
+	{
+		productList.SetAdapter(productAdapter = new ProductListAdapter(Activity, Products, null));
+		SetTitleEmptyState(Products != null);
+	}
+
 	public override void OnStop()
 	{
 		base.OnStop();

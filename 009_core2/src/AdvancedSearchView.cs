@@ -67,6 +67,42 @@ internal sealed partial class AdvancedSearchView : ScreenFragment
         return;
     }
 
+    /// <summary>
+    /// Each row shows what the query holds: a date row opens its picker, a type row toggles it and
+    /// the amounts are taken as typed. Dates run up to today.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v)
+    {
+        this.startDateRow = v.FindViewById(Resource.Id.advanced_search_start_row);
+        this.endDateRow = v.FindViewById(Resource.Id.advanced_search_end_row);
+        this.creditRow = v.FindViewById(Resource.Id.advanced_search_credit_row);
+        this.debitRow = v.FindViewById(Resource.Id.advanced_search_debit_row);
+        this.minAmountRow = v.FindViewById(Resource.Id.advanced_search_min_row);
+        this.maxAmountRow = v.FindViewById(Resource.Id.advanced_search_max_row);
+        this.startDateLabel = v.FindViewById<Android.Widget.TextView>(Resource.Id.advanced_search_start_label);
+        this.endDateLabel = v.FindViewById<Android.Widget.TextView>(Resource.Id.advanced_search_end_label);
+        this.creditLabel = v.FindViewById<Android.Widget.TextView>(Resource.Id.advanced_search_credit_label);
+        this.debitLabel = v.FindViewById<Android.Widget.TextView>(Resource.Id.advanced_search_debit_label);
+        this.startDateText = v.FindViewById<Android.Widget.TextView>(Resource.Id.advanced_search_start_date);
+        this.endDateText = v.FindViewById<Android.Widget.TextView>(Resource.Id.advanced_search_end_date);
+        this.creditToggle = v.FindViewById<Android.Widget.ImageView>(Resource.Id.advanced_search_credit_toggle);
+        this.debitToggle = v.FindViewById<Android.Widget.ImageView>(Resource.Id.advanced_search_debit_toggle);
+        this.minAmountInput = v.FindViewById<Android.Widget.EditText>(Resource.Id.advanced_search_min_amount);
+        this.maxAmountInput = v.FindViewById<Android.Widget.EditText>(Resource.Id.advanced_search_max_amount);
+        this.maxStart = this.maxEnd = this.defaultEnd = TransactionHistorySearchQuery.LatestDate;
+        this.minAmountInput.Text = this.query.minValue;
+        this.maxAmountInput.Text = this.query.maxValue;
+        this.SetToggleBackground(this.creditToggle, this.query.isCredit);
+        this.SetToggleBackground(this.debitToggle, this.query.isDebit);
+        this.UpdateDates();
+        this.startDateRow.Click += this.OnStartDateClicked;
+        this.endDateRow.Click += this.OnEndDateClicked;
+        this.creditRow.Click += this.OnCreditClicked;
+        this.debitRow.Click += this.OnDebitClicked;
+        this.minAmountInput.TextChanged += this.OnMinAmountChanged;
+        this.maxAmountInput.TextChanged += this.OnMaxAmountChanged;
+    }
+
     public override void OnPause()
     {
         base.OnPause();
@@ -203,11 +239,8 @@ internal sealed partial class AdvancedSearchView : ScreenFragment
 
     private void ShowDatePicker(System.DateTime date, System.DateTime min, System.DateTime max, System.Action<System.DateTime> onDateSet)
     {
-        core2.smobile.Navigator.OpenDatePickerWheel(date, min, max, args =>
-        {
-            onDateSet(args.date);
-            return true;
-        }, null, null);
+        this.datePicker = new DatePickerFragment(date, min, max, onDateSet);
+        this.datePicker.Show(this.ChildFragmentManager, null);
     }
 
     private void OnStartDateSet(System.DateTime date)

@@ -27,7 +27,8 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
     protected abstract void ManageProductView();
 
     /// <summary>
-    /// The typed alias goes to the page as it is typed; the keyboard's Done key submits it.
+    /// The typed alias goes to the page as it is typed; the keyboard's Done key or the action item
+    /// submits it.
     /// </summary>
     protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
     {
@@ -36,6 +37,7 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
         AliasInput = ScreenView.FindViewById<Android.Widget.EditText>(Resource.Id.alias_input);
         AliasInput.AfterTextChanged += (sender, e) => base.Page.Alias = AliasInput.Text;
         AliasInput.EditorAction += OnEditorAction;
+        SetActionButton(null, true, true);
         PrepareProductView();
     }
 

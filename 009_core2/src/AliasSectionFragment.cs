@@ -7,6 +7,15 @@ partial class AliasSectionFragment : SequentialPage<DashboardSectionsScreen>, IA
     RecyclerView recyclerView;
 
     /// <summary>
+    /// The sections' list under the title.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        recyclerView = new RecyclerView(Context, null);
+        ScreenView = PlainColumn.Build(Context, recyclerView);
+    }
+
+    /// <summary>
     /// Nothing to load on this page.
     /// </summary>
     protected override void ManageData() { }

@@ -1,11 +1,6 @@
-using System;
-
 /// <summary>
 /// The standing-order form whose debit and credit sections are handled by the subclass.
 /// </summary>
 internal abstract class AlternateScreenBase<TPage> : OrpeScreenBase<TPage> where TPage : OrpePaymentBase
 {
-	protected virtual void CreditAccountSectionClicked(object sender, EventArgs e)
-	{
-	}
 }

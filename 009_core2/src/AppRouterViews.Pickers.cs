@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Android.Support.V7.Widget;
 using Android.Views;
@@ -343,33 +342,9 @@ internal sealed class brr : PickerView<CreditorPickerScreen>, ICreditorsView
 }
 
 /// <summary>
-/// The amount, typed where the picker allows editing; the action button hands it on.
+/// The amount step of the goal pickers: the step dialog's page on its own.
 /// </summary>
-internal sealed class AmountSelectionPage : PickerView<AmountPicker2>, IAmountPickerOptions
+internal sealed class AmountSelectionPage : DialogPageBase
 {
-    private EditText amountInput;
-
-    public AmountSelectionPage(bool pSequential) : base(pSequential) { }
-
-    protected override void PrepareContent(LinearLayout page)
-    {
-        page.AddView(amountInput = new EditText(page.Context) { Id = Resource.Id.amount_input });
-        amountInput.AfterTextChanged += (sender, e) =>
-        {
-            if (double.TryParse(amountInput.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double amount))
-                Page.PickedAmount.value = amount;
-        };
-    }
-
-    protected override void ManageView()
-    {
-        amountInput.Enabled = Page.AllowEdit;
-        amountInput.Text = Page.PickedAmount.value.ToString(CultureInfo.InvariantCulture);
-        SetActionButton(null, true, true);
-    }
-
-    protected override void ActionButtonWasPressed()
-    {
-        Page.AmountPicked();
-    }
+    public AmountSelectionPage(bool pSequential) : base(false, pSequential) { }
 }

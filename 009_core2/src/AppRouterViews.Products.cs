@@ -161,7 +161,7 @@ internal sealed class boa : RouterView<ProductCardPage>, ICardConfigurationView
                     cardList.AddView(new TextView(Context) { Text = label.Text });
                     break;
                 case ProductCardDataItem card:
-                    var row = new TextView(Context) { Selected = card.IsAvailable };
+                    var row = new TextView(Context) { Text = card.Name, Selected = card.IsAvailable };
                     row.Click += (sender, e) =>
                     {
                         Page.highlight = card;
@@ -186,7 +186,7 @@ internal sealed class boa : RouterView<ProductCardPage>, ICardConfigurationView
     /// <summary>
     /// Continue is open once a card is added, or at once when the product may go without one.
     /// </summary>
-    public void ToggleContinue() => SetActionEnabled(Page.allowEmpty || Page.HasHighlightedEntry());
+    public void ToggleContinue() => SetActionButton(null, Page.allowEmpty || Page.HasHighlightedEntry(), true);
 }
 
 /// <summary>

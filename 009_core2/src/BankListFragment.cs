@@ -28,6 +28,30 @@ internal partial class BankListFragment : SearchableListFragment<BankInfoScreen>
     }
 
     /// <summary>
+    /// Under the banks, the user can suggest a bank that is not listed.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        suggestBankView = ScreenView.FindViewById(Resource.Id.bank_list_suggest);
+        suggestBankView.Click += OnSuggestBankClicked;
+    }
+
+    /// <summary>
+    /// The page's banks by group; a tap on one opens its consent.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (ItemsPanel == null)
+        {
+            ItemsPanel = new BankListAdapter(Activity, Page.Banks);
+            ListView.SetAdapter(ItemsPanel);
+            ListView.ChildClick += OnBankClicked;
+        }
+        PrepareSearchWidget(false);
+    }
+
+    /// <summary>
     /// The suggestion message starts empty and carries the current bank list.
     /// </summary>
     private void OnSuggestBankClicked(object sender, EventArgs e)

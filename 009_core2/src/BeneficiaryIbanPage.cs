@@ -116,6 +116,14 @@ internal partial class BeneficiaryIbanPage : ScreenBase3<IBeneficiaryListener>, 
 				  .Start(StandardMode);
 		}
     }
+    /// <summary>
+    /// Hands the verified beneficiary on to the step that asked for it.
+    /// </summary>
+    public bool PickBeneficiary(Beneficiary pBeneficiary)
+    {
+        return NavigationDelegate(new BeneficiaryAccountPickedArgs(pBeneficiary));
+    }
+
     private void CheckIbanOk(wsCheckCodeBicIn pSent, wsCheckCodeBicOut pReceive)
 	{
 		// Caches the accepted IBAN so a second check of the same value skips the server.

@@ -32,8 +32,29 @@ sealed class BranchDetailFragment : ScreenFragment
         }
     }
 
+    private TextView nameLabel;
+
+    private TextView addressLabel;
+
+    private Button callButton;
+
     public BranchDetailFragment(Action closeCallback) : base(closeCallback)
     {
+    }
+
+    /// <summary>
+    /// The branch picked on the map hosting this panel, with its call, contact and close buttons.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        this.mapScreen = (MapScreen)this.Bic;
+        this.nameLabel = v.FindViewById<TextView>(Resource.Id.branch_detail_name);
+        this.addressLabel = v.FindViewById<TextView>(Resource.Id.branch_detail_address);
+        this.callButton = v.FindViewById<Button>(Resource.Id.branch_detail_call);
+        this.callButton.Click += (sender, e) => this.CallBranch();
+        v.FindViewById(Resource.Id.branch_detail_contacts).Click += (sender, e) => this.AddToContacts();
+        v.FindViewById(Resource.Id.branch_detail_close).Click += this.OnCloseClicked;
+        this.Refresh();
     }
 
     protected override void CreateNavigationEvent()
@@ -52,11 +73,14 @@ sealed class BranchDetailFragment : ScreenFragment
     }
 
     /// <summary>
-    /// Takes the branch now selected on the map; calling and adding to contacts act on it.
+    /// Shows the branch now selected on the map; calling and adding to contacts act on it.
     /// </summary>
     public void Refresh()
     {
         this.branch = this.mapScreen.SelectedBranch;
+        this.nameLabel.Text = this.branch.name;
+        this.addressLabel.Text = this.branch.address;
+        this.callButton.Text = this.branch.phone;
     }
 
     public void ShowFallbackMessage()

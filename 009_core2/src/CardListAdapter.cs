@@ -16,6 +16,14 @@ internal class CardListAdapter : BaseAdapter, Android.Views.View.IOnClickListene
     private Action<DorteLio3DSInfo> MarkMessageSignatureAsLocal;
 
     /// <summary>
+    /// A tap on a token row hands the token then picked to pOnTokenPicked.
+    /// </summary>
+    public CardListAdapter(Action<DorteLio3DSInfo> pOnTokenPicked)
+    {
+        MarkMessageSignatureAsLocal = pOnTokenPicked;
+    }
+
+    /// <summary>
     /// Throws if SetItems has not been called, since filteredItems starts null.
     /// </summary>
     public override int Count { get { return filteredItems.Count; } }
@@ -108,7 +116,6 @@ internal class CardListAdapter : BaseAdapter, Android.Views.View.IOnClickListene
             dortelioTokenSerialNumber = activeForm != null ? activeForm.Description : string.Empty
         };
 
-        // Throws if no handler was assigned.
         this.MarkMessageSignatureAsLocal(pInfo);
     }
 

@@ -11,6 +11,18 @@ internal class CardListPage : SequentialPage<PayconiqConfigurationPage>, IUiRefr
 	protected override void ManageData() {
 	}
 
+	/// <summary>
+	/// The summary's rows, once the presenter has loaded them.
+	/// </summary>
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container) {
+		recycler = new RecyclerView(Context, null);
+		ScreenView = PlainColumn.Build(Context, recycler);
+	}
+
+	protected override void ManageView() {
+		recycler.SetAdapter(cardAdapter = new MixedListAdapter2(Context, Page.SummaryItems ?? new System.Collections.Generic.List<ListItem>()));
+	}
+
 	public void RefreshUi() {
 		cardAdapter.NotifyDataSetChanged();
 	}

@@ -36,11 +36,20 @@ internal sealed partial class IbanVerificationDialog : TypedControllerWrapper<Ve
 			return;
 		}
 
-		// The base handler runs before verification starts, so its side effects happen even if
-		// verification then reports an error.
-		base.OnMenuSelected(sender, e);
-
+		// The dialog starts the verification itself, so the page's own action is not pressed too.
 		this.mPicker.Page.VerifyIBAN(beneficiaryEditor.Iban);
+	}
+
+	/// <summary>
+	/// The page's editor is the dialog's: once it reports the beneficiary ready, the IBAN is
+	/// confirmed for the dialog's button.
+	/// </summary>
+	protected override View InitContentView(ViewGroup childRoot)
+	{
+		View content = base.InitContentView(childRoot);
+		beneficiaryEditor = mPicker.Editor;
+		beneficiaryEditor.ReadinessChanged += ready => isConfirmed = ready;
+		return content;
 	}
 
 	public override void OnDismiss(IDialogInterface dialog)

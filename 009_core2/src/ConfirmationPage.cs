@@ -38,6 +38,15 @@ internal class ConfirmationPage : SequentialPage<CreditorChangeScreen>, Creditor
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
         ScreenView = inflater.Inflate(Resource.Layout.domiciliation_step_p1, container, false);
+        SetActionButton(ActionText, true, true);
+    }
+
+    /// <summary>
+    /// The action item validates the step.
+    /// </summary>
+    protected override void ActionButtonWasPressed()
+    {
+        ValidatePhase(this, EventArgs.Empty);
     }
 
     protected override void ManageData()

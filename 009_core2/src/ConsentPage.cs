@@ -35,6 +35,7 @@ internal abstract partial class ConsentPage<T> : SequentialPage<T>, IConsentView
         ScreenView = inflater.Inflate(Resource.Layout.consent_page, container, false);
         ConsentSwitch = ScreenView.FindViewById(Resource.Id.consent_switch);
         actionButton = new ActionButton(ActionButtonWasPressed, string.Empty);
+        SetActionButton(null, false, true);
     }
 
     /// <summary>

@@ -8,6 +8,12 @@ partial class ContractItemsAdapter : Android.Support.V7.Widget.RecyclerView.Adap
     private List<ListItem> _items;
     private Action<core2.SPensionContractType> _contractTypeAction;
 
+    public ContractItemsAdapter(Android.Content.Context pContext, List<ListItem> pItems)
+    {
+        _context = pContext;
+        _items = pItems;
+    }
+
     public override int ItemCount => _items.Count;
 
     /// <summary>
@@ -141,6 +147,7 @@ partial class ContractItemsAdapter : Android.Support.V7.Widget.RecyclerView.Adap
     {
         DateActionItem item = (DateActionItem)_items[position];
         SetTexts(holder, item.Name, item.Date.ToShortDateString());
+        SetClick(holder, position, ItemContractTypeHeader_Click);
     }
 
     private void BindItemBulletedText(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)

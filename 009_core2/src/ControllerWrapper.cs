@@ -49,6 +49,15 @@ class ControllerWrapper : FeedbackDialogFragment, IViewPresenter
 	{
 		this.wrappedController.SetDataLoaded();
 	}
+	/// <summary>
+	/// The dialog's button presses the wrapped screen's main action; a wrapper that handles the
+	/// button itself does not call this.
+	/// </summary>
+	public override void OnMenuSelected(object sender, System.EventArgs e)
+	{
+		base.OnMenuSelected(sender, e);
+		this.wrappedController.PressAction();
+	}
 	public void ShowPermissionSheet(string pTitle, string pDescription, string pCancelText, string pActionText, System.Action pCallback)
 	{
 		this.wrappedController.ShowPermissionSheet(pTitle, pDescription, pCancelText, pActionText, pCallback);

@@ -30,6 +30,13 @@ internal abstract class CreditorChangeStepBase : ModalSheetBase
         ScreenView = inflater.Inflate(GetMainLayout(), container, false);
     }
 
+    /// <summary>
+    /// The step draws its own layout, not the sheet's account list.
+    /// </summary>
+    protected override void ManageView()
+    {
+    }
+
     protected void SetScreenTitle(string pTitle)
     {
         SetHeader(HeaderMode, pTitle, true);

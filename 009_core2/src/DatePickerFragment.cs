@@ -12,6 +12,15 @@ internal sealed class DatePickerFragment : DatePickerFragmentBase
     private GravityFlags calendarContent;
 
     /// <summary>
+    /// The picked day goes to pCallback.
+    /// </summary>
+    public DatePickerFragment(DateTime pDate, DateTime pMin, DateTime pMax, internal_action_datetime pCallback) : base(pDate, pMin, pMax)
+    {
+        cb = pCallback;
+        DateSetHandler2 = (sender, e) => cb(e.Date);
+    }
+
+    /// <summary>
     /// Setting a gravity also marks the text centring as forced, even when the default value is
     /// set.
     /// </summary>

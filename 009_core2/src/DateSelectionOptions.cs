@@ -24,6 +24,7 @@ internal sealed class DateSelectionOptions : SequentialPage<DatePicker2>, IDateP
     {
         ScreenView = inflater.Inflate(Resource.Layout.date_options_page, container, false);
         picker = ScreenView.FindViewById<DatePicker>(Resource.Id.date_options_picker);
+        SetActionButton(null, true, true);
     }
 
     protected override void ManageData()

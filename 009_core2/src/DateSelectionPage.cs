@@ -29,13 +29,15 @@ sealed class DateSelectionPage : SequentialPage<DateRangePicker>, IDatePickerMar
 	}
 
 	/// <summary>
-	/// The picker opens on the presenter's date and tells this page each date picked.
+	/// The picker opens on the presenter's date and tells this page each date picked; the action
+	/// item hands the picked date on.
 	/// </summary>
 	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
 	{
 		ScreenView = inflater.Inflate(LayoutResource, container, false);
 		selectedDateLabel = ScreenView.FindViewById<TextView>(Resource.Id.date_selection_label);
 		ScreenView.FindViewById<DatePicker>(Resource.Id.date_selection_picker).Init(Page.SelectedDate.Year, Page.SelectedDate.Month - 1, Page.SelectedDate.Day, this);
+		SetActionButton(LocalizedButtonText, true, true);
 	}
 
 	protected override void ManageData()

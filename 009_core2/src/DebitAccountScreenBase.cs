@@ -29,6 +29,46 @@ internal abstract class DebitAccountScreenBase<TPresenter> : SequentialPage<TPre
     {
     }
 
+    /// <summary>
+    /// The amount the operation debits.
+    /// </summary>
+    protected abstract Amount DebitAmount { get; }
+
+    /// <summary>
+    /// The operation's header, its amount and the debit account; a tap on the account opens the
+    /// account picker, whose pick becomes the account to debit.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Layout, container, false);
+        titleLabel = ScreenView.FindViewById<TextView>(Resource.Id.debit_account_title);
+        amountLabel = ScreenView.FindViewById<TextView>(Resource.Id.debit_account_amount);
+        bodyGroup = ScreenView.FindViewById<ViewGroup>(Resource.Id.debit_account_section);
+        subtitleLabel = ScreenView.FindViewById<TextView>(Resource.Id.debit_account_subtitle);
+        bodyGroup.Click += (sender, e) => (accountFormModel = new DebitAccountPickerPage(Page.GetAccountToDebit(), DebitAccountMode, OnAccountPicked, new AccountPickerSheet(false))).InvokeNavigation(true);
+    }
+
+    /// <summary>
+    /// Once the operation is loaded: its header, amount and account, and the action while an
+    /// account is set.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (Page.TppInfos == null)
+            return;
+        titleLabel.Text = Page.GetOperationHeader();
+        amountLabel.Text = DebitAmount.GetPretty();
+        subtitleLabel.Text = Page.GetAccountToDebit()?.accountAlias;
+        EnableAction(Page.GetAccountToDebit() != null);
+    }
+
+    private bool OnAccountPicked(AccountPickedArgs args)
+    {
+        Page.SetAccountToDebit(args.accounts[0]);
+        subtitleLabel.Text = args.accounts[0].accountAlias;
+        return true;
+    }
+
     public void EnableAction(bool pEnable)
     {
         this.SetActionButton(TranslationExtensions.Translate(StringTable.GetString(124256), Dict.Main), pEnable, true);

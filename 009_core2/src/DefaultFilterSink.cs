@@ -18,9 +18,4 @@ sealed class DefaultFilterSink : atg
     }
     i(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_SELL);
   }
-
-  private void i(SecurityOperationTypeEnum pDirection)
-  {
-    OrderTicketModel.Create(Page.CreateMarketPickerPage(pDirection), false, false)?.InvokeNavigation(false);
-  }
 }

@@ -1,8 +1,14 @@
+using System.Globalization;
+using Android.Widget;
+
 /// <summary>
-/// One page of a step dialog: it gives its title, instruction and place among the steps.
+/// One page of a step dialog: it gives its title, instruction and place among the steps, and shows
+/// the picker's amount, typed where the picker allows editing; the action button hands it on.
 /// </summary>
-internal class DialogPageBase : SequentialPage<AmountPicker2>, IAmountPickerOptions
+internal class DialogPageBase : PickerView<AmountPicker2>, IAmountPickerOptions
 {
+	private EditText amountInput;
+
 	public DialogPageBase(bool pToolbarHidden, bool pIsSequential) : base(pIsSequential)
 	{
 	}
@@ -30,10 +36,11 @@ internal class DialogPageBase : SequentialPage<AmountPicker2>, IAmountPickerOpti
 	}
 
 	/// <summary>
-	/// Called when the user confirms the page.
+	/// Called when the user confirms the page: the amount goes to the picker.
 	/// </summary>
 	public virtual void Done()
 	{
+		Page.AmountPicked();
 	}
 
 	/// <summary>
@@ -50,7 +57,26 @@ internal class DialogPageBase : SequentialPage<AmountPicker2>, IAmountPickerOpti
 		page.AddView(row, System.Math.Min(pIndex, page.ChildCount));
 	}
 
-	protected override void ManageData()
+	protected override void PrepareContent(LinearLayout page)
 	{
+		page.AddView(amountInput = new EditText(page.Context) { Id = Resource.Id.amount_input });
+		amountInput.AfterTextChanged += (sender, e) =>
+		{
+			if (double.TryParse(amountInput.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double amount))
+				Page.PickedAmount.value = amount;
+		};
+	}
+
+	protected override void ManageView()
+	{
+		InstructionLabel.Text = GetInstruction();
+		amountInput.Enabled = Page.AllowEdit;
+		amountInput.Text = Page.PickedAmount.value.ToString(CultureInfo.InvariantCulture);
+		SetActionButton(GetContinue(), true, true);
+	}
+
+	protected override void ActionButtonWasPressed()
+	{
+		Done();
 	}
 }

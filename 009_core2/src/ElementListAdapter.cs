@@ -16,6 +16,13 @@ internal sealed partial class ElementListAdapter : BaseAdapter
 
 	private core2.ID SelectedKey { get; set; }
 
+	public ElementListAdapter(Activity pContext, bool pIsSelectable, core2.ID pSelectedKey)
+	{
+		context = pContext;
+		IsSelectable = pIsSelectable;
+		SelectedKey = pSelectedKey;
+	}
+
 	/// <summary>
 	/// A null element array counts as empty, so the list shows no rows.
 	/// </summary>

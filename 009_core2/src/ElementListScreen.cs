@@ -18,4 +18,17 @@ internal class ElementListScreen : SequentialPage<ElementArrayPicker>, IElementL
 	protected override void ManageData()
 	{
 	}
+
+	/// <summary>
+	/// The elements, the picker's current one marked; a tap picks one.
+	/// </summary>
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		ElementListView = new ListView(Context);
+		adapter = new ElementListAdapter(Activity, true, Page.ElementId);
+		adapter.SetElements(Page.Elements);
+		ElementListView.Adapter = adapter;
+		ElementListView.ItemClick += (sender, e) => Page.OnElementPicked(adapter.GetElement(e.Position));
+		ScreenView = PlainColumn.Build(Context, ElementListView);
+	}
 }

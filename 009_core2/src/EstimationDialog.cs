@@ -20,8 +20,7 @@ internal sealed class EstimationDialog : TypedControllerWrapper<OrderModel>, IEs
 	}
 	public override void OnMenuSelected(object sender, EventArgs e)
 	{
-		base.OnMenuSelected(sender, e);
-		// The page is finished only after the base menu handling has run.
+		// The dialog finishes the page itself, so the quantity step's own action is not pressed too.
 		mPicker.Page.Done();
 	}
 }

@@ -28,8 +28,8 @@ internal sealed class InstructionDialog2 : TypedControllerWrapper<awp>, OrderTyp
 
     public override void OnMenuSelected(object sender, EventArgs e)
     {
-        base.OnMenuSelected(sender, e);
-        // The base handler runs first, then the model is told the flow is done.
+        // The dialog tells the model the flow is done itself, so the step's own action is not
+        // pressed too.
         mPicker.Page.Done();
     }
 }

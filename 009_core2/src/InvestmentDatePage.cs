@@ -11,6 +11,33 @@ internal class InvestmentDatePage : SequentialPage<SPensionSimulationPage>, IAcc
     {
     }
 
+    /// <summary>
+    /// The order's summary, whose rows open their pickers; the action item validates the order.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        accountList = new Android.Support.V7.Widget.RecyclerView(Context, null);
+        accountList.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(Context));
+        accountList.SetAdapter(summaryAdapter = new ContractItemsAdapter(Context, new System.Collections.Generic.List<ListItem>()));
+        ScreenView = PlainColumn.Build(Context, accountList);
+        SetActionButton(core2.SPensionPresentation.DetailValidate, true, true);
+    }
+
+    /// <summary>
+    /// The summary shows once the order is loaded.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (base.Page.SummaryItems != null)
+            Refresh();
+    }
+
+    protected override void ActionButtonWasPressed()
+    {
+        if (base.Page.ValidateAccount())
+            base.Page.ValidateOrder();
+    }
+
     public void OnInfoClick()
     {
         DialogFactory.CreateOptions(true, core2.SPensionPresentation.InfoTitle, core2.SPensionPresentation.DetailInfo, null, true).Show();

@@ -15,6 +15,7 @@ internal partial class LabelScreen : SequentialPage<CardStatusPage>, IActionButt
         sectionTitle = ScreenView.FindViewById<TextView>(Resource.Id.section_title);
         radioHelper = ScreenView.FindViewById<TextView>(Resource.Id.radio_helper);
         Checkbox = ScreenView.FindViewById<CheckBox>(Resource.Id.checkbox);
+        SetActionButton(null, true, true);
     }
 
     internal override bool HasNavigationBar { get { return true; } }

@@ -21,11 +21,28 @@ internal class ListScreen : SequentialPage<CreditCardPaymentPresenter>, IActionB
         back = ScreenView.FindViewById<ImageView>(Resource.Id.back_button);
         list = ScreenView.FindViewById<ListView>(Resource.Id.list_view);
         back.Click += (sender, e) => BackButtonWasPressed();
-        EnableAction(Page.IsSaveAllowed());
+        SetActionButton(null, Page.IsSaveAllowed(), true);
     }
 
     protected override void ManageData()
     { 
+    }
+
+    /// <summary>
+    /// The presenter's rows, once its parameters have come: a toggle sets its parameter, a tap on a
+    /// token picks it.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (Page.Rows == null)
+            return;
+        if (list.Adapter == null)
+        {
+            var adapter = new CardListAdapter(Page.OnTokenRecorded);
+            adapter.SetItems(Page.Rows);
+            list.Adapter = adapter;
+        }
+        ReloadData(AccountOrigin.Manual);
     }
 
     protected override void ActionButtonWasPressed()

@@ -32,12 +32,12 @@ internal partial class MatriculeFormView : SequentialPage<CediesApplication>, Ce
 	}
 
     /// <summary>
-    /// The form starts with submit off; every change of the number is checked.
+    /// The form starts with its submit item shown but off; every change of the number is checked.
     /// </summary>
     private void PrepareViewForModality()
     {
         searchInformationSubtitle.AfterTextChanged += ValidateFormAndCallback;
-        SetSubmitEnabled(false);
+        SetActionButton(null, false, true);
     }
 
     private bool ProcessAccountPick(core2.AccountPickedArgs args)

@@ -23,6 +23,7 @@ internal sealed class ModelState : SequentialPage<ExpiryDatePicker>, DateModel
         ScreenView = inflater.Inflate(Resource.Layout.expiry_date_page, container, false);
         picker = ScreenView.FindViewById<DatePicker>(Resource.Id.expiry_date_picker);
         SetHeader(DisplayMode.Pending, Page.Title, true);
+        SetActionButton(null, true, true);
     }
 
     protected override void ManageData()

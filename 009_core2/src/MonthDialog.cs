@@ -10,8 +10,7 @@ internal sealed class MonthDialog : TypedControllerWrapper<MonthModel>, IMonthVi
 	}
 	public override void OnMenuSelected(object sender, EventArgs e)
 	{
-		base.OnMenuSelected(sender, e);
-		// The selection is confirmed after the base menu handling has run.
+		// The dialog confirms the selection itself, so the page's own action is not pressed too.
 		mPicker.ConfirmSelection();
 	}
 	public void MonthDeselectedKO(string pError)

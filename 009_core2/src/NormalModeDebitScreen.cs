@@ -12,4 +12,6 @@ class NormalModeDebitScreen : DebitAccountScreenBase<SinglePaymentPage>, IAction
 	/// Single payment pickers use the normal debit mode.
 	/// </summary>
 	protected override DebitAccountModeEnum DebitAccountMode { get => DebitAccountModeEnum.DEB_MODE_OB_NORMAL; }
+
+	protected override Amount DebitAmount => new Amount(Page.PaymentData.amount, Page.PaymentData.account?.balance?.currency ?? Amount.defaultCurrencyApp);
 }

@@ -19,6 +19,30 @@ class ConsentProductsScreen : SequentialPage<ConsentRequestPage>, IActionSwitchV
 	}
 
 	/// <summary>
+	/// The products the consent may cover, a tap toggling one; the footer opens the consent's
+	/// information.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		m_listView = new ListView(inflater.Context) { Id = Resource.Id.list_view };
+		m_footer = new TextView(inflater.Context) { Id = Resource.Id.footer_view };
+		m_footer.Click += OCnOCMenuItemList_Click;
+		ScreenView = PlainColumn.Build(inflater.Context, m_listView, m_footer);
+	}
+
+	/// <summary>
+	/// Once the request is loaded: the provider's header, its products and the footer's text.
+	/// </summary>
+	protected override void ManageView()
+	{
+		if (Page.ConsentRequest == null)
+			return;
+		SetHeader(DisplayMode.Pending, Page.CanNavigateTo(), true);
+		m_listView.Adapter = m_adapter = new SelectableAccountAdapter(Activity, Page.ConsentRequest.openBankAccounts, MOnProduct_Click);
+		((TextView)m_footer).Text = Page.CanReturn();
+	}
+
+	/// <summary>
 	/// Opens the consent information on its own product list screen.
 	/// </summary>
 	private void OCnOCMenuItemList_Click(object sender, EventArgs e)

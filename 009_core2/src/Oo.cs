@@ -108,6 +108,15 @@ partial class UploadDocumentsPage : ScreenBase3<IReloadableView>, IUploadView, I
         wifiOnly = pWifiOnly;
     }
 
+    /// <summary>
+    /// The rows are built from the documents to upload once the page opens.
+    /// </summary>
+    public override void Init()
+    {
+        base.Init();
+        ProceedToUpload(Documents);
+    }
+
     private void ProceedToUpload(List<OOBDocument> pDocs)
     {
         UploadItems = new List<ListItem>();

@@ -18,6 +18,24 @@ class QuestionnaireTemplatePage : SequentialPage<EmptyPage>, EmptyViewModel, IVi
 
     }
 
+    /// <summary>
+    /// The consent's texts, its accept label, whose tap continues the onboarding, and its progress.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup parent)
+    {
+        Phrase = new TextView(Context);
+        PhraseRole = new TextView(Context);
+        TimeStamp = new TextView(Context);
+        AcceptCheckBox = new TextView(Context) { Id = Resource.Id.consent_template_accept };
+        AcceptCheckBox.Click += customlabelclick;
+        ProgressBarUI = new FrameLayout(Context);
+        otherViews = new List<TextView> { Phrase, PhraseRole, TimeStamp };
+        container = new ConstraintLayout(Context, null);
+        foreach (View view in new View[] { Phrase, PhraseRole, TimeStamp, AcceptCheckBox, ProgressBarUI })
+            container.AddView(view);
+        ScreenView = container;
+    }
+
     private void customlabelclick(object sender, System.EventArgs e)
     {
         Page.HandleAction();

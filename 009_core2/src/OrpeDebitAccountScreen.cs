@@ -16,4 +16,6 @@ class OrpeDebitAccountScreen : DebitAccountScreenBase<RecurringPaymentPage>, IAc
 	/// Recurring payment pickers use the ORPE debit mode.
 	/// </summary>
 	protected override DebitAccountModeEnum DebitAccountMode { get => DebitAccountModeEnum.DEB_MODE_OB_ORPE; }
+
+	protected override Amount DebitAmount => Page.RecurringPayment.amount;
 }

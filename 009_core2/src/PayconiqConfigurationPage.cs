@@ -35,8 +35,8 @@ internal partial class PayconiqConfigurationPage : ScreenBase3<IUiRefreshView>, 
     {
         SummaryItems = new List<ListItem>
         {
-            new PairItem { Key = ConfirmPhoneTitleText, Value = response.PhoneNumber },
-            new PairItem { Key = ConfirmAccountText, Value = response.Account?.label }
+            new IdPromptItem { Id = ConfirmPhoneTitleText, Detail = response.PhoneNumber },
+            new IdPromptItem { Id = ConfirmAccountText, Detail = response.Account?.label }
         };
         SetDataLoaded();
     }

@@ -399,4 +399,23 @@ internal class EmptyStatePage : SequentialPage<CreditCardTokenPage>, ICreditCard
 	protected override void ManageData()
 	{
 	}
+
+	/// <summary>
+	/// The wallets the card is in, or the empty state when it is in none.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		cardList = new ListView(Context);
+		emptyImage = new ImageView(Context);
+		emptyLabel = new TextView(Context);
+		ScreenView = PlainColumn.Build(Context, cardList, emptyImage, emptyLabel);
+	}
+
+	protected override void ManageView()
+	{
+		cardList.Adapter = new SimpleListAdapter(Activity, Page.CardItems);
+		ViewStates empty = Page.CardItems.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
+		emptyImage.Visibility = emptyLabel.Visibility = empty;
+		cardList.Visibility = empty == ViewStates.Visible ? ViewStates.Gone : ViewStates.Visible;
+	}
 }

@@ -169,7 +169,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 		if (this.CanNavigateBack())
 			return;
 		dateRangeDialog = new OrderViewDialog();
-		new DatePickerModal(this.paymentData.executionDate, OnExecutionDateChanged, dateRangeDialog).InvokeNavigation(true);
+		new DatePickerModal(this.paymentData.executionDate, OnExecutionDateChanged, dateRangeDialog).InvokeHome();
 	}
 
 	bool OnExecutionDateChanged(DateChangeArgs args)

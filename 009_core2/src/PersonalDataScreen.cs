@@ -20,6 +20,7 @@ internal class PersonalDataScreen : ScreenBase3<PersonalDataViewContext>, IPerso
         : base(pView)
     {
         DashBoard = pDashBoard;
+        BuildItems();
     }
 
     #endregion

@@ -22,6 +22,19 @@ class PersonalLoanContactScreen : SequentialPage<PersonalLoanContactPage>, PageV
 	{
 	}
 
+	/// <summary>
+	/// The page's texts under its headline, and a button for each way to be contacted.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		TextView phone = new TextView(Context) { Id = Resource.Id.loan_contact_phone };
+		phone.Click += PhoneContact_Click;
+		TextView email = new TextView(Context) { Id = Resource.Id.loan_contact_email };
+		email.Click += EmailContact_Click;
+		ScreenView = PlainColumn.Build(Context, new TextView(Context) { Text = Page.Detail }, new TextView(Context) { Text = Page.Caption }, phone, email, new TextView(Context) { Text = Page.Note });
+		SetHeader(DisplayMode.Pending, Page.Headline, true);
+	}
+
 	#region Overridden Methods
 
 	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)

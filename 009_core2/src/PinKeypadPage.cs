@@ -35,6 +35,27 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 	{
 	}
 
+	/// <summary>
+	/// The keypad's page: its title, the source's icon, the amount typed and the keys, each handed
+	/// to OnClick.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.pin_keypad_page, container, false);
+		Label = ScreenView.FindViewById<TextView>(Resource.Id.pin_keypad_label);
+		IconView = ScreenView.FindViewById<lu.telvevel.snetmobile.PYQBeneficiaryCardView>(Resource.Id.pin_keypad_icon);
+		BindValueView();
+		int[] keys = { Resource.Id.keypad_key_0, Resource.Id.keypad_key_1, Resource.Id.keypad_key_2, Resource.Id.keypad_key_3, Resource.Id.keypad_key_4, Resource.Id.keypad_key_5, Resource.Id.keypad_key_6, Resource.Id.keypad_key_7, Resource.Id.keypad_key_8, Resource.Id.keypad_key_9, 2131296675, 2131296677 };
+		foreach (int key in keys)
+			ScreenView.FindViewById(key).SetOnClickListener(this);
+	}
+
+	protected override void ManageView()
+	{
+		Label.Text = Page.Title;
+		UpdateSourceIcon();
+	}
+
 	private void UpdateSourceIcon()
 	{
 		if (Page.Kind == core2.PaymentType.REQUEST)
@@ -43,7 +64,7 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 			return;
 		}
 
-		IconView.SetIcon(Page.Source.Rank, Page.Source.Title);
+		IconView.SetIcon(Page.Source?.Rank, Page.Source?.Title);
 	}
 
 	private void BindValueView()
@@ -75,7 +96,9 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 			Keypad.Clear();
 		}
 
-		// The amount is copied to the page after every key so validation sees the current value.
+		// The amount is shown, and copied to the page after every key so validation sees the
+		// current value.
+		Keypad.SetText();
 		Page.EnteredAmount.value = Keypad.Value;
 
 		// The options menu is rebuilt only when the action button's visibility no longer matches

@@ -18,6 +18,17 @@ internal class PlaceholderScreen:SequentialPage<RotatorSectionScreen>,IScreenLif
 
 	TextView headerText;
 
+	/// <summary>
+	/// The introduction's two buttons open its first page and its opt-in.
+	/// </summary>
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(LayoutId, container, false);
+		headerText = ScreenView.FindViewById<TextView>(Resource.Id.entete_header);
+		ScreenView.FindViewById(Resource.Id.entete_first_button).Click += ScreenClickHandlers.FirstClickHandler ?? (ScreenClickHandlers.FirstClickHandler = ScreenClickHandlers.Instance.OpenFirstPage);
+		ScreenView.FindViewById(Resource.Id.entete_second_button).Click += ScreenClickHandlers.SecondClickHandler ?? (ScreenClickHandlers.SecondClickHandler = ScreenClickHandlers.Instance.OpenSecondPage);
+	}
+
 	public PlaceholderScreen()
 	{
 

@@ -90,9 +90,9 @@ internal partial class PortfolioPage : TypedSearchPageContainer<SitFinRedirectPa
 		contentPage?.HideRefreshing();
 	}
 
-	private void UpdateFab(bool pLoading, bool pEnabled, bool pVisible)
+	private void UpdateFab(bool pLoading, bool pEnabled, bool pHidden)
 	{
-		ToggleActionLoader(pLoading, pEnabled, pVisible);
+		ToggleActionLoader(pLoading, pEnabled, pHidden);
 	}
 
 	private void SetPagerEnabled(bool pEnabled)

@@ -254,8 +254,8 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 	}
 
 	/// <summary>
-	/// Adds one card group: its header row, then one row per card, marked available when the card
-	/// is already added.
+	/// Adds one card group: its header row, then one row per card, named by its label and marked
+	/// available when the card is already added.
 	/// </summary>
 	private void AddCards(VPOProductCard[] cards, string header)
 	{
@@ -268,6 +268,7 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 			this.StateCode.Add(new ProductCardDataItem
 			{
 				CardType = card.cardType,
+				Name = card.label,
 				IsAvailable = card.isAdded,
 				OnAction = this.OpenConfiguration
 			});

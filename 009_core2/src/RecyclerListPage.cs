@@ -8,4 +8,15 @@ class RecyclerListPage : SequentialPage<PersonalDataScreen>, PersonalDataViewCon
     protected override void ManageData()
     {
     }
+
+    /// <summary>
+    /// The personal data rows, as the profile lists its items.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        recyclerView = new Android.Support.V7.Widget.RecyclerView(Context, null);
+        recyclerView.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(Context));
+        recyclerView.SetAdapter(new PreferenceListAdapter(Activity, Page.PersonalDataItems, null));
+        ScreenView = PlainColumn.Build(Context, recyclerView);
+    }
 }

@@ -386,6 +386,39 @@ internal partial class OrpeSectionsScreen : SequentialPage<RoboSubscriptionScree
     {
     }
 
+    /// <summary>
+    /// The debit account, initial capital and standing-order sections; a tap on the first two
+    /// opens their pickers.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        this.accountLabel = new Android.Widget.TextView(this.Context) { Id = Resource.Id.robo_account_section };
+        this.accountLabel.Click += this.OnSectionClicked;
+        this.initialCapitalText = new Android.Widget.TextView(this.Context);
+        this.initialCapitalSection = new Android.Widget.LinearLayout(this.Context) { Id = Resource.Id.robo_initial_capital_section };
+        this.initialCapitalSection.AddView(this.initialCapitalText);
+        this.initialCapitalSection.Click += this.InitialCapitalSectionClicked;
+        this.orpeAmountText = new Android.Widget.TextView(this.Context);
+        this.orpeAmountSection = new Android.Widget.LinearLayout(this.Context);
+        this.orpeAmountSection.AddView(this.orpeAmountText);
+        this.ScreenView = PlainColumn.Build(this.Context, this.accountLabel, this.initialCapitalSection, this.orpeAmountSection);
+    }
+
+    /// <summary>
+    /// The sections show the subscription once it is loaded; the action follows its check.
+    /// </summary>
+    protected override void ManageView()
+    {
+        this.SetHeader(DisplayMode.Pending, base.Page.GetTitle(), true);
+        if (base.Page.Subscription == null)
+        {
+            return;
+        }
+
+        this.UpdateData();
+        this.SetRightNavigationButton(base.Page.TrySubscribe());
+    }
+
     protected virtual void DebitAccountSectionClicked(object sender, EventArgs e)
     {
         new AccountPickerPage2(
@@ -850,6 +883,17 @@ internal class RedirectScreen : SequentialPage<RedirectModel>, IRedirectHost, IV
 
     protected override void ManageView()
     {
+    }
+
+    /// <summary>
+    /// The offer's message, and the button that goes on to its simulator.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        this.messageLabel = new Android.Widget.TextView(this.Context);
+        Android.Widget.TextView button = new Android.Widget.TextView(this.Context) { Id = Resource.Id.redirect_button };
+        button.Click += this.OnRedirectClicked;
+        this.ScreenView = PlainColumn.Build(this.Context, this.messageLabel, button);
     }
 
     private void OnRedirectClicked(object sender, EventArgs args)

@@ -50,7 +50,23 @@ internal partial class SPensionSimulationPage : ScreenBase3<IAccountPickerView2>
     private void PopulateSPensionStartOrderResponse(wsSPensionStartOrderIn pRequest, wsSPensionStartOrderOut pResponse)
     {
         StartOrder = pResponse;
+        BuildSummaryItems();
         SetDataLoaded();
+    }
+
+    /// <summary>
+    /// The summary: its header, the information row, then the account, amount, periodicity and
+    /// first payment date, each row opening its picker.
+    /// </summary>
+    private void BuildSummaryItems()
+    {
+        SummaryItems = new List<ListItem>();
+        BuildSummaryListHeader();
+        SummaryItems.Add(new FeedbackModel { Title = SPensionPresentation.InfoTitle, OnConfirm = View.OnInfoClick });
+        SummaryItems.Add(new AccountItem { Name = SPensionPresentation.DetailsAccount, Account = GetSelectedAccount(), OnActivate = View.OpenAccountPicker });
+        SummaryItems.Add(new AmountActionItem { Name = SPensionPresentation.DetailPayment, Amount = StartOrder.AmountToInvest, OnActivate = View.OpenAmountPicker });
+        SummaryItems.Add(new SPensionSimulationModel { Title = SPensionPresentation.DetailPeriod, Periodicities = StartOrder.ContractInputLimitData.PeriodicityList, OnActivate = View.OpenPeriodicityPicker });
+        SummaryItems.Add(new DateActionItem { Name = SPensionPresentation.DetailFirstMaturity, Date = StartOrder.FirstPaymentDate, OnActivate = View.OpenDatePicker });
     }
 
     protected virtual void BuildSummaryListHeader()
@@ -125,6 +141,7 @@ internal partial class SPensionSimulationPage : ScreenBase3<IAccountPickerView2>
 
         CanReturn();
 
+        BuildSummaryItems();
         View.Refresh();
 
         return true;

@@ -30,6 +30,32 @@ internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IRel
 	}
 
 	/// <summary>
+	/// The documents to upload under the page's help; a tap on a document offers the page's
+	/// sections, which choose how it is supplied. The action item continues with the upload.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		recyclerView = new Android.Support.V7.Widget.RecyclerView(Context, null);
+		recyclerView.SetLayoutManager(new LinearLayoutManager(Context));
+		recyclerView.SetAdapter(adapter = new DocumentListAdapter(base.Page.UploadItems, OnDocumentClicked, OnDocumentClicked));
+		documentPicker = new DocumentPicker(this, StartActivityForResult, StartActivityForResult);
+		ScreenView = PlainColumn.Build(Context, new TextView(Context) { Text = base.Page.HelpText }, recyclerView);
+		SetHeader(DisplayMode.Pending, base.Page.UploadTitle, true);
+		SetActionButton(base.Page.ContinueLabel, base.Page.AreDocumentsComplete(), true);
+	}
+
+	protected override void ManageView()
+	{
+		ReloadView();
+	}
+
+	private void OnDocumentClicked(int position)
+	{
+		this.selectedPosition = position;
+		new AlertDialog.Builder(Activity).SetItems(base.Page.Sections.ToArray(), (sender, e) => HandlePickerResult(e.Which)).Show();
+	}
+
+	/// <summary>
 	/// The continue button is re-evaluated on every resume, because documents may have been scanned
 	/// on another screen.
 	/// </summary>

@@ -123,16 +123,27 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	}
 
 	/// <summary>
-	/// Shows or hides the loader of the main button, together with the button's state.
+	/// True while a loader stands in the action's place.
 	/// </summary>
-	protected void ToggleActionLoader(bool pLoading, bool pEnabled, bool pVisible)
+	private bool actionHidden;
+
+	/// <summary>
+	/// Shows or hides the loader of the main button, together with the button's state; the action
+	/// is hidden while pHidden is set, and shows again, as the screen set it, once it is not.
+	/// </summary>
+	protected void ToggleActionLoader(bool pLoading, bool pEnabled, bool pHidden)
 	{
 		IsLoading = pLoading;
-		SetActionButton(ActionText, pEnabled, pVisible);
+		actionHidden = pHidden;
+		SetActionEnabled(pEnabled);
 	}
 
+	/// <summary>
+	/// Opens or closes the action item for a press; a menu built again keeps it so.
+	/// </summary>
 	protected void SetMenuEnabled(bool pEnabled)
 	{
+		ActionEnabled = pEnabled;
 		ActionMenuItem?.SetEnabled(pEnabled);
 		if (ActionMenuItem?.ActionView != null)
 			ActionMenuItem.ActionView.Enabled = pEnabled;
@@ -152,13 +163,14 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 		actionSet = true;
 		if (ActionMenuItem == null)
 			return;
+		bool visible = ActionVisible && !actionHidden;
 		ActionMenuItem.SetEnabled(ActionEnabled);
-		ActionMenuItem.SetVisible(ActionVisible);
+		ActionMenuItem.SetVisible(visible);
 		if (ActionMenuItem.ActionView is Android.Widget.TextView action)
 		{
 			action.Text = ActionText;
 			action.Enabled = ActionEnabled;
-			action.Visibility = ActionVisible ? ViewStates.Visible : ViewStates.Gone;
+			action.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
 		}
 	}
 
@@ -172,18 +184,52 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 			ActionMenuItem = menu.GetItem(0);
 		if (actionSet)
 			UpdateActionItem();
+		UserAction[] actions = UserActions;
+		for (int i = 0; i < Math.Min(actions?.Length ?? 0, UserActionIds.Length); i++)
+			menu.Add(0, UserActionIds[i], i + 1, actions[i].Name);
 		base.OnCreateOptionsMenu(menu, inflater);
 	}
 
 	/// <summary>
-	/// Selecting the action item presses the screen's main action.
+	/// The ids of the menu items that carry the presenter's user actions, in their order.
+	/// </summary>
+	private static readonly int[] UserActionIds = { Resource.Id.toolbar_user_action1, Resource.Id.toolbar_user_action2, Resource.Id.toolbar_user_action3, Resource.Id.toolbar_user_action4, Resource.Id.toolbar_user_action5, Resource.Id.toolbar_user_action6 };
+
+	/// <summary>
+	/// The presenter's user actions, shown beside the action item on the presenter's own screen
+	/// (not on the pages it hosts, which share its presenter).
+	/// </summary>
+	private UserAction[] UserActions => ukh?.GetVC() == this ? ukh.UserActions : null;
+
+	/// <summary>
+	/// Selecting the action item presses the screen's main action; a user action's item runs it;
+	/// the search item opens the screen's search.
 	/// </summary>
 	public override bool OnOptionsItemSelected(IMenuItem item)
 	{
+		if (item.ItemId == Resource.Id.toolbar_search_item)
+		{
+			SearchButtonWasPressed();
+			return true;
+		}
+		int userAction = Array.IndexOf(UserActionIds, item.ItemId);
+		if (userAction >= 0)
+		{
+			UserActions[userAction].RedirectAction();
+			return true;
+		}
 		if (item != ActionMenuItem)
 			return base.OnOptionsItemSelected(item);
 		ActionButtonWasPressed();
 		return true;
+	}
+
+	/// <summary>
+	/// Presses the main action, as the dialog the screen is shown in does with its button.
+	/// </summary>
+	internal void PressAction()
+	{
+		ActionButtonWasPressed();
 	}
 
 	private void UpdateChrome()

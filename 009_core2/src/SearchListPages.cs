@@ -25,6 +25,22 @@ internal class SearchListPage : SearchableListFragment<ElementListPicker>, IElem
     {
     }
 
+    /// <summary>
+    /// The picker's elements by group, its current one marked; a tap picks one.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (ItemsPanel == null)
+        {
+            var elements = new GroupedElementAdapter(Activity, true, Page.ElementId, Page.Element);
+            elements.SetData(Page.Source);
+            ItemsPanel = elements;
+            ListView.SetAdapter(ItemsPanel);
+            ListView.ChildClick += (sender, e) => Page.OnElementPicked(elements.GetChild(e.GroupPosition, e.ChildPosition));
+        }
+        PrepareSearchWidget(false);
+    }
+
     protected override void PrepareSearchWidget(bool pHideHeader)
     {
         base.PrepareSearchWidget(pHideHeader);
@@ -40,6 +56,17 @@ internal class SelectableListPage2 : SequentialPage<CityStreetPickerBase>, ICity
 
     protected override void ManageData()
     {
+    }
+
+    /// <summary>
+    /// The cities or streets to pick from, under the picker's title.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        listView = new ListView(Context) { Adapter = new StringListAdapter(Activity, Page.GetDataList()) };
+        listView.ItemClick += OnItemClick;
+        ScreenView = rootView = PlainColumn.Build(Context, listView);
+        SetHeader(DisplayMode.Pending, Page.Title, true);
     }
 
     private void OnItemClick(object sender, AdapterView.ItemClickEventArgs e)
@@ -63,6 +90,12 @@ internal partial class StringListAdapter : BaseAdapter
     private string selectedValue;
     private Activity activity;
     private View selectedView;
+
+    public StringListAdapter(Activity pActivity, List<string> pItems)
+    {
+        activity = pActivity;
+        items = pItems;
+    }
 
     /// <summary>
     /// A null item list counts as empty.
@@ -266,6 +299,12 @@ internal class GroupedSearchListPage : SearchableListFragment<CityStreetZipPage>
 
     protected override void ManageView()
     {
+        if (ItemsPanel == null)
+        {
+            ItemsPanel = new CityStreetAdapter(Activity);
+            ListView.SetAdapter(ItemsPanel);
+            ListView.ChildClick += OnChildClick;
+        }
         PrepareSearchWidget(false);
     }
 

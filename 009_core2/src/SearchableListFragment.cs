@@ -51,14 +51,16 @@ abstract partial class SearchableListFragment<T> : SequentialPage<T>, IListHost,
 	}
 
 	/// <summary>
-	/// Builds the search widget over the list's adapter; with pHideHeader the header is hidden
-	/// while searching.
+	/// Builds the search widget over the list's adapter, whose filter results show the list or the
+	/// empty state; with pHideHeader the header is hidden while searching.
 	/// </summary>
 	protected virtual void PrepareSearchWidget(bool pHideHeader)
 	{
 		SearchHandlers handlers = new SearchHandlers { Owner = this, showHeader = !pHideHeader };
 		SearchWidget = new SearchField(ScreenView.FindViewById(searchViewID), ItemsPanel, handlers.EnterSearchMode, handlers.ExitSearchMode);
 		ListView.Touch += handlers.OnTouch;
+		if (ItemsPanel != null)
+			ItemsPanel.FilterCompleted += OnSearchStateChanged;
 	}
 
 	protected virtual void OnEnterSearch(bool pShowHeader)

@@ -54,6 +54,48 @@ internal abstract class SectionAdapterBase : RecyclerView.Adapter
         this.dataStore = new Dictionary<int, System.Tuple<int, int>>();
         this.Context = pContext;
     }
+    /// <summary>
+    /// Models of type T are shown in rows of pLayout, held by the holder pCreate makes and filled
+    /// by pBind; the binder's id is its registration rank.
+    /// </summary>
+    protected void RegisterBinder<T, U>(int pLayout, Func<View, U> pCreate, Action<lu.telvevel.snetmobile.BindingArgs<T, U>> pBind) where U : lu.telvevel.snetmobile.BaseRecyclerViewHolder
+    {
+        this.binders.Add(new ItemBinder<T, U>(this.binders.Count, pLayout, pCreate, pBind));
+    }
+    /// <summary>
+    /// Maps every position again: each section, then its rows.
+    /// </summary>
+    protected void MapPositions()
+    {
+        this.dataStore.Clear();
+        for (int section = 0; section < this.GetSectionsCount(); section++)
+        {
+            for (int row = -1; row < this.GetRowsCount(section); row++)
+            {
+                this.dataStore[this.dataStore.Count] = System.Tuple.Create(section, row);
+            }
+        }
+    }
+    private sealed class ItemBinder<T, U> : IItemBinder where U : lu.telvevel.snetmobile.BaseRecyclerViewHolder
+    {
+        private readonly Func<View, U> create;
+        private readonly Action<lu.telvevel.snetmobile.BindingArgs<T, U>> bind;
+        public ItemBinder(int pId, int pLayout, Func<View, U> pCreate, Action<lu.telvevel.snetmobile.BindingArgs<T, U>> pBind)
+        {
+            this.Id = pId;
+            this.Layout = pLayout;
+            this.create = pCreate;
+            this.bind = pBind;
+        }
+        public int Id { get; }
+        public int Layout { get; }
+        public bool CanHandle(object pModel) => pModel is T;
+        public RecyclerView.ViewHolder CreateHolder(ViewGroup pParent) => this.create(LayoutInflater.From(pParent.Context).Inflate(this.Layout, pParent, false));
+        public void Bind(Context pContext, object pModel, RecyclerView.ViewHolder pHolder, object pPrevSibling, object pNextSibling)
+        {
+            this.bind(new lu.telvevel.snetmobile.BindingArgs<T, U>(pContext, (T)pModel, (U)pHolder, pPrevSibling, pNextSibling));
+        }
+    }
     private object GetContainedModel(int pIndex)
     {
         // A position with no entry throws KeyNotFoundException from the dictionary.

@@ -21,6 +21,35 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
     protected override void ManageData()
     {
     }
+
+    /// <summary>
+    /// The order's lines, then the two documents: a tap on a document opens it, a tap on its label
+    /// signs it, and its image shows once it is signed.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(LayoutId, container, false);
+        documentList = ScreenView.FindViewById<ListView>(Resource.Id.sign_documents_list);
+        firstDocumentText = ScreenView.FindViewById<TextView>(Resource.Id.sign_first_document_text);
+        secondDocumentText = ScreenView.FindViewById<TextView>(Resource.Id.sign_second_document_text);
+        firstDocumentImage = ScreenView.FindViewById<ImageView>(Resource.Id.sign_first_document_image);
+        secondDocumentImage = ScreenView.FindViewById<ImageView>(Resource.Id.sign_second_document_image);
+        firstDocumentText.Click += OnFirstDocumentSignClick;
+        secondDocumentText.Click += OnSecondDocumentSignClick;
+        ScreenView.FindViewById(Resource.Id.sign_first_document).Click += (sender, e) => OpenFirstDocument();
+        ScreenView.FindViewById(Resource.Id.sign_second_document).Click += (sender, e) => OpenSecondDocument();
+    }
+
+    /// <summary>
+    /// The lines and the documents' states show once the order is loaded.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (base.Page.OrderSummary == null)
+            return;
+        documentList.Adapter = new SectionTupleAdapter(Activity, base.Page.Section?.lines, true, base.Page.Section?.dataSection);
+        UpdateDocumentSignatureStatus();
+    }
     
     /// <summary>
     /// Refreshes the sign-state icon and text of each document. The first document is always

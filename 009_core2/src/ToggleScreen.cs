@@ -10,6 +10,23 @@ internal class ToggleScreen : SequentialPage<CardAddressPage>, IRefreshableScree
     {
     }
 
+    /// <summary>
+    /// The card's address and the SMS switch, which opens the action.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        feedbackRecycler = new RecyclerView(Context, null);
+        var smsSwitch = new SwitchCompat(Context) { Id = Resource.Id.toggle_sms_switch };
+        smsSwitch.CheckedChange += SmsPreferenceWasChanged;
+        ScreenView = PlainColumn.Build(Context, feedbackRecycler, smsSwitch);
+    }
+
+    protected override void ManageView()
+    {
+        feedbackRecycler.SetAdapter(adapter = new PreferenceListAdapter(Activity, Page.ContentItems, null));
+        SetActionButton(null, Page.IsRefreshing, true);
+    }
+
     protected override void ActionButtonWasPressed()
     {
         base.ActionButtonWasPressed();

@@ -86,6 +86,9 @@ internal abstract partial class TransactionHistoryBase :
         ContentContainer = ScreenView.FindViewById<ViewGroup>(Resource.Id.history_content);
         HistoryList.SetOnChildClickListener(this);
         HistoryList.SetOnGroupClickListener(this);
+        ScreenView.FindViewById(Resource.Id.history_load_button).Click += OnAccountsListLoadButtonClicked;
+        ScreenView.FindViewById(Resource.Id.history_category_settings).Click += OnCategorySettingsSelected;
+        ScreenView.FindViewById<CheckBox>(Resource.Id.history_dont_show_again).CheckedChange += (sender, e) => OnAccountsListDontShowAgainChanged(e.IsChecked);
     }
 
     protected override void ManageData()

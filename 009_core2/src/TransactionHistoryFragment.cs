@@ -58,6 +58,13 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
     this.miaActivationContainer.Click += this.OnMiaCategorisationClicked;
     this.miaCategoriesContainer.Click += this.OnMiaCategorisationClicked;
     this.HistoryList.Scroll += this.OnHistoryScroll;
+    this.ScreenView.FindViewById<SwipeRefreshLayout>(Resource.Id.history_content).Refresh += this.OnRefreshRequested;
+    this.viewSwitcher = this.ScreenView.FindViewById<Android.Widget.ViewSwitcher>(Resource.Id.history_switcher);
+    this.viewSwitcher.Click += this.OnSwitchClicked;
+    this.summaryLabel = this.ScreenView.FindViewById<Android.Widget.TextView>(Resource.Id.history_summary);
+    this.summaryLabel.Click += this.OnIncomesExpensesClicked;
+    this.searchFragment = new TransactionSearchFragment(this);
+    this.searchFragment.Prepare(this.Context, this.ScreenView);
   }
 
   private void OnMiaCategorisationClicked(object sender, EventArgs e)
@@ -244,6 +251,8 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   public override void ReloadData(AccountOrigin origin)
   {
     base.ReloadData(origin);
+    // The search item shows once there are movements to search.
+    this.Activity.InvalidateOptionsMenu();
     // MIA counts as inactive for every status other than ACTIV.
     this.UpdateMiaViews(this.Page.TransactionHistory.miaStatusOfAccount != MiaAccountStatusEnum.ACTIV);
   }

@@ -28,6 +28,7 @@ internal class TransactionSearchFragment : BaseSearchComponent
         this.resultsAdapter = new TransactionHistoryListBaseAdapter((Android.App.Activity)this.i);
         this.resultListing.Adapter = this.resultsAdapter;
         this.resultListing.ItemClick += (sender, e) => this.host.ResultSelected(this.results[e.Position]);
+        parent.FindViewById(Resource.Id.history_advanced_search).Click += this.OnAdvancedSearchClicked;
     }
 
     protected override void PrepareSearchLoader(Android.Views.View parent)

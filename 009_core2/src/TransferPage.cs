@@ -35,6 +35,41 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 	{
 	}
 
+	private TextView accountLabel;
+
+	/// <summary>
+	/// The payment's page: its title, beneficiary, amount and fee, the account it is paid from, its
+	/// date and note; unlocking the slider executes it.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = inflater.Inflate(Resource.Layout.transfer_page, container, false);
+		TitleText = ScreenView.FindViewById<TextView>(Resource.Id.transfer_title);
+		SubtitleText = ScreenView.FindViewById<TextView>(Resource.Id.transfer_subtitle);
+		LoadingAnimation = ScreenView.FindViewById<LottieAnimationView>(Resource.Id.transfer_animation);
+		AmountLabel = ScreenView.FindViewById<TextView>(Resource.Id.transfer_amount);
+		FeeLabel = ScreenView.FindViewById<TextView>(Resource.Id.transfer_fee);
+		FooterLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.transfer_account_section);
+		accountLabel = ScreenView.FindViewById<TextView>(Resource.Id.transfer_account);
+		ValueLabel = ScreenView.FindViewById<TextView>(Resource.Id.transfer_value_date);
+		NoteInput = ScreenView.FindViewById<EditText>(Resource.Id.transfer_note);
+		ActionContainer = ScreenView.FindViewById<FrameLayout>(Resource.Id.transfer_action);
+		FooterLayout.Click += OnSourceAccountClicked;
+		ValueLabel.Click += OnDateClicked;
+		NoteInput.AfterTextChanged += (sender, e) => OnNoteChanged(NoteInput);
+		ScreenView.FindViewById<lu.telvevel.snetmobile.LockSliderView>(Resource.Id.transfer_slider).OnUnlockCallback = Page.Execute;
+	}
+
+	protected override void ManageView()
+	{
+		TitleText.Text = Page.Title;
+		SubtitleText.Text = Page.PaymentInfo?.Title;
+		AmountLabel.Text = Page.Navigation.Price.GetPretty();
+		FeeLabel.Text = Page.Navigation.Fee?.GetPretty();
+		accountLabel.Text = Page.Account?.Name;
+		Refresh();
+	}
+
 	private BottomSheetPage ar_;
 
 	public void Refresh()

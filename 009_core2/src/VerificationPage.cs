@@ -2,6 +2,14 @@ using core2;
 
 class VerificationPage : WizardStepScreen<ProfessionalInfoPage>, IPageContext, IVerifyExecuteView, IViewPresenter, IReloadable
 {
+    /// <summary>
+    /// The action item runs the verification.
+    /// </summary>
+    protected override void ManageView()
+    {
+        SetActionButton(null, true, true);
+    }
+
     protected override void ActionButtonWasPressed()
     {
         Model.VerifyExecute();

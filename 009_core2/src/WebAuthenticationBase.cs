@@ -66,8 +66,9 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     }
 
     /// <summary>
-    /// The login portal is shown in the web view, whose loads drive the loader and whose SAML
-    /// response goes to the authorization; a failed portal shows the normal view with its retry.
+    /// The title and instruction over the login portal, shown in the web view, whose loads drive the
+    /// loader and whose SAML response goes to the authorization; a failed portal shows the normal
+    /// view with its retry. The token and app buttons switch the sign-in product.
     /// </summary>
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
@@ -75,6 +76,10 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
         wod = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
         NormalV = ScreenView.FindViewById(Resource.Id.auth_error_view);
         ScreenView.FindViewById(Resource.Id.auth_retry).Click += RetryButton_Click;
+        ScreenView.FindViewById(Resource.Id.auth_token_button).Click += TokenButton_Click;
+        ScreenView.FindViewById(Resource.Id.auth_app_button).Click += AppButton_Click;
+        ScreenView.FindViewById<TextView>(Resource.Id.auth_title).Text = GetTitle;
+        ScreenView.FindViewById<TextView>(Resource.Id.auth_instruction).Text = GetInstruction;
         wod.WebHandler.LoadingStarted += LoginWebView_LoadingStarted;
         wod.WebHandler.LoadingEnded += LoginWebView_LoadingFinished;
         wod.WebHandler.SamlResponseReceived += LoginWebView_ResponseReceived;

@@ -46,6 +46,35 @@ internal abstract partial class BeneficiaryEditorBase : ScreenFragment
     }
 
     /// <summary>
+    /// Binds the fields, their captions and error labels, listens to them, and fills them from the
+    /// beneficiary; each change of a field reports the editor's readiness.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        rootView = v;
+        ibanCaption = v.FindViewById<TextView>(Resource.Id.beneficiary_iban_caption);
+        ibanInput = v.FindViewById<EditText>(Resource.Id.beneficiary_iban_input);
+        ibanErrorLabel = v.FindViewById<TextView>(Resource.Id.beneficiary_iban_error);
+        accountNameInput = v.FindViewById<EditText>(Resource.Id.beneficiary_name_input);
+        accountNameErrorLabel = v.FindViewById<TextView>(Resource.Id.beneficiary_name_error);
+        bankNameCaption = v.FindViewById<TextView>(Resource.Id.beneficiary_bank_caption);
+        bankNameView = v.FindViewById<TextView>(Resource.Id.beneficiary_bank_name);
+        v.FindViewById(Resource.Id.beneficiary_editor_close).Click += OnCloseClicked;
+        ibanInput.EditorAction += OnIbanEditorAction;
+        ibanInput.FocusChange += OnIbanFocusChanged;
+        accountNameInput.FocusChange += OnAccountNameFocusChanged;
+        ibanInput.AfterTextChanged += (sender, e) =>
+        {
+            Iban = ibanInput.Text;
+            NotifyReadiness(ibanInput);
+        };
+        accountNameInput.AfterTextChanged += (sender, e) => NotifyReadiness(accountNameInput);
+        bankNameView.Text = beneficiary.bankName;
+        accountNameInput.Text = beneficiary.name;
+        ibanInput.Text = beneficiary.iban;
+    }
+
+    /// <summary>
     /// Writes what was typed into the beneficiary.
     /// </summary>
     public virtual core2.Beneficiary UpdateInformations()

@@ -39,6 +39,21 @@ internal class CreditCardListScreen : SequentialPage<CreditCardAccountsPage>, IC
     {
         return;
     }
+
+    /// <summary>
+    /// The accounts, each with its cards; a card opens its parameters.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        expandableList = new ExpandableListView(Context);
+        expandableList.ChildClick += ChildClicked;
+        ScreenView = PlainColumn.Build(Context, expandableList);
+    }
+
+    protected override void ManageView()
+    {
+        expandableList.SetAdapter(new CreditCardExpandableAdapter(Activity, Page.CreditCardAccounts));
+    }
 	
 	private void ChildClicked(object sender, ExpandableListView.ChildClickEventArgs e)
     {

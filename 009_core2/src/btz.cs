@@ -16,6 +16,26 @@ internal class OrderSubmitContent<TSource, TItem> : SequentialPage<SelectableLis
     {
     }
 
+    /// <summary>
+    /// The page's items under its title; a tap marks the one chosen, and the action hands it on.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        _recycler = new Android.Support.V7.Widget.RecyclerView(Context, null);
+        _recycler.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(Context));
+        _recycler.SetAdapter(_groupAdapter = new SelectableListAdapter<TItem>(Context, OnItemClicked));
+        _groupAdapter.SetItems(base.Page.SelectableItems);
+        ScreenView = PlainColumn.Build(Context, _recycler);
+        SetHeader(fragment, base.Page.Title, true);
+        SetActionButton(core2.SPensionPresentation.ActionContinue, base.Page.ActionButtonActivated(), true);
+    }
+
+    private void OnItemClicked(int position)
+    {
+        base.Page.SelectableItems.ForEach(item => item.IsRequired = false);
+        base.Page.SelectableItems[position].IsRequired = true;
+    }
+
     #region Handle Events
 
     protected override void ActionButtonWasPressed()

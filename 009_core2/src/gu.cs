@@ -14,6 +14,13 @@ internal partial class DocumentListAdapter : RecyclerView.Adapter
 
 	private Action<int> rowClicked;
 
+	public DocumentListAdapter(List<ListItem> pItems, Action<int> pDocumentClicked, Action<int> pRowClicked)
+	{
+		this.items = pItems;
+		this.documentClicked = pDocumentClicked;
+		this.rowClicked = pRowClicked;
+	}
+
 	public override int ItemCount
 	{
 		get

@@ -1752,6 +1752,7 @@ namespace core2 {
     public partial class VPOProductCard {
         public VPOProductCardType cardType;
         public bool isAdded;
+        public string label;
     }
 
 

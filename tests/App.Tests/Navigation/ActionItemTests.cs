@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using App.Tests.Host;
 using core2;
 using Xunit;
@@ -55,6 +57,104 @@ namespace App.Tests.Navigation
             Assert.Contains(ActionItem(127988, false), AndroidHost.Program.Render());
 
             Assert.Equal("toolbar_action is disabled", Press());
+        }
+
+        [Fact]
+        public void TheGoalsDatePageHandsThePickedDateOnFromItsActionItem()
+        {
+            RunningApp.Start();
+            DateChangeArgs picked = null;
+            RunningApp.Show(new DateRangePicker(SessionState.NextMonth, args => (picked = args) != null, new DateSelectionPage(false)));
+            Assert.Contains(ActionItem(78391), AndroidHost.Program.Render());
+
+            RunningApp.Find<Android.Widget.DatePicker>(Resource.Id.date_selection_picker).UpdateDate(2040, 4, 17);
+            Assert.Null(Press());
+
+            Assert.Equal(new DateTime(2040, 5, 17), picked.date);
+        }
+
+        /// <summary>
+        /// The card's parameters as the presenter's load hands them over (its Init stops at the
+        /// device-id log): online payment off, worldwide payment on.
+        /// </summary>
+        static ListScreen CardPaymentList()
+        {
+            var presenter = new CreditCardPaymentPresenter(new CreditCardInformation { cardIban = "LU280019400644750000" }, new ListScreen());
+            RunningApp.Show(presenter);
+            typeof(CreditCardPaymentPresenter).GetMethod("OnPaymentParamsLoaded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(presenter, new object[]
+            {
+                null, new wsGetCreditCardsPaymentParamsOut { paymentParams = new[]
+                {
+                    new PaymentParameter { type = PaymentParameterType.OnlinePayment },
+                    new PaymentParameter { type = PaymentParameterType.WorldwidePayment, enabled = true }
+                } }
+            });
+            RunningApp.Settle();
+            return (ListScreen)presenter.GetVC();
+        }
+
+        [Fact]
+        public void TheCardPaymentListsActionItemSavesTheChangedParameters()
+        {
+            RunningApp.Start();
+            BankServices services = BankServices.Answer(new wsSaveCreditCardsPaymentParamsOut());
+            CardPaymentList();
+            Assert.Equal("toolbar_action is disabled", Press());
+
+            RunningApp.Tree(RunningApp.Find<Android.Widget.ListView>(Resource.Id.list_view)).OfType<Android.Widget.CompoundButton>().Last().PerformClick();
+            Assert.Null(Press());
+
+            var saved = Assert.IsType<wsSaveCreditCardsPaymentParamsIn>(services.Requests.Single());
+            Assert.False(saved.paymentParams.Single(p => p.type == PaymentParameterType.WorldwidePayment).enabled);
+        }
+
+        [Fact]
+        public void AnActionItemIsHiddenWhileItsLoaderRunsAndShownAgainOnceItEnds()
+        {
+            RunningApp.Start();
+            BankServices.Answer();
+            ListScreen list = CardPaymentList();
+            RunningApp.Tree(list.View).OfType<Android.Widget.CompoundButton>().Last().PerformClick();
+
+            // No answer: the save stays pending under its loader.
+            Assert.Null(Press());
+            RunningApp.Settle();
+            Assert.DoesNotContain("toolbar_action", AndroidHost.Program.Render());
+
+            // What the call queue does once the call ends.
+            list.UnblockForAction(CreditCardPaymentPresenter.StepCount, false);
+            RunningApp.Settle();
+            Assert.Contains("menu item toolbar_action", AndroidHost.Program.Render());
+        }
+
+        [Fact]
+        public void TheTransfersDateDialogsButtonHandsTheDateBackToTheTransfer()
+        {
+            RunningApp.Start();
+            Transfer(25);
+            RunningApp.Find<Android.Views.View>(Resource.Id.payment_date_choice).PerformClick();
+            RunningApp.Settle();
+            Android.App.Dialog dialog = Android.App.Dialog.Showing.Single();
+
+            ((Android.Widget.DatePicker)dialog.FindViewById(Resource.Id.date_options_picker)).UpdateDate(2031, 2, 5);
+            RunningApp.Tree(dialog.FindViewById(Android.Resource.Id.Content)).OfType<Android.Widget.Button>().Single().PerformClick();
+            RunningApp.Settle();
+
+            Assert.Empty(Android.App.Dialog.Showing);
+            Assert.Equal("05/03/2031", RunningApp.Find<Android.Widget.TextView>(Resource.Id.payment_date_choice).Text);
+        }
+
+        [Fact]
+        public void AFinanceDashboardProductsUserActionIsAMenuItemThatOpensItsRoute()
+        {
+            RunningApp.Start();
+            var product = new FinSitDashboardProductAccount { id = new ID("LU28", 100), imageContent = new ImageContent(), userActions = new[] { FinSitUserActionsEnum.CHANGE_ALIAS } };
+            RunningApp.Show(new HistoryController(product, AccountDashboard.HistoryMode, null));
+            Assert.Contains("menu item toolbar_user_action1 \"" + FinSitUserActionsEnum.CHANGE_ALIAS.GetLabel() + "\"", AndroidHost.Program.Render());
+
+            // Blocked start: the alias screen logs its opening under the device id.
+            Exception stop = Assert.ThrowsAny<Exception>(() => AndroidHost.Program.Execute("click toolbar_user_action1"));
+            Assert.Contains("OpenFinSitAccountAlias", stop.StackTrace);
         }
 
         [Fact]

@@ -105,8 +105,9 @@ namespace App.Tests.ScreenFields
             Assert.Equal("Rent March", Find<TextView>(Resource.Id.payment_communication).Text);
             var date = Find<TextView>(Resource.Id.payment_date_choice);
             Assert.Equal(TranslationExtensions.Translate("PaymentsController_dateChoiceTitleNow", Dict.Main), date.Text);
-            // The date picker's invocation logs under the device id, which the blocked start never stored.
-            Assert.Contains("OnExecutionDateSelected", Assert.ThrowsAny<Exception>(() => date.PerformClick()).StackTrace);
+            date.PerformClick();
+            RunningApp.Settle();
+            Assert.Single(Dialog.Showing);
         }
 
         [Fact]

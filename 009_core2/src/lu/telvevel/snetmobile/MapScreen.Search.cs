@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Android.Gms.Maps;
+using Android.Gms.Maps.Model;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
@@ -57,12 +58,29 @@ namespace lu.telvevel.snetmobile
         internal agence SelectedBranch => Page.Branches.ElementAtOrDefault(selectedIndex);
 
         /// <summary>
-        /// The branch at the marker's place becomes the selected one and its detail is refreshed.
+        /// The branch at the marker's place becomes the selected one; its detail opens over the
+        /// map, or is refreshed when it is open.
         /// </summary>
         private void OnMarkerClick(object sender, GoogleMap.MarkerClickEventArgs e)
         {
             selectedIndex = Page.Branches.ToList().FindIndex(b => b.lat == e.Marker.Position.Latitude && b.lon == e.Marker.Position.Longitude);
-            RefreshBranchDetail();
+            if (HasContextualView)
+                RefreshBranchDetail();
+            else
+                OpenContextualView(branchDetail = new BranchDetailFragment(CloseContextualView));
+        }
+
+        /// <summary>
+        /// Each branch gets a marker, once both the branches and the map are there.
+        /// </summary>
+        protected override void ManageView()
+        {
+            mapReadyCallback.RunWhenReady(() =>
+            {
+                map.Clear();
+                foreach (agence branch in Page.Branches ?? Enumerable.Empty<agence>())
+                    map.AddMarker(new MarkerOptions().SetPosition(new LatLng(branch.lat, branch.lon)));
+            });
         }
     }
 

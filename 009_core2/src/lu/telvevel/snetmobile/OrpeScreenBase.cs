@@ -60,10 +60,37 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 
 		base.PrepareView(inflater, container);
 		periodicitySection = ScreenView.FindViewById(Resource.Id.orpe_periodicity_section);
+		periodicityText = ScreenView.FindViewById<TextView>(Resource.Id.orpe_periodicity);
+		CommunicationFields = new[] { ScreenView.FindViewById<EditText>(Resource.Id.orpe_communication_1), ScreenView.FindViewById<EditText>(Resource.Id.orpe_communication_2), ScreenView.FindViewById<EditText>(Resource.Id.orpe_communication_3) };
 		headerSection.Click += DebitAccountSectionClicked;
+		beneficiarySection.Click += CreditAccountSectionClicked;
 		amountLabel.Click += AmountSectionClicked;
 		communicationSection.Click += CommunicationSectionClicked;
 		periodicitySection.Click += PeriodicitySectionClicked;
+		CommunicationFields[0].TextChanged += FirstCommunicationChanged;
+		CommunicationFields[1].TextChanged += SecondCommunicationChanged;
+		CommunicationFields[2].TextChanged += ThirdCommunicationChanged;
+	}
+
+	/// <summary>
+	/// Shows the order: its accounts, amount, periodicity and communication.
+	/// </summary>
+	protected override void ManageView()
+	{
+		PrepareDebitSection(orpe.orderingCustomerAccount);
+		PrepareCreditSection(orpe.beneficiary);
+		PrepareAmountSection(orpe.amount);
+		periodicityText.Text = orpe.GetNicePeriodicity();
+		CopyPaymentCommunicationToUI();
+	}
+
+	/// <summary>
+	/// The order's communication lines fill the form's fields, where the order has one.
+	/// </summary>
+	public override void CopyPaymentCommunicationToUI()
+	{
+		for (int i = 0; orpe.communication != null && i < CommunicationFields.Length; i++)
+			CommunicationFields[i].Text = orpe.communication[i];
 	}
 
 	protected override void ManageData()
@@ -123,7 +150,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 		return view;
 	}
 
-	private void CreditSectionClicked(object sender, EventArgs e)
+	protected virtual void CreditAccountSectionClicked(object sender, EventArgs e)
 	{
 		if (!CanNavigateTo())
 		{

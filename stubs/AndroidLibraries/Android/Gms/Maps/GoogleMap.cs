@@ -1,12 +1,40 @@
-// Stand-in for Android.Gms.Maps.GoogleMap (Android host, not available here): the map; keeps where the camera is and whether the my-location layer is on, a marker click raises MarkerClick.
+// Stand-in for Android.Gms.Maps.GoogleMap (Android host, not available here): the map; keeps where the camera is, whether the my-location layer is on and its markers, a marker click raises MarkerClick.
 using System;
+using System.Collections.Generic;
 using Android.Gms.Maps.Model;
 
 namespace Android.Gms.Maps
 {
     public sealed class GoogleMap : Java.Lang.Object
     {
+        readonly List<Marker> markers = new List<Marker>();
+
         public event EventHandler<MarkerClickEventArgs> MarkerClick;
+
+        /// <summary>
+        /// The markers on the map, in the order they were added.
+        /// </summary>
+        public IReadOnlyList<Marker> Markers => markers;
+
+        public Marker AddMarker(MarkerOptions options)
+        {
+            var marker = new Marker(options.Position);
+            markers.Add(marker);
+            return marker;
+        }
+
+        public void Clear()
+        {
+            markers.Clear();
+        }
+
+        /// <summary>
+        /// The user taps the marker.
+        /// </summary>
+        public void PerformMarkerClick(Marker marker)
+        {
+            MarkerClick?.Invoke(this, new MarkerClickEventArgs(marker));
+        }
 
         public bool MyLocationEnabled { get; set; }
 
@@ -19,6 +47,11 @@ namespace Android.Gms.Maps
 
         public class MarkerClickEventArgs : EventArgs
         {
+            public MarkerClickEventArgs(Marker marker)
+            {
+                Marker = marker;
+            }
+
             public Marker Marker { get; }
         }
     }

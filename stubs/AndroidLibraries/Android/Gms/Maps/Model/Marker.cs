@@ -3,6 +3,11 @@ namespace Android.Gms.Maps.Model
 {
     public sealed class Marker : Java.Lang.Object
     {
+        internal Marker(LatLng position)
+        {
+            Position = position;
+        }
+
         public LatLng Position { get; }
 
         public bool IsRemoved { get; private set; }
