@@ -2840,7 +2840,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         internal bool OnCommunicationPicked(core2.CommunicationPickedArgs args)
         {
             return new PeriodicityPicker(new core2.PeriodicityInputParams {begin = DateTime.Today},
-                new PeriodicityState {communication = args, parentState = this}.OnPeriodicityChanged, new MonthDialog()).InvokeNavigation(true);
+                new PeriodicityState {communication = args, parentState = this}.OnPeriodicityChanged, new MonthDialog()).InvokeHome();
         }
     }
 

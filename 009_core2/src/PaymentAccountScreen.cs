@@ -10,7 +10,7 @@ internal sealed class PaymentAccountScreen : AlternateScreenBase<ChainHostScreen
 		if (!CanNavigateTo())
 			return;
 
-		new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, orpe.orderingCustomerAccount, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false)).InvokeNavigation(true);
+		new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, orpe.orderingCustomerAccount, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false)).InvokeHome();
 	}
 
 	protected override bool OnDebitAccountPicked(AccountPickedArgs args)
@@ -37,6 +37,6 @@ internal sealed class PaymentAccountScreen : AlternateScreenBase<ChainHostScreen
 			return;
 
 		new BeneficiaryInputModal(new BeneficiaryInputParams(DestinationAccountModeEnum.DEST_MODE_ORPE, orpe.orderingCustomerAccount, orpe.beneficiary, orpe.shouldSaveBeneficiary),
-			OnBeneficiaryPicked, searchView = new IbanVerificationDialog()).InvokeNavigation(true);
+			OnBeneficiaryPicked, searchView = new IbanVerificationDialog()).InvokeHome();
 	}
 }

@@ -76,7 +76,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 			return;
 		// The picker opens locked when the navigation state is payment_benef_locked, otherwise in
 		// normal mode; the dialog kept in contextualView is dismissed once an account is picked.
-		new DebitAccountPicker2(Page.Navigation.Target != RedirectionTarget.payment_benef_locked ? DebitAccountModeEnum.Normal : DebitAccountModeEnum.Locked, paymentData.account, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false, null)).InvokeNavigation(true);
+		new DebitAccountPicker2(Page.Navigation.Target != RedirectionTarget.payment_benef_locked ? DebitAccountModeEnum.Normal : DebitAccountModeEnum.Locked, paymentData.account, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false, null)).InvokeHome();
 	}
 
 	bool OnDebitAccountPicked(AccountPickedArgs AccountsInfo)
@@ -134,7 +134,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 	{
 		if (this.CanNavigateBack())
 			return;
-		new BeneficiaryInputModal(new BeneficiaryInputParams(DestinationAccountModeEnum.DEST_MODE_NORMAL, paymentData.account, paymentData.beneficiary, paymentData.saveNewBeneficiary), OnBenefAccountPicked, searchView = new IbanVerificationDialog()).InvokeNavigation(true);
+		new BeneficiaryInputModal(new BeneficiaryInputParams(DestinationAccountModeEnum.DEST_MODE_NORMAL, paymentData.account, paymentData.beneficiary, paymentData.saveNewBeneficiary), OnBenefAccountPicked, searchView = new IbanVerificationDialog()).InvokeHome();
 	}
 
 	void OnPayAllCreditsPressed(System.Object sender, System.EventArgs e)

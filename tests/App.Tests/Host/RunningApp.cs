@@ -109,6 +109,12 @@ namespace App.Tests.Host
         }
 
         /// <summary>
+        /// Calls a screen's own non-public method, as the part of the app that is not joined would.
+        /// </summary>
+        internal static void Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+
+        /// <summary>
         /// Runs the main loop until the work posted on it is done.
         /// </summary>
         internal static void Settle()

@@ -57,24 +57,23 @@ namespace App.Tests.Payments
         {
             RunningApp.Start();
             BankServices services = BankServices.Answer(new wsGetDestinationAccountsOut { destinationAccounts = new Beneficiary[0] }, new wsCheckCodeBicOut());
-            BeneficiaryAccountPickedArgs picked = null;
-            var page = new BeneficiaryInputModal(new BeneficiaryInputParams(DestinationAccountModeEnum.DEST_MODE_ORPE, new Account { id = new ID("1", 100) }), args => (picked = args) != null, new IbanVerificationDialog());
-            RunningApp.Router.PushDialog(page);
-            // The page's Init logs nothing: it loads the known beneficiaries from the double.
-            page.Init();
+            RunningApp.SignIn();
+            View transfer = RunningApp.Show(new PaymentController(new PaymentData { account = new Account { id = new ID("1", 100) }, amount = 25 }, InvokationSource.direct_access));
+            // The transfer's beneficiary section opens the dialog; its page loads the known beneficiaries.
+            transfer.FindViewById(Resource.Id.payment_beneficiary_section).PerformClick();
             RunningApp.Settle();
             Dialog dialog = Dialog.Showing.Single();
             Button menuButton = RunningApp.Tree(dialog.FindViewById(Android.Resource.Id.Content)).OfType<Button>().Single();
 
             ((EditText)dialog.FindViewById(Resource.Id.beneficiary_iban_input)).Text = "DE89370400440532013000";
             menuButton.PerformClick();
-            Assert.Null(picked);
+            Assert.Empty(services.Requests.OfType<wsCheckCodeBicIn>());
             ((EditText)dialog.FindViewById(Resource.Id.beneficiary_name_input)).Text = "Anna Muller";
             menuButton.PerformClick();
+            RunningApp.Settle();
 
             Assert.Equal("DE89370400440532013000", services.Requests.OfType<wsCheckCodeBicIn>().Single().iban);
-            Assert.Equal("Anna Muller", picked.beneficiary.name);
-            Assert.Equal("DE89370400440532013000", picked.beneficiary.iban);
+            Assert.Equal("Anna Muller", TextOf(transfer, Resource.Id.payment_beneficiary));
         }
 
         [Fact]

@@ -18,9 +18,6 @@ namespace App.Tests.Profile
     [Collection("Host")]
     public class ProfileOnboardingProductTests
     {
-        static void Call(object target, string method, params object[] args) =>
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-
         /// <summary>
         /// Blocked start: each presenter's Init logs its navigation under the device id, which a
         /// first launch never stored, so an invocation stops there, before the push.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Android.App;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -19,9 +18,6 @@ namespace App.Tests.ScreenFields
     [Collection("Host")]
     public class RoutedScreensTests
     {
-        static void Call(object target, string method, params object[] args) =>
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-
         [Fact]
         public void TheSignInScreensShowTheirLoginViewAndTakeTheTypedCode()
         {
