@@ -357,7 +357,7 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
         this.ContentView = this.InitContentView(root);
         if (this.ContentView != null && this.ContentView.Parent == null)
             root.AddView(this.ContentView);
-        this.MenuButton = new Button(this.Activity) { Enabled = this.menuEnabled };
+        this.MenuButton = new Button(this.Activity) { Id = Resource.Id.dialog_menu_button, Enabled = this.menuEnabled };
         this.MenuButton.Click += this.OnMenuSelected;
         root.AddView(this.MenuButton);
         this.ScrollContainer.AddView(root);

@@ -2,9 +2,9 @@ using Android.App;
 using Android.OS;
 using core2;
 
-internal sealed class InstructionDialog : TypedControllerWrapper<InfoModel>, ViewModelContext, IViewPresenter
+internal sealed class InstructionDialog : TypedControllerWrapper<InstructionModel>, ViewModelContext, IViewPresenter
 {
-	public InstructionDialog(string pTitle) : base(new InfoModel(false), pTitle, false) { }
+	public InstructionDialog(string pTitle) : base(new InstructionModel(false), pTitle, false) { }
 	public override Dialog OnCreateDialog(Bundle savedInstanceState)
 	{
 		// The subtitle is set before the base builds the dialog, so the built dialog can show it.

@@ -123,6 +123,25 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     }
 
     /// <summary>
+    /// Once the labels are read, the ticket binds its own sections, then the security type's
+    /// cells.
+    /// </summary>
+    protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+    {
+        base.InitView(inflater, container, savedInstanceState);
+        this.UnitsSection = ScreenView.FindViewById(2131297559);
+        this.UnitsSection.Click += this.UnitsSectionClicked;
+        this.unitsText = ScreenView.FindViewById<TextView>(Resource.Id.order_units_value);
+        this.priceText = ScreenView.FindViewById<TextView>(Resource.Id.order_price);
+        this.totalAmountText = ScreenView.FindViewById<TextView>(Resource.Id.order_total_amount);
+        this.DesignationSection = this.PrepareDesignationSection();
+        this.PrepareMarketSection();
+        this.PrepareCurrentAccountSection();
+        this.PreparePortfolioSection();
+        this.PrepareCells();
+    }
+
+    /// <summary>
     /// The type-specific sections find their views in the ticket's view.
     /// </summary>
     public new void SetView(View v)

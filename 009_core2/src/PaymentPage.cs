@@ -36,6 +36,10 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 		beneficiarySection.Click += OnBenefAccountWasClicked;
 		communicationSection.Click += OnCommentaryWasClicked;
 		menuDateChoice.Click += OnExecutionDateSelected;
+		// What shows only while the form can be changed, one a section: debit account, beneficiary,
+		// amount and communication.
+		subViews = new View[4] { headerSection.FindViewById(Resource.Id.arrow_icon), SaveBeneficiaryCheckBox, ScreenView.FindViewById(Resource.Id.payment_pay_all), communicationSection.FindViewById(Resource.Id.arrow_icon) };
+		subViews[2].Click += OnPayAllCreditsPressed;
 	}
 
 	/// <summary>
@@ -342,6 +346,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 	void PayAllCredits()
 	{
 		paymentData.amount = paymentData.account.balance.value;
+		PrepareAmountSection(paymentData.account.balance);
 		AmountChanged(paymentData.amount);
 	}
 

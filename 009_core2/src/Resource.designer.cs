@@ -583,6 +583,7 @@ public partial class Resource {
 		public const int toolbar_user_action4 = 0x7f09a104;
 		public const int toolbar_user_action5 = 0x7f09a105;
 		public const int toolbar_user_action6 = 0x7f09a106;
+		public const int dialog_menu_button = 0x7f09a107;
 		public const int actions_layout = 0x7f095001;
 		public const int amount = 0x7f090435;
 		public const int amount_input = 0x7f095002;
@@ -1094,6 +1095,10 @@ public partial class Resource {
 		public const int payment_save_beneficiary = 0x7f09a406;
 		public const int payment_bill_section = 0x7f09a407;
 		public const int payment_date_choice = 0x7f09a408;
+		public const int payment_pay_all = 0x7f09a420;
+		public const int order_units_value = 0x7f09a421;
+		public const int order_price = 0x7f09a422;
+		public const int order_total_amount = 0x7f09a423;
 		public const int orpe_periodicity_section = 0x7f09a409;
 		public const int payment_animation = 0x7f09a40a;
 		public const int payment_status = 0x7f09a40b;

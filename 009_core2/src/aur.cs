@@ -827,18 +827,21 @@ internal sealed partial class PlainOrderSections : OrderSectionsWithDepositBase
     {
         if (!Sections.BlockUI())
             return;
-        new MarketPickerViewModel(Order, new Action<core2.MarketPickedArgs>(OnOrderMarketPicked), new MarketListPage(false)).InvokeNavigation(true);
+        new MarketPickerViewModel(Order, new Action<core2.MarketPickedArgs>(OnOrderMarketPicked), new InstructionModel(false)).InvokeNavigation(true);
     }
 }
 
 /// <summary>
-/// View of MarketPickerViewModel when no dialog is used: one row a market, a tap picks it.
+/// View of MarketPickerViewModel, on its own or in InstructionDialog: one row a market, a tap
+/// picks it.
 /// </summary>
-internal sealed class MarketListPage : SequentialPage<MarketPickerViewModel>, ViewModelContext
+internal sealed class InstructionModel : SequentialPage<MarketPickerViewModel>, ViewModelContext
 {
-    public MarketListPage(bool pSequential) : base(pSequential)
+    public InstructionModel(bool pSequential) : base(pSequential)
     {
     }
+
+    public string GetInstruction() => Page.Instruction;
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
@@ -850,10 +853,19 @@ internal sealed class MarketListPage : SequentialPage<MarketPickerViewModel>, Vi
             list.AddView(row);
         }
         ScreenView = list;
+        SetActionButton(Page.Instruction, true, true);
     }
 
     protected override void ManageData()
     {
+    }
+
+    /// <summary>
+    /// Hands back the exchange preselected by the view model, or the one tapped.
+    /// </summary>
+    protected override void ActionButtonWasPressed()
+    {
+        Page.CanReturn();
     }
 }
 

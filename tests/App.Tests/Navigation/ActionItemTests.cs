@@ -50,6 +50,26 @@ namespace App.Tests.Navigation
         }
 
         [Fact]
+        public void ACheckedTransferIsEditableAgainAfterBackAndItsActionItemChecksAgain()
+        {
+            RunningApp.Start();
+            RunningApp.SignIn();
+            PaymentPage transfer = Transfer(25);
+            transfer.HandleVerifyResponse(new wsBusinessError[0]);
+            Assert.DoesNotContain("payment_pay_all", AndroidHost.Program.Render());
+
+            Assert.Null(AndroidHost.Program.Execute("back"));
+            // A transfer built from its data is neither account-based nor preselected: the
+            // beneficiary's and communication's editors stay hidden.
+            string screen = AndroidHost.Program.Render();
+            Assert.Contains("payment_pay_all", screen);
+            Assert.DoesNotContain("payment_save_beneficiary", screen);
+            Assert.Null(AndroidHost.Program.Execute("click payment_pay_all"));
+            Assert.Equal(new Amount(500, "EUR").GetPretty(), RunningApp.Find<Android.Widget.TextView>(Resource.Id.payment_amount).Text);
+            Assert.Contains("RequestPaymentCheck", Assert.ThrowsAny<Exception>(() => Press()).StackTrace);
+        }
+
+        [Fact]
         public void AnIncompleteTransfersActionItemIsDisabledAndIgnoresAPress()
         {
             RunningApp.Start();
@@ -137,7 +157,7 @@ namespace App.Tests.Navigation
             Android.App.Dialog dialog = Android.App.Dialog.Showing.Single();
 
             ((Android.Widget.DatePicker)dialog.FindViewById(Resource.Id.date_options_picker)).UpdateDate(2031, 2, 5);
-            RunningApp.Tree(dialog.FindViewById(Android.Resource.Id.Content)).OfType<Android.Widget.Button>().Single().PerformClick();
+            Assert.Null(AndroidHost.Program.Execute("click dialog_menu_button"));
             RunningApp.Settle();
 
             Assert.Empty(Android.App.Dialog.Showing);

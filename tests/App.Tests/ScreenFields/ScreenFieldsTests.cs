@@ -181,6 +181,46 @@ namespace App.Tests.ScreenFields
             }
         }
 
+        [Fact]
+        public void TheOrdersMarketDialogListsItsExchangesAndHandsThePickedOneBack()
+        {
+            RunningApp.Start();
+            bool standard = core2.smobile.AppSettings.af;
+            core2.smobile.AppSettings.af = true;
+            try
+            {
+                Exchange paris = new Exchange { name = "Paris", isBestExecutionBuy = true }, frankfurt = new Exchange { name = "Frankfurt" };
+                var detail = new SecurityGeneralDetail { securityType = SecuritiesTypeEnum.SECURITY_STOCK, exchanges = new[] { paris, frankfurt } };
+                SecurityOrder order = SecurityOrder.CreateBuyOrder(detail, "OP1", "REF1", null, null, null);
+                order.SetTotalAmount(new Amount(120, "EUR"));
+                RunningApp.Show(OrderTicketModel.Create(order, false, false));
+
+                Find<View>(Resource.Id.order_market_section).PerformClick();
+                RunningApp.Settle();
+                // The picker's rows stand above the dialog's button.
+                View button = Dialog.Showing.Single().FindViewById(Resource.Id.dialog_menu_button);
+                var rows = (ViewGroup)((ViewGroup)button.Parent).GetChildAt(((ViewGroup)button.Parent).IndexOfChild(button) - 1);
+                Assert.Equal(new[] { "Paris", "Frankfurt" }, RunningApp.Tree(rows).OfType<TextView>().Select(text => text.Text));
+                RunningApp.Tree(rows).OfType<TextView>().Single(text => text.Text == "Frankfurt").PerformClick();
+                RunningApp.Settle();
+                Assert.Same(frankfurt, order.TradingExchange);
+                Assert.Empty(Dialog.Showing);
+                Assert.Equal(order.TotalAmount.GetPrettyUnsigned(), Find<TextView>(Resource.Id.order_total_amount).Text);
+
+                // The dialog's button hands back the exchange that the order already has.
+                Find<View>(Resource.Id.order_market_section).PerformClick();
+                RunningApp.Settle();
+                Assert.Null(AndroidHost.Program.Execute("click dialog_menu_button"));
+                RunningApp.Settle();
+                Assert.Same(frankfurt, order.TradingExchange);
+                Assert.Empty(Dialog.Showing);
+            }
+            finally
+            {
+                core2.smobile.AppSettings.af = standard;
+            }
+        }
+
         /// <summary>
         /// No route reaches a consent list: its container, like every swipe container of the app,
         /// adds no pages. The list is hosted here as the container would host it.
