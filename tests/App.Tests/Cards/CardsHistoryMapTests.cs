@@ -22,9 +22,6 @@ namespace App.Tests.Cards
     {
         static string[] Texts(View view) => Tree(view).OfType<TextView>().Select(text => text.Text).ToArray();
 
-        static void Call(object target, string method, params object[] args) =>
-            target.GetType().BaseType.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-
         [Fact]
         public void TheSecurityDetailShowsTheSecuritysNameAndValuation()
         {
@@ -43,8 +40,7 @@ namespace App.Tests.Cards
             var presenter = new CreditCardAccountsPage(new CreditCardListScreen());
             View screen = RunningApp.Show(presenter);
             var card = new CreditCardInformation { cardNumber = "4111 **** 1111", linkedAccount = "LU28" };
-            presenter.GetType().GetMethod("OnCreditCardsLoaded", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(presenter, new object[] { null, new wsGetCreditCardsForParametersOut { creditCardAccounts = new[] { new CreditCardAccount { creditCards = new[] { card }, isOwner = true } } } });
+            Call(presenter, "OnCreditCardsLoaded", null, new wsGetCreditCardsForParametersOut { creditCardAccounts = new[] { new CreditCardAccount { creditCards = new[] { card }, isOwner = true } } });
 
             var list = Tree(screen).OfType<ExpandableListView>().Single();
             list.GetChildAt(0).PerformClick();

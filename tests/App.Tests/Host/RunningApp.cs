@@ -109,10 +109,16 @@ namespace App.Tests.Host
         }
 
         /// <summary>
-        /// Calls a screen's own non-public method, as the part of the app that is not joined would.
+        /// Calls a screen's own non-public method, or its base's, as the part of the app that is not
+        /// joined would.
         /// </summary>
-        internal static void Call(object target, string method, params object[] args) =>
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        internal static void Call(object target, string method, params object[] args)
+        {
+            MethodInfo found = null;
+            for (Type type = target.GetType(); found == null; type = type.BaseType)
+                found = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            found.Invoke(target, args);
+        }
 
         /// <summary>
         /// Runs the main loop until the work posted on it is done.

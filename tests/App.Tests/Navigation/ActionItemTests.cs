@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using App.Tests.Host;
 using core2;
 using Xunit;
@@ -101,14 +100,11 @@ namespace App.Tests.Navigation
         {
             var presenter = new CreditCardPaymentPresenter(new CreditCardInformation { cardIban = "LU280019400644750000" }, new ListScreen());
             RunningApp.Show(presenter);
-            typeof(CreditCardPaymentPresenter).GetMethod("OnPaymentParamsLoaded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(presenter, new object[]
+            RunningApp.Call(presenter, "OnPaymentParamsLoaded", null, new wsGetCreditCardsPaymentParamsOut { paymentParams = new[]
             {
-                null, new wsGetCreditCardsPaymentParamsOut { paymentParams = new[]
-                {
-                    new PaymentParameter { type = PaymentParameterType.OnlinePayment },
-                    new PaymentParameter { type = PaymentParameterType.WorldwidePayment, enabled = true }
-                } }
-            });
+                new PaymentParameter { type = PaymentParameterType.OnlinePayment },
+                new PaymentParameter { type = PaymentParameterType.WorldwidePayment, enabled = true }
+            } });
             RunningApp.Settle();
             return (ListScreen)presenter.GetVC();
         }
