@@ -13,6 +13,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 	TextView menuDateChoice;
 	OrderViewDialog dateRangeDialog;
 	bool sectionFlag;
+	TextView billName;
 
 	public override int LayoutRes
 	{
@@ -40,6 +41,41 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 		// amount and communication.
 		subViews = new View[4] { headerSection.FindViewById(Resource.Id.arrow_icon), SaveBeneficiaryCheckBox, ScreenView.FindViewById(Resource.Id.payment_pay_all), communicationSection.FindViewById(Resource.Id.arrow_icon) };
 		subViews[2].Click += OnPayAllCreditsPressed;
+		billName = sectionGroup.FindViewById<TextView>(Resource.Id.payment_bill_name);
+		sectionGroup.FindViewById(Resource.Id.payment_bill_add).Click += OnAddAttach;
+		sectionGroup.FindViewById(Resource.Id.payment_bill_delete).Click += OnDeleteBill;
+		validator = new DocumentPicker(this, StartActivityForResult, StartActivityForResult);
+	}
+
+	/// <summary>
+	/// The bill's sources are offered under the labels the document upload gives the same two:
+	/// pick and scan.
+	/// </summary>
+	protected override void OnAddAttach(object sender, EventArgs e)
+	{
+		string[] sources = { TranslationExtensions.Translate(StringTable.GetString(85464), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(84527), Dict.Main) };
+		new Android.App.AlertDialog.Builder(Activity).SetItems(sources, (s, args) => OnDocumentSourceSelected(args.Which)).Show();
+	}
+
+	protected override void OnDeleteBill(object sender, EventArgs e)
+	{
+		Page.IsNavigationIdle();
+		billName.Text = null;
+	}
+
+	/// <summary>
+	/// A gallery pick (request code 0) becomes the payment's bill.
+	/// </summary>
+	public override void OnActivityResult(int requestCode, int resultCode, Android.Content.Intent data)
+	{
+		base.OnActivityResult(requestCode, resultCode, data);
+		if (requestCode != 0 || resultCode != (int)Android.App.Result.Ok)
+		{
+			return;
+		}
+		Document bill = lu.telvevel.snetmobile.smobile.ReadDocument(data.Data);
+		Page.SetDocument(bill);
+		billName.Text = bill.fileName;
 	}
 
 	/// <summary>

@@ -1099,6 +1099,9 @@ public partial class Resource {
 		public const int order_units_value = 0x7f09a421;
 		public const int order_price = 0x7f09a422;
 		public const int order_total_amount = 0x7f09a423;
+		public const int payment_bill_name = 0x7f09a424;
+		public const int payment_bill_add = 0x7f09a425;
+		public const int payment_bill_delete = 0x7f09a426;
 		public const int orpe_periodicity_section = 0x7f09a409;
 		public const int payment_animation = 0x7f09a40a;
 		public const int payment_status = 0x7f09a40b;

@@ -66,6 +66,21 @@ internal class ScanDocumentsFragment : SequentialPage<UploadDocumentsPage>, IRel
 	}
 
 	/// <summary>
+	/// A gallery pick (request code 0) becomes the contents of the tapped document.
+	/// </summary>
+	public override void OnActivityResult(int requestCode, int resultCode, Intent data)
+	{
+		base.OnActivityResult(requestCode, resultCode, data);
+		if (requestCode != 0 || resultCode != (int)Result.Ok)
+		{
+			return;
+		}
+		base.Page.Documents[this.selectedPosition - 1].Contents = Convert.ToBase64String(UriExtensions.ToByteArray(data.Data, Context));
+		ReloadView();
+		ManageContinueButton(base.Page.AreDocumentsComplete());
+	}
+
+	/// <summary>
 	/// Returning true consumes the back press; leaving is left to the exit confirmation.
 	/// </summary>
 	internal override bool BackButtonWasPressed()

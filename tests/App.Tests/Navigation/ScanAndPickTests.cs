@@ -176,6 +176,55 @@ namespace App.Tests.Navigation
         }
 
         [Fact]
+        public void APickedFileFillsTheTappedUploadDocumentAndItsActionItemStartsTheUpload()
+        {
+            RunningApp.Start();
+            var document = new OOBDocument { DocumentTypeName = "ID card", Status = UploadOOBDocumentStatusEnum.WAITING };
+            var upload = new UploadDocumentsPage(new[] { document }, false, new ScanDocumentsFragment());
+            Call(upload, "ProceedToUpload", upload.Documents);
+            byte[] file = { 5, 6, 7 };
+
+            Taps(RunningApp.Show(upload)).Single().PerformClick();
+            // The first source picks from the gallery.
+            Taps(Dialog.Showing.Last().Content).First().PerformClick();
+            Assert.Null(User("pick " + PickedFile(file)));
+            RunningApp.Settle();
+
+            Assert.Equal(Convert.ToBase64String(file), document.Contents);
+            Assert.True(RunningApp.ActionItem.Enabled);
+            // The upload waits for the bank's answer, as every service call does here.
+            var services = BankServices.Answer();
+            RunningApp.ActionItem.PerformClick();
+            Assert.Same(document, services.Requests.OfType<wsOOBSetUploadDocumentIn>().Single().document);
+        }
+
+        [Fact]
+        public void AConstructionTransfersBillIsAttachedFromTheGalleryAndDeletedAgain()
+        {
+            RunningApp.Start();
+            var transfer = new PaymentController(new PaymentData { account = new Account { id = new ID("LU28", 101), balance = new Amount(500, "EUR") }, amount = 25 }, InvokationSource.direct_access);
+            RunningApp.Show(transfer);
+            byte[] file = { 1, 9 };
+            string path = PickedFile(file);
+
+            Assert.Equal(ViewStates.Visible, Find<View>(Resource.Id.payment_bill_section).Visibility);
+            Assert.Null(User("click payment_bill_add"));
+            Taps(Dialog.Showing.Last().Content).First().PerformClick();
+            Assert.Null(User("pick " + path));
+            RunningApp.Settle();
+
+            Assert.Equal(Path.GetFileNameWithoutExtension(path), transfer.document.fileName);
+            Assert.Equal(file, transfer.document.contents);
+            Assert.True(transfer.documentAttached);
+            Assert.Equal(transfer.document.fileName, Find<TextView>(Resource.Id.payment_bill_name).Text);
+
+            Assert.Null(User("click payment_bill_delete"));
+            Assert.Null(transfer.document);
+            Assert.False(transfer.documentAttached);
+            Assert.True(string.IsNullOrEmpty(Find<TextView>(Resource.Id.payment_bill_name).Text));
+        }
+
+        [Fact]
         public void ThePracticalToolsBulletShowsTheToolsAndBranchesOpensTheAgencies()
         {
             RunningApp.Start();

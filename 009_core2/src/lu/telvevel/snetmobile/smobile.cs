@@ -220,9 +220,40 @@ namespace lu.telvevel.snetmobile
 			return AppLaunchModes.CLASSIC;
 		}
 
+		/// <summary>
+		/// A shared or picked uri read into a document: its name, content type and bytes.
+		/// </summary>
+		internal static Document ReadDocument(Android.Net.Uri uri)
+		{
+			Document doc = null;
+			Android.Database.ICursor cursor = null;
+			// Metadata comes from the current activity's resolver. A null cursor falls back to
+			// parsing the uri path.
+			cursor = ((Android.Content.Context)smobile.CurrentActivity).ContentResolver.Query(uri, null, null, null, null);
+			if (cursor != null)
+			{
+				cursor.MoveToFirst();
+				string displayName = cursor.GetString(cursor.GetColumnIndex("_display_name"));
+				// The resolver's MIME type is turned into an extension and then back into the
+				// document's type.
+				doc = new Document { fileName = displayName ?? string.Empty, contentType = DocumentTypeExtensions.MimeTypeFromExtension(MimeTypeMap.Singleton.GetExtensionFromMimeType(((Android.Content.Context)smobile.CurrentActivity).ContentResolver.GetType(uri))), filePath = uri.ToString() };
+				cursor.Close();
+			}
+			else
+			{
+				// This takes the text before the first dot as the name and the next piece as
+				// the extension, e.g. "scan.pdf" gives "scan" and "pdf".
+				string[] chunks = uri.LastPathSegment.Split('.');
+				doc = new Document { fileName = chunks[0], contentType = DocumentTypeExtensions.MimeTypeFromExtension(chunks[1]), filePath = uri.ToString() };
+			}
+			// The bytes are read back through the uri string stored in filePath.
+			doc.contents = UriExtensions.ToByteArray(Android.Net.Uri.Parse(doc.filePath), smobile.CurrentActivity);
+			doc.contentLength = doc.contents.Length;
+			return doc;
+		}
+
 		private AppLaunchModes ProcessIncomingShare(Intent intent)
 		{
-			Android.Database.ICursor cursor = null;
 			List<Document> docs = new List<Document>();
 			if (intent == null || intent.Type == null)
 			{
@@ -234,30 +265,7 @@ namespace lu.telvevel.snetmobile
 			IEnumerable<Android.Net.Uri> uris = isSendMultiple ? intent.GetParcelableArrayListExtra(Android.Content.Intent.ExtraStream).Cast<Android.Net.Uri>() : new List<Android.Net.Uri> { (Android.Net.Uri) intent.GetParcelableExtra(Android.Content.Intent.ExtraStream) };
 			foreach (Android.Net.Uri uri in uris)
 			{
-				Document doc = null;
-				// Metadata comes from the current activity's resolver. A null cursor falls back to
-				// parsing the uri path.
-				cursor = ((Android.Content.Context)smobile.CurrentActivity).ContentResolver.Query(uri, null, null, null, null);
-				if (cursor != null)
-				{
-					cursor.MoveToFirst();
-					string displayName = cursor.GetString(cursor.GetColumnIndex("_display_name"));
-					// The resolver's MIME type is turned into an extension and then back into the
-					// document's type.
-					doc = new Document { fileName = displayName ?? string.Empty, contentType = DocumentTypeExtensions.MimeTypeFromExtension(MimeTypeMap.Singleton.GetExtensionFromMimeType(((Android.Content.Context)smobile.CurrentActivity).ContentResolver.GetType(uri))), filePath = uri.ToString() };
-					cursor.Close();
-				}
-				else
-				{
-					// This takes the text before the first dot as the name and the next piece as
-					// the extension, e.g. "scan.pdf" gives "scan" and "pdf".
-					string[] chunks = uri.LastPathSegment.Split('.');
-					doc = new Document { fileName = chunks[0], contentType = DocumentTypeExtensions.MimeTypeFromExtension(chunks[1]), filePath = uri.ToString() };
-				}
-				// The bytes are read back through the uri string stored in filePath.
-				doc.contents = UriExtensions.ToByteArray(Android.Net.Uri.Parse(doc.filePath), smobile.CurrentActivity);
-				doc.contentLength = doc.contents.Length;
-				docs.Add(doc);
+				docs.Add(ReadDocument(uri));
 			}
 			// Only when a mail screen exists are the documents sent to SEND_MAIL with SHELL mode.
 			// Otherwise the read documents are dropped and CLASSIC is returned.
