@@ -226,10 +226,9 @@ namespace lu.telvevel.snetmobile
 		internal static Document ReadDocument(Android.Net.Uri uri)
 		{
 			Document doc = null;
-			Android.Database.ICursor cursor = null;
 			// Metadata comes from the current activity's resolver. A null cursor falls back to
 			// parsing the uri path.
-			cursor = ((Android.Content.Context)smobile.CurrentActivity).ContentResolver.Query(uri, null, null, null, null);
+			Android.Database.ICursor cursor = ((Android.Content.Context)smobile.CurrentActivity).ContentResolver.Query(uri, null, null, null, null);
 			if (cursor != null)
 			{
 				cursor.MoveToFirst();
