@@ -45,5 +45,11 @@ class AnimatedRedirectScreen : SequentialPage<SimpleFeatureScreen>, FeatureModel
     /// </summary>
     protected override void ManageData() { }
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.lottie_action_screen, container, false);
+        ScreenView.FindViewById(Resource.Id.action_button).Click += OnActionClicked;
+    }
+
     private void OnActionClicked(object sender, System.EventArgs e) => this.Page.RedirectToAction();
 }

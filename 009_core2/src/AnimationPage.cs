@@ -8,6 +8,12 @@ internal class AnimationPage : SequentialPage<SPensionPublicityPage>
     protected override void ManageData()
     {
     }
+
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.lottie_action_screen, container, false);
+        ScreenView.FindViewById(Resource.Id.action_button).Click += OnActionClick;
+    }
     
     private void OnActionClick(object e, System.EventArgs args)
     {

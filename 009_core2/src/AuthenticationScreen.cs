@@ -22,7 +22,7 @@ internal abstract partial class AuthenticationScreen<T> : SequentialPage<T> wher
 
     /// <summary>
     /// The portal is shown in the screen's web view: its loads drive the loader and the SAML
-    /// response it returns goes to the authorization.
+    /// response it returns goes to the authorization; the token and app buttons switch the product.
     /// </summary>
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
@@ -31,6 +31,8 @@ internal abstract partial class AuthenticationScreen<T> : SequentialPage<T> wher
         this.ViewUI.WebHandler.LoadingEnded += PortalLoaded;
         this.ViewUI.WebHandler.SamlResponseReceived += OnAuthorizationReceived;
         this.ViewUI.Error += (sender, error) => PortalFailedToLoad(sender, EventArgs.Empty);
+        ScreenView.FindViewById(Resource.Id.auth_token_button).Click += OnTokenSelected;
+        ScreenView.FindViewById(Resource.Id.auth_app_button).Click += OnApp2AppSelected;
     }
 
     protected override void ManageView()

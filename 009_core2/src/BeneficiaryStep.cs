@@ -46,6 +46,12 @@ internal class BeneficiaryStep : CreditorChangeStepBase, IBeneficiaryStepModel, 
         return MainLayout;
     }
 
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        ScreenView.FindViewById(Resource.Id.creditor_change_add_beneficiary).Click += OnAddBeneficiaryClick;
+    }
+
     private void OnAddBeneficiaryClick(object sender, EventArgs e)
     {
         OpenBeneficiaryEditor(new Beneficiary());

@@ -16,6 +16,13 @@ internal class ClosablePage : SequentialPage<EncouragementPage>, EncouragementVi
 
     #region UI
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        var close = new Button(Context) { Id = Resource.Id.encouragement_close };
+        close.Click += OnCloseClick;
+        ScreenView = PlainColumn.Build(Context, close);
+    }
+
     protected override void ManageView()
     {
     }

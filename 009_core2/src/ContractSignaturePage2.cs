@@ -16,6 +16,8 @@ internal partial class ContractSignaturePage2 : BasePdfSignaturePage<ProductSign
         deraStatusText = ScreenView.FindViewById<TextView>(Resource.Id.pdf_dera_status_text);
         deraStatusIcon = ScreenView.FindViewById<ImageView>(Resource.Id.pdf_dera_status_icon);
         ScreenView.FindViewById(Resource.Id.pdf_dera_row).Click += OnPdfDeraClick;
+        ScreenView.FindViewById(Resource.Id.pdf_name_link).Click += OnNameLinkClick;
+        ScreenView.FindViewById(Resource.Id.pdf_description_link).Click += OnDescriptionLinkClick;
     }
 
     protected override void ManageView()

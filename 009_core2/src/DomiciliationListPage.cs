@@ -32,6 +32,13 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
         InitFilters();
     }
 
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        ScreenView.FindViewById(Resource.Id.domiciliation_filter_reset).Click += OnPrimaryClick;
+        ScreenView.FindViewById(Resource.Id.domiciliation_filter_apply).Click += OnSecondaryClick;
+    }
+
     protected override void BindAdapter()
     {
         base.BindAdapter();

@@ -211,6 +211,13 @@ class AccountPickerDialog3 : AccountPickerBase2
     }
     const int LoadMoreId = 1000 + 100;
 
+    protected override void Init()
+    {
+        base.Init();
+        listView.ItemClick -= OnOptionClickedd;
+        listView.ItemClick += OnOptionClickedd;
+    }
+
     public override void Show()
     {
         base.Show();

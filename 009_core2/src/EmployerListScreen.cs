@@ -54,6 +54,7 @@ internal class EmployerListScreen : SearchableListFragment<ProfessionalListPage>
 		infoLabel = ScreenView.FindViewById<TextView>(Resource.Id.employer_info_label);
 		infoLayout = ScreenView.FindViewById<LinearLayout>(Resource.Id.employer_info_layout);
 		notFoundLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.employer_not_found);
+		(newMessageLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.employer_new_message)).Click += OnNewMessageClicked;
 	}
 
 	protected override void ManageView()

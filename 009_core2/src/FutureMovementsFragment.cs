@@ -27,6 +27,13 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
     return !this.Page.Account.IsConstructionAccount() ? TranslationExtensions.Translate(StringTable.GetString(125224), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(125240), Dict.Main);
   }
 
+  protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+  {
+    base.PrepareView(inflater, container);
+    this.PrimaryLabel.Click += this.OnHideLabelClicked;
+    this.ScreenView.FindViewById(Resource.Id.history_secondary_header).Click += this.OnSecondaryClicked;
+  }
+
   protected override void ManageView()
   {
     base.ManageView();

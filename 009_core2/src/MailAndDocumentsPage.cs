@@ -411,6 +411,17 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
             11);
     }
 
+    /// <summary>
+    /// Sends the mail under the chosen category, with the attachments kept so far.
+    /// </summary>
+    public void SendMail(Mail mail)
+    {
+        CreateServiceCall<wsSendMailWithAttachIn, wsSendMailWithAttachOut>().SetStartAction(
+            (context, handler) => smobile.comcore.wsSendMailWithAttach(context, mail.subject, selectedMailObject, mail.body, Attachments.Documents.Count, Attachments.Documents.Select(document => document.fileName).ToArray(), Attachments.Documents.ToArray(), handler)).SetSuccessHandler(
+            (request, response) => View.MessageSendingOK()).SetBusinessErrorsHandler(
+            errors => View.MessageSendingKO()).Run();
+    }
+
     public void AddAttachment(Document document)
     {
         // The new document is added to the existing list first, then the whole list is refiltered

@@ -22,6 +22,14 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 
 	private readonly global::System.Action<int> indexChanged;
 
+	private readonly global::System.Action attach;
+
+	private readonly global::System.Action<Mail> send;
+
+	private TextView bodyView;
+
+	private lu.telvevel.snetmobile.AttachmentAdapter attachmentAdapter;
+
 	private string mailText;
 
 	public TextView subjectView;
@@ -61,19 +69,22 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 		}
 	}
 
-	public MailComposeFragment(string pCategory, Mail pMail, List<Document> pAttachments, global::System.Action<Mail> pMailChanged, global::System.Action<int> pIndexChanged, global::System.Action pClose) : base(pClose)
+	public MailComposeFragment(string pCategory, Mail pMail, List<Document> pAttachments, global::System.Action<Mail> pMailChanged, global::System.Action<int> pIndexChanged, global::System.Action pClose, global::System.Action pAttach, global::System.Action<Mail> pSend) : base(pClose)
 	{
 		this.mailText = pCategory;
 		this.mail = pMail;
 		this.Bic = pAttachments;
 		this.mailChanged = pMailChanged;
 		this.indexChanged = pIndexChanged;
+		this.attach = pAttach;
+		this.send = pSend;
 	}
 
 	public void SetAttachments(List<Document> pAttachments)
 	{
 		this.Bic = pAttachments;
 		this.Iban = pAttachments != null && pAttachments.Count > 0;
+		this.attachmentAdapter?.Update(pAttachments);
 	}
 
 	private void FocusSubject()
@@ -90,13 +101,28 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 	}
 
 	/// <summary>
-	/// The subject and body fields; emptying either clears it in the draft.
+	/// The subject and body fields; emptying either clears it in the draft. Under them the
+	/// attachments, whose rows remove theirs, and the attach and send actions.
 	/// </summary>
 	protected override void PrepareView(LayoutInflater inflater, View v)
 	{
 		this.subjectView = v.FindViewById<TextView>(Resource.Id.mail_compose_subject);
 		this.subjectView.TextChanged += this.OnSubjectTextChanged;
-		v.FindViewById<TextView>(Resource.Id.mail_compose_body).TextChanged += this.OnBodyTextChanged;
+		this.bodyView = v.FindViewById<TextView>(Resource.Id.mail_compose_body);
+		this.bodyView.TextChanged += this.OnBodyTextChanged;
+		v.FindViewById<ListView>(Resource.Id.mail_compose_attachments).Adapter = this.attachmentAdapter = new lu.telvevel.snetmobile.AttachmentAdapter(this.Activity, this.Bic, this.indexChanged);
+		this.AddActionButton(new ActionButton(this.attach, string.Empty));
+		this.AddActionButton(new ActionButton(this.OnSendClick, string.Empty));
+	}
+
+	/// <summary>
+	/// The mail is sent with the subject and body as typed in the fields.
+	/// </summary>
+	private void OnSendClick()
+	{
+		this.mail.subject = this.subjectView.Text;
+		this.mail.body = this.bodyView.Text;
+		this.send(this.mail);
 	}
 
 	public override void OnViewCreated(View view, Bundle savedInstanceState)

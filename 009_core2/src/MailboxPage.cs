@@ -402,6 +402,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     {
         pendingSubject = pendingBody = string.Empty;
         base.Page.ClearAttachments();
+        (base.SelectedPage as MessageListView).CloseContextualView();
         CloseContextualView();
     }
 
@@ -414,6 +415,20 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     public void PopulateMailObjects(core2.MailObjectCategory[] objects)
     {
         this.clickableListPage.SetOptions(objects.Select(mailObject => mailObject.text).ToArray(), position => OpenMailObjects(objects[position]));
+    }
+
+    /// <summary>
+    /// A gallery pick (request code 0) is added to the mail's attachments.
+    /// </summary>
+    public override void OnActivityResult(int requestCode, int resultCode, Android.Content.Intent data)
+    {
+        base.OnActivityResult(requestCode, resultCode, data);
+        if (requestCode != 0 || resultCode != (int)Android.App.Result.Ok)
+        {
+            return;
+        }
+        this.pickedFileUri = data.Data;
+        base.Page.AddAttachment(lu.telvevel.snetmobile.smobile.ReadDocument(this.pickedFileUri));
     }
 
     public void RefreshComposeMessageAttachments()

@@ -18,6 +18,7 @@ internal partial class MatriculeFormView : SequentialPage<CediesApplication>, Ce
 	{
 		ScreenView = inflater.Inflate(Resource.Layout.matricule_form_view, container, false);
 		searchInformationSubtitle = ScreenView.FindViewById<EditText>(Resource.Id.matricule_input);
+		ScreenView.FindViewById(Resource.Id.matricule_account).Click += OnAccountPickedRedirect;
 	}
 
 	protected override void ManageData(){}

@@ -76,6 +76,10 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 		secondaryActionView = ScreenView.FindViewById(Resource.Id.mail_list_secondary_action);
 		primaryActionView.Click += OnPrimaryActionClicked;
 		secondaryActionView.Click += OnSecondaryActionClicked;
+		ScreenView.FindViewById(Resource.Id.mail_list_back).Click += OnBackClicked;
+		ScreenView.FindViewById(Resource.Id.mail_list_filter).Click += OnFilterClicked;
+		ScreenView.FindViewById(Resource.Id.mail_list_new_message).Click += OnNavigationCheckClicked;
+		ScreenView.FindViewById(Resource.Id.mail_list_mail_objects).Click += OnActionClicked;
 		MailList.Touch += OnListTouched;
 		MailList.GroupClick += ListPredicates.groupClickHandler ?? (ListPredicates.groupClickHandler = ListPredicates.Instance.IgnoreGroupClick);
 		MailList.ChildClick += OnMailClicked;
@@ -234,8 +238,13 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	/// </summary>
 	public void OpenCompose(string title, string subject, string body, List<core2.Document> attachments)
 	{
-		detailFragment = new MailComposeFragment(title, new core2.Mail { subject = subject, body = body }, attachments, OnDraftChanged, OpenDocumentAt, CloseContextualView);
+		detailFragment = new MailComposeFragment(title, new core2.Mail { subject = subject, body = body }, attachments, OnDraftChanged, OpenDocumentAt, CloseContextualView, OpenAttachmentChoice, Container.Page.SendMail);
 		OpenContextualView(detailFragment);
+	}
+
+	public void OpenAttachmentChoice()
+	{
+		OnPickOptionSelected(1);
 	}
 
 	public void ShowAttachments(List<core2.Document> attachments)

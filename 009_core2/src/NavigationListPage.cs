@@ -38,6 +38,22 @@ internal class NavigationListPage : SequentialPage<ProductNavigator>, INavigatio
     {
     }
 
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.expandable_menu_page, container, false);
+        listView = ScreenView.FindViewById<ExpandableListView>(Resource.Id.menu_list);
+        listView.GroupClick += OnGroupClick;
+    }
+
+    /// <summary>
+    /// The entries are read from the consent data once it has loaded.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (Page.ConsentData != null)
+            listView.SetAdapter(adapter = new ExpandableItemAdapter(Activity, nodes = Page.CanRefresh()));
+    }
+
     public void ReloadData(AccountOrigin origin)
     {
         // The origin argument is not used. The refresh flag comes from the presenter.

@@ -131,6 +131,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
         base.InitView(inflater, container, savedInstanceState);
         this.UnitsSection = ScreenView.FindViewById(2131297559);
         this.UnitsSection.Click += this.UnitsSectionClicked;
+        ScreenView.FindViewById(Resource.Id.order_navigation_action).Click += this.OnNavigationActionClicked;
         this.unitsText = ScreenView.FindViewById<TextView>(Resource.Id.order_units_value);
         this.priceText = ScreenView.FindViewById<TextView>(Resource.Id.order_price);
         this.totalAmountText = ScreenView.FindViewById<TextView>(Resource.Id.order_total_amount);

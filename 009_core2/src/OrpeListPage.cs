@@ -21,6 +21,12 @@ internal sealed partial class OrpeListPage : ExpandableListScreen<OrpeListByAcco
     {
     }
     
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        ScreenView.FindViewById(Resource.Id.orpe_list_back).Click += OnBackClick;
+    }
+
     internal override GroupedListAdapter<OrpeListByAccount, Orpe> GetAdapter()
     {
         // The new adapter is not stored, so while adapter is null every call builds a fresh one.

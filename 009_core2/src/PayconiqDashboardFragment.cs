@@ -184,6 +184,8 @@ internal class TransactionListAdapter : RecyclerView.Adapter
 				row.SubtitleLabel.Text = item.Status;
 				row.AmountLabel.Text = item.Total?.GetPretty();
 				row.ItemView.Tag = position;
+				row.ItemView.FindViewById(Resource.Id.pyq_tertiary_action).Tag = position;
+				row.ItemView.FindViewById(Resource.Id.pyq_tertiary_action).Click += OnTertiaryActionClicked;
 				ItemSelectionHandler selection = new ItemSelectionHandler { view = row, owner = this };
 				row.ItemView.Click += delegate { selection.SelectItem(); };
 				break;

@@ -29,6 +29,8 @@ internal class PaymentAnimationSheet : BottomSheetPage
 		contentView = inflater.Inflate(Resource.Layout.payment_animation_sheet, container, false);
 		animationView = contentView.FindViewById<LottieAnimationView>(Resource.Id.payment_animation);
 		statusText = contentView.FindViewById<TextView>(Resource.Id.payment_status);
+		statusText.Click += OnNewsCenterClicked;
+		contentView.FindViewById(Resource.Id.payment_animation_cancel).Click += OnCancelClicked;
 		animationView.AddAnimatorUpdateListener(animationListener = new PaymentAnimationListener(animationView, () => OnCancel(Dialog)));
 		return contentView;
 	}

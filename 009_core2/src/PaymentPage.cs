@@ -37,6 +37,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 		beneficiarySection.Click += OnBenefAccountWasClicked;
 		communicationSection.Click += OnCommentaryWasClicked;
 		menuDateChoice.Click += OnExecutionDateSelected;
+		amountLabel.Click += OnStartEditing;
 		// What shows only while the form can be changed, one a section: debit account, beneficiary,
 		// amount and communication.
 		subViews = new View[4] { headerSection.FindViewById(Resource.Id.arrow_icon), SaveBeneficiaryCheckBox, ScreenView.FindViewById(Resource.Id.payment_pay_all), communicationSection.FindViewById(Resource.Id.arrow_icon) };

@@ -372,7 +372,7 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     /// <summary>
     /// Editing mode is entered only once; repeated clicks while editing have no effect.
     /// </summary>
-    private void OnStartEditing(object sender, EventArgs e)
+    protected void OnStartEditing(object sender, EventArgs e)
     {
         if (!this.IsEditing)
         {

@@ -29,6 +29,7 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
         chartView = ScreenView.FindViewById<lu.telvevel.snetmobile.SPensionWebView>(Resource.Id.spension_chart);
         button2 = ScreenView.FindViewById<TextView>(Resource.Id.spension_simulate);
         button2.Click += OnSimulateClick;
+        ScreenView.FindViewById(Resource.Id.spension_tax_class).Click += OnTaxClassClick;
         Android.Support.V7.Widget.RecyclerView contractTypes = ScreenView.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.spension_contract_types);
         contractTypes.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(Activity));
         contractTypes.SetAdapter(contractTypeAdapter = new SelectableListAdapter<core2.SPensionContractType>(Activity, null));

@@ -24,6 +24,12 @@ internal partial class SearchableListScreen : SearchableListFragment<ElementList
 	{
 	}
 
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		base.PrepareView(inflater, container);
+		ScreenView.FindViewById(Resource.Id.searchable_list_search_button).Click += OnButtonSearchClicked;
+	}
+
 	/// <summary>
 	/// The hint is set after the base setup so it replaces whatever hint the base applied.
 	/// </summary>

@@ -29,6 +29,7 @@ internal class TransactionSearchFragment : BaseSearchComponent
         this.resultListing.Adapter = this.resultsAdapter;
         this.resultListing.ItemClick += (sender, e) => this.host.ResultSelected(this.results[e.Position]);
         parent.FindViewById(Resource.Id.history_advanced_search).Click += this.OnAdvancedSearchClicked;
+        parent.FindViewById(Resource.Id.history_search_button).Click += this.OnSearchClicked;
     }
 
     protected override void PrepareSearchLoader(Android.Views.View parent)

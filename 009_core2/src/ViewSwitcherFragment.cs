@@ -34,6 +34,16 @@ sealed partial class ViewSwitcherFragment : SequentialPage<ElectronicDocumentsPa
 
 	protected override void ManageData() { }
 
+	/// <summary>
+	/// The box the user ticks before the main action is offered.
+	/// </summary>
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		mInformationButton = new CheckBox(Context, null) { Id = Resource.Id.electronic_documents_information_button };
+		mInformationButton.CheckedChange += OnOmegaChanged;
+		ScreenView = PlainColumn.Build(Context, mInformationButton);
+	}
+
 	protected override void ManageView()
 	{
 		Refresh();

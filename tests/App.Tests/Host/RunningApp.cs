@@ -121,6 +121,32 @@ namespace App.Tests.Host
         }
 
         /// <summary>
+        /// Runs one of the host user's commands (click, type, pick, back...).
+        /// </summary>
+        internal static string User(string command) => AndroidHost.Program.Execute(command);
+
+        /// <summary>
+        /// Blocked start: each presenter's Init logs its navigation under the device id, which a
+        /// first launch never stored, so an invocation stops there. Returns where it stopped.
+        /// </summary>
+        internal static string StoppedAt(Action action)
+        {
+            Exception stop = Record.Exception(action);
+            Assert.True(stop?.Message == "#16548", stop?.ToString());
+            return stop.StackTrace;
+        }
+
+        /// <summary>
+        /// A file for the gallery's pick, written with this content.
+        /// </summary>
+        internal static string PickedFile(string extension, byte[] content)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "picked-" + Guid.NewGuid().ToString("N") + extension);
+            System.IO.File.WriteAllBytes(path, content);
+            return path;
+        }
+
+        /// <summary>
         /// Runs the main loop until the work posted on it is done.
         /// </summary>
         internal static void Settle()

@@ -23,26 +23,6 @@ namespace App.Tests.Navigation
     {
         static IEnumerable<View> Taps(View view) => Tree(view).Where(tap => tap.HasOnClickListeners && tap.Visibility == ViewStates.Visible);
 
-        static string User(string command) => AndroidHost.Program.Execute(command);
-
-        /// <summary>
-        /// Blocked start: each presenter's Init logs its navigation under the device id, which a
-        /// first launch never stored, so an invocation stops there, before the push.
-        /// </summary>
-        static string StoppedAt(Action action)
-        {
-            Exception stop = Record.Exception(action);
-            Assert.Equal("#16548", stop?.Message);
-            return stop.StackTrace;
-        }
-
-        static string PickedFile(byte[] content)
-        {
-            string path = Path.Combine(Path.GetTempPath(), "h5-picked-" + Guid.NewGuid().ToString("N") + ".png");
-            File.WriteAllBytes(path, content);
-            return path;
-        }
-
         [Fact]
         public void AScannedCediesCodeGoesToTheScannersCheck()
         {
@@ -145,7 +125,7 @@ namespace App.Tests.Navigation
             hub.ShowImageSelectionBottomSheet();
             // The second option picks from the gallery.
             Taps(Dialog.Showing.Last().Content).ElementAt(1).PerformClick();
-            Assert.Null(User("pick " + PickedFile(image)));
+            Assert.Null(User("pick " + PickedFile(".png", image)));
 
             // Blocked start: the preview's invocation authenticates first, and the sign-in page
             // logs its navigation under the device id.
@@ -167,7 +147,7 @@ namespace App.Tests.Navigation
             byte[] image = { 7, 8, 9 };
 
             Find<View>(Resource.Id.image_picker_gallery).PerformClick();
-            Assert.Null(User("pick " + PickedFile(image)));
+            Assert.Null(User("pick " + PickedFile(".png", image)));
             RunningApp.Settle();
             RunningApp.ActionItem.PerformClick();
 
@@ -187,7 +167,7 @@ namespace App.Tests.Navigation
             Taps(RunningApp.Show(upload)).Single().PerformClick();
             // The first source picks from the gallery.
             Taps(Dialog.Showing.Last().Content).First().PerformClick();
-            Assert.Null(User("pick " + PickedFile(file)));
+            Assert.Null(User("pick " + PickedFile(".png", file)));
             RunningApp.Settle();
 
             Assert.Equal(Convert.ToBase64String(file), document.Contents);
@@ -205,7 +185,7 @@ namespace App.Tests.Navigation
             var transfer = new PaymentController(new PaymentData { account = new Account { id = new ID("LU28", 101), balance = new Amount(500, "EUR") }, amount = 25 }, InvokationSource.direct_access);
             RunningApp.Show(transfer);
             byte[] file = { 1, 9 };
-            string path = PickedFile(file);
+            string path = PickedFile(".png", file);
 
             Assert.Equal(ViewStates.Visible, Find<View>(Resource.Id.payment_bill_section).Visibility);
             Assert.Null(User("click payment_bill_add"));

@@ -18,17 +18,6 @@ namespace App.Tests.Profile
     [Collection("Host")]
     public class ProfileOnboardingProductTests
     {
-        /// <summary>
-        /// Blocked start: each presenter's Init logs its navigation under the device id, which a
-        /// first launch never stored, so an invocation stops there, before the push.
-        /// </summary>
-        static string StoppedAt(Action action)
-        {
-            Exception stop = Record.Exception(action);
-            Assert.Equal("#16548", stop?.Message);
-            return stop.StackTrace;
-        }
-
         static T Only<T>(View view) => Tree(view).OfType<T>().Single();
 
         [Fact]

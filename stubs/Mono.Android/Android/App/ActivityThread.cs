@@ -1,4 +1,4 @@
-// Stand-in for the system's activity manager (Android host, not available here): keeps the activity stack and runs each activity's lifecycle on the main loop.
+// Stand-in for the system's activity manager (Android host, not available here): keeps the activity stack, runs each activity's lifecycle on the main loop and keeps the last intent that went to another app.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -33,13 +33,23 @@ namespace Android.App
         }
 
         /// <summary>
-        /// An intent that names no activity would go to another app, and there is none here.
+        /// The last intent that went to another app, such as a link for the browser.
+        /// </summary>
+        internal static Intent Outside { get; private set; }
+
+        /// <summary>
+        /// An intent that names no activity would go to another app, and there is none here: it is
+        /// kept as Outside.
         /// </summary>
         internal static void StartActivity(Intent intent, Activity caller)
         {
             if (intent.ActivityType != null)
             {
                 Looper.MainLooper.Enqueue(() => Start(intent), 0);
+            }
+            else
+            {
+                Outside = intent;
             }
         }
 

@@ -154,9 +154,21 @@ namespace Android.Support.V4.App
             return name == null ? PopBackStackImmediate() : PopTo(t => t.Name == name, flags);
         }
 
+        /// <summary>
+        /// Queued as Android queues it: after the transactions committed before it, ahead of those
+        /// committed later.
+        /// </summary>
         public void PopBackStack()
         {
-            new Handler(Looper.MainLooper).Post(() => PopBackStackImmediate());
+            List<FragmentTransaction> before = pending.ToList();
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                before.Where(pending.Remove).ToList().ForEach(Run);
+                if (backStack.Count > 0)
+                {
+                    PopTop();
+                }
+            });
         }
 
         public void PopBackStack(int id, int flags)
