@@ -20,6 +20,19 @@ internal partial class OoOverviewPage : SequentialPage<WordBookPage>, IDataReloa
     #endregion
 
     #region VIEW
+    /// <summary>
+    /// The glossary, with a step back and a restart of the presentation.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        descriptionText = new TextView(Context) { Id = Resource.Id.oo_overview_description };
+        var previous = new Button(Context) { Id = Resource.Id.oo_overview_previous };
+        previous.Click += OnPreviousClick;
+        var restart = new Button(Context) { Id = Resource.Id.oo_overview_restart };
+        restart.Click += OnRestartClick;
+        ScreenView = PlainColumn.Build(Context, descriptionText, previous, restart);
+    }
+
     protected override void ManageView()
     {
         RefreshView();

@@ -1,5 +1,7 @@
 using System;
 using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
 using core2;
 
 /// <summary>
@@ -13,6 +15,19 @@ internal sealed class PhoneCallScreen : SequentialPage<AdvisorPage>, IUiRefresha
     protected override void ManageData()
     {
 
+    }
+
+    /// <summary>
+    /// The page's list, the advisor's call and the advisor's mail.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        finSitRecyclerView = new RecyclerView(Context, null);
+        var phone = new Button(Context) { Id = Resource.Id.advisor_branch_phone };
+        phone.Click += OnBranchPhoneClickListener;
+        var refresh = new Button(Context) { Id = Resource.Id.advisor_branch_refresh };
+        refresh.Click += OnBranchRefreshHandler;
+        ScreenView = PlainColumn.Build(Context, finSitRecyclerView, phone, refresh);
     }
 
     void SetFinSitAdapter()

@@ -23,6 +23,15 @@ internal partial class PortfolioPage : TypedSearchPageContainer<SitFinRedirectPa
 	protected override void ManageData() { }
 
 	/// <summary>
+	/// The portfolio's positions are the content page, the phone's or the tablet's.
+	/// </summary>
+	protected override void InitView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
+	{
+		AddPage(contentPage = PortfolioPageBase.Create(GetAccountName(), Page.Account));
+		base.InitView(inflater, container, savedInstanceState);
+	}
+
+	/// <summary>
 	/// Page changes are always accepted, with no header update.
 	/// </summary>
 	internal override bool OnPageChanged(SearchPage source, SearchPage target)

@@ -61,6 +61,32 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
         account = pAccount;
     }
 
+    /// <summary>
+    /// The positions list under its pull to refresh, the order book and trading buttons, and the
+    /// placeholder shown instead of the list.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Layout, container, false);
+        positionsList = ScreenView.FindViewById<ExpandableListView>(Resource.Id.portfolio_positions);
+        positionsList.ChildClick += OnPositionClicked;
+        swipeRefreshLayout = ScreenView.FindViewById<SwipeRefreshLayout>(Resource.Id.portfolio_refresh);
+        swipeRefreshLayout.Refresh += OnRefreshRequested;
+        tradingActionButton = ScreenView.FindViewById(Resource.Id.portfolio_trading_action);
+        tradingActionButton.Click += OnTradingActionButtonClicked;
+        ScreenView.FindViewById(Resource.Id.portfolio_order_book).Click += OnOrderBookClicked;
+        placeholderView = ScreenView.FindViewById(Resource.Id.portfolio_placeholder);
+    }
+
+    /// <summary>
+    /// The portfolio the presenter has loaded is shown once the view is built.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (Container.Page.PortfolioData != null)
+            ManageView(Container.Page.PortfolioData);
+    }
+
     public override void OnPause()
     {
         // Saves the list scroll state before the base pause so it can be restored when the page
@@ -88,6 +114,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     {
         Portfolio = data;
         PositionGroups = LoadPositionGroups();
+        positionsAdapter = new PositionsAdapter(Activity, PositionGroups, Resource.Layout.list_body_text_item);
         BindAdapter();
     }
 

@@ -316,6 +316,11 @@ public partial class Resource {
 		public const int beneficiary_editor_close = 0x7f09b907;
 		public const int creditor_change_add_beneficiary = 0x7f09a460;
 		public const int encouragement_close = 0x7f09a461;
+		public const int portfolio_positions = 0x7f09a468;
+		public const int portfolio_refresh = 0x7f09a469;
+		public const int portfolio_trading_action = 0x7f09a46a;
+		public const int portfolio_order_book = 0x7f09a46b;
+		public const int portfolio_placeholder = 0x7f09a46c;
 		public const int pin_keypad_label = 0x7f09b908;
 		public const int pin_keypad_icon = 0x7f09b909;
 		public const int transfer_title = 0x7f09b90a;
@@ -803,6 +808,7 @@ public partial class Resource {
 		public const int robo_invest_fragment_view = 0x7f090081;
 		public const int robo_payment_screen_view = 0x7f090538;
 		public const int robo_payment_screen_view_2 = 0x7f090539;
+		public const int robo_payment_navigation = 0x7f09a488;
 		public const int textView_question = 0x7f096010;
 		public const int title_view = 0x7f090015;
 		public const int txt_top = 0x7f096011;
@@ -1169,6 +1175,7 @@ public partial class Resource {
 		public const int searchable_list_search_button = 0x7f09a4e0;
 		public const int history_search_button = 0x7f09a4e1;
 		public const int electronic_documents_information_button = 0x7f09a4e2;
+		public const int history_return_button = 0x7f09a4e8;
 		public const int swipe_pager = 0x7f09a200;
 		public const int mail_list = 0x7f09a201;
 		public const int mail_list_empty = 0x7f09a202;
@@ -1217,6 +1224,13 @@ public partial class Resource {
 		public const int orpe_list_back = 0x7f09a4a2;
 		public const int pyq_tertiary_action = 0x7f09a4a3;
 		public const int payment_animation_cancel = 0x7f09a4a4;
+		public const int advisor_branch_phone = 0x7f09a4c8;
+		public const int advisor_branch_refresh = 0x7f09a4c9;
+		public const int number_picker_wheel = 0x7f09a4ca;
+		public const int number_picker_value = 0x7f09a4cb;
+		public const int oo_overview_description = 0x7f09a4cc;
+		public const int oo_overview_previous = 0x7f09a4cd;
+		public const int oo_overview_restart = 0x7f09a4ce;
 		public const int order_book_refresh = 0x7f09a600;
 		public const int order_book_list = 0x7f09a601;
 		public const int order_book_empty = 0x7f09a602;

@@ -257,6 +257,12 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
         this.direction = direction;
     }
 
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        ScreenView.FindViewById(Resource.Id.robo_payment_navigation).Click += this.OnNavigationClicked;
+    }
+
     protected override void ManageData()
     {
         // The page is cast to RoboPaymentModel. If the page has another type, this throws.

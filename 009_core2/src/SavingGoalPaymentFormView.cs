@@ -47,6 +47,8 @@ partial class SavingGoalPaymentFormView : PaymentPageBase<SavingGoalPaymentContr
         // Order matters: the base call must inflate ScreenView before these two sub-views can be
         // looked up in it.
         this.subViews = new View[2] { base.ScreenView.FindViewById(2131297614), base.ScreenView.FindViewById(2131297605) };
+        this.subViews[0].Click += this.OnSourceAccountClicked;
+        this.subViews[1].Click += this.OnTargetAccountClicked;
     }
 
     protected override void ManageData()

@@ -36,6 +36,18 @@ where T0 : TransactionHistoryPageBase
     internal override bool HasNavigationBar => true;
 
     protected override void ManageData() { }
+
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.transaction_history_page, container, false);
+        transactionList = ScreenView.FindViewById<ExpandableListView>(Resource.Id.history_list);
+        transactionList.SetAdapter(monthAdapter = new HistoryData(Activity, Page.HistoryMonths, true));
+        transactionList.ChildClick += OnTransactionChildClick;
+        emptyLabel = ScreenView.FindViewById<TextView>(Resource.Id.history_empty_title);
+        textViewOngoingBalance = ScreenView.FindViewById<TextView>(Resource.Id.history_balance);
+        searchFragment = new TransactionSearchFragment(this);
+        searchFragment.Prepare(Context, ScreenView);
+    }
     //METHODS
 
     public void BlockSearchMode()

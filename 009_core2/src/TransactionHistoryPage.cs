@@ -16,6 +16,17 @@ internal class TransactionHistoryPage : TransactionHistoryBase2<LoanDashboardPre
         return filteredMonths;
     }
 
+    /// <summary>
+    /// The history, with a button under it that starts a new application.
+    /// </summary>
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        var returnButton = new Android.Widget.Button(Context) { Id = Resource.Id.history_return_button };
+        returnButton.Click += OnReturnClicked;
+        ((Android.Views.ViewGroup)ScreenView).AddView(returnButton);
+    }
+
     private void OnReturnClicked(object sender, EventArgs eventArgs)
     {
         Page.CanReturn();

@@ -16,6 +16,10 @@ namespace Android.Widget
 
         public event EventHandler<ValueChangeEventArgs> ValueChanged;
 
+        public int MinValue { get; set; }
+
+        public int MaxValue { get; set; }
+
         /// <summary>
         /// A new value is reported to ValueChanged with the one it replaced.
         /// </summary>

@@ -20,6 +20,13 @@ namespace lu.telvevel.snetmobile
             base.OnResume();
             Refresh();
         }
+        protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+        {
+            ScreenView = inflater.Inflate(Resource.Layout.expandable_menu_page, container, false);
+            menuListView = ScreenView.FindViewById<ExpandableListView>(Resource.Id.menu_list);
+            menuListView.ChildClick += OnChildClick;
+            menuListView.GroupClick += OnGroupClick;
+        }
         protected override void ManageData() { }
         protected override void ManageView() { }
         private void OnChildClick(object sender, ExpandableListView.ChildClickEventArgs args)

@@ -1,0 +1,48 @@
+using System.Reflection;
+using Android.App;
+using core2;
+using Xunit;
+using static App.Tests.Host.RunningApp;
+
+namespace App.Tests.Handlers
+{
+    /// <summary>
+    /// The robo-advised payment's and the saving-goal payment's own handlers, on the views their
+    /// forms show.
+    /// </summary>
+    [Collection("Host")]
+    public class RoboSavingGoalTests
+    {
+        [Fact]
+        public void TheRoboPaymentsNavigationStartsAndEndsTheEdit()
+        {
+            Start();
+            RoboPaymentStep step = Router.CreateRoboPaymentProcess(new RoboPaymentData { amount = new Amount(10, "EUR") }, new Amount(1, "EUR"), new Amount(2, "EUR"), null);
+            Show(step);
+            PropertyInfo editing = typeof(PaymentPageBase<RoboPaymentStep>).GetProperty("IsEditing", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            Assert.Null(User("click robo_payment_navigation"));
+            Assert.True((bool)editing.GetValue(step.GetVC()));
+            // A second tap is taken by the edit under way, which it ends.
+            Assert.Null(User("click robo_payment_navigation"));
+            Assert.False((bool)editing.GetValue(step.GetVC()));
+        }
+
+        [Fact]
+        public void TheSavingGoalPaymentsSourceAndGoalSectionsOpenTheAccountPicker()
+        {
+            FieldInfo picker = typeof(PaymentPageBase<SavingGoalPaymentController>).GetField("contextualView", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (string section in new[] { "payment_source_section", "payment_goal_section" })
+            {
+                Start();
+                Show(Router.CreateSavingGoalPaymentProcess(new PFMSavingGoalPaymentData { amount = new Amount(10, "EUR"), eligibleAccounts = new[] { new Account { id = new ID("A", 1) } } }));
+                SignIn();
+
+                Assert.Null(User("click " + section));
+                Settle();
+                // The account picker shows in the dialog that the tap gave it.
+                Assert.Same(((DismissActionDialog)picker.GetValue(Router.Peek())).Dialog, Assert.Single(Dialog.Showing));
+            }
+        }
+    }
+}

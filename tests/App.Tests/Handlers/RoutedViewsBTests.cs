@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Android.Widget;
+using App.Tests.Host;
+using core2;
+using lu.telvevel.snetmobile;
+using Xunit;
+using static App.Tests.Host.RunningApp;
+
+namespace App.Tests.Handlers
+{
+    /// <summary>
+    /// Handlers of the routed screens whose views are built here: the loan's transaction history
+    /// and the settings menu.
+    /// </summary>
+    [Collection("Host")]
+    public class RoutedViewsBTests
+    {
+        [Fact]
+        public void TheLoanHistorysRowOpensTheTransactionAndItsButtonStartsANewApplication()
+        {
+            RunningApp.Start();
+            var transaction = new TransactionInformation { communication = "Instalment", solde = new Amount(-120, "EUR") };
+            BankServices services = BankServices.Answer(new wsTransactionHistoryOut { records = new[] { new TransactionHistoryMonthData { month = 5, year = 2024, transactionData = new[] { transaction } } } }, new wsCediesStartApplicationOut());
+            var presenter = new LoanDashboardPresenter(new FinSitDashboardProductAccount { id = new ID("LOAN1", 100) }, new TransactionHistoryPage());
+            RunningApp.Show(presenter);
+            // What Init reads from the cache, and the months a refresh loads.
+            typeof(TransactionHistoryPageBase).GetProperty("CurrentAccount").SetValue(presenter, new Account { id = new ID("LOAN1", 100) });
+            core2.smobile.DispatchEvent(new CancelledEvent());
+            Settle();
+            var list = Find<ExpandableListView>(Resource.Id.history_list);
+            list.GetChildAt(0).PerformClick();
+            list.GetChildAt(1).PerformClick();
+
+            var detail = typeof(ScreenBase).GetProperty("ContextualView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(presenter.GetVC());
+            Assert.Same(transaction, typeof(TransactionDetailBase).GetField("Transaction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(detail));
+
+            Assert.Contains("TransactionHistoryPage.OnReturnClicked", StoppedAt(() => User("click history_return_button")));
+            Assert.IsType<wsCediesStartApplicationIn>(services.Requests.Last());
+        }
+
+        [Fact]
+        public void TheSettingsMenusGroupsAndChildrenOpenTheirItems()
+        {
+            RunningApp.Start();
+            var screen = new MainMenuScreen();
+            RunningApp.Show(screen);
+            // No code of the first commit builds the menu's entries: given here as a builder would.
+            var items = new List<TreeNode> { new TreeNode(8, "Language", false), new TreeNode(0, "PIN", false) { Children = { new TreeNode(14, "PIN information", false) } } };
+            var view = (MainMenuList)screen.GetVC();
+            typeof(MainMenuList).GetField("menuItems", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, items);
+            var list = Find<ExpandableListView>(Resource.Id.menu_list);
+            list.SetAdapter(new ExpandableItemAdapter(view.Activity, items));
+
+            Assert.Contains("MainMenuList.OnGroupClick", StoppedAt(() => list.GetChildAt(0).PerformClick()));
+            list.ExpandGroup(1);
+            Assert.Contains("MainMenuList.OnChildClick", StoppedAt(() => list.GetChildAt(2).PerformClick()));
+            list.GetChildAt(1).PerformClick();
+            Assert.False(list.IsGroupExpanded(1));
+        }
+    }
+}
