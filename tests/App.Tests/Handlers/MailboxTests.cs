@@ -125,6 +125,20 @@ namespace App.Tests.Handlers
         }
 
         [Fact]
+        public void ARefusedSendIsReportedAndTheComposeStaysOpen()
+        {
+            AuthorizationStartScreen presenter = Mailbox(out _, null, new wsSendMailWithAttachOut { errors = new[] { new wsBusinessError() } });
+            presenter.SelectMailObject(Categories[1]);
+            RunningApp.Settle();
+
+            Action(1).PerformClick();
+            RunningApp.Settle();
+
+            Assert.Contains(Tree(Dialog.Showing.Last().Content).OfType<TextView>(), label => label.Text.Contains("120283"));
+            Assert.True(Find<View>(Resource.Id.mail_compose_subject).IsShown);
+        }
+
+        [Fact]
         public void TheListsBackClosesItsPanelAndItsFilterKeepsTheSelectedTypes()
         {
             var mails = new[] { new MailMetaInformation { ID = new ID("M1", 5), typeInformation = new ID("A", 0) }, new MailMetaInformation { ID = new ID("M2", 5), typeInformation = new ID("B", 0) } };
