@@ -238,13 +238,8 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	/// </summary>
 	public void OpenCompose(string title, string subject, string body, List<core2.Document> attachments)
 	{
-		detailFragment = new MailComposeFragment(title, new core2.Mail { subject = subject, body = body }, attachments, OnDraftChanged, OpenDocumentAt, CloseContextualView, OpenAttachmentChoice, Container.Page.SendMail);
+		detailFragment = new MailComposeFragment(title, new core2.Mail { subject = subject, body = body }, attachments, OnDraftChanged, OpenDocumentAt, CloseContextualView, () => OnPickOptionSelected(1), Container.Page.SendMail);
 		OpenContextualView(detailFragment);
-	}
-
-	public void OpenAttachmentChoice()
-	{
-		OnPickOptionSelected(1);
 	}
 
 	public void ShowAttachments(List<core2.Document> attachments)

@@ -184,8 +184,11 @@ internal class TransactionListAdapter : RecyclerView.Adapter
 				row.SubtitleLabel.Text = item.Status;
 				row.AmountLabel.Text = item.Total?.GetPretty();
 				row.ItemView.Tag = position;
-				row.ItemView.FindViewById(Resource.Id.pyq_tertiary_action).Tag = position;
-				row.ItemView.FindViewById(Resource.Id.pyq_tertiary_action).Click += OnTertiaryActionClicked;
+				View tertiaryAction = row.ItemView.FindViewById(Resource.Id.pyq_tertiary_action);
+				tertiaryAction.Tag = position;
+				// A recycled row is bound again: its action keeps one handler.
+				tertiaryAction.Click -= OnTertiaryActionClicked;
+				tertiaryAction.Click += OnTertiaryActionClicked;
 				ItemSelectionHandler selection = new ItemSelectionHandler { view = row, owner = this };
 				row.ItemView.Click += delegate { selection.SelectItem(); };
 				break;
