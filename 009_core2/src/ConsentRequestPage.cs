@@ -45,6 +45,23 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 		}
 	}
 
+	/// <summary>
+	/// Loads the consent request; the view lists its products once it is held.
+	/// </summary>
+	public override void Init()
+	{
+		base.Init();
+		CreateServiceCall<wsOBGetConsentRequestIn, wsOBGetConsentRequestOut>()
+		.SetStartAction(GetConsentRequest)
+		.SetSuccessHandler((pReqIn, pResOut) =>
+		 {
+			 this.ConsentRequest = pResOut;
+			 SetDataLoaded();
+		 })
+		.SetBusinessErrorsHandler(this.OnSubmitError)
+		.Run();
+	}
+
 	public string CanNavigateTo()
 	{
 		// The PIISP consent page and every other page type differ only in the string-table

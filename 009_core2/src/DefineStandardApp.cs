@@ -90,6 +90,17 @@ abstract partial class DocumentListPage :
 	#endregion
 
 	#region methods
+	public override void Init()
+	{
+		base.Init();
+
+		this.CreateServiceCall<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut>()
+		.SetStartAction((c, q) => this.FillWsGetEDocumentsParameters(c, q))
+		.SetSuccessHandler((a, r) => this.OnFirstPageLoaded(a, r))
+		.SetBusinessErrorsHandler(null)
+		.Start(PageOperation);
+	}
+
 	/// <summary>
 	/// Merges a page of documents into the month groups; a null array adds nothing. For example,
 	/// documents from 3 and 28 March both go under 1 March.

@@ -81,7 +81,7 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
     /// </summary>
     public void RefreshFinSitDashboard(bool pManual)
     {
-        this.CreateServiceCall<wsFinSitDashboardIn, wsFinSitDashboardOut>().SetStartAction(FinSitDashboard.DashboardCallbacks.LoadDashboardAction ?? FinSitDashboard.DashboardCallbacks.Instance.LoadDashboard).SetSuccessHandler(this.RePopulate).SetBusinessErrorsHandler(null).Start(1003);
+        this.CreateServiceCall<wsFinSitDashboardIn, wsFinSitDashboardOut>().SetStartAction(new FinSitDashboard.DashboardRefreshState { IsRefresh = pManual }.RefreshDashboard).SetSuccessHandler(this.RePopulate).SetBusinessErrorsHandler(null).Start(1003);
     }
 
     private void BuildUserActions()

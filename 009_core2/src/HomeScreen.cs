@@ -251,7 +251,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	public void SwitchToConvention(conventionInformation pCI)
 	{
 		this.convention = pCI;
-		CreateServiceCall<wsCDUGetProfilePictureIn, wsCDUGetProfilePictureOut>().SetStartAction(core2.smobile.comcore.wsCDUGetProfilePicture).SetSuccessHandler(this.OnProfilePictureLoaded).SetBusinessErrorsHandler(null).Run();
+		CreateServiceCall<wsCDUGetProfilePictureIn, wsCDUGetProfilePictureOut>().SetStartAction(HomeScreen.ProfilePictureCallbacks.LoadProfilePictureAction ?? (HomeScreen.ProfilePictureCallbacks.LoadProfilePictureAction = HomeScreen.ProfilePictureCallbacks.Instance.LoadProfilePicture)).SetSuccessHandler(this.OnProfilePictureLoaded).SetBusinessErrorsHandler(null).Run();
 		SetDataLoaded();
 	}
 

@@ -23,6 +23,12 @@ internal sealed class LoanRecordCreatePage : ScreenBase3<ILoanRecordCreateView>,
 		ccoBorrower = pCoBorrower;
 	}
 
+	public override void Init ()
+	{
+		base.Init ();
+		CreateServiceCall<wsPLCreateLoanRecordIn, wsPLCreateLoanRecordOut> ().SetStartAction (createPersonalLoan).SetSuccessHandler (OnLoanRecordCreated).SetBusinessErrorsHandler (ShowFeedback).Run ();
+	}
+
 	///Display a feedback box.
 	/// <summary>
 	/// Display a feedback box.

@@ -69,6 +69,17 @@ internal abstract partial class NewsRequestPageBase : DataScreenBase<ISignatureV
         });
     }
 
+    public override void Init()
+    {
+        base.Init();
+        this.CreateServiceCall<wsRequest, SGSAMLRequest>()
+            .SetStartAction(this.ProvideProtocol)
+            .SetSuccessHandler(this.ManageRequestCreation)
+            .SetErrorHandler(this.OnRequestError, false)
+            .SetBusinessErrorsHandler(this.ShowBusinessErrors)
+            .Start(StepInit);
+    }
+
     private void ManageRequestCreation(wsRequest pRequest, SGSAMLRequest pResponse)
     {
         // The first creation binds and then marks the data loaded. OnRequestReloaded only binds,

@@ -45,6 +45,12 @@ internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoVie
         UserActions = ((aProduct == null) ? null : UserActionBuilder.a(aProduct, null).ToArray());
     }
 
+    public override void Init()
+    {
+        base.Init();
+        CreateServiceCall<core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>().SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>>(RequestPortfolio)).SetSuccessHandler(OnPortfolioLoaded).SetBusinessErrorsHandler(null).Run();
+    }
+
     public void OnPortfolioLoaded(core2.wsGetPortfolioIn aRequest, core2.wsGetPortfolioOut aResponse)
     {
         BindData(aRequest, aResponse);

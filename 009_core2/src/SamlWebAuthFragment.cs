@@ -60,6 +60,8 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
         wnk = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
         NormalV = ScreenView.FindViewById(Resource.Id.auth_error_view);
         ScreenView.FindViewById(Resource.Id.auth_retry).Click += RetryButton_Click;
+        ScreenView.FindViewById(Resource.Id.auth_token_button).Click += TokenButton_Click;
+        ScreenView.FindViewById(Resource.Id.auth_app_button).Click += AppButton_Click;
         wnk.WebHandler.LoadingStarted += LoginWebView_LoadingStarted;
         wnk.WebHandler.LoadingEnded += LoginWebView_LoadingFinished;
         wnk.WebHandler.SamlResponseReceived += LoginWebView_ResponseReceived;

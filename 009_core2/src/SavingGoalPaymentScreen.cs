@@ -54,7 +54,7 @@ internal abstract class SavingGoalPaymentScreen : ScreenBase3<IScreenResetView>,
 
     public bool Verify ()
     {
-        return CanNavigateTo ();
+        return ((CreateServiceCall<core2.wsPFMHandleSavingGoalTransactionIn, core2.wsPFMHandleSavingGoalTransactionOut> ()).SetStartAction (SimulatePayment).SetSuccessHandler (OnPaymentChecked).SetBusinessErrorsHandler (ShowPaymentError).Start (1));
     }
 
     /// <summary>

@@ -62,6 +62,12 @@ internal abstract partial class SavingGoalPresenter :
         fallbackAccounts = null;
     }
 
+    public override void Init()
+    {
+        base.Init();
+        CreateServiceCall<wsPFMGetSavingGoalIn, wsPFMGetSavingGoalOut>().SetStartAction(GetSavingGoal).SetSuccessHandler(OnSavingGoalLoaded).SetBusinessErrorsHandler(null).Run();
+    }
+
     /// <summary>
     /// A null goal means there is nothing to show, so the screen hands over to the PFM dashboard
     /// and binds nothing.

@@ -190,10 +190,16 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 		this.IsPreview		=	pFodaDouCol;
 	}
 	
+	public override void Init()
+	{
+		base.Init();
+		this.SubmitSecurityRequest(new Action<core2.wsSecuritiesHandleSecurityIn, core2.wsSecuritiesHandleSecurityOut>(this.OnCheckLoaded), new Action<core2.wsBusinessError[]>(this.OnCheckLoadFailed));
+	}
+	
 	/// <summary>
-	/// Shared by refresh and verify. Returns false without any service call when the order cannot
-	/// be submitted. The request built here is kept in FChkRequest, and ExecuteOrder later sends
-	/// that same object.
+	/// Shared by the first load, refresh and verify. Returns false without any service call when
+	/// the order cannot be submitted. The request built here is kept in FChkRequest, and
+	/// ExecuteOrder later sends that same object.
 	/// </summary>
 	private Boolean SubmitSecurityRequest(Action<core2.wsSecuritiesHandleSecurityIn, core2.wsSecuritiesHandleSecurityOut> pSuccessHandler, Action<core2.wsBusinessError[]> pFailureHandler, Int32 pProcessStep = 0)
 	{
