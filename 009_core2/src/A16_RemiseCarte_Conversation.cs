@@ -19,6 +19,14 @@ internal sealed class MessageListHost : TypedFragmentHost<AccountsPage>
 	{
 	}
 
+	/// <summary>
+	/// The messages shown so far, one row each.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ScreenView = messageList = new ListView(inflater.Context) { Adapter = new ViewListAdapter(Activity) };
+	}
+
 	internal void ClearMessages()
 	{
 		(messageList.Adapter as ViewListAdapter).Reset();
@@ -64,6 +72,15 @@ internal sealed class MessageActionHost : TypedFragmentHost<AccountsPage>
 
 	public MessageActionHost() : base("")
 	{
+	}
+
+	/// <summary>
+	/// The page's action button opens the conditions (RefreshPage).
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		actionButton = new ActionButton(RefreshPage, string.Empty);
+		ScreenView = actionButton.CreateView(inflater.Context);
 	}
 
 	public void RefreshPage()
@@ -118,6 +135,39 @@ internal class AccountsPage : TypedTabbedPageContainer<OptInPresenter>, IMessage
 
 	protected override void ManageView()
 	{
+	}
+
+	/// <summary>
+	/// The button that accepts the conditions, hidden until they are shown; the pager comes under it.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		doneButton = new Button(inflater.Context) { Id = Resource.Id.opt_in_done, Visibility = ViewStates.Gone };
+		doneButton.Click += DoneButton_Click;
+		ScreenView = PlainColumn.Build(inflater.Context, doneButton);
+	}
+
+	/// <summary>
+	/// The messages and the action on two pages.
+	/// </summary>
+	protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		messageList = new MessageListHost();
+		actionHost = new MessageActionHost();
+		messageList.ShowSearchResults(this);
+		actionHost.ShowSearchResults(this);
+		AddPage(messageList);
+		AddPage(actionHost);
+		base.InitView(inflater, container, savedInstanceState);
+	}
+
+	/// <summary>
+	/// Once the pages are in, the presenter's messages start with the first.
+	/// </summary>
+	public override void OnViewCreated(View view, Bundle savedInstanceState)
+	{
+		base.OnViewCreated(view, savedInstanceState);
+		base.Page.PFM_NextMessage();
 	}
 
 	public override void OnStop()

@@ -15,6 +15,13 @@ internal sealed partial class AccountListAdapter3 : RecyclerView.Adapter
 	private Action OnServiceCancelListener;
 	private List<View> VWServiceList = new List<View>();
 
+	public AccountListAdapter3(Activity pActivity, List<ListItem> pItems, Action<AmountEntry> pOnHeaderClicked)
+	{
+		SDActivity = pActivity;
+		Items = pItems;
+		OnHeaderClickedListener = pOnHeaderClicked;
+	}
+
 	public override int ItemCount
 	{
 		get { return Items.Count; }

@@ -42,6 +42,12 @@ partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IAccountPicke
 		this.accountType = type;
 	}
 
+	public override void Init()
+	{
+		base.Init();
+		CreateServiceCall<wsPayconiqUserAccountsIn, wsPayconiqUserAccountsOut>().SetStartAction(smobile.comcore.wsPayconiqUserAccounts).SetSuccessHandler(OnAccountsLoaded).SetBusinessErrorsHandler(null).Run();
+	}
+
 	// RequestProxy
 	public void OnAccountsLoaded(wsPayconiqUserAccountsIn In, wsPayconiqUserAccountsOut Out)
 	{

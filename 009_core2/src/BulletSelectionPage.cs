@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.Linq;
+using Android.Widget;
 using core2;
 
 
 internal sealed class BulletSelectionPage : SequentialPage<MenuOrderScreen>, IBulletPresenter, IViewPresenter
 {
-	List<string> selectedTags;
+	List<string> selectedTags = new List<string>();
 
 	internal override bool HasNavigationBar
 	{
@@ -12,6 +14,17 @@ internal sealed class BulletSelectionPage : SequentialPage<MenuOrderScreen>, IBu
 		{
 			return true;
 		}
+	}
+
+	/// <summary>
+	/// The menu's bullets, as the rotator shows them; a tap selects the bullet's tag.
+	/// </summary>
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		var adapter = new BulletConfigAdapter(Activity, rotatorConfiguration.GetBulletConfigurations().Where(c => !c.invisible).ToList(), null);
+		var list = new ListView(Context) { Adapter = adapter };
+		list.ItemClick += (sender, e) => OnTabPushWasClicked(adapter.Items[e.Position]);
+		ScreenView = PlainColumn.Build(Context, list);
 	}
 
 	protected override void ManageView()
@@ -28,8 +41,6 @@ internal sealed class BulletSelectionPage : SequentialPage<MenuOrderScreen>, IBu
 
 	void OnTabPushWasClicked(bulletConfiguration t_Tab)
 	{
-		// selectedTags is never assigned in this class, so this call depends on it being set
-		// first.
 		selectedTags.Add(t_Tab.tag);
 	}
 }

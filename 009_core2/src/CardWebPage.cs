@@ -19,7 +19,17 @@ internal class CardWebPage : SequentialPage<PayconiqConsentPage>, PayconiqConsen
 	protected override void ManageData() {
 	}
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container) {
+		webView = new WebView(Context);
+		ScreenView = PlainColumn.Build(Context, webView);
+	}
+
+	/// <summary>
+	/// The consent's title heads the page; its button is the screen's action.
+	/// </summary>
 	protected override void ManageView() {
+		SetHeader(DisplayMode.Pending, Page.ConsentTitleText, true);
+		SetActionButton(Page.ConsentButtonText, true, true);
 	}
 
 	private void ResetScrollPosition() {

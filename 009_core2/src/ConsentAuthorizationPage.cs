@@ -1,3 +1,5 @@
+using Android.OS;
+using Android.Views;
 using core2;
 
 class ConsentAuthorizationPage : TypedSearchPageContainer<ConsentAuthorisationsPage>, IConsentAuthorisationsView, IViewPresenter, IReloadable
@@ -12,6 +14,38 @@ class ConsentAuthorizationPage : TypedSearchPageContainer<ConsentAuthorisationsP
 
 	protected override void ManageData()
 	{
+	}
+
+	/// <summary>
+	/// The consents (No) and the authorisations (Yes) on two pages, in the order of their states.
+	/// </summary>
+	protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+	{
+		_consentList = new ConsentListPresenter(Page.FindAuthorisation(YesNoChoice.No));
+		_authorisationList = new ConsentListPresenter(Page.FindAuthorisation(YesNoChoice.Yes));
+		AddPage(_consentList);
+		AddPage(_authorisationList);
+		base.InitView(inflater, container, savedInstanceState);
+	}
+
+	/// <summary>
+	/// The pager opens on the list the screen was opened for, under its title.
+	/// </summary>
+	public override void OnViewCreated(View view, Bundle savedInstanceState)
+	{
+		base.OnViewCreated(view, savedInstanceState);
+		SetCurrentIndex(Page.SelectedAuthorisation.Index);
+		UpdateHeader();
+	}
+
+	/// <summary>
+	/// A page switch selects that page's list and shows its title.
+	/// </summary>
+	internal override bool OnPageChanged(SearchPage source, SearchPage target)
+	{
+		Page.SelectAuthorisation(((ConsentListPresenter)target).Presenter);
+		UpdateHeader();
+		return true;
 	}
 
 	protected override void ManageView()

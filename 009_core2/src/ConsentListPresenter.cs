@@ -40,6 +40,11 @@ partial class ConsentListPresenter : TypedHostController<ConsentAuthorizationPag
 	public void SetGroups(List<core2.ConsentAutGroup> pGroups)
 	{
 		_groups = pGroups;
+		// Before its view is built the page has nothing to update: it reads its state's groups then.
+		if (_adapter == null)
+		{
+			return;
+		}
 		// _groups must be kept in step with the adapter's data so click positions resolve to the
 		// same items.
 		_adapter.UpdateData(pGroups);

@@ -8,7 +8,8 @@ internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
     private ActionButton actionButton;
 
     /// <summary>
-    /// The delete view carries the screen's action button; renew opens the consent's renewal.
+    /// The consent, as its base shows it; the delete view carries the screen's action button; renew
+    /// opens the consent's renewal.
     /// </summary>
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
@@ -17,6 +18,7 @@ internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
         actionView.Click += OnDeleteClick;
         actionButton = new ActionButton(() => OnDeleteClick(actionView, EventArgs.Empty), string.Empty);
         ScreenView.FindViewById(Resource.Id.consent_renew).Click += OnRenewClick;
+        FindConsentViews();
     }
 
     /// <summary>

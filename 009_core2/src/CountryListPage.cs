@@ -28,6 +28,21 @@ class CountryListPage : SearchableListFragment<CountryPickerPage>, ICountryListV
         SetHeader(DisplayMode.Pending, TranslationExtensions.Translate("dict_tc_location_dialog_title", Dict.Main), true);
     }
 
+    /// <summary>
+    /// Once the countries have come: the list shows them by letter, the current one marked, a tap
+    /// picks one, and the search filters them.
+    /// </summary>
+    protected override void ManageView()
+    {
+        if (ItemsPanel != null || Page.Countries == null)
+            return;
+        var countries = new GroupedCountryAdapter(Activity, Page.Countries, true, Page.Owner);
+        ItemsPanel = countries;
+        ListView.SetAdapter(ItemsPanel);
+        ListView.ChildClick += (sender, e) => Page.MatchesCountry(countries.GetElement(e.GroupPosition, e.ChildPosition));
+        PrepareSearchWidget(false);
+    }
+
     protected override void PrepareSearchWidget(bool pHideHeader)
     {
         base.PrepareSearchWidget(pHideHeader);

@@ -51,6 +51,7 @@ class DashboardSectionPage : TypedHostController<FinSitDashboardFragment>
         ScreenView = inflater.Inflate(Layout, container, false);
         list = ScreenView.FindViewById<RecyclerView>(Resource.Id.list_view);
         refresher = ScreenView.FindViewById<SwipeRefreshLayout>(Resource.Id.refresher);
+        refresher.Refresh += OnRefreshRequested;
         emptyView = ScreenView.FindViewById(Resource.Id.empty_view);
         list.SetLayoutManager(new LinearLayoutManager(Context));
         SetupView();

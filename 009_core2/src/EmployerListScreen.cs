@@ -57,8 +57,18 @@ internal class EmployerListScreen : SearchableListFragment<ProfessionalListPage>
 		(newMessageLayout = ScreenView.FindViewById<RelativeLayout>(Resource.Id.employer_new_message)).Click += OnNewMessageClicked;
 	}
 
+	/// <summary>
+	/// The list shows the presenter's last search results; a tap picks one.
+	/// </summary>
 	protected override void ManageView()
 	{
+		if (ItemsPanel == null)
+		{
+			ItemsPanel = new GroupedElementAdapter(Activity, Page.IsSelectable, Page.PrimaryId);
+			ListView.SetAdapter(ItemsPanel);
+			ListView.ChildClick += (sender, e) => Page.IsElementPicked(((GroupedElementAdapter)ItemsPanel).GetChild(e.GroupPosition, e.ChildPosition));
+		}
+		((GroupedElementAdapter)ItemsPanel).SetData(Page.Elements);
 		// In navigation mode the not-found layout is shown and the list visibility is left
 		// untouched.
 		if (base.Page.Navigation)

@@ -28,6 +28,11 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 		if (Page.DashboardId != null) {
 			RequestAccountBalance (core2.smobile.comcore.cache.GetAccountByID (Page.DashboardId));
 		}
+		// Once loaded, the pages of types 2001 and 2002 feed the accounts and cards pages.
+		if (Page.Pages != null) {
+			accountsAdapter.SetSections (Page.CanRefresh ()?.ToArray ());
+			cardsAdapter.SetSections (Page.IsNavigationIdle ()?.ToArray ());
+		}
 	}
 
 	public override void OnResume ()

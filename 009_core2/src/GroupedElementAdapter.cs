@@ -34,6 +34,18 @@ internal sealed partial class GroupedElementAdapter : FilterableAdapter, ISectio
 		FallbackElement = pFallbackElement;
 	}
 
+	/// <summary>
+	/// The picker's elements on the list, its current one marked; a tap picks one.
+	/// </summary>
+	internal static GroupedElementAdapter ShowPicker(Activity pContext, ExpandableListView pList, ElementListPicker pPicker)
+	{
+		var elements = new GroupedElementAdapter(pContext, true, pPicker.ElementId, pPicker.Element);
+		elements.SetData(pPicker.Source);
+		pList.SetAdapter(elements);
+		pList.ChildClick += (sender, e) => pPicker.OnElementPicked(elements.GetChild(e.GroupPosition, e.ChildPosition));
+		return elements;
+	}
+
 	public void SetData(GeneralIndex data)
 	{
 		Data = AllData = data;

@@ -10,4 +10,18 @@ internal sealed class ListPage : SequentialPage<PaymentLimitsPage>, IPaymentLimi
 	internal override bool HasNavigationBar => true;
 
 	protected override void ManageData() { }
+
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		listView = new ListView(Context);
+		ScreenView = PlainColumn.Build(Context, listView);
+	}
+
+	/// <summary>
+	/// The loaded limits, one row each.
+	/// </summary>
+	protected override void ManageView()
+	{
+		listView.Adapter = new LimitTupleAdapter(Activity, Page.Limits?.limits);
+	}
 }

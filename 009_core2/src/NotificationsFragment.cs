@@ -28,6 +28,21 @@ internal class NotificationsFragment : SequentialPage<PushSettingsPage>, INotifi
 
 	protected override void ManageData() { }
 
+	/// <summary>
+	/// The push parameters, each with its switch, and the button shown in their place.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		_table = new ListView(Context) { Adapter = _tableAdapter = new PushParametersAdapter(Activity, Page.PushParameters, ToggleSetting) };
+		_switchButton = new Button(Context) { Visibility = ViewStates.Gone };
+		ScreenView = PlainColumn.Build(Context, _table, _switchButton);
+	}
+
+	protected override void ManageView()
+	{
+		_tableAdapter.SetItems(Page.PushParameters);
+	}
+
 	public void ShowSettingsList()
 	{
 		_table.Visibility = ViewStates.Visible;

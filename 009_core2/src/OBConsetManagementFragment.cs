@@ -100,4 +100,18 @@ class ProductListScreen : SequentialPage<ConsentInformationPage>
 	protected override void ManageData()
 	{
 	}
+
+	/// <summary>
+	/// The consent information's sections, each over its bullets.
+	/// </summary>
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		m_listView = new ExpandableListView(inflater.Context) { Id = Resource.Id.list_view };
+		ScreenView = PlainColumn.Build(inflater.Context, m_listView);
+	}
+
+	protected override void ManageView()
+	{
+		m_listView.SetAdapter(new lu.telvevel.snetmobile.OBConsentInformationAdapter(Activity, Page.Information.sections));
+	}
 }

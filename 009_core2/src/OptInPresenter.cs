@@ -118,11 +118,12 @@ partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, di, IScreen, I
         return StringTable.GetString(59779);
     }
 
-    void PFM_NextMessage()
+    internal void PFM_NextMessage()
     {
         if (AllMessageShown)
             return;
 
+        CurrentIndex++;
         if (View != null)
             View.ShowNextMessage();
     }

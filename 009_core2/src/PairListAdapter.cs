@@ -20,6 +20,16 @@ internal sealed partial class PairListAdapter : BaseAdapter
 	/// </summary>
 	private StringPairList _Data;
 	private Activity ACT;
+
+	/// <summary>
+	/// The pairs, with the one whose value is pSelected marked.
+	/// </summary>
+	public PairListAdapter(Activity pActivity, StringPairList pData, string pSelected)
+	{
+		ACT = pActivity;
+		_Data = pData;
+		SelectedStringItemName = pSelected;
+	}
 	public override Java.Lang.Object GetItem(int position)
 	{
 		// Returns the display text, not the attached value.

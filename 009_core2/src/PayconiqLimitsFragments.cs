@@ -362,6 +362,36 @@ internal class ItemListPage : SequentialPage<AccountPickerViewModel>, IItemListV
 	public RecyclerView ItemList;
 	public AccountListAdapter3 Footer;
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		ItemList = new RecyclerView(Context, null);
+		ScreenView = PlainColumn.Build(Context, ItemList);
+	}
+
+	/// <summary>
+	/// The accounts once they have come; the action follows whether the pick can go on.
+	/// </summary>
+	protected override void ManageView()
+	{
+		if (Page.AccountItems != null)
+			ItemList.SetAdapter(Footer = new AccountListAdapter3(Activity, Page.AccountItems, OnAccountTapped));
+		LoadItems();
+	}
+
+	/// <summary>
+	/// A tapped account is the target of a receive and the source otherwise; the pick is then
+	/// confirmed.
+	/// </summary>
+	private void OnAccountTapped(AmountEntry account)
+	{
+		if (Page.accountType == core2.AccountType.RECEIVE)
+			Page.SelectTarget(account);
+		else
+			Page.SelectSource(account);
+		LoadItems();
+		Page.ConfirmSelection(account);
+	}
+
 	protected override void ActionButtonWasPressed()
 	{
 		Page.IsNavigationIdle();

@@ -15,6 +15,7 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
     private SeekBar amountSeekBar;
     private SeekBar yearsSeekBar;
     private RecyclerView objectList;
+    private lu.telvevel.snetmobile.PLObjectAdapter objectAdapter;
     private View contentView;
     private View overlay;
     private RelativeLayout amountPanel;
@@ -34,6 +35,7 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
         contentView = ScreenView.FindViewById(Resource.Id.loan_content);
         titleText = ScreenView.FindViewById<TextView>(Resource.Id.loan_title);
         objectList = ScreenView.FindViewById<RecyclerView>(Resource.Id.loan_objects);
+        objectList.SetAdapter(objectAdapter = new lu.telvevel.snetmobile.PLObjectAdapter(Context, Page.UserActions, OnObjectSelected, Page.selectedCategory));
         amountPanel = ScreenView.FindViewById<RelativeLayout>(Resource.Id.loan_amount_panel);
         amountText = ScreenView.FindViewById<TextView>(Resource.Id.loan_amount);
         amountSeekBar = ScreenView.FindViewById<SeekBar>(Resource.Id.loan_amount_picker);
@@ -191,6 +193,15 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
         // The years picker follows the same rule: its position is mapped to years through the
         // simulation.
         Page.SetLoanYears(Page.currentSimulation.PickerPositionToYear(e.Progress));
+    }
+
+    /// <summary>
+    /// The tapped purpose becomes the simulation's category and is marked.
+    /// </summary>
+    private void OnObjectSelected(int position)
+    {
+        Page.selectedCategory = Page.UserActions[position];
+        objectAdapter.Update(Page.selectedCategory);
     }
 
     private void OnAmountClick(object sender, EventArgs e)

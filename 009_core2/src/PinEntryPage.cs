@@ -88,6 +88,22 @@ internal sealed partial class PinEntryPage : SequentialPage<PinModal>, IPinSetup
 		}
 	}
 
+	/// <summary>
+	/// In the mode the modal was opened with: the label and description over the keypad, which
+	/// checks a Verify entry against the modal's PIN and takes any other as the old PIN; the mode's
+	/// action is the hint.
+	/// </summary>
+	protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+	{
+		Mode = (PinMode)Page.pinMode;
+		lu.telvevel.snetmobile.PinView keypad = null;
+		keypad = new lu.telvevel.snetmobile.PinView(Context, Mode == PinMode.Verify ? OnConfirmPINEntered : OnOldPINEntered, OnNewPINEntered, pin => keypad.WrongPin(), Label);
+		var label = new Android.Widget.TextView(Context) { Id = Resource.Id.pin_entry_label, Text = Label };
+		var description = new Android.Widget.TextView(Context) { Id = Resource.Id.pin_entry_description, Text = Description };
+		ScreenView = PlainColumn.Build(Context, label, description, keypad);
+		SetActionButton(Hint, true, HasValue);
+	}
+
 	protected override void ManageData()
 	{
 	}

@@ -90,7 +90,7 @@ internal sealed class PushParametersAdapter : BaseAdapter, CompoundButton.IOnChe
 	{
 		PushParameter setting = SettingValues[int.Parse(buttonView.Tag.ToString())];
 		setting.enabled = isChecked;
-		_cb?.Invoke(setting, true);
+		_cb?.Invoke(setting, isChecked);
 		NotifyDataSetChanged();
 	}
 

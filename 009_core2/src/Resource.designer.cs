@@ -76,6 +76,7 @@ public partial class Resource {
 		public const int Separators = 0x7f063005;
 		public const int amount_set = 0x7f060051;
 		public const int amount_unset = 0x7f060072;
+		public const int amount_positive = 0x7f060074;
 		public const int colorMain = 0x7f063006;
 		public const int colorRedBee = 0x7f063007;
 		public const int colorWhite = 0x7f063008;
@@ -323,6 +324,8 @@ public partial class Resource {
 		public const int portfolio_placeholder = 0x7f09a46c;
 		public const int pin_keypad_label = 0x7f09b908;
 		public const int pin_keypad_icon = 0x7f09b909;
+		public const int pin_entry_label = 0x7f09c200;
+		public const int pin_entry_description = 0x7f09c201;
 		public const int transfer_title = 0x7f09b90a;
 		public const int transfer_subtitle = 0x7f09b90b;
 		public const int transfer_animation = 0x7f09b90c;
@@ -1235,6 +1238,8 @@ public partial class Resource {
 		public const int order_book_list = 0x7f09a601;
 		public const int order_book_empty = 0x7f09a602;
 		public const int order_book_empty_text = 0x7f09a603;
+		public const int consent_details_accounts = 0x7f09c400;
+		public const int opt_in_done = 0x7f09c401;
 	}
 
 	public partial class Menu {
@@ -1565,6 +1570,13 @@ public partial class Resource {
 		public const int credit_card_params_item = 0x7f0cc000;
 		public const int credit_card_params_separator_item = 0x7f0cc001;
 		public const int fragment_dashboard_product = 0x7f0cc002;
+		public const int consent_details = 0x7f0cc400;
+		public const int finsit_group_row = 0x7f0cc100;
+		public const int finsit_account_row = 0x7f0cc101;
+		public const int finsit_speedinvest_row = 0x7f0cc102;
+		public const int finsit_card_row = 0x7f0cc103;
+		public const int finsit_project_row = 0x7f0cc104;
+		public const int finsit_action_row = 0x7f0cc105;
 		public const int beneficiary_form_fragment = 0x7f0c00cb;
 		public const int account_tab = 0x7f0c01e0;
 		public const int contact_list_item = 0x7f0c021a;

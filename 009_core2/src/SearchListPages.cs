@@ -31,13 +31,7 @@ internal class SearchListPage : SearchableListFragment<ElementListPicker>, IElem
     protected override void ManageView()
     {
         if (ItemsPanel == null)
-        {
-            var elements = new GroupedElementAdapter(Activity, true, Page.ElementId, Page.Element);
-            elements.SetData(Page.Source);
-            ItemsPanel = elements;
-            ListView.SetAdapter(ItemsPanel);
-            ListView.ChildClick += (sender, e) => Page.OnElementPicked(elements.GetChild(e.GroupPosition, e.ChildPosition));
-        }
+            ItemsPanel = GroupedElementAdapter.ShowPicker(Activity, ListView, Page);
         PrepareSearchWidget(false);
     }
 

@@ -39,8 +39,14 @@ internal partial class SearchableListScreen : SearchableListFragment<ElementList
 		SearchWidget.SetHint(TranslationExtensions.Translate(StringTable.GetString(115225), core2.Dict.Main));
 	}
 
+	/// <summary>
+	/// The picker's elements by group, its current one marked; a tap picks one, and a search with no
+	/// match offers the picker's element.
+	/// </summary>
 	protected override void ManageView()
 	{
+		if (ItemsPanel == null)
+			ItemsPanel = GroupedElementAdapter.ShowPicker(Activity, ListView, Page);
 		// Every view refresh rebuilds the search widget with the header hidden.
 		PrepareSearchWidget(pHideHeader: true);
 	}

@@ -55,12 +55,12 @@ internal abstract class SectionAdapterBase : RecyclerView.Adapter
         this.Context = pContext;
     }
     /// <summary>
-    /// Models of type T are shown in rows of pLayout, held by the holder pCreate makes and filled
-    /// by pBind; the binder's id is its registration rank.
+    /// Models of type T (those pPredicate accepts, where given) are shown in rows of pLayout, held
+    /// by the holder pCreate makes and filled by pBind; the binder's id is its registration rank.
     /// </summary>
-    protected void RegisterBinder<T, U>(int pLayout, Func<View, U> pCreate, Action<lu.telvevel.snetmobile.BindingArgs<T, U>> pBind) where U : lu.telvevel.snetmobile.BaseRecyclerViewHolder
+    protected void RegisterBinder<T, U>(int pLayout, Func<View, U> pCreate, Action<lu.telvevel.snetmobile.BindingArgs<T, U>> pBind, Func<T, bool> pPredicate = null) where U : lu.telvevel.snetmobile.BaseRecyclerViewHolder
     {
-        this.binders.Add(new ItemBinder<T, U>(this.binders.Count, pLayout, pCreate, pBind));
+        this.binders.Add(new ItemBinder<T, U>(this.binders.Count, pLayout, pCreate, pBind, pPredicate));
     }
     /// <summary>
     /// Maps every position again: each section, then its rows.
@@ -80,16 +80,18 @@ internal abstract class SectionAdapterBase : RecyclerView.Adapter
     {
         private readonly Func<View, U> create;
         private readonly Action<lu.telvevel.snetmobile.BindingArgs<T, U>> bind;
-        public ItemBinder(int pId, int pLayout, Func<View, U> pCreate, Action<lu.telvevel.snetmobile.BindingArgs<T, U>> pBind)
+        private readonly Func<T, bool> predicate;
+        public ItemBinder(int pId, int pLayout, Func<View, U> pCreate, Action<lu.telvevel.snetmobile.BindingArgs<T, U>> pBind, Func<T, bool> pPredicate)
         {
             this.Id = pId;
             this.Layout = pLayout;
             this.create = pCreate;
             this.bind = pBind;
+            this.predicate = pPredicate;
         }
         public int Id { get; }
         public int Layout { get; }
-        public bool CanHandle(object pModel) => pModel is T;
+        public bool CanHandle(object pModel) => pModel is T model && (this.predicate == null || this.predicate(model));
         public RecyclerView.ViewHolder CreateHolder(ViewGroup pParent) => this.create(LayoutInflater.From(pParent.Context).Inflate(this.Layout, pParent, false));
         public void Bind(Context pContext, object pModel, RecyclerView.ViewHolder pHolder, object pPrevSibling, object pNextSibling)
         {

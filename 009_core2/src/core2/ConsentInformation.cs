@@ -4,5 +4,6 @@ namespace core2
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.mobilebank.example/")]
     public class ConsentInformation {
+        public lu.telvevel.snetmobile.ConsentSection[] sections;
     }
 }

@@ -13,6 +13,8 @@ namespace core2 {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FinSitDashboardProductSpeedInvest))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FinSitDashboardProductTPP))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FinSitDashboardProductTPP))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FinSitEndAction))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FinSitEndActionTPP))]
     public abstract partial class FinSitDashboardProduct {
         
         public ID id;

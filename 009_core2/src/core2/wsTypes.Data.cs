@@ -699,7 +699,7 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class FinSitEndAction {
+    public partial class FinSitEndAction : FinSitDashboardProduct {
         public EndActionEnum redirectionType;
     }
 
@@ -710,7 +710,7 @@ namespace core2 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
-    public partial class FinSitEndActionTPP {
+    public partial class FinSitEndActionTPP : FinSitDashboardProduct {
         public EndActionEnum redirectionType;
     }
 

@@ -775,6 +775,7 @@ namespace core2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://app.example/")]
     public partial class wsGetLimitsOut : wsResponse {
+        public LimitTuple[] limits;
     }
 
 

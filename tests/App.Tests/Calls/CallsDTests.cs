@@ -1,4 +1,9 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using Android.Support.V4.Widget;
+using Android.Support.V7.Widget;
+using Android.Widget;
 using App.Tests.Host;
 using core2;
 using Xunit;
@@ -7,40 +12,88 @@ using static App.Tests.Host.RunningApp;
 namespace App.Tests.Calls
 {
     /// <summary>
-    /// Service calls joined where their presenters name the moment: the dashboard's refresh and the
-    /// home's profile picture.
+    /// Service calls joined where their presenters name the moment: the dashboard's load and refresh,
+    /// which its pages list and open, and the home's profile picture.
     /// </summary>
     [Collection("Host")]
     public class CallsDTests
     {
         /// <summary>
-        /// A dashboard's accounts page and cards page.
+        /// A dashboard's accounts page (two accounts and the new speed invest) and cards page (a loan,
+        /// an account with its card and one with its saving goal).
         /// </summary>
         static wsFinSitDashboardOut Dashboard() => new wsFinSitDashboardOut
         {
-            pages = new[] { 2001, 2002 }.Select(type => new FinSitDashboardPage { pageId = new ID("P", type), sections = new[] { new FinSitDashboardSection() } }).ToArray()
+            pages = new[]
+            {
+                Page(2001, new FinSitEndAction { redirectionType = EndActionEnum.NEW_SPEEDINVEST }, Product("Current account", 100), Product("Savings", 101)),
+                Page(2002, null, Product("Loan", 145), Product("Cards", 100, new FinSitDashboardProductCard { productName = new FinSitDashboardProductName { ProductLabel = "Card" }, imageContent = new ImageContent() }),
+                    Product("Goals", 100, new FinSitDashboardProductProject { productName = new FinSitDashboardProductName { ProductLabel = "Goal" }, imageContent = new ImageContent() }))
+            }
         };
+
+        static FinSitDashboardPage Page(int type, FinSitDashboardProduct endAction, params FinSitDashboardProduct[] products) => new FinSitDashboardPage
+        {
+            pageId = new ID("P", type),
+            sections = new[] { new FinSitDashboardSection { rows = products.Select(product => new FinSitDashboardRow { product = product }).ToArray(), endAction = endAction } }
+        };
+
+        static FinSitDashboardProduct Product(string name, int type, params FinSitDashboardProduct[] linked) => new FinSitDashboardProductAccount
+        {
+            id = new ID(name, type),
+            linkedProducts = linked,
+            productName = new FinSitDashboardProductName { ProductLabel = name },
+            currentAmount = new Amount(1234.5, "EUR"),
+            imageContent = new ImageContent()
+        };
+
+        /// <summary>
+        /// The dashboard as AppRouter.OpenSitfin builds it, shown with its first load's pages.
+        /// </summary>
+        static FinSitDashboardFragment ShowDashboard()
+        {
+            Start();
+            var dashboard = new FinSitDashboard(0, new FinSitDashboardFragment());
+            Call(dashboard, "OnDashboardLoaded", null, Dashboard());
+            Show(dashboard);
+            return (FinSitDashboardFragment)dashboard.GetVC();
+        }
+
+        [Fact]
+        public void TheDashboardsFirstLoadListsItsProductsOnBothPages()
+        {
+            string amount = new Amount(1234.5, "EUR").GetPretty();
+            Assert.Equal(new[] { "Current account", amount, "Savings", amount, "Loan", amount, "Cards", amount, "Card", "Goals", amount, "Goal" }, Tree(ShowDashboard().View).OfType<TextView>().Select(text => text.Text).Where(text => text != ""));
+        }
+
+        [Fact]
+        public void ATappedRowOpensWhatItsTypeNames()
+        {
+            var pages = ShowDashboard().Pages;
+            // A page's rows: its section's header, its products, then its end action.
+            Android.Views.View Row(int page, int row) => pages[page].View.FindViewById<RecyclerView>(Resource.Id.list_view).GetChildAt(row);
+
+            Assert.Contains("AppRouter.OpenFinSitHistory", StoppedAt(() => Row(0, 1).PerformClick()));
+            Assert.Contains("AppRouter.OpenCediesHistory", StoppedAt(() => Row(1, 1).PerformClick()));
+            Assert.Contains("AppRouter.OpenSpeedInvestSimulator", StoppedAt(() => Row(0, 3).PerformClick()));
+        }
 
         [Fact]
         public void TheDashboardsRefreshAsksForRealTimeBalancesAndHandsTheAnswerToItsPages()
         {
-            Start();
-            // As AppRouter.OpenSitfin builds it, with its first load's pages.
-            var dashboard = new FinSitDashboard(0, new FinSitDashboardFragment());
-            Call(dashboard, "OnDashboardLoaded", null, Dashboard());
-            Show(dashboard);
+            var view = ShowDashboard();
             wsFinSitDashboardOut answer = Dashboard();
             var services = BankServices.Answer(answer);
-            var view = (FinSitDashboardFragment)dashboard.GetVC();
 
-            // The refresh the view starts (its pages' pull forwards to it).
-            view.StartRefresh();
+            // A pull on the accounts page's refresher starts the view's refresh.
+            var refresher = Find<SwipeRefreshLayout>(Resource.Id.refresher);
+            ((EventHandler)typeof(SwipeRefreshLayout).GetField("Refresh", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(refresher))(refresher, EventArgs.Empty);
             Settle();
 
             Assert.True(((wsFinSitDashboardIn)services.Requests.Single()).withRealTimeBalances);
             // The answer's pages feed the accounts and cards pages, and the refresh ends.
             Assert.Same(answer.pages[1].sections, ((DashboardSectionPage)view.Pages[1]).Sections);
-            Assert.False(Find<Android.Support.V4.Widget.SwipeRefreshLayout>(Resource.Id.refresher).Refreshing);
+            Assert.False(refresher.Refreshing);
         }
 
         [Fact]

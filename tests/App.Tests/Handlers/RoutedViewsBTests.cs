@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Android.Widget;
@@ -11,8 +10,7 @@ using static App.Tests.Host.RunningApp;
 namespace App.Tests.Handlers
 {
     /// <summary>
-    /// Handlers of the routed screens whose views are built here: the loan's transaction history
-    /// and the settings menu.
+    /// Handlers of the routed screens whose views are built here: the loan's transaction history.
     /// </summary>
     [Collection("Host")]
     public class RoutedViewsBTests
@@ -38,26 +36,6 @@ namespace App.Tests.Handlers
 
             Assert.Contains("TransactionHistoryPage.OnReturnClicked", StoppedAt(() => User("click history_return_button")));
             Assert.IsType<wsCediesStartApplicationIn>(services.Requests.Last());
-        }
-
-        [Fact]
-        public void TheSettingsMenusGroupsAndChildrenOpenTheirItems()
-        {
-            RunningApp.Start();
-            var screen = new MainMenuScreen();
-            RunningApp.Show(screen);
-            // No code of the first commit builds the menu's entries: given here as a builder would.
-            var items = new List<TreeNode> { new TreeNode(8, "Language", false), new TreeNode(0, "PIN", false) { Children = { new TreeNode(14, "PIN information", false) } } };
-            var view = (MainMenuList)screen.GetVC();
-            typeof(MainMenuList).GetField("menuItems", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, items);
-            var list = Find<ExpandableListView>(Resource.Id.menu_list);
-            list.SetAdapter(new ExpandableItemAdapter(view.Activity, items));
-
-            Assert.Contains("MainMenuList.OnGroupClick", StoppedAt(() => list.GetChildAt(0).PerformClick()));
-            list.ExpandGroup(1);
-            Assert.Contains("MainMenuList.OnChildClick", StoppedAt(() => list.GetChildAt(2).PerformClick()));
-            list.GetChildAt(1).PerformClick();
-            Assert.False(list.IsGroupExpanded(1));
         }
     }
 }

@@ -64,7 +64,7 @@ namespace App.Tests.ScreenFields
             var presenter = new DeleteConsentPage(new ID("C1", 1), default(ConsentType), screen);
             RunningApp.Show(presenter);
             typeof(ConsentAuthorisationDetailsPage).GetMethod("OnDetailsLoaded", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(presenter, new object[] { null, new wsOBGetConsentAuthorisationDetailsOut { consent = new ConsentAutItem { id = new ID("C1", 1) } } });
+                .Invoke(presenter, new object[] { null, new wsOBGetConsentAuthorisationDetailsOut { consent = new ConsentAutItem { id = new ID("C1", 1), tppInfos = new TppInfos() } } });
 
             Find<View>(Resource.Id.consent_delete).PerformClick();
             RunningApp.Settle();

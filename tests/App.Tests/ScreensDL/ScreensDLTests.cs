@@ -71,6 +71,7 @@ namespace App.Tests.ScreensDL
             Assert.Equal(2, list.ExpandableListAdapter.GetChildrenCount(0));
             View unreadRow = ((BaseExpandableListAdapter)list.ExpandableListAdapter).GetChildView(0, 1, false, null, list);
             Assert.Equal(ViewStates.Visible, unreadRow.FindViewById(Resource.Id.unread_marker).Visibility);
+            activity.Finish();
         }
 
         [Fact]

@@ -74,6 +74,7 @@ namespace Android.Views
                 var attrs = new XmlAttributes(element);
                 ConstructorInfo withAttrs = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
                 view = (View)(withAttrs != null ? withAttrs.Invoke(new object[] { Context, attrs }) : Activator.CreateInstance(type, Context));
+                view.LayoutParameters = new ViewGroup.MarginLayoutParams(Size(element, "layout_width"), Size(element, "layout_height"));
                 if (view is ViewGroup group)
                 {
                     AddChildren(element, group);
@@ -102,6 +103,14 @@ namespace Android.Views
                 view.Visibility = (ViewStates)Enum.Parse(typeof(ViewStates), visibility, true);
             }
             return view;
+        }
+
+        /// <summary>
+        /// A layout size: match_parent or, for anything else, wrap_content.
+        /// </summary>
+        static int Size(XElement element, string name)
+        {
+            return (string)element.Attribute(XName.Get(name, AndroidNs)) == "match_parent" ? ViewGroup.LayoutParams.MatchParent : ViewGroup.LayoutParams.WrapContent;
         }
 
         void AddChildren(XElement element, ViewGroup parent)

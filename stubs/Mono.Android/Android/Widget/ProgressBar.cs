@@ -35,6 +35,20 @@ namespace Android.Widget
 
         public Graphics.Drawables.Drawable IndeterminateDrawable { get; set; } = new Graphics.Drawables.ColorDrawable(Graphics.Color.Transparent);
 
-        public Graphics.Drawables.Drawable ProgressDrawable { get; set; }
+        /// <summary>
+        /// As the platform's bar: its background, secondary progress and progress layers.
+        /// </summary>
+        public Graphics.Drawables.Drawable ProgressDrawable { get; set; } = Bar();
+
+        static Graphics.Drawables.Drawable Bar()
+        {
+            int[] ids = { Resource.Id.Background, Resource.Id.SecondaryProgress, Resource.Id.Progress };
+            var bar = new Graphics.Drawables.LayerDrawable(Array.ConvertAll(ids, id => (Graphics.Drawables.Drawable)new Graphics.Drawables.ColorDrawable(Graphics.Color.Transparent)));
+            for (int index = 0; index < ids.Length; index++)
+            {
+                bar.SetId(index, ids[index]);
+            }
+            return bar;
+        }
     }
 }

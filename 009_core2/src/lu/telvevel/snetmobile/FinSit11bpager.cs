@@ -3,6 +3,7 @@ using System.Linq;
 using Android.Views;
 using Android.Widget;
 using core2;
+using lu.telvevel.snetmobile;
 
 /// <summary>
 /// Adapter for dashboard products; the nested predicate class groups the filters that pick products
@@ -30,6 +31,65 @@ internal sealed class FinSitProductsAdapter : DashboardSectionAdapter
     public FinSitProductsAdapter(Android.Content.Context pContext, System.Collections.Generic.List<FinSitDashboardSection> pSections, bool pSelected) : base(pContext, pSections)
     {
         IsSelected = pSelected;
+        // A section opens with its header; each product takes the first row whose type and
+        // predicate accept it, and a section's end action closes it.
+        RegisterBinder<FinSitDashboardSection, FinSitGroupHolder>(Resource.Layout.finsit_group_row, view => new FinSitGroupHolder(view), args => args.ViewHolder.ToggleAmountVisibility(!IsSelected));
+        RegisterBinder<FinSitDashboardProductSpeedInvest, FinSitAccountHolder>(Resource.Layout.finsit_account_row, view => new FinSitAccountHolder(view), args => BindProduct(args, product => core2.smobile.Navigator.OpenSpeedInvest(product.id)), ProductPredicates.SpeedInvestPredicate ?? (ProductPredicates.SpeedInvestPredicate = ProductPredicates.Instance.IsSpeedInvestWithoutBalance));
+        RegisterBinder<FinSitDashboardProductSpeedInvest, FinSitSpeedInvestHolder>(Resource.Layout.finsit_speedinvest_row, view => new FinSitSpeedInvestHolder(view), BindSpeedInvest, ProductPredicates.SpeedInvestBalancePredicate ?? (ProductPredicates.SpeedInvestBalancePredicate = ProductPredicates.Instance.IsSpeedInvestWithBalance));
+        RegisterBinder<FinSitDashboardProductAccount, FinSitPortfolioHolder>(Resource.Layout.finsit_account_row, view => new FinSitPortfolioHolder(view), args => BindProduct(args, product => core2.smobile.Navigator.OpenPortfolio(product)), ProductPredicates.ProductAccountPredicate ?? (ProductPredicates.ProductAccountPredicate = ProductPredicates.Instance.IsCardAccount));
+        RegisterBinder<FinSitDashboardProductAccount, FinSitCardHolder>(Resource.Layout.finsit_card_row, view => new FinSitCardHolder(view), BindCards, ProductPredicates.ProductAccountAltPredicate ?? (ProductPredicates.ProductAccountAltPredicate = ProductPredicates.Instance.AllLinkedProductsAreCards));
+        RegisterBinder<FinSitDashboardProductAccount, FinSitProjectHolder>(Resource.Layout.finsit_project_row, view => new FinSitProjectHolder(view), BindProjects, ProductPredicates.ProductAccountThirdPredicate ?? (ProductPredicates.ProductAccountThirdPredicate = ProductPredicates.Instance.AllLinkedProductsAreProjects));
+        RegisterBinder<FinSitEndAction, FinSitActionHolder>(Resource.Layout.finsit_action_row, view => new FinSitActionHolder(view), args => BindAction(args, OpenRedirect), ProductPredicates.NewGoalPredicate ?? (ProductPredicates.NewGoalPredicate = ProductPredicates.Instance.IsNewGoalAction));
+        RegisterBinder<FinSitEndAction, FinSitActionHolder>(Resource.Layout.finsit_action_row, view => new FinSitActionHolder(view), args => BindAction(args, OnEmptyAction), ProductPredicates.NewLoanPredicate ?? (ProductPredicates.NewLoanPredicate = ProductPredicates.Instance.IsNewLoanAction));
+        RegisterBinder<FinSitEndActionTPP, FinSitActionHolder>(Resource.Layout.finsit_action_row, view => new FinSitActionHolder(view), args => BindAction(args, () => OpenAddAccount(new[] { args.Model.bankInfos })), ProductPredicates.AddAccountPredicate ?? (ProductPredicates.AddAccountPredicate = ProductPredicates.Instance.IsAddAccountAction));
+        RegisterBinder<FinSitEndAction, FinSitActionHolder>(Resource.Layout.finsit_action_row, view => new FinSitActionHolder(view), args => BindAction(args, ProductPredicates.OpenSimulatorAction ?? (ProductPredicates.OpenSimulatorAction = ProductPredicates.Instance.OpenSpeedInvestSimulator)), ProductPredicates.NewSpeedInvestPredicate ?? (ProductPredicates.NewSpeedInvestPredicate = ProductPredicates.Instance.IsNewSpeedInvestAction));
+        RegisterBinder<FinSitDashboardProductAccount, FinSitAccountHolder>(Resource.Layout.finsit_account_row, view => new FinSitAccountHolder(view), args => BindProduct(args, product => core2.smobile.Navigator.OpenSPensionDashboard(product)), ProductPredicates.ProductAccountFourthPredicate ?? (ProductPredicates.ProductAccountFourthPredicate = ProductPredicates.Instance.IsAccountType148));
+        RegisterBinder<FinSitDashboardProductAccount, FinSitAccountHolder>(Resource.Layout.finsit_account_row, view => new FinSitAccountHolder(view), args => BindProduct(args, product => core2.smobile.Navigator.OpenCediesHistory(product)), ProductPredicates.ProductAccountFifthPredicate ?? (ProductPredicates.ProductAccountFifthPredicate = ProductPredicates.Instance.IsAccountType145));
+        RegisterBinder<FinSitDashboardProductAccount, FinSitAccountHolder>(Resource.Layout.finsit_account_row, view => new FinSitAccountHolder(view), args => BindProduct(args, OpenHistory), ProductPredicates.ProductAccountSixthPredicate ?? (ProductPredicates.ProductAccountSixthPredicate = ProductPredicates.Instance.AlwaysTrue));
+        MapPositions();
+    }
+
+    /// <summary>
+    /// A product's row shows its name, number, amount and icon; a tap opens it through pOpen.
+    /// </summary>
+    private void BindProduct<T, U>(BindingArgs<T, U> args, Action<T> pOpen) where T : FinSitDashboardProduct where U : FinSitAccountHolder
+    {
+        T product = args.Model;
+        args.ViewHolder.Title.Text = product.GetName();
+        args.ViewHolder.Iban.Text = product.productNumberLabel;
+        args.ViewHolder.Amount.BindAmount(args.Context, product.currentAmount, string.Empty);
+        args.ViewHolder.SetIcon(args.Context, product.imageContent.imageURL);
+        args.ViewHolder.ToggleAmountVisibility(!IsSelected);
+        args.ViewHolder.Click = () => pOpen(product);
+    }
+
+    private void BindSpeedInvest(BindingArgs<FinSitDashboardProductSpeedInvest, FinSitSpeedInvestHolder> args)
+    {
+        BindProduct(args, product => core2.smobile.Navigator.OpenSpeedInvest(product.id));
+        args.ViewHolder.OnGoingBalance.BindAmount(args.Context, args.Model.onGoingBalance, string.Empty);
+    }
+
+    private void BindCards(BindingArgs<FinSitDashboardProductAccount, FinSitCardHolder> args)
+    {
+        BindProduct(args, OpenHistory);
+        args.ViewHolder.RecyclerView.SetAdapter(new FinSitCardAdapter(args.Context, args.Model.id, args.Model.linkedProducts.Cast<FinSitDashboardProductCard>().ToList(), IsCardClickable, IsSelected));
+    }
+
+    private void BindProjects(BindingArgs<FinSitDashboardProductAccount, FinSitProjectHolder> args)
+    {
+        BindProduct(args, OpenHistory);
+        args.ViewHolder.RecyclerView.SetAdapter(new FinSitProjectAdapter(args.Context, args.Model.linkedProducts.Cast<FinSitDashboardProductProject>().ToList()));
+    }
+
+    private void BindAction<T>(BindingArgs<T, FinSitActionHolder> args, Action pAction) where T : FinSitDashboardProduct
+    {
+        args.ViewHolder.Title.Text = args.Model.GetName();
+        args.ViewHolder.Click = pAction;
+    }
+
+    private void OpenHistory(FinSitDashboardProduct product)
+    {
+        core2.smobile.Navigator.OpenFinSitHistory(product, DefaultMode);
     }
 
     private void OpenRedirect()

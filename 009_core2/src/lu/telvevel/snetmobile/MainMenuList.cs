@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Activity = Android.App.Activity;
 using core2;
 using Android.OS;
@@ -26,6 +27,11 @@ namespace lu.telvevel.snetmobile
             menuListView = ScreenView.FindViewById<ExpandableListView>(Resource.Id.menu_list);
             menuListView.ChildClick += OnChildClick;
             menuListView.GroupClick += OnGroupClick;
+            // Each node's Level is an item of NavigateTo; the PIN group (1) follows the other items,
+            // at the position that ExpandPINGroup opens, and holds the PIN actions.
+            menuItems = new List<int> { 2, 3, 4, 5, 6, 7, 8, 14, 16, 21, 24, 25, 1 }.Select(level => new TreeNode { Level = level }).ToList();
+            menuItems[12].Children = new List<int> { 11, 12, 13 }.Select(level => new TreeNode { Level = level }).ToList();
+            menuListView.SetAdapter(menuAdapter = new ExpandableItemAdapter(Activity, menuItems));
         }
         protected override void ManageData() { }
         protected override void ManageView() { }

@@ -615,8 +615,19 @@ internal class VideoPage : SequentialPage<FirstPageNavigator>, IVideoView, IView
 	{
 	}
 
+	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+	{
+		videoView = new VideoView(inflater.Context, null);
+		ScreenView = PlainColumn.Build(inflater.Context, videoView);
+	}
+
+	/// <summary>
+	/// The video plays the presenter's source.
+	/// </summary>
 	protected override void ManageView()
 	{
+		videoView.SetVideoPath(Page.VideoSource);
+		videoView.Start();
 	}
 
 	internal override bool BackButtonWasPressed()

@@ -18,6 +18,11 @@ namespace Android.Graphics.Drawables
 
         public Drawable GetDrawable(int index) => layers[index];
 
+        public void SetId(int index, int id)
+        {
+            ids[id] = index;
+        }
+
         public Drawable FindDrawableByLayerId(int id) => ids.TryGetValue(id, out int index) ? layers[index] : null;
     }
 }
