@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using Android.Support.V4.Widget;
 using Android.Support.V7.Widget;
 using Android.Widget;
@@ -87,8 +85,7 @@ namespace App.Tests.Calls
 
             // A pull on the accounts page's refresher starts the view's refresh.
             var refresher = Find<SwipeRefreshLayout>(Resource.Id.refresher);
-            ((EventHandler)typeof(SwipeRefreshLayout).GetField("Refresh", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(refresher))(refresher, EventArgs.Empty);
-            Settle();
+            Pull(refresher);
 
             Assert.True(((wsFinSitDashboardIn)services.Requests.Single()).withRealTimeBalances);
             // The answer's pages feed the accounts and cards pages, and the refresh ends.

@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using Android.Support.V4.Widget;
 using Android.Widget;
 using App.Tests.Host;
@@ -32,8 +30,7 @@ namespace App.Tests.Handlers
 
             var services = BankServices.Answer();
             var refresh = Find<SwipeRefreshLayout>(Resource.Id.portfolio_refresh);
-            ((EventHandler)typeof(SwipeRefreshLayout).GetField("Refresh", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(refresh))(refresh, EventArgs.Empty);
-            Settle();
+            Pull(refresh);
             Assert.True(refresh.Refreshing);
             Assert.IsType<wsGetPortfolioIn>(services.Requests.Single());
         }

@@ -121,6 +121,15 @@ namespace App.Tests.Host
         }
 
         /// <summary>
+        /// The user's pull on a refresher, which raises its Refresh.
+        /// </summary>
+        internal static void Pull(Android.Support.V4.Widget.SwipeRefreshLayout refresher)
+        {
+            ((EventHandler)typeof(Android.Support.V4.Widget.SwipeRefreshLayout).GetField("Refresh", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(refresher))(refresher, EventArgs.Empty);
+            Settle();
+        }
+
+        /// <summary>
         /// Runs one of the host user's commands (click, type, pick, back...).
         /// </summary>
         internal static string User(string command) => AndroidHost.Program.Execute(command);
