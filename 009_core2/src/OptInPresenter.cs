@@ -49,6 +49,14 @@ partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, di, IScreen, I
         core2.smobile.ApiUrls.DelayedExecution(4000d, new Action(PFM_NextMessage_Conditions));
     }
 
+    /// <summary>
+    /// The next message follows after the same delay, while messages are left to show.
+    /// </summary>
+    internal new void CanReturn()
+    {
+        core2.smobile.ApiUrls.DelayedExecution(4000d, new Action(PFM_NextMessage));
+    }
+
     bool AllMessageShown = false;
     public bool IsNavigationIdle()
     {

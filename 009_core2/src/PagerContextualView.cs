@@ -2,15 +2,26 @@ internal sealed partial class PagerContextualView : TransactionsFragmentBase
 {
     Android.Support.V4.View.ViewPager viewPager;
 
-    Android.Views.View v;
+    Android.Views.View v => ScreenView;
     protected override void ManageData()
     {
     }
 
+    protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container)
+    {
+        base.PrepareView(inflater, container);
+        viewPager = ScreenView.FindViewById<Android.Support.V4.View.ViewPager>(Resource.Id.spension_pager);
+    }
+
+    /// <summary>
+    /// The pages of the details' totals come above the movements once the details are loaded.
+    /// </summary>
     protected override void ManageView()
     {
         base.ManageView();
         FillHeader();
+        if (Page.PensionDetails != null)
+            viewPager.Adapter = new lu.telvevel.snetmobile.SPensionDashboardPagerAdaper(Page.PensionDetails);
     }
 
     /// <summary>

@@ -1240,6 +1240,14 @@ public partial class Resource {
 		public const int order_book_empty_text = 0x7f09a603;
 		public const int consent_details_accounts = 0x7f09c400;
 		public const int opt_in_done = 0x7f09c401;
+		public const int pension_balance_spot = 0x7f09c500;
+		public const int pension_balance = 0x7f09c501;
+		public const int pension_account_meta = 0x7f09c502;
+		public const int pension_total_balance = 0x7f09c503;
+		public const int spension_pager = 0x7f09c504;
+		public const int pension_transactions = 0x7f09c505;
+		public const int pension_primary_button = 0x7f09c506;
+		public const int pension_secondary_button = 0x7f09c507;
 	}
 
 	public partial class Menu {
@@ -1445,7 +1453,7 @@ public partial class Resource {
 		public const int order_book_fragment2 = 0x7f0c0198;
 		public const int orpe_list_page = 0x7f0c0250;
 		public const int pair_list_adapter_item = 0x7f0c0297;
-		public const int pension_transaction_view = 0x7f0c0112;
+		public const int transaction_detail_view = 0x7f0c0112;
 		public const int personal_loan_amount_page = 0x7f0c0200;
 		public const int PfmHome = 0x7f0c6001;
 		public const int phone_portfolio_page = 0x7f0c0204;
@@ -1577,6 +1585,8 @@ public partial class Resource {
 		public const int finsit_card_row = 0x7f0cc103;
 		public const int finsit_project_row = 0x7f0cc104;
 		public const int finsit_action_row = 0x7f0cc105;
+		public const int pension_transactions_page = 0x7f0cc500;
+		public const int pension_transaction_view = 0x7f0cc501;
 		public const int beneficiary_form_fragment = 0x7f0c00cb;
 		public const int account_tab = 0x7f0c01e0;
 		public const int contact_list_item = 0x7f0c021a;

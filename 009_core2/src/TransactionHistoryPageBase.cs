@@ -47,6 +47,8 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
         // Requires CurrentProduct to be non-null, since its id is read without a check; a null
         // product from the constructor fails here.
         this.CurrentAccount = core2.smobile.comcore.cache.GetAccountByID(CurrentProduct.id);
+        // The history's first load; its answer reloads the view, built by the time it comes.
+        this.RefreshTransactionHistory();
     }
     
     public core2.IFinSitHistorySearchQuery CanNavigateTo()

@@ -18,13 +18,57 @@ internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensi
 
     private PensionTransactionsAdapter mAdapter;
     private AccountInformationView m_AccountMetaInformationPage;
-    private bool mContextualViewIsOpen;
+    private bool mContextualViewIsOpen => ap_;
 
     internal override bool HasNavigationBar { get { return true; } }
 
     protected override void ManageData()
     {
         
+    }
+
+    /// <summary>
+    /// The balance's spot (the balance or the account information), the total, the movements by
+    /// year and the two buttons; the main action is the toolbar's.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
+    {
+        ScreenView = inflater.Inflate(Resource.Layout.pension_transactions_page, container, false);
+        BalanceText = ScreenView.FindViewById<TextView>(Resource.Id.pension_balance);
+        AccountMetaInformationText = ScreenView.FindViewById<TextView>(Resource.Id.pension_account_meta);
+        TotalBalanceText = ScreenView.FindViewById<TextView>(Resource.Id.pension_total_balance);
+        ScreenView.FindViewById(Resource.Id.pension_balance_spot).Click += AccountMetaInformationWasToggled;
+        transactionList = ScreenView.FindViewById<ExpandableListView>(Resource.Id.pension_transactions);
+        transactionList.SetAdapter(mAdapter = new PensionTransactionsAdapter(Activity, new System.Collections.Generic.List<core2.SPensionTransactionsByYear>(), null));
+        transactionList.ChildClick += ExpList_ChildClick;
+        ScreenView.FindViewById(Resource.Id.pension_primary_button).Click += PrimaryButton_Click;
+        ScreenView.FindViewById(Resource.Id.pension_secondary_button).Click += SecondaryButton_Click;
+        ShowBalance(true);
+        SetActionButton(null, true, true);
+    }
+
+    /// <summary>
+    /// The product's balance, then the movements of each year, read again from the details.
+    /// </summary>
+    protected override void ManageView()
+    {
+        BalanceText.Text = Page.FinSitProduct.currentAmount?.GetPretty();
+        if (Page.PensionDetails != null)
+            mAdapter.SetYears(new System.Collections.Generic.List<core2.SPensionTransactionsByYear>(Page.PensionDetails.TransactionsByYear));
+    }
+
+    protected override void ActionButtonWasPressed()
+    {
+        ActionButtonWasPressed(this, EventArgs.Empty);
+    }
+
+    /// <summary>
+    /// The movements hidden by a transaction's detail come back once it closes.
+    /// </summary>
+    internal override void CloseContextualView()
+    {
+        base.CloseContextualView();
+        transactionList.Visibility = ViewStates.Visible;
     }
 
     /// <summary>
@@ -107,6 +151,7 @@ internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensi
     public void PopulateLazyLoading(int year)
     {
         SetDataLoaded();
+        transactionList.ExpandGroup(mAdapter.FindYearIndex(year));
     }
 
     public void PopulateFilteredData()

@@ -11,7 +11,8 @@ namespace App.Tests.Calls
 {
     /// <summary>
     /// Service calls joined where their presenters name the moment: the dashboard's load and refresh,
-    /// which its pages list and open, and the home's profile picture.
+    /// which its pages list and open, the S-Pension dashboard and the Cedies history its rows open,
+    /// and the home's profile picture.
     /// </summary>
     [Collection("Host")]
     public class CallsDTests
@@ -91,6 +92,69 @@ namespace App.Tests.Calls
             // The answer's pages feed the accounts and cards pages, and the refresh ends.
             Assert.Same(answer.pages[1].sections, ((DashboardSectionPage)view.Pages[1]).Sections);
             Assert.False(refresher.Refreshing);
+        }
+
+        static SPensionTransaction Movement(string name) => new SPensionTransaction { Name = name, CompartmentCode = "C1", Amount = new Amount(50, "EUR"), NetAmount = new Amount(49, "EUR"), Price = new Amount(10, "EUR"), Commission = new Amount(1, "EUR") };
+
+        [Fact]
+        public void TheSPensionDashboardListsEachYearsMovementsAndATappedOneOpensUntilClosed()
+        {
+            Start();
+            FinSitDashboardProduct product = Product("Pension", 148);
+            SignIn();
+            Assert.Contains("SPensionDashboardPage.CreateNavigationEvent", StoppedAt(() => Router.OpenSPensionDashboard(product)));
+            // As the route builds it, shown with its first load's details.
+            var dashboard = new SPensionDashboardPage(new PagerContextualView(), product);
+            Show(dashboard);
+            Call(dashboard, "FetchPensionDetailsCallBack", null, new wsSPensionGetDetailsOut
+            {
+                Details = new SPensionDetails
+                {
+                    TotalInvestedAmount = new Amount(900, "EUR"), PerformanceAmount = new Amount(100, "EUR"), TNAOfTheDay = new Amount(12, "EUR"),
+                    TransactionsByYear = new[]
+                    {
+                        new SPensionTransactionsByYear { Year = 2026, InvestedAmount = new Amount(100, "EUR"), Transactions = new[] { Movement("Premium"), Movement("Switch") } },
+                        new SPensionTransactionsByYear { Year = 2025, InvestedAmount = new Amount(50, "EUR"), Transactions = new[] { Movement("First premium") } }
+                    }
+                }
+            });
+
+            var list = Find<ExpandableListView>(Resource.Id.pension_transactions);
+            Assert.Equal(2, list.ExpandableListAdapter.GroupCount);
+            // Each year's header, then its movements' names.
+            Assert.Equal(new[] { "Premium", "Switch", "First premium" }, Enumerable.Range(0, list.ChildCount).Select(row => list.GetChildAt(row).FindViewById<TextView>(Resource.Id.pension_transaction_type)?.Text).Where(name => name != null));
+            Assert.Equal(new Amount(900, "EUR").GetPrettyUnsigned(), Find<TextView>(Resource.Id.spension_value).Text);
+
+            list.GetChildAt(2).PerformClick();
+            Settle();
+            Assert.Equal(Android.Views.ViewStates.Invisible, list.Visibility);
+            var detail = (PensionTransactionView)typeof(ScreenBase).GetProperty("ContextualView", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dashboard.GetVC());
+            Assert.Equal("Switch", detail.View.FindViewById<TextView>(Resource.Id.pension_transaction_subscription).Text);
+
+            User("back");
+            Assert.Equal(Android.Views.ViewStates.Visible, list.Visibility);
+            Assert.Same(dashboard.GetVC(), Router.Peek());
+            // With no detail open, the main action opens the fund store.
+            Settle();
+            Assert.Contains("AppRouter.OpenFundsDashboard", StoppedAt(() => User("click toolbar_action")));
+        }
+
+        [Fact]
+        public void TheCediesHistorysFirstLoadListsItsMonth()
+        {
+            Start();
+            FinSitDashboardProduct product = Product("Loan", 145);
+            var transaction = new TransactionInformation { communication = "Instalment", solde = new Amount(-120, "EUR") };
+            // The route's Init stops at the device id before its loads; the history's answer is handed
+            // on as it would come.
+            SignIn();
+            Assert.Contains("LoanDashboardPresenter.CreateNavigationEvent", StoppedAt(() => Router.OpenCediesHistory(product)));
+            var history = new LoanDashboardPresenter(product, new TransactionHistoryPage());
+            Show(history);
+
+            Call(history, "RePopulate", null, new wsTransactionHistoryOut { records = new[] { new TransactionHistoryMonthData { month = 5, year = 2026, transactionData = new[] { transaction } } } });
+
+            Assert.Contains("Instalment", Tree(Find<ExpandableListView>(Resource.Id.history_list)).OfType<TextView>().Select(text => text.Text));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Reflection;
 using Android.Views;
 using Android.Widget;
+using App.Tests.Host;
 using core2;
 using Xunit;
 using static App.Tests.Host.RunningApp;
@@ -9,13 +10,13 @@ using static App.Tests.Host.RunningApp;
 namespace App.Tests.Pages
 {
     /// <summary>
-    /// The budget's opt-in, the introduction's video page and the open-bank wait page.
+    /// The budget's opt-in (its messages in turn, then its acceptance), the introduction's video page and the open-bank wait page.
     /// </summary>
     [Collection("Host")]
     public class OptInVideoWaitTests
     {
         [Fact]
-        public void TheOptInShowsItsFirstMessageAndKeepsItsAcceptanceHidden()
+        public void TheOptInShowsItsThreeMessagesInTurnThenItsAcceptanceAsksForTheOptIn()
         {
             Start();
             // The agreement a sign-in leaves: the opt-in reads whether this user has opted in.
@@ -24,18 +25,41 @@ namespace App.Tests.Pages
             agreement.SetValue(core2.smobile.eventRouter, new conventionInformation { pfmConventionInformation = new PFMConventionInformation() });
             try
             {
+                var services = BankServices.Answer();
                 var optIn = new OptInPresenter(new AccountsPage());
                 View view = Show(optIn);
-
-                Assert.Equal(0, optIn.CurrentIndex);
                 ListView messages = Tree(view).OfType<ListView>().Single();
-                Assert.Equal(new[] { ((RotatorTextItem)optIn.Items[0]).Text }, Tree(messages).OfType<TextView>().Select(text => text.Text));
-                Assert.Equal(ViewStates.Gone, Find<Button>(Resource.Id.opt_in_done).Visibility);
+                Button accept = Find<Button>(Resource.Id.opt_in_done);
+
+                // Each message follows the one before after its delay; the conditions come last.
+                for (int shown = 1; shown <= optIn.Items.Length; shown++)
+                {
+                    SettleUntil(() => optIn.CurrentIndex == shown - 1);
+                    Assert.Equal(optIn.Items.Take(shown).Select(item => ((RotatorTextItem)item).Text), Tree(messages).OfType<TextView>().Select(text => text.Text));
+                    Assert.Equal(ViewStates.Gone, accept.Visibility);
+                }
+                SettleUntil(() => accept.Visibility == ViewStates.Visible);
+                Assert.Equal(ViewStates.Visible, accept.Visibility);
+
+                accept.PerformClick();
+                Assert.True(((wsPFMSetOptInStatusIn)services.Requests.Single()).isOptInAccepted);
             }
             finally
             {
                 agreement.SetValue(core2.smobile.eventRouter, before);
             }
+        }
+
+        /// <summary>
+        /// Runs the main loop until the delayed work has brought the screen to this state, or ten
+        /// seconds have passed.
+        /// </summary>
+        static void SettleUntil(System.Func<bool> reached)
+        {
+            System.DateTime end = System.DateTime.UtcNow.AddSeconds(10);
+            do
+                Settle();
+            while (!reached() && System.DateTime.UtcNow < end);
         }
 
         [Fact]
