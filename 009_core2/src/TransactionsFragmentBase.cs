@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -39,7 +40,7 @@ internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensi
         TotalBalanceText = ScreenView.FindViewById<TextView>(Resource.Id.pension_total_balance);
         ScreenView.FindViewById(Resource.Id.pension_balance_spot).Click += AccountMetaInformationWasToggled;
         transactionList = ScreenView.FindViewById<ExpandableListView>(Resource.Id.pension_transactions);
-        transactionList.SetAdapter(mAdapter = new PensionTransactionsAdapter(Activity, new System.Collections.Generic.List<core2.SPensionTransactionsByYear>(), null));
+        transactionList.SetAdapter(mAdapter = new PensionTransactionsAdapter(Activity, new List<core2.SPensionTransactionsByYear>(), null));
         transactionList.ChildClick += ExpList_ChildClick;
         ScreenView.FindViewById(Resource.Id.pension_primary_button).Click += PrimaryButton_Click;
         ScreenView.FindViewById(Resource.Id.pension_secondary_button).Click += SecondaryButton_Click;
@@ -54,7 +55,7 @@ internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensi
     {
         BalanceText.Text = Page.FinSitProduct.currentAmount?.GetPretty();
         if (Page.PensionDetails != null)
-            mAdapter.SetYears(new System.Collections.Generic.List<core2.SPensionTransactionsByYear>(Page.PensionDetails.TransactionsByYear));
+            mAdapter.SetYears(new List<core2.SPensionTransactionsByYear>(Page.PensionDetails.TransactionsByYear));
     }
 
     protected override void ActionButtonWasPressed()

@@ -128,7 +128,7 @@ namespace App.Tests.Calls
             list.GetChildAt(2).PerformClick();
             Settle();
             Assert.Equal(Android.Views.ViewStates.Invisible, list.Visibility);
-            var detail = (PensionTransactionView)typeof(ScreenBase).GetProperty("ContextualView", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dashboard.GetVC());
+            var detail = (PensionTransactionView)ContextualView(dashboard.GetVC());
             Assert.Equal("Switch", detail.View.FindViewById<TextView>(Resource.Id.pension_transaction_subscription).Text);
 
             User("back");

@@ -69,7 +69,7 @@ namespace App.Tests.Handlers
             var screen = (FutureMovementsFragment)presenter.GetVC();
 
             Assert.Null(User("click history_secondary_header"));
-            Assert.IsType<FilterDialogFragment>(typeof(ScreenBase).GetProperty("ContextualView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen));
+            Assert.IsType<FilterDialogFragment>(ContextualView(screen));
 
             smobile.configStore.IsDebugMode = true;
             try

@@ -64,7 +64,7 @@ namespace App.Tests.Handlers
 
                 Assert.Null(User("click order_navigation_action"));
                 Assert.True(form.ap_);
-                Assert.IsType<ActionNavigationPage>(typeof(ScreenBase).GetProperty("ContextualView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                Assert.IsType<ActionNavigationPage>(ContextualView(form));
             }
             finally
             {

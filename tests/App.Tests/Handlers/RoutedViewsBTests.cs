@@ -31,7 +31,7 @@ namespace App.Tests.Handlers
             list.GetChildAt(0).PerformClick();
             list.GetChildAt(1).PerformClick();
 
-            var detail = typeof(ScreenBase).GetProperty("ContextualView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(presenter.GetVC());
+            var detail = ContextualView(presenter.GetVC());
             Assert.Same(transaction, typeof(TransactionDetailBase).GetField("Transaction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(detail));
 
             Assert.Contains("TransactionHistoryPage.OnReturnClicked", StoppedAt(() => User("click history_return_button")));

@@ -121,6 +121,11 @@ namespace App.Tests.Host
         }
 
         /// <summary>
+        /// The panel a screen has open over itself, if any.
+        /// </summary>
+        internal static object ContextualView(object screen) => typeof(ScreenBase).GetProperty("ContextualView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+
+        /// <summary>
         /// The user's pull on a refresher, which raises its Refresh.
         /// </summary>
         internal static void Pull(Android.Support.V4.Widget.SwipeRefreshLayout refresher)
