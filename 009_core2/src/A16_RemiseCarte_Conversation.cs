@@ -162,12 +162,19 @@ internal class AccountsPage : TypedTabbedPageContainer<OptInPresenter>, IMessage
 	}
 
 	/// <summary>
-	/// Once the pages are in, the presenter's messages start with the first.
+	/// Once the pages' views are in, after this one's, the presenter's messages start with the
+	/// first; a view built again after they have started shows them all.
 	/// </summary>
 	public override void OnViewCreated(View view, Bundle savedInstanceState)
 	{
 		base.OnViewCreated(view, savedInstanceState);
-		base.Page.PFM_NextMessage();
+		view.Post(delegate
+		{
+			if (base.Page.CurrentIndex < 0)
+				base.Page.PFM_NextMessage();
+			else
+				base.Page.MarkAllShown();
+		});
 	}
 
 	public override void OnStop()

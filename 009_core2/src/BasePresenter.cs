@@ -75,6 +75,10 @@ internal abstract partial class BasePresenter : IScreen, IEventListener
 			this.networkActive = value;
 		}
 	}
+	/// <summary>
+	/// True while a call it started has not answered.
+	/// </summary>
+	public bool CallPending => this.NetworkActive || this.WebActionPending;
 	private bool WebActionPending
 	{
 		get

@@ -566,9 +566,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
 
     private void FetchMailsAndDocumentCategories(ServiceContext context, comcoreResultHandler<wsMailsAndDocumentCategoriesIn, wsMailsAndDocumentCategoriesOut> handler)
     {
-        // AccountIds must be non-null here; constructors that take a single account or a documents
-        // set leave it null.
-        smobile.comcore.wsMailsAndDocumentCategories(context, AccountIds.ToArray(), null, 1, handler);
+        smobile.comcore.wsMailsAndDocumentCategories(context, AccountIds?.ToArray(), null, 1, handler);
     }
 
     private bool ContainsAccount(BankAccount account)

@@ -244,11 +244,14 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	}
 
 	/// <summary>
-	/// Builds the views, then fills them from the presenter's data.
+	/// Builds the views, then fills them from the presenter's data; while a call the presenter
+	/// started has not answered, SetDataLoaded fills them when its data comes.
 	/// </summary>
 	protected virtual void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 	{
 		PrepareView(inflater, container);
+		if (ukh?.CallPending == true)
+			return;
 		ManageData();
 		ManageView();
 	}

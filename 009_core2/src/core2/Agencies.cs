@@ -54,11 +54,14 @@ namespace core2
         }
 
         /// <summary>
+        /// The file shipped with the app is copied to storage first, when storage has none or an
+        /// older one.
         /// A missing built-in file is reported to the handler as a technical error response instead
         /// of throwing.
         /// </summary>
         private void LoadBuiltinFile(comcore.comcoreResultHandler<wsRequest, rsFetchBranchesOut> handler)
         {
+            smobile.configStore.CopyFileFromAppDataToStorageIfNewer("agences.js");
             string text = smobile.configStore.GetFileContents("agences.js");
             if (text == null)
             {

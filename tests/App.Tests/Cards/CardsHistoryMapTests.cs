@@ -140,6 +140,26 @@ namespace App.Tests.Cards
         }
 
         [Fact]
+        public void TheBranchLocatorsFirstLoadReadsTheBranchFileShippedWithTheApp()
+        {
+            RunningApp.Start();
+            System.IO.File.Delete(core2.smobile.configStore.GetPathForFilename("agences.js"));
+            var presenter = new LocationPresenter(new MapScreen());
+            RunningApp.ShowLoading(presenter);
+
+            // Init's call, which reads the branches on a worker thread.
+            var answer = new System.Threading.Tasks.TaskCompletionSource<smCallResponse<wsRequest, rsFetchBranchesOut>>();
+            core2.smobile.comcore.rsFetchBranches(presenter.ServiceContext, answer.SetResult);
+            Assert.True(answer.Task.Wait(10000));
+            Call(presenter, "OnBranchesLoaded", null, answer.Task.Result.Result);
+            RunningApp.Settle();
+
+            var map = (GoogleMap)typeof(MapScreen).GetField("map", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(presenter.GetVC());
+            string shipped = System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Assets", "agences.js"));
+            Assert.Equal(Newtonsoft.Json.Linq.JArray.Parse(shipped).Count, map.Markers.Count);
+        }
+
+        [Fact]
         public void TheMapShowsAMarkerForEachBranchAndATappedMarkerShowsThatBranch()
         {
             RunningApp.Start();

@@ -46,6 +46,26 @@ namespace App.Tests.Handlers
         static View Action(int index) => Tree(Find<View>(Resource.Id.mail_compose_subject).Parent as View).Where(view => view.Id == Resource.Id.actionTitle).ElementAt(index);
 
         [Fact]
+        public void TheInboxsRouteAsksForTheFoldersOfAllAccountsAndItsMailboxListsTheInboxOnceTheyCome()
+        {
+            RunningApp.Start();
+            var services = BankServices.Answer();
+            RunningApp.SignIn();
+            // As OpenCommunicationInbox builds it, with no accounts of its own.
+            var presenter = new AuthorizationStartScreen(new ID("F", 1));
+            ShowLoading(presenter);
+            // Init's call: its start action asks for the folders.
+            Call(presenter, "FetchMailsAndDocumentCategories", presenter.ServiceContext, (comcore.comcoreResultHandler<wsMailsAndDocumentCategoriesIn, wsMailsAndDocumentCategoriesOut>)(answer => { }));
+            Assert.Null(((wsMailsAndDocumentCategoriesIn)services.Requests.Single()).accounts);
+
+            var mails = new[] { new MailMetaInformation { ID = new ID("M1", 5), typeInformation = new ID("A", 0) } };
+            Call(presenter, "OnMailsAndDocumentCategoriesLoaded", null, new wsMailsAndDocumentCategoriesOut { inbox = new MailsFolder { mails = mails }, outbox = new MailsFolder() });
+
+            var inbox = (MessageListView)((MailboxPage)presenter.GetVC()).SelectedPage;
+            Assert.Equal(mails, inbox.MailAdapter.FilteredGroups.SelectMany(group => group.Mails));
+        }
+
+        [Fact]
         public void TheNewMessageViewLeadsThroughTheShortcutsAndTheMailObjectsToTheCompose()
         {
             Mailbox(out BankServices services, null, new wsGetFAQOut { FAQList = new NewsItem[0] }, new wsGetMailObjectOut { mailObjects = Categories });

@@ -1,5 +1,6 @@
 using System.Reflection;
 using Android.App;
+using App.Tests.Host;
 using core2;
 using Xunit;
 using static App.Tests.Host.RunningApp;
@@ -26,6 +27,28 @@ namespace App.Tests.Handlers
             // A second tap is taken by the edit under way, which it ends.
             Assert.Null(User("click robo_payment_navigation"));
             Assert.False((bool)editing.GetValue(step.GetVC()));
+        }
+
+        [Fact]
+        public void AGoalsDetailInEitherModeShowsTheGoalOnceItAndItsAccountsAnswer()
+        {
+            foreach (bool mode in new[] { false, true })
+            {
+                Start();
+                var account = new Account { id = new ID("A", 1), balance = new Amount(100, "EUR") };
+                BankServices.Answer(new wsPFMGetDebitAndSavingGoalAccountsOut { debitAccounts = new[] { account }, savingGoalAccounts = new Account[0] });
+                core2.smobile.comcore.cache.PopulateFrom(null, new wsGetDebitAccountsOut { accounts = new[] { account } });
+                // As OpenPFMGoalDetail builds it, in the mode it reads then; its first load unanswered.
+                bool graphical = core2.smobile.AppSettings.IsGraphicalMode;
+                core2.smobile.AppSettings.IsGraphicalMode = mode;
+                var detail = new CoinGoalView(new ID("G", 1));
+                core2.smobile.AppSettings.IsGraphicalMode = graphical;
+                ShowLoading(detail);
+
+                Call(detail, "OnSavingGoalLoaded", null, new wsPFMGetSavingGoalOut { savingGoal = new PFMSavingGoal { name = "Holidays", goalAmount = new Amount(500, "EUR"), endDate = System.DateTime.Today.AddMonths(6), orpe = new Orpe { orderingCustomerAccount = account }, linkedSavingsAccount = new Account { id = new ID("S", 1) } } });
+
+                Assert.Equal("Holidays", Find<Android.Widget.TextView>(Resource.Id.edit_goal_name).Text);
+            }
         }
 
         [Fact]

@@ -87,6 +87,16 @@ namespace App.Tests.Host
         }
 
         /// <summary>
+        /// Shows the presenter as Show does, while the first load its Init starts is unanswered:
+        /// the call stays open as Run leaves it. The test then hands the answer to its handler.
+        /// </summary>
+        internal static Android.Views.View ShowLoading(BasePresenter presenter)
+        {
+            presenter.StartNetworkActivity();
+            return Show(presenter);
+        }
+
+        /// <summary>
         /// The view of the toolbar's action item, which carries the top screen's main action.
         /// </summary>
         internal static Android.Widget.TextView ActionItem => (Android.Widget.TextView)ActivityThread.Current.OptionsMenu.FindItem(Resource.Id.toolbar_action).ActionView;

@@ -15,15 +15,32 @@ namespace App.Tests.Pages
     [Collection("Host")]
     public class OptInVideoWaitTests
     {
-        [Fact]
-        public void TheOptInShowsItsThreeMessagesInTurnThenItsAcceptanceAsksForTheOptIn()
+        /// <summary>
+        /// Runs the test under the agreement a sign-in leaves: the opt-in reads whether this user has
+        /// opted in.
+        /// </summary>
+        static void Agreed(System.Action test)
         {
             Start();
-            // The agreement a sign-in leaves: the opt-in reads whether this user has opted in.
             FieldInfo agreement = typeof(SessionState).GetField("info", BindingFlags.Instance | BindingFlags.NonPublic);
             object before = agreement.GetValue(core2.smobile.eventRouter);
             agreement.SetValue(core2.smobile.eventRouter, new conventionInformation { pfmConventionInformation = new PFMConventionInformation() });
             try
+            {
+                test();
+            }
+            finally
+            {
+                agreement.SetValue(core2.smobile.eventRouter, before);
+            }
+        }
+
+        static string[] Shown(ListView messages) => Tree(messages).OfType<TextView>().Select(text => text.Text).ToArray();
+
+        [Fact]
+        public void TheOptInShowsItsThreeMessagesInTurnThenItsAcceptanceAsksForTheOptIn()
+        {
+            Agreed(() =>
             {
                 var services = BankServices.Answer();
                 var optIn = new OptInPresenter(new AccountsPage());
@@ -35,7 +52,7 @@ namespace App.Tests.Pages
                 for (int shown = 1; shown <= optIn.Items.Length; shown++)
                 {
                     SettleUntil(() => optIn.CurrentIndex == shown - 1);
-                    Assert.Equal(optIn.Items.Take(shown).Select(item => ((RotatorTextItem)item).Text), Tree(messages).OfType<TextView>().Select(text => text.Text));
+                    Assert.Equal(optIn.Items.Take(shown).Select(item => ((RotatorTextItem)item).Text), Shown(messages));
                     Assert.Equal(ViewStates.Gone, accept.Visibility);
                 }
                 SettleUntil(() => accept.Visibility == ViewStates.Visible);
@@ -43,11 +60,27 @@ namespace App.Tests.Pages
 
                 accept.PerformClick();
                 Assert.True(((wsPFMSetOptInStatusIn)services.Requests.Single()).isOptInAccepted);
-            }
-            finally
+            });
+        }
+
+        [Fact]
+        public void BackFromTheBudgetDashboardItsAcceptanceOpenedTheOptInShowsItsThreeMessages()
+        {
+            Agreed(() =>
             {
-                agreement.SetValue(core2.smobile.eventRouter, before);
-            }
+                BankServices.Answer(new wsPFMSetOptInStatusOut());
+                var optIn = new OptInPresenter(new AccountsPage());
+                Show(optIn);
+                SignIn();
+                Assert.Contains("DashboardPresenter.CreateNavigationEvent", StoppedAt(() => Find<Button>(Resource.Id.opt_in_done).PerformClick()));
+                // As the route builds it, its first load unanswered.
+                ShowLoading(new DashboardPresenter(new PfmCategoriesScreen()));
+
+                Assert.Null(User("back"));
+                Settle();
+
+                Assert.Equal(optIn.Items.Select(item => ((RotatorTextItem)item).Text), Shown((ListView)((AccountsPage)optIn.GetVC()).Pages[0].View));
+            });
         }
 
         /// <summary>

@@ -66,6 +66,19 @@ namespace App.Tests.ScreenFields
         }
 
         [Fact]
+        public void TheConventionsSignatureBuiltBeforeItsFirstLoadHidesTheCessionPanelOnceTheOrderHasNone()
+        {
+            RunningApp.Start();
+            var signature = new OrderSignatureScreen(new ContractSignaturePage());
+            ShowLoading(signature);
+            Assert.Equal(ViewStates.Visible, Find<View>(Resource.Id.pdf_panel).Visibility);
+
+            Call(signature, "OnSignatureLoaded", null, new wsVPOGetOrderSignatureOut { hasCession = false });
+
+            Assert.Equal(ViewStates.Gone, Find<View>(Resource.Id.pdf_panel).Visibility);
+        }
+
+        [Fact]
         public void TheEmployerListShowsItsNotFoundStateAndATypedAliasReachesItsPresenter()
         {
             RunningApp.Start();

@@ -56,6 +56,23 @@ namespace App.Tests.ScreenFields
         }
 
         [Fact]
+        public void TheBudgetDashboardBuiltBeforeItsFirstLoadDrawsItsCategoriesOnceTheLoadAndTheAccountsAnswer()
+        {
+            RunningApp.Start();
+            var services = BankServices.Answer(new wsPFMGetDebitAndSavingGoalAccountsOut { debitAccounts = new Account[0], savingGoalAccounts = new Account[0] });
+            var presenter = new DashboardPresenter(new PfmCategoriesScreen());
+            ShowLoading(presenter);
+
+            presenter.OnDashboardLoaded(null, new wsPFMGetDashboardOut
+            {
+                categorisationOverview = new PFMCategoryOverview { expenses = new[] { new PFMCategoryWithAmount { category = PFMCategoryEnum.LEASING } }, incomes = new[] { new PFMCategoryWithAmount { category = PFMCategoryEnum.SALARIES_PENSIONS } } }
+            });
+
+            Assert.IsType<wsPFMGetDebitAndSavingGoalAccountsIn>(services.Requests.Single());
+            Assert.Equal(2, Find<ViewPager>(Resource.Id.pfm_categories_pager).ChildCount);
+        }
+
+        [Fact]
         public void TheConsentActionButtonAsksFirstThenStartsTheDeletionWithItsProgress()
         {
             RunningApp.Start();

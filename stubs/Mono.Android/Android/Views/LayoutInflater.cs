@@ -39,7 +39,7 @@ namespace Android.Views
                 AddChildren(layout, root);
                 return root;
             }
-            View view = Create(layout);
+            View view = Create(layout, root);
             if (root != null && attachToRoot)
             {
                 root.AddView(view);
@@ -58,7 +58,7 @@ namespace Android.Views
             return XDocument.Load(file).Root;
         }
 
-        View Create(XElement element)
+        View Create(XElement element, ViewGroup parent)
         {
             string name = element.Name.LocalName;
             View view;
@@ -66,7 +66,7 @@ namespace Android.Views
             {
                 string layout = ((string)element.Attribute("layout")).Substring("@layout/".Length);
                 XElement included = Load(layout);
-                view = Create(included);
+                view = Create(included, parent);
             }
             else
             {
@@ -74,7 +74,7 @@ namespace Android.Views
                 var attrs = new XmlAttributes(element);
                 ConstructorInfo withAttrs = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
                 view = (View)(withAttrs != null ? withAttrs.Invoke(new object[] { Context, attrs }) : Activator.CreateInstance(type, Context));
-                view.LayoutParameters = new ViewGroup.MarginLayoutParams(Size(element, "layout_width"), Size(element, "layout_height"));
+                view.LayoutParameters = Params(parent, Size(element, "layout_width"), Size(element, "layout_height"));
                 if (view is ViewGroup group)
                 {
                     AddChildren(element, group);
@@ -106,6 +106,20 @@ namespace Android.Views
         }
 
         /// <summary>
+        /// The layout params of the parent's type, as the parent generates them on Android.
+        /// </summary>
+        static ViewGroup.LayoutParams Params(ViewGroup parent, int width, int height)
+        {
+            switch (parent)
+            {
+                case RelativeLayout _: return new RelativeLayout.LayoutParams(width, height);
+                case LinearLayout _: return new LinearLayout.LayoutParams(width, height);
+                case FrameLayout _: return new FrameLayout.LayoutParams(width, height);
+                default: return new ViewGroup.MarginLayoutParams(width, height);
+            }
+        }
+
+        /// <summary>
         /// A layout size: match_parent or, for anything else, wrap_content.
         /// </summary>
         static int Size(XElement element, string name)
@@ -117,7 +131,7 @@ namespace Android.Views
         {
             foreach (XElement child in element.Elements())
             {
-                parent.AddView(Create(child));
+                parent.AddView(Create(child, parent));
             }
         }
 
