@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Android.App;
@@ -143,7 +144,7 @@ namespace App.Tests.Cards
         public void TheBranchLocatorsFirstLoadReadsTheBranchFileShippedWithTheApp()
         {
             RunningApp.Start();
-            System.IO.File.Delete(core2.smobile.configStore.GetPathForFilename("agences.js"));
+            File.Delete(core2.smobile.configStore.GetPathForFilename("agences.js"));
             var presenter = new LocationPresenter(new MapScreen());
             RunningApp.ShowLoading(presenter);
 
@@ -155,7 +156,7 @@ namespace App.Tests.Cards
             RunningApp.Settle();
 
             var map = (GoogleMap)typeof(MapScreen).GetField("map", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(presenter.GetVC());
-            string shipped = System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Assets", "agences.js"));
+            string shipped = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Assets", "agences.js"));
             Assert.Equal(Newtonsoft.Json.Linq.JArray.Parse(shipped).Count, map.Markers.Count);
         }
 

@@ -28,19 +28,24 @@ namespace App.Tests.ScreenFields
         /// </summary>
         static void TapOpensAScreen(View row) => Assert.Equal("#16548", Assert.ThrowsAny<Exception>(() => row.PerformClick()).Message);
 
+        /// <summary>
+        /// A budget dashboard with one expense and one income category.
+        /// </summary>
+        static wsPFMGetDashboardOut Budget() => new wsPFMGetDashboardOut
+        {
+            categorisationOverview = new PFMCategoryOverview
+            {
+                expenses = new[] { new PFMCategoryWithAmount { category = PFMCategoryEnum.LEASING } },
+                incomes = new[] { new PFMCategoryWithAmount { category = PFMCategoryEnum.SALARIES_PENSIONS } }
+            }
+        };
+
         [Fact]
         public void TheCategoriesPagerShowsExpensesAndIncomesAndItsIndicatorFollowsThePage()
         {
             RunningApp.Start();
             var presenter = new DashboardPresenter(new PfmCategoriesScreen());
-            typeof(DashboardPresenter).GetProperty("Navigation", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).SetValue(presenter, new wsPFMGetDashboardOut
-            {
-                categorisationOverview = new PFMCategoryOverview
-                {
-                    expenses = new[] { new PFMCategoryWithAmount { category = PFMCategoryEnum.LEASING } },
-                    incomes = new[] { new PFMCategoryWithAmount { category = PFMCategoryEnum.SALARIES_PENSIONS } }
-                }
-            });
+            typeof(DashboardPresenter).GetProperty("Navigation", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).SetValue(presenter, Budget());
             RunningApp.Show(presenter);
 
             var pager = Find<ViewPager>(Resource.Id.pfm_categories_pager);
@@ -63,10 +68,7 @@ namespace App.Tests.ScreenFields
             var presenter = new DashboardPresenter(new PfmCategoriesScreen());
             ShowLoading(presenter);
 
-            presenter.OnDashboardLoaded(null, new wsPFMGetDashboardOut
-            {
-                categorisationOverview = new PFMCategoryOverview { expenses = new[] { new PFMCategoryWithAmount { category = PFMCategoryEnum.LEASING } }, incomes = new[] { new PFMCategoryWithAmount { category = PFMCategoryEnum.SALARIES_PENSIONS } } }
-            });
+            presenter.OnDashboardLoaded(null, Budget());
 
             Assert.IsType<wsPFMGetDebitAndSavingGoalAccountsIn>(services.Requests.Single());
             Assert.Equal(2, Find<ViewPager>(Resource.Id.pfm_categories_pager).ChildCount);
