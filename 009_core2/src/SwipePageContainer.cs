@@ -92,12 +92,20 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
     }
 
     /// <summary>
-    /// The next view build adds its pages anew.
+    /// The next view build adds its pages anew, into a new pager: the old pages leave the child
+    /// fragment manager, and a screen whose view was the old pager builds its view again.
     /// </summary>
     public override void OnDestroyView()
     {
         base.OnDestroyView();
+        FragmentTransaction dropped = ChildFragmentManager.BeginTransaction();
+        pagerAdapter?.Pages.Where(page => page.IsAdded).ToList().ForEach(page => dropped.Remove(page));
+        dropped.CommitNow();
         pagerAdapter = null;
+        if (ScreenView == g)
+        {
+            ScreenView = null;
+        }
     }
 
     /// <summary>

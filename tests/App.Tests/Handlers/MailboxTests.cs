@@ -66,6 +66,21 @@ namespace App.Tests.Handlers
         }
 
         [Fact]
+        public void BackToTheMailboxFromAnotherScreenListsItsMailsOnceInOnePager()
+        {
+            var mails = new[] { "Card renewal", "New rates" }.Select((subject, index) => new MailMetaInformation { ID = new ID("M" + index, 5), typeInformation = new ID("A", 0), subject = subject }).ToArray();
+            AuthorizationStartScreen presenter = Mailbox(out _, mails);
+            Show(new lu.telvevel.snetmobile.MainMenuScreen());
+
+            Assert.Null(User("back"));
+            Settle();
+
+            View view = ((MailboxPage)presenter.GetVC()).View;
+            Assert.Single(Tree(view), child => child.Id == Resource.Id.swipe_pager);
+            Assert.Equal(new[] { "Card renewal", "New rates" }, Tree(view).OfType<TextView>().Select(text => text.Text).Where(mails.Select(mail => mail.subject).Contains));
+        }
+
+        [Fact]
         public void TheNewMessageViewLeadsThroughTheShortcutsAndTheMailObjectsToTheCompose()
         {
             Mailbox(out BankServices services, null, new wsGetFAQOut { FAQList = new NewsItem[0] }, new wsGetMailObjectOut { mailObjects = Categories });

@@ -79,7 +79,7 @@ namespace App.Tests.Pages
                 Assert.Null(User("back"));
                 Settle();
 
-                Assert.Equal(optIn.Items.Select(item => ((RotatorTextItem)item).Text), Shown((ListView)((AccountsPage)optIn.GetVC()).Pages[0].View));
+                Assert.Equal(optIn.Items.Select(item => ((RotatorTextItem)item).Text), Shown(Tree(((AccountsPage)optIn.GetVC()).View).OfType<ListView>().Single()));
             });
         }
 
