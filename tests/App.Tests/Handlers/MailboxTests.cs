@@ -68,7 +68,8 @@ namespace App.Tests.Handlers
         [Fact]
         public void BackToTheMailboxFromAnotherScreenListsItsMailsOnceInOnePager()
         {
-            var mails = new[] { "Card renewal", "New rates" }.Select((subject, index) => new MailMetaInformation { ID = new ID("M" + index, 5), typeInformation = new ID("A", 0), subject = subject }).ToArray();
+            string[] subjects = { "Card renewal", "New rates" };
+            var mails = subjects.Select((subject, index) => new MailMetaInformation { ID = new ID("M" + index, 5), typeInformation = new ID("A", 0), subject = subject }).ToArray();
             AuthorizationStartScreen presenter = Mailbox(out _, mails);
             Show(new lu.telvevel.snetmobile.MainMenuScreen());
 
@@ -77,7 +78,7 @@ namespace App.Tests.Handlers
 
             View view = ((MailboxPage)presenter.GetVC()).View;
             Assert.Single(Tree(view), child => child.Id == Resource.Id.swipe_pager);
-            Assert.Equal(new[] { "Card renewal", "New rates" }, Tree(view).OfType<TextView>().Select(text => text.Text).Where(mails.Select(mail => mail.subject).Contains));
+            Assert.Equal(subjects, Tree(view).OfType<TextView>().Select(text => text.Text).Where(subjects.Contains));
         }
 
         [Fact]
