@@ -26,8 +26,8 @@ internal partial class AppEventTracker : ControllerBase
 
     /// <summary>
     /// False until the persisted event file has been read once since the last save. While it is
-    /// false, the next TakePendingEvents reloads from the file and throws away whatever is in the
-    /// buffer.
+    /// false, the next TakePendingEvents reloads from the file and appends whatever was in the
+    /// buffer after the loaded events.
     /// </summary>
     bool _eventFileCleared;
 
@@ -86,8 +86,10 @@ internal partial class AppEventTracker : ControllerBase
         if (_eventFileCleared == false)
         {
             // LoadCurrentEvents replaces the buffer with the file contents, so anything added
-            // since the last save is dropped here.
+            // since the last save is kept aside and appended afterwards.
+            List<AppEvent> pendingEvents = _deserializedEvents;
             LoadCurrentEvents();
+            _deserializedEvents.AddRange(pendingEvents);
         }
 
         AppEvent[] arr = _deserializedEvents.ToArray();
