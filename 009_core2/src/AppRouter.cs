@@ -3233,7 +3233,15 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 return;
             }
 
-            router.CreateEventPanel(popup).Show();
+            var panelView = router.CreateEventPanel(popup);
+            if (null == panelView)
+            {
+                popup.OnDismiss();
+
+                return;
+            }
+
+            panelView.Show();
         }
     }
 
