@@ -58,7 +58,7 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 		ActionMenuItem.SetEnabled(isActive);
 		if (!isActive)
 			return;
-		string title = isUpdating ? TranslationExtensions.Translate("BenefList_addBenef", Dict.Main) : TranslationExtensions.Translate("BenefList_close", Dict.Main);
+		string title = isUpdating ? TranslationExtensions.Translate("BenefList_close", Dict.Main) : TranslationExtensions.Translate("BenefList_addBenef", Dict.Main);
 		this.SetActionButton(title, true, true);
 	}
 
