@@ -22,7 +22,7 @@ class BitmapCallbackTarget : BitmapImageViewTarget
 	/// <summary>
 	/// This overload takes the resource as a Java object; a non-bitmap arrives as null.
 	/// </summary>
-	public void OnResourceReady(Java.Lang.Object transitionKey, ITransition transition)
+	public override void OnResourceReady(Java.Lang.Object transitionKey, ITransition transition)
 	{
 		// Copied to a local so a null callback simply skips the call.
 		var action = _onImageDataLoaded;

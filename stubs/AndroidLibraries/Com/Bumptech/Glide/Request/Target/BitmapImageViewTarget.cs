@@ -11,5 +11,10 @@ namespace Com.Bumptech.Glide.Request.Target
         }
 
         public ImageView View { get; }
+
+        public virtual void OnResourceReady(Java.Lang.Object resource, Transition.ITransition transition)
+        {
+            View.SetImageBitmap(resource as Android.Graphics.Bitmap);
+        }
     }
 }
