@@ -55,7 +55,8 @@ internal sealed class BubbleView : LinearLayout, IBubbleView
     /// </summary>
     public void SetImage(String filePath)
     {
-        image.SetImageDrawable(ContextCompat.GetDrawable(Context, Context.Resources.GetIdentifier(filePath, "drawable", Context.PackageName)));
+        int imageId = Context.Resources.GetIdentifier(filePath, "drawable", Context.PackageName);
+        image.SetImageDrawable(imageId == 0 ? null : ContextCompat.GetDrawable(Context, imageId));
     }
 
     public void ReDraw()

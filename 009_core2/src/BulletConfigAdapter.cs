@@ -87,7 +87,7 @@ sealed class BulletConfigAdapter : BaseAdapter, IMobileCellReorder
 		// The drawable is looked up by its resource name; a name that is not found gives an id of
 		// 0.
 		int pushImageID = mParent.Resources.GetIdentifier(Items[position].imageFile, "drawable", mParent.PackageName);
-		pushImageView.SetImageDrawable(ContextCompat.GetDrawable(mParent, pushImageID));
+		pushImageView.SetImageDrawable(pushImageID == 0 ? null : ContextCompat.GetDrawable(mParent, pushImageID));
 		pushImageView.SetColorFilter(new Color(ContextCompat.GetColor(mParent, Resource.Color.ic_karry_grey)));
 
 		pushCellView.FindViewById<TextView>(Resource.Id.push_cell_text).Text = this.Items[position].label;
