@@ -132,7 +132,7 @@ internal class CountryIndex : ElementIndex<CDUElementCountry>
         // Ctrie par ordre alphb -- ensuite
         foreach (var group in pElements
             .Where(e => !e.Favoris)
-            .GroupBy(e => e.value.ToUpper()[0]))
+            .GroupBy(e => e.value.ToUpper().FirstOrDefault()))
         {
             Add(group.Key.ToString(), group);
         }
