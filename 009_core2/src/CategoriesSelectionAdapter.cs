@@ -25,7 +25,7 @@ internal sealed class CategoriesSelectionAdapter : PfmExpandableAdapter
 	{
 		// Expenses and incomes share rows side by side, so the row count is the longer of the two
 		// lists.
-		return monthGroups[groupPosition].isSectionLoaded && sectionHasCategories(groupPosition) ? Math.Max(monthGroups[groupPosition].expenseCategories.Length, monthGroups[groupPosition].incomeCategories.Length) : 0;
+		return monthGroups[groupPosition].isSectionLoaded && sectionHasCategories(groupPosition) ? Math.Max(monthGroups[groupPosition].expenseCategories?.Length ?? 0, monthGroups[groupPosition].incomeCategories?.Length ?? 0) : 0;
 	}
 
 	/// <summary>
@@ -42,7 +42,7 @@ internal sealed class CategoriesSelectionAdapter : PfmExpandableAdapter
 
 	void BindCategory(View cell, PFMCategoryWithAmount[] categories, bool isExpense, int groupPosition, int childPosition)
 	{
-		if (childPosition >= categories.Length)
+		if (categories == null || childPosition >= categories.Length)
 		{
 			cell.Visibility = ViewStates.Invisible;
 			return;
