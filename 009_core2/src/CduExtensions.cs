@@ -180,8 +180,8 @@ internal static class CduExtensions
         if (oldMail == newMail
             && oldContactData.CDUContactEmail?.CDUIsFavoriteContact ==
             newContactData.CDUContactEmail?.CDUIsFavoriteContact
-            && oldContactData.CDUContactListPhone?.Length ==
-            newContactData.CDUContactListPhone?.Length
+            && (oldContactData.CDUContactListPhone?.Length ?? 0) ==
+            (newContactData.CDUContactListPhone?.Length ?? 0)
         )
         {
             // Reached only when both lengths are equal, so indexing the new list at i stays in
