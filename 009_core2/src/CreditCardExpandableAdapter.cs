@@ -26,9 +26,9 @@ internal class CreditCardExpandableAdapter : BaseExpandableListAdapter
     /// </summary>
     public override int GetChildrenCount(int groupPosition) { return accounts[groupPosition].creditCards.Length; }
     /// <summary>
-    /// Indexes by childPosition, not groupPosition, so the group argument is ignored.
+    /// Indexes by groupPosition, not childPosition, so the child argument is ignored.
     /// </summary>
-    public CreditCardAccount GetAccount(int groupPosition, int childPosition) { return accounts[childPosition]; }
+    public CreditCardAccount GetAccount(int groupPosition, int childPosition) { return accounts[groupPosition]; }
 
     public override Java.Lang.Object GetChild(int groupPosition, int childPosition) { return null; }
     /// <summary>
