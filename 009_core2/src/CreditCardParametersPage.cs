@@ -74,8 +74,13 @@ internal class CreditCardParametersPage : ScreenBase3<ICreditCardDetailsView>, f
         CardInformations = response.creditCardAccounts.SelectMany(x => x.creditCards).ToArray();
         // When a card was passed in, the reloaded copy with the same cardID replaces it; otherwise
         // the card is matched by number against SelectedId.key. Find returns null when nothing
-        // matches, and RebuildActions then reads CardInformation.
+        // matches, and the page then shows the generic error and closes.
         CardInformation = CardInformation != null ? CardInformations.ToList().Find(x => x.cardID.Equals(CardInformation.cardID)) : CardInformations.ToList().Find(x => x.cardNumber == SelectedId.key);
+        if (CardInformation == null)
+        {
+            OnBusinessErrors(null);
+            return;
+        }
         // Actions are rebuilt before CreditCardAccounts is replaced and the page is marked loaded,
         // so the bound data already holds the new actions.
         RebuildActions();
