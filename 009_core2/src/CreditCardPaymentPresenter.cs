@@ -75,9 +75,9 @@ partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IPaym
                         Hint = recordedToken.dortelioTokenCertificatNumber,
                         Description = recordedToken.dortelioTokenSerialNumber
                     };
-                    // Reference comparison, not certificate comparison: the recorded row is
-                    // flagged invalid unless both fields hold the very same token object.
-                    recordedRow.IsInvalid = connectionToken == null || !ReferenceEquals(connectionToken, recordedToken);
+                    // Certificate comparison: the recorded row is flagged invalid unless the
+                    // connection token holds the same certificate number.
+                    recordedRow.IsInvalid = connectionToken == null || !string.Equals(connectionToken.dortelioTokenCertificatNumber, recordedToken.dortelioTokenCertificatNumber);
                     // With no connection token the recorded row cannot be edited; with one, it is
                     // optional and pre-checked.
                     recordedRow.IsReadOnly = !hasConnectionToken;
@@ -92,7 +92,7 @@ partial class CreditCardPaymentPresenter : ScreenBase3<IActionButtonView>, IPaym
                             Title = TranslationExtensions.Translate(StringTable.GetString(33034), core2.Dict.Main),
                             Hint = connectionToken.dortelioTokenCertificatNumber,
                             Description = connectionToken.dortelioTokenSerialNumber,
-                            IsInvalid = ReferenceEquals(connectionToken, recordedToken),
+                            IsInvalid = string.Equals(connectionToken.dortelioTokenCertificatNumber, recordedToken.dortelioTokenCertificatNumber),
                             IsReadOnly = false,
                             IsOptional = true
                         });
