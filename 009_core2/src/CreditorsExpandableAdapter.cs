@@ -64,6 +64,7 @@ internal sealed class CreditorsExpandableAdapter : FilterableAdapter
         {
             // Recycled rows are reset to unselected before the selection state is reapplied below.
             lSelector.SetBackgroundResource(UnselectedBackground);
+            row.Selected = false;
         }
         if (!IsSelectable && lSelector != null)
         {
