@@ -67,12 +67,17 @@ class DashboardSectionPage : TypedHostController<FinSitDashboardFragment>
     {
         this.Sections = sections;
 
+        hasData = false;
         if (Sections == null || !Sections.Any())
             hasData = true;
         else adapter = new FinSitProductsAdapter(Container.Activity, Sections.ToList(), Container.Page.SessionFlag);
 
         if (list != null)
+        {
             SetupView();
+            ManageView();
+            ManageRefreshView();
+        }
     }
 
     void ManageView()
@@ -148,11 +153,14 @@ class DashboardSectionPage : TypedHostController<FinSitDashboardFragment>
             return;
         }
 
+        list.Visibility = ViewStates.Visible;
         list.SetAdapter(adapter);
     }
 
     internal override void NotifyDataSetChanged()
     {
+        if (adapter == null)
+            return;
         adapter.NotifyDataSetChanged();
     }
 
