@@ -48,9 +48,10 @@ internal abstract class DashboardSectionAdapter : SectionAdapterBase
     {
         FinSitDashboardSection section = sections[pSectionIndex];
 
-        // The index one past the last row maps to the end action. This reads rows.Length, so rows
-        // must not be null here.
-        if (section.rows.Length == pRowIndex)
+        // The index one past the last row maps to the end action. Null rows count as zero rows
+        // here.
+        var sectionRows = section.rows != null ? section.rows.Length : 0;
+        if (sectionRows == pRowIndex)
             return section.endAction;
 
         return section.rows[pRowIndex].product;

@@ -36,7 +36,7 @@ internal sealed class FinSitSectionAdapter : SectionAdapterBase
 
     public override int GetRowsCount(int pSectionIndex)
     {
-        return sections[pSectionIndex].rows.Length;
+        return sections[pSectionIndex].rows?.Length ?? 0;
     }
 
     public override object GetSectionAt(int pSectionIndex)
