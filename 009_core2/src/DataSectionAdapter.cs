@@ -43,7 +43,7 @@ internal class DataSectionAdapter : BaseAdapter<View>
 		{
 			// A section with a null or empty heading adds no header row, and its lines still
 			// follow.
-			if (!(section.dataSection == null || string.IsNullOrEmpty(section.dataSection)))
+			if (section != null && !(section.dataSection == null || string.IsNullOrEmpty(section.dataSection)))
 			{
 				View header = pActivity.LayoutInflater.Inflate(2131493054, null);
 				TextView header_title = (TextView)header.FindViewById(2131296931);

@@ -69,7 +69,8 @@ internal partial class SectionTupleAdapter : BaseAdapter<View>
 	{
 		foreach (core2.DataSection section in pSections ?? new core2.DataSection[0])
 		{
-			this.ADD_SECTION(section.lines, section.dataSection);
+			if (section != null)
+				this.ADD_SECTION(section.lines, section.dataSection);
 		}
 	}
 
