@@ -122,9 +122,8 @@ internal partial class DomiciliationPage : ScreenBase3<IOrpeView>, ax, IScreen ,
             if (domList==null) continue;
             
             // Mandates sort by status rank (to be validated, active, blocked), then by beneficiary
-            // name. A status missing from domStatusSortOrder throws KeyNotFoundException, so a new
-            // status value needs an entry there.
-            var orderedDomList = domList.OrderBy(dom => domStatusSortOrder[dom.status])
+            // name. A status missing from domStatusSortOrder sorts after the listed statuses.
+            var orderedDomList = domList.OrderBy(dom => domStatusSortOrder.TryGetValue(dom.status, out var rank) ? rank : domStatusSortOrder.Count)
                 .ThenBy(dom => dom.beneficiary.name).ToArray();
 
             DomListsByAccount[i].domList = orderedDomList;
