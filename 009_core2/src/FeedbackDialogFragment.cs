@@ -262,6 +262,7 @@ abstract partial class FeedbackDialogFragment : Android.Support.V4.App.DialogFra
         // Before the views are created the switcher is null, so the call is ignored.
         if (null == this.StateSwitcher)
 			return;
+		this.StateSwitcher.Visibility = ViewStates.Visible;
 		// Error wins over banner: when both flags are true, child 1 is shown.
 		if (showError)
 		{
