@@ -85,12 +85,16 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 		}
 	}
 	/// <summary>
-	/// Bottom edge of the first visible child, minus host.v. The list must have at least one child,
-	/// or v is null.
+	/// Bottom edge of the first visible child, minus host.v. When the list has no children,
+	/// the bottom edge is taken as 0.
 	/// </summary>
 	private int GetFirstItemOffset()
 	{
 		View v = listView.GetChildAt(0);
+		if (v == null)
+		{
+			return -host.v;
+		}
 		return (v.Height + v.Top) - host.v;
 	}
 }
