@@ -31,8 +31,7 @@ internal class LoaderChromeClient : WebChromeClient
     public void SetUrl(string pUrl)
     {
         this.Url = pUrl;
-        // IsFinished is never set to true here, so this branch is reached only if it is changed
-        // elsewhere.
+        // IsFinished is set once progress first reaches 100.
         if (IsFinished && WebView != null && Url != null)
         {
             LoadPage();
@@ -53,6 +52,7 @@ internal class LoaderChromeClient : WebChromeClient
         this.WebView = pView;
         if (pNewProgress == 100)
         {
+            IsFinished = true;
             if (Url != null)
                 LoadPage();
             // Copied to a local so the null check and the call use the same delegate.
