@@ -49,6 +49,7 @@ internal class MifidChoiceAdapter : BaseAdapter
     if (row == null)
       row = this.activity.LayoutInflater.Inflate(Resource.Layout.bn_mifid_simple_question_row, (ViewGroup) null);
     row.FindViewById<TextView>(Resource.Id.textView_question).Text = matcher.Choice.choiceText;
+    row.Activated = false;
     // A row counts as answered when any stored response code equals this choice's code; duplicates
     // change nothing.
     if (this.responses.Any<MifidQuestionResponse>(new Func<MifidQuestionResponse, bool>(matcher.Matches)))
