@@ -10,8 +10,8 @@ internal sealed class MonthlyCategoriesAdapter : PfmExpandableAdapter
 	}
 
 	/// <summary>
-	/// True when either list is non-null, so callers that then read both lengths expect both lists
-	/// to be present together.
+	/// True when either list is non-null, so callers that then read both lengths must allow for
+	/// one of the lists being null.
 	/// </summary>
 	bool sectionHasCategories(int groupPosition)
 	{
@@ -23,7 +23,7 @@ internal sealed class MonthlyCategoriesAdapter : PfmExpandableAdapter
 	{
 		// Two extra rows are the expense and income section headers, e.g. 3 expenses and 2 incomes
 		// give 7 children.
-		return monthGroups[groupPosition].isSectionLoaded && sectionHasCategories(groupPosition) ? monthGroups[groupPosition].expenseCategories.Length + monthGroups[groupPosition].incomeCategories.Length + 2 : 0;
+		return monthGroups[groupPosition].isSectionLoaded && sectionHasCategories(groupPosition) ? (monthGroups[groupPosition].expenseCategories == null ? 0 : monthGroups[groupPosition].expenseCategories.Length) + (monthGroups[groupPosition].incomeCategories == null ? 0 : monthGroups[groupPosition].incomeCategories.Length) + 2 : 0;
 	}
 
 	bool itemIsHeader(int groupPosition, int childPostion)
