@@ -283,12 +283,12 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     }
     
     /// <summary>
-    /// Also returns true when either dialog reports IsDismissed, not only when the contextual flag
-    /// is set.
+    /// Also returns true when either dialog exists and is not dismissed, not only when the
+    /// contextual flag is set.
     /// </summary>
     public virtual bool IsDialogOpen()
     {
-        if ((this.searchView != null && ((FeedbackDialogFragment)this.searchView).IsDismissed) || (this.contextualView != null && ((FeedbackDialogFragment)this.contextualView).IsDismissed))
+        if ((this.searchView != null && !((FeedbackDialogFragment)this.searchView).IsDismissed) || (this.contextualView != null && !((FeedbackDialogFragment)this.contextualView).IsDismissed))
         {
             return true;
         }
