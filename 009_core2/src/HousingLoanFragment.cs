@@ -104,7 +104,7 @@ sealed partial class HousingLoanFragment : SequentialPage<HousingLoanRotatorItem
 	internal override void CloseContextualView()
 	{
 		// Made visible before the base close so the editing area reappears with the panel gone.
-		mModificationView.Visibility = ViewStates.Visible;
+		if (mConfigured) mModificationView.Visibility = ViewStates.Visible;
 		base.CloseContextualView();
 	}
 

@@ -129,7 +129,7 @@ sealed partial class PersonalLoanFragment : TypedSearchPageContainer<PersonalLoa
 
 		internal override void CloseContextualView()
 		{
-			mModificationView.Visibility = ViewStates.Visible;
+			if (mConfigured) mModificationView.Visibility = ViewStates.Visible;
 			base.CloseContextualView();
 		}
 
