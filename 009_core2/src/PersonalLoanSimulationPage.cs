@@ -116,9 +116,9 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 
 	public PersonalLoanSimulationData GetCurrentSimulationData()
 	{
-		// Only E_CAR uses the other-cars data; every other category, including USED_CAR, falls
-		// back to the new-car data.
-		return selectedCategory == PersonalLoanCategoryEnum.E_CAR? responseOtherCars: responseNewCar;
+		// Only NEW_CAR uses the new-car data; every other category, including USED_CAR, uses
+		// the other-cars data.
+		return selectedCategory == PersonalLoanCategoryEnum.NEW_CAR? responseNewCar: responseOtherCars;
 	}
 
 	///React when content of activity changes
