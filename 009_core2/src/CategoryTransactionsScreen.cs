@@ -77,12 +77,12 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
     }
 
     /// <summary>
-    /// Starts with a single category; StateCode is true when that category counts as income.
+    /// Starts with a single category; StateCode is true when that category counts as an expense.
     /// </summary>
     public CategoryTransactionsScreen (IViewPresenter pPresenter, core2.PFMCategoryEnum pArg, System.DateTime pDate, bool pIncludeCurrentMonth):base (pPresenter)
         {
             Categories = new core2.PFMCategoryEnum[] { pArg };
-            StateCode = PfmCategoryExtensions.IsIncome (pArg);
+            StateCode = PfmCategoryExtensions.IsExpense (pArg);
             _month = pDate;
             _includeCurrentMonth = pIncludeCurrentMonth;
 

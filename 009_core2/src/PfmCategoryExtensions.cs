@@ -13,13 +13,13 @@ internal static class PfmCategoryExtensions
     /// Range test on the underlying enum values, so it depends on the declaration order of
     /// PFMCategoryEnum; inserting a member between the bounds changes the result.
     /// </summary>
-    public static bool IsExpense(this PFMCategoryEnum category) => category >= PFMCategoryEnum.SALARIES_PENSIONS && category <= PFMCategoryEnum.OTHER_ENTRIES;
+    public static bool IsExpense(this PFMCategoryEnum category) => category >= PFMCategoryEnum.HOUSING && category <= PFMCategoryEnum.WITHDRAW;
 
     /// <summary>
-    /// Also a range check on declaration order; HOUSING through WITHDRAW must stay contiguous for
-    /// this to hold.
+    /// Also a range check on declaration order; SALARIES_PENSIONS through OTHER_ENTRIES must stay
+    /// contiguous for this to hold.
     /// </summary>
-    public static bool IsIncome(this PFMCategoryEnum category) => category >= PFMCategoryEnum.HOUSING && category <= PFMCategoryEnum.WITHDRAW;
+    public static bool IsIncome(this PFMCategoryEnum category) => category >= PFMCategoryEnum.SALARIES_PENSIONS && category <= PFMCategoryEnum.OTHER_ENTRIES;
 
     /// <summary>
     /// Label for a category, translated through the main dictionary; any value not listed,
