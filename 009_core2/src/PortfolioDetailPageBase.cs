@@ -170,11 +170,11 @@ internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoVie
 
     protected override void CreateNavigationEvent()
     {
-        core2.ID id = Product.id;
+        core2.ID id = Product?.id;
         // Without a product id no navigation event is sent.
         if (id != null)
         {
-            string category = core2.Account.TypeToTechCategory(Product.id.getType());
+            string category = core2.Account.TypeToTechCategory(id.getType());
             smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokePortfolio, base.Navigation.Source, category);
         }
     }
