@@ -128,9 +128,9 @@ internal partial class ProfileHubScreen : SequentialPage<ProfileMenuPage>, INifV
 	public void EnableRevue(bool pEnable)
 	{
 		revueLayout.Visibility = pEnable ? ViewStates.Visible : ViewStates.Gone;
-		// Both the layout and the button are made non-clickable whether or not the review layout
+		// Both the layout and the button are clickable only while the review layout
 		// is shown.
-		revueLayout.Clickable = revueButton.Clickable = false;
+		revueLayout.Clickable = revueButton.Clickable = pEnable;
 	}
 
 	public ProfileHubScreen()
