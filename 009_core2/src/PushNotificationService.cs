@@ -129,9 +129,9 @@ internal sealed class PushNotificationService: PushRegistrationBase
             SenderId = "YOUR_TEST_FIREBASE_APP_ID";
         }
 
-        ApiKey = core2.smobile.isProduction ? ProdProjectNumber : TestProjectNumber;
+        ApiKey = core2.smobile.isProduction ? ProdApiKey : TestApiKey;
 
-        DatabaseUrl = core2.smobile.isProduction ? ProdApiKey : TestApiKey;
+        DatabaseUrl = core2.smobile.isProduction ? ProdDatabaseUrl : TestDatabaseUrl;
 
         StorageBucket = core2.smobile.isProduction ? ProdStorageBucket : TestStorageBucket;
     }
