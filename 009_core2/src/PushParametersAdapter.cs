@@ -53,7 +53,7 @@ internal sealed class PushParametersAdapter : BaseAdapter, CompoundButton.IOnChe
 		}
 		else
 		{
-			settingCellView = ((parent?.Tag == null) ? null : parent.Tag as ItemViewHolder2);
+			settingCellView = ((parent?.Tag == null || parent.Tag is SeekBarItemHolder) ? null : parent.Tag as ItemViewHolder2);
 			if(settingCellView != null)
 			{
 				return parent;
