@@ -50,8 +50,8 @@ internal class QrScanScreen : ScreenBase3<IQrScanView>, IPayconiqCC, IScreen, IR
 	}
 
 	/// <summary>
-	/// Creditor and Amount are read without null checks where they are dereferenced; a null Total
-	/// throws at .Value. AddMessage defaults to false when absent.
+	/// Creditor is read without a null check where it is dereferenced; a null Total is read as zero
+	/// and a missing Amount leaves the payer to define it. AddMessage defaults to false when absent.
 	/// </summary>
 	private void OnQrCodeScanned (wsPayconiqScanQrCodeIn request, wsPayconiqScanQrCodeOut response)
 	{
@@ -64,11 +64,11 @@ internal class QrScanScreen : ScreenBase3<IQrScanView>, IPayconiqCC, IScreen, IR
 		content.Rank.imageType = ImageTypeEnum.URL;
 		var summary = new AmountSummary ();
 		decimal? total = response.Result?.Amount?.Total;
-		double value = (double)total.Value;
+		double value = (double)total.GetValueOrDefault ();
 		string currency = response.Result?.Amount?.Currency;
 		summary.Price = new Amount (value, currency);
 		string description = response.Result.Description ?? "";
-		core2.smobile.DispatchEvent (new PaymentOrderDetailsEvent (content, summary, response.Result.PaymentId, response.Result.PaymentAuthorizationId, response.Result.Creditor, response.Result.TargetIban, description, response.Result.AddMessage.GetValueOrDefault (), response.Result.Amount.Option));
+		core2.smobile.DispatchEvent (new PaymentOrderDetailsEvent (content, summary, response.Result.PaymentId, response.Result.PaymentAuthorizationId, response.Result.Creditor, response.Result.TargetIban, description, response.Result.AddMessage.GetValueOrDefault (), response.Result.Amount?.Option ?? AmountOption.DEFINE));
 		core2.smobile.Navigator.Pop (this.CanReturn ());
 	}
 
