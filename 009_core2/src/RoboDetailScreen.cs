@@ -466,8 +466,8 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 	public void OnOrpeResponse(wsHandleOrpeIn request, wsHandleOrpeOut response)
 	{
 		IInvestmentOverviewView VCItem = VC;
-		// Dereferences VC before the null checks below, so this handler expects a live view.
-		VCItem.OrpeDeletion(response.success);
+		// The view may already be detached when the response arrives.
+		VCItem?.OrpeDeletion(response.success);
 		if (response.success)
 		{
 			if (VC != null)
