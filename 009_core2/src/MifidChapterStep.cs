@@ -70,7 +70,7 @@ internal sealed class MifidChapterStep : RoboQuestionnaireStepBase
 
 		// Answers are compared to the correct choices ignoring order, so both sets must match
 		// exactly, e.g. {A,B} vs {B,A} passes, {A} vs {A,B} fails.
-		var answers = this.QuestionnaireOut.responsesCONN.responseList.Where(m => m.questionCode.Equals(lastQuestion.questionCode)).Select(m => m.responseCode.key).ToArray();
+		var answers = this.QuestionnaireOut.responsesCONN.responseList.Where(m => m.questionCode != null && m.questionCode.Equals(lastQuestion.questionCode)).Select(m => m.responseCode.key).ToArray();
 		return Utilities2.HasSameElementsUnordered<string>(correctAnswers, answers, null);
 	}
 

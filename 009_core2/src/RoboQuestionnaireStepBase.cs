@@ -68,7 +68,7 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 	}
 
 	public List<MifidQuestionResponse> FindResponses(ID pQuestionCode) {
-		return this.responseList.FindAll(response => response.questionCode.Equals(pQuestionCode));
+		return this.responseList.FindAll(response => response.questionCode != null && response.questionCode.Equals(pQuestionCode));
 	}
 
 	/// <summary>
@@ -108,8 +108,8 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 	public void SetResponse(MifidQuestion pQuestion, int pChoice) {
 		ID choiceCode = pQuestion.choicesList[pChoice].choiceCode;
 		if (!pQuestion.isMultipleChoice)
-			this.responseList.RemoveAll(response => response.questionCode.Equals(pQuestion.questionCode));
-		else if (this.responseList.RemoveAll(response => response.questionCode.Equals(pQuestion.questionCode) && response.responseCode.Equals(choiceCode)) > 0)
+			this.responseList.RemoveAll(response => response.questionCode != null && response.questionCode.Equals(pQuestion.questionCode));
+		else if (this.responseList.RemoveAll(response => response.questionCode != null && response.questionCode.Equals(pQuestion.questionCode) && response.responseCode.Equals(choiceCode)) > 0)
 			return;
 
 		this.responseList.Add(new MifidQuestionResponse { questionCode = pQuestion.questionCode, responseCode = choiceCode });
