@@ -38,7 +38,7 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
     {
         FinSitProduct = product;
         Navigation = FinSitProduct.GetName();
-        productKey = FinSitProduct.id.key;
+        productKey = FinSitProduct.id?.key;
         IsBusy = FinSitProduct.bankInfos;
     }
 
@@ -185,6 +185,11 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
     private void UserActionChangeDom()
     {
         // This reads PensionDetails, which stays null until the first details call returns.
+        if (PensionDetails == null)
+        {
+            return;
+        }
+
         if (PensionDetails.IsUpdateAllowed)
         {
             smobile.Navigator.OpenSPensionContractEdit(productKey, FinSitProduct.productNumberLabel);
