@@ -79,7 +79,7 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
     public override void OnDestroy()
     {
         wnk.Destroy();
-        base.OnStop();
+        base.OnDestroy();
     }
 
     private void ShowScreen()
