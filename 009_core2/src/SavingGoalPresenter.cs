@@ -131,8 +131,10 @@ internal abstract partial class SavingGoalPresenter :
         // the first eligible account whose currency matches string 65522 is used.
         if (SavingGoal.orpe != null && SavingGoal.orpe.orderingCustomerAccount != null)
             SelectedAccount = SavingGoal.orpe.orderingCustomerAccount;
-        else if (SelectedAccount.balance == null || SelectedAccount.balance.currency != StringTable.GetString(65099))
+        else if (SelectedAccount == null || SelectedAccount.balance == null || SelectedAccount.balance.currency != StringTable.GetString(65099))
             SelectedAccount = eligibleAccounts.FirstOrDefault(x => x.balance != null && x.balance.currency == StringTable.GetString(65522));
+
+        if (SelectedAccount == null || SelectedAccount.balance == null) return;
 
         PaymentData = CreatePaymentData(SavingGoalPaymentDirectionEnum.SAVINGGOAL_INVEST);
         InvestmentDescription = TranslationExtensions.TranslateFormat(StringTable.GetString(65103), new string[] { StringTable.GetString(65203), SelectedAccount.balance.GetPretty() });
