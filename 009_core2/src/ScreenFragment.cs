@@ -114,7 +114,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 				view = base.View;
 			}
 			Android.Views.View view2 = view;
-			((Android.Views.InputMethods.InputMethodManager)view2.Context.GetSystemService(nameof(Android.Views.InputMethods.InputMethodManager))).HideSoftInputFromWindow(view2.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
+			((Android.Views.InputMethods.InputMethodManager)view2.Context.GetSystemService(Android.Content.Context.InputMethodService)).HideSoftInputFromWindow(view2.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
 		}
 		catch (System.Exception)
 		{
