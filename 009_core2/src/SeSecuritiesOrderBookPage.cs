@@ -22,7 +22,7 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
     public string PageInfos { get; private set; }
 
 	/// <summary>
-	/// Once IsEmpty is set to true, ManageView never clears it, so later data cannot bring back the
+	/// ManageView sets IsEmpty again on every delivery, so later data can bring back the
 	/// adapter or the filter action.
 	/// </summary>
 	protected bool IsEmpty
@@ -67,6 +67,8 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
 			emptyResultView.Text = _resultInfoText;
 			return;
 		}
+		mListView.Visibility = ViewStates.Visible;
+		emptyView.Visibility = ViewStates.Gone;
 		mListView.SetAdapter(categoryAdapter);
 		RestoreBaseLocation();
 	}
@@ -132,6 +134,10 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
 			categories[0].securities?.Any() == false))
         {
             IsEmpty = true;
+        }
+        else
+        {
+            IsEmpty = false;
         }
 
 		// The adapter is built once. Later data has to go through UpdateCategories, because
