@@ -218,12 +218,12 @@ internal partial class SecuritiesListFragment : TypedHostController<OrderBookFra
 		// With antiCircular set, the title, toolbar and filter action are left as they are.
 		if (antiCircular) return;
 
-		// The title is updated only while the host shows its first page; this needs a non-null
-		// _currentFragment.
+		// The title is updated only while the host shows its first page; the subtitle only when
+		// a child remains.
 		if (((SwipePageContainer<SearchPage>)Host).CurrentIndex == 0)
 		{
-			ActionBarHost.SetTitle(DisplayMode.Hidden2, _currentFragment.Title, true);
-			ActionBarHost.SetSubtitle((_currentFragment as IPageMetaData).PageInfos);
+			ActionBarHost.SetTitle(DisplayMode.Hidden2, CurrentTitle, true);
+			if (_currentFragment != null) ActionBarHost.SetSubtitle((_currentFragment as IPageMetaData).PageInfos);
 		}
 		// The toolbar is always made visible again after going back.
 		ActionBarHost.CatchEvent(new ToolbarVisibilityEvent { VisibilityActed = true, VisibilityDone = true });
