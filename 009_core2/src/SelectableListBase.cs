@@ -27,9 +27,11 @@ internal abstract class SelectableListBase<Tdata, Tdataselected> : ScreenBase3<I
 
     public void CanReturn()
     {
-        // Takes the first marked item; with none marked, selected is null and the next line
-        // throws.
+        // Takes the first marked item; with none marked, selected is null and nothing is
+        // returned.
         GenericItem<Tdataselected> selected = SelectableItems.Where(t => t.IsRequired).FirstOrDefault();
+        if (selected == null)
+            return;
         SelectionCallback(new SelectableItemArgs<Tdataselected>(selected.Value));
     }
 
