@@ -20,11 +20,12 @@ internal sealed class StepwiseConfirmDialog : ConfirmDialog
 
     public override void OnOkClicked()
     {
-        // When a conditional model refuses to advance, the base OK action runs, yet the model
-        // still advances below.
+        // When a conditional model refuses to advance, the base OK action runs and the model
+        // stays on its current step.
         if ((this.model as IConditionalConfirmation)?.OkCanMoveToNext() == false)
         {
             base.OnOkClicked();
+            return;
         }
 
         this.model.MoveToNext();
