@@ -272,9 +272,9 @@ internal sealed class ThemePalette
 	{
 		if (this.bitmapResources.ContainsKey(name))
 		{
-			// Replaces the source bitmap, but scaled copies already cached under a key stay as
-			// they were.
+			// Replaces the source bitmap and drops scaled copies cached from the previous one.
 			this.bitmap = BitmapFactory.DecodeResource(this.context.Resources, this.bitmapResources[name]);
+			this.scaledBitmaps.Clear();
 			return true;
 		}
 
