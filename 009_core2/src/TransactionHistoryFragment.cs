@@ -230,8 +230,8 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
 
   protected override void ShowMetaControls()
   {
-    // Calls the base HideMetaControls and then makes the search icon visible.
-    base.HideMetaControls();
+    // Calls the base ShowMetaControls and then makes the search icon visible.
+    base.ShowMetaControls();
     this.SearchIcon.SetVisible(true);
   }
 
