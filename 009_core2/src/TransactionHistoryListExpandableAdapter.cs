@@ -211,8 +211,11 @@ internal sealed partial class HistoryData : ExpandableListAdapterBase
 		{
 			found = System.Linq.Enumerable.ToList(md.transactionData).FindAll(new System.Predicate<core2.TransactionInformation>(search.MatchesNameOrAmount));
 		}
-		// The result only holds transactionData; the year, month and count fields of md are not
-		// copied.
+		// The result holds the matching transactionData along with the year, month and count
+		// fields of md.
+		result.year = md.year;
+		result.month = md.month;
+		result.count = md.count;
 		result.transactionData = found.ToArray();
 		return result;
 	}
