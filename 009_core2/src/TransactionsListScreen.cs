@@ -69,9 +69,8 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
     {
         this.CloseContextualView();
         this.isPanelOpen = false;
-        // editPanel is read here before the null check below, so it must already exist when this
-        // runs.
-        if (!this.editPanel.IsRemoving)
+        // A missing editPanel counts as not removing, so the display mode is still reset.
+        if (this.editPanel == null || !this.editPanel.IsRemoving)
         {
             this.SetHeader(DisplayMode.Rejected, PfmCategoryExtensions.GetLabel(base.Page.Categories[0]), true);
         }
