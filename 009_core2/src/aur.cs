@@ -158,12 +158,11 @@ internal abstract partial class BeneficiaryEditorBase : ScreenFragment
         AccountName = accountNameInput.Text.ToString();
         BankName = bankNameView.Text.ToString();
 
-        // When the bank name is known, this returns true even if the name length is out of range,
-        // and it shows the bank name looked up from Iban.
+        // When the bank name is known, it shows the bank name looked up from Iban.
         if (IsBankNameKnown)
         {
             ShowBankName(core2.iban.getBankNameForIBAN(Iban));
-            return true;
+            return isValid;
         }
         return isValid;
     }
