@@ -48,6 +48,7 @@ namespace core2 {
 			this.bankInfo = orig.bankInfo;
 			this.aliasBeneficiary = orig.aliasBeneficiary;
 			this.isUpdatable = orig.isUpdatable;
+			this.isRealBeneficiary = orig.isRealBeneficiary;
 		}
 
 
@@ -64,7 +65,8 @@ namespace core2 {
 		}
 
 		public bool IsBridalixAccount() {
-			return this.iban.StartsWith("LU") &&
+			return this.iban != null && this.iban.StartsWith("LU") &&
+				   this.iban.Replace(" ", "").Length >= 7 &&
 				   this.iban.Replace(" ", "").Substring(4, 3) == "111" ? true : false;
 		}
 	}
