@@ -41,7 +41,7 @@ namespace core2
 
 		public bool IsStudentStatus()
 		{
-			return CDUProfessionalDataStatusId.Equals(StringTable.GetString(4318)) || CDUProfessionalDataStatusId.Equals(StringTable.GetString(4387));
+			return string.Equals(CDUProfessionalDataStatusId, StringTable.GetString(4318)) || string.Equals(CDUProfessionalDataStatusId, StringTable.GetString(4387));
 		}
 
 		public bool IsUnemployedStatus()
