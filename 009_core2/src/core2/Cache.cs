@@ -278,9 +278,9 @@ namespace core2
 			}
 
 			// Runs only when every portfolio has a balance, because the null-balance case returns
-			// above. With no portfolios All is true over an empty sequence, but the empty case
-			// never gets here because the Exists check above already returned false.
-			if (_accounts.Where(a => a.IsDepotTitres() == true).All(a => DoubleExtensions.IsNearZero(a.balance.value)))
+			// above. With no portfolios All is true over an empty sequence, so the Exists check
+			// here keeps the empty case false.
+			if (_accounts.Exists(a => a.IsDepotTitres() == true) && _accounts.Where(a => a.IsDepotTitres() == true).All(a => DoubleExtensions.IsNearZero(a.balance.value)))
 			{
 				return true;
 			}
