@@ -53,7 +53,7 @@ namespace core2
             communication4 = com4 ?? string.Empty;
         }
 
-        public Communication(Communication orig)
+        public Communication(Communication orig) : this()
         {
             if (orig == null) return;
             communication1 = orig.communication1 ?? string.Empty;
