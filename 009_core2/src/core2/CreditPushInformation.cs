@@ -61,7 +61,7 @@ namespace core2
 
         public bool SetActiveStep(int pIndex)
         {
-            if (pIndex > MaxIndex)
+            if (availableLimits == null || pIndex > MaxIndex)
                 return false;
 
             limit = availableLimits[pIndex];
