@@ -23,8 +23,8 @@ namespace core2
 
         public int GetHashCode(ID obj)
         {
-            // The hash comes from ID's own GetHashCode, which is not limited to key and type.
-            return obj.GetHashCode();
+            // The hash comes from the key alone, so IDs that compare equal share a hash.
+            return obj.key.GetHashCode();
         }
     }
 }
