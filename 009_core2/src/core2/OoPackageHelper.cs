@@ -66,7 +66,7 @@ namespace core2
 					{
 						Title = pack.Label,
 						Description = pack.Description,
-						InfoListing = pack.InfoListing.ToArray(),
+						InfoListing = pack.InfoListing == null ? new string[0] : pack.InfoListing.ToArray(),
 						Options = GetDetailsForPackage(pack),
 						Settings = new ProductCardDataItem
 						{
