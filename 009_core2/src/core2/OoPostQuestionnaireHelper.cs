@@ -316,12 +316,11 @@ namespace core2
                 {
                     if (questionHasMoreExplanation || elementThatHasMore != null)
                     {
-                        // The added input uses SituationProDescriptionID, not MoreExplanationID,
-                        // so the Find above will not match it on a later call and a further input
-                        // can be added.
+                        // The added input uses MoreExplanationID, so the Find above matches it on
+                        // a later call.
                         proposals.Add(new OoInputItem
                         {
-                            Id = OoQuestionnaireHelper.SituationProDescriptionID,
+                            Id = MoreExplanationID,
                             InputType = InputType.Text,
                             Label = StringTable.GetString(85160).Translate(Dict.Main)
                         });
