@@ -545,7 +545,9 @@ namespace core2
                 // When a first nationality is set, its entry is taken out of the second list so
                 // the same country cannot be chosen twice. FindIndex compares against
                 // GetIdentifier, the same key GetCountriesForList uses to mark a selection.
-                nationalistMinus.RemoveAt(nationalistMinus.FindIndex(gcb => gcb.GetIdentifier() == question?.OnboardPersInfoThirNatOne));
+                var natOneIndex = nationalistMinus.FindIndex(gcb => gcb.GetIdentifier() == question?.OnboardPersInfoThirNatOne);
+                if (natOneIndex >= 0)
+                    nationalistMinus.RemoveAt(natOneIndex);
             }
 
             return new List<OoQuestionItem>{ new OoSelectItem{
