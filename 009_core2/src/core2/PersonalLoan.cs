@@ -121,7 +121,7 @@ namespace core2
             if (pJson == null) 
                 return;
             
-            JArray tJArray = pJson[pKey].Value<JArray>();
+            JArray tJArray = pJson[pKey] as JArray;
             double[] tData = null;
             // When the key holds no array, tData stays null, so the chosen table is overwritten
             // with null rather than kept.
@@ -318,6 +318,13 @@ internal class OrangeSliderLoanProduct : PersonalLoan
     private readonly int sliderDefault;
     private readonly int sliderMin;
     private readonly int sliderMax;
+
+    public OrangeSliderLoanProduct()
+    {
+        sliderDefault = DefaultAmount;
+        sliderMin = MinAmount;
+        sliderMax = MaxAmount;
+    }
 
     public override string Context => "personal_basic";
     public override SColors Color => SColors.Orange;
