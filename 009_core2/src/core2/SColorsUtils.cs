@@ -36,8 +36,7 @@ namespace core2
                     return new[] { 235, 235, 237 };
                 case SColors.Gray:
                     return new[] { 165, 171, 172 };
-                // DarkGray here is 215, 215, 215, while HEX gives F7F7F7, the same value as
-                // LightGray.
+                // DarkGray here is 215, 215, 215, and HEX gives D7D7D7, the same value.
                 case SColors.DarkGray:
                     return new[] { 215, 215, 215 };
                 case SColors.ChartTitle:
@@ -50,8 +49,7 @@ namespace core2
                     return new[] { 8, 81, 156 };
                 case SColors.TurquoiseBlue:
                     return new[] { 60, 188, 174 };
-                // DarkBlueTelvevel is 0, 48, 96 here, but HEX returns the same string as
-                // BlueTelvevel.
+                // DarkBlueTelvevel is 0, 48, 96 here, and HEX returns 003060 for it.
                 case SColors.DarkBlueTelvevel:
                     return new[] { 0, 48, 96 };
                 case SColors.LightBlueTelvevel:
@@ -237,13 +235,13 @@ namespace core2
 	case SColors.LightGray: return "F7F7F7"; //lightgray = rgb(247, 247, 247)
 	case SColors.Gray: return "A5ABAC"; //gray = rgb(165, 171, 172)
 	case SColors.MediumGray: return "EBEBED"; //mediumgray = rgb(235, 235, 237);
-	case SColors.DarkGray: return "F7F7F7"; //darkgray = rgb(215, 215, 215)
+	case SColors.DarkGray: return "D7D7D7"; //darkgray = rgb(215, 215, 215)
 	case SColors.ChartTitle: return "717373"; //charttitle = rgb(113, 115, 115)
 	case SColors.DonutDarkestGradient: return "021055"; //donutdarkestGradient = rgb(2, 16, 85)
 	case SColors.DonutClearestGradient: return "9BC0EB"; //donutclearestGradient = rgb(155, 192, 235)
 	case SColors.LineChart: return "08519C"; //linechart = rgb(8, 81, 156)
 	case SColors.TurquoiseBlue: return "3CBCAE"; //turquoiseBlue = rgb(60, 188, 174)
-	case SColors.DarkBlueTelvevel: return "1841BC"; //darkbluebcee = rgb(0, 48, 96)
+	case SColors.DarkBlueTelvevel: return "003060"; //darkbluebcee = rgb(0, 48, 96)
 	case SColors.LightBlueTelvevel: return "154093"; //lightbluebcee = rgb(21, 64, 147)
 	case SColors.UltraLightBlueTelvevel: return "0066FF"; //ultralightbluebcee = rgb(0, 102, 255)
 	case SColors.DarkRedTelvevel: return "BB0044"; //darkredbcee = rgb(187, 0, 68)
