@@ -69,7 +69,7 @@ namespace core2
 				string st = System.Text.RegularExpressions.Regex.Replace(iban, @"\s+", ""); // remove spaces
 				// Existing IBANs are compared as stored, so any spaces in SpecificIbans make the
 				// match fail.
-				return Array.Exists(SpecificIbans, orig => orig == st);
+				return SpecificIbans != null && Array.Exists(SpecificIbans, orig => orig == st);
 			});
 		}
 	}
