@@ -102,6 +102,7 @@ namespace core2 {
 			this.codeIcon = orig.codeIcon;
 			this.permanentOrderType = orig.permanentOrderType;
 			this.opcTelvevelCode = orig.opcTelvevelCode;
+			this.isPTFConseil = orig.isPTFConseil;
 		}
 
 		public string GetNicePeriodicity() {
