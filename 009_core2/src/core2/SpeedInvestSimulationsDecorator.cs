@@ -34,25 +34,25 @@ namespace core2
         /// </summary>
         public Amount MinInitialCapital
         {
-            get => LongToAmountConverter(simulations.minInitialCapital);
+            get => LongToAmountConverter(simulations?.minInitialCapital ?? 0);
         }
 
         public Amount MaxInitialCapital
         {
-            get => LongToAmountConverter(simulations.maxInitialCapital);
+            get => LongToAmountConverter(simulations?.maxInitialCapital ?? 0);
         }
 
         public Amount MinMonthlyInvestment
         {
-            get => LongToAmountConverter(simulations.minMonthlyInvestment);
+            get => LongToAmountConverter(simulations?.minMonthlyInvestment ?? 0);
         }
 
         public Amount MaxMonthlyInvestment
         {
-            get => LongToAmountConverter(simulations.maxMonthlyInvestment);
+            get => LongToAmountConverter(simulations?.maxMonthlyInvestment ?? 0);
         }
 
-        public Amount MonthlyInvestmentStep => LongToAmountConverter(simulations.monthlyInvestmentStep);
+        public Amount MonthlyInvestmentStep => LongToAmountConverter(simulations?.monthlyInvestmentStep ?? 0);
         
 
         /// <summary>
@@ -175,14 +175,14 @@ namespace core2
         {
 
             double delta = pTargetMonthlyInvestment - simulations.minMonthlyInvestment;
-            // double.Epsilon is the smallest positive double, so this is nearly a plain delta <= 0
+            // double.Epsilon is the smallest positive double, so this is nearly a plain delta >= 0
             // test.
             var epsilon = double.Epsilon;
 
-            // Accepts a value at or below the minimum, or at least one step, as long as it does
-            // not exceed the maximum. Minimum 50, step 25, maximum 1000: 10 and 30 pass, 1200
-            // fails.
-            if (delta <= epsilon || pTargetMonthlyInvestment >= simulations.monthlyInvestmentStep)
+            // Accepts a value at or above the minimum, as long as it does not exceed the
+            // maximum. Minimum 50, step 25, maximum 1000: 50 and 60 pass, 30 and 1200
+            // fail.
+            if (delta >= -epsilon)
                 return pTargetMonthlyInvestment <= simulations.maxMonthlyInvestment;
 
             return false;
