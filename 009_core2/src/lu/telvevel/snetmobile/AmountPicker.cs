@@ -90,6 +90,9 @@ namespace lu.telvevel.snetmobile
                 : CreateAmount(ZERO, NULL, DisplayFormat.Plain));
 
             IntegerMode = setIntegerMode;
+            _integerPart = "";
+            _decimalPart = "";
+            ComaMode = DecimalMode = false;
         }
 
         internal void SetText(string value)
@@ -133,9 +136,9 @@ namespace lu.telvevel.snetmobile
         /// <param name="value">Double (10010.00)</param>
         internal void SetAmount(double value, bool toInputIntegerPart = false)
         {
-            // "N" adds group separators for the current culture, so for values of 1000 or more
-            // index 0 holds only the leading group and index 1 may not be the decimals.
-            var splitValue = value.ToString("N")
+            // "F2" with the invariant culture has no group separators, so index 0 holds the whole
+            // digits and index 1 the two decimals.
+            var splitValue = value.ToString("F2", CultureInfo.InvariantCulture)
                 .Split(new char[] { ',', '.' });
 
             var intStr = core2.smobile.NumberFormatter.FormatWholeAmount(int.Parse(splitValue[0]));
