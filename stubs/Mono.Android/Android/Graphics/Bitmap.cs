@@ -44,6 +44,10 @@ namespace Android.Graphics
             return result;
         }
 
+        public Config GetConfig() => Config.Argb8888;
+
+        public Bitmap Copy(Config config, bool isMutable) => CreateBitmap(this);
+
         public int AllocationByteCount => Pixels.Length * 4;
 
         public void CopyPixelsToBuffer(Java.Nio.Buffer dst)

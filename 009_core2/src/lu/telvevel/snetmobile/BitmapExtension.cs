@@ -13,7 +13,7 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         public static Bitmap Blur(this Bitmap bitmap, Context context, int radius)
         {
-            Bitmap outBitmap = Bitmap.CreateBitmap(bitmap);
+            Bitmap outBitmap = bitmap.Copy(bitmap.GetConfig(), true);
             RenderScript renderScript = RenderScript.Create(context);
 
             // Allocate memory for Renderscript to work with
