@@ -123,11 +123,12 @@ namespace lu.telvevel.snetmobile
         }
 
         /// <summary>
-        /// The pager calls DestroyItem for pages that leave its range; with this body empty, their
-        /// views are never taken out of the container.
+        /// The pager calls DestroyItem for pages that leave its range; their views are taken out of
+        /// the container here.
         /// </summary>
         public override void DestroyItem(Android.Views.ViewGroup container, int position, Java.Lang.Object @object)
         {
+            container.RemoveView((Android.Views.View)@object);
         }
         public override bool IsViewFromObject(Android.Views.View view, Java.Lang.Object @object)
         {
