@@ -63,9 +63,9 @@ namespace lu.telvevel.snetmobile
                     // 5-unit dash followed by a 5-unit gap, starting at phase 0.
                     paint.SetPathEffect(new Android.Graphics.DashPathEffect(new float[] { 5, 5 }, 0));
                 }
-                // FillAndStroke fills the inside too, so STROKE and DASHED differ from FILL only
-                // by the stroke width added around the edge.
-                paint.SetStyle(Paint.Style.FillAndStroke);
+                // Stroke draws only the outline, so STROKE and DASHED leave the inside
+                // unpainted, unlike FILL.
+                paint.SetStyle(Paint.Style.Stroke);
                 paint.StrokeWidth = this.strokeWith;
             }
             else if (this.type == CircleType.FILL)
