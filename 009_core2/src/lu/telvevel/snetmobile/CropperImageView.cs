@@ -178,6 +178,13 @@ namespace lu.telvevel.snetmobile
         public override void SetImageBitmap(Bitmap bm)
         {
             base.SetImageBitmap(bm);
+            if (Width == 0 || Height == 0)
+            {
+                // Not laid out yet; Setup runs on the first layout instead.
+                ViewTreeObserver.RemoveOnGlobalLayoutListener(this);
+                ViewTreeObserver.AddOnGlobalLayoutListener(this);
+                return;
+            }
             Setup();
         }
 
