@@ -141,6 +141,7 @@ namespace lu.telvevel.snetmobile
             if (newWidth > mCropperParams.MaxZoom)
             {
                 scale = mCropperParams.MaxZoom / matrixValues.ScaleWidth;
+                newWidth = scale * matrixValues.ScaleWidth;
             }
 
             // This keeps at least MinImageSize source pixels across the diameter. Example:
