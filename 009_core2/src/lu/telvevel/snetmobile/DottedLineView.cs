@@ -12,7 +12,7 @@ namespace lu.telvevel.snetmobile
         private DottedLineViewOrientation orientation;
         private Paint _paint;
         
-        public DottedLineView (Context context) : base(context, null)
+        public DottedLineView (Context context) : this(context, null)
         {
         }
 
