@@ -369,14 +369,15 @@ namespace lu.telvevel.snetmobile
 
 			int sourceLength = source.Length();
 
-			// A non-empty source is treated as typing or pasting, and its text is appended to the
-			// end of dest without regard to dstart.
+			// A non-empty source is treated as typing or pasting, and its text replaces the range
+			// from dstart to dend in dest.
 			if (sourceLength > 0)
 			{
 				// user is inputting a new value (though they may try to paste a big string)
 
-				resultingTxt = dest.ToString() 
-					         + (source     == null ? (String) null : source.ToString());
+				resultingTxt = Java.Lang.ICharSequenceExtensions.SubSequence(dest, 0, dstart)
+					         + Java.Lang.ICharSequenceExtensions.SubSequence(source, start, end)
+					         + Java.Lang.ICharSequenceExtensions.SubSequence(dest, dend, dest.Length());
 			}
 			else
 			{
