@@ -85,6 +85,10 @@ namespace lu.telvevel.snetmobile
                         drawable.SetColorFilter(new PorterDuffColorFilter(SColorsUtils.ForAndroid(SavingGoalCategoryExtensions.GetColor(c.savingGoalCategory), 255),
                             PorterDuff.Mode.SrcAtop));
                         break;
+                    default:
+                        h.RightIcon.SetImageDrawable(null);
+                        h.LeftIcon.Alpha = 1f;
+                        break;
                 }
                 h.ItemView.SetTag(c);
                 // The handler is attached only once per view. The tag is refreshed on every bind,
