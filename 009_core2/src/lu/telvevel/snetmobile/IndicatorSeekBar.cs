@@ -255,9 +255,8 @@ namespace lu.telvevel.snetmobile
         }
 
         /// <summary>
-        /// At most one tick changes per call: the first one whose checked state disagrees with the
-        /// progress. A jump across several thresholds therefore needs several secondary-progress
-        /// updates before all ticks catch up.
+        /// Each tick whose checked state disagrees with the progress is toggled, one per pass,
+        /// until all ticks match, so a jump across several thresholds updates every tick.
         /// </summary>
         private void UpdateTicks(int pProgress)
         {
@@ -287,6 +286,7 @@ namespace lu.telvevel.snetmobile
             {
                 // Tuples are immutable, so the entry is replaced by a copy with the flag inverted.
                 hitList[hitList.IndexOf(pResult)] = Tuple.Create( pResult.Item1, pResult.Item2, !pResult.Item3);
+                UpdateTicks(pProgress);
             }
 
         }
