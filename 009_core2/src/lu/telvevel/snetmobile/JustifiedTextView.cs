@@ -93,9 +93,9 @@ namespace lu.telvevel.snetmobile
 
                 x += indentWidth;
 
-                // Only three characters are dropped after drawing a four-space indent, so the
-                // fourth source character is still drawn per glyph.
-                line = line.Substring(3);
+                // Only the two leading spaces confirmed by StartsWithIndent are dropped after
+                // drawing a four-space indent, so the first visible character is still drawn per glyph.
+                line = line.Substring(2);
             }
 
             // Extra width is spread across characters, minus one pixel per gap; with a 300 px
