@@ -1,4 +1,5 @@
 // Stand-in for Android.Animation.Animator (Android host, not available here): an animation that tells its listeners when it starts and ends.
+using System;
 using System.Collections.Generic;
 using Android.Runtime;
 
@@ -7,6 +8,8 @@ namespace Android.Animation
     public abstract class Animator : Java.Lang.Object
     {
         readonly List<IAnimatorListener> listeners = new List<IAnimatorListener>();
+
+        public event EventHandler AnimationEnd;
 
         public bool IsRunning { get; private set; }
 
@@ -39,6 +42,7 @@ namespace Android.Animation
             IsRunning = false;
             foreach (var listener in listeners.ToArray())
                 listener.OnAnimationEnd(this);
+            AnimationEnd?.Invoke(this, EventArgs.Empty);
         }
 
         public interface IAnimatorListener : IJavaObject

@@ -89,10 +89,9 @@ namespace lu.telvevel.snetmobile
         {
             base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
 
-            // This reads the declared layout height, not the measured one, so a WrapContent or
-            // MatchParent height arrives here as a negative constant and yields a negative button
-            // width.
-            var layoutHeight = LayoutParameters.Height;
+            // This reads the measured height, so a WrapContent or MatchParent height arrives here
+            // as its resolved pixel size.
+            var layoutHeight = MeasuredHeight;
 
             // Sizes are taken once, from the first measure pass; later size changes do not resize
             // the button until Reset is called.
@@ -115,7 +114,9 @@ namespace lu.telvevel.snetmobile
             // The button becomes a square whose side is the view height minus the side margins,
             // the resting size used before any drag.
             btnLayoutParams.Width = Height - ButtonMarginLeft - ButtonMarginRight;
+            btnLayoutParams.Height = RelativeLayout.LayoutParams.MatchParent;
             ButtonView.LayoutParameters = btnLayoutParams;
+            InitLockedBackgroundDrawable();
 
             // Invalidate runs before the X position and alpha change; those setters redraw on
             // their own.
@@ -380,14 +381,18 @@ namespace lu.telvevel.snetmobile
                 layoutParameters2.Width = (int)animatorUpdateEventArgs.Animation.AnimatedValue;
                 ButtonView.LayoutParameters = layoutParameters2;
 
-                // A lock animation shrinks the button, so its width is already at or below the
-                // small target on most frames and the Lock listener can run on many updates, not
-                // once at the end. Any OnLockCallback handler must tolerate repeated calls.
-                if (ButtonView.Width >= destinationWidth || recall == true)
+                // A growing animation calls its listener on updates once the width reaches the
+                // target; a shrinking one calls it once when the animation ends.
+                if ((destinationWidth > sourceWidth && ButtonView.Width >= destinationWidth) || recall == true)
                 {
                     if (listener == null) return;
                     listener();
                 }
+            };
+            animator.AnimationEnd += (o, e) =>
+            {
+                if (destinationWidth <= sourceWidth && !recall)
+                    listener?.Invoke();
             };
             animator.Start();
         }
