@@ -27,7 +27,9 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         protected override int SizeOf(Java.Lang.Object key, Java.Lang.Object value)
         {
-            IntPtr methodId = JNIEnv.GetMethodID(JNIEnv.FindClass("android/graphics/Bitmap"), "getByteCount", "()I");
+            IntPtr bitmapClass = JNIEnv.FindClass("android/graphics/Bitmap");
+            IntPtr methodId = JNIEnv.GetMethodID(bitmapClass, "getByteCount", "()I");
+            JNIEnv.DeleteGlobalRef(bitmapClass);
             // Dividing by 1024 keeps the size in KB, the same unit as maxSize; bitmaps under 1 KB
             // count as 0.
             return JNIEnv.CallIntMethod(value.Handle, methodId) / 1024;
