@@ -54,6 +54,7 @@ namespace lu.telvevel.snetmobile
         private readonly Action onResponseChanged;
         private readonly Action<OoBaseSelectItem> navigateTo;
         private readonly Action<string> showInfo;
+        private readonly HashSet<TitleValueHolder> mDatePickerHolders = new HashSet<TitleValueHolder>();
 
         public OoQuestionnaireAdapter(Context pContext, OoQuestionViewModel pQuestion, Action pOnResponseChanged, Action<OoBaseSelectItem> pNavigateTo, Action<string> pShowInfo)
         {
@@ -492,6 +493,7 @@ namespace lu.telvevel.snetmobile
             var model = mQuestion.Proposals[position - 1] as OoDatePickerItem;
 
             viewHolder.ValueLabel.Text = model.Label;
+            viewHolder.Picker.Tag = position - 1;
             // MinValue means no date was chosen. The date then defaults to exactly 18 years before
             // today, for example 2006-05-10 when today is 2024-05-10, and is stored in the model.
             if (model.Date == DateTime.MinValue)
@@ -508,12 +510,12 @@ namespace lu.telvevel.snetmobile
                 viewHolder.TitleLabel.Text = model.Date.ToRelativeDateString(RelativeDate.ServerNow);
                 viewHolder.Picker.SetDefaultDate(new DateTime(model.Date.Year, model.Date.Month, model.Date.Day));
             }
-            viewHolder.Picker.Tag = position - 1;
-            // This checks click listeners, while the handler subscribes to ValueChanged. The
-            // closure also captures this bind's model and holder.
-            if(!viewHolder.Picker.HasOnClickListeners) viewHolder.Picker.ValueChanged += (s, e) =>
+            // The handler is attached once per holder and finds the current model through the
+            // picker's Tag.
+            if (mDatePickerHolders.Add(viewHolder)) viewHolder.Picker.ValueChanged += (s, e) =>
             {
-                model.Date = e;
+                var current = mQuestion.Proposals[(int)viewHolder.Picker.Tag] as OoDatePickerItem;
+                current.Date = e;
                 viewHolder.TitleLabel.Text = e.ToRelativeDateString(RelativeDate.ServerNow);
                 onResponseChanged?.Invoke();
             };
