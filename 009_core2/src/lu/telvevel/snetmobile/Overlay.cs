@@ -36,8 +36,8 @@ namespace lu.telvevel.snetmobile
 			points.Add(Point);
 			Invalidate();
 
-			// _hitTest is only set in OnDraw, so a touch before the first full draw would throw.
-			if (_hitTest.Contains(Point.X, Point.Y))
+			// _hitTest is only set in OnDraw, so a touch before the first full draw is consumed here.
+			if (_hitTest != null && _hitTest.Contains(Point.X, Point.Y))
             {
                 (_fragment as FinSitDashboardFragment).DismissInfoBox();
                 // Returning false lets the tap reach the menu button underneath; any other touch
