@@ -100,10 +100,11 @@ namespace lu.telvevel.snetmobile
         }
 
         /// <summary>
-        /// Pages are never removed from the container, so all created pages stay attached.
+        /// Pages are removed from the container when the pager destroys them.
         /// </summary>
         public override void DestroyItem(Android.Views.ViewGroup container, int position, Java.Lang.Object @object)
         {
+            container.RemoveView((Android.Views.View)@object);
         }
 
         public override bool IsViewFromObject(Android.Views.View view, Java.Lang.Object @object)
