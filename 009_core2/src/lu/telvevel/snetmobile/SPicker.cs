@@ -259,6 +259,7 @@ namespace lu.telvevel.snetmobile
             // consumes them.
             mList.AddTouchEventInterceptor(this);
             mList.ScrollStateChanged += ListScroll;
+            mList.ItemClick += ListItemClick;
             AddView(mList);
             // The separator layout is inflated without a parent. Its LayoutParameters are set
             // explicitly below, before AddView.
