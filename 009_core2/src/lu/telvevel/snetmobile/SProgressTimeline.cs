@@ -39,8 +39,8 @@ namespace lu.telvevel.snetmobile
         }
         public void PrevStep(ITimelineStep step)
         {
-            // Allows an id equal to stepCount, which is one past the last bullet.
-            if (HeaderView == null || stepCount == 0 || step.GetId() < 0 || step.GetId() >= stepCount + 1)
+            // Only ids that index an existing bullet are accepted.
+            if (HeaderView == null || stepCount == 0 || step.GetId() < 0 || step.GetId() >= stepCount)
             {
                 return;
             }
