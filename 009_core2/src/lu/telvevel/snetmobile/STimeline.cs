@@ -175,7 +175,7 @@ namespace lu.telvevel.snetmobile
 				// Going forward: bullet id-1 fades white to turquoise and bullet id-2 fades
 				// turquoise to green. With id 3, bullet 2 becomes current and bullet 1 is marked
 				// done.
-				if (step.GetId() <= this.stepCount)
+				if (step.GetId() >= 1 && step.GetId() <= this.stepCount)
 				{
 					this.AnimateBullet(step.GetId() - 1, this.bulletDrawables[0], this.bulletDrawables[1], TransitionTime);
 				}
