@@ -3,6 +3,7 @@ namespace Android.Views
 {
     public enum MeasureSpecMode
     {
+        Unspecified = 0,
         Exactly = 1 << 30,
         AtMost = 2 << 30
     }

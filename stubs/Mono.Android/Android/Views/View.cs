@@ -467,6 +467,8 @@ namespace Android.Views
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & ~ModeMask) | ((int)mode & ModeMask);
 
             public static int GetSize(int measureSpec) => measureSpec & ~ModeMask;
+
+            public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & ModeMask);
         }
 
         public interface IOnLongClickListener : IJavaObject

@@ -1,5 +1,6 @@
 using Android.Content;
 using Android.Util;
+using Android.Views;
 using Android.Widget;
 
 namespace lu.telvevel.snetmobile
@@ -20,9 +21,10 @@ namespace lu.telvevel.snetmobile
             int width;
             width = widthMeasureSpec;
 
-            // The smaller of the two measure specs is passed as both width and height, so both
-            // sides come out equal.
-            if (heightMeasureSpec < widthMeasureSpec)
+            // The measure spec with the smaller size (ignoring an unspecified height) is passed as
+            // both width and height, so both sides come out equal.
+            if (MeasureSpec.GetMode(heightMeasureSpec) != MeasureSpecMode.Unspecified
+                && MeasureSpec.GetSize(heightMeasureSpec) < MeasureSpec.GetSize(widthMeasureSpec))
             {
                 width = heightMeasureSpec;
             }
