@@ -46,14 +46,14 @@ namespace lu.telvevel.snetmobile
                 // Measure(0, 0) passes unspecified specs, so MeasuredWidth is the width the text
                 // wants rather than a width fixed by the parent.
                 pTextView.Measure(0, 0);
-                if (pTextView.MeasuredWidth < pWidth)
+                if (pTextView.MeasuredWidth < pWidth || num <= 1)
                 {
                     flag = false;
                 }
                 else
                 {
-                    // The loop has no lower bound on the size; it stops only once the measured
-                    // width drops below pWidth.
+                    // The loop stops once the measured width drops below pWidth or the size
+                    // reaches 1.
                     --num;
                     pTextView.TextSize = num;
                 }
