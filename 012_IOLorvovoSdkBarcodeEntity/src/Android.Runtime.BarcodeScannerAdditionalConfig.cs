@@ -92,8 +92,8 @@ namespace IO.Lorvovo.Sdk.Barcode.Entity {
 		public static unsafe global::Java.Util.EnumSet DEFAULT_MSI_PLESSEY_CHECKSUM_ALGORITHMS {
 			[Register ("getDEFAULT_MSI_PLESSEY_CHECKSUM_ALGORITHMS", "()Ljava/util/EnumSet;", "")]
 			get {
-				const string __id = "getDEFAULT_MSI_PLESSEY_CHECKSUM_ALGORITHMS.()Ljava/util/EnumSet;";
-				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
+				const string __id = "DEFAULT_MSI_PLESSEY_CHECKSUM_ALGORITHMS.Ljava/util/EnumSet;";
+				var __rm = _members.StaticFields.GetObjectValue (__id);
 				return global::Java.Lang.Object.GetObject<global::Java.Util.EnumSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
