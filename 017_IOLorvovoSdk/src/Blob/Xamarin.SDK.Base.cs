@@ -528,7 +528,7 @@ namespace IO.Lorvovo.Sdk.Camera {
 
 namespace IO.Lorvovo.Sdk.Camera {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='io.lorvovo.sdk.camera']/interface[@name='FinderView']"
-	[Register ("io/lorvovo/sdk/camera/IFinderView", "", "IO.Lorvovo.Sdk.Camera.IFinderViewInvoker")]
+	[Register ("io/lorvovo/sdk/camera/FinderView", "", "IO.Lorvovo.Sdk.Camera.IFinderViewInvoker")]
 	public interface IFinderView : IJavaObject, IDisposable, IJavaPeerable {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.lorvovo.sdk.camera']/interface[@name='FinderView']/method[@name='setCameraParameters' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='io.lorvovo.sdk.camera.CameraPreviewMode']]"
