@@ -94,6 +94,24 @@ namespace App.Tests.Calls
             Assert.False(refresher.Refreshing);
         }
 
+        [Fact]
+        public void APageLoadedEmptyListsTheProductsOfTheNextRefresh()
+        {
+            Start();
+            var dashboard = new FinSitDashboard(0, new FinSitDashboardFragment());
+            wsFinSitDashboardOut empty = Dashboard();
+            empty.pages[1].sections = new FinSitDashboardSection[0];
+            Call(dashboard, "OnDashboardLoaded", null, empty);
+            Show(dashboard);
+            BankServices.Answer(Dashboard());
+
+            Pull(Find<SwipeRefreshLayout>(Resource.Id.refresher));
+
+            Android.Views.View cards = ((FinSitDashboardFragment)dashboard.GetVC()).Pages[1].View;
+            Assert.Equal(Android.Views.ViewStates.Visible, cards.FindViewById(Resource.Id.list_view).Visibility);
+            Assert.Equal(Android.Views.ViewStates.Gone, cards.FindViewById(Resource.Id.empty_view).Visibility);
+        }
+
         static SPensionTransaction Movement(string name) => new SPensionTransaction { Name = name, CompartmentCode = "C1", Amount = new Amount(50, "EUR"), NetAmount = new Amount(49, "EUR"), Price = new Amount(10, "EUR"), Commission = new Amount(1, "EUR") };
 
         [Fact]
