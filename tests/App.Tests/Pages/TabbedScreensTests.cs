@@ -118,6 +118,23 @@ namespace App.Tests.Pages
         }
 
         [Fact]
+        public void TheDirectDebitsListAPendingMandateAfterTheOthers()
+        {
+            RunningApp.Start();
+            var presenter = new OrpeDetailPage(DomiciliationPage.OrpeStatus.Ready) { OrpeListsByAccount = new OrpeListByAccount[0], DomListsByAccount = new DomListByAccount[0] };
+            RunningApp.Show(presenter);
+            Domiciliation Mandate(string name, DomStatusTypeEnum status) => new Domiciliation { beneficiary = new Beneficiary { name = name }, status = status };
+
+            Call(presenter, "OnRecurrentPaymentsLoaded", null, new wsGetAllRecurrentPaymentsOut
+            {
+                orpeListsByAccount = new OrpeListByAccount[0],
+                domListsByAccount = new[] { new DomListByAccount { domList = new[] { Mandate("Gas", DomStatusTypeEnum.TYPE_DOM_STATUS_PENDING), Mandate("Power", DomStatusTypeEnum.TYPE_DOM_STATUS_ACTIVE) } } }
+            });
+
+            Assert.Equal(new[] { "Power", "Gas" }, presenter.DomListsByAccount[0].domList.Select(mandate => mandate.beneficiary.name));
+        }
+
+        [Fact]
         public void ThePresentationShowsOneStepAPage()
         {
             RunningApp.Start();
