@@ -67,5 +67,24 @@ namespace App.Tests.Handlers
                 Assert.Same(((DismissActionDialog)picker.GetValue(Router.Peek())).Dialog, Assert.Single(Dialog.Showing));
             }
         }
+
+        [Fact]
+        public void OnceAnAccountIsPickedTheSavingGoalPaymentsGoalSectionOpensThePickerAgain()
+        {
+            FieldInfo picker = typeof(PaymentPageBase<SavingGoalPaymentController>).GetField("contextualView", BindingFlags.Instance | BindingFlags.NonPublic);
+            var account = new Account { id = new ID("A", 1) };
+            Start();
+            Show(Router.CreateSavingGoalPaymentProcess(new PFMSavingGoalPaymentData { amount = new Amount(10, "EUR"), eligibleAccounts = new[] { account } }));
+            SignIn();
+            Assert.Null(User("click payment_source_section"));
+            Settle();
+            // The picker's answer, which dismisses its dialog.
+            Call(Router.Peek(), "OnAccountPicked", new AccountPickedArgs(new System.Collections.Generic.List<Account> { account }));
+            Assert.Empty(Dialog.Showing);
+
+            Assert.Null(User("click payment_goal_section"));
+            Settle();
+            Assert.Same(((DismissActionDialog)picker.GetValue(Router.Peek())).Dialog, Assert.Single(Dialog.Showing));
+        }
     }
 }
