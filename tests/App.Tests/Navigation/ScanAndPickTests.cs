@@ -79,6 +79,29 @@ namespace App.Tests.Navigation
         }
 
         [Fact]
+        public void AScannedPayconiqCodeWithoutATotalLetsThePayerEnterTheAmount()
+        {
+            RunningApp.Start();
+            BankServices.Answer(new wsPayconiqScanQrCodeOut
+            {
+                Result = new PayconiqQrCodeResult
+                {
+                    Creditor = new IdentifyCreditor { Name = "Shop" },
+                    Amount = new PayconiqAmount { Currency = "EUR", Option = AmountOption.DEFINE },
+                    PaymentId = "P2"
+                }
+            });
+            RunningApp.Show(new PayconiqDashboardPage(new PayconiqDashboardPage2()));
+            RunningApp.Show(new QrScanScreen(new BarcodeScanScreen()));
+
+            // The payment's amount picker opens once the scanner has closed.
+            string trace = StoppedAt(() => User("scan https://payconiq.example/P2"));
+
+            Assert.Contains("AppRouter.OpenPayconiqScanOverview", trace);
+            Assert.Contains("PaymentAmountPicker.Init", trace);
+        }
+
+        [Fact]
         public void ACardOpensItsConfigurationWhoseSaveComesBackToTheCardPage()
         {
             RunningApp.Start();
