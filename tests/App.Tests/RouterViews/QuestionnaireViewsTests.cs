@@ -51,6 +51,23 @@ namespace App.Tests.RouterViews
         }
 
         [Fact]
+        public void APackageWithoutInformationLinesIsListedAndItsDetailsOpen()
+        {
+            RunningApp.Start();
+            var page = new OoQuestionnairePage(new bqr());
+            page.QuestionModel = OoPackageHelper.GetPackageChoiceList(new List<core2.publicapi.OOPackage>
+            {
+                new core2.publicapi.OOPackage { Code = "Y", Key = "Young", Comment = "Under 30", Label = "Young pack" }
+            });
+            var rows = (ViewGroup)RunningApp.Show(page);
+            rows.GetChildAt(1).PerformClick();
+            RunningApp.Settle();
+
+            var details = (PackageDetailPage)RunningApp.Router.Peek().GetController();
+            Assert.Same(page.QuestionModel.Proposals[0], details.PackageItem);
+        }
+
+        [Fact]
         public void TheQuestionnaireShowsQuestionTwoOnceQuestionOneIsAnswered()
         {
             RunningApp.Start();
