@@ -1,6 +1,6 @@
 using core2;
 
-internal class SPensionSignaturePage : NewsRequestPageBase, im, IScreen, IPageHeader, ICancellable, ISubtitledView, core2.IInternetServiceBound, core2.IRemoteWithSessionC, core2.IDataBound, core2.IModalSmall
+internal class SPensionSignaturePage : NewsRequestPageBase, ISPensionSignatureScreen, IScreen, IPageHeader, ICancellable, ISubtitledView, core2.IInternetServiceBound, core2.IRemoteWithSessionC, core2.IDataBound, core2.IModalSmall
 {
 	private readonly core2.ID orderId;
 

@@ -1,6 +1,6 @@
 // The presenter-side interfaces that screens of S–Z name in their base lists. None is called
 // through: each marks the presenter named beside it, and the views reach their presenters by class.
-interface im { }                        // SPensionSignaturePage
+interface ISPensionSignatureScreen { }  // SPensionSignaturePage
 interface ip { }                        // ScannerPresenterBase
 interface IPublicityScreen { }          // SPensionPublicityPage
 interface ISPensionDashboardHost { }    // SPensionDashboardPage
