@@ -4,7 +4,7 @@ using core2;
 /// Base for scanner presenters; subclasses override the QR and navigation hooks, which do nothing
 /// here.
 /// </summary>
-abstract class ScannerPresenterBase : ScreenBase3<IErrorReceiverView>, ip
+abstract class ScannerPresenterBase : ScreenBase3<IErrorReceiverView>, IScannerPresenter
 {
     public const int InitialStep = 0;
 

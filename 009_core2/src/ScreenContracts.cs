@@ -1,7 +1,7 @@
 // The presenter-side interfaces that screens of S–Z name in their base lists. None is called
 // through: each marks the presenter named beside it, and the views reach their presenters by class.
 interface ISPensionSignatureScreen { }  // SPensionSignaturePage
-interface ip { }                        // ScannerPresenterBase
+interface IScannerPresenter { }         // ScannerPresenterBase
 interface IPublicityScreen { }          // SPensionPublicityPage
 interface ISPensionDashboardHost { }    // SPensionDashboardPage
 interface ISigningPage { }              // SPensionSigningPage
