@@ -19,8 +19,8 @@ interface ISigningInstructionsModel { } // SigningInstructionsStep
 interface IScreenshotScreen { }         // ScreenshotSendFragment
 interface CDUMainActivity : IViewPresenter { } // MobileDebugFragment, the view of ScreenshotSendFragment
 interface IConsentDetailsView : IViewPresenter { } // ScreenBase2, the view of ConsentAuthorisationDetailsPage
-interface gh { }                        // SignDocumentPage
-interface pi : IViewPresenter { }       // the view of SignDocumentPage
+interface ISignDocumentPresenter { }    // SignDocumentPage
+interface ISignDocumentView : IViewPresenter { } // the view of SignDocumentPage
 interface ISamlAuthorizationPresenter { } // SamlAuthorizationPage
 interface IProductSwitchPresenter { }   // SamlAuthorizationPage
 interface IListHost { }                // SearchableListFragment

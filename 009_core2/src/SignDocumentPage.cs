@@ -5,7 +5,7 @@ using static core2.Dict;
 /// Holds the document to sign and four translated instruction texts. Document may stay null when
 /// none is passed.
 /// </summary>
-internal class SignDocumentPage : ScreenBase3<pi>, gh, IScreen, IWeakAuthentificationC
+internal class SignDocumentPage : ScreenBase3<ISignDocumentView>, ISignDocumentPresenter, IScreen, IWeakAuthentificationC
 {
     public OOBDocument Document;
     public string FirstText
