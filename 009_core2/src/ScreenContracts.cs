@@ -33,7 +33,7 @@ interface ITokenActivationPresenter { } // TokenActivationScreen
 interface IZipCodeScreen { }            // smZipCodeViewModel
 interface ICountrySelectionScreen { }   // smZipCodeViewModel
 interface ISelectionListScreen { }      // smZipCodeViewModel
-interface em { }                        // TaxInfoPage
+interface ITaxInfoScreen { }            // TaxInfoPage
 interface gw { }                        // WordBookPage
 interface dy { }                        // VpoContractSigningPage
 interface av { }                        // TransferDomiciliationPage

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using core2;
 
-internal partial class TaxInfoPage : StepControllerBase<INifInfoView>, em, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class TaxInfoPage : StepControllerBase<INifInfoView>, ITaxInfoScreen, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     private CDUTaxData _mData;
 
