@@ -34,7 +34,7 @@ interface IZipCodeScreen { }            // smZipCodeViewModel
 interface ICountrySelectionScreen { }   // smZipCodeViewModel
 interface ISelectionListScreen { }      // smZipCodeViewModel
 interface ITaxInfoScreen { }            // TaxInfoPage
-interface gw { }                        // WordBookPage
+interface IWordBookScreen { }           // WordBookPage
 interface dy { }                        // VpoContractSigningPage
 interface av { }                        // TransferDomiciliationPage
 interface bx { }                        // CurrencyPickerPage

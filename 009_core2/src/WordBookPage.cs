@@ -10,7 +10,7 @@ using static core2.Dict;
 /// smobile.NumberFormatter.Translations. Loading is marked done only after binding, so the view never sees
 /// stale translations.
 /// </summary>
-internal class WordBookPage : DataScreenBase<IDataReloadable, rsPublicRequest, rsOoWordBookOut>, gw, IScreen, IDataBound, IInternetServiceBound
+internal class WordBookPage : DataScreenBase<IDataReloadable, rsPublicRequest, rsOoWordBookOut>, IWordBookScreen, IScreen, IDataBound, IInternetServiceBound
 {
     public List<Tuple<string, string, SImages>> WordBookItems
     {
