@@ -35,7 +35,7 @@ interface ICountrySelectionScreen { }   // smZipCodeViewModel
 interface ISelectionListScreen { }      // smZipCodeViewModel
 interface ITaxInfoScreen { }            // TaxInfoPage
 interface IWordBookScreen { }           // WordBookPage
-interface dy { }                        // VpoContractSigningPage
+interface IVpoContractSigningScreen { } // VpoContractSigningPage
 interface av { }                        // TransferDomiciliationPage
 interface bx { }                        // CurrencyPickerPage
 interface by { }                        // PackageSelectionPage

@@ -1,7 +1,7 @@
 using core2;
 
 internal class VpoContractSigningPage : NewsRequestPageBase,
-	dy,
+	IVpoContractSigningScreen,
 	IPageHeader,
 	IScreen,
 	ICancellable,
