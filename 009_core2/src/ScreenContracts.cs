@@ -36,7 +36,7 @@ interface ISelectionListScreen { }      // smZipCodeViewModel
 interface ITaxInfoScreen { }            // TaxInfoPage
 interface IWordBookScreen { }           // WordBookPage
 interface IVpoContractSigningScreen { } // VpoContractSigningPage
-interface av { }                        // TransferDomiciliationPage
+interface ITransferDomiciliationScreen { } // TransferDomiciliationPage
 interface bx { }                        // CurrencyPickerPage
 interface by { }                        // PackageSelectionPage
 interface it { }                        // TransactionHistoryPageBase
