@@ -37,8 +37,8 @@ interface ITaxInfoScreen { }            // TaxInfoPage
 interface IWordBookScreen { }           // WordBookPage
 interface IVpoContractSigningScreen { } // VpoContractSigningPage
 interface ITransferDomiciliationScreen { } // TransferDomiciliationPage
-interface bx { }                        // CurrencyPickerPage
-interface by { }                        // PackageSelectionPage
+interface ICurrencyPickerScreen { }     // CurrencyPickerPage
+interface IPackageSelectionScreen { }   // PackageSelectionPage
 interface it { }                        // TransactionHistoryPageBase
 interface rq { }                        // TransactionHistoryPage
 interface ICodeScreen : IViewPresenter { }        // CodeEntryFragment, the view of TokenActivationScreen

@@ -217,7 +217,7 @@ internal class IndexedItem : ListItem {
 /// </summary>
 internal sealed class CurrencyPickerPage : 
 	ScreenBase3<kz>,
-	bx,
+	ICurrencyPickerScreen,
 	IScreen,
 	IRemoteWithSessionC,
 	IDataBound,
@@ -313,7 +313,7 @@ internal sealed class CurrencyPickerPage :
 
 internal sealed partial class PackageSelectionPage : 
 	DataScreenBase<IModalPresenter, wsVPOGetProductPackagesIn, wsVPOGetProductPackagesOut>,
-	by,
+	IPackageSelectionScreen,
 	IScreen,
 	IRemoteWithSessionC,
 	IDataBound,
