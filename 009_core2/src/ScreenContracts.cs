@@ -39,8 +39,8 @@ interface IVpoContractSigningScreen { } // VpoContractSigningPage
 interface ITransferDomiciliationScreen { } // TransferDomiciliationPage
 interface ICurrencyPickerScreen { }     // CurrencyPickerPage
 interface IPackageSelectionScreen { }   // PackageSelectionPage
-interface it { }                        // TransactionHistoryPageBase
-interface rq { }                        // TransactionHistoryPage
+interface ITransactionHistoryPresenter { } // TransactionHistoryPageBase
+interface ILoanHistoryView { }          // TransactionHistoryPage
 interface ICodeScreen : IViewPresenter { }        // CodeEntryFragment, the view of TokenActivationScreen
 interface IRefreshableScreen : IViewPresenter, IReloadable { } // ToggleScreen, the view of CardAddressPage
 interface ICityStreetView : IViewPresenter { }   // SelectableListPage2, the view of CityStreetPickerBase

@@ -3,7 +3,7 @@ using core2;
 using System;
 using System.Collections.Generic;
 
-internal class TransactionHistoryPage : TransactionHistoryBase2<LoanDashboardPresenter>, rq, ITransactionSearchView, IViewPresenter, IReloadable, IFilePresenter
+internal class TransactionHistoryPage : TransactionHistoryBase2<LoanDashboardPresenter>, ILoanHistoryView, ITransactionSearchView, IViewPresenter, IReloadable, IFilePresenter
 {
     private ViewPager pager;
 

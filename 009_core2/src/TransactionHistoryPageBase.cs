@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using core2;
 
-internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransactionSearchView>, it, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
+internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransactionSearchView>, ITransactionHistoryPresenter, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
 {
     public const int DisplayModeOne = 1;
     public const int DisplayModeTwo = 2;
