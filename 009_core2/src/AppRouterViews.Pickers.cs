@@ -182,7 +182,7 @@ internal sealed class bxa : PickerView<AccountPickerPage3>, ScreenModel
 /// <summary>
 /// The name typed for the saving goal; continuing takes a valid name on.
 /// </summary>
-internal sealed class bbw : PickerView<NamePickerScreen>, mw
+internal sealed class bbw : PickerView<NamePickerScreen>, INamePickerView
 {
     private EditText nameInput;
 
@@ -215,7 +215,7 @@ internal sealed class bbw : PickerView<NamePickerScreen>, mw
 /// The library's images, by their category, and the gallery; a tap picks an image, or opens the
 /// gallery for one of the user's own, and the action button continues.
 /// </summary>
-internal sealed class bbx : PickerView<ImagePickerScreen>, mx
+internal sealed class bbx : PickerView<ImagePickerScreen>, IImagePickerView
 {
     private LinearLayout imageRows;
     private PFMImage[] images;
@@ -268,7 +268,7 @@ internal sealed class bbx : PickerView<ImagePickerScreen>, mx
 /// <summary>
 /// The saving goal's categories; a tap selects one.
 /// </summary>
-internal sealed class CategoryPickerView : PickerView<CategoryPickerScreen>, mz
+internal sealed class CategoryPickerView : PickerView<CategoryPickerScreen>, ICategoryPickerView
 {
     private LinearLayout categoryRows;
     private List<SavingGoalCategoryEnum> categories;

@@ -171,21 +171,21 @@ interface ITitledScreen : IViewPresenter
 /// <summary>
 /// Implemented by the view of NamePickerScreen.
 /// </summary>
-interface mw : IViewPresenter
+interface INamePickerView : IViewPresenter
 {
 }
 
 /// <summary>
 /// Implemented by the view of ImagePickerScreen.
 /// </summary>
-interface mx : IViewPresenter
+interface IImagePickerView : IViewPresenter
 {
 }
 
 /// <summary>
 /// Implemented by the view of CategoryPickerScreen.
 /// </summary>
-interface mz : IViewPresenter
+interface ICategoryPickerView : IViewPresenter
 {
 }
 

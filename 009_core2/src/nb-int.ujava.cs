@@ -137,7 +137,7 @@ internal partial class SavingGoalsScreen : DataScreenBase<ISavingAccountsView, w
 }
 
 
-internal class NamePickerScreen : ScreenBase3<mw>, dl, IScreen, IWeakAuthentificationC
+internal class NamePickerScreen : ScreenBase3<INamePickerView>, dl, IScreen, IWeakAuthentificationC
 {
     private string name;
     private readonly Func<NamePickedArgs, bool> callback;
@@ -214,7 +214,7 @@ internal class NamePickerScreen : ScreenBase3<mw>, dl, IScreen, IWeakAuthentific
 }
 
 
-internal partial class ImagePickerScreen : ScreenBase3<mx>, dm, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class ImagePickerScreen : ScreenBase3<IImagePickerView>, dm, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 
     public const int ImageRequestCode = 700;
@@ -311,7 +311,7 @@ internal partial class ImagePickerScreen : ScreenBase3<mx>, dm, IScreen, IRemote
 }
 
 
-internal class CategoryPickerScreen : ScreenBase3<mz>, dn, IScreen, IWeakAuthentificationC
+internal class CategoryPickerScreen : ScreenBase3<ICategoryPickerView>, dn, IScreen, IWeakAuthentificationC
 {
     public const int CategoryRequestCode = 1;
 
