@@ -455,7 +455,7 @@ class StringArrayEvent : Event
 /// <summary>
 /// Marks the presenters whose showing closes an open rotator.
 /// </summary>
-interface gn { }
+interface IClosesRotator { }
 
 class RotatorEvent : Event
 {
@@ -511,7 +511,7 @@ class RotatorEvent : Event
         }
 
         // Close rotator when new PA is shown
-        if (pa is gn && smobile.Navigator.GetRotator().IsOpen)
+        if (pa is IClosesRotator && smobile.Navigator.GetRotator().IsOpen)
         {
             smobile.Navigator.GetRotator().Close();
         }
