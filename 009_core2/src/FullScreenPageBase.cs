@@ -1,7 +1,7 @@
 /// <summary>
 /// APageActivity.
 /// </summary>
-internal abstract class FullScreenPageBase<T> : ScreenBase3<T>, IFullScreenMode, IScreen where T : bkw {
+internal abstract class FullScreenPageBase<T> : ScreenBase3<T>, IFullScreenMode, IScreen where T : IFullScreenView {
 
     /// <summary>
     /// Инициализация.
@@ -23,7 +23,7 @@ internal abstract class FullScreenPageBase<T> : ScreenBase3<T>, IFullScreenMode,
 /// <summary>
 /// The view of a FullScreenPageBase: it shows itself full screen and back.
 /// </summary>
-internal interface bkw : IViewPresenter
+internal interface IFullScreenView : IViewPresenter
 {
     void StartFullScreen();
     void StopFullScreen();
