@@ -6,9 +6,9 @@ using Android.Views;
 using Android.Widget;
 using System.Globalization;
 
-internal sealed class InstructionDialog2 : TypedControllerWrapper<awp>, OrderTypeModel, IViewPresenter
+internal sealed class InstructionDialog2 : TypedControllerWrapper<OrderTypePage>, OrderTypeModel, IViewPresenter
 {
-    public InstructionDialog2(string pTitle) : base(new awp(false), pTitle, false)
+    public InstructionDialog2(string pTitle) : base(new OrderTypePage(false), pTitle, false)
     {
 
     }
@@ -38,11 +38,11 @@ internal sealed class InstructionDialog2 : TypedControllerWrapper<awp>, OrderTyp
 /// Order type step: market, limit or stop-limit, with the limit amount for the types that carry
 /// one.
 /// </summary>
-internal sealed class awp : SequentialPage<OrderTypeSelector>, OrderTypeModel
+internal sealed class OrderTypePage : SequentialPage<OrderTypeSelector>, OrderTypeModel
 {
     private EditText limitInput;
 
-    public awp(bool pSequential) : base(pSequential)
+    public OrderTypePage(bool pSequential) : base(pSequential)
     {
     }
 

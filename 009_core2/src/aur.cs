@@ -819,7 +819,7 @@ internal sealed partial class PlainOrderSections : OrderSectionsWithDepositBase
     {
         if (!Sections.BlockUI())
             return;
-        new OrderTypeSelector(Order, new Action<core2.OrderTypeChangeArgs>(OnOrderTypeChanged), new awp(false)).InvokeNavigation(true);
+        new OrderTypeSelector(Order, new Action<core2.OrderTypeChangeArgs>(OnOrderTypeChanged), new OrderTypePage(false)).InvokeNavigation(true);
     }
 
     protected override void MarketSectionClicked(object sender, EventArgs e)
