@@ -1,9 +1,9 @@
 using System;
 
 /// <summary>
-/// Adds only a handleOk field to atg and defines no methods.
+/// Adds only a handleOk field to SecurityDetailViewBase and defines no methods.
 /// </summary>
-sealed class NullNavigationTarget : atg
+sealed class NullNavigationTarget : SecurityDetailViewBase
 {
   private EventHandler handleOk;
 }

@@ -5,7 +5,7 @@ using core2;
 /// <summary>
 /// View of a security's detail page: the market choice and the PMA notice are shown over it.
 /// </summary>
-internal abstract class atg : SequentialPage<SecurityDetailPage>, IMarketSwitcherView
+internal abstract class SecurityDetailViewBase : SequentialPage<SecurityDetailPage>, IMarketSwitcherView
 {
     private TextView nameLabel;
     private TextView quantityLabel;
