@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using core2;
 
-internal partial class AccountDashboard : ScreenBase3<IPfmView>, ag, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IRibDownload {
+internal partial class AccountDashboard : ScreenBase3<IPfmView>, IAccountDashboardPresenter, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IRibDownload {
 	public const int HistoryMode = 1;
 	public const int FutureMode = 2;
 	public const int HistoryKind = 1;

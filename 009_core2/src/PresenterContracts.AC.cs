@@ -1,6 +1,6 @@
 // Interfaces named in the base lists of the screens A–C and of CountrySelectFragment. None is
 // called through: each marks the class named beside it (see PresenterContracts.cs for the others).
-interface ag { }   // AccountDashboard
+interface IAccountDashboardPresenter { }   // AccountDashboard
 interface dh { }   // AccountManagementPresenter
 interface ek { }   // CduAddressSignaturePage
 interface en { }   // CountryPickerPage
