@@ -1,6 +1,6 @@
 using core2;
 
-partial class AccountManagementPresenter : ScreenBase3<IAccountManagementView>, dh, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC, core2.IModalSmall
+partial class AccountManagementPresenter : ScreenBase3<IAccountManagementView>, IAccountManagementPresenter, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC, core2.IModalSmall
 {
     public const int ServiceRequestCode = 1;
 

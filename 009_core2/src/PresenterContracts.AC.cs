@@ -1,7 +1,7 @@
 // Interfaces named in the base lists of the screens A–C and of CountrySelectFragment. None is
 // called through: each marks the class named beside it (see PresenterContracts.cs for the others).
 interface IAccountDashboardPresenter { }   // AccountDashboard
-interface dh { }   // AccountManagementPresenter
+interface IAccountManagementPresenter { }   // AccountManagementPresenter
 interface ek { }   // CduAddressSignaturePage
 interface en { }   // CountryPickerPage
 interface eo { }   // CityStreetZipPage
