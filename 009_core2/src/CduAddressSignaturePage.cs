@@ -4,7 +4,7 @@ using core2;
 /// <summary>
 /// Modal that re-authenticates the user to sign an address change, then ends the navigation chain.
 /// </summary>
-internal class CduAddressSignaturePage : SamlAuthPortal, ek, IScreen, ICancellable, ISubtitledView, core2.IInternetServiceBound, core2.IRemoteWithSessionC, core2.IDataBound, core2.IModalSmall
+internal class CduAddressSignaturePage : SamlAuthPortal, ICduAddressSignaturePresenter, IScreen, ICancellable, ISubtitledView, core2.IInternetServiceBound, core2.IRemoteWithSessionC, core2.IDataBound, core2.IModalSmall
 {
 	private Action onCompleted;
 

@@ -2,7 +2,7 @@
 // called through: each marks the class named beside it (see PresenterContracts.cs for the others).
 interface IAccountDashboardPresenter { }   // AccountDashboard
 interface IAccountManagementPresenter { }   // AccountManagementPresenter
-interface ek { }   // CduAddressSignaturePage
+interface ICduAddressSignaturePresenter { }   // CduAddressSignaturePage
 interface en { }   // CountryPickerPage
 interface eo { }   // CityStreetZipPage
 interface ep { }   // CityStreetPickerBase
