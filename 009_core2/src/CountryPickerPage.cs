@@ -1,7 +1,7 @@
 using System;
 using core2;
 
-internal sealed class CountryPickerPage : ScreenBase3<ICountryListView>, en, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal sealed class CountryPickerPage : ScreenBase3<ICountryListView>, ICountryPickerPresenter, IScreen, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     /// <summary>
     /// Called with the picked country; its result is passed back to the list as whether the pick

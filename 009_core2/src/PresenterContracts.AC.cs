@@ -3,7 +3,7 @@
 interface IAccountDashboardPresenter { }   // AccountDashboard
 interface IAccountManagementPresenter { }   // AccountManagementPresenter
 interface ICduAddressSignaturePresenter { }   // CduAddressSignaturePage
-interface en { }   // CountryPickerPage
+interface ICountryPickerPresenter { }   // CountryPickerPage
 interface eo { }   // CityStreetZipPage
 interface ep { }   // CityStreetPickerBase
 interface es { }   // ConsentPageBase
