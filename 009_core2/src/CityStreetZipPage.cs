@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using core2;
 
-internal class CityStreetZipPage : ScreenBase3<IZipCodeResultsView>, eo, IScreen, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
+internal class CityStreetZipPage : ScreenBase3<IZipCodeResultsView>, ICityStreetZipPresenter, IScreen, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
 {
 	public const int MinZipLength = 1;
 

@@ -4,7 +4,7 @@ interface IAccountDashboardPresenter { }   // AccountDashboard
 interface IAccountManagementPresenter { }   // AccountManagementPresenter
 interface ICduAddressSignaturePresenter { }   // CduAddressSignaturePage
 interface ICountryPickerPresenter { }   // CountryPickerPage
-interface eo { }   // CityStreetZipPage
+interface ICityStreetZipPresenter { }   // CityStreetZipPage
 interface ep { }   // CityStreetPickerBase
 interface es { }   // ConsentPageBase
 interface fm { }   // CreditCardAccountsPage
