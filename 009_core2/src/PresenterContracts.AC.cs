@@ -5,7 +5,7 @@ interface IAccountManagementPresenter { }   // AccountManagementPresenter
 interface ICduAddressSignaturePresenter { }   // CduAddressSignaturePage
 interface ICountryPickerPresenter { }   // CountryPickerPage
 interface ICityStreetZipPresenter { }   // CityStreetZipPage
-interface ep { }   // CityStreetPickerBase
+interface ICityStreetPickerPresenter { }   // CityStreetPickerBase
 interface es { }   // ConsentPageBase
 interface fm { }   // CreditCardAccountsPage
 interface fn { }   // CreditCardParametersPage

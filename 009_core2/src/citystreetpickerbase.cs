@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// Base for the city and street pickers. It filters the shared Streets array by zip code and, for
 /// streets, by city.
 /// </summary>
-abstract class CityStreetPickerBase : ScreenBase3<ICityStreetView>, ep, IScreen, IWeakAuthentificationC {
+abstract class CityStreetPickerBase : ScreenBase3<ICityStreetView>, ICityStreetPickerPresenter, IScreen, IWeakAuthentificationC {
 	readonly Func<CDUCityStreetPickedArgs, bool> onValueEntered;
 	protected CDUCityStreet[] Streets;
 	protected string ZipCode;
