@@ -6,7 +6,7 @@ using core2;
 /// Reads GDPR consent flags and lists them as toggle nodes; closing an edit screen makes it reload
 /// when focus returns.
 /// </summary>
-internal abstract class ConsentPageBase : DataScreenBase<INavigationListView, wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>, es, IScreen, IRotatorSectionProvider, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
+internal abstract class ConsentPageBase : DataScreenBase<INavigationListView, wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>, IConsentPagePresenter, IScreen, IRotatorSectionProvider, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
 {
 	public wsGetGDPRConsentDataOut ConsentData;
 

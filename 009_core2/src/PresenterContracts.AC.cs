@@ -6,7 +6,7 @@ interface ICduAddressSignaturePresenter { }   // CduAddressSignaturePage
 interface ICountryPickerPresenter { }   // CountryPickerPage
 interface ICityStreetZipPresenter { }   // CityStreetZipPage
 interface ICityStreetPickerPresenter { }   // CityStreetPickerBase
-interface es { }   // ConsentPageBase
+interface IConsentPagePresenter { }   // ConsentPageBase
 interface fm { }   // CreditCardAccountsPage
 interface fn { }   // CreditCardParametersPage
 interface hl { }   // AccountPickerPage
