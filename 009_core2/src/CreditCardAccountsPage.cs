@@ -10,7 +10,7 @@ using Android.Support.V4.App;
 /// <summary>
 /// Lists the customer's credit card accounts with owned cards first, and loads them once in Init.
 /// </summary>
-internal class CreditCardAccountsPage : ScreenBase3<ICreditCardView>, fm, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal class CreditCardAccountsPage : ScreenBase3<ICreditCardView>, ICreditCardAccountsPresenter, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     public CreditCardAccount[] CreditCardAccounts { get; protected set; }
 

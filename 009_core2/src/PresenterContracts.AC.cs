@@ -7,7 +7,7 @@ interface ICountryPickerPresenter { }   // CountryPickerPage
 interface ICityStreetZipPresenter { }   // CityStreetZipPage
 interface ICityStreetPickerPresenter { }   // CityStreetPickerBase
 interface IConsentPagePresenter { }   // ConsentPageBase
-interface fm { }   // CreditCardAccountsPage
+interface ICreditCardAccountsPresenter { }   // CreditCardAccountsPage
 interface fn { }   // CreditCardParametersPage
 interface hl { }   // AccountPickerPage
 interface jk { }   // CardAliasView
