@@ -12,7 +12,7 @@ using System.Linq;
 using Android.Support.V7.Widget;
 using Android.Graphics;
 
-internal class CreditCardParametersPage : ScreenBase3<ICreditCardDetailsView>, fn, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal class CreditCardParametersPage : ScreenBase3<ICreditCardDetailsView>, ICreditCardParametersPresenter, IScreen, IRotatorSectionProvider, IWeakAuthentificationC, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
 	public const int RequestTimeout = 5;
 

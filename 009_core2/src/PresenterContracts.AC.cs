@@ -8,7 +8,7 @@ interface ICityStreetZipPresenter { }   // CityStreetZipPage
 interface ICityStreetPickerPresenter { }   // CityStreetPickerBase
 interface IConsentPagePresenter { }   // ConsentPageBase
 interface ICreditCardAccountsPresenter { }   // CreditCardAccountsPage
-interface fn { }   // CreditCardParametersPage
+interface ICreditCardParametersPresenter { }   // CreditCardParametersPage
 interface hl { }   // AccountPickerPage
 interface jk { }   // CardAliasView
 interface jl { }   // AccountAliasView
