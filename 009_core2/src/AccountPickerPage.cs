@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using core2;
 using static core2.Dict;
 
-internal class AccountPickerPage : AccountPickerBase, hl, IAccountValidation, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IBlockRestrictedUsers
+internal class AccountPickerPage : AccountPickerBase, IAccountPickerPresenter, IAccountValidation, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IBlockRestrictedUsers
 {
     public override string Title
     {

@@ -9,7 +9,7 @@ interface ICityStreetPickerPresenter { }   // CityStreetPickerBase
 interface IConsentPagePresenter { }   // ConsentPageBase
 interface ICreditCardAccountsPresenter { }   // CreditCardAccountsPage
 interface ICreditCardParametersPresenter { }   // CreditCardParametersPage
-interface hl { }   // AccountPickerPage
+interface IAccountPickerPresenter { }   // AccountPickerPage
 interface jk { }   // CardAliasView
 interface jl { }   // AccountAliasView
 interface IAccountPickerScreen { }            // AccountPickerViewModel
