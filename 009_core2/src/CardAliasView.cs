@@ -3,7 +3,7 @@ using System.Web;
 /// <summary>
 /// Alias form for a card, which shows card, linked account and expiry details.
 /// </summary>
-internal sealed class CardAliasView : AliasFormBase<DashboardCardAliasScreen>, jk, AliasScreenView, IViewPresenter
+internal sealed class CardAliasView : AliasFormBase<DashboardCardAliasScreen>, ICardAliasView, AliasScreenView, IViewPresenter
 {
     private Android.Widget.TextView cardNameText;
     private Android.Widget.TextView cardNumberText;

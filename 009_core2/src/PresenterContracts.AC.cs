@@ -10,7 +10,7 @@ interface IConsentPagePresenter { }   // ConsentPageBase
 interface ICreditCardAccountsPresenter { }   // CreditCardAccountsPage
 interface ICreditCardParametersPresenter { }   // CreditCardParametersPage
 interface IAccountPickerPresenter { }   // AccountPickerPage
-interface jk { }   // CardAliasView
+interface ICardAliasView { }   // CardAliasView
 interface jl { }   // AccountAliasView
 interface IAccountPickerScreen { }            // AccountPickerViewModel
 interface IAccountSelectable { }              // AccountPickerPage3
