@@ -3,7 +3,7 @@ using System.Web;
 /// <summary>
 /// Alias form for a product; the alias field starts filled with the product's original name.
 /// </summary>
-internal sealed class AccountAliasView : AliasFormBase<DashboardProductAliasScreen>, jl, AliasScreenView, IViewPresenter
+internal sealed class AccountAliasView : AliasFormBase<DashboardProductAliasScreen>, IAccountAliasView, AliasScreenView, IViewPresenter
 {
     private Android.Widget.TextView productNameText;
     private Android.Widget.TextView productNumberText;

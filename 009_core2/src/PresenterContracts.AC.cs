@@ -11,7 +11,7 @@ interface ICreditCardAccountsPresenter { }   // CreditCardAccountsPage
 interface ICreditCardParametersPresenter { }   // CreditCardParametersPage
 interface IAccountPickerPresenter { }   // AccountPickerPage
 interface ICardAliasView { }   // CardAliasView
-interface jl { }   // AccountAliasView
+interface IAccountAliasView { }   // AccountAliasView
 interface IAccountPickerScreen { }            // AccountPickerViewModel
 interface IAccountSelectable { }              // AccountPickerPage3
 interface IAgencyView { }                     // BranchListPresenter
