@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using core2;
 
-internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, wsFinSitDashboardIn, wsFinSitDashboardOut>, af, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, wsFinSitDashboardIn, wsFinSitDashboardOut>, IFinSitDashboardPresenter, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     public int Variant;
 

@@ -1,6 +1,6 @@
 // Presenter-side interfaces named in the base lists of the screens D–L. None is called through:
 // each marks the presenter named beside it (see PresenterContracts.cs for the others).
-interface af { }   // FinSitDashboard
+interface IFinSitDashboardPresenter { }   // FinSitDashboard
 interface ax { }   // DomiciliationPage
 interface bp { }   // DebitAccountPicker
 interface bs { }   // DatePicker2
