@@ -6,7 +6,7 @@ using Android.Support.V4.View;
 using Android.Content;
 using core2;
 
-internal partial class DomiciliationPage : ScreenBase3<IOrpeView>, ax, IScreen , IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC, core2.IBlockRestrictedUsers
+internal partial class DomiciliationPage : ScreenBase3<IOrpeView>, IDomiciliationPresenter, IScreen , IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC, core2.IBlockRestrictedUsers
 {
     public const int DefaultStatusCode = 1;
     public const int AltStatusCode = 2;

@@ -1,7 +1,7 @@
 // Presenter-side interfaces named in the base lists of the screens D–L. None is called through:
 // each marks the presenter named beside it (see PresenterContracts.cs for the others).
 interface IFinSitDashboardPresenter { }   // FinSitDashboard
-interface ax { }   // DomiciliationPage
+interface IDomiciliationPresenter { }   // DomiciliationPage
 interface bp { }   // DebitAccountPicker
 interface bs { }   // DatePicker2
 interface ca { }   // FinSitAccountPicker
