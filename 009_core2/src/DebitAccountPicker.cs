@@ -4,7 +4,7 @@ using System.Linq;
 
 using core2;
 
-internal abstract partial class DebitAccountPicker : AccountPickerBase, bp, IAccountValidation, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IBlockRestrictedUsers
+internal abstract partial class DebitAccountPicker : AccountPickerBase, IDebitAccountPickerPresenter, IAccountValidation, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IBlockRestrictedUsers
 {
 	private DebitAccountModeEnum mode;
 

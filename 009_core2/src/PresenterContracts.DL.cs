@@ -2,7 +2,7 @@
 // each marks the presenter named beside it (see PresenterContracts.cs for the others).
 interface IFinSitDashboardPresenter { }   // FinSitDashboard
 interface IDomiciliationPresenter { }   // DomiciliationPage
-interface bp { }   // DebitAccountPicker
+interface IDebitAccountPickerPresenter { }   // DebitAccountPicker
 interface bs { }   // DatePicker2
 interface ca { }   // FinSitAccountPicker
 interface dj { }   // DashboardPresenter
