@@ -2,7 +2,7 @@ using System;
 
 using core2;
 
-internal class DatePicker2 : ScreenBase3<IDatePickerMarker>, bs, IScreen
+internal class DatePicker2 : ScreenBase3<IDatePickerMarker>, IDatePickerPresenter, IScreen
 {
 	public DateTime SelectedDate;
 

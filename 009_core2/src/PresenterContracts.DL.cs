@@ -3,7 +3,7 @@
 interface IFinSitDashboardPresenter { }   // FinSitDashboard
 interface IDomiciliationPresenter { }   // DomiciliationPage
 interface IDebitAccountPickerPresenter { }   // DebitAccountPicker
-interface bs { }   // DatePicker2
+interface IDatePickerPresenter { }   // DatePicker2
 interface ca { }   // FinSitAccountPicker
 interface dj { }   // DashboardPresenter
 interface dz { }   // IncomesExpensesPage
