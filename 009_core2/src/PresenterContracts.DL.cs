@@ -4,7 +4,7 @@ interface IFinSitDashboardPresenter { }   // FinSitDashboard
 interface IDomiciliationPresenter { }   // DomiciliationPage
 interface IDebitAccountPickerPresenter { }   // DebitAccountPicker
 interface IDatePickerPresenter { }   // DatePicker2
-interface ca { }   // FinSitAccountPicker
+interface IFinSitAccountPickerPresenter { }   // FinSitAccountPicker
 interface dj { }   // DashboardPresenter
 interface dz { }   // IncomesExpensesPage
 interface ee { }   // DashboardScreenBase
