@@ -1,7 +1,7 @@
 using System;
 using core2;
 
-partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGetDashboardIn, core2.wsPFMGetDashboardOut>, dj, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
+partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGetDashboardIn, core2.wsPFMGetDashboardOut>, IDashboardPresenter, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
 {
     /// <summary>
     /// Stage starts at -1 and Reset puts it back there, so -1 marks the state before any stage is

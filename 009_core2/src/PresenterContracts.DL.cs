@@ -5,7 +5,7 @@ interface IDomiciliationPresenter { }   // DomiciliationPage
 interface IDebitAccountPickerPresenter { }   // DebitAccountPicker
 interface IDatePickerPresenter { }   // DatePicker2
 interface IFinSitAccountPickerPresenter { }   // FinSitAccountPicker
-interface dj { }   // DashboardPresenter
+interface IDashboardPresenter { }   // DashboardPresenter
 interface dz { }   // IncomesExpensesPage
 interface ee { }   // DashboardScreenBase
 interface eq { }   // ElementListPicker, ElementArrayPicker
