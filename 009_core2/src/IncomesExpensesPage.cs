@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPFMGetIncomesAndExpensesIn, wsPFMGetIncomesAndExpensesOut>, dz, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class IncomesExpensesPage : DataScreenBase<IPfmFilterView, wsPFMGetIncomesAndExpensesIn, wsPFMGetIncomesAndExpensesOut>, IPfmIncomesExpensesPresenter, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 	public const int ModeCategories = 1;
 	public const int ModeTransactions = 2;

@@ -6,7 +6,7 @@ interface IDebitAccountPickerPresenter { }   // DebitAccountPicker
 interface IDatePickerPresenter { }   // DatePicker2
 interface IFinSitAccountPickerPresenter { }   // FinSitAccountPicker
 interface IDashboardPresenter { }   // DashboardPresenter
-interface dz { }   // IncomesExpensesPage
+interface IPfmIncomesExpensesPresenter { }   // IncomesExpensesPage
 interface ee { }   // DashboardScreenBase
 interface eq { }   // ElementListPicker, ElementArrayPicker
 interface hh { }   // DorteLioSignaturePage
