@@ -7,7 +7,7 @@ interface IDatePickerPresenter { }   // DatePicker2
 interface IFinSitAccountPickerPresenter { }   // FinSitAccountPicker
 interface IDashboardPresenter { }   // DashboardPresenter
 interface IPfmIncomesExpensesPresenter { }   // IncomesExpensesPage
-interface ee { }   // DashboardScreenBase
+interface ICduDashboardPresenter { }   // DashboardScreenBase
 interface eq { }   // ElementListPicker, ElementArrayPicker
 interface hh { }   // DorteLioSignaturePage
 interface IDashboardScreen { }     // DashboardSectionsScreen

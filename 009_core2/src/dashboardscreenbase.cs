@@ -2,7 +2,7 @@ using core2;
 using System;
 using System.Collections.Generic;
 
-abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashBoardIn, wsCDUDashBoardOut>, ee, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC {
+abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashBoardIn, wsCDUDashBoardOut>, ICduDashboardPresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC {
 	public const int SaveRevueRequest = 1;
 	public const int DeletePictureRequest = 2;
 	public const int ReloadRequest = 3;
