@@ -5,7 +5,7 @@ using System;
 /// A picker over one element list identified by ElementId and Source, with an optional preselected
 /// Element.
 /// </summary>
-sealed class ElementListPicker : ScreenBase3<IElementListView>, eq, IScreen, IWeakAuthentificationC {
+sealed class ElementListPicker : ScreenBase3<IElementListView>, IElementPickerPresenter, IScreen, IWeakAuthentificationC {
 	readonly Func<CduElementListPickedArgs, bool> onPicked;
 	public GeneralIndex Source;
 	public ID ElementId;

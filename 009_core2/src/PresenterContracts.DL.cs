@@ -8,7 +8,7 @@ interface IFinSitAccountPickerPresenter { }   // FinSitAccountPicker
 interface IDashboardPresenter { }   // DashboardPresenter
 interface IPfmIncomesExpensesPresenter { }   // IncomesExpensesPage
 interface ICduDashboardPresenter { }   // DashboardScreenBase
-interface eq { }   // ElementListPicker, ElementArrayPicker
+interface IElementPickerPresenter { }   // ElementListPicker, ElementArrayPicker
 interface hh { }   // DorteLioSignaturePage
 interface IDashboardScreen { }     // DashboardSectionsScreen
 interface IHelpCenterScreen { }    // HelpCenterPage

@@ -4,7 +4,7 @@ using System;
 /// <summary>
 /// Same pick contract as ElementListPicker, but the choices are supplied directly as an array.
 /// </summary>
-sealed class ElementArrayPicker : ScreenBase3<IElementListView>, eq, IScreen, IWeakAuthentificationC {
+sealed class ElementArrayPicker : ScreenBase3<IElementListView>, IElementPickerPresenter, IScreen, IWeakAuthentificationC {
 	Func<CduElementListPickedArgs, bool> onPicked;
 	public CDUElement[] Elements;
 	public ID ElementId;
