@@ -6,7 +6,7 @@ using static core2.Dict;
 /// DorteLio signing step for one PDF. On success it broadcasts the PDF type so the caller can mark
 /// that document signed.
 /// </summary>
-internal class DorteLioSignaturePage : NewsRequestPageBase, hh, IPageHeader, IScreen, ICancellable, ISubtitledView, IInternetServiceBound, IRemoteWithSessionC, IDataBound, IModalSmall
+internal class DorteLioSignaturePage : NewsRequestPageBase, IDorteLioSignaturePresenter, IPageHeader, IScreen, ICancellable, ISubtitledView, IInternetServiceBound, IRemoteWithSessionC, IDataBound, IModalSmall
 {
     public const int DefaultStep = 5;
     public OOBTypePDF PdfType;

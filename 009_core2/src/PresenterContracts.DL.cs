@@ -9,7 +9,7 @@ interface IDashboardPresenter { }   // DashboardPresenter
 interface IPfmIncomesExpensesPresenter { }   // IncomesExpensesPage
 interface ICduDashboardPresenter { }   // DashboardScreenBase
 interface IElementPickerPresenter { }   // ElementListPicker, ElementArrayPicker
-interface hh { }   // DorteLioSignaturePage
+interface IDorteLioSignaturePresenter { }   // DorteLioSignaturePage
 interface IDashboardScreen { }     // DashboardSectionsScreen
 interface IHelpCenterScreen { }    // HelpCenterPage
 interface IAddAccountView { }      // DigicashAddToAccountScreen
