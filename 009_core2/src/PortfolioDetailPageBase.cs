@@ -6,7 +6,7 @@ using System.Linq;
 /// Base for portfolio detail screens: loads portfolio data, fetches account information and defers
 /// a refresh or order-book opening until the screen regains focus.
 /// </summary>
-internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoView, core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>, al, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
+internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoView, core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>, IPortfolioDetailPresenter, IScreen, IRotatorSectionProvider, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
 {
     public const int ServiceRequestCode = 4;
     public core2.Account Account;

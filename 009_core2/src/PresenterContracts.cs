@@ -1,6 +1,6 @@
 // The presenter-side interfaces that the screens name in their base lists. None is called through:
 // each marks the presenter named beside it, and the views reach their presenters by class.
-interface al { }   // PortfolioDetailPageBase
+interface IPortfolioDetailPresenter { } // PortfolioDetailPageBase
 interface cs { }   // LanguagePage
 interface cu { }   // PinInformationPage
 interface cv { }   // PfmSettingsPresenter
