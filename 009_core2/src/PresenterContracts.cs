@@ -1,7 +1,7 @@
 // The presenter-side interfaces that the screens name in their base lists. None is called through:
 // each marks the presenter named beside it, and the views reach their presenters by class.
 interface IPortfolioDetailPresenter { } // PortfolioDetailPageBase
-interface cs { }   // LanguagePage
+interface ILanguagePresenter { }    // LanguagePage
 interface cu { }   // PinInformationPage
 interface cv { }   // PfmSettingsPresenter
 interface cy { }   // RoboDetailScreen

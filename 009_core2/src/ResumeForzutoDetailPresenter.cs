@@ -5,7 +5,7 @@ using System;
 /// Screen for choosing the display language; the current language falls back to a fixed
 /// string-table entry when the formatter reports none.
 /// </summary>
-internal sealed class LanguagePage : ScreenBase3<ILanguageView>, cs, IScreen, IRotatorSectionProvider
+internal sealed class LanguagePage : ScreenBase3<ILanguageView>, ILanguagePresenter, IScreen, IRotatorSectionProvider
 {
     internal string CurrentLanguage { get; private set; }
     public StringPairList Preferences { get; private set; }
