@@ -2,7 +2,7 @@
 // each marks the presenter named beside it, and the views reach their presenters by class.
 interface IPortfolioDetailPresenter { } // PortfolioDetailPageBase
 interface ILanguagePresenter { }    // LanguagePage
-interface cu { }   // PinInformationPage
+interface IPinInformationPresenter { } // PinInformationPage
 interface cv { }   // PfmSettingsPresenter
 interface cy { }   // RoboDetailScreen
 interface da { }   // RoboSubscriptionScreen

@@ -69,7 +69,7 @@ internal sealed class LanguagePage : ScreenBase3<ILanguageView>, ILanguagePresen
     }
 }
 
-internal class PinInformationPage : ScreenBase3<IPinInformationView>, cu, IScreen, IRotatorSectionProvider
+internal class PinInformationPage : ScreenBase3<IPinInformationView>, IPinInformationPresenter, IScreen, IRotatorSectionProvider
 {
     public PinInformationPage(IViewPresenter aView) : base(aView)
     {
