@@ -1,7 +1,7 @@
 using core2;
 using System.Collections.Generic;
 
-partial class PfmSettingsPresenter : ScreenBase3<IRefreshableView>, cv, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC, core2.IBlockRestrictedUsers
+partial class PfmSettingsPresenter : ScreenBase3<IRefreshableView>, IPfmSettingsPresenter, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC, core2.IBlockRestrictedUsers
 {
     public const int ServiceRequestCode = 1;
     bool _BlockedUser;

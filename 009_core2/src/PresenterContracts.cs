@@ -3,7 +3,7 @@
 interface IPortfolioDetailPresenter { } // PortfolioDetailPageBase
 interface ILanguagePresenter { }    // LanguagePage
 interface IPinInformationPresenter { } // PinInformationPage
-interface cv { }   // PfmSettingsPresenter
+interface IPfmSettingsPresenter { } // PfmSettingsPresenter
 interface cy { }   // RoboDetailScreen
 interface da { }   // RoboSubscriptionScreen
 interface db { }   // RoboInvestProfileScreen
