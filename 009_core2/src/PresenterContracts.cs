@@ -4,7 +4,7 @@ interface IPortfolioDetailPresenter { } // PortfolioDetailPageBase
 interface ILanguagePresenter { }    // LanguagePage
 interface IPinInformationPresenter { } // PinInformationPage
 interface IPfmSettingsPresenter { } // PfmSettingsPresenter
-interface cy { }   // RoboDetailScreen
+interface IRoboDetailPresenter { }  // RoboDetailScreen
 interface da { }   // RoboSubscriptionScreen
 interface db { }   // RoboInvestProfileScreen
 interface df { }   // ProfessionalInfoStep

@@ -4,7 +4,7 @@ using core2;
 /// <summary>
 /// Abstract Roboinvest details presenter
 /// </summary>
-internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOverviewView, wsGetRoboDetailIn, wsGetRoboDetailOut>, cy, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOverviewView, wsGetRoboDetailIn, wsGetRoboDetailOut>, IRoboDetailPresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 	#region request codes
 
