@@ -5,7 +5,7 @@ interface ILanguagePresenter { }    // LanguagePage
 interface IPinInformationPresenter { } // PinInformationPage
 interface IPfmSettingsPresenter { } // PfmSettingsPresenter
 interface IRoboDetailPresenter { }  // RoboDetailScreen
-interface da { }   // RoboSubscriptionScreen
+interface IRoboSubscriptionPresenter { } // RoboSubscriptionScreen
 interface db { }   // RoboInvestProfileScreen
 interface df { }   // ProfessionalInfoStep
 interface di { }   // OptInPresenter

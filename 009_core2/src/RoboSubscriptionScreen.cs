@@ -5,7 +5,7 @@ using core2;
 /// <summary>
 /// Roboinvest subscribing presenter.
 /// </summary>
-internal partial class RoboSubscriptionScreen : ScreenBase3<IDataSectionView>, da, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class RoboSubscriptionScreen : ScreenBase3<IDataSectionView>, IRoboSubscriptionPresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 	/// <summary>
 	/// Contains all the informations about the subscription
