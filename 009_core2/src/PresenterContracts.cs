@@ -6,7 +6,7 @@ interface IPinInformationPresenter { } // PinInformationPage
 interface IPfmSettingsPresenter { } // PfmSettingsPresenter
 interface IRoboDetailPresenter { }  // RoboDetailScreen
 interface IRoboSubscriptionPresenter { } // RoboSubscriptionScreen
-interface db { }   // RoboInvestProfileScreen
+interface IRoboInvestProfilePresenter { } // RoboInvestProfileScreen
 interface df { }   // ProfessionalInfoStep
 interface di { }   // OptInPresenter
 interface dk { }   // SavingGoalsScreen

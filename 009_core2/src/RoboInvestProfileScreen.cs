@@ -4,7 +4,7 @@ using core2;
 /// <summary>
 /// Abstract RoboInvest overview presenter.
 /// </summary>
-internal abstract partial class RoboInvestProfileScreen : ScreenBase3<IChartRefresher>, db, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal abstract partial class RoboInvestProfileScreen : ScreenBase3<IChartRefresher>, IRoboInvestProfilePresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 	/// <summary>
 	/// Investment profile.
