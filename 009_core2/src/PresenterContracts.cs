@@ -7,7 +7,7 @@ interface IPfmSettingsPresenter { } // PfmSettingsPresenter
 interface IRoboDetailPresenter { }  // RoboDetailScreen
 interface IRoboSubscriptionPresenter { } // RoboSubscriptionScreen
 interface IRoboInvestProfilePresenter { } // RoboInvestProfileScreen
-interface df { }   // ProfessionalInfoStep
+interface IProfessionalInfoStepPresenter { } // ProfessionalInfoStep
 interface di { }   // OptInPresenter
 interface dk { }   // SavingGoalsScreen
 interface dl { }   // NamePickerScreen

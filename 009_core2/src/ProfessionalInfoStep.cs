@@ -2,7 +2,7 @@ using core2;
 using System;
 using System.Collections.Generic;
 
-internal class ProfessionalInfoStep : ScreenBase3<IListRefreshView>, df, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
+internal class ProfessionalInfoStep : ScreenBase3<IListRefreshView>, IProfessionalInfoStepPresenter, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC
 {
 	private core2.wsGetMifidQuestionnaireOut questionnaire = null;
 	public core2.wsGetMifidQuestionnaireOut Questionnaire { get { return this.questionnaire; } private set { this.questionnaire = value; } }
