@@ -2,7 +2,7 @@ using core2;
 using System;
 using System.Text;
 
-partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, di, IScreen, IRotatorSectionProvider, core2.IWeakAuthentificationC
+partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, IOptInPresenter, IScreen, IRotatorSectionProvider, core2.IWeakAuthentificationC
 {
     public const int ServiceRequestCode = 1;
 

@@ -8,7 +8,7 @@ interface IRoboDetailPresenter { }  // RoboDetailScreen
 interface IRoboSubscriptionPresenter { } // RoboSubscriptionScreen
 interface IRoboInvestProfilePresenter { } // RoboInvestProfileScreen
 interface IProfessionalInfoStepPresenter { } // ProfessionalInfoStep
-interface di { }   // OptInPresenter
+interface IOptInPresenter { }       // OptInPresenter
 interface dk { }   // SavingGoalsScreen
 interface dl { }   // NamePickerScreen
 interface dm { }   // ImagePickerScreen
