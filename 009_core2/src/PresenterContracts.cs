@@ -9,7 +9,7 @@ interface IRoboSubscriptionPresenter { } // RoboSubscriptionScreen
 interface IRoboInvestProfilePresenter { } // RoboInvestProfileScreen
 interface IProfessionalInfoStepPresenter { } // ProfessionalInfoStep
 interface IOptInPresenter { }       // OptInPresenter
-interface dk { }   // SavingGoalsScreen
+interface ISavingGoalsPresenter { } // SavingGoalsScreen
 interface dl { }   // NamePickerScreen
 interface dm { }   // ImagePickerScreen
 interface dn { }   // CategoryPickerScreen

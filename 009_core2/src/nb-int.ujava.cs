@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using core2;
 
-internal partial class SavingGoalsScreen : DataScreenBase<ISavingAccountsView, wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>, dk, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class SavingGoalsScreen : DataScreenBase<ISavingAccountsView, wsPFMGetSavingGoalsIn, wsPFMGetSavingGoalsOut>, ISavingGoalsPresenter, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     public const int RefreshRequestCode = 1;
 
