@@ -10,7 +10,7 @@ interface IRoboInvestProfilePresenter { } // RoboInvestProfileScreen
 interface IProfessionalInfoStepPresenter { } // ProfessionalInfoStep
 interface IOptInPresenter { }       // OptInPresenter
 interface ISavingGoalsPresenter { } // SavingGoalsScreen
-interface dl { }   // NamePickerScreen
+interface INamePickerPresenter { }  // NamePickerScreen
 interface dm { }   // ImagePickerScreen
 interface dn { }   // CategoryPickerScreen
 interface dq { }   // SavingGoalEditorScreen

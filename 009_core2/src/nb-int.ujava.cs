@@ -137,7 +137,7 @@ internal partial class SavingGoalsScreen : DataScreenBase<ISavingAccountsView, w
 }
 
 
-internal class NamePickerScreen : ScreenBase3<INamePickerView>, dl, IScreen, IWeakAuthentificationC
+internal class NamePickerScreen : ScreenBase3<INamePickerView>, INamePickerPresenter, IScreen, IWeakAuthentificationC
 {
     private string name;
     private readonly Func<NamePickedArgs, bool> callback;
