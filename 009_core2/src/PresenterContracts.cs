@@ -11,7 +11,7 @@ interface IProfessionalInfoStepPresenter { } // ProfessionalInfoStep
 interface IOptInPresenter { }       // OptInPresenter
 interface ISavingGoalsPresenter { } // SavingGoalsScreen
 interface INamePickerPresenter { }  // NamePickerScreen
-interface dm { }   // ImagePickerScreen
+interface IImagePickerPresenter { } // ImagePickerScreen
 interface dn { }   // CategoryPickerScreen
 interface dq { }   // SavingGoalEditorScreen
 interface dw { }   // SignaturePageBase and its pages

@@ -214,7 +214,7 @@ internal class NamePickerScreen : ScreenBase3<INamePickerView>, INamePickerPrese
 }
 
 
-internal partial class ImagePickerScreen : ScreenBase3<IImagePickerView>, dm, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class ImagePickerScreen : ScreenBase3<IImagePickerView>, IImagePickerPresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 
     public const int ImageRequestCode = 700;
