@@ -12,7 +12,7 @@ interface IOptInPresenter { }       // OptInPresenter
 interface ISavingGoalsPresenter { } // SavingGoalsScreen
 interface INamePickerPresenter { }  // NamePickerScreen
 interface IImagePickerPresenter { } // ImagePickerScreen
-interface dn { }   // CategoryPickerScreen
+interface ICategoryPickerPresenter { } // CategoryPickerScreen
 interface dq { }   // SavingGoalEditorScreen
 interface dw { }   // SignaturePageBase and its pages
 interface dx { }   // OrderSignatureScreen

@@ -311,7 +311,7 @@ internal partial class ImagePickerScreen : ScreenBase3<IImagePickerView>, IImage
 }
 
 
-internal class CategoryPickerScreen : ScreenBase3<ICategoryPickerView>, dn, IScreen, IWeakAuthentificationC
+internal class CategoryPickerScreen : ScreenBase3<ICategoryPickerView>, ICategoryPickerPresenter, IScreen, IWeakAuthentificationC
 {
     public const int CategoryRequestCode = 1;
 
