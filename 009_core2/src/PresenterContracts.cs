@@ -13,7 +13,7 @@ interface ISavingGoalsPresenter { } // SavingGoalsScreen
 interface INamePickerPresenter { }  // NamePickerScreen
 interface IImagePickerPresenter { } // ImagePickerScreen
 interface ICategoryPickerPresenter { } // CategoryPickerScreen
-interface dq { }   // SavingGoalEditorScreen
+interface ISavingGoalEditorPresenter { } // SavingGoalEditorScreen
 interface dw { }   // SignaturePageBase and its pages
 interface dx { }   // OrderSignatureScreen
 interface er { }   // ProfessionalListPage

@@ -438,7 +438,7 @@ internal class CategoryPickerScreen : ScreenBase3<ICategoryPickerView>, ICategor
 }
 
 
-internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, dq, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, ISavingGoalEditorPresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
     public const int ComputeSimulationCode = 1;
     public const int CreateGoalCode = 2;
