@@ -14,7 +14,7 @@ interface INamePickerPresenter { }  // NamePickerScreen
 interface IImagePickerPresenter { } // ImagePickerScreen
 interface ICategoryPickerPresenter { } // CategoryPickerScreen
 interface ISavingGoalEditorPresenter { } // SavingGoalEditorScreen
-interface dw { }   // SignaturePageBase and its pages
+interface ISignaturePresenter { }   // SignaturePageBase and its pages
 interface dx { }   // OrderSignatureScreen
 interface er { }   // ProfessionalListPage
 interface gc { }   // OpenBankPage

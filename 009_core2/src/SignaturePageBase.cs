@@ -7,7 +7,7 @@ using static core2.Dict;
 /// Base for PDF signature screens. Steps 10 and 11 are the service-call step ids for setup and for
 /// submitting the signed document.
 /// </summary>
-internal abstract class SignaturePageBase : ScreenBase3<IPdfDocumentView>, dw, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal abstract class SignaturePageBase : ScreenBase3<IPdfDocumentView>, ISignaturePresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     public const int SignatureSetupStep = 10;
     public const int SignedDocumentStep = 11;
