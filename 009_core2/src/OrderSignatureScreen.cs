@@ -1,7 +1,7 @@
 using core2;
 using System;
 
-internal partial class OrderSignatureScreen : SignaturePageBase, dx, ISignaturePresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal partial class OrderSignatureScreen : SignaturePageBase, IOrderSignaturePresenter, ISignaturePresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
 	private wsVPOGetOrderSignatureOut signatureData;
 

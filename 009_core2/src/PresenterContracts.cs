@@ -15,7 +15,7 @@ interface IImagePickerPresenter { } // ImagePickerScreen
 interface ICategoryPickerPresenter { } // CategoryPickerScreen
 interface ISavingGoalEditorPresenter { } // SavingGoalEditorScreen
 interface ISignaturePresenter { }   // SignaturePageBase and its pages
-interface dx { }   // OrderSignatureScreen
+interface IOrderSignaturePresenter { } // OrderSignatureScreen
 interface er { }   // ProfessionalListPage
 interface gc { }   // OpenBankPage
 interface hb { }   // PostOnboardingSurvey
