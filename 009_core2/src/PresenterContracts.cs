@@ -16,7 +16,7 @@ interface ICategoryPickerPresenter { } // CategoryPickerScreen
 interface ISavingGoalEditorPresenter { } // SavingGoalEditorScreen
 interface ISignaturePresenter { }   // SignaturePageBase and its pages
 interface IOrderSignaturePresenter { } // OrderSignatureScreen
-interface er { }   // ProfessionalListPage
+interface IProfessionalListPresenter { } // ProfessionalListPage
 interface gc { }   // OpenBankPage
 interface hb { }   // PostOnboardingSurvey
 interface hg { }   // ProductSignaturePage

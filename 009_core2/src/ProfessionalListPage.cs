@@ -5,7 +5,7 @@ using core2;
 /// Screen for picking a professional-data element; the caller's callback decides whether a pick is
 /// accepted.
 /// </summary>
-internal sealed class ProfessionalListPage : ScreenBase3<IFilteredResultsView>, er, IScreen, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
+internal sealed class ProfessionalListPage : ScreenBase3<IFilteredResultsView>, IProfessionalListPresenter, IScreen, core2.IWeakAuthentificationC, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound
 {
 	public const int DefaultLevel = 1;
 
