@@ -1,6 +1,6 @@
 using core2;
 
-class OpenBankPage : ScreenBase3<IScreenContent2>, gc, IScreen, IModalSmall
+class OpenBankPage : ScreenBase3<IScreenContent2>, IOpenBankPresenter, IScreen, IModalSmall
 {
 	public const int DefaultStep = 1;
 	

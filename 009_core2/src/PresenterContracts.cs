@@ -17,7 +17,7 @@ interface ISavingGoalEditorPresenter { } // SavingGoalEditorScreen
 interface ISignaturePresenter { }   // SignaturePageBase and its pages
 interface IOrderSignaturePresenter { } // OrderSignatureScreen
 interface IProfessionalListPresenter { } // ProfessionalListPage
-interface gc { }   // OpenBankPage
+interface IOpenBankPresenter { }    // OpenBankPage
 interface hb { }   // PostOnboardingSurvey
 interface hg { }   // ProductSignaturePage
 interface ib { }   // PaymentAmountPicker
