@@ -6,7 +6,7 @@ using static core2.Dict;
 /// Post-onboarding summary. It submits the answers and then routes to document upload or to the
 /// convention, depending on whether documents are still required.
 /// </summary>
-internal class PostOnboardingSurvey : QuestionnaireBase, hb, ISummaryView, IScreen
+internal class PostOnboardingSurvey : QuestionnaireBase, IPostOnboardingSurveyPresenter, ISummaryView, IScreen
 {
     private wsCDUGetProfessionnalDataListOut professionalDataList;
     private OOBProfessionalData professionalData;

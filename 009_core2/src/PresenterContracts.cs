@@ -18,7 +18,7 @@ interface ISignaturePresenter { }   // SignaturePageBase and its pages
 interface IOrderSignaturePresenter { } // OrderSignatureScreen
 interface IProfessionalListPresenter { } // ProfessionalListPage
 interface IOpenBankPresenter { }    // OpenBankPage
-interface hb { }   // PostOnboardingSurvey
+interface IPostOnboardingSurveyPresenter { } // PostOnboardingSurvey
 interface hg { }   // ProductSignaturePage
 interface ib { }   // PaymentAmountPicker
 interface @is { }  // PushConfirmationPresenter
