@@ -19,7 +19,7 @@ interface IOrderSignaturePresenter { } // OrderSignatureScreen
 interface IProfessionalListPresenter { } // ProfessionalListPage
 interface IOpenBankPresenter { }    // OpenBankPage
 interface IPostOnboardingSurveyPresenter { } // PostOnboardingSurvey
-interface hg { }   // ProductSignaturePage
+interface IProductSignaturePresenter { } // ProductSignaturePage
 interface ib { }   // PaymentAmountPicker
 interface @is { }  // PushConfirmationPresenter
 interface IAnalysisModel { }        // RotatorSectionScreen

@@ -4,7 +4,7 @@ using core2;
 using static core2.comcore;
 using static core2.Dict;
 
-internal partial class ProductSignaturePage : SignaturePageBase, hg, ISignaturePresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal partial class ProductSignaturePage : SignaturePageBase, IProductSignaturePresenter, ISignaturePresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     /// <summary>
     /// This list hides the base ListItem SignatureItems. Code typed as the base class reads the
