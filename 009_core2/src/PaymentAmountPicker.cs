@@ -1,6 +1,6 @@
 using System;
 
-internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, ib, IScreen
+internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, IPaymentAmountPickerPresenter, IScreen
 {
 	private Func<AmountSummary, bool> amountCallback;
 	private ShareContentModel source;

@@ -20,7 +20,7 @@ interface IProfessionalListPresenter { } // ProfessionalListPage
 interface IOpenBankPresenter { }    // OpenBankPage
 interface IPostOnboardingSurveyPresenter { } // PostOnboardingSurvey
 interface IProductSignaturePresenter { } // ProductSignaturePage
-interface ib { }   // PaymentAmountPicker
+interface IPaymentAmountPickerPresenter { } // PaymentAmountPicker
 interface @is { }  // PushConfirmationPresenter
 interface IAnalysisModel { }        // RotatorSectionScreen
 interface ICancellable { }          // NewsRequestPageBase, PinVerificationScreen2 and the signature pages
