@@ -21,7 +21,7 @@ interface IOpenBankPresenter { }    // OpenBankPage
 interface IPostOnboardingSurveyPresenter { } // PostOnboardingSurvey
 interface IProductSignaturePresenter { } // ProductSignaturePage
 interface IPaymentAmountPickerPresenter { } // PaymentAmountPicker
-interface @is { }  // PushConfirmationPresenter
+interface IPushConfirmationPresenter { } // PushConfirmationPresenter
 interface IAnalysisModel { }        // RotatorSectionScreen
 interface ICancellable { }          // NewsRequestPageBase, PinVerificationScreen2 and the signature pages
 interface ICardSource { }           // PersonalLoanRotatorItem and HousingLoanRotatorItem

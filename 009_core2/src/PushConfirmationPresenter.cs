@@ -1,7 +1,7 @@
 using System.Linq;
 using core2;
 
-partial class PushConfirmationPresenter : ScreenBase3<IPushSettingsView>, @is, IScreen
+partial class PushConfirmationPresenter : ScreenBase3<IPushSettingsView>, IPushConfirmationPresenter, IScreen
 {
     public string ConfirmationSubtitle;
 
