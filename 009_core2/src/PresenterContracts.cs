@@ -63,4 +63,4 @@ interface ISmsView { }              // SmsValidationPage
 interface ISummaryView { }          // QuestionnaireBase and its pages
 interface IUploadView { }           // UploadDocumentsPage
 interface IWordBookView { }         // OoQuestionnairePage
-interface el { }   // ProfessionalInfoPage
+interface IProfessionalInfoPresenter { } // ProfessionalInfoPage

@@ -5,7 +5,7 @@ using core2;
 /// <summary>
 /// Classe permettant de gérer la saisie des informations professionnelles de l'utilisateur (CDU ou Checkup CDU)
 /// </summary>
-internal abstract partial class ProfessionalInfoPage : StepControllerBase<IPageContext>, el, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
+internal abstract partial class ProfessionalInfoPage : StepControllerBase<IPageContext>, IProfessionalInfoPresenter, IFocusable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
 	public const int MaxEntries = 20;
 
