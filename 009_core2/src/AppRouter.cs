@@ -2215,7 +2215,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenPayconiqToken(int pTokenCaracterNumber)
     {
-        new PayconiqTokenPage(new bsx(), pTokenCaracterNumber).InvokeNavigation(false);
+        new PayconiqTokenPage(new PayconiqTokenView(), pTokenCaracterNumber).InvokeNavigation(false);
     }
 
     //@category override
@@ -2226,7 +2226,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenPayconiqSetup()
     {
-        new PayconiqSetupPage(new bsw()).InvokeWithCallback(true, null);
+        new PayconiqSetupPage(new PayconiqSetupView()).InvokeWithCallback(true, null);
     }
 
     //@category override

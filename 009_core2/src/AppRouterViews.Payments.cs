@@ -13,7 +13,7 @@ using core2;
 /// The SMS code of the Payconiq enrolment: the code, once typed to the token's length, goes to the
 /// presenter to validate; a tap on the information line asks it for a new code.
 /// </summary>
-internal sealed class bsx : RouterView<PayconiqTokenPage>, ITokenLockView
+internal sealed class PayconiqTokenView : RouterView<PayconiqTokenPage>, ITokenLockView
 {
     private TextView instructionLabel;
     private EditText tokenInput;
@@ -74,7 +74,7 @@ internal sealed class bsx : RouterView<PayconiqTokenPage>, ITokenLockView
 /// <summary>
 /// The Payconiq setup's rows: a tap on a phone or an account row selects it on the presenter.
 /// </summary>
-internal sealed class bsw : RouterView<PayconiqSetupPage>, IDataDisplayView
+internal sealed class PayconiqSetupView : RouterView<PayconiqSetupPage>, IDataDisplayView
 {
     private RecyclerView rowList;
     private MessageListAdapter adapter;

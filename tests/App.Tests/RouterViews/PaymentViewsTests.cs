@@ -26,7 +26,7 @@ namespace App.Tests.RouterViews
         {
             RunningApp.Start();
             BankServices services = BankServices.Answer(new wsPayconiqValidateSmsOut());
-            var view = new bsx();
+            var view = new PayconiqTokenView();
             RunningApp.Show(new PayconiqTokenPage(view, 4) { TokenInstruction = "Type the code sent by SMS", TokenValidation = "Validate" });
 
             Assert.Equal("Type the code sent by SMS", Find<TextView>(view, Resource.Id.pyq_token_instruction).Text);
@@ -47,7 +47,7 @@ namespace App.Tests.RouterViews
         public void TheSetupViewListsThePresentersRowsAndATapSelectsThePhone()
         {
             RunningApp.Start();
-            var view = new bsw();
+            var view = new PayconiqSetupView();
             var page = new PayconiqSetupPage(view);
             var phone = new TripleKeyItem { Code = "+352", Reference = "621000000", Description = "+352 621 000 000" };
             page.listItems.Add(new AmountEntry { Title = "Current account", Subtitle = "LU280019400644750000", Amount = new Amount(10, "EUR") });
