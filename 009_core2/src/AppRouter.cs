@@ -3368,7 +3368,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             var callback = this.parentState.parentState.transferCallback ?? (this.parentState.parentState.transferCallback = this.parentState.parentState.OnTransferConfirmed);
 
             return new TransferDomiciliationPage(callback, this.parentState.account, account, args.elements, parentState.parentState.documentType, core2.InvokationSource.direct_access,
-                    new brs(true))
+                    new TransferDomiciliationView(true))
                 .InvokeBack(this.parentState.parentState.isModal);
         }
     }

@@ -227,7 +227,7 @@ internal sealed class WebViewScreen : RouterView<HelpCenterPage>, HelpCenterMode
 /// The banking-mobility transfer: source and target accounts and the creditors moved; the action
 /// submits them.
 /// </summary>
-internal sealed class brs : RouterView<TransferDomiciliationPage>, qo
+internal sealed class TransferDomiciliationView : RouterView<TransferDomiciliationPage>, ITransferDomiciliationView
 {
     private TextView sourceLabel;
     private TextView targetLabel;
@@ -236,7 +236,7 @@ internal sealed class brs : RouterView<TransferDomiciliationPage>, qo
     private string target;
     private string[] creditors;
 
-    public brs(bool pSequential) : base(pSequential) { }
+    public TransferDomiciliationView(bool pSequential) : base(pSequential) { }
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {

@@ -6,7 +6,7 @@ using Android.Widget;
 // draws its presenter's data through the base screen; the presenter named beside it is its page.
 
 interface FaqScreenModel : IViewPresenter { }                // FaqPage
-interface qo : IViewPresenter { }                            // TransferDomiciliationPage
+interface ITransferDomiciliationView : IViewPresenter { }    // TransferDomiciliationPage
 
 internal abstract class RouterView<P> : SequentialPage<P> where P : BasePresenter
 {

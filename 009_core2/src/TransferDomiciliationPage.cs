@@ -6,7 +6,7 @@ using static core2.Dict;
 /// Lets the user pick source and target accounts and creditors for a banking-mobility transfer,
 /// then hands them to the caller's submit callback.
 /// </summary>
-internal class TransferDomiciliationPage : ScreenBase3<qo>, ITransferDomiciliationScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IBlockRestrictedUsers
+internal class TransferDomiciliationPage : ScreenBase3<ITransferDomiciliationView>, ITransferDomiciliationScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC, IBlockRestrictedUsers
 {
     private Account sourceAccount;
     private Account targetAccount;

@@ -130,7 +130,7 @@ namespace App.Tests.RouterViews
         public void TheDomiciliationTransferViewShowsTheAccountsAndCreditorsAndItsActionSubmitsThem()
         {
             RunningApp.Start();
-            var view = new brs(true);
+            var view = new TransferDomiciliationView(true);
             var creditors = new[] { new CreditorInfo { name = "Telecom" }, new CreditorInfo { name = "Insurer" } };
             RunningApp.Show(new TransferDomiciliationPage(args => true, new Account { accountAlias = "Old account" }, new Account { accountAlias = "New account" },
                 creditors, default(LinkedBankingMobilityDocumentEnum), InvokationSource.direct_access, view));
