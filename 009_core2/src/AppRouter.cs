@@ -2992,7 +2992,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         {
             var questionnaire = args.questionnaire;
 
-            return new ProfessionalInfoStep(questionnaire, this.callbackV ?? (this.callbackV = this.f), new bwx()).InvokeWithSource(source, false);
+            return new ProfessionalInfoStep(questionnaire, this.callbackV ?? (this.callbackV = this.f), new ProfessionalInfoView()).InvokeWithSource(source, false);
         }
 
         internal bool f(core2.RoboQuestionnaireArgs args)

@@ -271,7 +271,7 @@ internal sealed class TransferDomiciliationView : RouterView<TransferDomiciliati
 /// The professional situation the questionnaire holds, as label and value pairs; the action goes on
 /// to the next step.
 /// </summary>
-internal sealed class bwx : RouterView<ProfessionalInfoStep>, IListRefreshView
+internal sealed class ProfessionalInfoView : RouterView<ProfessionalInfoStep>, IListRefreshView
 {
     private ItemListAdapter2 adapter;
     private List<PairItem> items;

@@ -150,7 +150,7 @@ namespace App.Tests.RouterViews
         {
             RunningApp.Start();
             RoboQuestionnaireArgs next = null;
-            var view = new bwx();
+            var view = new ProfessionalInfoView();
             var questionnaire = new wsGetMifidQuestionnaireOut { professionalStatus = "Employed", employer = "Bank", occupation = "Clerk" };
             RunningApp.Show(new ProfessionalInfoStep(questionnaire, args => { next = args; return true; }, view));
 
