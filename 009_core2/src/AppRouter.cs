@@ -515,7 +515,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         }
 
         return new CurrencyPickerPage(core2.VPOProductTypeEnum.CURRENT_ACCOUNT, core2.Amount.defaultCurrencyApp,
-            filter, new bnx(true));
+            filter, new CurrencyPickerView(true));
     }
 
     //@category override
@@ -547,7 +547,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         }
 
         return new CurrencyPickerPage(core2.VPOProductTypeEnum.SAVING_ACCOUNT, core2.Amount.defaultCurrencyApp,
-            filter, new bnx(true));
+            filter, new CurrencyPickerView(true));
     }
 
     //@category override

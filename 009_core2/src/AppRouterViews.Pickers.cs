@@ -9,7 +9,7 @@ using core2;
 // The pickers' views that the router gives their presenters: each shows what its presenter holds
 // and hands the user's pick to the presenter.
 
-interface kz : IViewPresenter { }                            // CurrencyPickerPage
+interface ICurrencyPickerView : IViewPresenter { }           // CurrencyPickerPage
 interface lc : IViewPresenter { }                            // FinSitAccountPicker
 interface ScreenModel : IViewPresenter { }                   // AccountPickerPage3
 
@@ -71,13 +71,13 @@ internal abstract class PickerView<P> : RouterView<P> where P : BasePresenter
 /// <summary>
 /// The currencies offered for the product, the current one marked; a tap picks one.
 /// </summary>
-internal sealed class bnx : PickerView<CurrencyPickerPage>, kz
+internal sealed class CurrencyPickerView : PickerView<CurrencyPickerPage>, ICurrencyPickerView
 {
     private RecyclerView currencyList;
     private CurrencyListAdapter adapter;
     private List<VPOCurrency> currencies;
 
-    public bnx(bool pSequential) : base(pSequential) { }
+    public CurrencyPickerView(bool pSequential) : base(pSequential) { }
 
     protected override void PrepareContent(LinearLayout page)
     {

@@ -216,7 +216,7 @@ internal class IndexedItem : ListItem {
 /// Screen that loads the currencies offered for one product type and lets the customer pick one.
 /// </summary>
 internal sealed class CurrencyPickerPage : 
-	ScreenBase3<kz>,
+	ScreenBase3<ICurrencyPickerView>,
 	ICurrencyPickerScreen,
 	IScreen,
 	IRemoteWithSessionC,

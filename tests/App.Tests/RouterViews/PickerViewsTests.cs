@@ -30,7 +30,7 @@ namespace App.Tests.RouterViews
         public void CurrencyPickerListsTheLoadedCurrenciesAndHandsOnTheTappedOne()
         {
             CurrencyTypePickedArgs picked = null;
-            var presenter = new CurrencyPickerPage(VPOProductTypeEnum.CURRENT_ACCOUNT, Amount.defaultCurrencyApp, args => (picked = args) != null, new bnx(true));
+            var presenter = new CurrencyPickerPage(VPOProductTypeEnum.CURRENT_ACCOUNT, Amount.defaultCurrencyApp, args => (picked = args) != null, new CurrencyPickerView(true));
             View screen = Shown(presenter);
 
             presenter.OnCurrenciesLoaded(null, new wsVPOGetProductCurrenciesOut { currencyList = new[] { new VPOCurrency { Currency = "EUR" }, new VPOCurrency { Currency = "USD" } } });
