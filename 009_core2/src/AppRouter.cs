@@ -525,7 +525,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         // order type is always PACKAGE.
         var state = new AccountSubscriptionState();
         state.order = new core2.ProductOrderData {productType = core2.VPOProductTypeEnum.PACKAGE};
-        return new FinSitAccountPicker(1, core2.VPOProductTypeEnum.PACKAGE, state.a, new bos(true));
+        return new FinSitAccountPicker(1, core2.VPOProductTypeEnum.PACKAGE, state.a, new FinSitAccountPickerView(true));
     }
 
     //@category override
@@ -560,7 +560,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             SharedDelegates.AccountFinSitFilter = filter;
         }
 
-        return new FinSitAccountPicker(1, core2.VPOProductTypeEnum.CREDITCARD, filter, new bos(true));
+        return new FinSitAccountPicker(1, core2.VPOProductTypeEnum.CREDITCARD, filter, new FinSitAccountPickerView(true));
     }
 
     public RoboPaymentStep CreateRoboPaymentProcess(core2.RoboPaymentData payment, core2.Amount initialCapital,

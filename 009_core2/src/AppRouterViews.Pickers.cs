@@ -10,7 +10,7 @@ using core2;
 // and hands the user's pick to the presenter.
 
 interface ICurrencyPickerView : IViewPresenter { }           // CurrencyPickerPage
-interface lc : IViewPresenter { }                            // FinSitAccountPicker
+interface IFinSitAccountPickerView : IViewPresenter { }      // FinSitAccountPicker
 interface ScreenModel : IViewPresenter { }                   // AccountPickerPage3
 
 /// <summary>
@@ -108,12 +108,12 @@ internal sealed class CurrencyPickerView : PickerView<CurrencyPickerPage>, ICurr
 /// <summary>
 /// The accounts of the dashboard's sections; a tap picks one, with its currency and package.
 /// </summary>
-internal sealed class bos : PickerView<FinSitAccountPicker>, lc
+internal sealed class FinSitAccountPickerView : PickerView<FinSitAccountPicker>, IFinSitAccountPickerView
 {
     private LinearLayout accountRows;
     private IEnumerable<FinSitDashboardProduct> accounts;
 
-    public bos(bool pSequential) : base(pSequential) { }
+    public FinSitAccountPickerView(bool pSequential) : base(pSequential) { }
 
     protected override void PrepareContent(LinearLayout page)
     {

@@ -2,7 +2,7 @@ using core2;
 using System;
 using System.Collections.Generic;
 
-internal sealed partial class FinSitAccountPicker : ScreenBase3<lc>, IFinSitAccountPickerPresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal sealed partial class FinSitAccountPicker : ScreenBase3<IFinSitAccountPickerView>, IFinSitAccountPickerPresenter, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
 	private string productCode;
 

@@ -46,7 +46,7 @@ namespace App.Tests.RouterViews
         public void FinSitAccountPickerHandsOnTheTappedAccountWithItsCurrencyAndPackage()
         {
             AccountFinSitPickedArgs picked = null;
-            var presenter = new FinSitAccountPicker(1, VPOProductTypeEnum.CREDITCARD, args => (picked = args) != null, new bos(true));
+            var presenter = new FinSitAccountPicker(1, VPOProductTypeEnum.CREDITCARD, args => (picked = args) != null, new FinSitAccountPickerView(true));
             var first = new FinSitDashboardProductAccount { id = new ID("1", 100), productName = new FinSitDashboardProductName { ProductLabel = "Daily" }, productNumberLabel = "LU01" };
             var second = new FinSitDashboardProductAccount { id = new ID("2", 100), productName = new FinSitDashboardProductName { ProductLabel = "Travel" }, productNumberLabel = "LU02", currentAmount = new Amount(5, "USD"), VPOAccountPackage = "PACK" };
             presenter.DashboardSections = new List<FinSitDashboardSection> { new FinSitDashboardSection { rows = new[] { new FinSitDashboardRow { product = first }, new FinSitDashboardRow { product = second } } } };
