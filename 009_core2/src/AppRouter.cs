@@ -2461,7 +2461,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 productType = core2.VPOProductTypeEnum.SAVING_ACCOUNT, selectedCurrency = args.currency
             };
 
-            return new AccountPickerPage3(new bxa(), state.OnAccountPicked).InvokeNavigation(false);
+            return new AccountPickerPage3(new AccountPickerView3(), state.OnAccountPicked).InvokeNavigation(false);
         }
 
         internal bool OnCreditCardAccountPicked(core2.AccountFinSitPickedArgs args)

@@ -143,7 +143,7 @@ internal sealed class FinSitAccountPickerView : PickerView<FinSitAccountPicker>,
 /// <summary>
 /// The card offer's accounts by type; a tap selects one and the action button continues.
 /// </summary>
-internal sealed class bxa : PickerView<AccountPickerPage3>, ScreenModel
+internal sealed class AccountPickerView3 : PickerView<AccountPickerPage3>, ScreenModel
 {
     private ExpandableListView accountList;
     private TextView footer;

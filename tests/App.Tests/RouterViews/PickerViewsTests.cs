@@ -64,7 +64,7 @@ namespace App.Tests.RouterViews
         public void CardOfferAccountPickerContinuesWithTheTappedAccount()
         {
             Account continued = null;
-            var presenter = new AccountPickerPage3(new bxa(), account => (continued = account) != null);
+            var presenter = new AccountPickerPage3(new AccountPickerView3(), account => (continued = account) != null);
             var daily = new Account { id = new ID("1", 100), accountAlias = "Daily" };
             var savings = new Account { id = new ID("2", 100), accountAlias = "Savings" };
             presenter.Overview = new AccountTypesOverview(new[] { daily, savings });
