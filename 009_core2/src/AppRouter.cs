@@ -1107,7 +1107,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     public BasePresenter CreateAccountNamePicker(core2.Account account, core2.Account[] accounts)
     {
         return new NamePickerScreen(new NamePickState {account = account, accounts = accounts}.OnNamePicked,
-            new bbw(true));
+            new NamePickerView(true));
     }
 
     public BasePresenter CreateSavingGoalPaymentProcess(core2.PFMSavingGoalPaymentData paymentData, Action onDone = null)
@@ -3062,7 +3062,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             {
                 parentState = this,
                 namePicked = args
-            }.a, new bbx(true)).InvokeNavigation(false);
+            }.a, new ImagePickerView(true)).InvokeNavigation(false);
         }
     }
 

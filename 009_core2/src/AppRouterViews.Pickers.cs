@@ -182,11 +182,11 @@ internal sealed class AccountPickerView3 : PickerView<AccountPickerPage3>, Scree
 /// <summary>
 /// The name typed for the saving goal; continuing takes a valid name on.
 /// </summary>
-internal sealed class bbw : PickerView<NamePickerScreen>, INamePickerView
+internal sealed class NamePickerView : PickerView<NamePickerScreen>, INamePickerView
 {
     private EditText nameInput;
 
-    public bbw(bool pSequential) : base(pSequential) { }
+    public NamePickerView(bool pSequential) : base(pSequential) { }
 
     protected override void PrepareContent(LinearLayout page)
     {
@@ -215,12 +215,12 @@ internal sealed class bbw : PickerView<NamePickerScreen>, INamePickerView
 /// The library's images, by their category, and the gallery; a tap picks an image, or opens the
 /// gallery for one of the user's own, and the action button continues.
 /// </summary>
-internal sealed class bbx : PickerView<ImagePickerScreen>, IImagePickerView
+internal sealed class ImagePickerView : PickerView<ImagePickerScreen>, IImagePickerView
 {
     private LinearLayout imageRows;
     private PFMImage[] images;
 
-    public bbx(bool pSequential) : base(pSequential) { }
+    public ImagePickerView(bool pSequential) : base(pSequential) { }
 
     protected override void PrepareContent(LinearLayout page)
     {

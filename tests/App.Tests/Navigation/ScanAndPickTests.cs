@@ -166,7 +166,7 @@ namespace App.Tests.Navigation
         {
             RunningApp.Start();
             ImagePickedArgs picked = null;
-            RunningApp.Show(new ImagePickerScreen(args => { picked = args; return true; }, new bbx(true)));
+            RunningApp.Show(new ImagePickerScreen(args => { picked = args; return true; }, new ImagePickerView(true)));
             byte[] image = { 7, 8, 9 };
 
             Find<View>(Resource.Id.image_picker_gallery).PerformClick();

@@ -83,7 +83,7 @@ namespace App.Tests.RouterViews
         public void NamePickerContinuesWithTheTypedNameOnceItIsValid()
         {
             NamePickedArgs picked = null;
-            var presenter = new NamePickerScreen(args => (picked = args) != null, new bbw(true));
+            var presenter = new NamePickerScreen(args => (picked = args) != null, new NamePickerView(true));
             View screen = Shown(presenter);
 
             Assert.Equal(presenter.Instruction, TextOf(screen, Resource.Id.section_title));
@@ -99,7 +99,7 @@ namespace App.Tests.RouterViews
         public void ImageAndCategoryPickersListTheirChoicesByCategoryAndTakeTheTappedOne()
         {
             ImagePickedArgs picked = null;
-            var images = new ImagePickerScreen(args => (picked = args) != null, new bbx(true));
+            var images = new ImagePickerScreen(args => (picked = args) != null, new ImagePickerView(true));
             var beach = new PFMImage { imageCategory = SavingGoalCategoryEnum.HOLIDAYS };
             typeof(ImagePickerScreen).GetProperty("LibraryImages").SetValue(images, new[] { new PFMImage { imageCategory = SavingGoalCategoryEnum.HOUSING }, beach });
             View screen = Shown(images);
