@@ -3350,7 +3350,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
                     parentState = this,
                     account = args.accounts[0]
                 }.OnCreditorsPicked, null, parentState.documentType,
-                    new brr(true))
+                    new CreditorPickerView(true))
                 .InvokeNavigation(parentState.isModal);
         }
     }

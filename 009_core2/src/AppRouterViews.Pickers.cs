@@ -296,13 +296,13 @@ internal sealed class CategoryPickerView : PickerView<CategoryPickerScreen>, ICa
 /// The creditors found by the search, or those already selected; a tap adds or removes one and the
 /// action button hands the selection on.
 /// </summary>
-internal sealed class brr : PickerView<CreditorPickerScreen>, ICreditorsView
+internal sealed class CreditorPickerView : PickerView<CreditorPickerScreen>, ICreditorsView
 {
     private ExpandableListView creditorList;
     private CreditorsExpandableAdapter adapter;
     private bool showsFilteredResults;
 
-    public brr(bool pSequential) : base(pSequential) { }
+    public CreditorPickerView(bool pSequential) : base(pSequential) { }
 
     protected override void PrepareContent(LinearLayout page)
     {

@@ -121,7 +121,7 @@ namespace App.Tests.RouterViews
         public void CreditorPickerHandsOnTheSecondOfTwoFoundCreditors()
         {
             CreditInfoListPickedArgs picked = null;
-            var presenter = new CreditorPickerScreen(args => (picked = args) != null, null, default(LinkedBankingMobilityDocumentEnum), new brr(true));
+            var presenter = new CreditorPickerScreen(args => (picked = args) != null, null, default(LinkedBankingMobilityDocumentEnum), new CreditorPickerView(true));
             View screen = Shown(presenter);
             var second = new CreditorInfo { creditorId = "C2", name = "Water Co" };
             // What the creditor search would leave: its results, and the search mode in which a
