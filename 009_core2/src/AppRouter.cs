@@ -533,7 +533,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     {
         var state = new PackageSubscriptionProcessState();
         state.order = new core2.ProductOrderData {productType = core2.VPOProductTypeEnum.PACKAGE};
-        return new PackageSelectionPage(1, state.order, state.OnPackagePicked, new bob(true));
+        return new PackageSelectionPage(1, state.order, state.OnPackagePicked, new PackageSelectionView(true));
     }
 
     //@category override
@@ -1932,7 +1932,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenOOPackageDetails(core2.OoPackageItem package, bool pModal)
     {
-        new PackageDetailPage(new bqs(), package).InvokeNavigation(pModal);
+        new PackageDetailPage(new PackageDetailView(), package).InvokeNavigation(pModal);
     }
 
     //@category override
@@ -2442,15 +2442,15 @@ internal sealed partial class AppRouter : NavigationControllerBase
             // straight to the order summary with the currency stored.
             if (args.currency.Equals(core2.Amount.defaultCurrencyApp))
             {
-                return new PackageSelectionPage(2, state.order, state.OnPackagePicked, new bob()).InvokeNavigation(false);
+                return new PackageSelectionPage(2, state.order, state.OnPackagePicked, new PackageSelectionView()).InvokeNavigation(false);
             }
 
-            return new OrderSummaryPage(2, state.order, new boc()).InvokeNavigation(false);
+            return new OrderSummaryPage(2, state.order, new OrderSummaryView()).InvokeNavigation(false);
         }
 
         internal bool OnPackageCardPicked(core2.CardPickedArgs args)
         {
-            return new OrderSummaryPage(4, null, new boc()).InvokeNavigation(false);
+            return new OrderSummaryPage(4, null, new OrderSummaryView()).InvokeNavigation(false);
         }
 
         internal bool OnSavingCurrencyPicked(core2.CurrencyTypePickedArgs args)
@@ -2474,7 +2474,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 selectedAccountPackage = args.selectedAccountPackage
             };
 
-            return new ProductCardPage(2, state.order, state.OnCardPicked, new boa(), false).InvokeNavigation(false);
+            return new ProductCardPage(2, state.order, state.OnCardPicked, new ProductCardView(), false).InvokeNavigation(false);
         }
 
         internal bool OnDebitAccountPicked(core2.AccountPickedArgs args)
@@ -2679,7 +2679,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 SharedDelegates.CardFilter = filter;
             }
 
-            return new ProductCardPage(3, order, filter, new boa(), false).InvokeNavigation(false);
+            return new ProductCardPage(3, order, filter, new ProductCardView(), false).InvokeNavigation(false);
         }
     }
 
@@ -2700,7 +2700,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             // The package callback is bound once per state and reused if this step runs again.
             var filter = packageFilter ?? (packageFilter = this.b);
 
-            return new PackageSelectionPage(2, order, filter, new bob()).InvokeNavigation(false);
+            return new PackageSelectionPage(2, order, filter, new PackageSelectionView()).InvokeNavigation(false);
         }
 
         internal bool b(core2.PackagePickedArgs args)
@@ -2709,7 +2709,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             order.selectedPackageCodePromo = args.codePromo;
             order.selectedPackageName = args.selectedPackageName;
 
-            return new ProductCardPage(3, order, cardFilter ?? (cardFilter = this.c), new boa(), false).InvokeNavigation(false);
+            return new ProductCardPage(3, order, cardFilter ?? (cardFilter = this.c), new ProductCardView(), false).InvokeNavigation(false);
         }
 
         internal bool c(core2.CardPickedArgs args)
@@ -2718,10 +2718,10 @@ internal sealed partial class AppRouter : NavigationControllerBase
             // Otherwise the filled order is passed.
             if (order.selectedCurrency != null && order.selectedCurrency.Equals(core2.Amount.defaultCurrencyApp))
             {
-                return new OrderSummaryPage(4, null, new boc()).InvokeNavigation(false);
+                return new OrderSummaryPage(4, null, new OrderSummaryView()).InvokeNavigation(false);
             }
 
-            return new OrderSummaryPage(4, order, new boc()).InvokeNavigation(false);
+            return new OrderSummaryPage(4, order, new OrderSummaryView()).InvokeNavigation(false);
         }
     }
 
@@ -2738,12 +2738,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
             var filter = cardFilter ?? (cardFilter = this.OnCardPicked);
 
-            return new ProductCardPage(2, order, filter, new boa(), false).InvokeNavigation(false);
+            return new ProductCardPage(2, order, filter, new ProductCardView(), false).InvokeNavigation(false);
         }
 
         internal bool OnCardPicked(core2.CardPickedArgs args)
         {
-            return new OrderSummaryPage(3, order, new boc()).InvokeNavigation(false);
+            return new OrderSummaryPage(3, order, new OrderSummaryView()).InvokeNavigation(false);
         }
     }
 
@@ -2755,7 +2755,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         {
             order.selectedAccount = account.id;
 
-            return new OrderSummaryPage(2, order, new boc()).InvokeNavigation(false);
+            return new OrderSummaryPage(2, order, new OrderSummaryView()).InvokeNavigation(false);
         }
     }
 
@@ -2765,7 +2765,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         internal bool OnCardPicked(core2.CardPickedArgs args)
         {
-            return new OrderSummaryPage(3, order, new boc()).InvokeNavigation(false);
+            return new OrderSummaryPage(3, order, new OrderSummaryView()).InvokeNavigation(false);
         }
     }
 

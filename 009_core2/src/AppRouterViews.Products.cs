@@ -15,7 +15,7 @@ interface IStmtDetailS : IViewPresenter { }                  // DocumentScanPage
 /// <summary>
 /// The packages on offer, one card each; picking a card picks its package.
 /// </summary>
-internal sealed class bob : RouterView<PackageSelectionPage>, IModalPresenter
+internal sealed class PackageSelectionView : RouterView<PackageSelectionPage>, IModalPresenter
 {
     private TextView instructionLabel;
 
@@ -23,7 +23,7 @@ internal sealed class bob : RouterView<PackageSelectionPage>, IModalPresenter
 
     private List<ListItem> packages;
 
-    public bob(bool pSequential = false) : base(pSequential) { }
+    public PackageSelectionView(bool pSequential = false) : base(pSequential) { }
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
@@ -51,7 +51,7 @@ internal sealed class bob : RouterView<PackageSelectionPage>, IModalPresenter
 /// <summary>
 /// One package's details: its title, its information lines and its footnote.
 /// </summary>
-internal sealed class bqs : RouterView<PackageDetailPage>, IModalDismissView
+internal sealed class PackageDetailView : RouterView<PackageDetailPage>, IModalDismissView
 {
     private RecyclerView detailList;
 
@@ -80,7 +80,7 @@ internal sealed class bqs : RouterView<PackageDetailPage>, IModalDismissView
 /// <summary>
 /// The order's summary: its title, and the button that sends the order.
 /// </summary>
-internal sealed class boc : RouterView<OrderSummaryPage>, IOrderSummaryView
+internal sealed class OrderSummaryView : RouterView<OrderSummaryPage>, IOrderSummaryView
 {
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
@@ -124,7 +124,7 @@ internal sealed class bkz : RouterView<DocumentScanPage>, IStmtDetailS
 /// The cards that can go with the product, under their group headers, a card marked when it is
 /// added; a card opens its configuration, and continue hands the added cards on.
 /// </summary>
-internal sealed class boa : RouterView<ProductCardPage>, ICardConfigurationView
+internal sealed class ProductCardView : RouterView<ProductCardPage>, ICardConfigurationView
 {
     private TextView subtitleLabel;
 

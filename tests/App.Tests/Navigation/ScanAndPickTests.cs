@@ -110,12 +110,12 @@ namespace App.Tests.Navigation
             BankServices.Answer(new wsVPOSaveCardConfigurationOut { success = true, cardListing = new[] { added } });
             CardPickedArgs picked = null;
             var order = new ProductOrderData { productType = VPOProductTypeEnum.CREDITCARD };
-            var cards = new ProductCardPage(2, order, args => { picked = args; return true; }, new boa(), false);
+            var cards = new ProductCardPage(2, order, args => { picked = args; return true; }, new ProductCardView(), false);
             cards.CatchEvent(new VPOCardConfigured(new wsVPOSaveCardConfigurationOut { cardListing = new[] { card } }));
             View row = Taps(RunningApp.Show(cards)).Single();
 
             string trace = StoppedAt(() => row.PerformClick());
-            Assert.Contains("boa.OpenCardConfiguration", trace);
+            Assert.Contains("ProductCardView.OpenCardConfiguration", trace);
             Assert.Contains("CardConfigurationScreen.CreateNavigationEvent", trace);
             Assert.Equal(VPOProductCardType.DEBIT_CARD, cards.highlight.CardType);
 

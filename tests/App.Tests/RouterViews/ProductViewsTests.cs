@@ -31,7 +31,7 @@ namespace App.Tests.RouterViews
             RunningApp.Start();
             PackagePickedArgs picked = null;
             var plus = new ID(0, 2);
-            var page = new PackageSelectionPage(2, new ProductOrderData { productType = VPOProductTypeEnum.CURRENT_ACCOUNT }, args => { picked = args; return true; }, new bob());
+            var page = new PackageSelectionPage(2, new ProductOrderData { productType = VPOProductTypeEnum.CURRENT_ACCOUNT }, args => { picked = args; return true; }, new PackageSelectionView());
             page.BindData(null, new wsVPOGetProductPackagesOut
             {
                 packages = new[]
@@ -57,7 +57,7 @@ namespace App.Tests.RouterViews
             RunningApp.Start();
             var package = new OoPackageItem { Title = "Young", PackageDetails = new OoPackageDetails { InfoListing = new[] { "Free card", "No fees" } }, Footnote = "Under 26" };
 
-            View screen = RunningApp.Show(new PackageDetailPage(new bqs(), package));
+            View screen = RunningApp.Show(new PackageDetailPage(new PackageDetailView(), package));
 
             Assert.Equal("Young", Title(screen));
             Assert.NotNull(Text(screen, "Free card"));
@@ -70,7 +70,7 @@ namespace App.Tests.RouterViews
         {
             RunningApp.Start();
             BankServices services = BankServices.Answer(new wsVPOHandleOrderOut());
-            var page = new OrderSummaryPage(3, new ProductOrderData { productType = VPOProductTypeEnum.CREDITCARD }, new boc());
+            var page = new OrderSummaryPage(3, new ProductOrderData { productType = VPOProductTypeEnum.CREDITCARD }, new OrderSummaryView());
 
             View screen = RunningApp.Show(page);
 
@@ -99,7 +99,7 @@ namespace App.Tests.RouterViews
         {
             RunningApp.Start();
             CardPickedArgs picked = null;
-            var page = new ProductCardPage(2, new ProductOrderData { productType = VPOProductTypeEnum.CREDITCARD }, args => { picked = args; return true; }, new boa(), false);
+            var page = new ProductCardPage(2, new ProductOrderData { productType = VPOProductTypeEnum.CREDITCARD }, args => { picked = args; return true; }, new ProductCardView(), false);
             var debit = new VPOProductCard { cardType = VPOProductCardType.DEBIT_CARD, isAdded = true };
             var credit = new VPOProductCard { cardType = VPOProductCardType.CREDIT_CARD, isAdded = false };
             page.CatchEvent(new VPOCardConfigured(new wsVPOSaveCardConfigurationOut { cardListing = new[] { debit, credit } }));
