@@ -632,7 +632,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenScanDocument(core2.OOBDocument pOODocument = null)
     {
-        new DocumentScanPage(new bkz(), pOODocument).InvokeNavigation(false);
+        new DocumentScanPage(new DocumentScanView(), pOODocument).InvokeNavigation(false);
     }
 
     public int BackStackCount => navigationStack.BackStackEntryCount;

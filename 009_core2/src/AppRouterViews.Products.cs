@@ -99,7 +99,7 @@ internal sealed class OrderSummaryView : RouterView<OrderSummaryPage>, IOrderSum
 /// <summary>
 /// The document scan screen's title, subtitle and hint.
 /// </summary>
-internal sealed class bkz : RouterView<DocumentScanPage>, IStmtDetailS
+internal sealed class DocumentScanView : RouterView<DocumentScanPage>, IStmtDetailS
 {
     private TextView subtitleLabel;
 

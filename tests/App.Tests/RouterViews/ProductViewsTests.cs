@@ -85,7 +85,7 @@ namespace App.Tests.RouterViews
         public void DocumentScanShowsItsTexts()
         {
             RunningApp.Start();
-            var page = new DocumentScanPage(new bkz(), null);
+            var page = new DocumentScanPage(new DocumentScanView(), null);
 
             View screen = RunningApp.Show(page);
 
