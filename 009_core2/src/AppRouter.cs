@@ -2010,7 +2010,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenOOFeedback(core2.OoMessageItem data, bool logoutOnExit = false, bool pModal = false)
     {
-        new MessageScreen(logoutOnExit, new bqn(), data).InvokeBack(pModal);
+        new MessageScreen(logoutOnExit, new MessageView(), data).InvokeBack(pModal);
     }
 
     //@category override

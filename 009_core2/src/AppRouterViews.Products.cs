@@ -302,7 +302,7 @@ internal sealed class ToolbarSettings : RouterView<GdprRedirectController>, ICom
 /// <summary>
 /// A message: its page title, title and details, and its button.
 /// </summary>
-internal sealed class bqn : RouterView<MessageScreen>, ScreenModel2
+internal sealed class MessageView : RouterView<MessageScreen>, ScreenModel2
 {
     private TextView titleLabel;
 

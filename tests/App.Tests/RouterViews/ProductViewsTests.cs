@@ -153,7 +153,7 @@ namespace App.Tests.RouterViews
             bool pressed = false;
             var message = new OoMessageItem { PageTitle = "Done", Title = "Signed", Details = "We will call you", ButtonTitle = "Next", ButtonAction = () => pressed = true };
 
-            View screen = RunningApp.Show(new MessageScreen(false, new bqn(), message));
+            View screen = RunningApp.Show(new MessageScreen(false, new MessageView(), message));
 
             Assert.Equal("Done", Title(screen));
             Assert.NotNull(Text(screen, "Signed"));
