@@ -1926,7 +1926,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenOOPackageChoice(bool pModal)
     {
-        new OoQuestionnairePage(new bqr()).InvokeWithCallback(pModal, null);
+        new OoQuestionnairePage(new OoQuestionnaireView()).InvokeWithCallback(pModal, null);
     }
 
     //@category override

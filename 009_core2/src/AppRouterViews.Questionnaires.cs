@@ -12,7 +12,7 @@ using lu.telvevel.snetmobile;
 /// OoQuestionnairePage: the packages of its choice list, one row each after the list's label; a
 /// package opens its details, and the last row goes on with the questionnaire without one.
 /// </summary>
-internal sealed class bqr : RouterView<OoQuestionnairePage>, OoQuestionnaireViewModel
+internal sealed class OoQuestionnaireView : RouterView<OoQuestionnairePage>, OoQuestionnaireViewModel
 {
     private RecyclerView packageList;
 

@@ -34,7 +34,7 @@ namespace App.Tests.RouterViews
         public void ThePackageChoiceListsThePackagesAndATapOpensThatPackagesDetails()
         {
             RunningApp.Start();
-            var page = new OoQuestionnairePage(new bqr());
+            var page = new OoQuestionnairePage(new OoQuestionnaireView());
             page.QuestionModel = OoPackageHelper.GetPackageChoiceList(new List<core2.publicapi.OOPackage>
             {
                 new core2.publicapi.OOPackage { Code = "Y", Key = "Young", Comment = "Under 30", Label = "Young pack", InfoListing = new List<string> { "Card" } },
@@ -54,7 +54,7 @@ namespace App.Tests.RouterViews
         public void APackageWithoutInformationLinesIsListedAndItsDetailsOpen()
         {
             RunningApp.Start();
-            var page = new OoQuestionnairePage(new bqr());
+            var page = new OoQuestionnairePage(new OoQuestionnaireView());
             page.QuestionModel = OoPackageHelper.GetPackageChoiceList(new List<core2.publicapi.OOPackage>
             {
                 new core2.publicapi.OOPackage { Code = "Y", Key = "Young", Comment = "Under 30", Label = "Young pack" }
