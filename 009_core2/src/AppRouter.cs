@@ -1091,7 +1091,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         // through SharedDelegates.
         if (directLimit)
         {
-            return new CreditLimitPage(cardInformation, new azn());
+            return new CreditLimitPage(cardInformation, new CreditLimitView());
         }
 
         var action = SharedDelegates.CardInformationAction;
@@ -1101,7 +1101,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             SharedDelegates.CardInformationAction = action;
         }
 
-        return new CreditCardLimitPage(action, cardInformation, new bim());
+        return new CreditCardLimitPage(action, cardInformation, new CreditCardLimitPageView());
     }
 
     public BasePresenter CreateAccountNamePicker(core2.Account account, core2.Account[] accounts)
@@ -2497,12 +2497,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 CardLimitAction = action = Instance.OnCardLimitPicked;
             }
 
-            new CreditLimitPage(action, cardInformation, new azn(), submitsToService).InvokeNavigation(false);
+            new CreditLimitPage(action, cardInformation, new CreditLimitView(), submitsToService).InvokeNavigation(false);
         }
 
         internal void OnCardLimitPicked(core2.CreditCardLimitPickedArgs args)
         {
-            new EndDatePage(args.cardInformations, args.limit, new azo(), args.dppAccepted).InvokeNavigation(false);
+            new EndDatePage(args.cardInformations, args.limit, new EndDateView(), args.dppAccepted).InvokeNavigation(false);
         }
     }
 

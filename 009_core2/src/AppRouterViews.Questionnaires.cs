@@ -276,7 +276,7 @@ internal abstract class LimitView<P, A> : ActionFragment<P, A> where P : LimitPa
 /// <summary>
 /// CreditLimitPage: the selected limit over the limits allowed; picking one selects it.
 /// </summary>
-internal sealed class azn : LimitView<CreditLimitPage, IDisclaimerToggleView>, IDisclaimerToggleView
+internal sealed class CreditLimitView : LimitView<CreditLimitPage, IDisclaimerToggleView>, IDisclaimerToggleView
 {
     private TextView selectedLabel;
 
@@ -311,7 +311,7 @@ internal sealed class azn : LimitView<CreditLimitPage, IDisclaimerToggleView>, I
 /// <summary>
 /// EndDatePage: the end date, picked between the start date and the latest one allowed.
 /// </summary>
-internal sealed class azo : LimitView<EndDatePage, IDisclaimerToggleView>, IDisclaimerToggleView
+internal sealed class EndDateView : LimitView<EndDatePage, IDisclaimerToggleView>, IDisclaimerToggleView
 {
     private SDatePicker endDatePicker;
 
@@ -336,7 +336,7 @@ internal sealed class azo : LimitView<EndDatePage, IDisclaimerToggleView>, IDisc
 /// <summary>
 /// CreditCardLimitPage: the card's limit and whether the DPP is accepted.
 /// </summary>
-internal sealed class bim : LimitView<CreditCardLimitPage, CreditCardLimitView>, CreditCardLimitView
+internal sealed class CreditCardLimitPageView : LimitView<CreditCardLimitPage, CreditCardLimitView>, CreditCardLimitView
 {
     private TextView limitLabel;
 

@@ -137,7 +137,7 @@ namespace App.Tests.RouterViews
         public void TheEndDateViewTakesOnlyADateWithinItsRange()
         {
             RunningApp.Start();
-            var page = new EndDatePage(Card(), new Amount(2500, "EUR"), new azo(), true);
+            var page = new EndDatePage(Card(), new Amount(2500, "EUR"), new EndDateView(), true);
             View screen = RunningApp.Show(page);
             var picker = screen.FindViewById<DatePicker>(Resource.Id.date_picker);
             Assert.Equal(page.EndDate.Date, picker.DateTime);
