@@ -70,7 +70,7 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 		Refresh();
 	}
 
-	private BottomSheetPage ar_;
+	private BottomSheetPage bottomSheet;
 
 	public void Refresh()
 	{
@@ -83,16 +83,16 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 	/// </summary>
 	public void Reset()
 	{
-		ar_?.Dismiss();
-		ar_ = null;
+		bottomSheet?.Dismiss();
+		bottomSheet = null;
 	}
 
 	public void DisplayBottomSheet(PaymentAnimationState pState, string pTitle, string pDescription, string pNewsCenterMessage)
 	{
-		if (ar_ == null)
+		if (bottomSheet == null)
 		{
-			ar_ = new PaymentAnimationSheet(Page.Done);
-			ar_.Show(FragmentManager, BottomSheetPage.BottomSheetTag);
+			bottomSheet = new PaymentAnimationSheet(Page.Done);
+			bottomSheet.Show(FragmentManager, BottomSheetPage.BottomSheetTag);
 		}
 		new PaymentSubmitter { page = this, paymentState = pState, field1 = pTitle, field2 = pDescription, field3 = pNewsCenterMessage }.Submit();
 	}
@@ -193,19 +193,19 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 		{
 			// Each step repeats the type check, so a page whose sheet is not a
 			// PaymentAnimationSheet skips all three steps without error.
-			var statusSheet = page.ar_ as PaymentAnimationSheet;
+			var statusSheet = page.bottomSheet as PaymentAnimationSheet;
 			if (statusSheet != null)
 			{
 				statusSheet.SetStatusText(TranslationExtensions.Translate(StringTable.GetString(128418), Dict.Main));
 			}
 
-			var animationSheet = page.ar_ as PaymentAnimationSheet;
+			var animationSheet = page.bottomSheet as PaymentAnimationSheet;
 			if (animationSheet != null)
 			{
 				animationSheet.SetPaymentAnimationState(paymentState, field1, field2, field3);
 			}
 
-			var cancelSheet = page.ar_ as PaymentAnimationSheet;
+			var cancelSheet = page.bottomSheet as PaymentAnimationSheet;
 			if (cancelSheet != null)
 			{
 				// Cancelling is allowed only after the status and animation have been set.
