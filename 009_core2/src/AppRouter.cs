@@ -131,7 +131,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
     /// <summary>
     /// A contextual view may pop only when the rotator is not paused, the tab bar is not animating,
-    /// the top fragment is not itself a contextual wrapper, and the top screen does not have ap_
+    /// the top fragment is not itself a contextual wrapper, and the top screen does not have IsContextualViewShown
     /// set.
     /// </summary>
     public bool CanPopContextual()
@@ -146,7 +146,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             return false;
         }
 
-        if (Peek() is ScreenBase && ((ScreenBase) Peek()).ap_)
+        if (Peek() is ScreenBase && ((ScreenBase) Peek()).IsContextualViewShown)
         {
             return false;
         }

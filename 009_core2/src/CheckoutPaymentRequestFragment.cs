@@ -57,7 +57,7 @@ internal sealed partial class IbanVerificationDialog : TypedControllerWrapper<Ve
 		// The beneficiary is updated before the contextual view closes and before the base
 		// dismiss, while the editor's values are still in place.
 		beneficiaryEditor?.UpdateInformations();
-		if (mPicker.ap_)
+		if (mPicker.IsContextualViewShown)
 		{
 			CloseContextualView();
 		}

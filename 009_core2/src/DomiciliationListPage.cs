@@ -92,7 +92,7 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
 
     public void UpdateEmptyState2()
     {
-        if (ap_)
+        if (IsContextualViewShown)
         {
             CloseContextualView();
         }

@@ -100,7 +100,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
   public override void FutureMovementCanceledBeforeEdit()
   {
     this.ReloadData(AccountOrigin.Manual);
-    if (this.ap_)
+    if (this.IsContextualViewShown)
       this.CloseContextualView();
   }
 
@@ -114,7 +114,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
   internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
   {
     base.OpenContextualView(frag, keepOptionMenu);
-    if (!this.ap_)
+    if (!this.IsContextualViewShown)
       return;
     if (this.aq != null)
       ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Gone;
@@ -182,7 +182,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
   private void ReloadAfterCancel()
   {
     this.ReloadData(AccountOrigin.Manual);
-    if (this.ap_)
+    if (this.IsContextualViewShown)
       this.CloseContextualView();
   }
 }

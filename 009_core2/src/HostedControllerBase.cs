@@ -79,9 +79,9 @@ abstract class HostedControllerBase<THost> : ScreenBase where THost : ScreenBase
 	internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
 	{
 		base.OpenContextualView(frag, keepOptionMenu);
-		// Swipe is only blocked when the base call set ap_, so a contextual view that did not open
+		// Swipe is only blocked when the base call set IsContextualViewShown, so a contextual view that did not open
 		// leaves swipe enabled.
-		if (!base.ap_)
+		if (!base.IsContextualViewShown)
 		{
 			return;
 		}

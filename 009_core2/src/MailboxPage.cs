@@ -233,7 +233,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         Action onDismiss = null;
         // When the detail pane is open, it is closed first. Dismissing the feedback then runs the
         // list's follow-up step.
-        if (((ScreenBase)base.SelectedPage).ap_)
+        if (((ScreenBase)base.SelectedPage).IsContextualViewShown)
         {
             (base.SelectedPage as MessageListView).CloseMailDetail();
             onDismiss = (base.SelectedPage as MessageListView).CloseContextualView;

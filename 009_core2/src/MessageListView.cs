@@ -257,7 +257,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 	{
 		// The body is shown only when the detail pane is open and holds a MailDetailFragment. It
 		// is dropped otherwise.
-		if ((base.ap_) && detailFragment != null && (detailFragment is MailDetailFragment))
+		if ((base.IsContextualViewShown) && detailFragment != null && (detailFragment is MailDetailFragment))
 		{
 			((MailDetailFragment)detailFragment).SetMail(mail);
 		}

@@ -211,7 +211,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
     public bool OnChildClick(Android.Widget.ExpandableListView parent, Android.Views.View clickedView, int groupPosition, int childPosition, long id)
     {
         // While a contextual view is open, child clicks are consumed and do nothing.
-        if (this.ap_)
+        if (this.IsContextualViewShown)
         {
             return true;
         }
@@ -231,7 +231,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
     private void BackButton_Click(object sender, EventArgs e)
     {
         // Back first closes an open contextual view; only otherwise does it leave the screen.
-        if (sectionDividerView != null && this.ap_)
+        if (sectionDividerView != null && this.IsContextualViewShown)
         {
             this.CloseContextualView();
             return;

@@ -43,7 +43,7 @@ internal sealed partial class OrpeListPage : ExpandableListScreen<OrpeListByAcco
         // Back first closes an open detail panel, and leaves the page only when no panel is shown.
         if (detailView != null)
         {
-            if (ap_)
+            if (IsContextualViewShown)
             {
                 CloseContextualView();
                 return;
@@ -84,7 +84,7 @@ internal sealed partial class OrpeListPage : ExpandableListScreen<OrpeListByAcco
         {
             if (detailView != null)
             {
-                if (ap_)
+                if (IsContextualViewShown)
                 {
                     detailView.BindItem(pTargetOrpe);
                 }

@@ -51,7 +51,7 @@ internal sealed partial class PagerContextualView : TransactionsFragmentBase
 
     private void HighlightBackground()
     {
-        if (this.ap_)
+        if (this.IsContextualViewShown)
         {
             v.SetBackgroundResource(2131099869);
         }

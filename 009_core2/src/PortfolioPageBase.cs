@@ -235,7 +235,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     private void OnTradingActionButtonClicked(object pSender, EventArgs pEvent)
     {
         // While the contextual panel is open, the button closes it instead of starting trading.
-        if (ap_)
+        if (IsContextualViewShown)
         {
             CloseContextualView();
             return;
@@ -301,7 +301,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     {
         // The button is shown and wired only when the flag is set; otherwise it keeps its layout
         // visibility and has no handler.
-        if (ap_)
+        if (IsContextualViewShown)
         {
             tradingActionButton.Visibility = ViewStates.Visible;
             tradingActionButton.Click += OnContextualActionClicked;

@@ -16,7 +16,7 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// <summary>
 	/// True while a contextual view is open over this screen.
 	/// </summary>
-	internal bool ap_ { get; private set; }
+	internal bool IsContextualViewShown { get; private set; }
 
 	protected View ScreenView { get; set; }
 
@@ -288,7 +288,7 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// </summary>
 	internal virtual bool BackButtonWasPressed()
 	{
-		if (ap_)
+		if (IsContextualViewShown)
 		{
 			CloseContextualView();
 			return true;
@@ -315,18 +315,18 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	internal virtual void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
 	{
 		ContextualView = frag;
-		ap_ = lu.telvevel.snetmobile.smobile.ActivityRouter.PushContextual(frag, ContextualHost);
-		if (ap_ && !keepOptionMenu)
+		IsContextualViewShown = lu.telvevel.snetmobile.smobile.ActivityRouter.PushContextual(frag, ContextualHost);
+		if (IsContextualViewShown && !keepOptionMenu)
 			HasOptionsMenu = false;
 	}
 
 	internal virtual void CloseContextualView()
 	{
-		if (!ap_)
+		if (!IsContextualViewShown)
 			return;
 		lu.telvevel.snetmobile.smobile.ActivityRouter.PopContextual();
 		ContextualView = null;
-		ap_ = false;
+		IsContextualViewShown = false;
 		HasOptionsMenu = true;
 	}
 

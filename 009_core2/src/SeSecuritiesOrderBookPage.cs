@@ -420,7 +420,7 @@ internal abstract partial class FilterableSecurityPage : SecurityListPageBase<Fr
 	/// </summary>
 	public virtual void ExitContextualMode()
     {
-		if (ap_)
+		if (IsContextualViewShown)
         {
 			CloseContextualView();
 		}

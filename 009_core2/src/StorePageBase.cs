@@ -127,7 +127,7 @@ internal abstract class StorePageBase: SearchablePageBase<OrderBookPageBase>, IO
     /// </summary>
     private void UpdateOptionsMenu()
     {
-        HasOptionsMenu = base.CurrentIndex == 0 && !this.ap_;
+        HasOptionsMenu = base.CurrentIndex == 0 && !this.IsContextualViewShown;
     }
 
     /// <summary>

@@ -217,7 +217,7 @@ internal abstract partial class TransactionHistoryBase :
         {
             OpenContextualView(new TransactionDetailScreen(CloseContextualView, null, Page.EnsureConnected, null, OnDetailsRequested, pTransaction, Page.isTpp, GetHeaderHeight()), false);
         }
-        return IsContextualOpen = ap_;
+        return IsContextualOpen = IsContextualViewShown;
     }
 
     /// <summary>
@@ -371,7 +371,7 @@ internal abstract partial class TransactionHistoryBase :
 
         // Records and returns whether the panel ended up open, so callers stop when opening
         // failed.
-        return IsContextualOpen = ap_;
+        return IsContextualOpen = IsContextualViewShown;
     }
 
     /// <summary>
@@ -537,7 +537,7 @@ internal abstract partial class TransactionHistoryBase :
 
     void RefreshHeaderBackground()
     {
-        if (ap_)
+        if (IsContextualViewShown)
         {
             HeaderBackground.SetBackgroundResource(HeaderBackgroundResource);
         }

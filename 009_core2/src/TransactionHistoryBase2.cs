@@ -79,7 +79,7 @@ where T0 : TransactionHistoryPageBase
     {
         pageAccountInformationAdapter = Page.CurrentAccount.IsCreditCard() ? (SwitchablePageBase)new CreditCardInformationScreen(CloseContextualView) : new AccountInformationView(CloseContextualView, OpenAccountInformation, Page.CurrentAccount);
         OpenContextualView(pageAccountInformationAdapter, false);
-        return ap_;
+        return IsContextualViewShown;
     }
 
     private void RefreshView()
@@ -133,7 +133,7 @@ where T0 : TransactionHistoryPageBase
         OpenContextualView(transactionDetail, false);
 
         // Records whether the contextual view is open, and returns that same value.
-        return isContextualOpen = ap_;
+        return isContextualOpen = IsContextualViewShown;
     }
 
     public void OpenInformationModal()
@@ -254,7 +254,7 @@ where T0 : TransactionHistoryPageBase
 
     void RefitLayout()
     {
-        if (ap_)
+        if (IsContextualViewShown)
             shadowLine.SetBackgroundResource(Resource.Color.confirm_background);
     }
 

@@ -141,8 +141,8 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
     this.SearchIcon = menu.FindItem(2131298207);
     if (this.IsSearchAvailable())
       this.SearchIcon.SetTitle(TranslationExtensions.Translate(StringTable.GetString(125223), Dict.Main));
-    // The icon shows only with included info, search available, and no contextual view open (ap_).
-    this.SearchIcon.SetVisible(this.HasIncludedInfo && this.IsSearchAvailable() && !this.ap_);
+    // The icon shows only with included info, search available, and no contextual view open (IsContextualViewShown).
+    this.SearchIcon.SetVisible(this.HasIncludedInfo && this.IsSearchAvailable() && !this.IsContextualViewShown);
   }
 
   public bool IsSearchBlocked
@@ -315,7 +315,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   private void OnRefreshRequested(object sender, EventArgs e)
   {
     // No refresh while a contextual view is open.
-    if (!this.ap_)
+    if (!this.IsContextualViewShown)
       this.Page.CanRefresh();
   }
 

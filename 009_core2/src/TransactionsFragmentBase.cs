@@ -19,7 +19,7 @@ internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensi
 
     private PensionTransactionsAdapter mAdapter;
     private AccountInformationView m_AccountMetaInformationPage;
-    private bool mContextualViewIsOpen => ap_;
+    private bool mContextualViewIsOpen => IsContextualViewShown;
 
     internal override bool HasNavigationBar { get { return true; } }
 

@@ -157,7 +157,7 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
         }
         this.editPanel = new TransactionEditPanel(this.ResetContextualPanel, this.CloseContextualView, null, null, this.OpenTransaction, null, null, this.selectedTransaction, true, pYearMonth);
         this.OpenContextualView(this.editPanel, false);
-        return this.isPanelOpen = this.ap_;
+        return this.isPanelOpen = this.IsContextualViewShown;
     }
 
     public void ReloadData(AccountOrigin origin)

@@ -63,7 +63,7 @@ namespace App.Tests.Handlers
                 var form = (TradingOrderView)RunningApp.Router.Peek();
 
                 Assert.Null(User("click order_navigation_action"));
-                Assert.True(form.ap_);
+                Assert.True(form.IsContextualViewShown);
                 Assert.IsType<ActionNavigationPage>(ContextualView(form));
             }
             finally
@@ -85,10 +85,10 @@ namespace App.Tests.Handlers
             var list = (OrpeListPage)((OrpeDomPage)presenter.GetVC()).SelectedPage;
             list.OpenDetails(presenter.OrpeListsByAccount[0].orpeList[0]);
             RunningApp.Settle();
-            Assert.True(list.ap_);
+            Assert.True(list.IsContextualViewShown);
 
             Assert.Null(User("click orpe_list_back"));
-            Assert.False(list.ap_);
+            Assert.False(list.IsContextualViewShown);
             Assert.Same(presenter, RunningApp.Router.Peek().GetController());
             Assert.Null(User("click orpe_list_back"));
             RunningApp.Settle();

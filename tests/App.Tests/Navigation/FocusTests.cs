@@ -39,7 +39,7 @@ namespace App.Tests.Navigation
             // Going from one activity of the app to another is no return from the background.
             main.PerformPause();
             main.PerformResume();
-            Assert.False(history.ap_);
+            Assert.False(history.IsContextualViewShown);
 
             main.PerformPause();
             main.PerformStop();
@@ -49,7 +49,7 @@ namespace App.Tests.Navigation
             // The history opens its account information over itself. Its view builds no header
             // yet (TransactionHistoryBase.BalanceLabel is never bound), so opening stops there,
             // once the resume has reached the history's handler.
-            Assert.True(history.ap_ || (stop?.StackTrace ?? "").Contains("AccountDashboard.CatchEvent"), stop?.ToString());
+            Assert.True(history.IsContextualViewShown || (stop?.StackTrace ?? "").Contains("AccountDashboard.CatchEvent"), stop?.ToString());
         }
     }
 }

@@ -27,7 +27,7 @@ namespace lu.telvevel.snetmobile
 
         public bool IsSearchEnabled { get; private set; } = true;
 
-        private bool HasContextualView => ap_;
+        private bool HasContextualView => IsContextualViewShown;
 
         private void EnableSearch(ifsmSearchable searchable)
         {
