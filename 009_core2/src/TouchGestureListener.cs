@@ -25,18 +25,18 @@ internal class TouchGestureListener : Java.Lang.Object, IOnTouchListener
     {
         get
         {
-            return downTime_;
+            return tapTimeout;
         }
         set
         {
-            downTime_ = value;
+            tapTimeout = value;
         }
     }
 
     /// <summary>
     /// -1 acts as the unset value for the tap timeout.
     /// </summary>
-    private long downTime_ = -1;
+    private long tapTimeout = -1;
     private bool useDefault = true;
     public TouchGestureListener()
     {
