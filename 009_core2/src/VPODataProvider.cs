@@ -412,9 +412,9 @@ internal sealed partial class PackageSelectionPage :
 		                 Content = TranslationExtensions.Translate("package_content_list_title", Dict.Main),
 		             });
 		if (pResponse.Tags != null) {
-			Array.ForEach(pResponse.Tags, (pResonse_) => {
+			Array.ForEach(pResponse.Tags, (pTag) => {
 			              tempList.Add(new HeaderItem() {
-			                               Header = pResonse_,
+			                               Header = pTag,
 			                           });
 			              });
 		}
