@@ -41,16 +41,16 @@ abstract partial class DocumentListPage :
 	/// Documents keyed by the first day of their creation month, each list in arrival order;
 	/// AddDocuments appends to it and the reload clears it.
 	/// </summary>
-	public Dictionary<DateTime, List<core2.wsDocument>> IsBusy { get; private set; } = new Dictionary<DateTime, List<core2.wsDocument>>();
+	public Dictionary<DateTime, List<core2.wsDocument>> DocumentsByMonth { get; private set; } = new Dictionary<DateTime, List<core2.wsDocument>>();
 	public AccountFilterCriteria AccountFilter { get; private set; } = new AccountFilterCriteria();
 	public IEnumerable<core2.ID> AccountIds { get; private set; }
-	public core2.ID StateCode { get; private set; }
+	public core2.ID FolderId { get; private set; }
 
     /// <summary>
     /// Read by LoadNextPage as the page count limit; it is never assigned in the shown code, so it
     /// stays 0 unless set elsewhere.
     /// </summary>
-    public int UserActions { get; private set; }
+    public int TotalPages { get; private set; }
 
 	/// <summary>
 	/// Page index actuelle
@@ -65,27 +65,27 @@ abstract partial class DocumentListPage :
 	/// Starts with no account ids and sets the filter range from DateTime.MinValue up to the
 	/// session date.
 	/// </summary>
-	public DocumentListPage(core2.ID pOttuids, DateTime? AfromDate, DateTime? Abis_todate, int AcurrentIcr_, IViewPresenter p):base(p)
+	public DocumentListPage(core2.ID pFolderId, DateTime? pStartDate, DateTime? pEndDate, int pPageIndex, IViewPresenter p):base(p)
 	{
 		this.AccountIds = new List<core2.ID>();
-		this.StateCode = pOttuids;
-		this.PageIndex = AcurrentIcr_;
+		this.FolderId = pFolderId;
+		this.PageIndex = pPageIndex;
 
         //the first time I enter for statements, I adjust fromDate and toDate to the max range = default search
         this.AccountFilter.StartDate = DateTime.MinValue;
 		this.AccountFilter.EndDate = SessionState.SessionDate;
 	}
 
-	protected DocumentListPage(System.Collections.Generic.IEnumerable<core2.ID> ABankUIDs, DateTime AfromDate, DateTime Abis_todate, core2.ID pOttuids, String as_, int AcurrentIcr_, IViewPresenter p)
+	protected DocumentListPage(System.Collections.Generic.IEnumerable<core2.ID> pAccountIds, DateTime pStartDate, DateTime pEndDate, core2.ID pFolderId, String pTitle, int pPageIndex, IViewPresenter p)
 		: base(p)
 	{
-		this.AccountIds = ABankUIDs;
-		this.StateCode = pOttuids;
-		this.PageIndex = AcurrentIcr_;
-		this.Title = as_;
+		this.AccountIds = pAccountIds;
+		this.FolderId = pFolderId;
+		this.PageIndex = pPageIndex;
+		this.Title = pTitle;
 
-		this.AccountFilter.StartDate = AfromDate;
-		this.AccountFilter.EndDate = Abis_todate;
+		this.AccountFilter.StartDate = pStartDate;
+		this.AccountFilter.EndDate = pEndDate;
 	}
 	#endregion
 
@@ -113,10 +113,10 @@ abstract partial class DocumentListPage :
 			{
 				// A month already present from an earlier page is extended rather than replaced,
 				// so paging never drops earlier documents of the same month.
-				if (this.IsBusy.ContainsKey(group.Key))
-					this.IsBusy[group.Key].AddRange(group);
+				if (this.DocumentsByMonth.ContainsKey(group.Key))
+					this.DocumentsByMonth[group.Key].AddRange(group);
 				else
-					this.IsBusy.Add(group.Key, group.ToList());
+					this.DocumentsByMonth.Add(group.Key, group.ToList());
 			}
 		}
 	}
@@ -160,7 +160,7 @@ abstract partial class DocumentListPage :
 			// merged into stale pages.
 			this.PageIndex = 1;
 
-            this.IsBusy.Clear();
+            this.DocumentsByMonth.Clear();
 
 			this.CreateServiceCall<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut>()
 			.SetStartAction((c, q) => this.FillReloadParameters(c, q))
@@ -186,7 +186,7 @@ abstract partial class DocumentListPage :
 	{
 		List<core2.ID> mailIds = new List<core2.ID>();
 
-		foreach(KeyValuePair<DateTime, List<core2.wsDocument>> kvp in IsBusy)
+		foreach(KeyValuePair<DateTime, List<core2.wsDocument>> kvp in DocumentsByMonth)
 		{
 			foreach(core2.wsDocument p in kvp.Value)
 			{
@@ -239,8 +239,8 @@ abstract partial class DocumentListPage :
 	private void OnFirstPageLoaded(core2.wsGetEDocumentsIn pRequest, core2.wsGetEDocumentsOut pResponse)
 	{
 		this.PageIndex = 1;
-		this.UserActions = pResponse.totalPages;
-		this.IsBusy.Clear();
+		this.TotalPages = pResponse.totalPages;
+		this.DocumentsByMonth.Clear();
 		this.AddDocuments(pResponse.documents);
 		SetDataLoaded();
 	}
@@ -262,7 +262,7 @@ abstract partial class DocumentListPage :
 	{
 		// Selection was already cleared in MarkAllAsRead, so this pass only touches documents
 		// selected again while the request was running.
-		foreach (KeyValuePair<DateTime, List<core2.wsDocument>> kvp in IsBusy)
+		foreach (KeyValuePair<DateTime, List<core2.wsDocument>> kvp in DocumentsByMonth)
 		{
 			kvp.Value.ForEach(delegate (core2.wsDocument p) {
 				if (p.isSelected == true)
@@ -278,7 +278,7 @@ abstract partial class DocumentListPage :
 
 	public void ClearSelection()
 	{
-		foreach (KeyValuePair<DateTime, List<core2.wsDocument>> kvp in this.IsBusy)
+		foreach (KeyValuePair<DateTime, List<core2.wsDocument>> kvp in this.DocumentsByMonth)
 		{
 			foreach (core2.wsDocument k in kvp.Value)
 			{
@@ -296,12 +296,12 @@ abstract partial class DocumentListPage :
         .Start(PageOperation);
     }
     /// <summary>
-    /// Requests page PageIndex+1 only while it stays within UserActions and no load-more is
+    /// Requests page PageIndex+1 only while it stays within TotalPages and no load-more is
     /// running.
     /// </summary>
     public void LoadNextPage()
     {
-        if (this.PageIndex + 1 > this.UserActions) return;
+        if (this.PageIndex + 1 > this.TotalPages) return;
         if (this.isLoadingMore) return;
         // Guards against a second load-more until this one ends; the error callback clears the
         // flag again.
@@ -331,27 +331,27 @@ abstract partial class DocumentListPage :
         return StringTable.GetString(39452);
     }
 
-    private void FillWsGetEDocumentsParameters(core2.ServiceContext pContext_, core2.comcore.comcoreResultHandler<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut> q)
+    private void FillWsGetEDocumentsParameters(core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut> q)
     {
-        core2.smobile.comcore.wsGetEDocuments(pContext_, this.AccountIds.ToArray(), StateCode, PageIndex, AccountFilter.StartDate, AccountFilter.EndDate, q);
+        core2.smobile.comcore.wsGetEDocuments(pContext, this.AccountIds.ToArray(), FolderId, PageIndex, AccountFilter.StartDate, AccountFilter.EndDate, q);
     }
 
-    private void FillReloadParameters(core2.ServiceContext pContext_, core2.comcore.comcoreResultHandler<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut> q)
+    private void FillReloadParameters(core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut> q)
     {
         // Unlike the paged loader, the ids come from the excluded accounts of the filter, and page
         // 1 is always used.
-        core2.smobile.comcore.wsGetEDocuments(pContext_, this.AccountFilter.ExcludedAccounts.Select(account => account.id).ToArray(), this.StateCode, 1, this.AccountFilter.StartDate, this.AccountFilter.EndDate, q);
+        core2.smobile.comcore.wsGetEDocuments(pContext, this.AccountFilter.ExcludedAccounts.Select(account => account.id).ToArray(), this.FolderId, 1, this.AccountFilter.StartDate, this.AccountFilter.EndDate, q);
     }
 
-    private void Callback_for_loading_with_dates(core2.ServiceContext pContext_, core2.comcore.comcoreResultHandler<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut> pQ)
+    private void Callback_for_loading_with_dates(core2.ServiceContext pContext, core2.comcore.comcoreResultHandler<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut> pQ)
     {
-        core2.smobile.comcore.wsGetEDocuments(pContext_, this.AccountFilter.ExcludedAccounts.Select(account => account.id).ToArray(), this.StateCode, this.PageIndex + 1, this.AccountFilter.StartDate, this.AccountFilter.EndDate, pQ);
+        core2.smobile.comcore.wsGetEDocuments(pContext, this.AccountFilter.ExcludedAccounts.Select(account => account.id).ToArray(), this.FolderId, this.PageIndex + 1, this.AccountFilter.StartDate, this.AccountFilter.EndDate, pQ);
     }
 
     private void Callback_call_for_load_without_dates(core2.ServiceContext c, core2.comcore.comcoreResultHandler<core2.wsGetEDocumentsIn, core2.wsGetEDocumentsOut> q)
     {
         // First load asks for page 1 with no accounts and no date range.
-        core2.smobile.comcore.wsGetEDocuments(c, null, this.StateCode, 1, null, null, q);
+        core2.smobile.comcore.wsGetEDocuments(c, null, this.FolderId, 1, null, null, q);
     }
     #endregion
 }

@@ -57,7 +57,7 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     }
 
     private void OpenDocumentDetail(int groupIndex, int childIndex) {
-        var handler = new DocumentOpenHandler { owner = this, document = this.Page.IsBusy.ElementAt(groupIndex).Value[childIndex] };
+        var handler = new DocumentOpenHandler { owner = this, document = this.Page.DocumentsByMonth.ElementAt(groupIndex).Value[childIndex] };
         this.contextualFragment = new DocumentDetailFragment(handler.document, handler.OpenPdf, this.CloseContextualView);
         this.OpenContextualView(this.contextualFragment);
     }
@@ -66,7 +66,7 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     /// The empty state shows while no document is loaded.
     /// </summary>
     private void b() {
-        bool empty = this.Page.IsBusy.Count == 0;
+        bool empty = this.Page.DocumentsByMonth.Count == 0;
         this.emptyLayout.Visibility = empty ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
         this.listView.Visibility = empty ? Android.Views.ViewStates.Gone : Android.Views.ViewStates.Visible;
     }
@@ -93,7 +93,7 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
         if (this.adapter != null) {
             // The adapter is set up later than the fragment, so a reload before that point skips
             // the list and only refreshes the rest of the screen.
-            this.adapter.SetGroups(this.Page.IsBusy);
+            this.adapter.SetGroups(this.Page.DocumentsByMonth);
         }
         this.b();
         this.h(false);

@@ -61,8 +61,8 @@ namespace App.Tests.ScreensDL
             Assert.Equal(ViewStates.Visible, root.FindViewById(Resource.Id.empty_layout).Visibility);
             Assert.Equal(ViewStates.Gone, list.Visibility);
 
-            page.IsBusy.Add(new DateTime(2024, 3, 1), new List<wsDocument> { Document(3, 3, true), Document(3, 28, false) });
-            page.IsBusy.Add(new DateTime(2024, 4, 1), new List<wsDocument> { Document(4, 2, true) });
+            page.DocumentsByMonth.Add(new DateTime(2024, 3, 1), new List<wsDocument> { Document(3, 3, true), Document(3, 28, false) });
+            page.DocumentsByMonth.Add(new DateTime(2024, 4, 1), new List<wsDocument> { Document(4, 2, true) });
             ((IReloadable)view).ReloadData(AccountOrigin.Manual);
 
             Assert.Equal(ViewStates.Gone, root.FindViewById(Resource.Id.empty_layout).Visibility);
