@@ -8,13 +8,13 @@ class ColoredSectionInfo : SectionInfo
     /// <summary>
     /// Passes null as the base's second argument, and the description as its third.
     /// </summary>
-    public ColoredSectionInfo(String mYellowISectionTitle1_, String mDescription_, SColors AmyColorT_) : base(mYellowISectionTitle1_, null, mDescription_)
+    public ColoredSectionInfo(String pTitle, String pDescription, SColors pColors) : base(pTitle, null, pDescription)
 	{
-        this.Colors = AmyColorT_;
+        this.Colors = pColors;
     }
 
-    public ColoredSectionInfo(String mYellowISectionTitle1_, String mDescription_, string mSubLabelDescription, core2.SColors AmyColorT_) : base(mYellowISectionTitle1_, mDescription_, mSubLabelDescription)
+    public ColoredSectionInfo(String pTitle, String pDescription, string pSubLabelDescription, core2.SColors pColors) : base(pTitle, pDescription, pSubLabelDescription)
     {
-        this.Colors = AmyColorT_;
+        this.Colors = pColors;
     }
 }
