@@ -12,9 +12,9 @@ internal abstract class DeviceInfoBase : ControllerBase
     /// </summary>
     public const int ModeAlternate = 1;
 
-    public int screenOrientation;
+    public int screenHeight;
 
-    public int screenDensity;
+    public int screenWidth;
 
     public bool e;
 

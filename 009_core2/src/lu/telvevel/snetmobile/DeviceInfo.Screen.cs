@@ -27,14 +27,14 @@ namespace lu.telvevel.snetmobile
         }
 
         /// <summary>
-        /// GetWidth reads screenDensity and GetHeight screenOrientation, so those hold the pixel sizes.
+        /// GetWidth reads screenWidth and GetHeight screenHeight, so those hold the pixel sizes.
         /// </summary>
         protected override void DetectDevice()
         {
             base.DetectDevice();
             var metrics = Application.Context.Resources.DisplayMetrics;
-            screenDensity = metrics.WidthPixels;
-            screenOrientation = metrics.HeightPixels;
+            screenWidth = metrics.WidthPixels;
+            screenHeight = metrics.HeightPixels;
             horizontal = metrics.WidthPixels > metrics.HeightPixels;
             wide = IsWide(Application.Context);
             IsTablet = wide;

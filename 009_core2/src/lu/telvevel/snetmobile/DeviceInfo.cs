@@ -65,7 +65,7 @@ namespace lu.telvevel.snetmobile
 
         public override int GetHeight()
         {
-            return screenOrientation;
+            return screenHeight;
         }
 
         private static int statusBarHeight;
@@ -101,7 +101,7 @@ namespace lu.telvevel.snetmobile
 
         public override int GetWidth()
         {
-            return screenDensity;
+            return screenWidth;
         }
 
         public string Describe()
