@@ -81,7 +81,7 @@ internal abstract partial class LoanDemandPage : ScreenBase3<LoanDemandView>, IL
 		}
 	}
 
-	public new Amount IsBusy
+	public Amount Installment
 	{
 		get
 		{
