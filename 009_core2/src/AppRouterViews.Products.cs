@@ -142,12 +142,12 @@ internal sealed class ProductCardView : RouterView<ProductCardPage>, ICardConfig
     protected override void ManageData()
     {
         // The cards arrive with the presenter's call; until then the list is empty.
-        entries = Page.StateCode ?? new List<ListItem>();
+        entries = Page.Entries ?? new List<ListItem>();
     }
 
     protected override void ManageView()
     {
-        SetHeader(DisplayMode.Pending, Page.IsBusy, true);
+        SetHeader(DisplayMode.Pending, Page.Title, true);
         subtitleLabel.Text = Page.Subtitle;
         cardList.RemoveAllViews();
         foreach (ListItem entry in entries)

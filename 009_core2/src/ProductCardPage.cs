@@ -32,7 +32,7 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 
 	private List<VPOProductCard> selectedCards;
 
-	public string IsBusy
+	public string Title
     {
 		get
 		{
@@ -68,7 +68,7 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 		}
 	}
 
-	public List<ListItem> StateCode
+	public List<ListItem> Entries
     {
 		get
 		{
@@ -98,7 +98,7 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 		this.cardPicked = onCardPicked;
 		this.allowEmpty = emptyAllowed;
 		this.orderData = productOrder;
-		this.IsBusy = VpoDisplayExtensions.ToProductTypeText(this.orderData.productType);
+		this.Title = VpoDisplayExtensions.ToProductTypeText(this.orderData.productType);
 		this.Subtitle = TranslationExtensions.Translate(StringTable.GetString(44381), Dict.Main);
 	}
 
@@ -127,29 +127,29 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 	{
 		// The list is rebuilt from scratch on every call, so repeated loads, deletions or
 		// configuration events never append duplicate rows.
-		this.StateCode = new List<ListItem>();
-		this.StateCode.Add(new EmptyItem());
+		this.Entries = new List<ListItem>();
+		this.Entries.Add(new EmptyItem());
 		// The extra label row appears only when the screen was created with emptyAllowed, letting
 		// the user finish without a card.
 		if (this.allowEmpty)
 		{
 			LabelItem label = new LabelItem();
 			label.Text = TranslationExtensions.Translate(StringTable.GetString(44465), Dict.Main);
-			this.StateCode.Add(label);
+			this.Entries.Add(label);
 		}
 		// A null or empty group adds neither its header nor its trailing spacer, so an order with
 		// no debit cards starts straight with the credit group.
 		if (debitCards != null && debitCards.Length != 0)
 		{
 			this.AddCards(debitCards, TranslationExtensions.Translate(StringTable.GetString(44416), Dict.Main));
-			this.StateCode.Add(new EmptyItem());
+			this.Entries.Add(new EmptyItem());
 		}
 		if (creditCards != null && creditCards.Length != 0)
 		{
 			this.AddCards(creditCards, TranslationExtensions.Translate(StringTable.GetString(44433), Dict.Main));
 		}
 		// The list always opens and closes with a spacer, even when both card groups are empty.
-		this.StateCode.Add(new EmptyItem());
+		this.Entries.Add(new EmptyItem());
 	}
 
 	private void OnCardDeleted(wsVPODeleteProductCardIn request, wsVPODeleteProductCardOut response)
@@ -220,7 +220,7 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 		base.OnFocus();
 		// A pending refresh runs only once the list exists, and is cleared after running so it
 		// fires once per configuration event.
-		if (this.StateCode != null)
+		if (this.Entries != null)
 		{
 			Action refresh = this.pendingRefresh;
 			if (refresh != null)
@@ -235,12 +235,12 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 	{
 		// Before data arrives there is nothing to highlight, so this returns false rather than
 		// throwing.
-		if (this.StateCode == null)
+		if (this.Entries == null)
 		{
 			return false;
 		}
 		Func<ListItem, bool> highlightFilter = CardFilters.HighlightFilter ?? (CardFilters.HighlightFilter = CardFilters.Instance.IsHighlighted);
-		return Enumerable.Any(this.StateCode, highlightFilter);
+		return Enumerable.Any(this.Entries, highlightFilter);
 	}
 
 	protected override void CreateNavigationEvent()
@@ -259,13 +259,13 @@ internal partial class ProductCardPage : ScreenBase3<ICardConfigurationView>, IU
 	/// </summary>
 	private void AddCards(VPOProductCard[] cards, string header)
 	{
-		this.StateCode.Add(new HeaderItem
+		this.Entries.Add(new HeaderItem
 		{
 			Header = header
 		});
 		foreach (VPOProductCard card in cards)
 		{
-			this.StateCode.Add(new ProductCardDataItem
+			this.Entries.Add(new ProductCardDataItem
 			{
 				CardType = card.cardType,
 				Name = card.label,

@@ -106,7 +106,7 @@ namespace App.Tests.RouterViews
 
             View screen = RunningApp.Show(page);
 
-            Assert.Equal(page.IsBusy, Title(screen));
+            Assert.Equal(page.Title, Title(screen));
             Assert.NotNull(Text(screen, page.Subtitle));
             Assert.Equal(new[] { true, false }, Tree(screen).OfType<TextView>().Where(view => view.HasOnClickListeners && !(view is Button)).Select(view => view.Selected));
             Assert.True(Action.Enabled);
