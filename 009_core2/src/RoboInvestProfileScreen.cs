@@ -91,7 +91,7 @@ internal abstract partial class RoboInvestProfileScreen : ScreenBase3<IChartRefr
 	/// <summary>
 	/// Title.
 	/// </summary>
-	public string IsBusy => TranslationExtensions.Translate(StringTable.GetString(60015), Dict.Main);
+	public string Title => TranslationExtensions.Translate(StringTable.GetString(60015), Dict.Main);
 
 	/// <summary>
 	/// Title comment.
