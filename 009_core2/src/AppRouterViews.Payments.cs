@@ -333,7 +333,7 @@ internal sealed class SimulationView : RouterView<SavingGoalEditorScreen>, ISimu
     {
         title = Page.Title;
         instruction = Page.Instruction;
-        amount = Page.IsBusy.goalAmount.GetPretty();
+        amount = Page.EditedGoal.goalAmount.GetPretty();
         endDate = DateTimeExtensions.ToRelativeDateString(Page.EndDate, RelativeDate.ServerNow);
         // Navigation holds the last simulation, none before the first one.
         simulations = Page.Navigation?.projectSimulationData?.Select(simulation => simulation.suggestedOrpe.amount.GetPretty()).ToArray() ?? new string[0];

@@ -510,9 +510,9 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
     }
 
     /// <summary>
-    /// This hides the base IsBusy and holds the goal being edited. Both service calls send it.
+    /// Holds the goal being edited. Both service calls send it.
     /// </summary>
-    public new PFMSavingGoal IsBusy
+    public PFMSavingGoal EditedGoal
     {
         get
         {
@@ -526,13 +526,13 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
 
     public SavingGoalEditorScreen(Action<OrpePickedArgs> callback, PFMSavingGoal paramPFMSavingGoal, bool paramBoolean, IViewPresenter pererecord) : base(pererecord)
     {
-        this.IsBusy = paramPFMSavingGoal;
+        this.EditedGoal = paramPFMSavingGoal;
         this.IsEditing = paramBoolean;
         this.callback = callback;
         // The goal being edited gets the same default end date as EndDate and DefaultEndDate: one
         // day after SessionState.NextMonth. The chained assignment keeps all three equal until
         // SetEndDate changes the goal's date and EndDate together.
-        this.IsBusy.endDate = this.DefaultEndDate = this.EndDate = SessionState.NextMonth.AddDays(1d);
+        this.EditedGoal.endDate = this.DefaultEndDate = this.EndDate = SessionState.NextMonth.AddDays(1d);
         // The latest allowed end date is forty years after the session date. For a session date of
         // 2024-03-15 that gives 2064-03-15.
         this.MaxEndDate = SessionState.SessionDate.AddYears(40);
@@ -601,7 +601,7 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
 
     public void SetEndDate(DateTime paramDate)
     {
-        this.IsBusy.endDate = (this.EndDate = paramDate);
+        this.EditedGoal.endDate = (this.EndDate = paramDate);
     }
 
     public void SelectProjectSimulation(int paramPosition)
@@ -637,13 +637,13 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
     {
         // The simulation uses the goal's current amount and end date, so SetEndDate has to run
         // before CanNavigateTo for a changed date to count.
-        smobile.comcore.wsPFMComputeSimulation(ctx, IsBusy.goalAmount.value, IsBusy.endDate, resultHandler);
+        smobile.comcore.wsPFMComputeSimulation(ctx, EditedGoal.goalAmount.value, EditedGoal.endDate, resultHandler);
     }
 
     private void HandleSavingGoal(ServiceContext ctx, comcore.comcoreResultHandler<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut> resultHandler)
     {
         // This always sends a create action, even when IsEditing is true.
-        smobile.comcore.wsPFMHandleSavingGoal(ctx, IsBusy, SavingGoalActionEnum.SG_ACTION_CREATE, resultHandler);
+        smobile.comcore.wsPFMHandleSavingGoal(ctx, EditedGoal, SavingGoalActionEnum.SG_ACTION_CREATE, resultHandler);
     }
     
 }
