@@ -345,7 +345,7 @@ internal sealed partial class PackageSelectionPage :
 			return TranslationExtensions.Translate("vpo_request_which_package_to_open", Dict.Main);
 		}
 	}
-	public int IsBusy {
+	public int PackageType {
 		get {
 			return packageType;
 		}
@@ -371,14 +371,14 @@ internal sealed partial class PackageSelectionPage :
 	}
 	
 	/// <summary>
-	/// The package type is stored in the property named IsBusy, not a busy flag.
+	/// The package type is stored in PackageType.
 	/// </summary>
 	public PackageSelectionPage(
 		int packageType,
 		ProductOrderData productType,
 		Func<PackagePickedArgs, bool> delegate_OnPackagePicked,
 		IViewPresenter pModal) : base(pModal) {
-		this.IsBusy = packageType;
+		this.PackageType = packageType;
 		this.delegate_OnPackagePicked = delegate_OnPackagePicked;
 		// Static, so this resets the upgrade check for every open instance whenever a new page is
 		// made.
@@ -459,8 +459,6 @@ internal sealed partial class PackageSelectionPage :
 	
 	public override void OnFocus() {
 		base.OnFocus();
-		// Uses the base class IsBusy, not the package type property of the same name on this
-		// class.
 		if (base.IsBusy) {
 			this.NotifyPicked();
 		}
