@@ -4,7 +4,7 @@ using core2;
 using static core2.comcore;
 
 /// <summary>
-/// Shared state of a payment request; the IsBusy property holds the request reference string and
+/// Shared state of a payment request; the Note property holds the request reference string and
 /// Navigation holds the amount summary.
 /// </summary>
 internal abstract class PayconiqRequestBase : ScreenBase3<IPaymentAnimationView>, IExecutable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
@@ -76,7 +76,7 @@ internal abstract class PayconiqRequestBase : ScreenBase3<IPaymentAnimationView>
 		}
 	}
 
-	public string IsBusy
+	public string Note
 	{
 		get
 		{
@@ -120,7 +120,7 @@ internal abstract class PayconiqRequestBase : ScreenBase3<IPaymentAnimationView>
 		this.PaymentInfo = info;
 		this.Navigation = summary;
 		this.CreatedAt = System.DateTime.Now;
-		this.IsBusy = requestReference;
+		this.Note = requestReference;
 	}
 
 	/// <summary>

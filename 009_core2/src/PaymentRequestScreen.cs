@@ -84,6 +84,6 @@ internal sealed partial class PaymentRequestScreen : PayconiqRequestBase
 	/// </summary>
 	private void StartCreateRequest (ServiceContext context, comcoreResultHandler<wsPayconiqCreateRequestIn, wsPayconiqCreateRequestOut> handler)
 	{
-		core2.smobile.comcore.wsPayconiqCreateRequest (context, this.Navigation.Price.value, AmountOption.FIXED, this.IsBusy, handler);
+		core2.smobile.comcore.wsPayconiqCreateRequest (context, this.Navigation.Price.value, AmountOption.FIXED, this.Note, handler);
 	}
 }

@@ -122,12 +122,12 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 		NoteInput.SetTextColor(Color.Black);
 		// The note text is stored in the page's IsBusy string, which ManageNote reads back when
 		// the view is rebuilt.
-		Page.IsBusy = input.Text.ToString();
+		Page.Note = input.Text.ToString();
 	}
 
 	private void ManageNote()
 	{
-		NoteInput.Text = Page.IsBusy;
+		NoteInput.Text = Page.Note;
 		var scanPayment = Page as PayconiqScanPayment;
 		// Once a scanned payment has been submitted, the note stays visible but can no longer be
 		// edited.
