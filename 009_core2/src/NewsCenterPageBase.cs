@@ -17,13 +17,13 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
 
     public abstract void RedirectToGDPR();
 
-    public LoadState StateCode
+    public LoadState LoadingState
     {
-        get { return _StateCode; }
-        private set { _StateCode = value; }
+        get { return _loadingState; }
+        private set { _loadingState = value; }
     }
 
-    private LoadState _StateCode;
+    private LoadState _loadingState;
 
     private System.Action PreLoad;
 
@@ -142,7 +142,7 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
     {
         // Once the state is Ready, "load more" means continuing the search rather than paging the
         // plain list.
-        switch (StateCode)
+        switch (LoadingState)
         {
             case LoadState.Ready: SearchNews(); return;
         }
@@ -188,7 +188,7 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
             _NewsItems.AddRange(pResponse.NewsCenter.NewsList);
         }
         _HasMore = pResponse.NewsCenter.ShowMore;
-        this.StateCode = LoadState.Ready;
+        this.LoadingState = LoadState.Ready;
         SetDataLoaded();
     }
 
