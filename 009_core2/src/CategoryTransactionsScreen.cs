@@ -10,7 +10,7 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
 
     private core2.PFMCategoryEnum[] _categories;
 
-    private bool _stateCode;
+    private bool _isExpense;
 
     private System.Action _returnAction;
 
@@ -46,12 +46,12 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
         }
     }
 
-    public bool StateCode {
+    public bool IsExpense {
         get {
-            return _stateCode;
+            return _isExpense;
         }
         private set {
-            _stateCode = value;
+            _isExpense = value;
         }
     }
 
@@ -77,12 +77,12 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
     }
 
     /// <summary>
-    /// Starts with a single category; StateCode is true when that category counts as an expense.
+    /// Starts with a single category; IsExpense is true when that category counts as an expense.
     /// </summary>
     public CategoryTransactionsScreen (IViewPresenter pPresenter, core2.PFMCategoryEnum pArg, System.DateTime pDate, bool pIncludeCurrentMonth):base (pPresenter)
         {
             Categories = new core2.PFMCategoryEnum[] { pArg };
-            StateCode = PfmCategoryExtensions.IsExpense (pArg);
+            IsExpense = PfmCategoryExtensions.IsExpense (pArg);
             _month = pDate;
             _includeCurrentMonth = pIncludeCurrentMonth;
 

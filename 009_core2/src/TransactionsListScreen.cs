@@ -47,7 +47,7 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
         {
             // The state flag decides whether the header total is expenses or incomes for the
             // month.
-            if (base.Page.StateCode)
+            if (base.Page.IsExpense)
             {
                 this.amountText.Text = base.Page.CategorisedTransactions[monthIndex].totalExpensesAmount.GetPretty();
             }
