@@ -70,7 +70,7 @@ class DashboardSectionPage : TypedHostController<FinSitDashboardFragment>
         hasData = false;
         if (Sections == null || !Sections.Any())
             hasData = true;
-        else adapter = new FinSitProductsAdapter(Container.Activity, Sections.ToList(), Container.Page.SessionFlag);
+        else adapter = new FinSitProductsAdapter(Container.Activity, Sections.ToList(), Container.Page.IsDebugMode);
 
         if (list != null)
         {

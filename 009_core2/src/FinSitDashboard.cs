@@ -27,7 +27,7 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
         }
     }
 
-    public bool SessionFlag
+    public bool IsDebugMode
     {
         get
         {

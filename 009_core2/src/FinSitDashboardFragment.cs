@@ -76,9 +76,9 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 	public void DiscreteModeRefresh ()
 	{
 		if (accountsAdapter != null)
-			accountsAdapter.SetAdapterFlag (Page.SessionFlag);
+			accountsAdapter.SetAdapterFlag (Page.IsDebugMode);
 		if (cardsAdapter != null)
-			cardsAdapter.SetAdapterFlag (Page.SessionFlag);
+			cardsAdapter.SetAdapterFlag (Page.IsDebugMode);
 	}
 
 	/// <summary>
