@@ -15,10 +15,10 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
     // Expose repository content
 
     public core2.wsPFMGetDashboardOut Navigation { get; private set; }
-    public core2.Account[] IsBusy { get; private set; }
+    public core2.Account[] DebitAccounts { get; private set; }
     public core2.Account[] SavingGoalAccounts { get; private set; }
     public int Stage { get; private set; }
-    public RotatorItem[] StateCode { get; private set; }
+    public RotatorItem[] RotatorItems { get; private set; }
 
     public const int ServiceRequestCode = 1;
     public const int SavingGoalsRequestCode = 2;
@@ -50,7 +50,7 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
 
         // The account lists are fetched only once; after the first dashboard load, later loads
         // skip the accounts call and go straight to marking the data loaded.
-        if (IsBusy == null || SavingGoalAccounts == null)
+        if (DebitAccounts == null || SavingGoalAccounts == null)
         {
             LoadAccounts();
         }
@@ -76,7 +76,7 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
 
     void OnAccountsLoaded(wsPFMGetDebitAndSavingGoalAccountsIn request, wsPFMGetDebitAndSavingGoalAccountsOut response)
     {
-        IsBusy = response.debitAccounts;
+        DebitAccounts = response.debitAccounts;
         SavingGoalAccounts = response.savingGoalAccounts;
         SetDataLoaded();
         DoReload();
@@ -223,12 +223,12 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
         if (account == null)
             return;
 
-        VC.OpenSavingGoalCreation(account, IsBusy);
+        VC.OpenSavingGoalCreation(account, DebitAccounts);
 
     }
     public void BeginNavigation(core2.ID pAccountID)
     {
-        core2.smobile.Navigator.OpenPFMGoalDetails(pAccountID, IsBusy, SavingGoalAccounts);
+        core2.smobile.Navigator.OpenPFMGoalDetails(pAccountID, DebitAccounts, SavingGoalAccounts);
     }
 
     public String GetRotatorSection()

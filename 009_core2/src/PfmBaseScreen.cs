@@ -98,10 +98,10 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 		// The setting chooses the child screen passed to SavingGoalsScreen; the busy flag and
 		// accounts are the same either way.
 		if(core2.smobile.AppSettings.ac) {
-			new SavingGoalsScreen(Page.IsBusy,Page.SavingGoalAccounts,new HeaderedPage()).InvokeNavigation(false);
+			new SavingGoalsScreen(Page.DebitAccounts,Page.SavingGoalAccounts,new HeaderedPage()).InvokeNavigation(false);
 			return;
 		}
-		new SavingGoalsScreen(Page.IsBusy,Page.SavingGoalAccounts,new TotalGoalsScreen()).InvokeNavigation(false);	
+		new SavingGoalsScreen(Page.DebitAccounts,Page.SavingGoalAccounts,new TotalGoalsScreen()).InvokeNavigation(false);	
 	}
 
 	void BindShortcut (int id) {
@@ -156,7 +156,7 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 		// Safe to call before the message page is set up; it just returns.
 		if(messagePage == null)
 			return;
-		messagePage.SetItems(Page.StateCode);
+		messagePage.SetItems(Page.RotatorItems);
 	}
 
 	private AccountPickerDialog3 accountsPicker;
