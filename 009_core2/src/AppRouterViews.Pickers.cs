@@ -312,8 +312,8 @@ internal sealed class CreditorPickerView : PickerView<CreditorPickerScreen>, ICr
 
     protected override void ManageData()
     {
-        List<CreditorInfo> creditors = showsFilteredResults ? Page.Creditors : Page.StateCode;
-        adapter = new CreditorsExpandableAdapter(Activity, (creditors ?? new List<CreditorInfo>()).ToArray(), Page.StateCode.ToArray(), true);
+        List<CreditorInfo> creditors = showsFilteredResults ? Page.Creditors : Page.PickedCreditors;
+        adapter = new CreditorsExpandableAdapter(Activity, (creditors ?? new List<CreditorInfo>()).ToArray(), Page.PickedCreditors.ToArray(), true);
     }
 
     protected override void ManageView()

@@ -40,7 +40,7 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 		private set;
 	}
 	
-	public bool IsBusy
+	public bool CanProceed
 	{
 		get;
 		private set;
@@ -58,25 +58,25 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 		private set;
 	}
 	
-	public System.Collections.Generic.List<core2.CreditorInfo> StateCode
+	public System.Collections.Generic.List<core2.CreditorInfo> PickedCreditors
 	{
 		get;
 		private set;
 	}
 
 	/// <summary>
-	/// A null old list becomes an empty list, so StateCode is never null after construction.
+	/// A null old list becomes an empty list, so PickedCreditors is never null after construction.
 	/// </summary>
 	public CreditorPickerScreen(System.Func<core2.CreditInfoListPickedArgs, bool> pPickCallback, core2.CreditorInfo[] oldCreditorInfoList, core2.LinkedBankingMobilityDocumentEnum oBusinessProcess, IViewPresenter pModel):
 		base(pModel)
 	{
 		if(oldCreditorInfoList != null)
 		{
-			this.StateCode = oldCreditorInfoList.ToList();
+			this.PickedCreditors = oldCreditorInfoList.ToList();
 		}
 		else
 		{
-			this.StateCode = new System.Collections.Generic.List<core2.CreditorInfo>();
+			this.PickedCreditors = new System.Collections.Generic.List<core2.CreditorInfo>();
 		}
 		
 		_mPickCallback = pPickCallback;
@@ -131,11 +131,11 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 		}
 		
 	
-		// Creditors are kept unique by creditorId, so picking one already in StateCode changes
+		// Creditors are kept unique by creditorId, so picking one already in PickedCreditors changes
 		// nothing but still triggers Synchronize.
-		if (!this.StateCode.Any(x => x.creditorId.Equals(pCreditorInfo.creditorId)))
+		if (!this.PickedCreditors.Any(x => x.creditorId.Equals(pCreditorInfo.creditorId)))
 		{
-			this.StateCode.Add(pCreditorInfo);
+			this.PickedCreditors.Add(pCreditorInfo);
 		}
 		
 		this.Synchronize();
@@ -150,12 +150,12 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 			return false;
 		}
 		
-		if (this.StateCode.Any(x => x.creditorId.Equals(pCreditorInfo.creditorId)))
+		if (this.PickedCreditors.Any(x => x.creditorId.Equals(pCreditorInfo.creditorId)))
 		{
 			// The check above matches by creditorId, but Remove uses the list's own equality. An
 			// instance that only shares an id removes nothing unless CreditorInfo overrides
 			// Equals.
-			this.StateCode.Remove(pCreditorInfo);
+			this.PickedCreditors.Remove(pCreditorInfo);
 		}
 		
 		this.Synchronize();
@@ -165,9 +165,9 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 	
 	private void SetCreditorProceedButtonEnable()
 	{
-		// IsBusy turns true as soon as at least one creditor is held. Nothing in this class calls
+		// CanProceed turns true as soon as at least one creditor is held. Nothing in this class calls
 		// this overload.
-		this.IsBusy = this.StateCode != null && this.StateCode.Count > 0;
+		this.CanProceed = this.PickedCreditors != null && this.PickedCreditors.Count > 0;
 	}
 	
 	private void SetCreditorProceedButtonEnable(bool proceedButtonEnable, bool isEditedMode)
@@ -187,14 +187,14 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 
 	private bool HasCreditor()
 	{
-		return this.StateCode != null && this.StateCode.Count > 0;
+		return this.PickedCreditors != null && this.PickedCreditors.Count > 0;
 	}
 	
 	public void ConfirmSelection()
 	{
-		// The callback gets a copy of StateCode as an array, so later toggles don't change what
+		// The callback gets a copy of PickedCreditors as an array, so later toggles don't change what
 		// was passed. Its return value is ignored.
-		_mPickCallback(new core2.CreditInfoListPickedArgs(this.StateCode.ToArray()));
+		_mPickCallback(new core2.CreditInfoListPickedArgs(this.PickedCreditors.ToArray()));
 	}
 #endregion logic
 	
