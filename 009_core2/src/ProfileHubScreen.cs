@@ -88,7 +88,7 @@ internal partial class ProfileHubScreen : SequentialPage<ProfileMenuPage>, INifV
 		{
 			documentPicker.BeginPick();
 		}
-		else if (option == 2 && base.Page.IsBusy)
+		else if (option == 2 && base.Page.HasProfilePicture)
 		{
 			base.Page.DeleteProfilePicture();
 		}

@@ -9,7 +9,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	wsCDUDashBoardOut dashboardData;
 	List<ListItem> items;
 	List<string> navigation;
-	bool isBusy;
+	bool hasProfilePicture;
 	RedirectionTarget redirectionTarget;
 	Action pendingAction;
 	byte[] pictureBytes;
@@ -41,12 +41,12 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 		}
 	}
 
-	public bool IsBusy {
+	public bool HasProfilePicture {
 		get {
-			return isBusy;
+			return hasProfilePicture;
 		}
 		private set {
-			isBusy = value;
+			hasProfilePicture = value;
 		}
 	}
 
@@ -111,18 +111,18 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	}
 
 	/// <summary>
-	/// Rebuilds the navigation titles each time it is called. A third title is added and IsBusy is
+	/// Rebuilds the navigation titles each time it is called. A third title is added and HasProfilePicture is
 	/// set only while a profile picture is held (eventRouter.rawData).
 	/// </summary>
 	public void CanRefresh() {
-		IsBusy = false;
+		HasProfilePicture = false;
 		List<string> list = new List<string>();
 		list.Add(TranslationExtensions.Translate("header_object", Dict.Main));
 		list.Add(TranslationExtensions.Translate("cdu.revenu.headerTitle", Dict.Main));
 		Navigation = list;
 		if (smobile.eventRouter.rawData != null) {
 			Navigation.Add(TranslationExtensions.Translate("cdu.update.file.cta", Dict.Main));
-			IsBusy = true;
+			HasProfilePicture = true;
 		}
 	}
 

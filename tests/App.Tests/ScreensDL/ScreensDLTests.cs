@@ -32,12 +32,12 @@ namespace App.Tests.ScreensDL
 
             page.CanRefresh();
             Assert.Equal(2, page.Navigation.Count);
-            Assert.False(page.IsBusy);
+            Assert.False(page.HasProfilePicture);
 
             smobile.eventRouter.rawData = new byte[] { 1 };
             page.CanRefresh();
             Assert.Equal(3, page.Navigation.Count);
-            Assert.True(page.IsBusy);
+            Assert.True(page.HasProfilePicture);
         }
 
         static wsDocument Document(int month, int day, bool read)
