@@ -7,11 +7,11 @@ using System.Linq;
 internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBeneficiaryPage, IScreen, core2.IRemoteWithSessionC, core2.IDataBound, core2.IInternetServiceBound, core2.IWeakAuthentificationC {
 	public const int DefaultMode = 1;
 	core2.PaymentType paymentType;
-	List<ListItem> stateCode;
+	List<ListItem> contactItems;
 	ShareContentModel userActions;
 	Func<ShareContentModel,Boolean> contactSelected;
 	public core2.PaymentType PaymentType { get { return paymentType;} private set {paymentType = value;}}
-	public List<ListItem> StateCode { get { return stateCode;} private set {stateCode = value;}}
+	public List<ListItem> ContactItems { get { return contactItems;} private set {contactItems = value;}}
 	public ShareContentModel UserActions { get { return userActions;} private set {userActions = value;}}
 	public string Title = "";
 	public string SendTitle = core2.PYQPresentation.SendTitle;
@@ -30,13 +30,13 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 		PaymentType = type;contactSelected = onContactSelected;
 	}
 	/// <summary>
-	/// Title, StateCode and UserActions are created before the contact call is made, because the
-	/// success handler adds to StateCode and later steps write into UserActions.
+	/// Title, ContactItems and UserActions are created before the contact call is made, because the
+	/// success handler adds to ContactItems and later steps write into UserActions.
 	/// </summary>
 	public override void Init() {
 		base.Init();
 		Title = PaymentType == core2.PaymentType.SEND?SendTitle:RequestTitle;
-		StateCode = new List<ListItem>();
+		ContactItems = new List<ListItem>();
 		UserActions = new ShareContentModel();
 		CreateServiceCall<core2.wsPayconiqSearchLatestContactsIn,core2.wsPayconiqSearchLatestContactsOut>()
 			.SetStartAction(core2.smobile.comcore.wsPayconiqSearchLatestContacts)
@@ -49,7 +49,7 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 		// appended after them in every case, so it always ends up last, even when the list is
 		// empty.
 		if (response != null && response.Users != null && response.Users.Length>0) AddLatestContacts(Array.ConvertAll<core2.BeneficiaryUser, ShareContentModel>(response.Users,ToShareContent));
-		StateCode.Add(new NamedItem() {Name = BeneficiaryAllContacts});
+		ContactItems.Add(new NamedItem() {Name = BeneficiaryAllContacts});
 		SetDataLoaded();
 	}
 	void OnSearchFailed(core2.wsBusinessError[] errors) {
@@ -88,8 +88,8 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 	/// The recent contacts follow their own heading.
 	/// </summary>
 	void AddLatestContacts(ShareContentModel[] contacts) {
-		StateCode.Add(new NamedItem() {Name = BeneficiaryRecent});
-		StateCode.AddRange(contacts);
+		ContactItems.Add(new NamedItem() {Name = BeneficiaryRecent});
+		ContactItems.AddRange(contacts);
 	}
 	ShareContentModel ToShareContent(core2.BeneficiaryUser user) {
 		var contact = new ShareContentModel() {Title = user.Name, Rank = user.Image ?? new core2.ImageContent()};

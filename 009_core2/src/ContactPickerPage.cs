@@ -50,7 +50,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 		EmptyText.Text = Page.BeneficiaryNoResult;
 		EmptyText.Visibility = Android.Views.ViewStates.Gone;
 		ManageRecycleContact();
-		Adapter = new ContactListAdapter(Activity, Page.StateCode, ChoosePhone, SelectContact);
+		Adapter = new ContactListAdapter(Activity, Page.ContactItems, ChoosePhone, SelectContact);
 		RecyclerView.SetAdapter(Adapter);
 		if (phoneContacts != null)
 		{
@@ -67,7 +67,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 	private void OnSearchTextChanged(object sender, TextChangedEventArgs args)
 	{
 		string text = args.Text.ToString();
-		var items = text.Length == 0 ? Page.StateCode : Page.StateCode.Where(new ContactFilter { textArgs = args }.Matches).ToList();
+		var items = text.Length == 0 ? Page.ContactItems : Page.ContactItems.Where(new ContactFilter { textArgs = args }.Matches).ToList();
 		Adapter.SetItems(items);
 		Adapter.NotifyDataSetChanged();
 		EmptyText.Visibility = items.Count == 0 ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
@@ -98,7 +98,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 	/// </summary>
 	private void k()
 	{
-		Page.StateCode.AddRange(phoneContacts.GroupBy(ContactSelectors.Instance.SelectName).Select(ContactSelectors.Instance.SelectFirst));
+		Page.ContactItems.AddRange(phoneContacts.GroupBy(ContactSelectors.Instance.SelectName).Select(ContactSelectors.Instance.SelectFirst));
 		Adapter.NotifyDataSetChanged();
 	}
 
