@@ -4,8 +4,8 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 {
 	private ScreenBase bic;
 	private Android.Views.View contentView;
-	private bool bankName;
-	private bool isBankNameKnown;
+	private bool isClosedByButton;
+	private bool isClosedByBack;
 	protected int themeId;
 	public System.Action CloseCallback;
 	protected SlidingOptionsPanel sheet;
@@ -61,26 +61,26 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 			return true;
 		}
 	}
-	public bool BankName
+	public bool IsClosedByButton
 	{
 		get
 		{
-			return this.bankName;
+			return this.isClosedByButton;
 		}
 		private set
 		{
-			this.bankName = value;
+			this.isClosedByButton = value;
 		}
 	}
-	public bool IsBankNameKnown
+	public bool IsClosedByBack
 	{
 		get
 		{
-			return this.isBankNameKnown;
+			return this.isClosedByBack;
 		}
 		set
 		{
-			this.isBankNameKnown = value;
+			this.isClosedByBack = value;
 		}
 	}
 	System.Collections.Generic.List<ActionButton> buttons = new System.Collections.Generic.List<ActionButton>();
@@ -290,7 +290,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 	void OnCloseClicked(object sender, System.EventArgs args)
 	{
 		// Marked before the callback runs, so the callback already sees it set.
-		this.BankName = true;
+		this.IsClosedByButton = true;
 		System.Action action = this.CloseCallback;
 		if (action == null)
 		{

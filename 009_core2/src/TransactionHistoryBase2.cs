@@ -261,7 +261,7 @@ where T0 : TransactionHistoryPageBase
     void ToggleViewModelSearchViewVisibility()
     {
         CloseContextualView();
-        if (((ScreenFragment)advancedSearchView).BankName || advancedSearchView.IsBankNameKnown)
+        if (((ScreenFragment)advancedSearchView).IsClosedByButton || advancedSearchView.IsClosedByBack)
             searchFragment.MoveToState(Frequency.Daily);
     }
 }

@@ -328,9 +328,9 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   private void CloseAndResetSearch()
   {
     this.CloseContextualView();
-    // The search fragment is moved to Daily only when the advanced search reports a known bank
-    // name.
-    if (((ScreenFragment) this.advancedSearch).BankName || this.advancedSearch.IsBankNameKnown)
+    // The search fragment is moved to Daily only when the advanced search was closed by its close
+    // button or by back.
+    if (((ScreenFragment) this.advancedSearch).IsClosedByButton || this.advancedSearch.IsClosedByBack)
       this.searchFragment.MoveToState(Frequency.Daily);
   }
 

@@ -204,7 +204,7 @@ namespace lu.telvevel.snetmobile
                 if (smobile.ActivityRouter.GetTopFragment() is ScreenFragment) {
                     ScreenFragment thisIsPage = smobile.ActivityRouter.GetTopFragment() as ScreenFragment;
                     if (thisIsPage != null) {
-                        thisIsPage.IsBankNameKnown = true;
+                        thisIsPage.IsClosedByBack = true;
                         System.Action closeCallback = thisIsPage.CloseCallback;
                         if (closeCallback != null) {
                             closeCallback();
@@ -225,7 +225,7 @@ namespace lu.telvevel.snetmobile
             if (smobile.ActivityRouter.GetTopFragment() is FeatureTipView) {
                 ScreenFragment tip = smobile.ActivityRouter.GetTopFragment() as ScreenFragment;
                 if (tip != null) {
-                    tip.IsBankNameKnown = true;
+                    tip.IsClosedByBack = true;
                     System.Action closeCallback = tip.CloseCallback;
                     if (closeCallback != null) {
                         closeCallback();
