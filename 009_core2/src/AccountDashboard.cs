@@ -369,7 +369,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, IAccountDashboa
 			this.ExecuteTextQuery(searchQuery.query);
 		}
 		else {
-			((IViewPresenter)this.View).ShowFeedback(false, searchQuery.error, null, false);
+			View.ShowFeedback(false, searchQuery.error, null, false);
 		}
 		return flag;
 	}
@@ -505,7 +505,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, IAccountDashboa
 	}
 
 	private void ShowBusinessError(wsBusinessError[] errors) {
-		((IViewPresenter)this.View).ShowFeedback(false, this.GetBusinessErrorMessage(errors), null, false);
+		View.ShowFeedback(false, this.GetBusinessErrorMessage(errors), null, false);
 	}
 
 	/// <summary>

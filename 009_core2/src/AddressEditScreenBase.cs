@@ -349,7 +349,7 @@ internal abstract partial class AddressEditScreenBase : StepControllerBase<IAtta
         if (string.IsNullOrEmpty(message))
             message = TranslationExtensions.Translate(StringTable.GetString(62979), Dict.Main);
 
-        ((IViewPresenter)Controller).ShowFeedback(false, message, () => { }, true);
+        Controller.ShowFeedback(false, message, () => { }, true);
     }
 
     public override void CatchEvent(Event pE)

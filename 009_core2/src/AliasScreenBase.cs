@@ -50,7 +50,7 @@ internal abstract class AliasScreenBase : ScreenBase3<AliasScreenView>, IAliasAw
 
 	private void ShowBusinessError(wsBusinessError[] errors)
 	{
-		((IViewPresenter)View).ShowFeedback(false, GetErrorMessage(errors), null, false);
+		View.ShowFeedback(false, GetErrorMessage(errors), null, false);
 	}
 
 	private string GetErrorMessage(wsBusinessError[] errors)
@@ -91,7 +91,7 @@ internal abstract class AliasScreenBase : ScreenBase3<AliasScreenView>, IAliasAw
 		smobile.DispatchEvent(operationEvent);
 
 		string message = TranslationExtensions.Translate(StringTable.GetString(39004), Dict.Main);
-		((IViewPresenter)View).ShowFeedback(true, message, () => smobile.Navigator.Pop(false), false);
+		View.ShowFeedback(true, message, () => smobile.Navigator.Pop(false), false);
 	}
 
 	protected override void CreateNavigationEvent()

@@ -78,7 +78,7 @@ internal sealed class QuestionnaireHost : TypedGroupPageContainer<QuestionnaireS
             for (int i = 0; i < Page.Questions.Count; i++)
             {
                 AlphaHeaderPage page = Page.QuestionnaireType == core2.OoQuestionnaryType.PRE
-                    ? (AlphaHeaderPage)new QuestionnaireQuestionGroup(Page.Questions[i], 1f, i)
+                    ? new QuestionnaireQuestionGroup(Page.Questions[i], 1f, i)
                     : new QuestionProposalSection(Page.Questions[i], 1f, i);
                 page.ShowSearchResults(this);
                 AddPage(page);

@@ -107,7 +107,7 @@ internal partial class AuthenticationFlow
 
         if(!smobile.ApiUrls.IsNetworkAvailable())
         {
-            ResponseHandler.d(new smCallResponse(StringTable.GetString(57073), (wsResponse)null, (wsRequest)null));
+            ResponseHandler.d(new smCallResponse(StringTable.GetString(57073), null, null));
             return false;
         }
 
@@ -124,7 +124,7 @@ internal partial class AuthenticationFlow
 
         if(!smobile.ApiUrls.IsNetworkAvailable())
         {
-            ResponseHandler.d(new smCallResponse(StringTable.GetString(57086), (wsResponse)null, (wsRequest)null));
+            ResponseHandler.d(new smCallResponse(StringTable.GetString(57086), null, null));
             return false;
         }
 

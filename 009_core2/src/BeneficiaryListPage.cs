@@ -93,7 +93,7 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 		// step 2 again.
 		if (isComplete && isUpdating)
 		{
-			((ScreenFragment)this.BeneficiaryHost).EnableAction(2);
+			BeneficiaryHost.EnableAction(2);
 			return;
 		}
 		this.BeneficiaryHost.DisableAction(2);
@@ -159,9 +159,9 @@ internal sealed partial class BeneficiaryListPage : BeneficiarySearchFragment<Be
 
 	public void AddUpdateCanceled()
 	{
-		((ScreenFragment)this.BeneficiaryHost).EnableAction(2);
+		BeneficiaryHost.EnableAction(2);
 		// Step 3 ends only while updating, and always after step 2.
 		if (isUpdating)
-			((ScreenFragment)this.BeneficiaryHost).EnableAction(3);
+			BeneficiaryHost.EnableAction(3);
 	}
 }

@@ -90,6 +90,6 @@ internal abstract partial class FilterDictionary : Dictionary<String, List<core2
 			{
 				throw new ArgumentException(StringTable.GetString(14509));
 			}
-			return (D)(Object)Enum.Parse(typeof(D), pChoice);
+			return (D)Enum.Parse(typeof(D), pChoice);
 		}
 	}

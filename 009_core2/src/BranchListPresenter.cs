@@ -75,7 +75,7 @@ internal abstract partial class BranchListPresenter : ScreenBase3<BranchModel>, 
 	/// </summary>
 	private void RefreshIfVisible()
 	{
-		if (this.GetVC() == null || (object)smobile.Navigator.Peek() != (object)this.GetVC())
+		if (this.GetVC() == null || smobile.Navigator.Peek() != this.GetVC())
 		{
 			return;
 		}

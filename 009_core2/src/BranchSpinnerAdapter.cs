@@ -71,6 +71,6 @@ sealed partial class BranchSpinnerAdapter : BaseAdapter
 
     public override long GetItemId(int position)
     {
-        return (long)position;
+        return position;
     }
 }

@@ -42,7 +42,7 @@ internal abstract partial class CategorisedTransactionBase : TransactionDetailSc
     /// </summary>
     protected void NotifyChecked()
     {
-        this.onCheckedChanged(((Android.Widget.CompoundButton)this.flagCheckBox).Checked);
+        this.onCheckedChanged(flagCheckBox.Checked);
         return;
     }
 

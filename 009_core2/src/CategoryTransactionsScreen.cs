@@ -172,7 +172,7 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
 
     private void ShowBusinessError (core2.wsBusinessError[] pBusinessError)
     {
-        ((IViewPresenter)VC).ShowFeedback (false, GetErrorMessage (pBusinessError), null, false);
+        VC.ShowFeedback (false, GetErrorMessage (pBusinessError), null, false);
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ internal class CduAddressSignaturePage : SamlAuthPortal, ICduAddressSignaturePre
 
 	protected void OnReauthSuccess(InvocationContext context)
 	{
-		(VC as IVtsAuthorizationView)?.ToggleLoader(false);
+		VC?.ToggleLoader(false);
 		// Closes the auth screen before the chain stops.
 		smobile.DispatchEvent(new BackRequestedEvent());
 		CompleteChain();
@@ -49,6 +49,6 @@ internal class CduAddressSignaturePage : SamlAuthPortal, ICduAddressSignaturePre
 
 	protected override void CreateNavigationEvent()
 	{
-		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUAddressSignature, ((BasePresenter)this).Navigation.Source, null);
+		smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokeCDUAddressSignature, this.Navigation.Source, null);
 	}
 }

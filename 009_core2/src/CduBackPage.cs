@@ -13,7 +13,7 @@ class CduBackPage : WizardStepScreen<TaxInfoPage>, INifInfoView, IVerifyExecuteV
     /// </summary>
     internal override bool BackButtonWasPressed()
     {
-        switch (((StepBase)Model).Step)
+        switch (Model.Step)
         {
             case CDUTypeOperationEnum.SIGN:
                 {

@@ -10,7 +10,7 @@ class CduOperationPage : WizardStepScreen<AddressStepNavigator>, IAttachmentView
     /// </summary>
     internal override bool BackButtonWasPressed()
     {
-        switch (((StepBase)Model).Step)
+        switch (Model.Step)
         {
             case CDUTypeOperationEnum.SIGN:
                 {
@@ -33,17 +33,17 @@ class CduOperationPage : WizardStepScreen<AddressStepNavigator>, IAttachmentView
 
         // If the user is signing and submitting is not yet possible, the list scrolls to the end
         // and the button is not updated.
-        if (((StepBase)Model).Step == CDUTypeOperationEnum.SIGN && !Model.CanSubmit())
+        if (Model.Step == CDUTypeOperationEnum.SIGN && !Model.CanSubmit())
         {
             // ItemCount is one past the last row.
             ItemRecycler.SmoothScrollToPosition(ItemAdapter.ItemCount);
             return;
         }
 
-        if (((StepBase)Model).Step == CDUTypeOperationEnum.CHECK)
+        if (Model.Step == CDUTypeOperationEnum.CHECK)
         {
             // The button is enabled when the step is not the default enum value.
-            SetActionButton(TranslationExtensions.Translate("dict_validate_sign_button", Dict.Main), ((StepBase)Model).Step != default(CDUTypeOperationEnum), true);
+            SetActionButton(TranslationExtensions.Translate("dict_validate_sign_button", Dict.Main), Model.Step != default(CDUTypeOperationEnum), true);
         }
     }
 

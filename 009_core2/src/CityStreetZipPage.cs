@@ -38,14 +38,14 @@ internal class CityStreetZipPage : ScreenBase3<IZipCodeResultsView>, ICityStreet
 		// not used here.
 		if (IsZipLengthValid(searchText.Length))
 		{
-			CreateServiceCall<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>>)delegate(ServiceContext context, comcore.comcoreResultHandler<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut> handler)
+			CreateServiceCall<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>().SetStartAction(delegate (ServiceContext context, comcore.comcoreResultHandler<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut> handler)
 			{
 				smobile.comcore.wsCDUGetCityStreetList(context, searchText, handler);
-			}).SetSuccessHandler((Action<wsCDUGetCityStreetListIn, wsCDUGetCityStreetListOut>)OnCityStreetsLoaded).SetBusinessErrorsHandler(null).Start(1);
+			}).SetSuccessHandler(OnCityStreetsLoaded).SetBusinessErrorsHandler(null).Start(1);
 		}
 		else
 		{
-			((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.TranslateFormat(StringTable.GetString(35258), new string[] { StringTable.GetString(35219), 4.ToString() }), null, false);
+			View.ShowFeedback(false, TranslationExtensions.TranslateFormat(StringTable.GetString(35258), new string[] { StringTable.GetString(35219), 4.ToString() }), null, false);
 		}
 	}
 

@@ -20,7 +20,7 @@ class CollapseAnimation : Android.Views.Animations.Animation
 			this.view.Visibility = Android.Views.ViewStates.Invisible;
 			return;
 		}
-		this.view.LayoutParameters.Height = this.initialHeight - (int)((float)this.initialHeight * interpolatedTime);
+		this.view.LayoutParameters.Height = this.initialHeight - (int)(initialHeight * interpolatedTime);
 		this.view.RequestLayout();
 	}
 	public override bool WillChangeBounds()

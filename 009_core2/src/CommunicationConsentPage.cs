@@ -27,7 +27,7 @@ internal class CommunicationConsentPage : GdprConsentPageBase
 			SetDataLoaded();
 			return;
 		}
-		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).SetBusinessErrorsHandler(null)
+		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction(smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler(OnConsentLoaded).SetBusinessErrorsHandler(null)
 			.Run();
 	}
 

@@ -22,7 +22,7 @@ internal abstract class ConsentPageBase : DataScreenBase<INavigationListView, ws
 	public override void Init()
 	{
 		base.Init();
-		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)OnConsentLoaded).SetBusinessErrorsHandler(null)
+		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction(smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler(OnConsentLoaded).SetBusinessErrorsHandler(null)
 			.Run();
 	}
 
@@ -30,7 +30,7 @@ internal abstract class ConsentPageBase : DataScreenBase<INavigationListView, ws
 	{
 		// Cleared first so the reload runs once per close request, not on every later focus.
 		pendingReload = null;
-		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction((Action<ServiceContext, comcore.comcoreResultHandler<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>>)smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler((Action<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>)RePopulate)
+		CreateServiceCall<wsGetGDPRConsentDataIn, wsGetGDPRConsentDataOut>().SetStartAction(smobile.comcore.wsGetGDPRConsentData).SetSuccessHandler(RePopulate)
 			.SetBusinessErrorsHandler(null)
 			.Start(1003);
 	}

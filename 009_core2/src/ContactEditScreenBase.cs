@@ -164,7 +164,7 @@ internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView
     {
         if (!Utilities2.IsValidEmail(pEmail.Email))
         {
-            ((IViewPresenter)Controller).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(63064), Dict.Main), null, false);
+            Controller.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(63064), Dict.Main), null, false);
             return false;
         }
 
@@ -173,7 +173,7 @@ internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView
         // list allows zero phones.
         if (originalPhones != null && originalContactData.CDUContactListPhone.Length != 0 && pPhones.Length == 0)
         {
-            ((IViewPresenter)Controller).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(63153), Dict.Main), null, false);
+            Controller.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(63153), Dict.Main), null, false);
             return false;
         }
 

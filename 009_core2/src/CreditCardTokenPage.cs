@@ -56,7 +56,7 @@ internal class CreditCardTokenPage : ScreenBase3<ICreditCardView2>, ICreditCardH
             text = TranslationExtensions.Translate(StringTable.GetString(88978), core2.Dict.Main);
         }
 
-        ((IViewPresenter)View).ShowFeedback(false, text, delegate
+        View.ShowFeedback(false, text, delegate
         {
             smobile.Navigator.Pop(false);
         }, true);

@@ -20,7 +20,7 @@ internal sealed partial class DialogChain : IFeedbackDialogStack
     /// Adds a <see cref="FeedbackDialogFragment"/> to the dialog chain.
     /// </summary>
     /// <param name="entry">The <see cref="ControllerWrapper" /> to be stacked.</param>
-    public void Add(ControllerWrapper entry) => dialogs.Add((FeedbackDialogFragment) entry);
+    public void Add(ControllerWrapper entry) => dialogs.Add(entry);
 
     private Android.Support.V4.App.FragmentManager Manager => lu.telvevel.snetmobile.smobile.CurrentActivity.SupportFragmentManager;
 

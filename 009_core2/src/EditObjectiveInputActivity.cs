@@ -331,7 +331,7 @@ sealed class PaymentFlow : SavingGoalPaymentOperation
 
     private static IViewPresenter getStarterPortal()
     {
-        return smobile.AppSettings.ac ? (IViewPresenter)new TransferDetailsScreen() : new PaymentOrderScreen();
+        return smobile.AppSettings.ac ? new TransferDetailsScreen() : new PaymentOrderScreen();
     }
 
     public PaymentFlow(PFMSavingGoal simulatedGoal, Orpe executionData, Account[] availableAccounts, bool startForEdit = false) : base(getStarterPortal(), simulatedGoal, executionData, availableAccounts)

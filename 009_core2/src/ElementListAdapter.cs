@@ -52,7 +52,7 @@ internal sealed partial class ElementListAdapter : BaseAdapter
 		// state a recycled row may carry.
 		if (row == null)
 		{
-			row = context.LayoutInflater.Inflate(2131492950, (ViewGroup)null);
+			row = context.LayoutInflater.Inflate(2131492950, null);
 		}
 		ImageView selector = row.FindViewById<ImageView>(2131298276);
 		if (IsSelectable && selector != null)

@@ -14,7 +14,7 @@ class ExpandAnimation : Android.Views.Animations.Animation
 	{
 		// The last frame uses the exact target, so rounding cannot leave it short; for example 200
 		// at 0.5 gives 100.
-		this.view.LayoutParameters.Height = ((interpolatedTime == 1f) ? this.targetHeight : ((int)((float)this.targetHeight * interpolatedTime)));
+		this.view.LayoutParameters.Height = ((interpolatedTime == 1f) ? this.targetHeight : ((int)(targetHeight * interpolatedTime)));
 		this.view.RequestLayout();
 	}
 	public override bool WillChangeBounds()

@@ -17,7 +17,7 @@ internal sealed class FixedPagesAdapter : PagerAdapter
 	/// </summary>
 	public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
 	{
-		return (container.GetChildAt(position) as ViewGroup) as Object;
+		return container.GetChildAt(position) as ViewGroup;
 	}
 
 	/// <summary>

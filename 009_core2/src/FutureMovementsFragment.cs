@@ -85,7 +85,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
         this.TitleLabel.Text = TranslationExtensions.Translate(StringTable.GetString(125361), Dict.Main);
       else
         this.TitleLabel.Text = TranslationExtensions.Translate(StringTable.GetString(125316), Dict.Main);
-      ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Gone;
+      aq.Visibility = Android.Views.ViewStates.Gone;
     }
     else
       base.PrepareEmptyState();
@@ -117,7 +117,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
     if (!this.IsContextualViewShown)
       return;
     if (this.aq != null)
-      ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Gone;
+      aq.Visibility = Android.Views.ViewStates.Gone;
   }
 
   private void CancelIfAllowed(TransactionInformation transaction)
@@ -144,13 +144,13 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
   private void ShowActionView()
   {
     if (this.aq != null)
-      ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Visible;
+      aq.Visibility = Android.Views.ViewStates.Visible;
   }
 
   private void HideActionView()
   {
     if (this.aq != null)
-      ((Android.Views.View) this.aq).Visibility = Android.Views.ViewStates.Gone;
+      aq.Visibility = Android.Views.ViewStates.Gone;
   }
 
   private Dictionary<string, List<FilterItem>> filters = new Dictionary<string, List<FilterItem>>();

@@ -56,7 +56,7 @@ internal sealed partial class GroupedElementAdapter : FilterableAdapter, ISectio
 	{
 		if (header == null)
 		{
-			header = context.LayoutInflater.Inflate(2131492951, (ViewGroup)null);
+			header = context.LayoutInflater.Inflate(2131492951, null);
 		}
 		TextView label = header.FindViewById<TextView>(2131296959);
 		label.Text = GetGroupHeader(groupPosition);
@@ -69,7 +69,7 @@ internal sealed partial class GroupedElementAdapter : FilterableAdapter, ISectio
 	{
 		if (row == null)
 		{
-			row = context.LayoutInflater.Inflate(2131492950, (ViewGroup)null);
+			row = context.LayoutInflater.Inflate(2131492950, null);
 		}
 		ImageView selector = row.FindViewById<ImageView>(2131298276);
 		if (IsSelectable && selector != null)

@@ -26,14 +26,14 @@ internal sealed partial class HistoryController : AccountDashboard
   /// </summary>
   private static IViewPresenter CreateView(int pMode)
   {
-    return pMode == HistoryMode ? new TransactionHistoryFragment() : (IViewPresenter) new FutureMovementsFragment();
+    return pMode == HistoryMode ? new TransactionHistoryFragment() : new FutureMovementsFragment();
   }
 
   public void CanRefresh()
   {
     // Reloads by navigating to a fresh controller for the same product, with 2 as its mode and no
     // ID.
-    new HistoryController(this.Product, 2, (ID) null).InvokeNavigation(false);
+    new HistoryController(this.Product, 2, null).InvokeNavigation(false);
   }
 
   /// <summary>

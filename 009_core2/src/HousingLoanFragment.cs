@@ -25,7 +25,7 @@ sealed partial class HousingLoanFragment : SequentialPage<HousingLoanRotatorItem
 	{
 		// Keypad allows up to 8 digits for the amount and validates with
 		// HousingLoan.IsValidAmount.
-		OpenContextualView(mModifyHandler = new KeypadView(CloseContextualView, HousingLoan.IsValidAmount, SetAmountValue, TranslationExtensions.Translate(StringTable.GetString(76004), Dict.Main), StringTable.GetString(76022), (double)(mLoan.Amount), 8), false);
+		OpenContextualView(mModifyHandler = new KeypadView(CloseContextualView, HousingLoan.IsValidAmount, SetAmountValue, TranslationExtensions.Translate(StringTable.GetString(76004), Dict.Main), StringTable.GetString(76022), mLoan.Amount, 8), false);
 	}
 
 	private void OpenMonthlyInstalmentModification()

@@ -47,12 +47,12 @@ class InvestmentEditScreen : EditScreenBase
 
     public override void PresentAmountUpdate()
     {
-        new AmountPicker2(((SequentialPage<CoinGoalView>)this).Page.SavingGoal.goalAmount, new Func<AmountPickedArgs, bool>(this.OnAmountPicked), false, true, new AmountSelectionPage(false), 0d, 0d).InvokeNavigation(false);
+        new AmountPicker2(this.Page.SavingGoal.goalAmount, new Func<AmountPickedArgs, bool>(this.OnAmountPicked), false, true, new AmountSelectionPage(false), 0d, 0d).InvokeNavigation(false);
     }
 
     public override void PresentEndDateUpdate()
     {
-        new DateRangePicker(((SequentialPage<CoinGoalView>)this).Page.SavingGoal.endDate, new Func<DateChangeArgs, bool>(this.OnEndDatePicked), new DateSelectionPage(false)).InvokeNavigation(false);
+        new DateRangePicker(this.Page.SavingGoal.endDate, new Func<DateChangeArgs, bool>(this.OnEndDatePicked), new DateSelectionPage(false)).InvokeNavigation(false);
     }
 
     protected override void EditOrpe(Orpe orpe)
@@ -66,6 +66,6 @@ class InvestmentEditScreen : EditScreenBase
         }
 
         // The flow gets a cloned order, so edits there don't change the page's order until saved.
-        new PaymentFlow(((SequentialPage<CoinGoalView>)this).Page.CloneOrpe(), ((SequentialPage<CoinGoalView>)this).Page.GetCommunication(), ((SequentialPage<CoinGoalView>)this).Page.eligibleAccounts, true, false).InvokeNavigation(true);
+        new PaymentFlow(this.Page.CloneOrpe(), this.Page.GetCommunication(), this.Page.eligibleAccounts, true, false).InvokeNavigation(true);
     }
 }

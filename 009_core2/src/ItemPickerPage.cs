@@ -27,6 +27,6 @@ internal class ItemPickerPage : DialogPageBase
     
     public override void Done()
     {
-        ((SequentialPage<AmountPicker2>)this).Page.AmountPicked();
+        this.Page.AmountPicked();
     }
 }

@@ -31,7 +31,7 @@ internal sealed class LimitTupleAdapter : BaseAdapter<View>
 	public override View GetView(int position, View convertView, ViewGroup parent)
 	{
 		// A new row is inflated on every call and convertView is never reused.
-		View result = activity.LayoutInflater.Inflate(2131492995, (ViewGroup)null);
+		View result = activity.LayoutInflater.Inflate(2131492995, null);
 
 		TextView textView = result.FindViewById<TextView>(2131297328);
 		TextView amount = result.FindViewById<TextView>(2131297333);

@@ -47,7 +47,7 @@ internal sealed class LoanRecordCreatePage : ScreenBase3<ILoanRecordCreateView>,
 		if (string.IsNullOrEmpty(errorMessage)) {
 			errorMessage = TranslationExtensions.Translate("genericErrorCoByLou", Dict.Main);
 		}
-		((IViewPresenter)View).ShowFeedback (false, errorMessage, smobile.Navigator.ReturnToHome, true);
+		View.ShowFeedback (false, errorMessage, smobile.Navigator.ReturnToHome, true);
 	}
 
 	///Called with the result of the create loan record call.
@@ -62,7 +62,7 @@ internal sealed class LoanRecordCreatePage : ScreenBase3<ILoanRecordCreateView>,
 			smobile.Navigator.RedirectToPLResult(new RedirectionState(InvokationSource.pl_redirect, RedirectionTarget.none, null), pResponse.statusResult, pResponse.loanRecord);
 			return;
 		}
-		((IViewPresenter)View).ShowFeedback (false, TranslationExtensions.Translate("loadingFragAnimationBadOutPut", Dict.Main), smobile.Navigator.ReturnToHome, false);
+		View.ShowFeedback (false, TranslationExtensions.Translate("loadingFragAnimationBadOutPut", Dict.Main), smobile.Navigator.ReturnToHome, false);
 	}
 
 	protected override void CreateNavigationEvent ()

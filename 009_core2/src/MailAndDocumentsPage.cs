@@ -437,7 +437,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
         // not refreshed.
         if (Attachments.Error != string.Empty)
         {
-            ((IViewPresenter)View).ShowFeedback(
+            View.ShowFeedback(
                 false,
                 Attachments.Error);
             return;

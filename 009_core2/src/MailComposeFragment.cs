@@ -130,7 +130,7 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 		base.OnViewCreated(view, savedInstanceState);
 		// The 500 ms delay defers e until after the view is created; the value is passed as a
 		// double.
-		core2.smobile.ApiUrls.DelayedExecution((global::System.Double)(MailComposeFragment.DelayMilliseconds), new global::System.Action(this.FocusSubject));
+		core2.smobile.ApiUrls.DelayedExecution(MailComposeFragment.DelayMilliseconds, new global::System.Action(this.FocusSubject));
 	}
 
 	protected override void CreateNavigationEvent()
@@ -142,7 +142,7 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 	{
 		// Text is converted from the event's character sequence; an empty field yields an empty
 		// string, which triggers the clear below.
-		string text = ((object)args.Text).ToString();
+		string text = args.Text.ToString();
 		// Only clearing the field updates the draft; typed text does not change mail.subject here.
 		if (String.IsNullOrEmpty(text))
 		{
@@ -156,7 +156,7 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 	/// </summary>
 	private void OnBodyTextChanged(Object sender, TextChangedEventArgs args)
 	{
-		string text = ((object)args.Text).ToString();
+		string text = args.Text.ToString();
 		if (String.IsNullOrEmpty(text))
 		{
 			this.mail.body = String.Empty;

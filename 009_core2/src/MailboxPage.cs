@@ -119,7 +119,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
             listView.UpdateGroups(groups);
         }
         // The documents tab takes categories, not groups, and renders its title in accepted mode.
-        if ((object)base.SelectedPage is DocumentCategoryPage)
+        if (SelectedPage is DocumentCategoryPage)
         {
             this.SetHeader(DisplayMode.Accepted, base.SelectedPage.Title, true);
             ((object)base.SelectedPage as DocumentCategoryPage).SetCategories(base.Page.MailsAndDocumentCategoriesResult.documentCategories);
@@ -135,7 +135,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     public override void OnStop()
     {
         base.OnStop();
-        if ((object)this.actionMode != null)
+        if (actionMode != null)
         {
             this.actionMode.Finish();
         }
@@ -151,11 +151,11 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         {
             return core2.NavigationEvent.invokeInbox;
         }
-        if ((object)page is MessageListFragment)
+        if (page is MessageListFragment)
         {
             return core2.NavigationEvent.invokeOutbox;
         }
-        if ((object)page is DocumentCategoryPage)
+        if (page is DocumentCategoryPage)
         {
             return core2.NavigationEvent.invokeDocuments;
         }
@@ -171,7 +171,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         {
             return this.inboxGroups;
         }
-        if ((object)page is MessageListFragment)
+        if (page is MessageListFragment)
         {
             return this.outboxGroups;
         }
@@ -186,14 +186,14 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
     {
         ManageData();
 
-        if ((object)inboxView != null)
+        if (inboxView != null)
         {
-            if ((object)inboxView.MailAdapter != null)
+            if (inboxView.MailAdapter != null)
             {
                 inboxView.ReplaceGroups(inboxGroups);
             }
         }
-        if ((object)outboxView != null && (object)outboxView.MailAdapter != null)
+        if (outboxView != null && outboxView.MailAdapter != null)
         {
             outboxView.ReplaceGroups(outboxGroups);
         }
@@ -233,7 +233,7 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         Action onDismiss = null;
         // When the detail pane is open, it is closed first. Dismissing the feedback then runs the
         // list's follow-up step.
-        if (((ScreenBase)base.SelectedPage).IsContextualViewShown)
+        if (SelectedPage.IsContextualViewShown)
         {
             (base.SelectedPage as MessageListView).CloseMailDetail();
             onDismiss = (base.SelectedPage as MessageListView).CloseContextualView;
@@ -457,12 +457,12 @@ internal sealed partial class MailboxPage : TypedSearchPageContainer<Authorizati
         /// </summary>
         internal void SendToDocuments()
         {
-            core2.MailMetaInformation mailMetaInformation = ((TypedSearchPageContainer<AuthorizationStartScreen>)owner).Page.TakePendingMailInfo();
+            core2.MailMetaInformation mailMetaInformation = owner.Page.TakePendingMailInfo();
             if (mailMetaInformation != null)
             {
                 this.owner.pendingSubject = string.Concat(StringTable.GetString(119324), mailMetaInformation.subject);
             }
-            (((SwipePageContainer<SearchPage>)owner).SelectedPage as MessageListView).OpenCompose(this.attachTitle, this.owner.pendingSubject, this.owner.pendingBody, ((TypedSearchPageContainer<AuthorizationStartScreen>)this.owner).Page.Attachments.Documents);
+            (owner.SelectedPage as MessageListView).OpenCompose(this.attachTitle, this.owner.pendingSubject, this.owner.pendingBody, owner.Page.Attachments.Documents);
         }
     }
 

@@ -57,7 +57,7 @@ internal partial class MaturityDatePicker : DatePicker2
 		// the 26th shows feedback and does not call the callback.
 		if (pDate.Day >= 26)
 		{
-			((IViewPresenter)View).ShowFeedback(false, SPensionPresentation.FirstMaturityInvalidDate, null, false);
+			View.ShowFeedback(false, SPensionPresentation.FirstMaturityInvalidDate, null, false);
 		}
 		else
 		{

@@ -23,7 +23,7 @@ internal class MifidChoiceAdapter : BaseAdapter
     this.responses = responses;
   }
 
-  public override Object GetItem(int position) => (Object) null;
+  public override Object GetItem(int position) => null;
 
   public override long GetItemId(int position) => 0;
 
@@ -36,7 +36,7 @@ internal class MifidChoiceAdapter : BaseAdapter
   /// Indexes at or past Count give null rather than throwing, but GetView dereferences the result,
   /// so positions must stay in range.
   /// </summary>
-  public MifidQuestionChoice GetChoice(int index) => index >= this.Count ? (MifidQuestionChoice) null : this.question.choicesList[index];
+  public MifidQuestionChoice GetChoice(int index) => index >= this.Count ? null : this.question.choicesList[index];
 
   public override View GetView(int position, View row, ViewGroup parent)
   {
@@ -47,7 +47,7 @@ internal class MifidChoiceAdapter : BaseAdapter
     // Recycled rows are reused, so every branch below must reset the tick icon; otherwise a reused
     // row keeps its previous state.
     if (row == null)
-      row = this.activity.LayoutInflater.Inflate(Resource.Layout.bn_mifid_simple_question_row, (ViewGroup) null);
+      row = this.activity.LayoutInflater.Inflate(Resource.Layout.bn_mifid_simple_question_row, null);
     row.FindViewById<TextView>(Resource.Id.textView_question).Text = matcher.Choice.choiceText;
     row.Activated = false;
     // A row counts as answered when any stored response code equals this choice's code; duplicates
@@ -55,7 +55,7 @@ internal class MifidChoiceAdapter : BaseAdapter
     if (this.responses.Any<MifidQuestionResponse>(new Func<MifidQuestionResponse, bool>(matcher.Matches)))
       this.UpdateSelection(row, false);
     else
-      row.FindViewById<ImageView>(Resource.Id.cb_select_simple_question_row).SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, Resource.Drawable.ico_tick_unselected));
+      row.FindViewById<ImageView>(Resource.Id.cb_select_simple_question_row).SetImageDrawable(ContextCompat.GetDrawable(activity, Resource.Drawable.ico_tick_unselected));
     return row;
   }
 
@@ -71,9 +71,9 @@ internal class MifidChoiceAdapter : BaseAdapter
       if (toggle)
       {
         if (!view.Activated)
-          imageView.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, this.question.isEditable ? Resource.Drawable.ico_tick_selected : Resource.Drawable.ico_tick_unselected_no_editable));
+          imageView.SetImageDrawable(ContextCompat.GetDrawable(activity, this.question.isEditable ? Resource.Drawable.ico_tick_selected : Resource.Drawable.ico_tick_unselected_no_editable));
         else
-          imageView.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, Resource.Drawable.ico_tick_unselected));
+          imageView.SetImageDrawable(ContextCompat.GetDrawable(activity, Resource.Drawable.ico_tick_unselected));
         // Activated is flipped only after the icon is picked, because the icon choice reads the
         // old state.
         view.Activated = !view.Activated;
@@ -81,7 +81,7 @@ internal class MifidChoiceAdapter : BaseAdapter
       else
       {
         // Non-editable questions show a distinct selected icon so locked answers look different.
-        imageView.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, this.question.isEditable ? Resource.Drawable.ico_tick_selected : Resource.Drawable.ico_tick_unselected_no_editable));
+        imageView.SetImageDrawable(ContextCompat.GetDrawable(activity, this.question.isEditable ? Resource.Drawable.ico_tick_selected : Resource.Drawable.ico_tick_unselected_no_editable));
         view.Activated = true;
       }
     }
@@ -90,10 +90,10 @@ internal class MifidChoiceAdapter : BaseAdapter
       // Single choice: the previous tick is cleared and this row's icon is remembered, so only one
       // row shows selected.
       view.Activated = true;
-      imageView.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, Resource.Drawable.ico_tick_selected));
+      imageView.SetImageDrawable(ContextCompat.GetDrawable(activity, Resource.Drawable.ico_tick_selected));
       // The same-view check keeps the icon selected when a recycled row reselects its own image.
       if (this.selectedIcon != null && this.selectedIcon != imageView)
-        this.selectedIcon.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, Resource.Drawable.ico_tick_unselected));
+        this.selectedIcon.SetImageDrawable(ContextCompat.GetDrawable(activity, Resource.Drawable.ico_tick_unselected));
       this.selectedIcon = imageView;
     }
   }

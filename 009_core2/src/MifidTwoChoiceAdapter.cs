@@ -17,7 +17,7 @@ internal class MifidTwoChoiceAdapter : BaseAdapter
   private Action<View, int> onChoiceClicked;
   public bool HasSecondChoice;
 
-  public override Object GetItem(int position) => (Object) null;
+  public override Object GetItem(int position) => null;
 
   public override long GetItemId(int position) => 0;
 
@@ -29,16 +29,16 @@ internal class MifidTwoChoiceAdapter : BaseAdapter
   public override View GetView(int position, View row, ViewGroup parent)
   {
     if (row == null)
-      row = this.activity.LayoutInflater.Inflate(Resource.Layout.bn_mifid_simple_question_row, (ViewGroup) null);
+      row = this.activity.LayoutInflater.Inflate(Resource.Layout.bn_mifid_simple_question_row, null);
     row.FindViewById<TextView>(Resource.Id.textView_question).Text = this.question.choicesList[position].choiceText;
     ImageView icon = row.FindViewById<ImageView>(Resource.Id.cb_select_simple_question_row);
     if (this.responses.Exists(position == 0 ? new Predicate<MifidQuestionResponse>(this.MatchesFirstChoice) : this.MatchesSecondChoice))
     {
       this.selectedIcon = icon;
-      icon.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, Resource.Drawable.ico_tick_selected));
+      icon.SetImageDrawable(ContextCompat.GetDrawable(activity, Resource.Drawable.ico_tick_selected));
     }
     else
-      icon.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, Resource.Drawable.ico_tick_unselected));
+      icon.SetImageDrawable(ContextCompat.GetDrawable(activity, Resource.Drawable.ico_tick_unselected));
     return row;
   }
 
@@ -47,9 +47,9 @@ internal class MifidTwoChoiceAdapter : BaseAdapter
   /// </summary>
   public void SelectRow(View view)
   {
-    this.selectedIcon?.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, Resource.Drawable.ico_tick_unselected));
+    this.selectedIcon?.SetImageDrawable(ContextCompat.GetDrawable(activity, Resource.Drawable.ico_tick_unselected));
     this.selectedIcon = view.FindViewById<ImageView>(Resource.Id.cb_select_simple_question_row);
-    this.selectedIcon.SetImageDrawable(ContextCompat.GetDrawable((Context) this.activity, Resource.Drawable.ico_tick_selected));
+    this.selectedIcon.SetImageDrawable(ContextCompat.GetDrawable(activity, Resource.Drawable.ico_tick_selected));
   }
 
   /// <summary>

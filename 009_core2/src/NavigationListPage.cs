@@ -20,7 +20,7 @@ internal class ProductNavigator : ConsentPageBase
         }
         if (pItem == 23)
         {
-            return new CommunicationConsentPage((IConsentView)new CommunicationConsentPage2(), ConsentData).InvokeNavigation(false);
+            return new CommunicationConsentPage(new CommunicationConsentPage2(), ConsentData).InvokeNavigation(false);
         }
         return false;
     }

@@ -62,7 +62,7 @@ internal partial class NewsDetailPage : ScreenBase3<IErrorStateView>, IDetailCon
             l_strErr = TranslationExtensions.Translate(StringTable.GetString(33601), Dict.Main);
         }
 
-        ((IViewPresenter)View).ShowFeedback(
+        View.ShowFeedback(
             false,
             l_strErr,
             () => { },
@@ -75,7 +75,7 @@ internal partial class NewsDetailPage : ScreenBase3<IErrorStateView>, IDetailCon
         // if the user never dismisses it. Dismissing pops this page.
         smobile.DispatchEvent(new TargetIdSecondEvent(this.newsId));
 
-        ((IViewPresenter)View).ShowFeedback(true, pResponse.responseMessage, () => smobile.Navigator.Pop(false), false);
+        View.ShowFeedback(true, pResponse.responseMessage, () => smobile.Navigator.Pop(false), false);
     }
 
     private void ManageSilence(wsDeclineNewsIn pReq, wsDeclineNewsOut pRes)
@@ -84,7 +84,7 @@ internal partial class NewsDetailPage : ScreenBase3<IErrorStateView>, IDetailCon
         // feedback.
         smobile.DispatchEvent(new TargetIdThirdEvent(this.newsId));
 
-        ((IViewPresenter)View).ShowFeedback(false, pRes.responseMessage, () => smobile.Navigator.Pop(false), false);
+        View.ShowFeedback(false, pRes.responseMessage, () => smobile.Navigator.Pop(false), false);
     }
 
     protected override void CreateNavigationEvent()

@@ -39,7 +39,7 @@ class LoadableListScreen : WebAuthenticationBase<CduAddressSignaturePage>, ITitl
 	protected override void ManageView()
 	{
 		base.ManageView();
-		((SequentialPage<CduAddressSignaturePage>) this).Page.FirstInit();
+		this.Page.FirstInit();
 	}
 
 	public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
@@ -64,6 +64,6 @@ sealed class GdprRedirectController : NewsCenterPageBase
 	public override void RedirectToGDPR()
 	{
 		// Whether the consent page can go back follows this presenter's CanReturn.
-		new CommunicationConsentPage((IConsentView) new CommunicationConsentPage2()).InvokeNavigation(((BasePresenter) this).CanReturn());
+		new CommunicationConsentPage(new CommunicationConsentPage2()).InvokeNavigation(((BasePresenter) this).CanReturn());
 	}
 }

@@ -121,7 +121,7 @@ internal abstract partial class NewsRequestPageBase : DataScreenBase<ISignatureV
             return;
         }
 
-        ((IViewPresenter)VC).ShowFeedback(false, l_strErr, ClosePage, true);
+        VC.ShowFeedback(false, l_strErr, ClosePage, true);
     }
 
     private bool IsACompleteRequestProtocol(string pProtocolB64)

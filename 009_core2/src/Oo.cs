@@ -104,7 +104,7 @@ partial class UploadDocumentsPage : ScreenBase3<IReloadableView>, IUploadView, I
     {
         // The caller's array is copied into a list, so later changes to Documents do not touch it;
         // a null array leaves Documents null.
-        Documents = pDocs != null ? ((IEnumerable<OOBDocument>)pDocs).ToList<OOBDocument>() : null;
+        Documents = pDocs != null ? pDocs.ToList<OOBDocument>() : null;
         wifiOnly = pWifiOnly;
     }
 
@@ -176,7 +176,7 @@ partial class UploadDocumentsPage : ScreenBase3<IReloadableView>, IUploadView, I
 
     public void ConfirmExit()
     {
-        ((IViewPresenter)View).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84582), Dict.Main), new Action(QuitUpload), (Action)null);
+        View.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84582), Dict.Main), new Action(QuitUpload), null);
     }
 
     /// <summary>

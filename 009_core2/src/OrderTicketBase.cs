@@ -342,7 +342,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
         if (this.IsValidationShown)
             base.Page.CloseValidation(false);
         else
-            ShowPrompt(TranslationExtensions.Translate("759", Dict.Main), new Action(base.Page.Exit), (Action)null);
+            ShowPrompt(TranslationExtensions.Translate("759", Dict.Main), new Action(base.Page.Exit), null);
         return true;
     }
 

@@ -51,7 +51,7 @@ internal partial class PayconiqTokenPage:ScreenBase3<ITokenLockView>, IPayconiqT
 		// When the server reports no SMS left, the user is told and the page closes once the
 		// message is acknowledged. Otherwise token entry is unlocked and cleared for the new code.
 		if (response.SmsLeft <= 0) {
-			((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(86252),core2.Dict.Main), CloseAfterResendLimit, true); 
+			View.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(86252),core2.Dict.Main), CloseAfterResendLimit, true); 
 			return;
 		}
 		View.UnlockToken();

@@ -102,7 +102,7 @@ internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, IPaymentAmo
 		// that case the callback is never called.
 		if (EnteredAmount.value > Navigation.value)
 		{
-			((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.TranslateFormat(StringTable.GetString(86215), new string[] { StringTable.GetString(86231), Navigation.value.ToString() }), null, false);
+			View.ShowFeedback(false, TranslationExtensions.TranslateFormat(StringTable.GetString(86215), new string[] { StringTable.GetString(86231), Navigation.value.ToString() }), null, false);
 		}
 		else
 		{

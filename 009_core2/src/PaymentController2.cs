@@ -332,7 +332,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 				if (num == 0)
 				{
-					((IViewPresenter) View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(18424)), null, true);
+					View.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(18424)), null, true);
 					return false;
 				}
 			}
@@ -349,7 +349,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 			if (num == 0)
 			{
-				((IViewPresenter) View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(18382)), null, true);
+				View.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(18382)), null, true);
 				return false;
 			}
 
@@ -364,7 +364,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 			if (num == 0)
 			{
-				((IViewPresenter) View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(17441)), null, true);
+				View.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(17441)), null, true);
 				return false;
 			}
 		}
@@ -431,7 +431,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 		// screen.
 		if (num == 0)
 		{
-			((IViewPresenter) View).ShowPrompt(pResult.alertMessage, (System.Action) null, new System.Action(OnAlertDismissed));
+			View.ShowPrompt(pResult.alertMessage, null, new System.Action(OnAlertDismissed));
 		}
 
 		if ((pResult == null ? 1 : 0) == 0)
@@ -502,7 +502,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 
 	private void ShowSuccessAndExit(string pMessage)
 	{
-		((IViewPresenter) View).ShowFeedback(true, pMessage, new System.Action(OnFeedbackClosed), true);
+		View.ShowFeedback(true, pMessage, new System.Action(OnFeedbackClosed), true);
 	}
 
 	/// <summary>

@@ -20,7 +20,7 @@ internal abstract partial class PaymentFlowBase<T> : OpenBankingRequestBase<IVer
 	}
 
 	protected string  StatusText;
-	private CommunicationInputParams inputParams = new CommunicationInputParams((Beneficiary)null);
+	private CommunicationInputParams inputParams = new CommunicationInputParams(null);
 
 	protected PaymentFlowBase(IViewPresenter pPresenter) : base(pPresenter)
 	{
@@ -47,7 +47,7 @@ internal abstract partial class PaymentFlowBase<T> : OpenBankingRequestBase<IVer
 			}
 			if (error.code == StringTable.GetString(86312))
 			{
-				((IViewPresenter)View).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(86282), Dict.Main), delegate
+				View.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(86282), Dict.Main), delegate
 				{
 					// If the user confirms, the view gets an empty error list, which counts as a
 					// check with no errors; if the user declines, it goes back to the check
@@ -61,7 +61,7 @@ internal abstract partial class PaymentFlowBase<T> : OpenBankingRequestBase<IVer
 				// The view is reset first, and the feedback is then shown on top of the check
 				// screen.
 				View.ResetToCheckScreen();
-				((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(86336), Dict.Main), delegate
+				View.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(86336), Dict.Main), delegate
 				{
 				}, true);
 				return;
@@ -85,7 +85,7 @@ internal abstract partial class PaymentFlowBase<T> : OpenBankingRequestBase<IVer
 		{
 			return;
 		}
-		((IViewPresenter)view).ShowFeedback(false, text, View.ResetToCheckScreen, true);
+		view.ShowFeedback(false, text, View.ResetToCheckScreen, true);
 	}
 
 	public void UpgradeDorteLioToVerify()

@@ -118,7 +118,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
         smobile.DispatchEvent(new IndexChangedEvent(this.SelectedLimit));
         if (View == null)
             return;
-        ((IViewPresenter)View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(88940), Dict.Main), new Action(this.CloseScreen), true);
+        View.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(88940), Dict.Main), new Action(this.CloseScreen), true);
     }
 
     public void CloseScreen()
@@ -135,7 +135,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
             return;
         if (string.IsNullOrEmpty(errors[0].clientMsg))
             return;
-        ((IViewPresenter)View).ShowFeedback(false, errors[0].clientMsg, null, false);
+        View.ShowFeedback(false, errors[0].clientMsg, null, false);
     }
 
     protected void CanReturn()

@@ -55,7 +55,7 @@ internal class PaymentOrderScreen : AlternateScreenBase<PaymentFlow>
         new DebitAccountPicker2(
             DebitAccountModeEnum.DEB_MODE_ORPE,
             orpe.orderingCustomerAccount,
-            ((SavingGoalPaymentOperation)((SequentialPage<PaymentFlow>)this).Page).Accounts,
+            ((SavingGoalPaymentOperation)this.Page).Accounts,
             new Func<AccountPickedArgs,bool>(this.OnDebitAccountPicked),
             InvokationSource.direct_access, 
             true, 
@@ -79,7 +79,7 @@ internal class PaymentOrderScreen : AlternateScreenBase<PaymentFlow>
             current.Dismiss();
 		}
 		// The options menu is enabled only once the page reports the order complete.
-		ToggleOptionsMenu(((SequentialPage<PaymentFlow>)this).Page.IsComplete());
+		ToggleOptionsMenu(this.Page.IsComplete());
 		return true;
 	}
 
@@ -121,7 +121,7 @@ internal class PaymentOrderScreen : AlternateScreenBase<PaymentFlow>
 
     public override void ResetToCheckScreen()
     {
-        ((SavingGoalPaymentOperation)((SequentialPage<PaymentFlow>)this).Page).CanNavigateTo();
+        Page.CanNavigateTo();
         base.ResetToCheckScreen();
     }
     #endregion

@@ -288,7 +288,7 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     /// </summary>
     public virtual bool IsDialogOpen()
     {
-        if ((this.searchView != null && !((FeedbackDialogFragment)this.searchView).IsDismissed) || (this.contextualView != null && !((FeedbackDialogFragment)this.contextualView).IsDismissed))
+        if ((this.searchView != null && !searchView.IsDismissed) || (this.contextualView != null && !contextualView.IsDismissed))
         {
             return true;
         }

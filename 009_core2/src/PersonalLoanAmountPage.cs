@@ -100,7 +100,7 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
     {
         // The info panel is hidden once the step allows navigation. The cast requires Page to be a
         // PersonalLoanSimulationPage.
-        infoPanel.Visibility = ((PersonalLoanSimulationPage)Page).CanNavigateTo() ? ViewStates.Gone : ViewStates.Visible;
+        infoPanel.Visibility = Page.CanNavigateTo() ? ViewStates.Gone : ViewStates.Visible;
     }
 
     internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
@@ -208,7 +208,7 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
     {
         // The keypad starts at the current amount and checks entries with IsValidAmount. The
         // instance is kept in the keypad field.
-        OpenContextualView(keypad = new KeypadView(CloseContextualView, IsValidAmount, OnAmountEntered, TranslationExtensions.Translate(StringTable.GetString(122629), Dict.Main), StringTable.GetString(122647), (double)Page.selectedAmount, 8), false);
+        OpenContextualView(keypad = new KeypadView(CloseContextualView, IsValidAmount, OnAmountEntered, TranslationExtensions.Translate(StringTable.GetString(122629), Dict.Main), StringTable.GetString(122647), Page.selectedAmount, 8), false);
     }
 }
 

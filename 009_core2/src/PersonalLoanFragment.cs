@@ -136,7 +136,7 @@ sealed partial class PersonalLoanFragment : TypedSearchPageContainer<PersonalLoa
 		/// <summary>
 		/// Keypad for the amount, up to 8 digits, checked through Loan.IsValidAmount.
 		/// </summary>
-		private void OpenAmountModification(object pSender, EventArgs pEventArgs) { OpenContextualView(mModifyHandler = new KeypadView(CloseContextualView, IsValidAmount, SetAmountValue, TranslationExtensions.Translate(StringTable.GetString(76245), Dict.Main), StringTable.GetString(75303), (double)(Loan.Amount), 8), false); }
+		private void OpenAmountModification(object pSender, EventArgs pEventArgs) { OpenContextualView(mModifyHandler = new KeypadView(CloseContextualView, IsValidAmount, SetAmountValue, TranslationExtensions.Translate(StringTable.GetString(76245), Dict.Main), StringTable.GetString(75303), Loan.Amount, 8), false); }
 
 		private void OnDetailsTouched(object pSender, EventArgs pEventArgs) { OpenContextualView(new LoanSimulatorInfoPanel(CloseContextualView, Loan.Details), false); }
 

@@ -186,7 +186,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 		if (string.IsNullOrEmpty(errorMessage)) {
 			errorMessage = TranslationExtensions.Translate("genericErrorCoByLou", Dict.Main);
 		}
-		((IViewPresenter)View).ShowFeedback (false, errorMessage, GoBack, true);
+		View.ShowFeedback (false, errorMessage, GoBack, true);
 	}
 
 	///Return to previous destination.
@@ -299,7 +299,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 	{
 		if (!ValidateEffortSituationTestedAndEffortDuration(pAmount, loanYears))
 		{
-			((IViewPresenter)View).ShowFeedback(false, currentSimulation.GetAmountError());
+			View.ShowFeedback(false, currentSimulation.GetAmountError());
 			return;
 		}
 		EffortSimulation();

@@ -87,11 +87,11 @@ internal sealed class PfmMonthlyListScreen:BaseFragment {
 		headerText.Text=DateTimeExtensions.ToMonthYearName(months[group].yearMonth);
 	}
 	private void UpdateHeader () {
-		long position=((lstTransactions as ExpandableListView)).GetExpandableListPosition(((AdapterView)lstTransactions).FirstVisiblePosition);
+		long position=((lstTransactions as ExpandableListView)).GetExpandableListPosition(lstTransactions.FirstVisiblePosition);
 		RefreshHeader(ExpandableListView.GetPackedPositionGroup(position));
 	}
 	private void RestoreHeader () {
-		long position=((lstTransactions as ExpandableListView)).GetExpandableListPosition(((AdapterView)lstTransactions).FirstVisiblePosition);
+		long position=((lstTransactions as ExpandableListView)).GetExpandableListPosition(lstTransactions.FirstVisiblePosition);
 		RefreshHeader(ExpandableListView.GetPackedPositionGroup(position));
 	}
 }

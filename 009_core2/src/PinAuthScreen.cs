@@ -79,7 +79,7 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
 
     private void OnPinRemoved(wsRemovePINIn pData, wsRemovePINOut pResult)
     {
-        ((IViewPresenter) View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(18306)));
+        View.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(18306)));
         // Clears the local PIN flag only after the server confirms the removal, so a failed call
         // leaves it set.
         smobile.configStore.SetPinConfigured(false);
@@ -96,7 +96,7 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
 
     private void OnConventionBlocked(wsBlockConventionIn pData, wsBlockConventionOut pResult)
     {
-        ((IViewPresenter) View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(18331)), delegate
+        View.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(18331)), delegate
         {
             // The auth type is cleared and the app returns home only once the feedback is
             // dismissed.

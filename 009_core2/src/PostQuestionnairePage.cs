@@ -226,7 +226,7 @@ internal sealed class PostQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         ShowNext();
         return;
         }
-        ((IViewPresenter)View).ShowFeedback(false, CurrentQuestion.DataInvalidMessage, null, false);
+        View.ShowFeedback(false, CurrentQuestion.DataInvalidMessage, null, false);
         }
     /// <summary>
     /// After the last question, or when one question was reviewed, the summary opens.

@@ -179,7 +179,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         }
         else
         {
-            ((IViewPresenter)View).ShowFeedback(false, CurrentQuestion.DataInvalidMessage, null, false);
+            View.ShowFeedback(false, CurrentQuestion.DataInvalidMessage, null, false);
         }
         }
     /// <summary>
@@ -272,7 +272,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         ShowNext();
         return;
         }
-        ((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(84475), core2.Dict.Oo), null, false);
+        View.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(84475), core2.Dict.Oo), null, false);
         }
     /// <summary>
     /// Volvemos atrás y recargamos las preguntas

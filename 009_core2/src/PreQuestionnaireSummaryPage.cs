@@ -93,7 +93,7 @@ internal class PreQuestionnaireSummaryPage : QuestionnaireBase, IQuestionnaireVi
 
 	public override void QuitQuestionnaire()
 	{
-		((IViewPresenter)View).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84132), Dict.Oo), new Action(CanRefresh), (Action)null);
+		View.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84132), Dict.Oo), new Action(CanRefresh), null);
 	}
 
 	public void CanRefresh()

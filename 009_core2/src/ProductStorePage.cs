@@ -340,7 +340,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 
 	private void ConfirmDeleteOrder()
 	{
-		((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(58837), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(57903), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(57912), core2.Dict.Main), DeleteOrder, null);
+		VC.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(58837), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(57903), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(57912), core2.Dict.Main), DeleteOrder, null);
 	}
 
 	private void OnOrderDeleted(core2.wsVPODeleteOrderIn request, core2.wsVPODeleteOrderOut response)
@@ -366,7 +366,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 
 	private void ConfirmOrder(string message)
 	{
-		((IViewPresenter)VC).ShowPrompt(message, TranslationExtensions.Translate(StringTable.GetString(57933), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(58020), core2.Dict.Main), OnOrderConfirmAccepted, null);
+		VC.ShowPrompt(message, TranslationExtensions.Translate(StringTable.GetString(57933), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(58020), core2.Dict.Main), OnOrderConfirmAccepted, null);
 	}
 
 	private void SubmitOrderConfirmation()
@@ -377,7 +377,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 
 	private void ShowSPensionContractPrompt(core2.ID orderId)
 	{
-		((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(57985), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(58004), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(58084), core2.Dict.Main), delegate
+		VC.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(57985), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(58004), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(58084), core2.Dict.Main), delegate
 		{
 			core2.smobile.Navigator.OpenSPensionContractSynthesis(false);
 		}, null);
@@ -394,7 +394,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 	/// </summary>
 	public void OnOrderConfirmed(core2.wsVPOConfirmOrderIn request, core2.wsVPOConfirmOrderOut response)
 	{
-		((IViewPresenter)VC).ShowFeedback(true, (orderCount > 1) ? TranslationExtensions.Translate(StringTable.GetString(58272), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(58191), core2.Dict.Main), ReloadOrders, false);
+		VC.ShowFeedback(true, (orderCount > 1) ? TranslationExtensions.Translate(StringTable.GetString(58272), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(58191), core2.Dict.Main), ReloadOrders, false);
 	}
 
 	private void StartSPensionApplication()
@@ -447,7 +447,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 		{
 			text = TranslationExtensions.Translate(StringTable.GetString(57419), core2.Dict.Main);
 		}
-		((IViewPresenter)VC).ShowFeedback(false, text, CloseAfterError, true);
+		VC.ShowFeedback(false, text, CloseAfterError, true);
 	}
 
 	/// <summary>
@@ -463,12 +463,12 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 			text = ((error != null) ? error.clientMsg : null);
 		}
 		string text2 = text;
-		((IViewPresenter)VC).ShowFeedback(false, string.IsNullOrEmpty(text2) ? TranslationExtensions.Translate(StringTable.GetString(57433), core2.Dict.Main) : text2, null, true);
+		VC.ShowFeedback(false, string.IsNullOrEmpty(text2) ? TranslationExtensions.Translate(StringTable.GetString(57433), core2.Dict.Main) : text2, null, true);
 	}
 
 	private void OnCediesError(object error)
 	{
-		((IViewPresenter)VC).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(57519), core2.Dict.Main), null, true);
+		VC.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(57519), core2.Dict.Main), null, true);
 	}
 
 	private void RedirectToPersonalLoanStep()
@@ -492,7 +492,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 
 	private void ConfirmPersonalLoanReset()
 	{
-		((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(57533), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(57495), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(57568), core2.Dict.Main), ResetPersonalLoanAndRefresh, null);
+		VC.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(57533), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(57495), core2.Dict.Main), TranslationExtensions.Translate(StringTable.GetString(57568), core2.Dict.Main), ResetPersonalLoanAndRefresh, null);
 	}
 
 	/// <summary>

@@ -207,7 +207,7 @@ internal abstract partial class ProfessionalInfoPage : StepControllerBase<IPageC
 		// package and plain saved feedback.
 		if (pEvt.finishedEducation)
 		{
-			((IViewPresenter)Controller).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(62650), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(62606), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(62688), Dict.Main), ApplyForPackage, ShowSavedFeedback);
+			Controller.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(62650), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(62606), Dict.Main), TranslationExtensions.Translate(StringTable.GetString(62688), Dict.Main), ApplyForPackage, ShowSavedFeedback);
 		}
 		else
 		{
@@ -226,7 +226,7 @@ internal abstract partial class ProfessionalInfoPage : StepControllerBase<IPageC
 
 	private void ShowSavedFeedback()
 	{
-		((IViewPresenter)Controller).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(62713), Dict.Main), ClosePage, true);
+		Controller.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(62713), Dict.Main), ClosePage, true);
 	}
 
 	protected override void CreateNavigationEvent()

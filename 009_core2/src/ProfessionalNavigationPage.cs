@@ -20,13 +20,13 @@ internal sealed class ProfessionalNavigationPage : ProfessionalInfoPage {
 			// With no edited data the parent ID stays null, so the picker opens without a current
 			// selection.
 			core2.ID pParentID = ((professionalData == null) ? null : CduExtensions.ValidateProfessionalData(professionalData, 1902));
-			return new ElementArrayPicker(pParentID, statuses, new Func<core2.CduElementListPickedArgs, bool>(SetStatus), (IElementListView)new ElementListScreen(false)).InvokeNavigation(false);
+			return new ElementArrayPicker(pParentID, statuses, new Func<core2.CduElementListPickedArgs, bool>(SetStatus), new ElementListScreen(false)).InvokeNavigation(false);
 		}
 		case 2:
 		{
 			core2.CDUProfessionalData professionalData2 = EditedProfessionalData;
 			core2.ID pParentID2 = ((professionalData2 == null) ? null : CduExtensions.ValidateProfessionalData(professionalData2, 1904));
-			return new ElementListPicker(pParentID2, new GeneralIndex(Navigation), new Func<core2.CduElementListPickedArgs, bool>(SetOccupation), (IElementListView)new SearchableListScreen(false)).InvokeNavigation(false);
+			return new ElementListPicker(pParentID2, new GeneralIndex(Navigation), new Func<core2.CduElementListPickedArgs, bool>(SetOccupation), new SearchableListScreen(false)).InvokeNavigation(false);
 		}
 		case 3:
 		{
@@ -45,7 +45,7 @@ internal sealed class ProfessionalNavigationPage : ProfessionalInfoPage {
 		{
 			core2.CDUProfessionalData professionalData4 = EditedProfessionalData;
 			core2.ID pParentID6 = ((professionalData4 == null) ? null : CduExtensions.ValidateProfessionalData(professionalData4, 1906));
-			return new ElementListPicker(pParentID6, new GeneralIndex(elements), new Func<core2.CduElementListPickedArgs, bool>(SetSector), (IElementListView)new SearchListPage(false)).InvokeNavigation(false);
+			return new ElementListPicker(pParentID6, new GeneralIndex(elements), new Func<core2.CduElementListPickedArgs, bool>(SetSector), new SearchListPage(false)).InvokeNavigation(false);
 		}
 		default:
 			return false;

@@ -81,12 +81,12 @@ partial class PushConfirmationPresenter : ScreenBase3<IPushSettingsView>, IPushC
         return CreateServiceCall<wsSetPushConfigurationIn, wsSetPushConfigurationOut>().SetStartAction((a, b) => smobile.comcore.wsSetPushConfiguration(a, PushParameters, b)).
             SetSuccessHandler((result, _result) =>
                 {
-                    ((IViewPresenter)View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(91218), Dict.Main), null, false);
+                    View.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(91218), Dict.Main), null, false);
                 }
             ).SetBusinessErrorsHandler(
                 errors =>
                 {
-                    ((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(91301), Dict.Main), null, false);
+                    View.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(91301), Dict.Main), null, false);
                 }
             ).Start(1002);
     }

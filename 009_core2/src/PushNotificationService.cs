@@ -73,7 +73,7 @@ internal sealed class PushNotificationService: PushRegistrationBase
     public bool TryShowNotification(Bundle pExtras)
     {
         BundleExtractor extractor = new BundleExtractor(pExtras);
-        if (((RedirectablePush)extractor).IsActive)
+        if (extractor.IsActive)
         {
             ShowNotificationPrompt(extractor, true);
             return true;
@@ -90,9 +90,9 @@ internal sealed class PushNotificationService: PushRegistrationBase
         {
             // BigTextStyle lets long messages expand beyond one line. Auto-cancel dismisses the
             // notification when it is tapped.
-            return new Notification.Builder(pContext, "channel1").SetContentTitle(pTitle).SetContentText(pMessage).SetStyle((Notification.Style)new Notification.BigTextStyle().BigText(pMessage)).SetAutoCancel(true).SetContentIntent(pIntent).SetSmallIcon(2131231105).SetColor(ContextCompat.GetColor(pContext, 2131099835)).Build();
+            return new Notification.Builder(pContext, "channel1").SetContentTitle(pTitle).SetContentText(pMessage).SetStyle(new Notification.BigTextStyle().BigText(pMessage)).SetAutoCancel(true).SetContentIntent(pIntent).SetSmallIcon(2131231105).SetColor(ContextCompat.GetColor(pContext, 2131099835)).Build();
         }
-        return new NotificationCompat.Builder(pContext).SetContentTitle(pTitle).SetContentText(pMessage).SetStyle((NotificationCompat.Style)new NotificationCompat.BigTextStyle().BigText(pMessage)).SetAutoCancel(true).SetSmallIcon(2131231105).SetColor(ContextCompat.GetColor(pContext, 2131099835)).SetContentIntent(pIntent).Build();
+        return new NotificationCompat.Builder(pContext).SetContentTitle(pTitle).SetContentText(pMessage).SetStyle(new NotificationCompat.BigTextStyle().BigText(pMessage)).SetAutoCancel(true).SetSmallIcon(2131231105).SetColor(ContextCompat.GetColor(pContext, 2131099835)).SetContentIntent(pIntent).Build();
     }
 
     /// <summary>

@@ -204,11 +204,11 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 	{
 		if (!robo.canBeClosed)
 		{
-			((IViewPresenter)VC).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(60647), Dict.Main), null, false);
+			VC.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(60647), Dict.Main), null, false);
 			return;
 		}
 
-		((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(60664), Dict.Main), ConfirmClose, null);
+		VC.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(60664), Dict.Main), ConfirmClose, null);
 	}
 
 	/// <summary>
@@ -290,7 +290,7 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 		// passes.
 		if (paymentData.amount.value < robo.investLimit.value)
 		{
-			((IViewPresenter)VC).ShowFeedback(false, TranslationExtensions.TranslateFormat(StringTable.GetString(60726), new string[] { StringTable.GetString(60692), robo.investLimit.GetPrettyUnsigned() }), null, false);
+			VC.ShowFeedback(false, TranslationExtensions.TranslateFormat(StringTable.GetString(60726), new string[] { StringTable.GetString(60692), robo.investLimit.GetPrettyUnsigned() }), null, false);
 			return false;
 		}
 
@@ -333,13 +333,13 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 		// return also skips every event below.
 		if (response == null || !response.success)
 		{
-			((IViewPresenter)VC).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(60700), Dict.Main), ResetAmount, false);
+			VC.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(60700), Dict.Main), ResetAmount, false);
 			return;
 		}
 		else
 		{
 			ResetAmount();
-			((IViewPresenter)VC).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(60795), Dict.Main), VC.HideInvestmentOverview, false);
+			VC.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(60795), Dict.Main), VC.HideInvestmentOverview, false);
 		}
 
 		// Events go out only for the values the service sent back, so listeners are updated just
@@ -379,7 +379,7 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 	/// </summary>
 	private void OnCloseError(wsBusinessError[] errors)
 	{
-		((IViewPresenter)VC).ShowFeedback(false, GetErrorMessage(errors), null, true);
+		VC.ShowFeedback(false, GetErrorMessage(errors), null, true);
 	}
 
 	/// <summary>
@@ -390,7 +390,7 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 		// Cleared before the message so the basket is empty even if the user never dismisses it.
 		ResetAmount();
 
-		((IViewPresenter)VC).ShowFeedback(false, GetErrorMessage(errors), VC.HideInvestmentOverview, true);
+		VC.ShowFeedback(false, GetErrorMessage(errors), VC.HideInvestmentOverview, true);
 	}
 
 	/// <summary>
@@ -472,13 +472,13 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 		{
 			if (VC != null)
 			{
-				((IViewPresenter)VC).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(60820), Dict.Main), null, false);
+				VC.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(60820), Dict.Main), null, false);
 			}
 		}
 		else
 		{
 			if (VC == null) return;
-			((IViewPresenter)VC).ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(60918), Dict.Main), null, false);
+			VC.ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(60918), Dict.Main), null, false);
 			return;
 		}
 

@@ -147,7 +147,7 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 
 		if (string.IsNullOrEmpty(message)) message = TranslationExtensions.Translate(StringTable.GetString(59512), Dict.Main);
 
-		((IViewPresenter)this.View).ShowFeedback(false, message, () => { }, true);
+		View.ShowFeedback(false, message, () => { }, true);
 	}
 
 	public void InvokeWithCallback(bool pValidate, Action<wsUpdateMifidQuestionnaireIn, wsUpdateMifidQuestionnaireOut> pCallback) {
@@ -177,7 +177,7 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 	public int InvokeHome() {
 		// Progress counts raw responses, so several answers to one question can pass 100; the
 		// result is capped. For example, 3 responses over 4 questions gives 75.
-		int percent = (int)Math.Round((double)this.responseList.Count / (double)this.questionCount * 100d);
+		int percent = (int)Math.Round(responseList.Count / (double)this.questionCount * 100d);
 		if (percent >= 100) return 100;
 		return percent;
 	}

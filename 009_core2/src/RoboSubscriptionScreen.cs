@@ -140,7 +140,7 @@ internal partial class RoboSubscriptionScreen : ScreenBase3<IDataSectionView>, I
 			// Above the minimum means the value failed the maximum, so the maximum is shown;
 			// otherwise the minimum.
 			string format = aboveMinimum ? StringTable.GetString(60888) : StringTable.GetString(59961), amountText = aboveMinimum ? Subscription.maxInitialCapital.GetPrettyUnsignedRaw(DecimalFormat.Fixed2Decimals) : Subscription.minInitialCapital.GetPrettyUnsignedRaw(DecimalFormat.Fixed2Decimals);
-			((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.TranslateFormat(format, new string[] { StringTable.GetString(59930), amountText }), ResetCapitalWarning, false);
+			View.ShowFeedback(false, TranslationExtensions.TranslateFormat(format, new string[] { StringTable.GetString(59930), amountText }), ResetCapitalWarning, false);
 		}
 
 		return false;

@@ -266,7 +266,7 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
     protected override void ManageData()
     {
         // The page is cast to RoboPaymentModel. If the page has another type, this throws.
-        this.paymentData = ((RoboPaymentModel) this.Page).PaymentData;
+        this.paymentData = Page.PaymentData;
     }
 
     public override bool OnOptionsItemSelected(Android.Views.IMenuItem item)

@@ -196,7 +196,7 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
             return;
         }
 
-        ((IViewPresenter)View).ShowFeedback(false, SPensionPresentation.UpdateNotAllowedMsg, null, false);
+        View.ShowFeedback(false, SPensionPresentation.UpdateNotAllowedMsg, null, false);
     }
 
     protected override void CreateNavigationEvent()

@@ -80,7 +80,7 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
     private void OnTaxClassClick(object sender, EventArgs e)
     {
         // Tax classes whose value is 0 are left out of the selectable list.
-        List<core2.TaxClass> list = Enumerable.ToList(base.Page.simulationResult.taxClasses.Where(tax => (int)tax.taxClassValue != 0));
+        List<core2.TaxClass> list = Enumerable.ToList(base.Page.simulationResult.taxClasses.Where(tax => tax.taxClassValue != 0));
         // The AppSettings flag picks the presentation: with it set, the selection opens from home
         // with a titled dialog, otherwise it is pushed as a navigation step.
         if (core2.smobile.AppSettings.af)

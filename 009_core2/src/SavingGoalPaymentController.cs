@@ -12,11 +12,11 @@ class SavingGoalPaymentController : SavingGoalPaymentScreen
     {
         if (core2.smobile.AppSettings.af == true)
         {
-            return (IViewPresenter)(new SavingGoalPaymentFormView(direction));
+            return new SavingGoalPaymentFormView(direction);
         }
         else
         {
-            return (IViewPresenter)(new SavingGoalPaymentAlternateView(direction));
+            return new SavingGoalPaymentAlternateView(direction);
         }
     }
 

@@ -132,7 +132,7 @@ internal abstract class SavingGoalPaymentOperation : OrpePaymentBase
         }
 
         smobile.DispatchEvent(new IdSelectedEvent(response.updatedSavingGoal.id));
-        ((IViewPresenter)View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(64205), Dict.Main), CloseScreen, true);
+        View.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(64205), Dict.Main), CloseScreen, true);
     }
 
     private void CloseScreen()

@@ -87,7 +87,7 @@ internal abstract class SavingGoalPaymentScreen : ScreenBase3<IScreenResetView>,
         // both accounts.
         if (request.paymentData.savingGoalAction == core2.SavingGoalActionEnum.Create)
         {
-            ((IViewPresenter)View).ShowFeedback (true, result.successMessage, () => {
+            View.ShowFeedback (true, result.successMessage, () => {
                 core2.smobile.DispatchEvent (new SelectedEvent ());
                 Exit ();
             }, false);
@@ -101,7 +101,7 @@ internal abstract class SavingGoalPaymentScreen : ScreenBase3<IScreenResetView>,
             if (result.newCCSolde != null)
                 core2.smobile.DispatchEvent (new IdAmountEvent (request.paymentData.accountID, result.newCCSolde));
 
-            ((IViewPresenter)View).ShowFeedback (true, result.successMessage, () =>
+            View.ShowFeedback (true, result.successMessage, () =>
             {
                 core2.smobile.DispatchEvent (new NoticeEvent ());
                 Exit ();
@@ -129,7 +129,7 @@ internal abstract class SavingGoalPaymentScreen : ScreenBase3<IScreenResetView>,
         {
             msg = TranslationExtensions.Translate (StringTable.GetString (64411), core2.Dict.Main);
         }
-        ((IViewPresenter)View).ShowFeedback (false, msg, View.ResetToCheckScreen, true);
+        View.ShowFeedback (false, msg, View.ResetToCheckScreen, true);
     }
 
     protected override void CreateNavigationEvent ()

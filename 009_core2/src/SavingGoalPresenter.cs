@@ -220,7 +220,7 @@ internal abstract partial class SavingGoalPresenter :
     {
         if ((PaymentData.amount.value + SavingGoal.currentAmount.value) > SavingGoal.goalAmount.value)
         {
-            ((IViewPresenter)VC).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(65211), Dict.Main), Invest, null);
+            VC.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(65211), Dict.Main), Invest, null);
             return;
         }
 
@@ -266,7 +266,7 @@ internal abstract partial class SavingGoalPresenter :
 
     void DisinvestPostAction(wsPFMHandleSavingGoalTransactionIn param, wsPFMHandleSavingGoalTransactionOut result)
     {
-        ((IViewPresenter)VC).ShowFeedback(true, result.successMessage, CloseScreen, false);
+        VC.ShowFeedback(true, result.successMessage, CloseScreen, false);
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ internal abstract partial class SavingGoalPresenter :
     void HandleError(wsBusinessError[] errors)
     {
         ResetAmount();
-        ((IViewPresenter)VC).ShowFeedback(false, GetErrorFromArray(errors), HideExtraSection, true);
+        VC.ShowFeedback(false, GetErrorFromArray(errors), HideExtraSection, true);
     }
 
     /// <summary>
@@ -353,7 +353,7 @@ internal abstract partial class SavingGoalPresenter :
         bool hasOrpe = HasOrpe();
         Orpe suggestedOrpe = GetSuggestedOrpe();
         if (!reached && hasOrpe && suggestedOrpe != null)
-            ((IViewPresenter)VC).ShowPrompt(TranslationExtensions.TranslateFormat(StringTable.GetString(65279), new string[] { StringTable.GetString(65235), suggestedOrpe.amount.GetPrettyUnsigned(DecimalFormat.NoDecimals), StringTable.GetString(65243), DateTimeExtensions.ToRelativeDateString(SavingGoal.endDate, RelativeDate.ServerNow) }), UpdateOrpeAmount, null);
+            VC.ShowPrompt(TranslationExtensions.TranslateFormat(StringTable.GetString(65279), new string[] { StringTable.GetString(65235), suggestedOrpe.amount.GetPrettyUnsigned(DecimalFormat.NoDecimals), StringTable.GetString(65243), DateTimeExtensions.ToRelativeDateString(SavingGoal.endDate, RelativeDate.ServerNow) }), UpdateOrpeAmount, null);
     }
     /// <summary>
     /// The clone is edited, not the goal's own standing order, so the loaded goal stays as the
@@ -404,13 +404,13 @@ internal abstract partial class SavingGoalPresenter :
     void PostCancellation(wsPFMHandleSavingGoalIn param, wsPFMHandleSavingGoalOut result)
     {
         smobile.DispatchEvent(new IdSubEvent(param.savingGoal.id));
-        ((IViewPresenter)VC).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(65246), Dict.Main), CloseScreen, false);
+        VC.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(65246), Dict.Main), CloseScreen, false);
     }
 
     void ShowError(wsBusinessError[] result)
     {
         string error = GetErrorFromArray(result);
-        ((IViewPresenter)VC).ShowFeedback(false, error, null, false);
+        VC.ShowFeedback(false, error, null, false);
     }
 
     /// <summary>
@@ -478,7 +478,7 @@ internal abstract partial class SavingGoalPresenter :
     /// </summary>
     public PFMSavingGoalPaymentData CreatePaymentData(SavingGoalPaymentDirectionEnum direction)
     {
-        string communicationMessage = (int)direction == 0 ? TranslationExtensions.Translate(StringTable.GetString(65372), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(65350), Dict.Main);
+        string communicationMessage = direction == 0 ? TranslationExtensions.Translate(StringTable.GetString(65372), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(65350), Dict.Main);
 
         return new PFMSavingGoalPaymentData()
         {

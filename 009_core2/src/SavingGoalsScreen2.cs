@@ -83,7 +83,7 @@ internal partial class SavingGoalsScreen2 : ScreenBase3<IAmountValidationView>, 
     private void OnGoalsAssigned(wsPFMAssignNewGoalIn request, wsPFMAssignNewGoalOut response)
     {
         smobile.DispatchEvent(new DismissedEvent());
-        ((IViewPresenter)View).ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(64236), Dict.Main), View.Exit, false);
+        View.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(64236), Dict.Main), View.Exit, false);
     }
 
     private void OnBusinessErrors(wsBusinessError[] errors)

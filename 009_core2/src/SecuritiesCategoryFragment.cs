@@ -57,7 +57,7 @@ internal class SecuritiesCategoryFragment : SimpleCategoryPage<FragmentHost>, IS
 	public override View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Bundle savedInstanceState)
 	{
 		InitView(inflater, container, savedInstanceState);
-		((ViewGroup)this.RootLayout).AddView(this.ScreenView = base.OnCreateView(inflater, container, savedInstanceState));
+		RootLayout.AddView(this.ScreenView = base.OnCreateView(inflater, container, savedInstanceState));
 		// A spinner is expected only when no categories are held yet and the page is not marked
 		// empty.
 		this.AwaitingData = this.categories == null && !this.IsEmpty;

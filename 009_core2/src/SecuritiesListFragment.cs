@@ -220,7 +220,7 @@ internal partial class SecuritiesListFragment : TypedHostController<OrderBookFra
 
 		// The title is updated only while the host shows its first page; the subtitle only when
 		// a child remains.
-		if (((SwipePageContainer<SearchPage>)Host).CurrentIndex == 0)
+		if (Host.CurrentIndex == 0)
 		{
 			ActionBarHost.SetTitle(DisplayMode.Hidden2, CurrentTitle, true);
 			if (_currentFragment != null) ActionBarHost.SetSubtitle((_currentFragment as IPageMetaData).PageInfos);

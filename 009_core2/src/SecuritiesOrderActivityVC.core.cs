@@ -263,7 +263,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 	/// </summary>
 	private void OnOrderExecuted(core2.wsSecuritiesHandleSecurityIn pRequest, core2.wsSecuritiesHandleSecurityOut pResponse)
 	{
-		((IViewPresenter)this.View).ShowFeedback(true, this.Order.GetConfirmationText(), new Action(this.RedirectToOrigin), true);
+		View.ShowFeedback(true, this.Order.GetConfirmationText(), new Action(this.RedirectToOrigin), true);
 	}
 
 	private void OnCheckLoaded(core2.wsSecuritiesHandleSecurityIn pRequest, core2.wsSecuritiesHandleSecurityOut pResponse)
@@ -296,7 +296,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
     /// </summary>
     public void RequestPdfExecutionCount()
     {
-        this.CreateServiceCall<core2.wsGetPDFExecutionCountIn, core2.wsGetPDFExecutionCountOut>().SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetPDFExecutionCountIn, core2.wsGetPDFExecutionCountOut>>(this.RequestPdfCount)).SetSuccessHandler(new Action<core2.wsGetPDFExecutionCountIn, core2.wsGetPDFExecutionCountOut>(this.OnPdfCountLoaded)).SetBusinessErrorsHandler((Action<core2.wsBusinessError[]>)null).Start(1001);
+        this.CreateServiceCall<core2.wsGetPDFExecutionCountIn, core2.wsGetPDFExecutionCountOut>().SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetPDFExecutionCountIn, core2.wsGetPDFExecutionCountOut>>(this.RequestPdfCount)).SetSuccessHandler(new Action<core2.wsGetPDFExecutionCountIn, core2.wsGetPDFExecutionCountOut>(this.OnPdfCountLoaded)).SetBusinessErrorsHandler(null).Start(1001);
     }
 
     /// <summary>
@@ -343,7 +343,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 		{
 			lText = TranslationExtensions.Translate(StringTable.GetString(15279), core2.Dict.Main);
 		}
-		((IViewPresenter)this.View).ShowFeedback(false, lText, pDeclinedActionBlock, true);
+		View.ShowFeedback(false, lText, pDeclinedActionBlock, true);
 	}
 	
 	/// <summary>

@@ -199,7 +199,7 @@ internal partial class SessionState : ControllerBase
     /// </summary>
     public static DateTime SessionClock
     {
-        get { return SessionStartTime.AddSeconds((double)ElapsedSeconds); }
+        get { return SessionStartTime.AddSeconds(ElapsedSeconds); }
     }
 
     public static DateTime SessionDate

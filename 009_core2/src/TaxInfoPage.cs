@@ -132,7 +132,7 @@ internal partial class TaxInfoPage : StepControllerBase<INifInfoView>, ITaxInfoS
         {
             prompt = TranslationExtensions.Translate(StringTable.GetString(62827), Dict.Main);
         }
-        ((IViewPresenter)Controller).ShowFeedback(false, prompt, () => { }, true);
+        Controller.ShowFeedback(false, prompt, () => { }, true);
     }
 
     private void ShowNifSavedMessage()

@@ -292,7 +292,7 @@ internal sealed class ThemePalette
 		{
 			// The int casts cut off fractions, so a scale below 1 divided by the size can give
 			// zero width or height.
-			var returnedBitMap1 = Bitmap.CreateScaledBitmap(this.bitmap, (int)((float)this.bitmap.Width * scale), (int)((float)this.bitmap.Height * scale), false);
+			var returnedBitMap1 = Bitmap.CreateScaledBitmap(this.bitmap, (int)(bitmap.Width * scale), (int)(bitmap.Height * scale), false);
 			this.scaledBitmaps.Add(key, returnedBitMap1);
 			returnedBitMap = returnedBitMap1;
 		}

@@ -37,12 +37,12 @@ internal sealed class ThreeFieldCommunicationPage : CommunicationFormBase
     protected override void ManageCommunicationLines()
     {
         base.ManageCommunicationLines();
-        ((TextView)Lines[2]).EditorAction += OnLastLineEditorAction;
+        Lines[2].EditorAction += OnLastLineEditorAction;
     }
     public override Communication GetDisplayedCommunication()
     {
         // The fourth part is always null.
-        return new Communication(((TextView)Lines[0]).Text, ((TextView)Lines[1]).Text, ((TextView)Lines[2]).Text, null);
+        return new Communication(Lines[0].Text, Lines[1].Text, Lines[2].Text, null);
     }
     private void OnLastLineEditorAction(object sender, TextView.EditorActionEventArgs e)
     {

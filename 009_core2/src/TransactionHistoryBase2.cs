@@ -77,7 +77,7 @@ where T0 : TransactionHistoryPageBase
     /// </summary>
     private bool HasInformationModalOpen()
     {
-        pageAccountInformationAdapter = Page.CurrentAccount.IsCreditCard() ? (SwitchablePageBase)new CreditCardInformationScreen(CloseContextualView) : new AccountInformationView(CloseContextualView, OpenAccountInformation, Page.CurrentAccount);
+        pageAccountInformationAdapter = Page.CurrentAccount.IsCreditCard() ? new CreditCardInformationScreen(CloseContextualView) : new AccountInformationView(CloseContextualView, OpenAccountInformation, Page.CurrentAccount);
         OpenContextualView(pageAccountInformationAdapter, false);
         return IsContextualViewShown;
     }
@@ -150,7 +150,7 @@ where T0 : TransactionHistoryPageBase
 
     private void InformationModalOpenIfNecessary(TransactionMail mail)
     {
-        new AuthorizationStartScreen((core2.ID)null, MailAndDocumentsPage.MailboxState.Ready, mail.subject, string.Empty, string.Empty)
+        new AuthorizationStartScreen(null, MailAndDocumentsPage.MailboxState.Ready, mail.subject, string.Empty, string.Empty)
         {
             TransactionRequest = mail.Transaction.CreateTransactionInformationObject(Page.CurrentAccount.id.key, mail.Id)
         }.InvokeWithSource(InvokationSource.sitfin_redirect, false);
@@ -261,7 +261,7 @@ where T0 : TransactionHistoryPageBase
     void ToggleViewModelSearchViewVisibility()
     {
         CloseContextualView();
-        if (((ScreenFragment)advancedSearchView).IsClosedByButton || advancedSearchView.IsClosedByBack)
+        if (advancedSearchView.IsClosedByButton || advancedSearchView.IsClosedByBack)
             searchFragment.MoveToState(Frequency.Daily);
     }
 }

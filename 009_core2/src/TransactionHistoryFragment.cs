@@ -330,7 +330,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
     this.CloseContextualView();
     // The search fragment is moved to Daily only when the advanced search was closed by its close
     // button or by back.
-    if (((ScreenFragment) this.advancedSearch).IsClosedByButton || this.advancedSearch.IsClosedByBack)
+    if (advancedSearch.IsClosedByButton || this.advancedSearch.IsClosedByBack)
       this.searchFragment.MoveToState(Frequency.Daily);
   }
 

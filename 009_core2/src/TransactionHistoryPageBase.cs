@@ -67,7 +67,7 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
         }
         else
         {
-            ((IViewPresenter)View).ShowFeedback(false, query.error, null, false);
+            View.ShowFeedback(false, query.error, null, false);
         }
         return ok;
     }
@@ -145,7 +145,7 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
     
     private void OnAccountInformationLoaded(core2.wsGetAccountInformationIn request, core2.wsGetAccountInformationOut response)
     {            
-        ITransactionSearchView VC = (ITransactionSearchView)this.View;
+        ITransactionSearchView VC = View;
         if (VC == null)
             return;
         VC.PopulateAccountMetaInformation(true, response.datasections);
@@ -153,7 +153,7 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
     
     private void OnAccountInformationFailed(core2.wsBusinessError[] errors)
     {
-        ITransactionSearchView VC = (ITransactionSearchView)this.View;
+        ITransactionSearchView VC = View;
         if (VC == null)
             return;
         VC.PopulateAccountMetaInformation(false, null);

@@ -116,7 +116,7 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
         // callback.
         if (args.ScrollState == Android.Widget.ScrollState.Idle)
         {
-            ((Android.Views.View)this.listView).Post(new System.Action(this.ScrollToSelection));
+            listView.Post(new System.Action(this.ScrollToSelection));
         }
     }
 
@@ -170,8 +170,8 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
     {
         // The adapter is handed a copy, so later changes to the page's array do not reach it
         // directly.
-        this.monthsAdapter.SetMonths(new System.Collections.Generic.List<core2.PFMCategorisedTransactionsForMonth>((System.Collections.Generic.IEnumerable<core2.PFMCategorisedTransactionsForMonth>)base.Page.CategorisedTransactions));
-        if (((object)this.listView != null))
+        this.monthsAdapter.SetMonths(new System.Collections.Generic.List<core2.PFMCategorisedTransactionsForMonth>(Page.CategorisedTransactions));
+        if ((listView != null))
         {
             // The month with the new data is expanded; a null list view is skipped.
             this.listView.ExpandGroup(this.monthsAdapter.FindMonthIndex(yearMonth));
@@ -185,12 +185,12 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
 
     private void ScrollToSelection()
     {
-        ((Android.Widget.AbsListView)this.listView).SmoothScrollToPositionFromTop(this.scrollPosition, 0, 100);
+        listView.SmoothScrollToPositionFromTop(this.scrollPosition, 0, 100);
     }
 
     private void OnOverlayClicked(object sender, System.EventArgs args)
     {
-        ((Android.Views.View)this.overlayContainer).Visibility = Android.Views.ViewStates.Gone;
+        overlayContainer.Visibility = Android.Views.ViewStates.Gone;
     }
 
     /// <summary>
@@ -204,7 +204,7 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
 
         internal void ApplyLayoutHeight()
         {
-            owner.footerView.LayoutParameters = new Android.Widget.AbsListView.LayoutParams(Android.Views.ViewGroup.LayoutParams.MatchParent, ((Android.Views.View)owner.listView).Height - this.heightOffset);
+            owner.footerView.LayoutParameters = new Android.Widget.AbsListView.LayoutParams(Android.Views.ViewGroup.LayoutParams.MatchParent, owner.listView.Height - this.heightOffset);
         }
     }
 }

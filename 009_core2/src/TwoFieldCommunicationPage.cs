@@ -31,12 +31,12 @@ internal sealed class TwoFieldCommunicationPage : CommunicationFormBase
     protected override void ManageCommunicationLines()
     {
         base.ManageCommunicationLines();
-        ((TextView)Lines[1]).EditorAction += OnLastLineEditorAction;
+        Lines[1].EditorAction += OnLastLineEditorAction;
     }
     public override Communication GetDisplayedCommunication()
     {
         // The third and fourth parts are always null.
-        return new Communication(((TextView)Lines[0]).Text, ((TextView)Lines[1]).Text, null, null);
+        return new Communication(Lines[0].Text, Lines[1].Text, null, null);
     }
     private void OnLastLineEditorAction(object sender, TextView.EditorActionEventArgs e)
     {

@@ -7,7 +7,7 @@ static class ViewAnimations
 	{
 		CollapseAnimation animation = new CollapseAnimation(view)
 		{
-			Duration = (long)duration
+			Duration = duration
 		};
 		view.StartAnimation(animation);
 	}

@@ -54,7 +54,7 @@ abstract class WizardStepScreen<TStep> : ScreenBase where TStep: StepBase {
 	{
 		// Back from the edit step returns to the check step and consumes the press, without
 		// leaving the screen.
-		if (((StepBase)Model).Step == core2.CDUTypeOperationEnum.EDIT)
+		if (Model.Step == core2.CDUTypeOperationEnum.EDIT)
 		{
 			Model.SetStep(core2.CDUTypeOperationEnum.CHECK);
 			return true;

@@ -408,8 +408,8 @@ internal sealed class BeneficiaryInputModal : BeneficiaryIbanPage, core2.IModalS
 
 internal sealed class AmountInputModal : AmountPicker2, core2.IModalSmall
 {
-    internal AmountInputModal(Func<core2.AmountPickedArgs, bool> argsPicked, bool perfectFIt, IAmountPickerOptions parent) : base(argsPicked, true, perfectFIt, (IViewPresenter)parent) { }
-    internal AmountInputModal(core2.Amount argsAmount, Func<core2.AmountPickedArgs, bool> argsPicked, bool perfectFIt, bool roundedCents, IAmountPickerOptions parent) : base(argsAmount, argsPicked, perfectFIt, roundedCents, (IViewPresenter)parent, 0, 0) { }
+    internal AmountInputModal(Func<core2.AmountPickedArgs, bool> argsPicked, bool perfectFIt, IAmountPickerOptions parent) : base(argsPicked, true, perfectFIt, parent) { }
+    internal AmountInputModal(core2.Amount argsAmount, Func<core2.AmountPickedArgs, bool> argsPicked, bool perfectFIt, bool roundedCents, IAmountPickerOptions parent) : base(argsAmount, argsPicked, perfectFIt, roundedCents, parent, 0, 0) { }
 }
 
 internal sealed class CommunicationInputModal : CommunicationPicker, core2.IModalSmall
@@ -571,7 +571,7 @@ internal abstract class OrderSectionsBase : IOrderFormView
     public SecurityOrder Order
     {
         // Sections must be a SequentialPage<OrderTicketModel>, or this cast throws.
-        get { return ((SequentialPage<OrderTicketModel>)Sections).Page.Order; }
+        get { return Sections.Page.Order; }
     }
 
     public void SetView(View v)
@@ -776,10 +776,10 @@ internal sealed partial class StandardOrderSections : OrderSectionsWithDepositBa
     /// </summary>
     public bool IsDialogOpen()
     {
-        if (orderTypeDialog != null && !((FeedbackDialogFragment)orderTypeDialog).IsDismissed)
+        if (orderTypeDialog != null && !orderTypeDialog.IsDismissed)
             return true;
         if (marketDialog != null)
-            return !((FeedbackDialogFragment)marketDialog).IsDismissed;
+            return !marketDialog.IsDismissed;
         return false;
     }
 

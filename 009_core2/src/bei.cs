@@ -220,7 +220,7 @@ abstract class ListAdapter<TItem> : Android.Widget.BaseAdapter
 
 	public override long GetItemId(int position)
 	{
-		return (long)position;
+		return position;
 	}
 
 	public TItem GetItemAt(int position)
@@ -295,7 +295,7 @@ class SavingGoalsAdapter : RecyclerView.Adapter
 	private int GetAccountIndex(int position)
 	{
 		// Position 7 with 3 columns gives account index 2.
-		return (int)Math.Floor((double)position / (double)this.GetColumnCount());
+		return (int)Math.Floor(position / (double)this.GetColumnCount());
 	}
 
 	private void NotifyGoalSelected(core2.ID id)
@@ -399,7 +399,7 @@ sealed class GoalsListAdapter : Android.Widget.BaseAdapter
 
 	public override long GetItemId(int position)
 	{
-		return (long)position;
+		return position;
 	}
 
 	public override View GetView(int position, View convertView, ViewGroup parent)

@@ -39,7 +39,7 @@ internal class ZipCodePickerScreen : ScreenBase3<ICityResultsView>, IZipCodeScre
                 .SetBusinessErrorsHandler(null)
                 .Start(1);
         }
-        else ((IViewPresenter)View).ShowFeedback(false, TranslationExtensions.TranslateFormat(DictKeys.SearchRequireXDigitsFmt, new string[] { string.Empty, MaxZipCodeLength.ToString() }), null, false);
+        else View.ShowFeedback(false, TranslationExtensions.TranslateFormat(DictKeys.SearchRequireXDigitsFmt, new string[] { string.Empty, MaxZipCodeLength.ToString() }), null, false);
     }
 
     void OnZipCodeGetSuccess(rsPublicRequest Req, rsPublicResponse<City> Resp)

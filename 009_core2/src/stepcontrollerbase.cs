@@ -14,7 +14,7 @@ abstract class StepControllerBase<TView> : StepBase, IControllerHost<TView>, ISc
 	/// </summary>
 	protected bool a(wsBusinessError[] pErrors) {
 		if (pErrors == null || pErrors.Length == 0) return false;
-		((IViewPresenter)Controller).ShowFeedback(false, pErrors[0]?.clientMsg, () => { }, true);
+		Controller.ShowFeedback(false, pErrors[0]?.clientMsg, () => { }, true);
 		return true;
 	}
 

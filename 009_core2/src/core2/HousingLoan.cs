@@ -252,7 +252,7 @@ namespace core2
 		{
 			// Positions are truncated and clamped to 0..100, so values outside the limits pin the
 			// slider to an end.
-			var position = (int) ((double) (Amount - m_AmountMin) / (double) (m_AmountMax - m_AmountMin) * 100);
+			var position = (int) ((Amount - m_AmountMin) / (double) (m_AmountMax - m_AmountMin) * 100);
 
 			if (position > 100)
 			{

@@ -249,7 +249,7 @@ namespace core2
             string tFileContents = smobile.configStore.GetFileContents("configconditions.json");
             if (string.IsNullOrEmpty(tFileContents) || JObject.Parse(tFileContents) == null)
             {
-                pCaller(new smCallResponse<wsRequest, wsResponse>("Service_Off", (wsResponse)null, (wsRequest)null));
+                pCaller(new smCallResponse<wsRequest, wsResponse>("Service_Off", null, null));
                 return;
             }
             pCaller(new smCallResponse<wsRequest, wsResponse>("Service_OK", new wsResponse(), new wsRequest()));
@@ -299,7 +299,7 @@ namespace core2
         /// </summary>
         public int AmountToPickerPos()
         {
-            int tProgress = (int) ((double) (this.Amount - MinAmount) / (double) (MaxAmount - MinAmount) * 100.0);
+            int tProgress = (int) ((this.Amount - MinAmount) / (double) (MaxAmount - MinAmount) * 100.0);
             tProgress = tProgress > 100 ? 100 : (tProgress < 0 ? 0 : tProgress);
             return tProgress;
         }
@@ -361,7 +361,7 @@ internal class OrangeSliderLoanProduct : PersonalLoan
     /// </summary>
     public int AmountToSliderPosition(int amount)
     {
-        int tProgress = (int) ((double) (amount - sliderMin) / (double) (sliderMax - sliderMin) * 100.0);
+        int tProgress = (int) ((amount - sliderMin) / (double) (sliderMax - sliderMin) * 100.0);
         tProgress = tProgress > 100 ? 100 : (tProgress < 0 ? 0 : tProgress);
         return tProgress;
     }

@@ -154,7 +154,7 @@ namespace core2
         protected string parseOpeningHour(int pInt)
         {
             int num = pInt % 60;
-            int num2 = (int)Math.Floor((double)pInt / 60.0);
+            int num2 = (int)Math.Floor(pInt / 60.0);
             return num2.ToString("00") + ":" + num.ToString("00");
         }
 

@@ -184,11 +184,11 @@ namespace lu.telvevel.snetmobile
             warningtextPaint1 = new TextPaint(PaintFlags.AntiAlias);
             amountTextPaint = new TextPaint(PaintFlags.AntiAlias);
             alertMessagetextPaint = new TextPaint(PaintFlags.AntiAlias);
-            txtPaint.TextSize = (float) 16.DpToPx();
-            readyTextPaint.TextSize = (float) 12.DpToPx();
-            alertMessagetextPaint.TextSize = (float) 16.DpToPx();
-            warningtextPaint1.TextSize = (float) 17.DpToPx();
-            amountTextPaint.TextSize = (float) 24.DpToPx();
+            txtPaint.TextSize = 16.DpToPx();
+            readyTextPaint.TextSize = 12.DpToPx();
+            alertMessagetextPaint.TextSize = 16.DpToPx();
+            warningtextPaint1.TextSize = 17.DpToPx();
+            amountTextPaint.TextSize = 24.DpToPx();
             txtPaint.Color = DropLabelColor;
             readyTextPaint.Color = SColorsUtils.ForAndroid(SColors.BasketLightBlueLabel);
             amountTextPaint.Color = AmountLabelColor;

@@ -201,7 +201,7 @@ namespace lu.telvevel.snetmobile
                 case BubbleArrowDirection.LeftTop:
                     _arrowTop.Rotation = -90;
                     lLayoutParamsArrow.AddRule(LayoutRules.AlignParentLeft);
-                    ((MarginLayoutParams)lLayoutParamsArrow).TopMargin = DimensionConverter.DpToPx(13);
+                    lLayoutParamsArrow.TopMargin = DimensionConverter.DpToPx(13);
                     lLayoutParamsRoot.AddRule(LayoutRules.RightOf, _arrowTop.Id);
                     break;
                 case BubbleArrowDirection.Right:
@@ -226,13 +226,13 @@ namespace lu.telvevel.snetmobile
                     _arrowTop.Rotation = 180;
                     lLayoutParamsArrow.AddRule(LayoutRules.AlignParentLeft);
                     lLayoutParamsArrow.AddRule(LayoutRules.Below, _layoutRoot.Id);
-                    ((MarginLayoutParams)lLayoutParamsArrow).LeftMargin = DimensionConverter.DpToPx(13);
+                    lLayoutParamsArrow.LeftMargin = DimensionConverter.DpToPx(13);
                     break;
                 case BubbleArrowDirection.RightBottom:
                     _arrowTop.Rotation = 180;
                     lLayoutParamsArrow.AddRule(LayoutRules.AlignParentRight);
                     lLayoutParamsArrow.AddRule(LayoutRules.Below, _layoutRoot.Id);
-                    ((MarginLayoutParams)lLayoutParamsArrow).RightMargin = DimensionConverter.DpToPx(13);
+                    lLayoutParamsArrow.RightMargin = DimensionConverter.DpToPx(13);
                     break;
                 default:
                     break;

@@ -67,7 +67,7 @@ namespace lu.telvevel.snetmobile
         //Create Layouts
         Android.Views.View GetCallToActionCoreLayout(Android.Views.View cCVView)
         {
-            cCVView = ((Android.App.Activity)smobile.CurrentActivity).LayoutInflater.Inflate(Resource.Layout.completeloaninformation_cedies_callToAction, null);
+            cCVView = smobile.CurrentActivity.LayoutInflater.Inflate(Resource.Layout.completeloaninformation_cedies_callToAction, null);
 
             cCVView.FindViewById<ImageView>(Resource.Id.completeloaninformation_cedies_callToAction_imageview).SetImageDrawable(Android.Support.V4.Content.ContextCompat.GetDrawable(context, Resource.Drawable.non_tap_pay_scan_image_to_pay));
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_callToAction_subtitle_textview).Text = CediesPresentation.HistoryCallToActionNewScanSubtitle;
@@ -91,7 +91,7 @@ namespace lu.telvevel.snetmobile
             // 25. The ratio is computed before the cast to double.
             int percentRefundedLoan = (int)((double)(pLoanData.RefundAmount.Value / pLoanData.ActualAmount.Value) * 100);
 
-            cCVView = ((Android.App.Activity)smobile.CurrentActivity).LayoutInflater.Inflate(Resource.Layout.completeloaninformation_cedies_widget, null);
+            cCVView = smobile.CurrentActivity.LayoutInflater.Inflate(Resource.Layout.completeloaninformation_cedies_widget, null);
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_widget_percentage_textview).Text = core2.smobile.NumberFormatter.FormatAmount(percentRefundedLoan, DecimalFormat.NoDecimals) + CediesPresentation.HistoryLoanStatusPercentage;
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_widget_title_textview).Text = CediesPresentation.HistoryLoanStatusTitle;
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_widget_refunded_amount_textview).Text = pLoanData.RefundAmount.ToAmount().GetPretty();
@@ -109,7 +109,7 @@ namespace lu.telvevel.snetmobile
 
         Android.Views.View GetLoanInfoLayout(Android.Views.View cCVView)
         {
-            cCVView = ((Android.App.Activity)smobile.CurrentActivity).LayoutInflater.Inflate(Resource.Layout.completeloaninformation_cedies_callToAction_bottom, null);
+            cCVView = smobile.CurrentActivity.LayoutInflater.Inflate(Resource.Layout.completeloaninformation_cedies_callToAction_bottom, null);
 
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_loan_maturity_data).Text = DateTimeExtensions.ToRelativeDateString(pLoanData.MaturyDate, RelativeDate.ServerNow);
             cCVView.FindViewById<TextView>(Resource.Id.completeloaninformation_cedies_loan_maturity).Text = CediesPresentation.HistoryLoanMaturity;

@@ -170,7 +170,7 @@ namespace lu.telvevel.snetmobile
                 // Shadow layers on a paint only render with a software layer.
                 this.SetLayerType(Android.Views.LayerType.Software, paint);
                 this.SetLayerType(Android.Views.LayerType.Software, this.fillPaint);
-                canvas.DrawCircle((float)(size / 2), (float)(size / 2), radius, paint);
+                canvas.DrawCircle(size / 2, size / 2, radius, paint);
             }
             // The view resizes itself on every draw, so state changes only take effect after an
             // invalidate.
@@ -179,9 +179,9 @@ namespace lu.telvevel.snetmobile
             bool hasBorder = this.borderWidth > 0;
             if (hasBorder)
             {
-                this.strokePaint.SetPathEffect(new Android.Graphics.CornerPathEffect((float)this.borderWidth));
-                this.strokePaint.StrokeWidth = (float)this.borderWidth;
-                canvas.DrawCircle((float)(size / 2), (float)(size / 2), radius, this.strokePaint);
+                this.strokePaint.SetPathEffect(new Android.Graphics.CornerPathEffect(borderWidth));
+                this.strokePaint.StrokeWidth = borderWidth;
+                canvas.DrawCircle(size / 2, size / 2, radius, this.strokePaint);
             }
             // The fill paint is rebuilt on every draw from the current state, so colours set by
             // UpdateColor only last until the next draw.
@@ -192,7 +192,7 @@ namespace lu.telvevel.snetmobile
             };
             // Drawing order matters. The shadow and border go first, then the fill covers their
             // inner part, and the text is drawn last so it sits on top of the circle.
-            canvas.DrawCircle((float)(size / 2), (float)(size / 2), radius, this.fillPaint);
+            canvas.DrawCircle(size / 2, size / 2, radius, this.fillPaint);
             base.Draw(canvas);
         }
 
@@ -279,8 +279,8 @@ namespace lu.telvevel.snetmobile
                     // The coordinate is relative to the basket and marks the centre, so the basket
                     // offset is added and the radius subtracted. For example, coord (100, 50),
                     // basket at (20, 300) and radius 24 give (96, 326).
-                    float targetX = (float)coord.X + (float)basketViewLocations[0] - this.Rayon;
-                    float targetY = (float)coord.Y + (float)basketViewLocations[1] - this.Rayon;
+                    float targetX = coord.X + basketViewLocations[0] - this.Rayon;
+                    float targetY = coord.Y + basketViewLocations[1] - this.Rayon;
                     DraggableCoinView.MoveState moveState = new DraggableCoinView.MoveState();
                     moveState.Owner = this;
                     moveState.DestroyOnEnd = destroy;
@@ -445,13 +445,13 @@ namespace lu.telvevel.snetmobile
             Android.Views.View basketView = this.viewController.GetBasketView();
             int[] basketLocation = new int[2];
             basketView.GetLocationOnScreen(basketLocation);
-            float x = motionEvent.RawX - (float)basketLocation[0];
-            float y = motionEvent.RawY - (float)basketLocation[1];
+            float x = motionEvent.RawX - basketLocation[0];
+            float y = motionEvent.RawY - basketLocation[1];
             bool useCenter = centered;
             if (useCenter)
             {
-                x = motionEvent.RawX - motionEvent.GetX() + this.diameter / 2f - (float)basketLocation[0];
-                y = motionEvent.RawY - motionEvent.GetY() + this.diameter / 2f - (float)basketLocation[1];
+                x = motionEvent.RawX - motionEvent.GetX() + this.diameter / 2f - basketLocation[0];
+                y = motionEvent.RawY - motionEvent.GetY() + this.diameter / 2f - basketLocation[1];
             }
             position[0] = x;
             position[1] = y;
@@ -464,11 +464,11 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         private bool IsTap(Android.Views.View.TouchEventArgs args)
         {
-            bool quick = DateTimeOffset.Now.ToUnixTimeMilliseconds() - this.touchDownTime <= (long)this.tapMaxDuration;
-            double minX = Math.Round(this.touchDownX - (double)this.tapTolerance, 3);
-            double maxX = Math.Round(this.touchDownX + (double)this.tapTolerance, 3);
-            double minY = Math.Round(this.touchDownY - (double)this.tapTolerance, 3);
-            double maxY = Math.Round(this.touchDownY + (double)this.tapTolerance, 3);
+            bool quick = DateTimeOffset.Now.ToUnixTimeMilliseconds() - this.touchDownTime <= tapMaxDuration;
+            double minX = Math.Round(this.touchDownX - tapTolerance, 3);
+            double maxX = Math.Round(this.touchDownX + tapTolerance, 3);
+            double minY = Math.Round(this.touchDownY - tapTolerance, 3);
+            double maxY = Math.Round(this.touchDownY + tapTolerance, 3);
             bool near = (double)args.Event.GetY() > minY && (double)args.Event.GetY() < maxY && (double)args.Event.GetX() > minX && (double)args.Event.GetX() < maxX;
             return quick & near;
         }
@@ -516,8 +516,8 @@ namespace lu.telvevel.snetmobile
         private void OnTouchDown(Android.Views.View.TouchEventArgs args)
         {
             this.touchDownTime = DateTimeOffset.Now.ToUnixTimeMilliseconds();
-            this.touchDownX = (double)args.Event.GetX();
-            this.touchDownY = (double)args.Event.GetY();
+            this.touchDownX = args.Event.GetX();
+            this.touchDownY = args.Event.GetY();
             float[] position = this.GetRelativePosition(args.Event, true);
             this.elementController.Pressed(new Coord(position[0], position[1]));
             // Darkens the original while it is held. A drop or the end of a move restores the

@@ -126,7 +126,7 @@ namespace lu.telvevel.snetmobile
         {
             // Opens the history of the card stored in the view's tag, passing 1 and the account
             // ID.
-            smobile.Navigator.OpenFinSitHistory((FinSitDashboardProduct)ViewExtensions.GetTag<FinSitDashboardProductCard>(pSender as View), 1, AccountID);
+            smobile.Navigator.OpenFinSitHistory((pSender as View).GetTag<FinSitDashboardProductCard>(), 1, AccountID);
         }
     }
 }

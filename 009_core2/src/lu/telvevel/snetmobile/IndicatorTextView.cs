@@ -138,11 +138,11 @@ namespace lu.telvevel.snetmobile
                 // while a single digit starts at cx-3.
                 if(Number > 9)
                 {
-                    xPos = cx - (int) (distanceMaxi/2 + 2);
+                    xPos = cx - (distanceMaxi / 2 + 2);
                 }
                 else
                 {
-                    xPos = cx - (int)(distanceMaxi/3 + 1);
+                    xPos = cx - (distanceMaxi / 3 + 1);
                 }
                 canvas.DrawText(contentRight, xPos, cy + distanceMaxi/2, _mPaint);
                 

@@ -70,7 +70,7 @@ namespace lu.telvevel.snetmobile
                 }
                 else
                 {
-                    canvas.DrawText(lineText, 0f, (Single)lineY, paint);
+                    canvas.DrawText(lineText, 0f, lineY, paint);
                 }
 
                 lineY += this.LineHeight;
@@ -87,7 +87,7 @@ namespace lu.telvevel.snetmobile
             {
                 String  indent = "    ";
 
-                canvas.DrawText(indent, x, (Single)lineY, this.Paint);
+                canvas.DrawText(indent, x, lineY, this.Paint);
 
                 Single  indentWidth = Layout.GetDesiredWidth(indent, this.Paint);
 
@@ -108,7 +108,7 @@ namespace lu.telvevel.snetmobile
                 Char      character = line[index];
                 String    glyph = character.ToString();
 
-                canvas.DrawText(glyph, x, (Single)lineY, this.Paint);
+                canvas.DrawText(glyph, x, lineY, this.Paint);
 
                 Single    glyphWidth = Layout.GetDesiredWidth(glyph, this.Paint);
 

@@ -329,14 +329,14 @@ namespace lu.telvevel.snetmobile
             btnLayoutParams.Width = height - ButtonMarginLeft - ButtonMarginRight;
             ButtonView.LayoutParameters = btnLayoutParams;
             RelativeLayout.LayoutParams layoutParameters2 = (RelativeLayout.LayoutParams)ButtonView.LayoutParameters;
-            ((ViewGroup.MarginLayoutParams)layoutParameters2).SetMargins(ButtonMarginLeft, ButtonMarginTop, ButtonMarginRight, ButtonMarginBottom);
+            layoutParameters2.SetMargins(ButtonMarginLeft, ButtonMarginTop, ButtonMarginRight, ButtonMarginBottom);
 
             var background = new GradientDrawable();
             background.SetOrientation(GradientDrawable.Orientation.LeftRight);
             background.SetColors(new int[] { new Color(ContextCompat.GetColor(Context, ButtonBackgroundStartColor)), new Color(ContextCompat.GetColor(Context, ButtonBackgroundEndColor)) });
             // A radius equal to the full height always exceeds half the height, so the button ends
             // are drawn fully rounded.
-            background.SetCornerRadius((float)height);
+            background.SetCornerRadius(height);
             ButtonView.Background = background;
         }
 

@@ -99,12 +99,12 @@ namespace lu.telvevel.snetmobile
             // unauthenticated.
             if (!core2.smobile.eventRouter.IsSessionActive())
                 return;
-            ((IViewPresenter)ViewController).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95462), core2.Dict.Main), new System.Action(DeactivePin), null);
+            ViewController.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95462), core2.Dict.Main), new System.Action(DeactivePin), null);
         }
 
         private void PromptPinBlocking()
         {
-            ((IViewPresenter)ViewController).ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95431), core2.Dict.Main), new System.Action(IsNavigationIdle), null);
+            ViewController.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95431), core2.Dict.Main), new System.Action(IsNavigationIdle), null);
 
         }
     }

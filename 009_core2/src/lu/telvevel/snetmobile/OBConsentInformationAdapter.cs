@@ -104,7 +104,7 @@ namespace lu.telvevel.snetmobile
 
 		public override long GetChildId(int groupPosition, int childPosition)
 		{
-			return (long)childPosition;
+			return childPosition;
 		}
 
 		public override Java.Lang.Object GetGroup(int groupPosition)
@@ -114,7 +114,7 @@ namespace lu.telvevel.snetmobile
 
 		public override long GetGroupId(int groupPosition)
 		{
-			return (long)groupPosition;
+			return groupPosition;
 		}
 
 		public override bool IsChildSelectable(int groupPosition, int childPosition)

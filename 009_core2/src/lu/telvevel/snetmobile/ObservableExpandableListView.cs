@@ -49,7 +49,7 @@ namespace lu.telvevel.snetmobile
         private void Initialize()
         {
             scrollHelper = new ScrollHelper(this, OriginalScrollListener);
-            base.SetOnScrollListener((AbsListView.IOnScrollListener)scrollHelper.q);
+            base.SetOnScrollListener(scrollHelper.q);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace lu.telvevel.snetmobile
         public override void OnRestoreInstanceState(IParcelable state)
         {
             SavedState savedState = scrollHelper.p((SavedState)state);
-            base.OnRestoreInstanceState(((AbsSavedState)savedState).SuperState);
+            base.OnRestoreInstanceState(savedState.SuperState);
         }
 
         /// <summary>

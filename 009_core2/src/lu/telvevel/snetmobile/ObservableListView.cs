@@ -39,7 +39,7 @@ namespace lu.telvevel.snetmobile
         private void Initialize()
         {
             scrollHelper = new ScrollHelper(this, this.originalScrollListener);
-            base.SetOnScrollListener((AbsListView.IOnScrollListener)scrollHelper.q);
+            base.SetOnScrollListener(scrollHelper.q);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace lu.telvevel.snetmobile
         public override void OnRestoreInstanceState(IParcelable state)
         {
             SavedState savedState = scrollHelper.p((SavedState)state);
-            base.OnRestoreInstanceState(((AbsSavedState)savedState).SuperState);
+            base.OnRestoreInstanceState(savedState.SuperState);
         }
 
         public override IParcelable OnSaveInstanceState()

@@ -279,7 +279,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 		orpe.periodicity = args.periodicity;
 		orpe.periodicityByMonths = args.periodicityByMonths;
 		orpe.firstMaturityDate = args.firstMaturityDate;
-		orpe.lastMaturityDate = args.lastMaturityDate == default(DateTime) ? (DateTime?)null : args.lastMaturityDate;
+		orpe.lastMaturityDate = args.lastMaturityDate == default(DateTime) ? null : args.lastMaturityDate;
 		ToggleOptionsMenu(Page.IsComplete());
 	}
 

@@ -56,8 +56,8 @@ namespace lu.telvevel.snetmobile
                 this.indicatorFour  = base.FindViewById<ImageView>(2131296567);
                 this.clearButton    = base.FindViewById<TextView>(2131296584);
                 this.clearButton.Text = TranslationExtensions.Translate(StringTable.GetString(95997), Dict.Main);
-        ((View)this.clearButton).Click += OnClearClick;
-                ((View)this.clearButton).Visibility = ViewStates.Invisible;
+        clearButton.Click += OnClearClick;
+                clearButton.Visibility = ViewStates.Invisible;
 
             // Buttons are looked up by the resource names "button0" to "button9"; a missing one
             // gives a null button and the Click subscription throws.
@@ -88,7 +88,7 @@ namespace lu.telvevel.snetmobile
                 // The clear button only appears once there is something to clear, and ResetPin
                 // hides it again.
                 case 1:
-                    ((View)this.clearButton).Visibility = ViewStates.Visible;
+                    clearButton.Visibility = ViewStates.Visible;
                     this.indicatorOne.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
                     break;
                 case 2:
@@ -133,7 +133,7 @@ namespace lu.telvevel.snetmobile
             this.indicatorThree.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230941));
             this.indicatorFour.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230941));
 
-            ((View)this.clearButton).Visibility = ViewStates.Invisible;
+            clearButton.Visibility = ViewStates.Invisible;
         }
 
         private void
@@ -161,7 +161,7 @@ namespace lu.telvevel.snetmobile
         public  void
         WrongPin()
         {
-            ((View)base.FindViewById<LinearLayout>(2131296568)).StartAnimation(shakeAnimation);
+            base.FindViewById<LinearLayout>(2131296568).StartAnimation(shakeAnimation);
             this.ResetPin();
         }
 

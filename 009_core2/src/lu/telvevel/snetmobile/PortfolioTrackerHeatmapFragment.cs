@@ -78,8 +78,8 @@ namespace lu.telvevel.snetmobile
 
 			// For example, a 540 px grid with 6 columns gives 90 px per column, and a 2-column
 			// span rounds up to 180 px.
-			double columnWidth = (double)grid.Width / (double)grid.NbColumns;
-			double rowHeight = (double)grid.Height / (double)grid.NbRows;
+			double columnWidth = grid.Width / (double)grid.NbColumns;
+			double rowHeight = grid.Height / (double)grid.NbRows;
 			int cellWidth = (int)Math.Ceiling(ColSpan * columnWidth);
 			int cellHeight = (int)Math.Ceiling(RowSpan * rowHeight);
 

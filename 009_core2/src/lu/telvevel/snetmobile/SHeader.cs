@@ -96,7 +96,7 @@ namespace lu.telvevel.snetmobile
                 TextViewExtensions2.SetHtmlText(tvInstruction, hint);
 
             if (title != null)
-                ((Activity)smobile.CurrentActivity).Title = title;
+                smobile.CurrentActivity.Title = title;
         }
     }
 }

@@ -30,14 +30,14 @@ namespace lu.telvevel.snetmobile
 
         public override Java.Lang.Object InstantiateItem(Android.Views.ViewGroup container, int position)
         {
-            return (Android.Views.View)CreatePage(container, position);
+            return CreatePage(container, position);
         }
 
         Android.Views.View CreatePage(Android.Views.ViewGroup collection, int position)
         {
 
             // The page is inflated with no parent and attached by hand at the end of CreatePage.
-            Android.Views.View layoutView = (smobile.CurrentActivity as Android.App.Activity).LayoutInflater.Inflate(2131493516, null);
+            Android.Views.View layoutView = smobile.CurrentActivity.LayoutInflater.Inflate(2131493516, null);
 
             if (data.IsTypeFlux())
             {
@@ -62,7 +62,7 @@ namespace lu.telvevel.snetmobile
                     tvFirstLine.Text = amount.GetPretty();
                     // Both performance lines take a color chosen from the sign or value of the
                     // performance, so gain and loss look different.
-                    Android.Graphics.Color performanceColor = new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor((smobile.CurrentActivity as Android.App.Activity), DimensionConverter.ToAmountColorRes(amount.value)));
+                    Android.Graphics.Color performanceColor = new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(smobile.CurrentActivity, DimensionConverter.ToAmountColorRes(amount.value)));
                     tvFirstLine.SetTextColor(performanceColor);
                     tvSecondLine.SetTextColor(performanceColor);
                     // The second line wraps the performance amount between two fixed strings.
@@ -84,7 +84,7 @@ namespace lu.telvevel.snetmobile
                     value.Text = data.CompartmentName;
                     // The subfund name uses a fixed system color instead of the value style of the
                     // other pages.
-                    value.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor((smobile.CurrentActivity as Android.App.Activity), 17170444)));
+                    value.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(smobile.CurrentActivity, 17170444)));
                     tvFirstPresentation.Text = core2.SPensionPresentation.DashboardSubfund;
                     layoutView.FindViewById(2131298026).Visibility = Android.Views.ViewStates.Gone;
                     layoutView.FindViewById(2131298281).Visibility = Android.Views.ViewStates.Gone;

@@ -327,7 +327,7 @@ namespace lu.telvevel.snetmobile
 		    SetToolbarBackground(UiCounters.GetBackgroundResourceOfToolbar(CurrentMode, e.IsEnabled, e.IsGreyLayout));
             smobile.CurrentActivity.SetStatusBarColor(AndroidPlatform.ToFramework(new Color(ContextCompat.GetColor(Context, UiCounters.GetStatusColorOfState(CurrentMode)))));
 			if (TitleWidget != null)
-				((View)TitleWidget).SetBackgroundResource(Android.Resource.Color.Transparent);
+				TitleWidget.SetBackgroundResource(Android.Resource.Color.Transparent);
 		}
 
 		internal event EventHandler<ToolbarEnabledEventArgs> ToolBarEnabledChanged;

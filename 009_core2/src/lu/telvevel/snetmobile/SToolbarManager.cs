@@ -30,27 +30,27 @@ namespace lu.telvevel.snetmobile
             switch (mode)
             {
                 case DisplayMode.Cancelled:
-                    toolbar = (activity as Activity).FindViewById<SToolbar>(Resource.Id.vToolbarMasterDetail);
+                    toolbar = activity.FindViewById<SToolbar>(Resource.Id.vToolbarMasterDetail);
                     // The master-detail toolbar is inflated and added to the fl container only
                     // once; later calls find it by id and skip ShowTitle.
                     if(toolbar == null)
                     {
-                        SToolbarMasterDetail masterDetail = (activity as Activity).LayoutInflater.Inflate(Resource.Layout._toolbarMasterDetail, null) as SToolbarMasterDetail;
-                        (activity as Activity).FindViewById<ViewGroup>(Resource.Id.fl).AddView(masterDetail);
+                        SToolbarMasterDetail masterDetail = activity.LayoutInflater.Inflate(Resource.Layout._toolbarMasterDetail, null) as SToolbarMasterDetail;
+                        activity.FindViewById<ViewGroup>(Resource.Id.fl).AddView(masterDetail);
                         masterDetail.ShowTitle(title);
                         toolbar = masterDetail;
                     }
                     break;
 
                 case DisplayMode.Completed:
-                    toolbar = (activity as Activity).FindViewById<SToolbar>(Resource.Id.vToolbarLarge);
+                    toolbar = activity.FindViewById<SToolbar>(Resource.Id.vToolbarLarge);
                     if(toolbar == null)
                     {
-                        view = (activity as Activity).LayoutInflater.Inflate(Resource.Layout._toolbarLarge, null);
+                        view = activity.LayoutInflater.Inflate(Resource.Layout._toolbarLarge, null);
                         // The large layout is inflated as a whole and the toolbar is taken from
                         // inside it, while the whole inflated view is added to the container.
                         SToolbarLarge large = view.FindViewById<SToolbarLarge>(Resource.Id.vToolbarLarge);
-                        (activity as Activity).FindViewById<ViewGroup>(Resource.Id.fl).AddView(view);
+                        activity.FindViewById<ViewGroup>(Resource.Id.fl).AddView(view);
                         large.Title = title;
                         toolbar = large;
                     }
@@ -58,11 +58,11 @@ namespace lu.telvevel.snetmobile
                 default:
                     // The normal toolbar is expected in the activity layout; it is never inflated
                     // here.
-                    toolbar = (activity as Activity).FindViewById<SToolbar>(Resource.Id.vToolbarNormal);
+                    toolbar = activity.FindViewById<SToolbar>(Resource.Id.vToolbarNormal);
                     break;
             }
             toolbar.Attach(activity);
-            (activity as Activity).InvalidateOptionsMenu();
+            activity.InvalidateOptionsMenu();
             return toolbar;
         }
     }

@@ -123,14 +123,14 @@ namespace lu.telvevel.snetmobile
 				if(toggleEvent.TitleVisible)
 				{
 					VBack.Visibility = ViewStates.Gone;
-					((View)TvSubtitle).SetPadding(0, ((View)TvSubtitle).PaddingTop, ((View)TvSubtitle).PaddingRight, ((View)TvSubtitle).PaddingBottom);
-					((View)TitleWidget).SetPadding(0, ((View)TitleWidget).PaddingTop, ((View)TitleWidget).PaddingRight, ((View)TitleWidget).PaddingBottom);
+					TvSubtitle.SetPadding(0, TvSubtitle.PaddingTop, TvSubtitle.PaddingRight, TvSubtitle.PaddingBottom);
+					TitleWidget.SetPadding(0, TitleWidget.PaddingTop, TitleWidget.PaddingRight, TitleWidget.PaddingBottom);
 				}
 				else
 				{
 					VBack.Visibility = ViewStates.Visible;
-					((View)TvSubtitle).SetPadding(DimensionConverter.DpToPx(50), ((View)TvSubtitle).PaddingTop, ((View)TvSubtitle).PaddingRight, ((View)TvSubtitle).PaddingBottom);
-					((View)TitleWidget).SetPadding(DimensionConverter.DpToPx(50), ((View)TitleWidget).PaddingTop, ((View)TitleWidget).PaddingRight, ((View)TitleWidget).PaddingBottom);
+					TvSubtitle.SetPadding(DimensionConverter.DpToPx(50), TvSubtitle.PaddingTop, TvSubtitle.PaddingRight, TvSubtitle.PaddingBottom);
+					TitleWidget.SetPadding(DimensionConverter.DpToPx(50), TitleWidget.PaddingTop, TitleWidget.PaddingRight, TitleWidget.PaddingBottom);
 				}
 			}
 		}

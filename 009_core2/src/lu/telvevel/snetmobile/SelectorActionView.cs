@@ -234,7 +234,7 @@ namespace lu.telvevel.snetmobile
                     this.OnClick(v);
                     // Reposts itself while the finger is down; when isRepeating is cleared the
                     // chain ends after this run.
-                    this.repeatHandler.PostDelayed(this.repeatAction, (long)this.repeatDelay);
+                    this.repeatHandler.PostDelayed(this.repeatAction, repeatDelay);
                 }
                 this.repeatCount++;
             });

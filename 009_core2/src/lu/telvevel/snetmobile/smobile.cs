@@ -31,7 +31,7 @@ namespace lu.telvevel.snetmobile
             {
                 // When no context was stored, this needs a current activity. It returns that
                 // activity's Application.
-                return context ?? ((Activity)CurrentActivity).Application;
+                return context ?? CurrentActivity.Application;
             }
         }
 
@@ -147,13 +147,13 @@ namespace lu.telvevel.snetmobile
 			while (inited) { return; }
 			base.Init();
 
-			if (((Android.App.Activity) RootActivity).Intent != null)
+			if (RootActivity.Intent != null)
 			{
 				// The launch intent is handled as a scheduled command. It reports true for any
 				// launch mode other than CLASSIC.
 				postEventScheduler.RegisterAction(new ConditionalCommand(new Func<bool>(() =>
 				{
-					appLaunchMode = OnIntent(((Android.App.Activity) RootActivity).Intent);
+					appLaunchMode = OnIntent(RootActivity.Intent);
 					return appLaunchMode != AppLaunchModes.CLASSIC;
 				})), true);
 			}
@@ -205,7 +205,7 @@ namespace lu.telvevel.snetmobile
 				return AppLaunchModes.CLASSIC;
 			}
 			// The extras are tested on the root activity's intent but read from the given intent.
-			if (((Android.App.Activity)RootActivity).Intent.GetParcelableExtra("extras") is Bundle)
+			if (RootActivity.Intent.GetParcelableExtra("extras") is Bundle)
 			{
 				if (smobile.PushService != null)
 				{
@@ -228,14 +228,14 @@ namespace lu.telvevel.snetmobile
 			Document doc = null;
 			// Metadata comes from the current activity's resolver. A null cursor falls back to
 			// parsing the uri path.
-			Android.Database.ICursor cursor = ((Android.Content.Context)smobile.CurrentActivity).ContentResolver.Query(uri, null, null, null, null);
+			Android.Database.ICursor cursor = CurrentActivity.ContentResolver.Query(uri, null, null, null, null);
 			if (cursor != null)
 			{
 				cursor.MoveToFirst();
 				string displayName = cursor.GetString(cursor.GetColumnIndex("_display_name"));
 				// The resolver's MIME type is turned into an extension and then back into the
 				// document's type.
-				doc = new Document { fileName = displayName ?? string.Empty, contentType = DocumentTypeExtensions.MimeTypeFromExtension(MimeTypeMap.Singleton.GetExtensionFromMimeType(((Android.Content.Context)smobile.CurrentActivity).ContentResolver.GetType(uri))), filePath = uri.ToString() };
+				doc = new Document { fileName = displayName ?? string.Empty, contentType = DocumentTypeExtensions.MimeTypeFromExtension(MimeTypeMap.Singleton.GetExtensionFromMimeType(CurrentActivity.ContentResolver.GetType(uri))), filePath = uri.ToString() };
 				cursor.Close();
 			}
 			else
@@ -283,7 +283,7 @@ namespace lu.telvevel.snetmobile
 			{
 				return AppLaunchModes.CLASSIC;
 			}
-			var linkRouter = (AppLinkRouter) appLinkRouter;
+			var linkRouter = appLinkRouter;
 			if (linkRouter != null)
 			{
 				// A file link passes only the query to the handler. An http link passes the whole
