@@ -42,7 +42,7 @@ namespace SelviLia.Ci.Mob.GlobalAuthentication.Association.Pages
             // Runs on every appearance, not only the first. The hard cast throws
             // InvalidCastException when the view model lacks IAuthCapableViewModel; the handlers
             // below cast the same way.
-            await ((IAuthCapableViewModel)this.ViewModel).NotifyViewAsync();
+            await ViewModel.NotifyViewAsync();
         }
 
         protected override void OnDisappearing()
@@ -60,34 +60,34 @@ namespace SelviLia.Ci.Mob.GlobalAuthentication.Association.Pages
 
         public async void OnRegister (object sender, System.EventArgs e)
         {
-            await ((IAuthCapableViewModel)this.ViewModel).RegisterAsync();
+            await ViewModel.RegisterAsync();
         }
 
         public async void OnAuthenticateWithPinCode(object sender, System.EventArgs e)
         {
-            await ((IAuthCapableViewModel)this.ViewModel).AuthenticateWithPinCodeAsync();
+            await ViewModel.AuthenticateWithPinCodeAsync();
         }
 
         public async void OnAuthenticateUsingBiometrics(object sender, System.EventArgs e)
         {
-            await ((IAuthCapableViewModel)this.ViewModel).AuthenticateUsingBiometricsAsync();
+            await ViewModel.AuthenticateUsingBiometricsAsync();
         }
 
         public async void OnUnregister(object sender, System.EventArgs e)
         {
-            await ((IAuthCapableViewModel)this.ViewModel).UnregisterAsync();
+            await ViewModel.UnregisterAsync();
         }
 
         public async void OnResetStorage(object sender, System.EventArgs e)
         {
-            await ((IAuthCapableViewModel)this.ViewModel).ClearRegistrationAsync();
+            await ViewModel.ClearRegistrationAsync();
         }
 
         public async void OnClose(object sender, System.EventArgs e)
         {
             // Closing is raised only after CloseAsync completes; if CloseAsync throws, Closing
             // listeners are never notified.
-            await ((IAuthenticationViewModel)this.ViewModel).CloseAsync(this as IAuthenticationUI);
+            await ViewModel.CloseAsync(this);
             this.OnClosing(new System.EventArgs());
         }
     }
