@@ -21,7 +21,7 @@ internal sealed class AccountAliasView : AliasFormBase<DashboardProductAliasScre
     {
         get
         {
-            return 2131493089;
+            return Resource.Layout.account_alias_view;
         }
     }
 

@@ -14,7 +14,7 @@ internal class AccountInformationView : SwitchablePageBase
     {
         get
         {
-            return 2131492892;
+            return Resource.Layout.account_information_view;
         }
     }
 

@@ -14,7 +14,7 @@ internal class AccountListAdapter : BaseAdapter
 
     private int rowId {
         get {
-            return 2131493388;
+            return Resource.Layout.account_list_row;
         }
     }
 

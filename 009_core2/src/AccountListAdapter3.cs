@@ -74,10 +74,10 @@ internal sealed partial class AccountListAdapter3 : RecyclerView.Adapter
 		{
 			case 0:
 				return new ChatViewHolder(LayoutInflater.From(parent.Context)
-														.Inflate(2131493420, parent, false));
+														.Inflate(Resource.Layout.mixed_list_adapter3_item, parent, false));
 			case 1:
 				return new AccountViewHolder(LayoutInflater.From(parent.Context)
-														   .Inflate(2131493396, parent, false));
+														   .Inflate(Resource.Layout.message_list_adapter_item_2, parent, false));
 			default:
 				return null;
 		}
@@ -106,7 +106,7 @@ internal sealed partial class AccountListAdapter3 : RecyclerView.Adapter
 		AmountEntry entry = Items[(int)view.Tag] as AmountEntry;
 		if (entry == null)
 			return;
-		view.FindViewById(2131298276).SetBackgroundResource(2131231306);
+		view.FindViewById(Resource.Id.categorization_selector).SetBackgroundResource(Resource.Drawable.radio_selected);
 		OnHeaderClickedListener?.Invoke(entry);
 	}
 
@@ -115,7 +115,7 @@ internal sealed partial class AccountListAdapter3 : RecyclerView.Adapter
 		// Only rows that contain the view with this id are handled, so other rows ignore taps.
 		var view = (View)sender;
 
-		if (view.FindViewById(2131298276) != null)
+		if (view.FindViewById(Resource.Id.categorization_selector) != null)
 		{
 			SelectRow(view);
 		}

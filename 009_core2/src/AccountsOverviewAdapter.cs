@@ -20,7 +20,7 @@ internal class AccountsOverviewAdapter : ExpandableListAdapterBase
     {
         // The inflated view is used directly as a TextView, so the header layout's root must be a
         // TextView or the next line fails on null.
-        Android.Widget.TextView header2 = activity.LayoutInflater.Inflate(2131493344, null) as Android.Widget.TextView;
+        Android.Widget.TextView header2 = activity.LayoutInflater.Inflate(Resource.Layout.account_tab, null) as Android.Widget.TextView;
         header2.Text = GetGroupHeader(groupPosition);
         header2.Clickable = header2.Focusable = true;
         (parent as Android.Widget.ExpandableListView).ExpandGroup(groupPosition);

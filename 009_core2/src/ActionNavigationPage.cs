@@ -11,7 +11,7 @@ class ActionNavigationPage : ScreenFragment
 
     protected override int Layout
     {
-        get { return 2131493275; }
+        get { return Resource.Layout.action_navigation_page; }
     }
 
     public ActionNavigationPage(System.Action pBackButtonOnClick, System.Action pRedirectToText) : base(pBackButtonOnClick)

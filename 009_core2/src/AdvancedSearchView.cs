@@ -52,7 +52,7 @@ internal sealed partial class AdvancedSearchView : ScreenFragment
     {
         get
         {
-            return 2131493145;
+            return Resource.Layout.advanced_search_view;
         }
     }
 
@@ -168,7 +168,7 @@ internal sealed partial class AdvancedSearchView : ScreenFragment
     {
         if (isOn)
         {
-            view.SetBackgroundResource(2131231306);
+            view.SetBackgroundResource(Resource.Drawable.radio_selected);
             return;
         }
         view.SetBackgroundResource(2131231387);

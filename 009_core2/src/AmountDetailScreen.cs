@@ -14,7 +14,7 @@ class AmountDetailScreen : SequentialPage<LiquidationPage>, LiquidationView, IVi
 		TextView amountText = ScreenView.FindViewById<TextView>(2131298767);
 		// The amount is shown unsigned with no decimals.
 		amountText.Text = Page.Liquidation.Amount.GetPrettyUnsigned(DecimalFormat.NoDecimals);
-		amountText.SetTextColor(new Color(ContextCompat.GetColor(Context, 2131099764)));
+		amountText.SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.amount_positive)));
 
 		string description = TranslationExtensions.TranslateFormat(StringTable.GetString(121560),
 		                                                           new string[] { StringTable.GetString(121642), Page.Liquidation.Account });

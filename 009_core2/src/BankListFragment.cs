@@ -9,19 +9,19 @@ internal partial class BankListFragment : SearchableListFragment<BankInfoScreen>
     private TextView suggestBankLabel;
     private LinearLayout footerContainer;
 
-    protected override int layout => 2131493205;
+    protected override int layout => Resource.Layout.bank_list_fragment;
 
-    protected override int listViewID => 2131298236;
+    protected override int listViewID => Resource.Id.searchable_list;
 
-    protected override int searchViewID => 2131298242;
+    protected override int searchViewID => Resource.Id.searchable_list_search;
 
     protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(124484), Dict.Main);
 
-    protected override int emptyStateID => 2131296964;
+    protected override int emptyStateID => Resource.Id.empty_state_layout;
 
-    protected override int emptyStateImageViewID => 2131296966;
+    protected override int emptyStateImageViewID => Resource.Id.empty_state_image;
 
-    protected override int emptyStateLabelID => 2131296967;
+    protected override int emptyStateLabelID => Resource.Id.empty_state_label;
 
     public BankListFragment(bool isSearchable) : base(isSearchable)
     {

@@ -26,7 +26,7 @@ internal sealed class BeneficiaryFormFragment : BeneficiaryEditorBase
 
     protected override int Layout
     {
-        get { return 2131493067; }
+        get { return Resource.Layout.beneficiary_form_fragment; }
     }
 
     public BeneficiaryFormFragment(Action navTo, Action<bool> signalNavButtons, Action<Beneficiary> callbackUpdateSelected,

@@ -13,11 +13,11 @@ abstract class BeneficiarySearchFragment<T> : SearchableListFragment<T>, IBenefi
 
 	internal BeneficiaryEditorBase BeneficiaryHost;
 
-	protected override int layout { get { return 2131493458; } }
+	protected override int layout { get { return Resource.Layout.beneficiary_search_fragment; } }
 
-	protected override int listViewID { get { return 2131298226; } }
+	protected override int listViewID { get { return Resource.Id.search_beneficiary_list; } }
 
-	protected override int searchViewID { get { return 2131298230; } }
+	protected override int searchViewID { get { return Resource.Id.search_beneficiary_view; } }
 
 	protected override string emptyStateLabelValue { get { return TranslationExtensions.Translate(StringTable.GetString(75857), Dict.Main); } }
 
@@ -26,7 +26,7 @@ abstract class BeneficiarySearchFragment<T> : SearchableListFragment<T>, IBenefi
 	protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
 	{
 		base.PrepareView(inflater, container);
-		SearchOverlay = ScreenView.FindViewById(2131298228);
+		SearchOverlay = ScreenView.FindViewById(Resource.Id.search_beneficiary_overlay);
 	}
 
 	protected override void PrepareSearchWidget(bool pHideHeader)

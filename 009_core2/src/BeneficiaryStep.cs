@@ -4,7 +4,7 @@ using core2;
 
 internal class BeneficiaryStep : CreditorChangeStepBase, IBeneficiaryStepModel, IAccountPickerArgs, IViewPresenter
 {
-    private const int MainLayout = 2131492923;
+    private const int MainLayout = Resource.Layout.creditor_change_beneficiary_step;
 
     private BeneficiaryEditorBase beneficiaryEditor;
     private RelativeLayout beneficiaryLayout;

@@ -28,7 +28,7 @@ sealed class BranchDetailFragment : ScreenFragment
     {
         get
         {
-            return 2131492902;
+            return Resource.Layout.branch_detail_fragment;
         }
     }
 

@@ -25,7 +25,7 @@ internal sealed class CardAliasView : AliasFormBase<DashboardCardAliasScreen>, I
     {
         get
         {
-            return 2131493092;
+            return Resource.Layout.card_alias_view;
         }
     }
 

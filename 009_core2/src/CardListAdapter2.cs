@@ -94,46 +94,46 @@ internal class CardListAdapter2 : Adapter
 		switch (viewType)
 		{
 			case 0:
-				return new ImageTextHolder(LayoutInflater.From(parent.Context).Inflate(2131493566, parent, false));
+				return new ImageTextHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_command_row, parent, false));
 
 			case 1:
-				return new IconRowHolder(LayoutInflater.From(parent.Context).Inflate(2131493568, parent, false));
+				return new IconRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_product_type_row, parent, false));
 
 			case 2:
-				return new TwoTextHolder(LayoutInflater.From(parent.Context).Inflate(2131493565, parent, false));
+				return new TwoTextHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_id_action_row, parent, false));
 
 			case 3:
-				return new TextHolder(LayoutInflater.From(parent.Context).Inflate(2131493557, parent, false));
+				return new TextHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_subtitle_row, parent, false));
 
 			case 4:
-				return new TextDividerHolder(LayoutInflater.From(parent.Context).Inflate(2131493558, parent, false));
+				return new TextDividerHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_flagged_text_row, parent, false));
 
 			case 5:
-				return new IconDetailRowHolder(LayoutInflater.From(parent.Context).Inflate(2131493567, parent, false));
+				return new IconDetailRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_request_history_row, parent, false));
 
 			case 6:
-				return new EmptyViewHolder(LayoutInflater.From(parent.Context).Inflate(2131493269, parent, false));
+				return new EmptyViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.consent_footer_item, parent, false));
 
 			case 7:
-				return new EmptyHolder(LayoutInflater.From(parent.Context).Inflate(2131493559, parent, false));
+				return new EmptyHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_separator_row, parent, false));
 
 			case 8:
-				return new RichRowHolder(LayoutInflater.From(parent.Context).Inflate(2131493569, parent, false));
+				return new RichRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_product_card_row, parent, false));
 
 			case 9:
-				return new TitleOnlyHolder(LayoutInflater.From(parent.Context).Inflate(2131493570, parent, false));
+				return new TitleOnlyHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_id_select_row, parent, false));
 
 			case 10:
-				return new AvatarTextHolder(LayoutInflater.From(parent.Context).Inflate(2131493563, parent, false));
+				return new AvatarTextHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_image_row, parent, false));
 
 			case 11:
-				return new SingleTextHolder(LayoutInflater.From(parent.Context).Inflate(2131493564, parent, false));
+				return new SingleTextHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_title_row, parent, false));
 
 			case 12:
-				return new RelativeRowHolder(LayoutInflater.From(parent.Context).Inflate(2131493577, parent, false));
+				return new RelativeRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.card_list_label_row, parent, false));
 
 			case 13:
-				return new SimpleTextViewHolder(LayoutInflater.From(parent.Context).Inflate(2131493230, parent, false));
+				return new SimpleTextViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.gu_3, parent, false));
 
 			default:
 				return null;
@@ -286,8 +286,8 @@ internal class ImageTextHolder : ViewHolder
 
 	public ImageTextHolder(View view) : base(view)
 	{
-		Icon = view.FindViewById<ImageView>(2131297278);
-		Title = view.FindViewById<TextView>(2131298708);
+		Icon = view.FindViewById<ImageView>(Resource.Id.command_icon);
+		Title = view.FindViewById<TextView>(Resource.Id.command_title);
 	}
 }
 
@@ -298,8 +298,8 @@ internal class TwoTextHolder : ViewHolder
 
 	public TwoTextHolder(View view) : base(view)
 	{
-		Title = view.FindViewById<TextView>(2131298638);
-		Subtitle = view.FindViewById<TextView>(2131298562);
+		Title = view.FindViewById<TextView>(Resource.Id.id_action_title);
+		Subtitle = view.FindViewById<TextView>(Resource.Id.id_action_subtitle);
 	}
 }
 
@@ -309,7 +309,7 @@ internal class TextHolder : ViewHolder
 
 	public TextHolder(View view) : base(view)
 	{
-		Label = view.FindViewById<TextView>(2131298490);
+		Label = view.FindViewById<TextView>(Resource.Id.row_text);
 	}
 }
 
@@ -320,8 +320,8 @@ internal class TextDividerHolder : ViewHolder
 
 	public TextDividerHolder(View view) : base(view)
 	{
-		Label = view.FindViewById<TextView>(2131298490);
-		Divider = view.FindViewById(2131297188);
+		Label = view.FindViewById<TextView>(Resource.Id.row_text);
+		Divider = view.FindViewById(Resource.Id.row_divider);
 	}
 }
 
@@ -337,8 +337,8 @@ internal class AvatarTextHolder : ViewHolder
 
 	public AvatarTextHolder(View view) : base(view)
 	{
-		Avatar = view.FindViewById<ImageView>(2131297304);
-		Name = view.FindViewById<TextView>(2131298794);
+		Avatar = view.FindViewById<ImageView>(Resource.Id.avatar_image);
+		Name = view.FindViewById<TextView>(Resource.Id.avatar_name);
 	}
 }
 
@@ -348,6 +348,6 @@ internal class SingleTextHolder : ViewHolder
 
 	public SingleTextHolder(View view) : base(view)
 	{
-		Label = view.FindViewById<TextView>(2131298769);
+		Label = view.FindViewById<TextView>(Resource.Id.single_text_label);
 	}
 }

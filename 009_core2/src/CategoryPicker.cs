@@ -22,7 +22,7 @@ internal sealed class CategoryPicker : ScreenFragment
     /// <summary>
     /// Picks one of two layouts depending on the alternate-layout flag.
     /// </summary>
-    protected override int Layout => useAlternateLayout ? 2131492989 : 2131492988;
+    protected override int Layout => useAlternateLayout ? Resource.Layout.category_picker_alternate : Resource.Layout.category_picker;
 
     /// <summary>
     /// Cancel closes with false and Validate with true.

@@ -13,7 +13,7 @@ internal class CategoryPickerScreen2 : SlidingOptionsPanel
 
     protected override int Layout
     {
-        get { return 2131493300; }
+        get { return Resource.Layout.category_picker_screen; }
     }
 
     /// <summary>

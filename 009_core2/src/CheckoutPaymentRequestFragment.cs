@@ -179,16 +179,16 @@ internal class PaymentItemsAdapter : RecyclerView.Adapter
 		switch (viewType)
 		{
 			case 0:
-				View animationView = LayoutInflater.From(parent.Context).Inflate(2131493112, parent, false);
+				View animationView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.payment_request_animation_item, parent, false);
 				return new LottieViewHolder(animationView);
 			case 1:
-				View titleView = LayoutInflater.From(parent.Context).Inflate(2131493111, parent, false);
+				View titleView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.payment_request_title_item, parent, false);
 				return new TitleViewHolder3(titleView);
 			case 2:
-				View subtitleView = LayoutInflater.From(parent.Context).Inflate(2131493113, parent, false);
+				View subtitleView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.payment_request_subtitle_item, parent, false);
 				return new SubtitleViewHolder(subtitleView);
 			case 3:
-				View twoLineView = LayoutInflater.From(parent.Context).Inflate(2131493114, parent, false);
+				View twoLineView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.payment_request_caption_item, parent, false);
 				return new TwoLineViewHolder2(twoLineView);
 			// A null holder is returned for unmapped view types, so every item type in the array
 			// must be covered above.
@@ -203,7 +203,7 @@ internal class LottieViewHolder : RecyclerView.ViewHolder
 	public LottieAnimationView animationView;
 	public LottieViewHolder(View view) : base(view)
 	{
-		animationView = view.FindViewById<LottieAnimationView>(2131297368);
+		animationView = view.FindViewById<LottieAnimationView>(Resource.Id.payment_request_animation);
 	}
 }
 
@@ -212,7 +212,7 @@ internal class TitleViewHolder3 : RecyclerView.ViewHolder
 	public TextView titleText;
 	public TitleViewHolder3(View view) : base(view)
 	{
-		titleText = view.FindViewById<TextView>(2131297074);
+		titleText = view.FindViewById<TextView>(Resource.Id.payment_request_title);
 	}
 }
 
@@ -221,7 +221,7 @@ internal class SubtitleViewHolder : RecyclerView.ViewHolder
 	public TextView subtitleText;
 	public SubtitleViewHolder(View view) : base(view)
 	{
-		subtitleText = view.FindViewById<TextView>(2131297075);
+		subtitleText = view.FindViewById<TextView>(Resource.Id.payment_request_subtitle);
 	}
 }
 
@@ -231,9 +231,9 @@ internal class TwoLineViewHolder2 : RecyclerView.ViewHolder
 	public TextView subtitleText;
 	public TwoLineViewHolder2(View view) : base(view)
 	{
-		titleText = view.FindViewById<TextView>(2131297076);
+		titleText = view.FindViewById<TextView>(Resource.Id.payment_request_caption_title);
 		// The subtitle uses the same view id as SubtitleViewHolder's text, so both layouts must
 		// declare that id.
-		subtitleText = view.FindViewById<TextView>(2131297075);
+		subtitleText = view.FindViewById<TextView>(Resource.Id.payment_request_subtitle);
 	}
 }

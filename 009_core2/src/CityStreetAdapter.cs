@@ -40,7 +40,7 @@ internal sealed class CityStreetAdapter : FilterableAdapter
 	public override View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent)
 	{
 		// The convert view is ignored and a new header is inflated on every call.
-		convertView = context.LayoutInflater.Inflate(2131493070, null);
+		convertView = context.LayoutInflater.Inflate(Resource.Layout.city_street_group_header, null);
 		return convertView;
 	}
 

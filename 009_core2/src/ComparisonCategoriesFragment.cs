@@ -98,12 +98,12 @@ abstract class ComparisonBaseAdapter : BaseAdapter
 		return new CategoryRowHolder()
 		{
 			root = convertView,
-			titleText = convertView.FindViewById<TextView>(2131297665),
-			amountText = convertView.FindViewById<TextView>(2131297654),
-			percentText = convertView.FindViewById<TextView>(2131297655),
-			expenseBar = convertView.FindViewById<ProgressBar>(2131297663),
-			incomeBar = convertView.FindViewById<ProgressBar>(2131297664),
-			icon = convertView.FindViewById<ImageView>(2131297656)
+			titleText = convertView.FindViewById<TextView>(Resource.Id.comparison_row_title),
+			amountText = convertView.FindViewById<TextView>(Resource.Id.comparison_row_amount),
+			percentText = convertView.FindViewById<TextView>(Resource.Id.comparison_row_percent),
+			expenseBar = convertView.FindViewById<ProgressBar>(Resource.Id.comparison_row_expense_bar),
+			incomeBar = convertView.FindViewById<ProgressBar>(Resource.Id.comparison_row_income_bar),
+			icon = convertView.FindViewById<ImageView>(Resource.Id.comparison_row_icon)
 		};
 	}
 }

@@ -46,7 +46,7 @@ internal sealed partial class ComparisonFilterPage : ScreenFragment
 
 	protected override int Layout
 	{
-		get { return 2131493295; }
+		get { return Resource.Layout.comparison_filter_page; }
 	}
 
 	public override void OnStart()

@@ -59,10 +59,10 @@ internal partial class ContactListAdapter : RecyclerView.Adapter
 		{
 			case 0:
 				return new ChatViewHolder(LayoutInflater.From(parent.Context)
-														.Inflate(2131493420, parent, false));
+														.Inflate(Resource.Layout.mixed_list_adapter3_item, parent, false));
 			case 1:
 				return new ContactViewHolder(LayoutInflater.From(parent.Context)
-														   .Inflate(2131493402, parent, false));
+														   .Inflate(Resource.Layout.contact_list_item, parent, false));
 			default:
 				return null;
 		}

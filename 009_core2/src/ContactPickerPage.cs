@@ -121,7 +121,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 
 	private void ManageRecycleContact()
 	{
-		RecyclerView = ScreenView.FindViewById<Android.Support.V7.Widget.RecyclerView>(2131298014);
+		RecyclerView = ScreenView.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.contact_list);
 	}
 
 	/// <summary>

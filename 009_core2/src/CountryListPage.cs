@@ -16,9 +16,9 @@ class CountryListPage : SearchableListFragment<CountryPickerPage>, ICountryListV
     /// <summary>
     /// Resource ids for the layout, list and search field used by the base list fragment.
     /// </summary>
-    protected override int layout => 2131492955;
-    protected override int listViewID => 2131298236;
-    protected override int searchViewID => 2131298242;
+    protected override int layout => Resource.Layout.searchable_list_page;
+    protected override int listViewID => Resource.Id.searchable_list;
+    protected override int searchViewID => Resource.Id.searchable_list_search;
     protected override String emptyStateLabelValue => TranslationExtensions.Translate("dict_no_result_message", Dict.Main);
 
     protected override void PrepareView(global::Android.Views.LayoutInflater inflater, ViewGroup container)

@@ -20,7 +20,7 @@ internal class CreditCardInformationScreen : SwitchablePageBase
     private ImageView ivCreditCard;
 
     private core2.CreditCardInformation _creditCardInformation;
-    protected override int Layout => 2131492996;
+    protected override int Layout => Resource.Layout.credit_card_information_screen;
 
     public CreditCardInformationScreen(Action onButtonPressed, int block = 0) : base(onButtonPressed, block) { }
 

@@ -18,7 +18,7 @@ internal partial class CreditCardInformationView : SwitchablePageBase
     {
         get
         {
-            return 2131492996;
+            return Resource.Layout.credit_card_information_screen;
         }
     }
 

@@ -13,12 +13,12 @@ internal sealed class CreditorsExpandableAdapter : FilterableAdapter
     /// <summary>
     /// Raw resource ids; they must match the generated Resource values of this build.
     /// </summary>
-    private const int GroupLayout = 2131493070;
-    private const int CreditorLayout = 2131492950;
-    private const int SelectorId = 2131298276;
-    private const int CreditorNameId = 2131296960;
-    private const int UnselectedBackground = 2131231136;
-    private const int SelectedBackground = 2131231306;
+    private const int GroupLayout = Resource.Layout.city_street_group_header;
+    private const int CreditorLayout = Resource.Layout.element_list_adapter;
+    private const int SelectorId = Resource.Id.categorization_selector;
+    private const int CreditorNameId = Resource.Id.element_list_adapter_view_1;
+    private const int UnselectedBackground = Resource.Drawable.radio_unselected;
+    private const int SelectedBackground = Resource.Drawable.radio_selected;
 
     private readonly Activity activity;
 

@@ -41,7 +41,7 @@ internal class CurrencyListAdapter : Adapter
 
 	public override ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 	{
-		return new ImageRowHolder(LayoutInflater.From(parent.Context).Inflate(2131493349, parent, false));
+		return new ImageRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.currency_list_item, parent, false));
 	}
 
 	/// <summary>

@@ -39,7 +39,7 @@ class DashboardSectionPage : TypedHostController<FinSitDashboardFragment>
 
     public NavigationEvent Navigation { get; private set; }
 
-    protected virtual int Layout => 2131493100;
+    protected virtual int Layout => Resource.Layout.dashboard_module_controller;
 
     public DashboardSectionPage(string pId, NavigationEvent pNav) : base(pId)
     {

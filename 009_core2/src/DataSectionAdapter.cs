@@ -45,8 +45,8 @@ internal class DataSectionAdapter : BaseAdapter<View>
 			// follow.
 			if (section != null && !(section.dataSection == null || string.IsNullOrEmpty(section.dataSection)))
 			{
-				View header = pActivity.LayoutInflater.Inflate(2131493054, null);
-				TextView header_title = (TextView)header.FindViewById(2131296931);
+				View header = pActivity.LayoutInflater.Inflate(Resource.Layout.data_section_adapter_2, null);
+				TextView header_title = (TextView)header.FindViewById(Resource.Id.data_section_adapter_view_1);
 				header_title.Text = section.dataSection;
 				Items.Add(header);
 			}
@@ -55,9 +55,9 @@ internal class DataSectionAdapter : BaseAdapter<View>
 			{
 				foreach (core2.SectionTuple tuple in section.lines)
 				{
-					View cell = pActivity.LayoutInflater.Inflate(2131493052, null);
-					TextView cell_label = (TextView)cell.FindViewById(2131296921);
-					TextView cell_value = (TextView)cell.FindViewById(2131296922);
+					View cell = pActivity.LayoutInflater.Inflate(Resource.Layout.data_section_adapter, null);
+					TextView cell_label = (TextView)cell.FindViewById(Resource.Id.cell_label);
+					TextView cell_value = (TextView)cell.FindViewById(Resource.Id.cell_value);
 					cell_label.Text = tuple.label;
 					cell_value.Text = tuple.value;
 					Items.Add(cell);

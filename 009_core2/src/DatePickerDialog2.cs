@@ -9,10 +9,10 @@ using System;
 
 internal partial class DatePickerDialog2 : Dialog
 {
-    private const int SelectedDayBackground = 2131231239;
-    private const int DefaultDayBackground = 2131231240;
-    private const int CalendarDateId = 2131297890;
-    private const int CalendarHighlightId = 2131297889;
+    private const int SelectedDayBackground = Resource.Drawable.calendar_day_selected;
+    private const int DefaultDayBackground = Resource.Drawable.calendar_day_default;
+    private const int CalendarDateId = Resource.Id.calendar_date;
+    private const int CalendarHighlightId = Resource.Id.calendar_highlight;
 
     protected Action<DateTime?> dateSelected;
 

@@ -19,7 +19,7 @@ sealed class DateSelectionPage : SequentialPage<DateRangePicker>, IDatePickerMar
 	private DateTime selectedDate;
 	private TextView selectedDateLabel;
 
-	private int LayoutResource { get { return 2131493337; } }
+	private int LayoutResource { get { return Resource.Layout.date_selection_page; } }
 	public string LocalizedTitle { get { return TranslationExtensions.Translate(StringTable.GetString(79320), Dict.Main); } }
 	public string LocalizedButtonText { get { return TranslationExtensions.Translate(StringTable.GetString(78391), Dict.Main); } }
 

@@ -28,7 +28,7 @@ abstract partial class ChoiceScreenBase<D> : ScreenFragment
 
 	protected Action<D> selectionChanged;
 
-	protected override int Layout => 2131493467;
+	protected override int Layout => Resource.Layout.date_spinner_modal_fragment;
 
 	protected ChoiceScreenBase(Action closeCallback, Action<D> selectionChanged, List<D> items, D selected) : base(closeCallback)
 	{

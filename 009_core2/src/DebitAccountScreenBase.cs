@@ -23,7 +23,7 @@ internal abstract class DebitAccountScreenBase<TPresenter> : SequentialPage<TPre
 
     protected abstract DebitAccountModeEnum DebitAccountMode { get; }
 
-    protected virtual int Layout => 2131493218;
+    protected virtual int Layout => Resource.Layout.debit_account_screen_base;
 
     protected override void ManageData()
     {

@@ -59,11 +59,11 @@ internal partial class DetailListAdapter : Adapter
 	{
 		switch (viewType)
 		{
-            case 0: return new EmptyViewHolder(LayoutInflater.From(parent.Context).Inflate(2131493269, parent, false));
-            case 1: return new TitleIconHolder(LayoutInflater.From(parent.Context).Inflate(2131493561, parent, false));
-            case 2: return new DetailItemHolder(LayoutInflater.From(parent.Context).Inflate(2131493562, parent, false));
-            case 3: return new SingleTextItemHolder(LayoutInflater.From(parent.Context).Inflate(2131493560, parent, false));
-            case 4: return new TitleViewHolder2(LayoutInflater.From(parent.Context).Inflate(2131493233, parent, false));
+            case 0: return new EmptyViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.consent_footer_item, parent, false));
+            case 1: return new TitleIconHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.detail_list_adapter_3, parent, false));
+            case 2: return new DetailItemHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.detail_list_adapter_4, parent, false));
+            case 3: return new SingleTextItemHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.detail_list_adapter_2, parent, false));
+            case 4: return new TitleViewHolder2(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.detail_list_adapter, parent, false));
             default: return null;
 		}
 	}
@@ -123,8 +123,8 @@ internal partial class DetailListAdapter : Adapter
 
 		public TitleIconHolder(View view) : base(view)
 		{
-			Title = view.FindViewById<TextView>(2131298710);
-            Icon = view.FindViewById<ImageView>(2131297280);
+			Title = view.FindViewById<TextView>(Resource.Id.detail_list_adapter_view_1);
+            Icon = view.FindViewById<ImageView>(Resource.Id.detail_list_adapter_view_2);
 		}
 	}
 
@@ -134,7 +134,7 @@ internal partial class DetailListAdapter : Adapter
 
 		public SingleTextItemHolder(View view) : base(view)
 		{
-			Label = view.FindViewById<TextView>(2131298583);
+			Label = view.FindViewById<TextView>(Resource.Id.label);
 		}
 	}
 

@@ -11,7 +11,7 @@ internal static partial class DimensionConverter
     /// </summary>
     public static int ToTextColorRes(this int number)
     {
-        return number < 0 ? 2131099835 : 2131099764;
+        return number < 0 ? Resource.Color.indicator_active : Resource.Color.amount_positive;
     }
 
     public static int ToAmountColorRes(this double number)
@@ -20,9 +20,9 @@ internal static partial class DimensionConverter
         // colour.
         if (!DoubleExtensions.IsNearZero(number) && !(number > 0))
         {
-            return 2131099835;
+            return Resource.Color.indicator_active;
         }
-        return 2131099764;
+        return Resource.Color.amount_positive;
     }
 
     public static SColors ToAmountColor(this double number)

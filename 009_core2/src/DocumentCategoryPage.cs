@@ -16,7 +16,7 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 	RecyclerView _recyclerView;
 	bool _isLoaded;
 	readonly ID _noItemId;
-	readonly int _layoutId = 2131492981;
+	readonly int _layoutId = Resource.Layout.document_category_page;
 	EDocumentsCategory[] _categories;
 
 	public DocumentCategoryPage(string screenMessage) : base(screenMessage) {
@@ -97,7 +97,7 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 	/// it transparent again.
 	/// </summary>
 	internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false) {
-		_headerView.SetBackgroundResource(2131099869);
+		_headerView.SetBackgroundResource(Resource.Color.message_list_view_color);
 		base.OpenContextualView(frag, keepOptionMenu);
 	}
 

@@ -16,7 +16,7 @@ internal sealed class DocumentDetailFragment : ScreenFragment {
     private Android.Views.View openButton;
     protected override int Layout {
         get {
-            return 2131493051;
+            return Resource.Layout.document_detail_fragment;
         }
     }
 

@@ -10,7 +10,7 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     private Android.Widget.TextView emptyLabel;
     private DocumentsExpandableAdapter adapter;
     private Android.Widget.ExpandableListView listView;
-    private readonly int layoutId = 2131492980;
+    private readonly int layoutId = Resource.Layout.documents_by_date_fragment;
     private Android.Views.View footerView;
     public Android.Views.ActionMode actionMode;
     private int firstVisiblePosition;
@@ -122,7 +122,7 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false) {
         // The header gets a background while a contextual view is open and goes back to
         // transparent when it closes; these two overrides must stay paired.
-        this.headerView.SetBackgroundResource(2131099869);
+        this.headerView.SetBackgroundResource(Resource.Color.message_list_view_color);
         base.OpenContextualView(frag, keepOptionMenu);
     }
 

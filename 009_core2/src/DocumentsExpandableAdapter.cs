@@ -80,10 +80,10 @@ internal sealed partial class DocumentsExpandableAdapter : ExpandableListAdapter
     private void UpdateArrow(View view, bool isExpanded) {
         // The arrow lives in the clicked view's parent, so this only works when the view is a
         // direct child of the group row.
-        ImageView l_DownArrow = (view.Parent as ViewGroup).FindViewById<ImageView>(2131296350);
+        ImageView l_DownArrow = (view.Parent as ViewGroup).FindViewById<ImageView>(Resource.Id.finsit_icon);
 
         if (isExpanded) {
-            l_DownArrow.SetImageDrawable(ContextCompat.GetDrawable(this.activity, 2131231306));
+            l_DownArrow.SetImageDrawable(ContextCompat.GetDrawable(this.activity, Resource.Drawable.radio_selected));
         }
         else {
             l_DownArrow.SetImageDrawable(ContextCompat.GetDrawable(this.activity, 2131231387));

@@ -12,7 +12,7 @@ internal sealed class DomiciliationDialog : ScreenFragment
 
 	protected override int Layout
 	{
-		get { return 2131493451; }
+		get { return Resource.Layout.domiciliation_dialog; }
 	}
 
 	public DomiciliationDialog(Action closeCallback, Domiciliation domiciliation, Action<Domiciliation, DomStatusTypeEnum> statusChanged) : base(closeCallback)

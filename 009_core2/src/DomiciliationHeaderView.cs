@@ -13,13 +13,13 @@ internal sealed class DomiciliationHeaderView : SectionTupleAdapter
 {
 	public DomiciliationHeaderView(Activity activity, SectionTuple[] sections, Domiciliation domiciliation) : base(activity, sections, true, null)
 	{
-		View header = activity.LayoutInflater.Inflate(2131493052, null);
-		TextView label = header.FindViewById<TextView>(2131296921);
-		TextView status = header.FindViewById<TextView>(2131296922);
+		View header = activity.LayoutInflater.Inflate(Resource.Layout.data_section_adapter, null);
+		TextView label = header.FindViewById<TextView>(Resource.Id.cell_label);
+		TextView status = header.FindViewById<TextView>(Resource.Id.cell_value);
 		label.Text = TranslationExtensions.Translate(StringTable.GetString(70807), Dict.Main);
 		status.Text = domiciliation.GetNiceStatus();
 		// Active mandates use one colour resource; every other status shares the second.
-		status.SetTextColor(new Color(ContextCompat.GetColor(activity, domiciliation.status == DomStatusTypeEnum.TYPE_DOM_STATUS_ACTIVE ? 2131099764 : 2131099835)));
+		status.SetTextColor(new Color(ContextCompat.GetColor(activity, domiciliation.status == DomStatusTypeEnum.TYPE_DOM_STATUS_ACTIVE ? Resource.Color.amount_positive : Resource.Color.indicator_active)));
 		// The header is appended after the cells built by the base.
 		cells.Add(header);
 	}

@@ -24,7 +24,7 @@ internal sealed partial class DomiciliationListPage : ExpandableListScreen<DomLi
 
     protected override int LayoutRes
     {
-        get { return 2131493452; }
+        get { return Resource.Layout.domiciliation_list_page; }
     }
 
     public DomiciliationListPage(string pMenuKey) : base(pMenuKey)

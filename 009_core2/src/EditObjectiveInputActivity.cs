@@ -33,7 +33,7 @@ class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView
 
     public string Title { get { return TranslationExtensions.Translate(StringTable.GetString(78841), Dict.Main); } }
 
-    protected virtual int Layout => 2131493316;
+    protected virtual int Layout => Resource.Layout.edit_objective_input_activity;
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {

@@ -52,18 +52,18 @@ internal sealed partial class ElementListAdapter : BaseAdapter
 		// state a recycled row may carry.
 		if (row == null)
 		{
-			row = context.LayoutInflater.Inflate(2131492950, null);
+			row = context.LayoutInflater.Inflate(Resource.Layout.element_list_adapter, null);
 		}
-		ImageView selector = row.FindViewById<ImageView>(2131298276);
+		ImageView selector = row.FindViewById<ImageView>(Resource.Id.categorization_selector);
 		if (IsSelectable && selector != null)
 		{
-			selector.SetBackgroundResource(2131231136);
+			selector.SetBackgroundResource(Resource.Drawable.radio_unselected);
 		}
 		if (!IsSelectable && selector != null)
 		{
 			selector.Visibility = ViewStates.Invisible;
 		}
-		TextView label = row.FindViewById<TextView>(2131296960);
+		TextView label = row.FindViewById<TextView>(Resource.Id.element_list_adapter_view_1);
 		core2.CDUElement element = Elements[position];
 		// A null element yields a blank row with no highlight check.
 		if (element == null)
@@ -84,7 +84,7 @@ internal sealed partial class ElementListAdapter : BaseAdapter
 	/// </summary>
 	private void HighlightRow(View row)
 	{
-		row.FindViewById<ImageView>(2131298276)?.SetBackgroundResource(2131231306);
+		row.FindViewById<ImageView>(Resource.Id.categorization_selector)?.SetBackgroundResource(Resource.Drawable.radio_selected);
 	}
 
 	public core2.CDUElement GetElement(int position)

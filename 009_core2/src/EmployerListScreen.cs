@@ -27,21 +27,21 @@ internal class EmployerListScreen : SearchableListFragment<ProfessionalListPage>
 
 	private RelativeLayout newMessageLayout;
 
-	protected override int layout => 2131492952;
+	protected override int layout => Resource.Layout.employer_list_screen;
 
-	protected override int listViewID => 2131298236;
+	protected override int listViewID => Resource.Id.searchable_list;
 
-	protected override int searchViewID => 2131298242;
+	protected override int searchViewID => Resource.Id.searchable_list_search;
 
 	protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(115910), core2.Dict.Main);
 
-	protected override int emptyStateID => 2131298264;
+	protected override int emptyStateID => Resource.Id.employer_empty_state;
 
-	protected override int emptyStateImageViewID => 2131298265;
+	protected override int emptyStateImageViewID => Resource.Id.employer_empty_state_image;
 
-	protected override int emptyStateLabelID => 2131298266;
+	protected override int emptyStateLabelID => Resource.Id.employer_empty_state_label;
 
-	private int HeaderLayoutId => 2131493156;
+	private int HeaderLayoutId => Resource.Layout.employer_list_screen_2;
 
 	public EmployerListScreen(bool isSequential)
 		: base(isSequential)

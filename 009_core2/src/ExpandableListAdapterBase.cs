@@ -33,9 +33,9 @@ abstract class ExpandableListAdapterBase : BaseExpandableListAdapter
     {
         // Recycled views are reused, and only a null convertView inflates a new header.
         if (convertView == null)
-            convertView = HostActivity.LayoutInflater.Inflate(2131493470, null);
+            convertView = HostActivity.LayoutInflater.Inflate(Resource.Layout.expandable_list_adapter_base, null);
 
-        TextView header = convertView.FindViewById<TextView>(2131298641);
+        TextView header = convertView.FindViewById<TextView>(Resource.Id.amount_progress_dialog_view);
         header.Clickable = header.Focusable = true;
         header.Text = GetGroupHeader(groupPosition);
 

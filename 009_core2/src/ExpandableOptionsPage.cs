@@ -22,7 +22,7 @@ internal class ExpandableOptionsPage : SlidingOptionsPanel
 	/// <summary>
 	/// The alternate layout takes priority over the large one. Otherwise the base layout is used.
 	/// </summary>
-	protected override int Layout => useAlternateLayout ? 2131492934 : (IsLarge ? 2131492933 : base.Layout);
+	protected override int Layout => useAlternateLayout ? Resource.Layout.expandable_options_page_2 : (IsLarge ? Resource.Layout.expandable_options_page : base.Layout);
 	public long GetItemIdAt(int position) => this.listAdapter.GetItemId(position);
 
 }

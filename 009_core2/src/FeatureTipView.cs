@@ -16,7 +16,7 @@ internal sealed partial class FeatureTipView : ScreenFragment
     private IFeatureNotice featureNotice;
     private Android.Graphics.Bitmap image;
 
-    protected override int Layout => 2131493391;
+    protected override int Layout => Resource.Layout.feature_tip_view;
 
     /// <summary>
     /// Creates a <see cref="FeatureTipView" />.

@@ -13,7 +13,7 @@ internal class FilterDialogFragment : ScreenFragment
 
     protected override int Layout
     {
-        get { return 2131493086; }
+        get { return Resource.Layout.filter_dialog_fragment; }
     }
 
     public FilterDialogFragment(Action navigate, Dictionary<string, List<FilterItem>> filters, int themeId = 0)

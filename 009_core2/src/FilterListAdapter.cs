@@ -35,9 +35,9 @@ internal sealed class FilterListAdapter : ExpandableListAdapterBase
     {
         if (header == null)
         {
-            header = HostActivity.LayoutInflater.Inflate(2131493470, null);
+            header = HostActivity.LayoutInflater.Inflate(Resource.Layout.expandable_list_adapter_base, null);
         }
-        var title = header.FindViewById<TextView>(2131298641);
+        var title = header.FindViewById<TextView>(Resource.Id.amount_progress_dialog_view);
         title.Clickable = title.Focusable = true;
         title.Text = GetGroupHeader(groupPosition);
         ((ExpandableListView)parent).ExpandGroup(groupPosition);
@@ -50,19 +50,19 @@ internal sealed class FilterListAdapter : ExpandableListAdapterBase
         // The detail layout is used only when both detail strings are present; when just one is
         // set, the simple layout is used and that detail is not shown.
         bool hasDetails = !string.IsNullOrEmpty(item.Details1) && !string.IsNullOrEmpty(item.Details2);
-        int layout = hasDetails ? 2131493088 : 2131493087;
+        int layout = hasDetails ? Resource.Layout.filter_list_adapter_2 : Resource.Layout.filter_list_adapter;
         // Always inflates a new row and ignores the recycled one, because the layout changes per
         // item.
         row = HostActivity.LayoutInflater.Inflate(layout, null);
-        row.FindViewById<TextView>(2131297031).Text = item.Name;
+        row.FindViewById<TextView>(Resource.Id.filter_list_adapter_view_1).Text = item.Name;
         if (hasDetails)
         {
-            var details1 = row.FindViewById<TextView>(2131297027);
+            var details1 = row.FindViewById<TextView>(Resource.Id.details1);
             if (details1 != null)
             {
                 details1.Text = item.Details1;
             }
-            var details2 = row.FindViewById<TextView>(2131297028);
+            var details2 = row.FindViewById<TextView>(Resource.Id.details2);
             if (details2 != null)
             {
                 details2.Text = item.Details2;
@@ -83,10 +83,10 @@ internal sealed class FilterListAdapter : ExpandableListAdapterBase
 
     private void UpdateSelectionBackground(View row, FilterItem item)
     {
-        var indicator = row.FindViewById(2131297030);
+        var indicator = row.FindViewById(Resource.Id.indicator);
         if (item.IsSelected)
         {
-            indicator.SetBackgroundResource(2131231306);
+            indicator.SetBackgroundResource(Resource.Drawable.radio_selected);
             return;
         }
         indicator.SetBackgroundResource(2131231387);

@@ -18,7 +18,7 @@ internal abstract class FinSitSectionsScreen : ScreenFragment
 
     protected override int Layout
     {
-        get { return 2131493573; }
+        get { return Resource.Layout.fin_sit_sections_screen; }
     }
 
     protected FinSitSectionsScreen(System.Action onClose, List<ListItem> items, ProductCardDataItem product, System.Action onAction) : base(onClose)

@@ -108,7 +108,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
   {
     base.OnCreateOptionsMenu(menu, inflater);
     // Search is never offered for future movements.
-    menu.FindItem(2131298207).SetVisible(false);
+    menu.FindItem(Resource.Id.toolbar_search_item).SetVisible(false);
   }
 
   internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)

@@ -7,7 +7,7 @@ using core2;
 
 internal class GenericPageFragment<THost> : SecurityListPageBase<THost> where THost : SearchPageContainer, ITextSearchView
 {
-	protected override int Layout => 2131493518;
+	protected override int Layout => Resource.Layout.generic_page_fragment;
 
 	private SecuritySearchView _search;
 
@@ -36,7 +36,7 @@ internal class GenericPageFragment<THost> : SecurityListPageBase<THost> where TH
 	protected override void Render(View v)
 	{
 		base.Render(v);
-		_secondary = v.FindViewById<TextView>(2131298434);
+		_secondary = v.FindViewById<TextView>(Resource.Id.secondary);
 
 		// The search view is created once and kept across view recreation; only Prepare runs each
 		// time.

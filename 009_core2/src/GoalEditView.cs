@@ -9,10 +9,10 @@ using static lu.telvevel.snetmobile.SharedDesignData;
 
 class GoalEditView : EditScreenBase
 {
-	protected override int actionsBarLayout { get { return 2131493310; } }
-	protected override int quickInvestLayout { get { return 2131493308; } }
+	protected override int actionsBarLayout { get { return Resource.Layout.goal_edit_view_2; } }
+	protected override int quickInvestLayout { get { return Resource.Layout.goal_edit_view; } }
 	
-	protected override int contentLayout { get { return 2131493312; } }
+	protected override int contentLayout { get { return Resource.Layout.goal_edit_view_3; } }
 	
 	protected override int dateWrapperPaddingBottom { get { return DimensionConverter.DpToPx(10); } }
 

@@ -56,9 +56,9 @@ internal sealed partial class GroupedElementAdapter : FilterableAdapter, ISectio
 	{
 		if (header == null)
 		{
-			header = context.LayoutInflater.Inflate(2131492951, null);
+			header = context.LayoutInflater.Inflate(Resource.Layout.grouped_element_adapter, null);
 		}
-		TextView label = header.FindViewById<TextView>(2131296959);
+		TextView label = header.FindViewById<TextView>(Resource.Id.grouped_element_adapter_view_1);
 		label.Text = GetGroupHeader(groupPosition);
 		((ExpandableListView)(object)parent).ExpandGroup(groupPosition);
 		label.Clickable = label.Focusable = true;
@@ -69,18 +69,18 @@ internal sealed partial class GroupedElementAdapter : FilterableAdapter, ISectio
 	{
 		if (row == null)
 		{
-			row = context.LayoutInflater.Inflate(2131492950, null);
+			row = context.LayoutInflater.Inflate(Resource.Layout.element_list_adapter, null);
 		}
-		ImageView selector = row.FindViewById<ImageView>(2131298276);
+		ImageView selector = row.FindViewById<ImageView>(Resource.Id.categorization_selector);
 		if (IsSelectable && selector != null)
 		{
-			selector.SetBackgroundResource(2131231136);
+			selector.SetBackgroundResource(Resource.Drawable.radio_unselected);
 		}
 		if (!IsSelectable && selector != null)
 		{
 			selector.Visibility = ViewStates.Invisible;
 		}
-		TextView label = row.FindViewById<TextView>(2131296960);
+		TextView label = row.FindViewById<TextView>(Resource.Id.element_list_adapter_view_1);
 		core2.CDUElement element = Data.GetElementAt(groupPosition, childPosition);
 		// Null entries render as blank rows and are never highlighted.
 		if (element == null)

@@ -174,7 +174,7 @@ internal abstract class HeatmapFragment : TypedHostController<PortfolioPage>
 	/// </summary>
 	protected Color GetCellColor(int step, bool isBest)
 	{
-		Color c = new Color(ContextCompat.GetColor(Context, (isBest ? 2131099764 : 2131099835)));
+		Color c = new Color(ContextCompat.GetColor(Context, (isBest ? Resource.Color.amount_positive : Resource.Color.indicator_active)));
 		if (step > 0)
 		{
 			c.A = BitConverter.GetBytes(255 - (255 * (step * 10) / 100))[0];

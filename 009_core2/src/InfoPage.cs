@@ -23,9 +23,9 @@ internal sealed class InfoPage : SequentialPage<PinInformationPage>, IPinInforma
 		// The extension header is set before the layout is inflated.
 		this.SetHeader(DisplayMode.Rejected, extTitle, true);
 
-		ScreenView = inflater.Inflate(2131492912, container, false);
+		ScreenView = inflater.Inflate(Resource.Layout.info_page, container, false);
 
-		TextView TextView_Extended = ScreenView.FindViewById<TextView>(2131296586);
+		TextView TextView_Extended = ScreenView.FindViewById<TextView>(Resource.Id.text_view_extended);
 		TextView_Extended.Text = core2.smobile.biometricStore.IsAvailable
 			? TranslationExtensions.Translate(StringTable.GetString(68203), core2.Dict.Main)
 			: TranslationExtensions.Translate(StringTable.GetString(68112), core2.Dict.Main);

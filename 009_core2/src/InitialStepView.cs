@@ -31,7 +31,7 @@ class InitialStepView : DialogPageBase
         if (IsFirstStep && IsSequential)
         {
             var TagItems = new String[] { GetInstruction() };
-            SetLayoutItem(2131493124, 2, TagItems, this);
+            SetLayoutItem(Resource.Layout.initial_step_view, 2, TagItems, this);
         }
     }
 }

@@ -63,7 +63,7 @@ partial class ItemListAdapter : BaseAdapter
 
 	    // Empty rows are inflated fresh each time and never reuse convertView.
 	    if (data[position] is EmptyItem)
-		    return LayoutInflater.From(parent.Context).Inflate(2131493269, parent, false);
+		    return LayoutInflater.From(parent.Context).Inflate(Resource.Layout.consent_footer_item, parent, false);
 
 	    // A row of any other type falls through and returns convertView, which may be null.
 	    return convertView;

@@ -7,7 +7,7 @@ class ItemViewHolder2 : Java.Lang.Object
 	/// <summary>
 	/// Layout resource id inflated for this row; subclasses override it to use their own layout.
 	/// </summary>
-	public virtual int Layout => 2131493394;
+	public virtual int Layout => Resource.Layout.push_parameter_row;
 
 	/// <summary>
 	/// Inflates the row layout and finds its views.

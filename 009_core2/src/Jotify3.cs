@@ -25,7 +25,7 @@ internal sealed class DocumentsFilterFragment : ScreenFragment {
 
     protected override int Layout {
         get {
-            return 2131492893;
+            return Resource.Layout.jotify3;
         }
     }
 
@@ -124,9 +124,9 @@ internal class BankAccountsAdapter : Android.Support.V7.Widget.RecyclerView.Adap
 
     public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType) {
         if (viewType == 0) {
-            return new BankAccountViewHolder(Android.Views.LayoutInflater.From(parent.Context).Inflate(2131492913, parent, false));
+            return new BankAccountViewHolder(Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.jotify3_2, parent, false));
         } else {
-            return new IconTextHolder(Android.Views.LayoutInflater.From(parent.Context).Inflate(2131492914, parent, false));
+            return new IconTextHolder(Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.jotify3_3, parent, false));
         }
     }
 
@@ -143,12 +143,12 @@ internal class BankAccountsAdapter : Android.Support.V7.Widget.RecyclerView.Adap
         var l_Account = this.accounts[position - 1];
         l_Holder.IsSelected = this.selectedAccounts.Contains(l_Account);
         l_Holder.TitleLabel.Text = l_Account.id?.key;
-        l_Holder.Icon.SetBackgroundResource(l_Holder.IsSelected ? 2131231136 : 2131231306);
+        l_Holder.Icon.SetBackgroundResource(l_Holder.IsSelected ? Resource.Drawable.radio_unselected : Resource.Drawable.radio_selected);
     }
 
     private void OnSelectAllClick(object sender, EventArgs e) {
         var l_View = sender as ViewGroup;
-        var l_SelectAllState = l_View.FindViewById<ImageView>(2131296425);
+        var l_SelectAllState = l_View.FindViewById<ImageView>(Resource.Id.select_all_state);
         // Select all is expressed as an empty selection, meaning that no account is excluded.
         this.selectedAccounts.Clear();
 
@@ -156,7 +156,7 @@ internal class BankAccountsAdapter : Android.Support.V7.Widget.RecyclerView.Adap
             this.onSelectionChanged(this.selectedAccounts);
         }
 
-        l_SelectAllState.SetBackgroundResource(2131231306);
+        l_SelectAllState.SetBackgroundResource(Resource.Drawable.radio_selected);
         this.NotifyDataSetChanged();
     }
 }
@@ -167,7 +167,7 @@ internal class BankAccountViewHolder : Android.Support.V7.Widget.RecyclerView.Vi
     public bool isSelected;
 
     public BankAccountViewHolder(Android.Views.View view) : base(view) {
-        this.iconView = view.FindViewById<ImageView>(2131296425);
-        this.nameText = view.FindViewById<TextView>(2131296423);
+        this.iconView = view.FindViewById<ImageView>(Resource.Id.select_all_state);
+        this.nameText = view.FindViewById<TextView>(Resource.Id.finsit_title);
     }
 }

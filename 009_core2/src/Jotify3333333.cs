@@ -1,7 +1,7 @@
 using System;
 
 internal class WebPageFragment : BaseErrorPage {
-    protected override int Layout => 2131493174;
+    protected override int Layout => Resource.Layout.jotify3333333_2;
     protected override string Title => Page.summary;
 
     private void OpenUrl(string url) {
@@ -10,7 +10,7 @@ internal class WebPageFragment : BaseErrorPage {
 }
 
 internal class WebChromePageFragment : BaseErrorPage {
-    protected override int Layout => 2131493173;
+    protected override int Layout => Resource.Layout.jotify3333333;
 
     protected override string Title => Page.summary;
 

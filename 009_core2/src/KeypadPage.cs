@@ -18,37 +18,37 @@ internal sealed partial class KeypadPage : ScreenFragment, View.IOnClickListener
     {
         get
         {
-            return 2131492907;
+            return Resource.Layout.keypad_page;
         }
     }
     
     protected override void PrepareView(LayoutInflater inflater, View v)
     {
-        v.FindViewById(2131296635).Click += new EventHandler(this.OnCloseClick);
+        v.FindViewById(Resource.Id.keypad_page_view_1).Click += new EventHandler(this.OnCloseClick);
         var obj = v;
         // Twelve key view ids are handed to a(...) together.
         int[] array = new int[]
         {
-                2131296674,
-                2131296678,
-                2131296679,
-                2131296680,
-                2131296681,
-                2131296682,
-                2131296683,
-                2131296684,
-                2131296685,
-                2131296675,
-                2131296676,
-                2131296677
+                Resource.Id.keypad_key_0,
+                Resource.Id.keypad_key_1,
+                Resource.Id.keypad_key_2,
+                Resource.Id.keypad_key_3,
+                Resource.Id.keypad_key_4,
+                Resource.Id.keypad_key_5,
+                Resource.Id.keypad_key_6,
+                Resource.Id.keypad_key_7,
+                Resource.Id.keypad_key_8,
+                Resource.Id.keypad_delete,
+                Resource.Id.keypad_key_9,
+                Resource.Id.keypad_clear
         };
         this.SetKeyListeners(obj, array);
         // When hideExtraKey is set, that key is blanked and disabled, so no press can come from
         // it.
         if (this.hideExtraKey)
         {
-            v.FindViewById<TextView>(2131296675).Text = string.Empty;
-            v.FindViewById<TextView>(2131296675).Enabled = false;
+            v.FindViewById<TextView>(Resource.Id.keypad_delete).Text = string.Empty;
+            v.FindViewById<TextView>(Resource.Id.keypad_delete).Enabled = false;
         }
     }
     

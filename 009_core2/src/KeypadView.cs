@@ -17,7 +17,7 @@ internal partial class KeypadView : ScreenFragment, View.IOnClickListener
 	readonly Func<double, bool> double_TEST;
 	readonly Action<double, bool> double_HANDLE;
 
-	protected override int Layout => 2131493484;
+	protected override int Layout => Resource.Layout.keypad_view;
 
 	protected bool autoSubmit;
 
@@ -46,7 +46,7 @@ internal partial class KeypadView : ScreenFragment, View.IOnClickListener
 		TextView_warning = v.FindViewById<TextView>(Resource.Id.keypad_warning);
 		v.FindViewById<TextView>(Resource.Id.keypad_title).Text = baseValue;
 		Editable = new KeypadValue(v.FindViewById<TextView>(Resource.Id.keypad_value), maxLengthLimit, baseCommission > 0 ? ((long)baseCommission).ToString(CultureInfo.InvariantCulture) : string.Empty);
-		int[] keys = { 2131296674, 2131296675, 2131296676, 2131296677, 2131296678, 2131296679, 2131296680, 2131296681, 2131296682, 2131296683, 2131296684, 2131296685 };
+		int[] keys = { Resource.Id.keypad_key_0, Resource.Id.keypad_delete, Resource.Id.keypad_key_9, Resource.Id.keypad_clear, Resource.Id.keypad_key_1, Resource.Id.keypad_key_2, Resource.Id.keypad_key_3, Resource.Id.keypad_key_4, Resource.Id.keypad_key_5, Resource.Id.keypad_key_6, Resource.Id.keypad_key_7, Resource.Id.keypad_key_8 };
 		foreach (int key in keys)
 			v.FindViewById(key).SetOnClickListener(this);
 		v.FindViewById(Resource.Id.keypad_validate).Click += HandleImageButtonValidate_Click;
@@ -158,13 +158,13 @@ internal partial class KeypadView : ScreenFragment, View.IOnClickListener
 			Editable.HandleInput((int)Char.GetNumericValue(pressedValue));
 		}
 
-		if(v.Id == 2131296675)
+		if(v.Id == Resource.Id.keypad_delete)
 		{
 			if(!autoSubmit)
 				Editable.Delete();
 		}
 
-		if(v.Id == 2131296677)
+		if(v.Id == Resource.Id.keypad_clear)
 		{
 			Editable.Clear();
 		}

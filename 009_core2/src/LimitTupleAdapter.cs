@@ -31,10 +31,10 @@ internal sealed class LimitTupleAdapter : BaseAdapter<View>
 	public override View GetView(int position, View convertView, ViewGroup parent)
 	{
 		// A new row is inflated on every call and convertView is never reused.
-		View result = activity.LayoutInflater.Inflate(2131492995, null);
+		View result = activity.LayoutInflater.Inflate(Resource.Layout.limit_tuple_adapter, null);
 
-		TextView textView = result.FindViewById<TextView>(2131297328);
-		TextView amount = result.FindViewById<TextView>(2131297333);
+		TextView textView = result.FindViewById<TextView>(Resource.Id.text_view);
+		TextView amount = result.FindViewById<TextView>(Resource.Id.amount);
 
 		// Each row shows the limit's id key as its label and the amount formatted without a sign.
 		textView.Text = limits[position].id.key;

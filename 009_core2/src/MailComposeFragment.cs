@@ -96,7 +96,7 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 	{
 		get
 		{
-			return 2131493167;
+			return Resource.Layout.mail_compose_fragment;
 		}
 	}
 

@@ -78,7 +78,7 @@ sealed partial class MailDetailFragment : ScreenFragment
     {
         get
         {
-            return 2131493158;
+            return Resource.Layout.mail_detail_fragment;
         }
     }
 

@@ -13,7 +13,7 @@ internal class MessageDetailFragment : SequentialPage<MailDetailPage>, ICorrespo
     private Android.Views.View attachmentView;
     private ViewSwitcher viewSwitcher;
 
-    private int LayoutId => 2131493175;
+    private int LayoutId => Resource.Layout.message_detail_fragment;
 
     protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container) {
         ScreenView = inflater.Inflate(LayoutId, container, false);

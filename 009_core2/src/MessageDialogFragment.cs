@@ -8,8 +8,8 @@ using core2;
 
 internal partial class MessageDialogFragment : DialogFragment
 {
-    private const int CancelColor = 2131099759;
-    private const int OkColor = 2131099758;
+    private const int CancelColor = Resource.Color.message_dialog_fragment_color;
+    private const int OkColor = Resource.Color.message_dialog_fragment_color_2;
 
     private System.Action doAfterRotate;
     private const int DefaultDismissDelay = 3000;
@@ -54,7 +54,7 @@ internal partial class MessageDialogFragment : DialogFragment
         get
         {
             // The image layout is used only when images have been set.
-            return Images != default(SImages) ? 2131493040 : 2131493037;
+            return Images != default(SImages) ? Resource.Layout.message_dialog_fragment : Resource.Layout.message_dialog_fragment_2;
         }
     }
     
@@ -146,7 +146,7 @@ internal partial class MessageDialogFragment : DialogFragment
     public override void OnCreate(Bundle savedInstanceState)
     {
         base.OnCreate(savedInstanceState);
-        SetStyle(2131821140, 2131821109);
+        SetStyle(Resource.Style.message_dialog_fragment_theme, Resource.Style.message_dialog_fragment_theme_2);
     }
     public virtual void PrepareAlert(View root)
     {

@@ -204,7 +204,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)
 	{
-		contextualBackground.SetBackgroundResource(2131099869);
+		contextualBackground.SetBackgroundResource(Resource.Color.message_list_view_color);
 		base.OpenContextualView(frag, keepOptionMenu);
 	}
 

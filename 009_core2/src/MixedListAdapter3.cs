@@ -47,13 +47,13 @@ internal sealed partial class MixedListAdapter3 : RecyclerView.Adapter
 		{
 			case 0:
 				return new ChatViewHolder(LayoutInflater.From(parent.Context)
-														.Inflate(2131493420, parent, false));
+														.Inflate(Resource.Layout.mixed_list_adapter3_item, parent, false));
 			case 1:
 				return new AvatarViewHolder(LayoutInflater.From(parent.Context)
-														  .Inflate(2131493414, parent, false));
+														  .Inflate(Resource.Layout.mixed_list_adapter3_item_2, parent, false));
 			case 2:
 				return new IconLabelViewHolder(LayoutInflater.From(parent.Context)
-															 .Inflate(2131493397, parent, false));
+															 .Inflate(Resource.Layout.mixed_list_adapter3_item_3, parent, false));
 
 			default:
 				return null;
@@ -83,7 +83,7 @@ internal sealed partial class MixedListAdapter3 : RecyclerView.Adapter
 	{
 		var view = (View)sender;
 
-		View check = view.FindViewById(2131298276);
+		View check = view.FindViewById(Resource.Id.categorization_selector);
 		if (check != null)
 		{
 			check.Selected = !check.Selected;

@@ -59,7 +59,7 @@ class MaritalStatusDialog : TypedDialogFragment<MaritalStatusPicker>
 		ContextFragment.View.LayoutParameters = layoutParams;
 
 		// Removing the button
-		dialog.FindViewById<Android.Views.View>(2131298278).Visibility = ViewStates.Gone;
+		dialog.FindViewById<Android.Views.View>(Resource.Id.marital_status_dialog_view).Visibility = ViewStates.Gone;
 
 		return dialog;
 	}

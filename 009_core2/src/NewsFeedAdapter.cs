@@ -165,7 +165,7 @@ partial class NewsListAdapter : RecyclerSwipeAdapter
 	
 	public override int GetSwipeLayoutResourceId(int position)
 	{
-		return 2131296418;
+		return Resource.Id.news_list_adapter_view;
 	}
 	public void CloseOpenedSwipe()
 	{
@@ -214,7 +214,7 @@ class NewsTextHolder : SwipeRowHolder
 	//Constructors
 	public NewsTextHolder(View view) : base(view)
 	{
-		titleView = view.FindViewById<TextView>(2131296277);
+		titleView = view.FindViewById<TextView>(Resource.Id.title_view);
 	}
 }
 
@@ -226,7 +226,7 @@ class NewsImageHolder : SwipeRowHolder
 	//Constructors
 	public NewsImageHolder(View view) : base(view)
 	{
-		imageView = view.FindViewById<ImageView>(2131296352);
+		imageView = view.FindViewById<ImageView>(Resource.Id.expense_icon);
 	}
 }
 
@@ -238,6 +238,6 @@ class NewsGifHolder : SwipeRowHolder
 	//Constructors
 	public NewsGifHolder(View view) : base(view)
 	{
-		gifView = view.FindViewById<ImageView>(2131296342);
+		gifView = view.FindViewById<ImageView>(Resource.Id.gif_view);
 	}
 }

@@ -13,7 +13,7 @@ using core2;
 
 class LoadableListScreen : WebAuthenticationBase<CduAddressSignaturePage>, ITitledScreen, IReauthView, IViewPresenter, IVtsAuthorizationView, ISamlRequestView, IReloadable
 {
-	protected override int Layout { get { return 2131492945; } }
+	protected override int Layout { get { return Resource.Layout.loadable_list_screen; } }
 
 	public override String GetInstruction
 	{

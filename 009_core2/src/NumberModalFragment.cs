@@ -55,7 +55,7 @@ class IntegerChoiceDialog : TypedDialogFragment<IntegerChoicePicker>
 		ContextFragment.View.LayoutParameters = layoutParams;
 
 		// Removing the button
-		dialog.FindViewById<Android.Views.View>(2131298278).Visibility = ViewStates.Gone;
+		dialog.FindViewById<Android.Views.View>(Resource.Id.marital_status_dialog_view).Visibility = ViewStates.Gone;
 
 		return dialog;
 	}

@@ -17,15 +17,15 @@ internal class OkAlertDialog : MessageDialogFragment
         ButtonText = title;
     }
 
-    internal override int Layout { get => 2131493041; }
+    internal override int Layout { get => Resource.Layout.ok_alert_dialog; }
     internal override bool CancelOnTouchOutside { get => true; }
 
     public override void PrepareAlert(View root)
     {
         // Hides one text view of the shared layout, which this dialog does not use.
-        root.FindViewById<TextView>(2131297459).Visibility = ViewStates.Gone;
+        root.FindViewById<TextView>(Resource.Id.ok_alert_dialog_text_view).Visibility = ViewStates.Gone;
 
-        TextView ConsentExpiryBtn = root.FindViewById<TextView>(2131297949);
+        TextView ConsentExpiryBtn = root.FindViewById<TextView>(Resource.Id.consent_expiry_btn);
 
         ConsentExpiryBtn.Text = ButtonText;
 

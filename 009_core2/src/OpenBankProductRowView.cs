@@ -18,12 +18,12 @@ internal class OpenBankProductRowView : OpenBankProductView
         {
             case AccountTypeEnum.CREDIT_CARD:
             {
-                LayoutId = 2131493221;
+                LayoutId = Resource.Layout.open_bank_product_row_view;
                 break;
             }
             case AccountTypeEnum.CURRENT_ACCOUNT:
             {
-                LayoutId = 2131493223;
+                LayoutId = Resource.Layout.open_bank_product_row_view_2;
                 break;
             }
         }

@@ -43,12 +43,12 @@ internal class OpenBankProductView : Java.Lang.Object
         {
             case AccountTypeEnum.CREDIT_CARD:
             {
-                LayoutId = 2131493220;
+                LayoutId = Resource.Layout.open_bank_product_view;
                 break;
             }
             case AccountTypeEnum.CURRENT_ACCOUNT:
             {
-                LayoutId = 2131493222;
+                LayoutId = Resource.Layout.open_bank_product_view_2;
                 break;
             }
         }

@@ -17,7 +17,7 @@ internal sealed partial class OrderBookFragment2 : TypedHostController<StorePage
     {
         get
         {
-            return 2131493272;
+            return Resource.Layout.order_book_fragment2;
         }
     }
 

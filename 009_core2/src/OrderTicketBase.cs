@@ -129,7 +129,7 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     protected override void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
     {
         base.InitView(inflater, container, savedInstanceState);
-        this.UnitsSection = ScreenView.FindViewById(2131297559);
+        this.UnitsSection = ScreenView.FindViewById(Resource.Id.order_ticket_base_view);
         this.UnitsSection.Click += this.UnitsSectionClicked;
         ScreenView.FindViewById(Resource.Id.order_navigation_action).Click += this.OnNavigationActionClicked;
         this.unitsText = ScreenView.FindViewById<TextView>(Resource.Id.order_units_value);
@@ -303,9 +303,9 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     public IEnumerable<View> GatherIndicators()
     {
         List<View> indicators = new List<View>();
-        indicators.Add(ScreenView.FindViewById(2131297559));
-        indicators.Add(ScreenView.FindViewById(2131297504));
-        indicators.Add(ScreenView.FindViewById(2131297544));
+        indicators.Add(ScreenView.FindViewById(Resource.Id.order_ticket_base_view));
+        indicators.Add(ScreenView.FindViewById(Resource.Id.order_ticket_base_view_2));
+        indicators.Add(ScreenView.FindViewById(Resource.Id.order_ticket_base_view_3));
         IEnumerable<View> extraIndicators = this.Strategy.GatherIndicators();
         if (extraIndicators != null)
             indicators.AddRange(extraIndicators);
@@ -440,9 +440,9 @@ internal abstract class OrderTicketBase: SequentialPage<OrderTicketModel>, IDisc
     /// </summary>
     virtual protected View PrepareDesignationSection()
     {
-        View widget = ScreenView.FindViewById(2131297514);
-        widget.FindViewById<TextView>(2131297512).Text = base.Page.Order.OperationId;
-        widget.FindViewById<TextView>(2131297513).Text = string.IsNullOrEmpty(base.Page.Order.ReferenceNumber) ? StringTable.GetString(66631) : base.Page.Order.ReferenceNumber;
+        View widget = ScreenView.FindViewById(Resource.Id.widget);
+        widget.FindViewById<TextView>(Resource.Id.order_ticket_base_text_view).Text = base.Page.Order.OperationId;
+        widget.FindViewById<TextView>(Resource.Id.order_ticket_base_text_view_2).Text = string.IsNullOrEmpty(base.Page.Order.ReferenceNumber) ? StringTable.GetString(66631) : base.Page.Order.ReferenceNumber;
         return widget;
     }
 

@@ -14,7 +14,7 @@ internal sealed partial class OrpeListPage : ExpandableListScreen<OrpeListByAcco
     }
     protected override int LayoutRes
     {
-        get { return 2131493456; }
+        get { return Resource.Layout.orpe_list_page; }
     }
 
     public OrpeListPage(string pMenuKey) : base(pMenuKey)

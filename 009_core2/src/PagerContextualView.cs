@@ -53,7 +53,7 @@ internal sealed partial class PagerContextualView : TransactionsFragmentBase
     {
         if (this.IsContextualViewShown)
         {
-            v.SetBackgroundResource(2131099869);
+            v.SetBackgroundResource(Resource.Color.message_list_view_color);
         }
     }
 }

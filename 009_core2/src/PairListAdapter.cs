@@ -62,12 +62,12 @@ internal sealed partial class PairListAdapter : BaseAdapter
 		{
 			// Recycled views are reused, so a recycled cell keeps any selected marking it already
 			// had.
-			convertView = ACT.LayoutInflater.Inflate(2131493527, null);
+			convertView = ACT.LayoutInflater.Inflate(Resource.Layout.pair_list_adapter_item, null);
 		}
 
 		//2) PREPARE THE DATA (AND THE DEPENDING COMPONENTS!)
 		//---------------------
-		TextView cell_text = convertView.FindViewById<TextView>(2131296810);
+		TextView cell_text = convertView.FindViewById<TextView>(Resource.Id.cell_text);
 		cell_text.Text = _Data[position].Item1;
 		Java.Lang.Object value = _Data[position].Item2;
 		// The attached value rides on the text view's Tag, so click handlers can read it back.

@@ -14,7 +14,7 @@ internal sealed class PanelFragment : SequentialPage<NonFocusableFragment>
 
     internal override int AnchorId
     {
-        get { return 2131297080; }
+        get { return Resource.Id.panel_fragment_view; }
     }
 
     public PanelFragment()

@@ -250,19 +250,19 @@ internal class TransactionListAdapter : RecyclerView.Adapter
 		switch (viewType)
 		{
 			case 0:
-				View bodyView = LayoutInflater.From(parent.Context).Inflate(2131493267, parent, false);
+				View bodyView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.transaction_list_adapter_item, parent, false);
 				return new BodyTextHolder(bodyView);
 			case 1:
-				View requestView = LayoutInflater.From(parent.Context).Inflate(2131493427, parent, false);
+				View requestView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.transaction_list_adapter_item_2, parent, false);
 				return new MultiLabelRowHolder(requestView);
 			case 2:
-				View paymentView = LayoutInflater.From(parent.Context).Inflate(2131493426, parent, false);
+				View paymentView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.transaction_list_adapter_item_3, parent, false);
 				return new MultiLabelRowHolder(paymentView);
 			case 3:
-				View transactionView = LayoutInflater.From(parent.Context).Inflate(2131493417, parent, false);
+				View transactionView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.transaction_list_adapter_item_4, parent, false);
 				return new MultiLabelRowHolder(transactionView);
 			case 4:
-				View switcherView = LayoutInflater.From(parent.Context).Inflate(2131493423, parent, false);
+				View switcherView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.transaction_list_adapter_item_5, parent, false);
 				return new ContentSwitcherHolder(switcherView);
 			default:
 				return null;

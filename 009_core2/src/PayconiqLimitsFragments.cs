@@ -110,19 +110,19 @@ internal sealed class MessageListAdapter : RecyclerView.Adapter
 		switch (viewType)
 		{
 			case 0:
-				View bodyView = LayoutInflater.From(parent.Context).Inflate(2131493267, parent, false);
+				View bodyView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.transaction_list_adapter_item, parent, false);
 				return new BodyTextHolder(bodyView);
 			case 1:
-				View messageView = LayoutInflater.From(parent.Context).Inflate(2131493419, parent, false);
+				View messageView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.message_list_adapter_item, parent, false);
 				return new MessageViewHolder(messageView);
 			case 2:
-				View avatarView = LayoutInflater.From(parent.Context).Inflate(2131493414, parent, false);
+				View avatarView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.mixed_list_adapter3_item_2, parent, false);
 				return new AvatarViewHolder(avatarView);
 			case 3:
-				View iconView = LayoutInflater.From(parent.Context).Inflate(2131493397, parent, false);
+				View iconView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.mixed_list_adapter3_item_3, parent, false);
 				return new IconLabelViewHolder(iconView);
 			case 4:
-				View accountView = LayoutInflater.From(parent.Context).Inflate(2131493396, parent, false);
+				View accountView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.message_list_adapter_item_2, parent, false);
 				return new AccountViewHolder(accountView);
 			default:
 				return null;
@@ -166,7 +166,7 @@ internal sealed class MessageListAdapter : RecyclerView.Adapter
 		View row = (View)sender;
 		// Only rows whose layout contains the selector view can be selected. The click callback
 		// still fires for every row.
-		if (row.FindViewById(2131298276) != null)
+		if (row.FindViewById(Resource.Id.categorization_selector) != null)
 		{
 			SelectRow(row);
 		}
@@ -184,7 +184,7 @@ internal sealed class MessageListAdapter : RecyclerView.Adapter
 		TripleKeyItem keyItem = item as TripleKeyItem;
 		if (keyItem != null)
 		{
-			view.FindViewById(2131298276).SetBackgroundResource(2131231306);
+			view.FindViewById(Resource.Id.categorization_selector).SetBackgroundResource(Resource.Drawable.radio_selected);
 			RowSelected?.Invoke(keyItem);
 			selectedKeyItem = keyItem;
 			// A full refresh lets the other rows redraw without the highlight, based on the stored
@@ -196,7 +196,7 @@ internal sealed class MessageListAdapter : RecyclerView.Adapter
 		if (amountEntry == null)
 			return;
 
-		view.FindViewById(2131298276).SetBackgroundResource(2131231306);
+		view.FindViewById(Resource.Id.categorization_selector).SetBackgroundResource(Resource.Drawable.radio_selected);
 		RowActivated?.Invoke(amountEntry);
 		selectedAmount = amountEntry;
 		NotifyDataSetChanged();
@@ -263,16 +263,16 @@ internal sealed class MixedListAdapter2 : RecyclerView.Adapter
 		switch (viewType)
 		{
 			case 0:
-				View chatView = LayoutInflater.From(parent.Context).Inflate(2131493420, parent, false);
+				View chatView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.mixed_list_adapter3_item, parent, false);
 				return new ChatViewHolder(chatView);
 			case 1:
-				View messageView = LayoutInflater.From(parent.Context).Inflate(2131493419, parent, false);
+				View messageView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.message_list_adapter_item, parent, false);
 				return new MessageViewHolder(messageView);
 			case 2:
-				View actionView = LayoutInflater.From(parent.Context).Inflate(2131493411, parent, false);
+				View actionView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.mixed_list_adapter2_item, parent, false);
 				return new ActionRowHolder(actionView);
 			case 3:
-				View headerView = LayoutInflater.From(parent.Context).Inflate(2131493410, parent, false);
+				View headerView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.mixed_list_adapter2_item_2, parent, false);
 				return new HeaderViewHolder(headerView);
 			default:
 				return null;
@@ -308,7 +308,7 @@ internal class HeaderViewHolder : RecyclerView.ViewHolder
 
 	public HeaderViewHolder(View view) : base(view)
 	{
-		labelText = view.FindViewById<TextView>(2131298661);
+		labelText = view.FindViewById<TextView>(Resource.Id.label_text_2);
 	}
 }
 

@@ -260,8 +260,8 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     
     protected virtual View PrepareCommunicationSection()
     {
-        this.communicationContainer = ScreenView.FindViewById<ViewGroup>(2131297598);
-        ScreenView.FindViewById<TextView>(2131297600).Text = this.GetCommunicationHeader();
+        this.communicationContainer = ScreenView.FindViewById<ViewGroup>(Resource.Id.communication_container);
+        ScreenView.FindViewById<TextView>(Resource.Id.payment_page_base_text_view).Text = this.GetCommunicationHeader();
         return this.communicationContainer;
     }
     

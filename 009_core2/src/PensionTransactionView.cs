@@ -15,7 +15,7 @@ internal class PensionTransactionView : ScreenFragment
     {
         get
         {
-            return 2131493138;
+            return Resource.Layout.transaction_detail_view;
         }
     }
 

@@ -23,7 +23,7 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
     private Button nextButton;
     private Button continueButton;
 
-    private int LayoutId => 2131493376;
+    private int LayoutId => Resource.Layout.personal_loan_amount_page;
 
     protected override void ManageData()
     {

@@ -6,7 +6,7 @@ internal sealed class PhonePortfolioPage : PortfolioPageBase
     /// <summary>
     /// Same layout as the tablet page; only the contextual margin differs.
     /// </summary>
-    public override int Layout => 2131493380;
+    public override int Layout => Resource.Layout.phone_portfolio_page;
     public override int ContextualMargin => 75;
 
     public PhonePortfolioPage(string pIdentifierITI, core2.Account pAccount) : base(pIdentifierITI, pAccount)

@@ -45,7 +45,7 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 		Label = ScreenView.FindViewById<TextView>(Resource.Id.pin_keypad_label);
 		IconView = ScreenView.FindViewById<lu.telvevel.snetmobile.PYQBeneficiaryCardView>(Resource.Id.pin_keypad_icon);
 		BindValueView();
-		int[] keys = { Resource.Id.keypad_key_0, Resource.Id.keypad_key_1, Resource.Id.keypad_key_2, Resource.Id.keypad_key_3, Resource.Id.keypad_key_4, Resource.Id.keypad_key_5, Resource.Id.keypad_key_6, Resource.Id.keypad_key_7, Resource.Id.keypad_key_8, Resource.Id.keypad_key_9, 2131296675, 2131296677 };
+		int[] keys = { Resource.Id.keypad_key_0, Resource.Id.keypad_key_1, Resource.Id.keypad_key_2, Resource.Id.keypad_key_3, Resource.Id.keypad_key_4, Resource.Id.keypad_key_5, Resource.Id.keypad_key_6, Resource.Id.keypad_key_7, Resource.Id.keypad_key_8, Resource.Id.keypad_key_9, Resource.Id.keypad_delete, Resource.Id.keypad_clear };
 		foreach (int key in keys)
 			ScreenView.FindViewById(key).SetOnClickListener(this);
 	}
@@ -60,7 +60,7 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 	{
 		if (Page.Kind == core2.PaymentType.REQUEST)
 		{
-			IconView.SetDrawable(2131231309, false);
+			IconView.SetDrawable(Resource.Drawable.pin_keypad_page_drawable, false);
 			return;
 		}
 
@@ -69,7 +69,7 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 
 	private void BindValueView()
 	{
-		Value = ScreenView.FindViewById<TextView>(2131298696);
+		Value = ScreenView.FindViewById<TextView>(Resource.Id.value);
 		Keypad = new KeypadView.KeypadValue(Value, 8, null);
 	}
 
@@ -86,12 +86,12 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 		}
 
 		// Backspace is ignored while the page is busy; clear is not.
-		if (v.Id == 2131296675 && !Page.IsBusy)
+		if (v.Id == Resource.Id.keypad_delete && !Page.IsBusy)
 		{
 			Keypad.Delete();
 		}
 
-		if (v.Id == 2131296677)
+		if (v.Id == Resource.Id.keypad_clear)
 		{
 			Keypad.Clear();
 		}

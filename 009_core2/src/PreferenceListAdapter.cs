@@ -125,91 +125,91 @@ partial class PreferenceListAdapter : RecyclerView.Adapter
         {
             case ViewTypeEmpty:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131493269, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.consent_footer_item, parent, false);
 
                     return new EmptyViewHolder(v);
                 }
             case ViewTypeText:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492970, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item, parent, false);
 
                     return new LabelViewHolder(v);
                 }
             case ViewTypeLines:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492963, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_2, parent, false);
 
                     return new QuoteRowHolder(v);
                 }
             case ViewTypeTitled:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492968, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_3, parent, false);
 
                     return new IconTextRowHolder(v);
                 }
             case ViewTypePhoneNumber:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492962, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_4, parent, false);
 
                     return new OrderFormRowHolder(v);
                 }
             case ViewTypeId:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492948, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_5, parent, false);
 
                     return new ContentViewHolder(v);
                 }
             case ViewTypeLabeled:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492960, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_6, parent, false);
 
                     return new IconLabelRowHolder(v);
                 }
             case ViewTypeImageAction:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492964, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_7, parent, false);
 
                     return new InputRowHolder(v);
                 }
             case ViewTypeKeyed:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492967, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_8, parent, false);
 
                     return new TitleViewHolder(v);
                 }
             case ViewTypeAccountAddressData:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492943, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_9, parent, false);
                     return new TitleValueRowHolder(v);
                 }
             case ViewTypeToggle:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492971, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_10, parent, false);
 
                     return new SubtitleRowHolder(v);
                 }
             // Extended and plain image action data share one layout but get different holders.
             case ViewTypeExtendedImageActionData:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492944, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_11, parent, false);
 
                     return new IconLabelDetailViewHolder(v);
                 }
             case ViewTypeImageActionData:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492944, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_11, parent, false);
 
                     return new IconLabelViewHolder(v);
                 }
             case ViewTypeSignature:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492953, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_12, parent, false);
 
                     return new ImageRowViewHolder(v);
                 }
             case ViewTypeDate:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492949, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_13, parent, false);
 
                     return new SectionRowHolder(v);
                 }
@@ -217,25 +217,25 @@ partial class PreferenceListAdapter : RecyclerView.Adapter
                 {
                     // The layout depends on the OS version, while the holder and the binding stay
                     // the same.
-                    var v = LayoutInflater.From(parent.Context).Inflate(core2.smobile.AppSettings.IsLollipopOrLater ? 2131492965 : 2131492964, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(core2.smobile.AppSettings.IsLollipopOrLater ? Resource.Layout.preference_list_adapter_item_14 : Resource.Layout.preference_list_adapter_item_7, parent, false);
 
                     return new InputRowHolder(v);
                 }
             case ViewTypeAccountAddress:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492942, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_15, parent, false);
 
                     return new DetailViewHolder(v);
                 }
             case ViewTypeToggleDefault:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492946, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_16, parent, false);
 
                     return new ThumbnailRowHolder(v);
                 }
             case ViewTypeDefaultText:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492954, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_17, parent, false);
 
                     return new ExtendedLabelViewHolder(v);
                 }
@@ -243,7 +243,7 @@ partial class PreferenceListAdapter : RecyclerView.Adapter
             // BindImageActionItem.
             case ViewTypeImageActionExtended:
                 {
-                    var v = LayoutInflater.From(parent.Context).Inflate(2131492966, parent, false);
+                    var v = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.preference_list_adapter_item_18, parent, false);
 
                     return new InputRowHolder(v);
                 }

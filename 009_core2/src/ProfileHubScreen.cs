@@ -18,7 +18,7 @@ internal partial class ProfileHubScreen : SequentialPage<ProfileMenuPage>, INifV
 
 	internal override bool HasNavigationBar => false;
 
-	protected int ContentLayoutId => 2131492977;
+	protected int ContentLayoutId => Resource.Layout.profile_hub_screen;
 
 	protected override void ManageData()
 	{

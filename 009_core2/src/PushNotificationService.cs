@@ -90,9 +90,9 @@ internal sealed class PushNotificationService: PushRegistrationBase
         {
             // BigTextStyle lets long messages expand beyond one line. Auto-cancel dismisses the
             // notification when it is tapped.
-            return new Notification.Builder(pContext, "channel1").SetContentTitle(pTitle).SetContentText(pMessage).SetStyle(new Notification.BigTextStyle().BigText(pMessage)).SetAutoCancel(true).SetContentIntent(pIntent).SetSmallIcon(2131231105).SetColor(ContextCompat.GetColor(pContext, 2131099835)).Build();
+            return new Notification.Builder(pContext, "channel1").SetContentTitle(pTitle).SetContentText(pMessage).SetStyle(new Notification.BigTextStyle().BigText(pMessage)).SetAutoCancel(true).SetContentIntent(pIntent).SetSmallIcon(Resource.Drawable.ic_stat_notification).SetColor(ContextCompat.GetColor(pContext, Resource.Color.indicator_active)).Build();
         }
-        return new NotificationCompat.Builder(pContext).SetContentTitle(pTitle).SetContentText(pMessage).SetStyle(new NotificationCompat.BigTextStyle().BigText(pMessage)).SetAutoCancel(true).SetSmallIcon(2131231105).SetColor(ContextCompat.GetColor(pContext, 2131099835)).SetContentIntent(pIntent).Build();
+        return new NotificationCompat.Builder(pContext).SetContentTitle(pTitle).SetContentText(pMessage).SetStyle(new NotificationCompat.BigTextStyle().BigText(pMessage)).SetAutoCancel(true).SetSmallIcon(Resource.Drawable.ic_stat_notification).SetColor(ContextCompat.GetColor(pContext, Resource.Color.indicator_active)).SetContentIntent(pIntent).Build();
     }
 
     /// <summary>

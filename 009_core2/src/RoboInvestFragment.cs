@@ -24,7 +24,7 @@ sealed partial class RoboInvestFragment : SequentialPage<InvestmentModel>, ISpee
 
 	internal int LayoutId
 	{
-		get { return 2131493498; }
+		get { return Resource.Layout.robo_invest_fragment; }
 	}
 
 	protected override void ManageData() { }
@@ -86,7 +86,7 @@ sealed partial class RoboInvestFragment : SequentialPage<InvestmentModel>, ISpee
 	{
 		// The tapped cell id decides the editor: initial capital takes up to 6 digits, monthly
 		// investment up to 4.
-		if (pWhichOne.Id == 2131296385)
+		if (pWhichOne.Id == Resource.Id.robo_invest_fragment_view)
 			OpenContextualView(mModifyHandler = new KeypadView(CloseContextualView, ModifyInitialCapital, CloseInitialCapital, TranslationExtensions.Translate(StringTable.GetString(75514), Dict.Main), StringTable.GetString(75460), Page.Simulator.InitialCapital.value, 6), false);
 		else OpenContextualView(mModifyHandler = new KeypadView(CloseContextualView, ModifyMonthlyInvestment, CloseMonthlyInvestment, TranslationExtensions.Translate(StringTable.GetString(75514), Dict.Main), StringTable.GetString(75460), Page.Simulator.MonthlyInvestment.value, 4), false);
 	}

@@ -235,7 +235,7 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
     {
         get
         {
-            return 2131493442;
+            return Resource.Layout.robo_payment_screen;
         }
     }
 
@@ -307,8 +307,8 @@ internal partial class RoboPaymentScreen : PaymentPageBase<RoboPaymentStep>, IVa
         Android.Views.View v = base.PrepareAmountSection(pAmount);
         // The default direction value picks one pair of label texts and every other direction
         // picks the other pair. Both labels use the same test.
-        v.FindViewById<Android.Widget.TextView>(2131297592).Text = (this.direction == default(core2.RoboDirectionTypeEnum)) ? TranslationExtensions.Translate(StringTable.GetString(74548), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(74444), core2.Dict.Main);
-        v.FindViewById<Android.Widget.TextView>(2131297593).Text = (this.direction == default(core2.RoboDirectionTypeEnum)) ? TranslationExtensions.Translate(StringTable.GetString(74562), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(74527), core2.Dict.Main);
+        v.FindViewById<Android.Widget.TextView>(Resource.Id.robo_payment_screen_view).Text = (this.direction == default(core2.RoboDirectionTypeEnum)) ? TranslationExtensions.Translate(StringTable.GetString(74548), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(74444), core2.Dict.Main);
+        v.FindViewById<Android.Widget.TextView>(Resource.Id.robo_payment_screen_view_2).Text = (this.direction == default(core2.RoboDirectionTypeEnum)) ? TranslationExtensions.Translate(StringTable.GetString(74562), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(74527), core2.Dict.Main);
         return v;
     }
 
@@ -511,7 +511,7 @@ internal sealed partial class DocumentsScreen : SequentialPage<ConventionModel>,
     {
         get
         {
-            return 2131493434;
+            return Resource.Layout.documents_screen;
         }
     }
 
@@ -654,7 +654,7 @@ internal sealed partial class DataSectionsScreen : ScreenFragment
     {
         get
         {
-            return 2131493431;
+            return Resource.Layout.data_sections_screen;
         }
     }
 
@@ -665,7 +665,7 @@ internal sealed partial class DataSectionsScreen : ScreenFragment
 
     protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v)
     {
-        this.listView = v.FindViewById<Android.Widget.ListView>(2131296878);
+        this.listView = v.FindViewById<Android.Widget.ListView>(Resource.Id.data_sections_screen_view);
         // An adapter built earlier is reused when the view is created again, so the sections are
         // turned into rows only once.
         if (this.adapter != null)
@@ -677,7 +677,7 @@ internal sealed partial class DataSectionsScreen : ScreenFragment
             this.listView.Adapter = this.adapter = new SectionTupleAdapter(this.Activity, this.sections);
         }
 
-        v.FindViewById(2131298074).Click += this.OnBackClicked;
+        v.FindViewById(Resource.Id.data_sections_screen_view_2).Click += this.OnBackClicked;
     }
 
     protected override void CreateNavigationEvent()
@@ -743,7 +743,7 @@ internal partial class AmountProgressDialog : AccountPickerBase2
         // selector is applied in every case.
         if (core2.smobile.AppSettings.af)
         {
-            Android.Widget.TextView iconLabel = this.containerView.FindViewById<Android.Widget.TextView>(2131298641);
+            Android.Widget.TextView iconLabel = this.containerView.FindViewById<Android.Widget.TextView>(Resource.Id.amount_progress_dialog_view);
             iconLabel.SetPadding(DimensionConverter.DpToPx(115), 0, DimensionConverter.DpToPx(100), 0);
             this.listView.SetPadding(DimensionConverter.DpToPx(100), 0, DimensionConverter.DpToPx(100), 0);
         }
@@ -772,14 +772,14 @@ internal partial class AmountProgressDialog : AccountPickerBase2
             this.activity = activity;
             // The description row is added first and the price row second; GetView hands out these
             // same view instances by position and never recycles convertView.
-            Android.Views.View view = activity.LayoutInflater.Inflate(2131492931, null);
-            view.FindViewById<Android.Widget.TextView>(2131296637).Text = description;
+            Android.Views.View view = activity.LayoutInflater.Inflate(Resource.Layout.progress_row_adapter_item, null);
+            view.FindViewById<Android.Widget.TextView>(Resource.Id.categorization_text).Text = description;
             this.rows.Add(view);
-            Android.Views.View priceView = activity.LayoutInflater.Inflate(2131493433, null);
-            Android.Widget.TextView spreadLabel = priceView.FindViewById<Android.Widget.TextView>(2131298748);
-            priceView.FindViewById<Android.Widget.TextView>(2131298620).Text = current.GetPretty();
-            priceView.FindViewById<Android.Widget.TextView>(2131298688).Text = target.GetPretty();
-            this.progressBar = priceView.FindViewById<Android.Widget.ProgressBar>(2131297983);
+            Android.Views.View priceView = activity.LayoutInflater.Inflate(Resource.Layout.progress_row_adapter_item_2, null);
+            Android.Widget.TextView spreadLabel = priceView.FindViewById<Android.Widget.TextView>(Resource.Id.progress_row_adapter_view);
+            priceView.FindViewById<Android.Widget.TextView>(Resource.Id.progress_row_adapter_view_2).Text = current.GetPretty();
+            priceView.FindViewById<Android.Widget.TextView>(Resource.Id.progress_row_adapter_view_3).Text = target.GetPretty();
+            this.progressBar = priceView.FindViewById<Android.Widget.ProgressBar>(Resource.Id.progress_row_adapter_view_4);
             // Reset explicitly so that only the comparison below decides whether the target counts
             // as reached.
             this.reachedTarget = false;

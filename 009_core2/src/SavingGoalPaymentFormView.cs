@@ -18,7 +18,7 @@ partial class SavingGoalPaymentFormView : PaymentPageBase<SavingGoalPaymentContr
         return TranslationExtensions.Translate(StringTable.GetString(78147), core2.Dict.Main);
     }
 
-    public override int LayoutRes { get { return 2131493324; } }
+    public override int LayoutRes { get { return Resource.Layout.saving_goal_payment_form; } }
 
 
     public SavingGoalPaymentFormView(core2.SavingGoalPaymentDirectionEnum pDirection)
@@ -46,7 +46,7 @@ partial class SavingGoalPaymentFormView : PaymentPageBase<SavingGoalPaymentContr
         base.PrepareView(inflater, container);
         // Order matters: the base call must inflate ScreenView before these two sub-views can be
         // looked up in it.
-        this.subViews = new View[2] { base.ScreenView.FindViewById(2131297614), base.ScreenView.FindViewById(2131297605) };
+        this.subViews = new View[2] { base.ScreenView.FindViewById(Resource.Id.payment_source_section), base.ScreenView.FindViewById(Resource.Id.payment_goal_section) };
         this.subViews[0].Click += this.OnSourceAccountClicked;
         this.subViews[1].Click += this.OnTargetAccountClicked;
     }

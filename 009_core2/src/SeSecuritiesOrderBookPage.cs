@@ -606,7 +606,7 @@ ISecurityFilterView, ITextSearchView, IViewPresenter, IRefreshable2, IReloadable
     {
         get
         {
-            return 2131493522;
+            return Resource.Layout.security_category_page;
         }
     }
 
@@ -728,7 +728,7 @@ internal class SimpleCategoryPage<TContainer> : SecurityListPageBase<TContainer>
     {
         get
         {
-            return 2131493522;
+            return Resource.Layout.security_category_page;
         }
     }
 

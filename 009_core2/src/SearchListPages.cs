@@ -13,11 +13,11 @@ using core2;
 /// </summary>
 internal class SearchListPage : SearchableListFragment<ElementListPicker>, IElementListView, IViewPresenter
 {
-    protected override int layout => 2131492955;
+    protected override int layout => Resource.Layout.searchable_list_page;
 
-    protected override int listViewID => 2131298236;
+    protected override int listViewID => Resource.Id.searchable_list;
 
-    protected override int searchViewID => 2131298242;
+    protected override int searchViewID => Resource.Id.searchable_list_search;
 
     protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(114723), Dict.Main);
 
@@ -113,26 +113,26 @@ internal partial class StringListAdapter : BaseAdapter
     {
         if (selectedView != null)
         {
-            selectedView.FindViewById<ImageView>(2131298276).Selected = false;
+            selectedView.FindViewById<ImageView>(Resource.Id.categorization_selector).Selected = false;
         }
         selectedView = row;
-        row.FindViewById<ImageView>(2131298276).Selected = true;
-        selectedValue = row.FindViewById<TextView>(2131296960).Text;
+        row.FindViewById<ImageView>(Resource.Id.categorization_selector).Selected = true;
+        selectedValue = row.FindViewById<TextView>(Resource.Id.element_list_adapter_view_1).Text;
     }
 
     public override View GetView(int position, View convertView, ViewGroup parent)
     {
         if (convertView == null)
         {
-            convertView = activity.LayoutInflater.Inflate(2131492950, null);
+            convertView = activity.LayoutInflater.Inflate(Resource.Layout.element_list_adapter, null);
         }
 
-        var selector = convertView.FindViewById<ImageView>(2131298276);
+        var selector = convertView.FindViewById<ImageView>(Resource.Id.categorization_selector);
         // Recycled rows keep the previous row's look, so the selector is reset on every bind
         // before any selection is reapplied.
-        selector.SetBackgroundResource(2131231136);
+        selector.SetBackgroundResource(Resource.Drawable.radio_unselected);
 
-        var label = convertView.FindViewById<TextView>(2131296960);
+        var label = convertView.FindViewById<TextView>(Resource.Id.element_list_adapter_view_1);
         // A null entry shows as a blank row. The early return skips the selection check for it.
         if (items[position] == null)
         {
@@ -186,10 +186,10 @@ internal sealed partial class GroupedCountryAdapter : FilterableAdapter, ISectio
     {
         if (header == null)
         {
-            header = activity.LayoutInflater.Inflate(2131492951, null);
+            header = activity.LayoutInflater.Inflate(Resource.Layout.grouped_element_adapter, null);
         }
 
-        var label = header.FindViewById<TextView>(2131296959);
+        var label = header.FindViewById<TextView>(Resource.Id.grouped_element_adapter_view_1);
         label.Text = GetGroupHeader(groupPosition);
         ((ExpandableListView)parent).ExpandGroup(groupPosition);
         label.Clickable = label.Focusable = true;
@@ -200,13 +200,13 @@ internal sealed partial class GroupedCountryAdapter : FilterableAdapter, ISectio
     {
         if (row == null)
         {
-            row = activity.LayoutInflater.Inflate(2131492950, null);
+            row = activity.LayoutInflater.Inflate(Resource.Layout.element_list_adapter, null);
         }
 
-        var selector = row.FindViewById<ImageView>(2131298276);
+        var selector = row.FindViewById<ImageView>(Resource.Id.categorization_selector);
         if (ShowSelector && selector != null)
         {
-            selector.SetBackgroundResource(2131231136);
+            selector.SetBackgroundResource(Resource.Drawable.radio_unselected);
         }
         // With the selector off, the image becomes Invisible, so it still takes up its space in
         // the row.
@@ -215,7 +215,7 @@ internal sealed partial class GroupedCountryAdapter : FilterableAdapter, ISectio
             selector.Visibility = ViewStates.Invisible;
         }
 
-        var label = row.FindViewById<TextView>(2131296960);
+        var label = row.FindViewById<TextView>(Resource.Id.element_list_adapter_view_1);
         CDUElementCountry country = Index.GetCountry(groupPosition, childPosition);
         if (country == null)
         {
@@ -279,11 +279,11 @@ internal sealed partial class GroupedCountryAdapter : FilterableAdapter, ISectio
 
 internal class GroupedSearchListPage : SearchableListFragment<CityStreetZipPage>, IZipCodeResultsView, IViewPresenter, TextView.IOnEditorActionListener
 {
-    protected override int layout => 2131492955;
+    protected override int layout => Resource.Layout.searchable_list_page;
 
-    protected override int listViewID => 2131298236;
+    protected override int listViewID => Resource.Id.searchable_list;
 
-    protected override int searchViewID => 2131298242;
+    protected override int searchViewID => Resource.Id.searchable_list_search;
 
     protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(114773), Dict.Main);
 

@@ -19,11 +19,11 @@ abstract partial class SearchableListFragment<T> : SequentialPage<T>, IListHost,
 	/// Resource ids for the empty-state panel; subclasses override them when their layout uses
 	/// other views.
 	/// </summary>
-	protected virtual int emptyStateID { get { return 2131296964; } }
+	protected virtual int emptyStateID { get { return Resource.Id.empty_state_layout; } }
 
-	protected virtual int emptyStateImageViewID { get { return 2131296966; } }
+	protected virtual int emptyStateImageViewID { get { return Resource.Id.empty_state_image; } }
 
-	protected virtual int emptyStateLabelID { get { return 2131296967; } }
+	protected virtual int emptyStateLabelID { get { return Resource.Id.empty_state_label; } }
 
 	protected ExpandableListView ListView;
 	protected SearchField SearchWidget;

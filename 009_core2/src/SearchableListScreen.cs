@@ -11,11 +11,11 @@ internal partial class SearchableListScreen : SearchableListFragment<ElementList
 
 	private LinearLayout infoLayout;
 
-	protected override int layout => 2131492961;
+	protected override int layout => Resource.Layout.searchable_list_screen;
 
-	protected override int listViewID => 2131298236;
+	protected override int listViewID => Resource.Id.searchable_list;
 
-	protected override int searchViewID => 2131298242;
+	protected override int searchViewID => Resource.Id.searchable_list_search;
 
 	protected override string emptyStateLabelValue => TranslationExtensions.Translate(StringTable.GetString(116164), core2.Dict.Main);
 

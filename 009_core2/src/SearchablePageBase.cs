@@ -55,13 +55,13 @@ internal abstract class SearchablePageBase<T0> : TypedSearchPageContainer<T0>, I
             return;
         }
 
-        inflater.Inflate(2131558402, menu);
+        inflater.Inflate(Resource.Menu.toolbar_search, menu);
 
-        SearchIcon = menu.FindItem(2131298207);
+        SearchIcon = menu.FindItem(Resource.Id.toolbar_search_item);
         // The enabled state changes the icon only; the item is shown either way.
         if (IsSearchEnabled)
         {
-            SearchIcon.SetIcon(2131230982);
+            SearchIcon.SetIcon(Resource.Drawable.ic_search_close);
         }
 
         SearchIcon.SetVisible(true);

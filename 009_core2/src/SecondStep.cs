@@ -1,6 +1,6 @@
 internal class SecondStep : CreditorChangeStepBase, ISecondStepModel, IAccountPickerArgs, IViewPresenter
 {
-    private const int MainLayout = 2131493351;
+    private const int MainLayout = Resource.Layout.creditor_change_second_step;
 
     public override int GetId()
     {

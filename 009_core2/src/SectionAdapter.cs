@@ -54,18 +54,18 @@ internal partial class SectionAdapter : Adapter
         switch (viewType)
         {
             case 1:
-                return new EmptyViewHolder(LayoutInflater.From(parent.Context).Inflate(2131493270, parent, false));
+                return new EmptyViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.section_empty_row, parent, false));
 
             case 2:
-                return new ThreeFieldHolder(LayoutInflater.From(parent.Context).Inflate(2131492957, parent, false));
+                return new ThreeFieldHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.section_flag_row, parent, false));
 
             // Types 3 and 4 share a holder class but inflate different layouts, so the holder's
             // views must exist in both.
             case 3:
-                return new TitleImageHolder(LayoutInflater.From(parent.Context).Inflate(2131492958, parent, false));
+                return new TitleImageHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.section_ranked_image_row, parent, false));
 
             case 4:
-                return new TitleImageHolder(LayoutInflater.From(parent.Context).Inflate(2131492959, parent, false));
+                return new TitleImageHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.section_image_row, parent, false));
 
             default:
                 return null;
@@ -109,8 +109,8 @@ internal partial class SectionAdapter : Adapter
 
 		public TitleImageHolder(View view) : base(view)
 		{
-			Title = view.FindViewById<TextView>(2131298597);
-			Image = view.FindViewById<ImageView>(2131297236);
+			Title = view.FindViewById<TextView>(Resource.Id.section_row_title);
+			Image = view.FindViewById<ImageView>(Resource.Id.section_image);
 		}
 	}
 

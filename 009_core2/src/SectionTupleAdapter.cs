@@ -99,8 +99,8 @@ internal partial class SectionTupleAdapter : BaseAdapter<View>
 
 	protected virtual View CreateHeader(string title)
 	{
-		View header = this.Activity.LayoutInflater.Inflate(2131493054, null);
-		TextView header_title = header.FindViewById<TextView>(2131296931);
+		View header = this.Activity.LayoutInflater.Inflate(Resource.Layout.data_section_adapter_2, null);
+		TextView header_title = header.FindViewById<TextView>(Resource.Id.data_section_adapter_view_1);
 		header_title.Text = title;
 		return header;
 	}
@@ -114,35 +114,35 @@ internal partial class SectionTupleAdapter : BaseAdapter<View>
 		// action layout.
 		if (tuple is ColoredSectionInfo || tuple is NodeWithChildren)
 		{
-			return inflater.Inflate(highlighted ? 2131493064 : 2131493057, null);
+			return inflater.Inflate(highlighted ? Resource.Layout.section_tuple_colored_cell_highlighted : Resource.Layout.section_tuple_colored_cell, null);
 		}
 		else if (tuple is DeferredActionItem)
 		{
-			return inflater.Inflate(highlighted ? 2131493065 : 2131493060, null);
+			return inflater.Inflate(highlighted ? Resource.Layout.section_tuple_deferred_action_cell_highlighted : Resource.Layout.section_tuple_deferred_action_cell, null);
 		}
 		else if (tuple is ImageActionItem)
 		{
-			return inflater.Inflate(2131493062, null);
+			return inflater.Inflate(Resource.Layout.section_tuple_image_action_cell, null);
 		}
 		else if (tuple is ActionItem)
 		{
-			return inflater.Inflate(highlighted ? 2131493066 : 2131493061, null);
+			return inflater.Inflate(highlighted ? Resource.Layout.section_tuple_action_cell_highlighted : Resource.Layout.section_tuple_action_cell, null);
 		}
 		else if (tuple is LabelValueSection)
 		{
-			return inflater.Inflate(2131493059, null);
+			return inflater.Inflate(Resource.Layout.section_tuple_label_value_cell, null);
 		}
 		else if (tuple is ImageItem)
 		{
-			return inflater.Inflate(2131493058, null);
+			return inflater.Inflate(Resource.Layout.section_tuple_image_cell, null);
 		}
 
 		// Any tuple type not listed falls back to the plain layout, or its highlighted form.
-		return inflater.Inflate(highlighted ? 2131493063 : 2131493055, null);
+		return inflater.Inflate(highlighted ? Resource.Layout.section_tuple_cell_highlighted : Resource.Layout.section_tuple_cell, null);
 	}
 	public virtual View PrepareTuple(View cell, core2.SectionTuple tuple)
 	{
-		TextView cell_label = cell.FindViewById<TextView>(2131296927);
+		TextView cell_label = cell.FindViewById<TextView>(Resource.Id.tuple_label);
 
 		// Labels under 30 characters shrink to fit between 10 and 12 sp; longer or null labels
 		// wrap over several lines.
@@ -161,7 +161,7 @@ internal partial class SectionTupleAdapter : BaseAdapter<View>
 		if (tuple is SectionInfo && (tuple as SectionInfo).IsHighlighted)
 		{
 			string code = (tuple as SectionInfo).Title;
-			cell.FindViewById<TextView>(2131296925).Text = code;
+			cell.FindViewById<TextView>(Resource.Id.tuple_title).Text = code;
 		}
 
 		PrepareValue(cell, tuple);
@@ -170,7 +170,7 @@ internal partial class SectionTupleAdapter : BaseAdapter<View>
 	}
 	private void PrepareValue(View cell, SectionTuple tuple)
 	{
-		TextView cell_value = cell.FindViewById<TextView>(2131296929);
+		TextView cell_value = cell.FindViewById<TextView>(Resource.Id.tuple_value);
 
 		// Values under 30 characters auto-fit between 10 and 14 sp; longer or null values wrap.
 		if (tuple.value != null && tuple.value.Length < 30)

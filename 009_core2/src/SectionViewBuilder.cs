@@ -19,13 +19,13 @@ sealed partial class SectionViewBuilder
 	public Android.Views.View CreateSectionView()
 	{
 		// Default layout unless the section is one of the image kinds below.
-		int layout = 2131493055;
+		int layout = Resource.Layout.section_tuple_cell;
 
 		if (section is ImageActionItem)
-			layout = 2131493062;
+			layout = Resource.Layout.section_tuple_image_action_cell;
 		// Checked after ImageActionItem, so a section that is both gets this layout.
 		if (section is ImageItem)
-			layout = 2131493058;
+			layout = Resource.Layout.section_tuple_image_cell;
 
 		var view = Android.Views.LayoutInflater.From(context).Inflate(layout, null);
 

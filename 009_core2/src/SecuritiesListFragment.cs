@@ -42,7 +42,7 @@ internal partial class SecuritiesListFragment : TypedHostController<OrderBookFra
 
 	private SearchPage _currentFragment;
 
-	protected virtual int Layout => 2131493523;
+	protected virtual int Layout => Resource.Layout.securities_list_fragment;
 
 	private SecuritySearchView _search;
 

@@ -15,7 +15,7 @@ internal sealed partial class SecurityFilterFragment : FilterableSecurityPage
 
 	private View _filterApplyAction;
 
-	protected override int Layout => 2131493519;
+	protected override int Layout => Resource.Layout.security_filter_page;
 
 	public SecurityFilterFragment(string uid, ID parentPageID, string pageCaption, FilterDictionary defaultFilter)
 		: base(uid, parentPageID, pageCaption, defaultFilter)

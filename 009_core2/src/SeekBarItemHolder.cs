@@ -24,7 +24,7 @@ internal partial class SeekBarItemHolder : ItemViewHolder2, SeekBar.IOnSeekBarCh
 	/// </summary>
 	public Action<PushParameter, bool> onValueChanged;
 	protected PushParameter pushParameter;
-	public override int Layout => 2131493395;
+	public override int Layout => Resource.Layout.push_parameter_seekbar_row;
 
 	public override View GetView(LayoutInflater inflater)
 	{

@@ -13,7 +13,7 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
     {
         get
         { 
-            return 2131493500;
+            return Resource.Layout.sign_documents_page;
         }
     }
     private System.Collections.Generic.List<ActionButton> actionButtons = new System.Collections.Generic.List<ActionButton>();

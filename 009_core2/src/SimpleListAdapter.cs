@@ -12,7 +12,7 @@ internal partial class SimpleListAdapter : BaseAdapter {
 	/// Layout resource id given as a raw number.
 	/// </summary>
 	private int LayoutResource {
-		get { return 2131493018; }
+		get { return Resource.Layout.wallet_card_row; }
 	}
 
 	public SimpleListAdapter(Activity activity, List<CreditCardItem> items) {

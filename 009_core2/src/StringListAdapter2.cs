@@ -50,8 +50,8 @@ internal sealed class StringListAdapter2 : BaseAdapter
     /// </summary>
     public override View GetView(int position, View convertView, ViewGroup parent)
     {
-        convertView = this.context.LayoutInflater.Inflate(2131492903, null);
-        convertView.FindViewById<TextView>(2131296523).Text = this.items[position];
+        convertView = this.context.LayoutInflater.Inflate(Resource.Layout.string_list_row, null);
+        convertView.FindViewById<TextView>(Resource.Id.string_list_text).Text = this.items[position];
         return convertView;
     }
 }

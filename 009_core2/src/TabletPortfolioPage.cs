@@ -1,6 +1,6 @@
 internal sealed class TabletPortfolioPage : PortfolioPageBase
 {
-    public override int Layout => 2131493380;
+    public override int Layout => Resource.Layout.phone_portfolio_page;
     public override int ContextualMargin => 85;
 
     /// <summary>

@@ -32,7 +32,7 @@ internal sealed class ThreeFieldCommunicationPage : CommunicationFormBase
     {
         base.PrepareCommunicationLines();
         // The fourth line field is hidden, since only three lines are used.
-        ScreenView.FindViewById<EditText>(2131297852).Visibility = ViewStates.Gone;
+        ScreenView.FindViewById<EditText>(Resource.Id.communication_line4).Visibility = ViewStates.Gone;
     }
     protected override void ManageCommunicationLines()
     {

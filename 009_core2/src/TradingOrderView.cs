@@ -32,7 +32,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
 
     protected override ScrollView GetScrollableContent()
     {
-        return ScreenView.FindViewById<ScrollView>(2131297551);
+        return ScreenView.FindViewById<ScrollView>(Resource.Id.order_scroll);
     }
 
     protected override void ManageView()
@@ -49,7 +49,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     protected override View PrepareMarketSection()
     {
         View view = base.PrepareMarketSection();
-        view.FindViewById<TextView>(2131297527).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70159), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70178), Dict.Main);
+        view.FindViewById<TextView>(Resource.Id.order_market_title).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70159), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70178), Dict.Main);
         return view;
     }
 
@@ -76,14 +76,14 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     protected override View PrepareCurrentAccountSection()
     {
         var view = base.PrepareCurrentAccountSection();
-        view.FindViewById<TextView>(2131297507).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70311), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70264), Dict.Main);
+        view.FindViewById<TextView>(Resource.Id.order_current_account_title).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70311), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70264), Dict.Main);
         return view;
     }
 
     protected override View PreparePortfolioSection()
     {
         var view = base.PreparePortfolioSection();
-        view.FindViewById<TextView>(2131297547).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70351), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70290), Dict.Main);
+        view.FindViewById<TextView>(Resource.Id.order_portfolio_title).Text = Page.IsBuyOrder ? TranslationExtensions.Translate(StringTable.GetString(70351), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(70290), Dict.Main);
         return view;
     }
 
@@ -91,7 +91,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
     {
         base.UpdateUnitsSection();
         // The units colour switches once the quantity becomes non-zero.
-        unitsText.SetTextColor(new Color(ContextCompat.GetColor(Context, (Page.Order.HasNonZeroQuantity() ? 17170444 : 2131099762))));
+        unitsText.SetTextColor(new Color(ContextCompat.GetColor(Context, (Page.Order.HasNonZeroQuantity() ? 17170444 : Resource.Color.amount_unset))));
     }
 
     /// <summary>

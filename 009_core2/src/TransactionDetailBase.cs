@@ -48,7 +48,7 @@ internal abstract class TransactionDetailBase : ScreenFragment
     {
         get
         {
-            return 2131493138;
+            return Resource.Layout.transaction_detail_view;
         }
     }
 

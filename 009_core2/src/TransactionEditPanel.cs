@@ -14,7 +14,7 @@ partial class TransactionEditPanel : CategorisedTransactionBase
     private TransactionMail mail;
     private System.Action<TransactionMail> mailRequested;
 
-    protected override int Layout { get { return 2131493141; } }
+    protected override int Layout { get { return Resource.Layout.transaction_edit_panel; } }
 
     public TransactionEditPanel(System.Action<bool> pOnClose, System.Action pOnExit, System.Func<bool> pCanClose, System.Action<TransactionMail> pOnMail, System.Action<core2.ID> pOnRemoved, System.Action<core2.ID, System.DateTime, core2.PFMCategoryEnum> pOnCategoryChanged, System.Action<core2.ID, System.DateTime, bool, bool> pOnMonthChanged, core2.PFMCategorisedTransaction pTransaction, bool pIsFromConsoSigned, System.DateTime pYearMonth, int pVisibleLines = 5) : base(pOnClose, pOnExit, pCanClose, pOnRemoved, pOnCategoryChanged, pOnMonthChanged, pTransaction, pIsFromConsoSigned, pYearMonth, pVisibleLines)
     {

@@ -5,7 +5,7 @@ using core2;
 [SecondaryLayout(0, 90, 0, 0)]
 internal class TransactionEditView : CategorisedTransactionBase
 {
-    protected override int Layout => 2131493139;
+    protected override int Layout => Resource.Layout.transaction_edit_view;
 
     /// <summary>
     /// Same as the base constructor plus a mail callback; mode defaults to 0.

@@ -14,7 +14,7 @@ internal abstract partial class TransactionHistoryBase :
     ExpandableListView.IOnGroupClickListener,
     ExpandableHeader.IExpandableHeader
 {
-    private const int HeaderBackgroundResource = 2131099869;
+    private const int HeaderBackgroundResource = Resource.Color.message_list_view_color;
 
     private bool isBusy;
 

@@ -138,7 +138,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   public override void OnCreateOptionsMenu(Android.Views.IMenu menu, Android.Views.MenuInflater inflater)
   {
     base.OnCreateOptionsMenu(menu, inflater);
-    this.SearchIcon = menu.FindItem(2131298207);
+    this.SearchIcon = menu.FindItem(Resource.Id.toolbar_search_item);
     if (this.IsSearchAvailable())
       this.SearchIcon.SetTitle(TranslationExtensions.Translate(StringTable.GetString(125223), Dict.Main));
     // The icon shows only with included info, search available, and no contextual view open (IsContextualViewShown).

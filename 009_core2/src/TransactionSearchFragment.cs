@@ -34,9 +34,9 @@ internal class TransactionSearchFragment : BaseSearchComponent
 
     protected override void PrepareSearchLoader(Android.Views.View parent)
     {
-        this.overlay = parent.FindViewById(2131298240);
+        this.overlay = parent.FindViewById(Resource.Id.search_component_overlay);
         // Alpha 75 of 255, so the overlay is about 30% opaque.
-        this.overlay.Background = Android.Support.V4.Content.ContextCompat.GetDrawable(this.i, 2131099729);
+        this.overlay.Background = Android.Support.V4.Content.ContextCompat.GetDrawable(this.i, Resource.Color.amount_set);
         this.overlay.Background.SetAlpha(75);
         // Touch and generic motion events are swallowed so the list under the overlay can't be
         // used while results load.

@@ -26,7 +26,7 @@ internal sealed class TwoFieldCommunicationPage : CommunicationFormBase
     {
         base.PrepareCommunicationLines();
         // The extra line field is hidden for this two-line form.
-        ScreenView.FindViewById<EditText>(2131297852).Visibility = ViewStates.Gone;
+        ScreenView.FindViewById<EditText>(Resource.Id.communication_line4).Visibility = ViewStates.Gone;
     }
     protected override void ManageCommunicationLines()
     {

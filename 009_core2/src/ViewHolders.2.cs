@@ -13,7 +13,7 @@ internal class GridViewHolder : RecyclerView.ViewHolder
 
     public GridViewHolder(View itemView) : base(itemView)
     {
-        gridView = itemView.FindViewById<GridView>(2131297105);
+        gridView = itemView.FindViewById<GridView>(Resource.Id.grid_view);
     }
 }
 
@@ -23,7 +23,7 @@ internal class LabelViewHolder2 : RecyclerView.ViewHolder
 
     public LabelViewHolder2(View itemView) : base(itemView)
     {
-        label = itemView.FindViewById<TextView>(2131298640);
+        label = itemView.FindViewById<TextView>(Resource.Id.footnote_label);
     }
 }
 
@@ -45,7 +45,7 @@ internal class TitleIconViewHolder : RecyclerView.ViewHolder
     public TitleIconViewHolder(View itemView) : base(itemView)
     {
         title = itemView.FindViewById<TextView>(Resource.Id.titleTextView);
-        icon = itemView.FindViewById<ImageView>(2131297247);
+        icon = itemView.FindViewById<ImageView>(Resource.Id.title_icon);
     }
 }
 
@@ -55,7 +55,7 @@ internal class CaptionViewHolder : RecyclerView.ViewHolder
 
     public CaptionViewHolder(View itemView) : base(itemView)
     {
-        caption = itemView.FindViewById<TextView>(2131298661);
+        caption = itemView.FindViewById<TextView>(Resource.Id.label_text_2);
     }
 }
 
@@ -69,7 +69,7 @@ internal class ItemViewHolder3 : RecyclerView.ViewHolder
 
     public ItemViewHolder3(View itemView) : base(itemView)
     {
-        title = itemView.FindViewById<TextView>(2131296810);
+        title = itemView.FindViewById<TextView>(Resource.Id.cell_text);
         icon = itemView.FindViewById<ImageView>(Resource.Id.availableStatusImageView);
     }
 }

@@ -48,7 +48,7 @@ internal class TitleViewHolder : RecyclerView.ViewHolder
 	public TitleViewHolder(View itemView)
 		: base(itemView)
 	{
-		Title = itemView.FindViewById<TextView>(2131298596);
+		Title = itemView.FindViewById<TextView>(Resource.Id.title_view_holder_title);
 	}
 }
 

@@ -17,7 +17,7 @@ using core2;
 internal sealed class OrderTypeHeaderSection : SimpleOrderSections, IOrderDialogView, IOrderFormView
 {
 
-    public override int OrderTypeLayout => 2131493277;
+    public override int OrderTypeLayout => Resource.Layout.order_ticket_form;
 
     public override void PrepareCells()
     {
@@ -25,7 +25,7 @@ internal sealed class OrderTypeHeaderSection : SimpleOrderSections, IOrderDialog
 
         // Runs after base.PrepareCells so the buy/sell caption replaces whatever the base set on
         // the same view.
-        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72267), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72293), Dict.Main);
+        UnitsSection.FindViewById<TextView>(Resource.Id.order_units_title).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72267), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72293), Dict.Main);
     }
 
 	/// <summary>
@@ -40,7 +40,7 @@ internal sealed class OrderTypeHeaderSection : SimpleOrderSections, IOrderDialog
 internal sealed class OrderTypeDetailsSection : SimpleOrderSections
 {
 
-    public override int OrderTypeLayout => 2131493281;
+    public override int OrderTypeLayout => Resource.Layout.order_ticket_commodity;
 
 }
 
@@ -72,7 +72,7 @@ internal abstract class BondSectionBase : OrderSectionsBase
 
     public override void PrepareCells()
     {
-        TextView tvLabel = UnitsSection.FindViewById<TextView>(2131297560);
+        TextView tvLabel = UnitsSection.FindViewById<TextView>(Resource.Id.order_units_label);
 
         tvLabel.Text = VCLabels.BondUnits;
 
@@ -91,7 +91,7 @@ internal abstract class BondSectionBase : OrderSectionsBase
     /// </summary>
     public override IEnumerable<View> GatherIndicators()
     {
-        RootView.FindViewById(2131297524).Visibility = ViewStates.Gone;
+        RootView.FindViewById(Resource.Id.order_market_indicator).Visibility = ViewStates.Gone;
 
         return null;
     }
@@ -100,14 +100,14 @@ internal abstract class BondSectionBase : OrderSectionsBase
 internal sealed class BondOrderTypeSection : BondSectionBase, IOrderDialogView, IOrderFormView
 {
 
-    public override int OrderTypeLayout => 2131493277;
+    public override int OrderTypeLayout => Resource.Layout.order_ticket_form;
 
     public override void PrepareCells()
     {
         base.PrepareCells();
 
         // Same buy/sell caption rule as the plain header section, with bond-specific texts.
-        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72337), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72371), Dict.Main);
+        UnitsSection.FindViewById<TextView>(Resource.Id.order_units_title).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72337), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72371), Dict.Main);
     }
 
 	public bool IsDialogOpen()
@@ -119,7 +119,7 @@ internal sealed class BondDetailsSection :
 BondSectionBase 
 {
 
-    public override int OrderTypeLayout => 2131493280;
+    public override int OrderTypeLayout => Resource.Layout.order_ticket_bond;
 }
 
 /// <summary>
@@ -155,7 +155,7 @@ internal abstract class FundSectionBase : OrderSectionsBase
 
 		FundView = _premiumSection;
 
-		TextView tvLabel = UnitsSection.FindViewById<TextView>(2131297560);
+		TextView tvLabel = UnitsSection.FindViewById<TextView>(Resource.Id.order_units_label);
 		tvLabel.Text = VCLabels.FundUnits;
 		// The placeholder covers both an unread security and a read one with no fund manager, so a
 		// null name is never shown.
@@ -170,7 +170,7 @@ internal abstract class FundSectionBase : OrderSectionsBase
 	/// </summary>
 	public override IEnumerable<View> GatherIndicators()
 	{
-		RootView.FindViewById(2131297524).Visibility = ViewStates.Gone;
+		RootView.FindViewById(Resource.Id.order_market_indicator).Visibility = ViewStates.Gone;
 
 		return null;
 	}
@@ -178,14 +178,14 @@ internal abstract class FundSectionBase : OrderSectionsBase
 
 internal sealed class FundOrderTypeSection : FundSectionBase, IOrderDialogView, IOrderFormView
 {
-	public override int OrderTypeLayout => 2131493277;
+	public override int OrderTypeLayout => Resource.Layout.order_ticket_form;
 
     public override void PrepareCells()
     {
         base.PrepareCells();
 
         // Sets the fund-specific buy/sell caption after the base fills the units label.
-        UnitsSection.FindViewById<TextView>(2131297561).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72415), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72441), Dict.Main);
+        UnitsSection.FindViewById<TextView>(Resource.Id.order_units_title).Text = OrderTypeExtensions.IsBuy(Order.OperationType) ? TranslationExtensions.Translate(StringTable.GetString(72415), Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(72441), Dict.Main);
     }
 
 	public bool IsDialogOpen()
@@ -196,7 +196,7 @@ internal sealed class FundOrderTypeSection : FundSectionBase, IOrderDialogView, 
 
 internal sealed class FundDetailsSection : FundSectionBase
 {
-	public override int OrderTypeLayout => 2131493282;
+	public override int OrderTypeLayout => Resource.Layout.order_ticket_fund;
 }
 
 internal class OrderBookViewHolder : Java.Lang.Object
@@ -279,7 +279,7 @@ internal sealed class OrderBookDetailsPage : ScreenFragment
 
 	ListView view; 
 
-    protected override int Layout => 2131493274;
+    protected override int Layout => Resource.Layout.order_book_details_page;
 
 	public OrderBookDetailsPage(SecuritiesOrderBookEntry pOrder, Action<ID> pReadBond, Action<ID> pRevokeOrder, Action pClose) : base(pClose)
 	{

@@ -231,7 +231,7 @@ internal abstract partial class BeneficiaryEditorBase : ScreenFragment
 [SecondaryLayout(0, 42, 0, 0)]
 internal sealed partial class BeneficiaryEditorView : BeneficiaryEditorBase
 {
-    protected override int Layout { get { return 2131493353; } }
+    protected override int Layout { get { return Resource.Layout.beneficiary_editor_view; } }
 
     const int imageCellAnimationTimeMillis = 400;
 
@@ -316,9 +316,9 @@ internal sealed partial class GroupedBeneficiaryAdapter : FilterableAdapter, ISe
     public override View GetGroupView(int groupPosition, bool isExpanded, View header, ViewGroup parent)
     {
         if (header == null)
-            header = activity.LayoutInflater.Inflate(2131493460, null);
+            header = activity.LayoutInflater.Inflate(Resource.Layout.beneficiary_group_header, null);
 
-        TextView tvHeader = header.FindViewById<TextView>(2131298227);
+        TextView tvHeader = header.FindViewById<TextView>(Resource.Id.beneficiary_group_header_title);
         tvHeader.Text = GetGroupHeader(groupPosition);
         ExpandableListView listView = (ExpandableListView)parent;
         // Expansion is posted rather than done inline because the list is mid-layout while
@@ -452,7 +452,7 @@ internal class CommunicationFourLines : CommunicationFormBase
         base.PrepareCommunicationLines();
         // The first three lines are filled in by the base method, so it must run before the fourth
         // slot is set.
-        Lines[FOURTH_REASON_LINE] = ScreenView.FindViewById<EditText>(2131297852);
+        Lines[FOURTH_REASON_LINE] = ScreenView.FindViewById<EditText>(Resource.Id.communication_line4);
     }
 
     protected override void ManageCommunicationLines()
@@ -633,10 +633,10 @@ internal abstract partial class OrderSectionsWithDepositBase : OrderSectionsBase
 
     protected virtual View PrepareDepositPlaceSection()
     {
-        View section = RootView.FindViewById(2131296514);
-        TextView caption = section.FindViewById<TextView>(2131296515);
+        View section = RootView.FindViewById(Resource.Id.deposit_place_section);
+        TextView caption = section.FindViewById<TextView>(Resource.Id.deposit_place_title);
         caption.Text = VCLabels.Text11;
-        depositPlaceLabel = section.FindViewById<TextView>(2131296516);
+        depositPlaceLabel = section.FindViewById<TextView>(Resource.Id.deposit_place_value);
         // Falls back to a fixed string when the order has no security note.
         depositPlaceLabel.Text = Order.SecurityNote ?? StringTable.GetString(73051);
         section.Visibility = ViewStates.Visible;
@@ -715,19 +715,19 @@ internal sealed partial class StandardOrderSections : OrderSectionsWithDepositBa
     InstructionDialog2 orderTypeDialog;
     InstructionDialog marketDialog;
 
-    public override int OrderTypeLayout { get { return 2131493278; } }
+    public override int OrderTypeLayout { get { return Resource.Layout.order_ticket_form_standard; } }
 
     public override void PrepareCells()
     {
         base.PrepareCells();
         // Buy and sell orders use different captions for the same three sections.
-        UnitsSection.FindViewById<TextView>(2131297561).Text = core2.OrderTypeExtensions.IsBuy(Order.OperationType)
+        UnitsSection.FindViewById<TextView>(Resource.Id.order_units_title).Text = core2.OrderTypeExtensions.IsBuy(Order.OperationType)
             ? TranslationExtensions.Translate(StringTable.GetString(72853), core2.Dict.Main)
             : TranslationExtensions.Translate(StringTable.GetString(72887), core2.Dict.Main);
-        DateSection.FindViewById<TextView>(2131297521).Text = core2.OrderTypeExtensions.IsBuy(Order.OperationType)
+        DateSection.FindViewById<TextView>(Resource.Id.order_limit_date_title).Text = core2.OrderTypeExtensions.IsBuy(Order.OperationType)
             ? TranslationExtensions.Translate(StringTable.GetString(72995), core2.Dict.Main)
             : TranslationExtensions.Translate(StringTable.GetString(72959), core2.Dict.Main);
-        OrderTypeSection.FindViewById<TextView>(2131297556).Text = core2.OrderTypeExtensions.IsBuy(Order.OperationType)
+        OrderTypeSection.FindViewById<TextView>(Resource.Id.order_type_title).Text = core2.OrderTypeExtensions.IsBuy(Order.OperationType)
             ? TranslationExtensions.Translate(StringTable.GetString(73069), core2.Dict.Main)
             : TranslationExtensions.Translate(StringTable.GetString(72971), core2.Dict.Main);
     }
@@ -805,7 +805,7 @@ internal sealed partial class StandardOrderSections : OrderSectionsWithDepositBa
 
 internal sealed partial class PlainOrderSections : OrderSectionsWithDepositBase
 {
-    public override int OrderTypeLayout { get { return 2131493283; } }
+    public override int OrderTypeLayout { get { return Resource.Layout.order_ticket_plain; } }
 
     protected override void OrderLimitDateSectionClicked(object sender, EventArgs e)
     {
@@ -872,12 +872,12 @@ internal abstract class SimpleOrderSections : OrderSectionsBase
 {
     public override void PrepareCells()
     {
-        UnitsSection.FindViewById<TextView>(2131297560).Text = VCLabels.Text08;
+        UnitsSection.FindViewById<TextView>(Resource.Id.order_units_label).Text = VCLabels.Text08;
     }
 
     public override IEnumerable<View> GatherIndicators()
     {
-        RootView.FindViewById(2131297524).Visibility = ViewStates.Gone;
+        RootView.FindViewById(Resource.Id.order_market_indicator).Visibility = ViewStates.Gone;
         // Returns null, not an empty sequence, after hiding the indicator view; callers must
         // handle null.
         return null;

@@ -26,7 +26,7 @@ internal abstract partial class OrpeItemBase : ScreenFragment
 
     protected override int Layout
     {
-        get { return 2131493455; }
+        get { return Resource.Layout.orpe_item_detail; }
     }
 
     protected override void CreateNavigationEvent()
@@ -145,7 +145,7 @@ internal class RoboOrpeItem : OrpeItemBase
     /// </summary>
     protected override int Layout
     {
-        get { return 2131493432; }
+        get { return Resource.Layout.robo_orpe_item_detail; }
     }
 
     protected override string UpdateLabel

@@ -73,7 +73,7 @@ internal sealed class OrderSubmitDialog<TSource, TItem> : TypedControllerWrapper
     public override Android.App.Dialog OnCreateDialog(Android.OS.Bundle savedInstanceState)
     {
         Android.App.Dialog dialog = base.OnCreateDialog(savedInstanceState);
-        MenuButton.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(dialog.Context, 2131099835)));
+        MenuButton.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(dialog.Context, Resource.Color.indicator_active)));
         MenuButton.Text = core2.SPensionPresentation.ActionContinue;
         // Invisible rather than Gone keeps the button's space in the layout, so the dialog does
         // not shift when it appears.

@@ -85,11 +85,11 @@ internal partial class DocumentListAdapter : RecyclerView.Adapter
 		switch (viewType)
 		{
 		case 0:
-			return new SimpleTextViewHolder(LayoutInflater.From(parent.Context).Inflate(2131493230, parent, false));
+			return new SimpleTextViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.gu_3, parent, false));
 		case 1:
-			return new DocumentViewHolder(LayoutInflater.From(parent.Context).Inflate(2131493224, parent, false));
+			return new DocumentViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.gu, parent, false));
 		case 2:
-			return new DetailedRowHolder(LayoutInflater.From(parent.Context).Inflate(2131493229, parent, false));
+			return new DetailedRowHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.gu_2, parent, false));
 		}
 		return null;
 	}
@@ -178,7 +178,7 @@ internal class SimpleTextViewHolder : RecyclerView.ViewHolder
 
 	public SimpleTextViewHolder(View itemView) : base(itemView)
 	{
-		this.label = itemView.FindViewById<TextView>(2131298776);
+		this.label = itemView.FindViewById<TextView>(Resource.Id.header_title_right_title);
 	}
 }
 
@@ -190,7 +190,7 @@ internal class DocumentViewHolder : RecyclerView.ViewHolder
 
 	public DocumentViewHolder(View itemView) : base(itemView)
 	{
-		this.title = itemView.FindViewById<TextView>(2131298702);
-		this.subtitle = itemView.FindViewById<TextView>(2131298701);
+		this.title = itemView.FindViewById<TextView>(Resource.Id.gu_view_1);
+		this.subtitle = itemView.FindViewById<TextView>(Resource.Id.subtitle);
 	}
 }

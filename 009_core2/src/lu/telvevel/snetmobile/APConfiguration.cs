@@ -9,8 +9,8 @@ namespace lu.telvevel.snetmobile
         /// <summary>
         /// Both colours are resolved once per closed generic type, not on every call.
         /// </summary>
-        private static readonly string UnsetColor = SColorsUtils.ToHtmlColor(2131099762);
-        private static readonly string SetColor = SColorsUtils.ToHtmlColor(2131099729);
+        private static readonly string UnsetColor = SColorsUtils.ToHtmlColor(Resource.Color.amount_unset);
+        private static readonly string SetColor = SColorsUtils.ToHtmlColor(Resource.Color.amount_set);
 
         public void SetConfiguration(C config)
         {

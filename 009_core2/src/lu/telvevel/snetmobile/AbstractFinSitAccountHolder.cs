@@ -27,29 +27,29 @@ namespace lu.telvevel.snetmobile
 
 		public AbstractFinSitAccountHolder (View pView) : base(pView)
 		{
-			Title = pView.FindViewById<TextView>(2131296423);
-			Icon = pView.FindViewById<ImageView>(2131296350);
+			Title = pView.FindViewById<TextView>(Resource.Id.finsit_title);
+			Icon = pView.FindViewById<ImageView>(Resource.Id.finsit_icon);
 
-            HorizontalLine = pView.FindViewById<View>(2131296346);
-            TimeLine = pView.FindViewById<View>(2131296420);
-            FullLine = pView.FindViewById<View>(2131296341);
-            SemiLine = pView.FindViewById<View>(2131296401);
-            MixedLine = pView.FindViewById<DottedLineView>(2131296367);
+            HorizontalLine = pView.FindViewById<View>(Resource.Id.finsit_horizontal_line);
+            TimeLine = pView.FindViewById<View>(Resource.Id.finsit_time_line);
+            FullLine = pView.FindViewById<View>(Resource.Id.finsit_full_line);
+            SemiLine = pView.FindViewById<View>(Resource.Id.finsit_semi_line);
+            MixedLine = pView.FindViewById<DottedLineView>(Resource.Id.finsit_mixed_line);
 
 
-            Iban = pView.FindViewById<TextView>(2131296349);
+            Iban = pView.FindViewById<TextView>(Resource.Id.finsit_iban);
             // Registers the holder itself as click listener, so a tap anywhere on the row reaches
             // the holder.
             pView.SetOnClickListener(this);
             
-            WarningIcon = pView.FindViewById<ImageView>(2131296433);
+            WarningIcon = pView.FindViewById<ImageView>(Resource.Id.finsit_warning_icon);
         }
 
         public void SetIcon(Context context, String imageUrl)
         {
             // Loads the icon from the given URL, falling back to a drawable resource from the
             // given context.
-            ImageExtensions.SetImageURLWithPlaceholder(Icon, imageUrl, true, false, ContextCompat.GetDrawable(context, 2131231408));
+            ImageExtensions.SetImageURLWithPlaceholder(Icon, imageUrl, true, false, ContextCompat.GetDrawable(context, Resource.Drawable.finsit_account_default_icon));
         } 
 	}
 }

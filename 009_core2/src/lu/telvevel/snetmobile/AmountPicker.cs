@@ -22,8 +22,8 @@ namespace lu.telvevel.snetmobile
         private const string ZERO = "0";
         private const string NULL = "00";
 
-        private readonly string DecimalPlaceHolder = SColorsUtils.ToHtmlColor(2131099762);
-        private readonly string IntegerPlaceHolder = SColorsUtils.ToHtmlColor(2131099729);
+        private readonly string DecimalPlaceHolder = SColorsUtils.ToHtmlColor(Resource.Color.amount_unset);
+        private readonly string IntegerPlaceHolder = SColorsUtils.ToHtmlColor(Resource.Color.amount_set);
         private string _decimalPart = "";
         private string _integerPart = "";
 

@@ -40,7 +40,7 @@ namespace lu.telvevel.snetmobile
     public BadgeView(Context context)
         : base(context)
     {
-      TextViewCompat.SetTextAppearance(this, 2131821084);
+      TextViewCompat.SetTextAppearance(this, Resource.Style.badge_text);
       int step = DocumentCategoryItemViewHolder.ResolveStep(50);
 
       while (true)
@@ -83,7 +83,7 @@ namespace lu.telvevel.snetmobile
     private void Initialize()
     {
       Background = stateDrawable = new StateDrawable(
-          ContextCompat.GetDrawable(Context, 2131230919));
+          ContextCompat.GetDrawable(Context, Resource.Drawable.badge_background));
       int step = DocumentCategoryItemViewHolder.ResolveStep(56);
       while (true)
       {

@@ -48,13 +48,13 @@ namespace lu.telvevel.snetmobile
 
 			clickedView.Selected = true;
 
-			currentView = clickedView.FindViewById(2131298276);
-			currentView.SetBackgroundResource(2131231306);
+			currentView = clickedView.FindViewById(Resource.Id.categorization_selector);
+			currentView.SetBackgroundResource(Resource.Drawable.radio_selected);
 			// The previous selector is reset only when the selection moves, so only one row stays
 			// highlighted.
 			if (successfullView != null && successfullView != currentView)
 			{
-				successfullView.SetBackgroundResource(2131231136);
+				successfullView.SetBackgroundResource(Resource.Drawable.radio_unselected);
 			}
 
 			successfullView = currentView;
@@ -97,8 +97,8 @@ namespace lu.telvevel.snetmobile
 			for (int index = 0; index < objects.Length; index++)
 			{
 				core2.MailObjectCategory category = objects[index];
-				View listItem = mContext.LayoutInflater.Inflate(2131492927, null);
-				listItem.FindViewById<TextView>(2131296637).Text = category.text;
+				View listItem = mContext.LayoutInflater.Inflate(Resource.Layout.categorization_message_item, null);
+				listItem.FindViewById<TextView>(Resource.Id.categorization_text).Text = category.text;
 				views.Add(listItem);
 			}
 		}

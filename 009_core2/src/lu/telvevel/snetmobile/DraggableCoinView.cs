@@ -344,7 +344,7 @@ namespace lu.telvevel.snetmobile
                         bool isDisabled = currentState == DraggableElementState.DISABLED;
                         if (isDisabled)
                         {
-                            result = new AndroidColor(Android.Support.V4.Content.ContextCompat.GetColor(base.Context, 2131099768));
+                            result = new AndroidColor(Android.Support.V4.Content.ContextCompat.GetColor(base.Context, Resource.Color.seekbar_indicator));
                         }
                         else
                         {

@@ -6,17 +6,17 @@ namespace lu.telvevel.snetmobile
     /// </summary>
     public class ExpandableGroupCenter : ExpandableGroup
     {
-        protected override int layout_expanded { get { return 2131493076; } }
+        protected override int layout_expanded { get { return Resource.Layout.expandablegroup_center_expanded; } }
 
-        protected override int layout_notExpanded { get { return 2131493080; } }
+        protected override int layout_notExpanded { get { return Resource.Layout.expandablegroup_center_notexpanded; } }
 
-        protected override int layout_notLoaded { get { return 2131493078; } }
+        protected override int layout_notLoaded { get { return Resource.Layout.expandablegroup_center_notloaded; } }
 
-        protected override int layout_expanded_tab { get { return 2131493076; } }
+        protected override int layout_expanded_tab { get { return Resource.Layout.expandablegroup_center_expanded; } }
 
-        protected override int layout_notExpanded_tab { get { return 2131493080; } }
+        protected override int layout_notExpanded_tab { get { return Resource.Layout.expandablegroup_center_notexpanded; } }
 
-        protected override int layout_notLoaded_tab { get { return 2131493078; } }
+        protected override int layout_notLoaded_tab { get { return Resource.Layout.expandablegroup_center_notloaded; } }
 
         public ExpandableGroupCenter(Android.Content.Context context) : base(context)
         {

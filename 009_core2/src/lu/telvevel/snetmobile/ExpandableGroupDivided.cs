@@ -14,7 +14,7 @@ namespace lu.telvevel.snetmobile
 		{
 		}
 
-		protected override int layout_expanded_tab => 2131493081;
+		protected override int layout_expanded_tab => Resource.Layout.expandablegroup_divided_expanded_tab;
 
 		public string Label2
 		{
@@ -37,7 +37,7 @@ namespace lu.telvevel.snetmobile
 			{
 				// Looked up again on every refresh in content mode because the base class may
 				// rebuild _root.
-				label2 = _root.FindViewById<TextView>(2131298642);
+				label2 = _root.FindViewById<TextView>(Resource.Id.expandablegroup_label2);
 			}
 		}
 	}

@@ -155,7 +155,7 @@ partial class IncomesExpensesAdapter : RecyclerView.Adapter
 	public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 	{
 		// Every row is a container holding its own RecyclerView of elements.
-		View itemView = LayoutInflater.From(parent.Context).Inflate(2131493370, parent, false);
+		View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.expense_group_item, parent, false);
 
 		NestedListViewHolder2 vh = new NestedListViewHolder2(itemView);
 
@@ -171,7 +171,7 @@ class NestedListViewHolder2 : RecyclerView.ViewHolder
 	public NestedListViewHolder2(View itemView) : base(itemView)
 	{
 		// Locate and cache view references:
-		recycler = itemView.FindViewById<RecyclerView>(2131296393);
+		recycler = itemView.FindViewById<RecyclerView>(Resource.Id.expense_recycler);
 	}
 }
 
@@ -262,19 +262,19 @@ partial class IncomeExpenseElementAdapter : RecyclerView.Adapter
 		switch (viewType)
 		{
 			case (int) ExpenseCell.HEADER:
-				View itemView1 = LayoutInflater.From(parent.Context).Inflate(2131493368, parent, false);
+				View itemView1 = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.expense_header_item, parent, false);
 				var vh = new ElementHeaderViewHolder(itemView1);
 				return vh;
 				
 			case (int) ExpenseCell.FOOTER:
-				View itemView2 = LayoutInflater.From(parent.Context).Inflate(2131493367, parent, false);
+				View itemView2 = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.expense_footer_item, parent, false);
 				var vf = new ElementImageViewHolder(itemView2);
 				return vf;
 		}
 			
 			
 		// Every view type that is neither header nor footer gets an amount input row.
-		View itemView = LayoutInflater.From(parent.Context).Inflate(2131493369, parent, false);
+		View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.expense_amount_item, parent, false);
 
 		var vn = new AmountInputHolder(itemView);
 
@@ -323,8 +323,8 @@ class ElementHeaderViewHolder : RecyclerView.ViewHolder
 	public ElementHeaderViewHolder(View itemView) : base(itemView)
 	{
 		// Locate and cache view references:
-		titleText = itemView.FindViewById<TextView>(2131296423);
-		amountText = itemView.FindViewById<TextView>(2131296266);
+		titleText = itemView.FindViewById<TextView>(Resource.Id.finsit_title);
+		amountText = itemView.FindViewById<TextView>(Resource.Id.expense_amount);
 
 	}
 }
@@ -338,8 +338,8 @@ class ElementImageViewHolder : RecyclerView.ViewHolder
 	public ElementImageViewHolder(View itemView) : base(itemView)
 	{
 		// Locate and cache view references:
-		nameText = itemView.FindViewById<TextView>(2131296310);
-		iconView = itemView.FindViewById<ImageView>(2131296352);
+		nameText = itemView.FindViewById<TextView>(Resource.Id.expense_name);
+		iconView = itemView.FindViewById<ImageView>(Resource.Id.expense_icon);
 	}
 }
 

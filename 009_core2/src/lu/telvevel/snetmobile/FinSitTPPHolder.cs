@@ -16,8 +16,8 @@ namespace lu.telvevel.snetmobile
         public TextView UpdateDate;
         public FinSitTPPHolder(View pView) : base(pView)
         {
-            Shimmer = pView.FindViewById<ShimmerFrameLayout>(2131296411);
-            UpdateDate = pView.FindViewById<TextView>(2131296428);
+            Shimmer = pView.FindViewById<ShimmerFrameLayout>(Resource.Id.finsit_shimmer);
+            UpdateDate = pView.FindViewById<TextView>(Resource.Id.finsit_update_date);
         }
     }
 }

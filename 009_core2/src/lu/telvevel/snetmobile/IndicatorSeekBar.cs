@@ -107,14 +107,14 @@ namespace lu.telvevel.snetmobile
             seekbarId = attributes.GetResourceId(5, 0);
             ProgressColor = attributes.GetColor(4, Color.Black);
             IndicatorCheckedColor = attributes.GetColor(0, Color.Black);
-            IndicatorNormalColor = attributes.GetColor(2, new Color(ContextCompat.GetColor(mContext, 2131099768)));
+            IndicatorNormalColor = attributes.GetColor(2, new Color(ContextCompat.GetColor(mContext, Resource.Color.seekbar_indicator)));
             // Default tick size is 8 dp converted to pixels, e.g. 24 px at density 3.0.
             tickSpacing = attributes.GetFloat(3, 8 * density);
             ticks = attributes.GetInt(6, 5);
 
             hitList = new List<Tuple<View, float, bool>>();
 
-            tickDrawableId = attributes.GetResourceId(1, 2131231261);
+            tickDrawableId = attributes.GetResourceId(1, Resource.Drawable.seekbar_tick);
 
             // Recycling
             attributes.Recycle();

@@ -121,7 +121,7 @@ namespace lu.telvevel.snetmobile
                 int cx = Width - PaddingRight + DimensionConverter.DpToPx(3); //on met notre cercle a droite
                 int cy = Height / 2 - distanceMaxi / 2;
                 _mPaint.Color = new Color(ContextCompat.GetColor(Context,
-                IsActive ? 2131099835 : 2131099753));
+                IsActive ? Resource.Color.indicator_active : Resource.Color.indicator_inactive));
 
                 string contentRight;
                 // Counts above 9 show "+" so that the text fits inside the circle.

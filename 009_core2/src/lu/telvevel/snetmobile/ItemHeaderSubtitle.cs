@@ -10,8 +10,8 @@ namespace lu.telvevel.snetmobile
 
         public ItemHeaderSubtitleVH(Android.Views.View itemView) : base(itemView)
         {
-            this.Title = itemView.FindViewById<Android.Widget.TextView>(2131298651);
-            this.Subtitle = itemView.FindViewById<Android.Widget.TextView>(2131298650);
+            this.Title = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.header_title);
+            this.Subtitle = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.header_subtitle);
         }
     }
 
@@ -26,9 +26,9 @@ namespace lu.telvevel.snetmobile
 
         public ItemAccountVH(Android.Views.View itemView) : base(itemView)
         {
-            this.Owner = itemView.FindViewById<Android.Widget.TextView>(2131297568);
-            this.Iban = itemView.FindViewById<Android.Widget.TextView>(2131297190);
-            this.Balance = itemView.FindViewById<Android.Widget.TextView>(2131296605);
+            this.Owner = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.header_owner);
+            this.Iban = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.header_iban);
+            this.Balance = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.header_balance);
         }
     }
 
@@ -43,9 +43,9 @@ namespace lu.telvevel.snetmobile
 
         public ItemTitleContentVH(Android.Views.View itemView) : base(itemView)
         {
-            this.Title = itemView.FindViewById<Android.Widget.TextView>(2131298672);
-            this.Content = itemView.FindViewById<Android.Widget.TextView>(2131298671);
-            this.RightImage = itemView.FindViewById<Android.Widget.ImageView>(2131297271);
+            this.Title = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.header_content_title);
+            this.Content = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.header_content);
+            this.RightImage = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.header_content_right_image);
         }
     }
 
@@ -59,8 +59,8 @@ namespace lu.telvevel.snetmobile
 
         public ItemTextImageVH(Android.Views.View itemView) : base(itemView)
         {
-            this.Title = itemView.FindViewById<Android.Widget.TextView>(2131298776);
-            this.RightImage = itemView.FindViewById<Android.Widget.ImageView>(2131297293);
+            this.Title = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.header_title_right_title);
+            this.RightImage = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.header_title_right_image);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace lu.telvevel.snetmobile {
             this.requestOptions = new Com.Bumptech.Glide.Request.RequestOptions();
             // One shared options object is built once and applied to every image load, so each row
             // shows the same placeholder while its image is fetched.
-            this.requestOptions.Placeholder(2131231068);
+            this.requestOptions.Placeholder(Resource.Drawable.jotify_placeholder);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace lu.telvevel.snetmobile {
         /// <param name="parent">Parent.</param>
         /// <param name="viewType">View type.</param>
         public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(Android.Views.ViewGroup parent, int viewType) {
-            Android.Views.View l_ItemView = Android.Views.LayoutInflater.From(parent.Context).Inflate(2131492982, parent, false);
+            Android.Views.View l_ItemView = Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.document_category_item, parent, false);
             return new DocumentCategoryItemViewHolder(l_ItemView);
         }
 
@@ -133,10 +133,10 @@ namespace lu.telvevel.snetmobile {
         public DocumentCategoryItemViewHolder(Android.Views.View pView) : base(pView) {
             // Only four of the six fields are looked up; the rest stay null and must not be used
             // by the adapter.
-            CategoryImage = pView.FindViewById<Android.Widget.ImageView>(2131296284);
-            CategoryTitle = pView.FindViewById<Android.Widget.TextView>(2131296285);
-            CategoryDocumentsNumber = pView.FindViewById<Android.Widget.TextView>(2131296283);
-            UnseenImage = pView.FindViewById<Android.Widget.ImageView>(2131296427);
+            CategoryImage = pView.FindViewById<Android.Widget.ImageView>(Resource.Id.document_category_image);
+            CategoryTitle = pView.FindViewById<Android.Widget.TextView>(Resource.Id.document_category_title);
+            CategoryDocumentsNumber = pView.FindViewById<Android.Widget.TextView>(Resource.Id.document_category_count);
+            UnseenImage = pView.FindViewById<Android.Widget.ImageView>(Resource.Id.document_category_unseen);
         }
 
         /// <summary>

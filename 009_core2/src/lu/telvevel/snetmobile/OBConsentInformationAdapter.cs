@@ -51,17 +51,17 @@ namespace lu.telvevel.snetmobile
 			// takes taps unlike the bullet rows.
 			if (isLastChild)
 			{
-				convertView = this.context.LayoutInflater.Inflate(2131493269, null);
+				convertView = this.context.LayoutInflater.Inflate(Resource.Layout.consent_footer_item, null);
 				convertView.Clickable = (convertView.Focusable = true);
 				return convertView;
 			}
 			// childPosition indexes bullets directly; this is in range because the footer takes
 			// the final slot.
 			ConsentBullet consentBullet = this.sections[groupPosition].bullets[childPosition];
-			convertView = this.context.LayoutInflater.Inflate(2131493211, null);
+			convertView = this.context.LayoutInflater.Inflate(Resource.Layout.consent_bullet_item, null);
 			convertView.Clickable = (convertView.Focusable = false);
-			convertView.FindViewById<TextView>(2131298580).Text = consentBullet.subject;
-			TextView textView = convertView.FindViewById<TextView>(2131298581);
+			convertView.FindViewById<TextView>(Resource.Id.consent_bullet_subject).Text = consentBullet.subject;
+			TextView textView = convertView.FindViewById<TextView>(Resource.Id.consent_bullet_text);
 			// The detail line collapses when empty, so no blank gap is left.
 			if (!string.IsNullOrEmpty(consentBullet.detail))
 			{
@@ -79,11 +79,11 @@ namespace lu.telvevel.snetmobile
 		{
 			if (convertView == null)
 			{
-				convertView = this.context.LayoutInflater.Inflate(2131493212, null);
+				convertView = this.context.LayoutInflater.Inflate(Resource.Layout.consent_section_item, null);
 			}
 			ConsentSection consentSection = this.sections[groupPosition];
-			convertView.FindViewById<TextView>(2131298700).Text = consentSection.subject;
-			TextView textView = convertView.FindViewById<TextView>(2131298699);
+			convertView.FindViewById<TextView>(Resource.Id.consent_section_subject).Text = consentSection.subject;
+			TextView textView = convertView.FindViewById<TextView>(Resource.Id.consent_section_text);
 			if (!string.IsNullOrEmpty(consentSection.detail))
 			{
 				textView.Visibility = ViewStates.Visible;

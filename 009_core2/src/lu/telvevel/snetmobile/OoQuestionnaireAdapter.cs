@@ -26,15 +26,15 @@ namespace lu.telvevel.snetmobile
     /// </summary>
     public class OoQuestionnaireAdapter : RecyclerView.Adapter
     {
-        private const int LayoutProgress = 2131493242;
-        private const int LayoutDatePicker = 2131493235;
-        private const int LayoutDocumentUpload = 2131493236;
-        private const int LayoutPhoneNumber = 2131493239;
-        private const int LayoutInputText = 2131493238;
-        private const int LayoutSelect = 2131493243;
-        private const int LayoutBinaryChoice = 2131493225;
-        private const int LayoutSelectableList = 2131493245;
-        private const int LayoutCountrySpinner = 2131493512;
+        private const int LayoutProgress = Resource.Layout.oo_question_progress;
+        private const int LayoutDatePicker = Resource.Layout.oo_question_date_picker;
+        private const int LayoutDocumentUpload = Resource.Layout.oo_question_document_upload;
+        private const int LayoutPhoneNumber = Resource.Layout.oo_question_phone_number;
+        private const int LayoutInputText = Resource.Layout.oo_question_input_text;
+        private const int LayoutSelect = Resource.Layout.oo_question_select;
+        private const int LayoutBinaryChoice = Resource.Layout.oo_question_binary_choice;
+        private const int LayoutSelectableList = Resource.Layout.oo_question_selectable_list;
+        private const int LayoutCountrySpinner = Resource.Layout.oo_question_country_spinner;
 
         private static class ViewItemType
         {

@@ -13,7 +13,7 @@ namespace lu.telvevel.snetmobile
 
         public OoSelectItemListViewHolder(View itemView) : base(itemView)
         {
-            recycler = itemView.FindViewById<RecyclerView>(2131298183);
+            recycler = itemView.FindViewById<RecyclerView>(Resource.Id.summary_recycler);
         }
     }
 
@@ -35,7 +35,7 @@ namespace lu.telvevel.snetmobile
         public OoSummaryEditViewHolder(View itemView) : base(itemView)
         {
             Title = itemView.FindViewById<TextView>(Resource.Id.titleTextView);
-            Value = itemView.FindViewById<TextView>(2131298793);
+            Value = itemView.FindViewById<TextView>(Resource.Id.summary_value);
         }
     }
 

@@ -45,7 +45,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 	{
 		get
 		{
-			return 2131493068;
+			return Resource.Layout.orpe_screen;
 		}
 	}
 
@@ -145,7 +145,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 		// Otherwise the image view is left as the layout defines it.
 		if (orpe != null && orpe.beneficiary != null && orpe.beneficiary.bankInfo != null)
 		{
-			ImageExtensions.SetImageContent(view.FindViewById<ImageView>(2131296629), orpe.beneficiary.bankInfo.logoLink);
+			ImageExtensions.SetImageContent(view.FindViewById<ImageView>(Resource.Id.orpe_bank_logo), orpe.beneficiary.bankInfo.logoLink);
 		}
 		return view;
 	}

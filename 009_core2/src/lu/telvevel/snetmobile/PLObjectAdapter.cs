@@ -36,14 +36,14 @@ namespace lu.telvevel.snetmobile
             viewHolder.tvLoanObject.Text = objCategories[position].GetPersonalLoanCategoryLabel();
             // Only the row equal to selectedCategory gets the first drawable. With no selection,
             // every row gets the second one.
-            viewHolder.selectorLoanObject.SetImageDrawable(ContextCompat.GetDrawable(context, selectedCategory.HasValue && selectedCategory.Value == objCategories[position] ? 2131231306 : 2131231136));
+            viewHolder.selectorLoanObject.SetImageDrawable(ContextCompat.GetDrawable(context, selectedCategory.HasValue && selectedCategory.Value == objCategories[position] ? Resource.Drawable.radio_selected : Resource.Drawable.radio_unselected));
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(Android.Views.ViewGroup parent, int viewType)
         {
             // The holder reports its adapter position, and this delegate forwards it to the
             // onClick callback given to the constructor.
-            return new PLVieHolder(Android.Views.LayoutInflater.From(parent.Context).Inflate(2131493373, parent, false), delegate (int i) { onClick(i); });
+            return new PLVieHolder(Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.loan_object_item, parent, false), delegate (int i) { onClick(i); });
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace lu.telvevel.snetmobile
             this.validator      = validator;
             this.onSuccess      = onSuccess;
             this.onFailure      = onFailure;
-            this.shakeAnimation = AnimationUtils.LoadAnimation(context, 2130771998);
+            this.shakeAnimation = AnimationUtils.LoadAnimation(context, Resource.Animation.shake);
 
             Initialize(context);
         }
@@ -48,13 +48,13 @@ namespace lu.telvevel.snetmobile
         {
             this.context = context;
 
-            ((LayoutInflater)(this.context.GetSystemService(Context.LayoutInflaterService))).Inflate(2131492911, this, true);
+            ((LayoutInflater)(this.context.GetSystemService(Context.LayoutInflaterService))).Inflate(Resource.Layout.pin_view, this, true);
 
-                this.indicatorOne   = base.FindViewById<ImageView>(2131296564);
-                this.indicatorTwo   = base.FindViewById<ImageView>(2131296565);
-                this.indicatorThree = base.FindViewById<ImageView>(2131296566);
-                this.indicatorFour  = base.FindViewById<ImageView>(2131296567);
-                this.clearButton    = base.FindViewById<TextView>(2131296584);
+                this.indicatorOne   = base.FindViewById<ImageView>(Resource.Id.pin_indicator_one);
+                this.indicatorTwo   = base.FindViewById<ImageView>(Resource.Id.pin_indicator_two);
+                this.indicatorThree = base.FindViewById<ImageView>(Resource.Id.pin_indicator_three);
+                this.indicatorFour  = base.FindViewById<ImageView>(Resource.Id.pin_indicator_four);
+                this.clearButton    = base.FindViewById<TextView>(Resource.Id.pin_clear_button);
                 this.clearButton.Text = TranslationExtensions.Translate(StringTable.GetString(95997), Dict.Main);
         clearButton.Click += OnClearClick;
                 clearButton.Visibility = ViewStates.Invisible;
@@ -89,16 +89,16 @@ namespace lu.telvevel.snetmobile
                 // hides it again.
                 case 1:
                     clearButton.Visibility = ViewStates.Visible;
-                    this.indicatorOne.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
+                    this.indicatorOne.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_filled));
                     break;
                 case 2:
-                    this.indicatorTwo.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
+                    this.indicatorTwo.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_filled));
                     break;
                 case 3:
-                    this.indicatorThree.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
+                    this.indicatorThree.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_filled));
                     break;
                 case 4:
-                    this.indicatorFour.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
+                    this.indicatorFour.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_filled));
                     break;
             }
 
@@ -116,10 +116,10 @@ namespace lu.telvevel.snetmobile
         public  void
         FillPincodeView()
         {
-            this.indicatorOne.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
-            this.indicatorTwo.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
-            this.indicatorThree.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
-            this.indicatorFour.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230940));
+            this.indicatorOne.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_filled));
+            this.indicatorTwo.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_filled));
+            this.indicatorThree.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_filled));
+            this.indicatorFour.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_filled));
         }
 
         private  void
@@ -128,10 +128,10 @@ namespace lu.telvevel.snetmobile
             // Indicators and pin are reset together so the dots always match the entered length.
             pin = String.Empty;
 
-            this.indicatorOne.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230941));
-            this.indicatorTwo.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230941));
-            this.indicatorThree.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230941));
-            this.indicatorFour.SetImageDrawable(ContextCompat.GetDrawable(this.context, 2131230941));
+            this.indicatorOne.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_empty));
+            this.indicatorTwo.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_empty));
+            this.indicatorThree.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_empty));
+            this.indicatorFour.SetImageDrawable(ContextCompat.GetDrawable(this.context, Resource.Drawable.pin_indicator_empty));
 
             clearButton.Visibility = ViewStates.Invisible;
         }
@@ -161,7 +161,7 @@ namespace lu.telvevel.snetmobile
         public  void
         WrongPin()
         {
-            base.FindViewById<LinearLayout>(2131296568).StartAnimation(shakeAnimation);
+            base.FindViewById<LinearLayout>(Resource.Id.pin_indicators).StartAnimation(shakeAnimation);
             this.ResetPin();
         }
 

@@ -92,8 +92,8 @@ namespace lu.telvevel.snetmobile
 				(LayoutParameters as RelativeLayout.LayoutParams).TopMargin = (int)Math.Ceiling(rowHeight * Row);
 
 			// The inner view is resized to the cell so its content fills the span.
-			FindViewById(2131298157).LayoutParameters.Height = cellHeight;
-			FindViewById(2131298157).LayoutParameters.Width = cellWidth;
+			FindViewById(Resource.Id.heatmap_cell_content).LayoutParameters.Height = cellHeight;
+			FindViewById(Resource.Id.heatmap_cell_content).LayoutParameters.Width = cellWidth;
 
 			SetMeasuredDimension(cellWidth, cellHeight);
 		}

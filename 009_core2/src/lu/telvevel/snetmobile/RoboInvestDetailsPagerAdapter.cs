@@ -122,7 +122,7 @@ internal sealed partial class RoboInvestDetailsPagerAdapter : PagerAdapter, View
 			Id = key.GetHashCode(),
 			Gravity = GravityFlags.Center
 		};
-		textView.SetTextColor(new Color(ContextCompat.GetColor(context, 2131099692)));
+		textView.SetTextColor(new Color(ContextCompat.GetColor(context, Resource.Color.chart_header_text)));
 		textView.SetTextSize(ComplexUnitType.Dip, 12f);
 		Android.Widget.LinearLayout.LayoutParams layoutParams = new Android.Widget.LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
 		layoutParams.Gravity = GravityFlags.Center;

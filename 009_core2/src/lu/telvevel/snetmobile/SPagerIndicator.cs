@@ -104,10 +104,10 @@ namespace lu.telvevel.snetmobile
         private void Init()
         {
             if (IconNormal_Shared == null)
-                IconNormal_Shared = ContextCompat.GetDrawable(smobile.AppContext, 2131230942);
+                IconNormal_Shared = ContextCompat.GetDrawable(smobile.AppContext, Resource.Drawable.pager_dot_normal);
 
             if (IconSelected_Shared == null)
-                IconSelected_Shared = ContextCompat.GetDrawable(smobile.AppContext, 2131231307);
+                IconSelected_Shared = ContextCompat.GetDrawable(smobile.AppContext, Resource.Drawable.pager_dot_selected);
         }
 
         private void Read_Attributes(IAttributeSet attrs)
@@ -126,10 +126,10 @@ namespace lu.telvevel.snetmobile
                     case 1:
                         // Layers the attribute drawable over the default icon instead of replacing
                         // it.
-                        IconNormal_Shared = new LayerDrawable(new Drawable[] { this.GetDrawable(2131230942), attrArray.GetDrawable(index) });
+                        IconNormal_Shared = new LayerDrawable(new Drawable[] { this.GetDrawable(Resource.Drawable.pager_dot_normal), attrArray.GetDrawable(index) });
                         break;
                     case 2:
-                        IconSelected_Shared = new LayerDrawable(new Drawable[] { this.GetDrawable(2131231307), attrArray.GetDrawable(index) });
+                        IconSelected_Shared = new LayerDrawable(new Drawable[] { this.GetDrawable(Resource.Drawable.pager_dot_selected), attrArray.GetDrawable(index) });
                         break;
                 }
             }

@@ -37,7 +37,7 @@ namespace lu.telvevel.snetmobile
         {
 
             // The page is inflated with no parent and attached by hand at the end of CreatePage.
-            Android.Views.View layoutView = smobile.CurrentActivity.LayoutInflater.Inflate(2131493516, null);
+            Android.Views.View layoutView = smobile.CurrentActivity.LayoutInflater.Inflate(Resource.Layout.spension_dashboard_page, null);
 
             if (data.IsTypeFlux())
             {
@@ -45,11 +45,11 @@ namespace lu.telvevel.snetmobile
                 layoutView.SetPadding(0, DimensionConverter.DpToPx(15), 0, DimensionConverter.DpToPx(15));
             }
 
-            Android.Widget.TextView value = layoutView.FindViewById<Android.Widget.TextView>(2131298678);
-            Android.Widget.TextView tvFirstLine = layoutView.FindViewById<Android.Widget.TextView>(2131298756);
-            Android.Widget.TextView tvSecondLine = layoutView.FindViewById<Android.Widget.TextView>(2131298757);
-            Android.Widget.TextView tvFirstPresentation = layoutView.FindViewById<Android.Widget.TextView>(2131298677);
-            Android.Widget.TextView tvSecondPresentation = layoutView.FindViewById<Android.Widget.TextView>(2131298755);
+            Android.Widget.TextView value = layoutView.FindViewById<Android.Widget.TextView>(Resource.Id.spension_value);
+            Android.Widget.TextView tvFirstLine = layoutView.FindViewById<Android.Widget.TextView>(Resource.Id.spension_first_line);
+            Android.Widget.TextView tvSecondLine = layoutView.FindViewById<Android.Widget.TextView>(Resource.Id.spension_second_line);
+            Android.Widget.TextView tvFirstPresentation = layoutView.FindViewById<Android.Widget.TextView>(Resource.Id.spension_first_presentation);
+            Android.Widget.TextView tvSecondPresentation = layoutView.FindViewById<Android.Widget.TextView>(Resource.Id.spension_second_presentation);
 
             switch (position)
             {
@@ -86,8 +86,8 @@ namespace lu.telvevel.snetmobile
                     // other pages.
                     value.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(smobile.CurrentActivity, 17170444)));
                     tvFirstPresentation.Text = core2.SPensionPresentation.DashboardSubfund;
-                    layoutView.FindViewById(2131298026).Visibility = Android.Views.ViewStates.Gone;
-                    layoutView.FindViewById(2131298281).Visibility = Android.Views.ViewStates.Gone;
+                    layoutView.FindViewById(Resource.Id.spension_first_line_container).Visibility = Android.Views.ViewStates.Gone;
+                    layoutView.FindViewById(Resource.Id.spension_second_line_container).Visibility = Android.Views.ViewStates.Gone;
                     break;
                 default:
                     break;

@@ -78,7 +78,7 @@ namespace lu.telvevel.snetmobile
         {
             get
             {
-                return this.icon ?? (this.icon = this.FindViewById<ImageView>(2131298522));
+                return this.icon ?? (this.icon = this.FindViewById<ImageView>(Resource.Id.toolbar_icon));
             }
         }
         protected TextView NewsCenterBadge
@@ -89,8 +89,8 @@ namespace lu.telvevel.snetmobile
                 // is only set once NewsCenterBadge has been read.
                 if (this.newsCenterBadge == null)
                 {
-                    this.newsCenterBadge = this.FindViewById<TextView>(2131298516);
-                    this.newsCenterAnimation = this.FindViewById<LottieAnimationView>(2131298508);
+                    this.newsCenterBadge = this.FindViewById<TextView>(Resource.Id.news_center_badge);
+                    this.newsCenterAnimation = this.FindViewById<LottieAnimationView>(Resource.Id.news_center_animation);
                 }
                 return this.newsCenterBadge;
             }
@@ -102,7 +102,7 @@ namespace lu.telvevel.snetmobile
                 var value = newsCenterContainer;
                 if (value == null)
                 {
-                    newsCenterContainer = value = FindViewById(2131298515);
+                    newsCenterContainer = value = FindViewById(Resource.Id.news_center_container);
                     if (value != null)
                     {
                         value.SetOnClickListener(this);
@@ -122,7 +122,7 @@ namespace lu.telvevel.snetmobile
         {
             get
             {
-                return this.photoProfile ?? (this.photoProfile = this.FindViewById<ImageView>(2131298517));
+                return this.photoProfile ?? (this.photoProfile = this.FindViewById<ImageView>(Resource.Id.photo_profile));
             }
         }
         public void SetOnMySpaceAction(System.Action pAction)
@@ -164,7 +164,7 @@ namespace lu.telvevel.snetmobile
             switch (mode)
             {
                 case DisplayMode.Plain:
-                    SetLogo(2131231140);
+                    SetLogo(Resource.Drawable.toolbar_logo);
                     LeftIcon = ToolBarLeftIcon.None;
                     break;
                 case DisplayMode.Home:
@@ -404,7 +404,7 @@ namespace lu.telvevel.snetmobile
             binder.clickHandler = new System.Action<object,
                 System.EventArgs>(this.searchListener.OnSearchFieldClicked);
             this.searchListener.GetSearchItem()
-                .SetIcon(2131230982);
+                .SetIcon(Resource.Drawable.ic_search_close);
             this.searchListener.EnterSearch();
             
             return true;
@@ -426,7 +426,7 @@ namespace lu.telvevel.snetmobile
             this.ToggleSearch(false);
             // Order matters: the search item icon is reset and ExitSearch runs before the listener
             // reference is cleared.
-            this.searchListener.GetSearchItem().SetIcon(2131231330);
+            this.searchListener.GetSearchItem().SetIcon(Resource.Drawable.ic_search);
             this.searchListener.ExitSearch();
             this.searchListener = null;
 

@@ -91,7 +91,7 @@ namespace lu.telvevel.snetmobile
                 smobile.CurrentActivity.PostResume();
 
             if (animateFinish)
-                OverridePendingTransition(2130771987, 2130771991);
+                OverridePendingTransition(Resource.Animation.push_in_left, Resource.Animation.push_out_left);
         }
 
         /// <summary>

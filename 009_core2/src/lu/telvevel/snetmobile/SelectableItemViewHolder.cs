@@ -11,8 +11,8 @@ namespace lu.telvevel.snetmobile
 
         public SelectableItemViewHolder(Android.Views.View itemView) : base(itemView)
         {
-            this.Image = itemView.FindViewById<Android.Widget.ImageView>(2131297246);
-            this.Text = itemView.FindViewById<Android.Widget.TextView>(2131298774);
+            this.Image = itemView.FindViewById<Android.Widget.ImageView>(Resource.Id.selectable_item_image);
+            this.Text = itemView.FindViewById<Android.Widget.TextView>(Resource.Id.selectable_item_text);
         }
     }
 

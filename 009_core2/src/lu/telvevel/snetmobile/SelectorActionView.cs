@@ -27,8 +27,8 @@ namespace lu.telvevel.snetmobile
         /// Color resource ids; both default to the same one, so without attributes the selected
         /// text looks like the rest.
         /// </summary>
-        private int defaultTextColor = 2131099787;
-        private int selectedTextColor = 2131099787;
+        private int defaultTextColor = Resource.Color.selector_action_text;
+        private int selectedTextColor = Resource.Color.selector_action_text;
         /// <summary>
         /// Index of the child shown selected on first layout; SetChildSelected changes it.
         /// </summary>

@@ -20,7 +20,7 @@ namespace lu.telvevel.snetmobile
             if (amount == null)
             {
                 pTextView.Text = pEmptyText;
-                pTextView.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(pContext, 2131099762)));
+                pTextView.SetTextColor(new Android.Graphics.Color(Android.Support.V4.Content.ContextCompat.GetColor(pContext, Resource.Color.amount_unset)));
             }
             else
             {
