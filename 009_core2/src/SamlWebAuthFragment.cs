@@ -193,19 +193,19 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
         ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(101993), core2.Dict.Main), () => core2.smobile.Navigator.StopChain(false, null), false);
     }
 
-    private void c(core2.LTProduct pProduct)
+    private void RequestProductSwitch(core2.LTProduct pProduct)
     {
         Page.SwitchToProduct(pProduct);
     }
 
     private void TokenButton_Click(object sender, EventArgs e)
     {
-        c(core2.LTProduct.Token);
+        RequestProductSwitch(core2.LTProduct.Token);
     }
 
     private void AppButton_Click(object sender, EventArgs e)
     {
-        c(core2.LTProduct.App2App);
+        RequestProductSwitch(core2.LTProduct.App2App);
     }
 
     private void LoginWebView_ResponseReceived(object sender, string response)

@@ -161,12 +161,12 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
 
     public void WrongAuthentification(core2.wsBusinessError[] pErrors)
     {
-        // Errors are shown only while the portal is in the error state; i runs first so its effect
-        // is already in place when the feedback appears.
+        // Errors are shown only while the portal is in the error state; EndLoading runs first so
+        // its effect is already in place when the feedback appears.
         if (Page.PortalState != core2.PortalState.Error)
             return;
 
-        i();
+        EndLoading();
 
         string lErrorMessage = null;
         // Only the first business error message is shown; a null or empty array uses the generic
@@ -182,7 +182,7 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     /// </summary>
     public void ReauthFailed()
     {
-        i();
+        EndLoading();
         ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(102102), core2.Dict.Main), null, false);
     }
 
@@ -241,25 +241,25 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     /// <summary>
     /// Ends the running load so the screen can take input again.
     /// </summary>
-    private void i()
+    private void EndLoading()
     {
         IsIdle = true;
         ToggleLoader(false);
     }
 
-    private void d(core2.LTProduct pProduct)
+    private void RequestProductSwitch(core2.LTProduct pProduct)
     {
         Page.SwitchToProduct(pProduct);
     }
 
     private void TokenButton_Click(object sender, EventArgs e)
     {
-        d(core2.LTProduct.Token);
+        RequestProductSwitch(core2.LTProduct.Token);
     }
 
     private void AppButton_Click(object sender, EventArgs e)
     {
-        d(core2.LTProduct.App2App);
+        RequestProductSwitch(core2.LTProduct.App2App);
     }
 
     private void LoginWebView_ResponseReceived(object sender, string response)
