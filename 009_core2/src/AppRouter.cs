@@ -2894,7 +2894,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         {
             // Only one specific validation result opens the order ticket. Any other result is
             // shown as feedback on the top screen, and the flow stays put.
-            var message = quantityProvider.c(args.quantity);
+            var message = quantityProvider.SetQuantity(args.quantity);
             if (message == "ATOM_20ecd995234940c09e17e45220d97d8e")
             {
                 OrderTicketModel.Create(quantityProvider, flag1, flag2).InvokeBack(false);

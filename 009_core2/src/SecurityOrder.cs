@@ -308,7 +308,7 @@ internal partial class SecurityOrder
     /// <summary>
     /// The exchanges the order may go to; it starts on the best-execution one.
     /// </summary>
-    private void s(core2.Exchange[] pExchanges, core2.Exchange pBestExchange)
+    private void SetExchanges(core2.Exchange[] pExchanges, core2.Exchange pBestExchange)
     {
         Exchanges = pExchanges;
         BestExecutionExchange = pBestExchange;
@@ -318,7 +318,7 @@ internal partial class SecurityOrder
     /// <summary>
     /// Whether the user has a choice of exchange.
     /// </summary>
-    private bool k()
+    private bool HasExchangeChoice()
     {
         return System.Linq.Enumerable.Count(Exchanges) > 1;
     }
@@ -326,7 +326,7 @@ internal partial class SecurityOrder
     /// <summary>
     /// Takes the picked quantity and returns the success code of string-table entry 70400.
     /// </summary>
-    public string c(double pQuantity)
+    public string SetQuantity(double pQuantity)
     {
         Quantity = new core2.Amount(pQuantity, Quantity.currency);
         RecalculateTotalAmount();
@@ -541,7 +541,7 @@ internal partial class SecurityOrder
         SecurityOrder order = new SecurityOrder(core2.SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_BUY, detail, operationId, referenceNumber, default(System.Nullable<double>), securityNote, depositPlaceCode);
         order.SetDescription(GetSecurityTypeDescription(detail.securityType, true));
         order.SetSecurityAccount(securityAccount);
-        order.s(availableExchanges, bestExchange);
+        order.SetExchanges(availableExchanges, bestExchange);
         return order;
     }
     /// <summary>
@@ -569,7 +569,7 @@ internal partial class SecurityOrder
         SecurityOrder order = new SecurityOrder(core2.SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_SELL, detail, operationId, referenceNumber, limit, securityNote, depositPlaceCode);
         order.SetDescription(GetSecurityTypeDescription(detail.securityType, false));
         order.SetSecurityAccount(securityAccount);
-        order.s(availableExchanges, bestExchange);
+        order.SetExchanges(availableExchanges, bestExchange);
         return order;
     }
     /// <summary>
@@ -726,8 +726,9 @@ internal partial class SecurityOrder
             return TranslationExtensions.Translate(StringTable.GetString(51655), core2.Dict.Main);
         }
         string text = core2.OrderTypeExtensions.IsBuy(OperationType) ? TranslationExtensions.Translate(StringTable.GetString(50786), core2.Dict.Main) : TranslationExtensions.Translate(StringTable.GetString(50693), core2.Dict.Main);
-        // The exchange name is added only when the setting is off and the condition from k holds.
-        if (!core2.smobile.AppSettings.af && k())
+        // The exchange name is added only when the setting is off and the condition from
+        // HasExchangeChoice holds.
+        if (!core2.smobile.AppSettings.af && HasExchangeChoice())
         {
             text = text + StringTable.GetString(50755) + TradingExchange.name + StringTable.GetString(50752);
         }

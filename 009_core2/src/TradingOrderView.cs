@@ -124,9 +124,9 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
 
     private void OnQuantityPicked(QuantityPickedArgs args)
     {
-        // c returns the string-table entry 70400 on success. Any other value is shown as an error
-        // and leaves the form untouched.
-        string error = Page.Order.c(args.quantity);
+        // SetQuantity returns the string-table entry 70400 on success. Any other value is shown as
+        // an error and leaves the form untouched.
+        string error = Page.Order.SetQuantity(args.quantity);
         if ((error != StringTable.GetString(70400)))
         {
             smobile.Navigator.Peek().ShowFeedback(false, error, null, true);
