@@ -63,20 +63,20 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
         ImageView imageDocumentQuestionnaire = this.firstDocumentImage;
         TextView documentQuestionnaireText = this.firstDocumentText;
         // Updates the first document's image and label from its signed flag.
-        this.a(documentASigned, imageDocumentQuestionnaire, documentQuestionnaireText);
+        this.ShowDocumentSignState(documentASigned, imageDocumentQuestionnaire, documentQuestionnaireText);
         if (!base.Page.CanReturn())
         {
             return;
         }
         
         bool documentBSigned = base.Page.OrderSummary.DocumentsToSign[1].IsSigned;
-        a(documentBSigned, secondDocumentImage, secondDocumentText);
+        ShowDocumentSignState(documentBSigned, secondDocumentImage, secondDocumentText);
     }
     
     /// <summary>
     /// A signed document shows its sign icon and no longer offers its label for signing.
     /// </summary>
-    private void a(bool pSigned, ImageView pImage, TextView pText)
+    private void ShowDocumentSignState(bool pSigned, ImageView pImage, TextView pText)
     {
         pImage.Visibility = pSigned ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
         pText.Enabled = !pSigned;
@@ -85,7 +85,7 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
     /// <summary>
     /// The document list takes no clicks while a document is being fetched.
     /// </summary>
-    private void e(bool pEnabled)
+    private void SetDocumentListEnabled(bool pEnabled)
     {
         documentList.Enabled = pEnabled;
     }
@@ -159,7 +159,7 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
                 break;
             
             case 1001:
-                e(false);
+                SetDocumentListEnabled(false);
                 break;
         }
     }
@@ -178,7 +178,7 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
                 break;
                 
             case 1001:
-                e(true);
+                SetDocumentListEnabled(true);
                 break;
         }
     }
