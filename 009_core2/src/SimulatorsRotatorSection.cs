@@ -19,15 +19,15 @@ internal partial class SimulatorsRotatorSection : ScreenBase3<ISimulatorScreen>,
 		base.Init();
 
 		// Simulators load asynchronously from rsFetchSimulators and the response is handled in
-		// a(pReq, pRes); the loan arrays stay unset until it arrives.
+		// OnSimulatorsLoaded(pReq, pRes); the loan arrays stay unset until it arrives.
 		CreateServiceCall<core2.wsRequest, core2.wsResponse>()
 			.SetStartAction(core2.smobile.comcore.rsFetchSimulators)
-			.SetSuccessHandler((pReq, pRes) => a(pReq, pRes))
+			.SetSuccessHandler((pReq, pRes) => OnSimulatorsLoaded(pReq, pRes))
 			.SetBusinessErrorsHandler(null)
 			.Run();
 	}
 
-	private void a(core2.wsRequest pReq, core2.wsResponse pRes)
+	private void OnSimulatorsLoaded(core2.wsRequest pReq, core2.wsResponse pRes)
 	{
 		personalLoans = new core2.PersonalLoan[] { new OrangeSliderLoanProduct(), new OrangeLoanProduct(), new RedLoanProduct() };
 		housingLoans = new[] { new core2.HousingLoan() };

@@ -280,7 +280,7 @@ namespace App.Tests.ScreenFields
             RunningApp.Start();
             var simulators = new SimulatorsRotatorSection(new SimulatorListScreen());
             RunningApp.Show(simulators);
-            typeof(SimulatorsRotatorSection).GetMethod("a", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(simulators, new object[] { null, null });
+            typeof(SimulatorsRotatorSection).GetMethod("OnSimulatorsLoaded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(simulators, new object[] { null, null });
             TapOpensAScreen(Find<ExpandableListView>(Resource.Id.mainListView).GetChildAt(1));
         }
     }
