@@ -164,7 +164,7 @@ internal partial class AuthenticationFlow
         if(!TryAuthenticateWeak()) { return; }
 
         SGAuthClient lxtAuthClient = new SGAuthClient(this._ReadSAMLRequestForRetailBankingResponse);
-        lxtAuthClient.AuthorizePIN(smobile.configStore.d(), pPin);
+        lxtAuthClient.AuthorizePIN(smobile.configStore.GetDeviceKey(), pPin);
     }
 
     private void _ReadSAMLRequestForRetailBankingResponse(smCallResponse<wsRequest, SGResponse> pSGSAMLForRetail)

@@ -134,7 +134,7 @@ class DortelioController
 				return;
 			}
 			string challenge = response.Result.challenge;
-			string deviceKey = smobile.configStore.d();
+			string deviceKey = smobile.configStore.GetDeviceKey();
 			string encryptedPin = smobile.ApiUrls.ComputeSaltedHash(pin);
 			string mid = smobile.configStore.GetRequiredUid();
 			// The hash joins device key, mid, encrypted PIN and challenge in this order; any

@@ -121,7 +121,7 @@ internal abstract class StorageStateBase : ControllerBase
     /// <summary>
     /// The device key: the id StoreNewUid stored at first launch.
     /// </summary>
-    public string d()
+    public string GetDeviceKey()
     {
         return RetrieveStringValue(BuildKey(StringTable.GetString(16502)));
     }
