@@ -37,7 +37,7 @@ internal partial class TextViewListenerBinder : Java.Lang.Object, ITextWatcher, 
     /// <summary>
     /// Unhooks the binder from its view.
     /// </summary>
-    private void a()
+    private void RemoveListeners()
     {
         textView.RemoveTextChangedListener(this);
         textView.SetOnEditorActionListener(null);
@@ -59,8 +59,8 @@ internal partial class TextViewListenerBinder : Java.Lang.Object, ITextWatcher, 
     }
 
     /// <summary>
-    /// Calls a() on the binder before removing it. Returns false for a view that was never
-    /// attached.
+    /// Calls RemoveListeners() on the binder before removing it. Returns false for a view that was
+    /// never attached.
     /// </summary>
     public static bool Detach(TextView pView)
     {
@@ -68,7 +68,7 @@ internal partial class TextViewListenerBinder : Java.Lang.Object, ITextWatcher, 
         {
             if (instances.ContainsKey(pView))
             {
-                instances[pView].a();
+                instances[pView].RemoveListeners();
 
                 return instances.Remove(pView);
             }
