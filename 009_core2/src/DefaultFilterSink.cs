@@ -16,6 +16,6 @@ sealed class DefaultFilterSink : SecurityDetailViewBase
       ShowFeedback(false, TranslationExtensions.Translate(StringTable.GetString(66961), Dict.Main), null, false);
       return;
     }
-    i(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_SELL);
+    OpenOrder(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_SELL);
   }
 }

@@ -31,9 +31,9 @@ internal abstract class SecurityDetailViewBase : SequentialPage<SecurityDetailPa
         detailList = new ListView(Context);
         marketList = new LinearLayout(Context) { Orientation = Orientation.Vertical, Visibility = ViewStates.Gone };
         buyButton = new Button(Context) { Id = Resource.Id.security_buy };
-        buyButton.Click += (sender, e) => i(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_BUY);
+        buyButton.Click += (sender, e) => OpenOrder(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_BUY);
         sellButton = new Button(Context) { Id = Resource.Id.security_sell };
-        sellButton.Click += (sender, e) => i(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_SELL);
+        sellButton.Click += (sender, e) => OpenOrder(SecurityOperationTypeEnum.TYPE_HANDLE_SECURITY_OPERATION_SELL);
         ScreenView = PlainColumn.Build(Context, nameLabel, quantityLabel, valuationLabel, averagePriceLabel, exchangeLabel, detailList, marketList, buyButton, sellButton);
     }
 
@@ -56,7 +56,7 @@ internal abstract class SecurityDetailViewBase : SequentialPage<SecurityDetailPa
     /// <summary>
     /// Opens the order for this security in the given direction.
     /// </summary>
-    protected void i(SecurityOperationTypeEnum pDirection)
+    protected void OpenOrder(SecurityOperationTypeEnum pDirection)
     {
         OrderTicketModel.Create(Page.CreateMarketPickerPage(pDirection), false, false)?.InvokeNavigation(false);
     }
