@@ -51,7 +51,7 @@ internal sealed partial class HistoryController : AccountDashboard
   /// <summary>
   /// Sends the mail about a transaction; errors are shown by the screen.
   /// </summary>
-  public void a(TransactionMail pMail)
+  public void SendTransactionMail(TransactionMail pMail)
   {
     MailSendHandler handler = new MailSendHandler { mailRequest = pMail, controller = this };
     this.CreateServiceCall<wsSendMailIn, wsSendMailOut>().SetStartAction(handler.SendMail).SetSuccessHandler((request, response) => { }).SetBusinessErrorsHandler(this.ReportBusinessError).Run();

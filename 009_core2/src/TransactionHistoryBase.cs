@@ -527,7 +527,7 @@ internal abstract partial class TransactionHistoryBase :
     void OnMailSendClicked(object sender, EventArgs e)
     {
         CloseContextualView();
-        Page.a(selectedMail);
+        Page.SendTransactionMail(selectedMail);
     }
 
     void OnAccountsListLoadButtonClicked(object sender, EventArgs e)
