@@ -24,7 +24,7 @@ internal class CreditCardInformationScreen : SwitchablePageBase
 
     public CreditCardInformationScreen(Action onButtonPressed, int block = 0) : base(onButtonPressed, block) { }
 
-    public void a(core2.CreditCardInformation pInformation)
+    public void ShowCardInformation(core2.CreditCardInformation pInformation)
     {
         _creditCardInformation = pInformation;
         a(pInformation.datasections);

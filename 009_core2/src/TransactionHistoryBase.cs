@@ -312,7 +312,7 @@ internal abstract partial class TransactionHistoryBase :
     {
         if (IsFragmentActive(pClearAlll))
         {
-            (contextualView as CreditCardInformationScreen).a(pInformations);
+            (contextualView as CreditCardInformationScreen).ShowCardInformation(pInformations);
         }
     }
 
