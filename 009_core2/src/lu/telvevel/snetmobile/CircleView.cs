@@ -10,9 +10,9 @@ namespace lu.telvevel.snetmobile
     /// </summary>
     public sealed class CircleView : View
     {
-        private float px = 0;
-        private float py = 0;
-        private int r = 0;
+        private float centerX = 0;
+        private float centerY = 0;
+        private int radius = 0;
         private float wscale = 1.0f;
         private CircleType type;
         private Color color;
@@ -28,11 +28,11 @@ namespace lu.telvevel.snetmobile
             FILL = 2
         }
 
-        public CircleView(Context context, float px, float py, int pRadius, Color pColor, CircleType pType, int pStrokeWidth = 2, float pWScale = 1.0f) : base(context)
+        public CircleView(Context context, float pCenterX, float pCenterY, int pRadius, Color pColor, CircleType pType, int pStrokeWidth = 2, float pWScale = 1.0f) : base(context)
         {
-            this.px = px;
-            this.py = py;
-            this.r = pRadius;
+            this.centerX = pCenterX;
+            this.centerY = pCenterY;
+            this.radius = pRadius;
             this.strokeWith = pStrokeWidth;
             this.color = pColor;
             this.type = pType;
@@ -74,7 +74,7 @@ namespace lu.telvevel.snetmobile
             }
             // The circle is painted after the base content, so it sits on top of the background.
             base.Draw(canvas);
-            canvas.DrawCircle(this.px, this.py, this.r, paint);
+            canvas.DrawCircle(this.centerX, this.centerY, this.radius, paint);
         }
     }
 }
