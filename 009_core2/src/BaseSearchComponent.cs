@@ -12,19 +12,19 @@ internal abstract class BaseSearchComponent
 {
 	private readonly ISearchLockable host;
 
-	protected Context i;
+	protected Context context;
 
 	/// <summary>
 	/// The search box.
 	/// </summary>
-	protected EditText a;
+	protected EditText searchField;
 
 	/// <summary>
-	/// Whether the host's screen has the plus action in p.
+	/// Whether the host's screen has the plus action in plusView.
 	/// </summary>
-	protected bool q;
+	protected bool hasPlusView;
 
-	protected View p;
+	protected View plusView;
 
 	protected ListView resultListing;
 
@@ -50,14 +50,14 @@ internal abstract class BaseSearchComponent
 	/// </summary>
 	public void Prepare(Context pContext, View parent)
 	{
-		i = pContext;
-		a = parent.FindViewById<EditText>(Resource.Id.search_component_field);
+		context = pContext;
+		searchField = parent.FindViewById<EditText>(Resource.Id.search_component_field);
 		message = parent.FindViewById<TextView>(Resource.Id.search_component_message);
 		loader = parent.FindViewById(Resource.Id.search_component_loader);
-		p = parent.FindViewById(Resource.Id.search_component_plus);
-		q = p != null;
-		a.Hint = GetDefaultText();
-		a.EditorAction += (sender, e) => ExecuteQuery();
+		plusView = parent.FindViewById(Resource.Id.search_component_plus);
+		hasPlusView = plusView != null;
+		searchField.Hint = GetDefaultText();
+		searchField.EditorAction += (sender, e) => ExecuteQuery();
 		PrepareResultsListing(parent);
 		PrepareSearchLoader(parent);
 		MoveToState(Frequency.Daily);
@@ -77,13 +77,13 @@ internal abstract class BaseSearchComponent
 	/// </summary>
 	public void ReceiveActionButton()
 	{
-		if (a.Visibility == ViewStates.Visible && !string.IsNullOrEmpty(a.Text))
+		if (searchField.Visibility == ViewStates.Visible && !string.IsNullOrEmpty(searchField.Text))
 		{
 			ExecuteQuery();
 			return;
 		}
-		a.Visibility = ViewStates.Visible;
-		a.RequestFocus();
+		searchField.Visibility = ViewStates.Visible;
+		searchField.RequestFocus();
 	}
 
 	/// <summary>
@@ -114,7 +114,7 @@ internal abstract class BaseSearchComponent
 		message.Text = pState == Frequency.Weekly ? GetAffinateSearchText() : GetEmptySearchText();
 		if (pState == Frequency.Daily)
 		{
-			a.Text = string.Empty;
+			searchField.Text = string.Empty;
 		}
 	}
 }

@@ -27,7 +27,7 @@ internal class SecuritySearchView : BaseSearchComponent
 	protected override void PrepareResultsListing(Android.Views.View parent)
 	{
 		base.PrepareResultsListing(parent);
-		_adapter = new SearchResultsAdapter((Android.App.Activity)i, _results);
+		_adapter = new SearchResultsAdapter((Android.App.Activity)context, _results);
 		resultListing.Adapter = _adapter;
 		resultListing.ItemClick += (sender, e) => _host.ResultSelected(_results[e.Position]);
 		// On tablets the result list gets 100 dp of horizontal padding on both sides, keeping top
@@ -40,7 +40,7 @@ internal class SecuritySearchView : BaseSearchComponent
 
 	public override void ExecuteQuery()
 	{
-		_describableQuery = a.Text;
+		_describableQuery = searchField.Text;
 		IsLoadingSearchResults(true);
 		MoveToState(Frequency.Monthly);
 		_host.ExecuteQuery(_describableQuery);
@@ -67,7 +67,7 @@ internal class SecuritySearchView : BaseSearchComponent
 		{
 			return;
 		}
-		a.Text = _describableQuery;
+		searchField.Text = _describableQuery;
 		_adapter.SetItems(_results);
 		MoveToState(Frequency.Yearly);
 	}

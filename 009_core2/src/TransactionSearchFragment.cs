@@ -25,7 +25,7 @@ internal class TransactionSearchFragment : BaseSearchComponent
     {
         base.PrepareResultsListing(parent);
         this.query = this.host.NewQuery();
-        this.resultsAdapter = new TransactionHistoryListBaseAdapter((Android.App.Activity)this.i);
+        this.resultsAdapter = new TransactionHistoryListBaseAdapter((Android.App.Activity)this.context);
         this.resultListing.Adapter = this.resultsAdapter;
         this.resultListing.ItemClick += (sender, e) => this.host.ResultSelected(this.results[e.Position]);
         parent.FindViewById(Resource.Id.history_advanced_search).Click += this.OnAdvancedSearchClicked;
@@ -36,7 +36,7 @@ internal class TransactionSearchFragment : BaseSearchComponent
     {
         this.overlay = parent.FindViewById(Resource.Id.search_component_overlay);
         // Alpha 75 of 255, so the overlay is about 30% opaque.
-        this.overlay.Background = Android.Support.V4.Content.ContextCompat.GetDrawable(this.i, Resource.Color.amount_set);
+        this.overlay.Background = Android.Support.V4.Content.ContextCompat.GetDrawable(this.context, Resource.Color.amount_set);
         this.overlay.Background.SetAlpha(75);
         // Touch and generic motion events are swallowed so the list under the overlay can't be
         // used while results load.
@@ -63,7 +63,7 @@ internal class TransactionSearchFragment : BaseSearchComponent
     public override void ExecuteQuery()
     {
         // The query is refreshed with the search box text on every run.
-        this.query.rawQuery = base.a.Text;
+        this.query.rawQuery = base.searchField.Text;
         // When the host refuses the query, no loading state is shown.
         if (!this.host.ExecuteQuery(this.query))
         {
@@ -81,9 +81,9 @@ internal class TransactionSearchFragment : BaseSearchComponent
         if (transactions == null || transactions.Length == 0)
         {
             this.results = null;
-            if (this.q)
+            if (this.hasPlusView)
             {
-                this.p.Visibility = ViewStates.Gone;
+                this.plusView.Visibility = ViewStates.Gone;
             }
             this.MoveToState(Frequency.Quarterly);
             return;
@@ -91,10 +91,10 @@ internal class TransactionSearchFragment : BaseSearchComponent
         // The list is stored and handed to the adapter in one step, so both hold the same
         // instance.
         this.resultsAdapter.SetTransactions(this.results = Enumerable.ToList<core2.TransactionInformation>(transactions));
-        if (this.q)
+        if (this.hasPlusView)
         {
             // The plus action follows showPlus only when that view is present.
-            this.p.Visibility = showPlus ? ViewStates.Visible : ViewStates.Gone;
+            this.plusView.Visibility = showPlus ? ViewStates.Visible : ViewStates.Gone;
         }
         this.MoveToState(Frequency.Yearly);
         return;
