@@ -44,7 +44,7 @@ internal partial class CreditCardInformationView : SwitchablePageBase
         PrepareActions();
     }
 
-    public void a(core2.CreditCardInformation pInformation)
+    public void ShowCardInformation(core2.CreditCardInformation pInformation)
     {
         this.card = pInformation;
         a(pInformation.datasections);
