@@ -47,12 +47,12 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     }
 
     public void ResetToReadModeAndRefresh() {
-        this.n();
+        this.FinishActionMode();
         this.ReloadData(AccountOrigin.Manual);
     }
 
     private void LoadNextPage() {
-        this.h(true);
+        this.ShowLoadingFooter(true);
         this.Page.LoadNextPage();
     }
 
@@ -65,26 +65,26 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     /// <summary>
     /// The empty state shows while no document is loaded.
     /// </summary>
-    private void b() {
+    private void UpdateEmptyState() {
         bool empty = this.Page.DocumentsByMonth.Count == 0;
         this.emptyLayout.Visibility = empty ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
         this.listView.Visibility = empty ? Android.Views.ViewStates.Gone : Android.Views.ViewStates.Visible;
     }
 
-    private void h(bool loading) {
+    private void ShowLoadingFooter(bool loading) {
         this.footerView.Visibility = loading ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
     }
 
-    private void q() {
+    private void CloseContextualFragment() {
         this.CloseContextualView();
     }
 
-    private void d() {
+    private void OpenFilter() {
         this.contextualFragment = new DocumentsFilterFragment(this.Page.AccountFilter, this.RefreshPage);
         this.OpenContextualView(this.contextualFragment);
     }
 
-    private void n() {
+    private void FinishActionMode() {
         this.actionMode?.Finish();
         this.actionMode = null;
     }
@@ -95,8 +95,8 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
             // the list and only refreshes the rest of the screen.
             this.adapter.SetGroups(this.Page.DocumentsByMonth);
         }
-        this.b();
-        this.h(false);
+        this.UpdateEmptyState();
+        this.ShowLoadingFooter(false);
     }
 
     private void OnLoadFirstPageClick(object sender, EventArgs e) {
@@ -107,15 +107,15 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
         // When the first page is not reloaded, the view is reset here directly, as no fresh data
         // will arrive to do it.
         if (!this.Page.ReloadFirstPage()) {
-            this.q();
-            this.b();
+            this.CloseContextualFragment();
+            this.UpdateEmptyState();
         }
     }
 
     private void MarkAllRead() {
         // Runs before the page marks everything read, so the view is updated before the change in
         // the data.
-        this.n();
+        this.FinishActionMode();
         this.Page.MarkAllAsRead();
     }
 
@@ -132,11 +132,11 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
     }
 
     private void OnCloseClick(object sender, EventArgs e) {
-        this.q();
+        this.CloseContextualFragment();
     }
 
     private void OnFilterClick(object sender, EventArgs e) {
-        this.d();
+        this.OpenFilter();
     }
 
     private void OnRefreshClick(object sender, EventArgs e) {
@@ -155,7 +155,7 @@ internal sealed partial class DocumentsByDateFragment : SequentialPage<Documents
         }
         else {
             this.Page.ClearSelection();
-            this.n();
+            this.FinishActionMode();
         }
     }
 
