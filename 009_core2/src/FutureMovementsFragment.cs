@@ -69,7 +69,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
     this.filters.Add(key, list);
     // A preselected filter is applied at once, but only when info is included.
     if (this.HasIncludedInfo && this.isFilterPreselected)
-      this.c();
+      this.ApplyFilters();
     if (core2.smobile.AppSettings.af)
       this.ContentContainer.Visibility = Android.Views.ViewStates.Invisible;
   }
@@ -162,21 +162,21 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
 
   private void OnSecondaryClicked(object sender, EventArgs e)
   {
-    this.b();
+    this.OpenFilterDialog();
   }
 
   /// <summary>
   /// Shows only the movements matching the selected filters; with none selected, all of them.
   /// </summary>
-  private void c()
+  private void ApplyFilters()
   {
     List<string> active = FilterItem.GetActiveFilters(System.Linq.Enumerable.ToList(System.Linq.Enumerable.SelectMany(this.filters.Values, f => f)));
     this.HistoryGroups.ReplaceMonths(active == null || active.Count == 0 ? this.MonthSegments : HistoryData.FilterMonths(this.MonthSegments, active));
   }
 
-  private void b()
+  private void OpenFilterDialog()
   {
-    this.OpenContextualView(new FilterDialogFragment(this.c, this.filters));
+    this.OpenContextualView(new FilterDialogFragment(this.ApplyFilters, this.filters));
   }
 
   private void ReloadAfterCancel()
