@@ -75,11 +75,11 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 	}
 
 	/// <summary>
-	/// When q() returns true the back press is consumed and Enable runs instead of leaving the
-	/// screen.
+	/// When CloseAccountsPicker() returns true the back press is consumed and Enable runs instead
+	/// of leaving the screen.
 	/// </summary>
 	internal override bool BackButtonWasPressed() {
-		if(q()) {
+		if(CloseAccountsPicker()) {
 			Enable();
 			return true;
 		}
@@ -127,7 +127,7 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 			overlayImage.Visibility=ViewStates.Gone;
 	}
 	private void OnAlimentationAccountPicked (AccountPickedArgs ps) {
-		q();
+		CloseAccountsPicker();
 		// Only the first picked account is used; null when the list is empty.
 		OpenGoalAlimentation(ps.accounts.FirstOrDefault());
 	}
@@ -135,7 +135,7 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 		core2.smobile.Navigator.OpenPFMGoalsAlimentation(paramAccount);
 	}
 	private void OnGoalAccountPicked (AccountPickedArgs ps) {
-		q();
+		CloseAccountsPicker();
 		Page.OpenSavingGoalCreation(ps.accounts.FirstOrDefault());
 	}
 	void OnSavingGoalsClick (object sender,EventArgs e) {
@@ -148,7 +148,7 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 		messagePage.ApplySelection();
 	}
 	public void ShowNextMessage () {
-		// The message is selected before Page.h(), so the selection uses the current stage.
+		// The message is selected before Page.PFM_Refresh(), so the selection uses the current stage.
 		messagePage.SelectItem(Page.Stage);
 		Page.PFM_Refresh();
 	}
@@ -164,7 +164,7 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 	/// <summary>
 	/// Closes the account picker; returns whether one was open.
 	/// </summary>
-	private bool q() {
+	private bool CloseAccountsPicker() {
 		if(accountsPicker == null || !accountsPicker.IsOpen)
 			return false;
 		accountsPicker.Hide();
