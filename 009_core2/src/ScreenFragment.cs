@@ -189,7 +189,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 		{
 			return;
 		}
-		ActionButton button = this.e(pAction);
+		ActionButton button = this.FindActionButton(pAction);
 		if (button == null)
 		{
 			return;
@@ -218,7 +218,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 		{
 			return;
 		}
-		ActionButton button = this.e(pAction);
+		ActionButton button = this.FindActionButton(pAction);
 		if (button == null)
 		{
 			return;
@@ -239,7 +239,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 		// Clears the block after the buttons have been restored.
 		this.blockedAction = -1;
 	}
-	private ActionButton e(int pAction)
+	private ActionButton FindActionButton(int pAction)
 	{
 		return this.buttons.Find(button => button.ActionId == pAction);
 	}
@@ -255,7 +255,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 	}
 	public void EnableAction(int actionId)
 	{
-		ActionButton button = this.e(actionId);
+		ActionButton button = this.FindActionButton(actionId);
 		if (button != null)
 		{
 			button.SetUnlocked();
@@ -263,7 +263,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 	}
 	public void DisableAction(int actionId)
 	{
-		ActionButton button = this.e(actionId);
+		ActionButton button = this.FindActionButton(actionId);
 		if (button != null)
 		{
 			button.SetBlocked();
