@@ -64,7 +64,7 @@ internal partial class SlidingOptionsPanel
 		// The dialog path wins when both a dialog and a container are set.
 		if (this.dialog != null)
 		{
-			this.b();
+			this.ShowAsDialog();
 			return;
 		}
 		if (this.containerGroup != null)
@@ -110,7 +110,7 @@ internal partial class SlidingOptionsPanel
 		this.listView.ItemClick += this.OnItemClicked;
 	}
 
-	private void b()
+	private void ShowAsDialog()
 	{
 		this.Init();
 		this.AttachAdapter();
