@@ -9,7 +9,7 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
 {
     protected PageAdapter<T0> pagerAdapter;
 
-    private lu.telvevel.snetmobile.NonSwipeableViewPager g;
+    private lu.telvevel.snetmobile.NonSwipeableViewPager pager;
 
     public bool isTransitioning;
 
@@ -20,7 +20,7 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
     /// <summary>
     /// Reads zero before the pager exists.
     /// </summary>
-    public int CurrentIndex => this.g == null ? 0 : this.g.CurrentItem;
+    public int CurrentIndex => this.pager == null ? 0 : this.pager.CurrentItem;
 
     internal virtual bool IsVerticalSwipe => false;
     internal virtual bool EnableSwipe => true;
@@ -45,7 +45,7 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
             SelectedPage = child;
         }
         pagerAdapter.Pages.Add(child);
-        if (g != null && g.Adapter == pagerAdapter)
+        if (pager != null && pager.Adapter == pagerAdapter)
         {
             ResetPages();
             pagerAdapter.NotifyDataSetChanged();
@@ -69,15 +69,15 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
     /// </summary>
     private void CreatePager(LayoutInflater inflater, ViewGroup container)
     {
-        g = new lu.telvevel.snetmobile.NonSwipeableViewPager(inflater.Context) { Id = Resource.Id.swipe_pager };
-        g.AddOnPageChangeListener(new PageChangeListener { owner = this });
+        pager = new lu.telvevel.snetmobile.NonSwipeableViewPager(inflater.Context) { Id = Resource.Id.swipe_pager };
+        pager.AddOnPageChangeListener(new PageChangeListener { owner = this });
         if (ScreenView is ViewGroup layout)
         {
-            layout.AddView(g);
+            layout.AddView(pager);
         }
         else
         {
-            ScreenView = g;
+            ScreenView = pager;
         }
     }
 
@@ -87,7 +87,7 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
     public override void OnViewCreated(View view, Bundle savedInstanceState)
     {
         base.OnViewCreated(view, savedInstanceState);
-        g.Adapter = pagerAdapter ?? (pagerAdapter = new PageAdapter<T0>(ChildFragmentManager));
+        pager.Adapter = pagerAdapter ?? (pagerAdapter = new PageAdapter<T0>(ChildFragmentManager));
         ResetPages();
     }
 
@@ -102,7 +102,7 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
         pagerAdapter?.Pages.Where(page => page.IsAdded).ToList().ForEach(page => dropped.Remove(page));
         dropped.CommitNow();
         pagerAdapter = null;
-        if (ScreenView == g)
+        if (ScreenView == pager)
         {
             ScreenView = null;
         }
@@ -152,7 +152,7 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
         var index = CurrentIndex - pIndex;
         bool animated = index == 1 || pIndex - CurrentIndex == 1;
 
-        this.g.SetCurrentItem(pIndex, animated);
+        this.pager.SetCurrentItem(pIndex, animated);
     }
 
     /// <summary>
@@ -218,9 +218,9 @@ internal abstract partial class SwipePageContainer<T0> : ScreenBase, ISwipeLocka
     public bool SwipeEnabled
     {
         // Reads and writes go straight to the pager, so the pager must exist first.
-        get => this.g.IsSwipeEnabled;
-        set => this.g.IsSwipeEnabled = value;
+        get => this.pager.IsSwipeEnabled;
+        set => this.pager.IsSwipeEnabled = value;
     }
 
-    public bool IsSwiping => this.g.IsSwiping;
+    public bool IsSwiping => this.pager.IsSwiping;
 }
