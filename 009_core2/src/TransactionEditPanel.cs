@@ -20,16 +20,16 @@ partial class TransactionEditPanel : CategorisedTransactionBase
     {
         // Mail requests from the base go through this panel's own handler, while the caller's
         // callback is kept separately.
-        this.OnMailRequested = new System.Action<TransactionMail>(this.b);
+        this.OnMailRequested = new System.Action<TransactionMail>(this.ShowMailConfirmation);
         this.mailRequested = pOnMail;
     }
 
-    private View bs;
+    private View mailConfirmationView;
 
     protected override void PrepareView(LayoutInflater inflater, View v)
     {
         base.PrepareView(inflater, v);
-        this.bs = v.FindViewById(Resource.Id.transaction_mail_confirmation);
+        this.mailConfirmationView = v.FindViewById(Resource.Id.transaction_mail_confirmation);
         v.FindViewById(Resource.Id.transaction_mail_send).Click += OnSendMailClicked;
         v.FindViewById(Resource.Id.transaction_mail_close).Click += OnCloseClicked;
         SetViewVisible(false);
@@ -38,7 +38,7 @@ partial class TransactionEditPanel : CategorisedTransactionBase
     /// <summary>
     /// Keeps the mail and asks the user to confirm sending it.
     /// </summary>
-    private void b(TransactionMail pMail)
+    private void ShowMailConfirmation(TransactionMail pMail)
     {
         this.mail = pMail;
         SetViewVisible(true);
@@ -51,7 +51,7 @@ partial class TransactionEditPanel : CategorisedTransactionBase
 
     internal void SetViewVisible(bool visible)
     {
-        this.bs.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
+        this.mailConfirmationView.Visibility = visible ? ViewStates.Visible : ViewStates.Gone;
     }
 
     private void OnCloseClicked(object sender, System.EventArgs args)
