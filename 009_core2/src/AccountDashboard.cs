@@ -94,7 +94,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, IAccountDashboa
 		FinSitDashboardProduct currentProduct = this.Product;
 		// User actions are built with the origin here, but with a null origin when the account
 		// comes from a resolved push.
-		base.UserActions = ((currentProduct == null) ? null : UserActionBuilder.a(currentProduct, this.originId).ToArray());
+		base.UserActions = ((currentProduct == null) ? null : UserActionBuilder.Build(currentProduct, this.originId).ToArray());
 		this.isTpp = dashboardProduct is FinSitDashboardProductTPP;
 	}
 
@@ -191,7 +191,7 @@ internal partial class AccountDashboard : ScreenBase3<IPfmView>, IAccountDashboa
 		this.Account = dashboardAccount;
 		this.accountId = this.Account.id;
 		FinSitDashboardProduct currentProduct = this.Product;
-		base.UserActions = ((currentProduct == null) ? null : UserActionBuilder.a(currentProduct, null).ToArray());
+		base.UserActions = ((currentProduct == null) ? null : UserActionBuilder.Build(currentProduct, null).ToArray());
 		this.LoadMovements();
 	}
 

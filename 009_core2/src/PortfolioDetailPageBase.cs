@@ -42,7 +42,7 @@ internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoVie
         Product = aProduct;
         PortfolioData = null;
         // Without a product there are no user actions; the array is built once here.
-        UserActions = ((aProduct == null) ? null : UserActionBuilder.a(aProduct, null).ToArray());
+        UserActions = ((aProduct == null) ? null : UserActionBuilder.Build(aProduct, null).ToArray());
     }
 
     public override void Init()

@@ -36,7 +36,7 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
                 
         // With no product there are no user actions; UserActions is set to null rather than an
         // empty array.
-        core2.UserAction[] actions = this.CurrentProduct == null ? null : UserActionBuilder.a(this.CurrentProduct, null).ToArray();
+        core2.UserAction[] actions = this.CurrentProduct == null ? null : UserActionBuilder.Build(this.CurrentProduct, null).ToArray();
         this.UserActions = actions;
     }
     

@@ -7,7 +7,7 @@ using core2;
 /// </summary>
 internal static class UserActionBuilder
 {
-    public static List<UserAction> a(FinSitDashboardProduct pProduct, ID pOrigin)
+    public static List<UserAction> Build(FinSitDashboardProduct pProduct, ID pOrigin)
     {
         List<UserAction> actions = new List<UserAction>();
         foreach (FinSitUserActionsEnum action in pProduct.userActions ?? new FinSitUserActionsEnum[0])
