@@ -110,7 +110,7 @@ namespace core2
 		/// <summary>
 		/// A 0-100 position to a rate, rounded to the rate increment.
 		/// </summary>
-		private static double c(int pPosition)
+		private static double PickerPosToRate(int pPosition)
 		{
 			return Math.Round((m_RateMin + (m_RateMax - m_RateMin) * pPosition / 100.0) / m_RateIncrement) * m_RateIncrement;
 		}
@@ -118,7 +118,7 @@ namespace core2
 		/// <summary>
 		/// A 0-100 position to a monthly instalment, rounded to the instalment increment.
 		/// </summary>
-		private static double d(int pPosition)
+		private static double PickerPosToMonthlyInstalment(int pPosition)
 		{
 			return Math.Round((m_MonthlyInstalmentMin + (m_MonthlyInstalmentMax - m_MonthlyInstalmentMin) * pPosition / 100.0) / m_MonthlyInstalmentIncrement) * m_MonthlyInstalmentIncrement;
 		}
@@ -197,7 +197,7 @@ namespace core2
 
 		public void CalculateForRateProgress(int progress)
 		{
-			CalculateForRate(c(progress));
+			CalculateForRate(PickerPosToRate(progress));
 		}
 
 		public void CalculateForMonthlyInstalment(double instalment)
@@ -210,7 +210,7 @@ namespace core2
 
 		public void CalculateForMonthlyInstalmentProgress(int progress)
 		{
-			CalculateForMonthlyInstalment(d(progress));
+			CalculateForMonthlyInstalment(PickerPosToMonthlyInstalment(progress));
 		}
 
 		public static double CalculateLoanAmountByMonthlyFee(double pLoanTerm, double pInterestRate, double pMonthlyPayment)
