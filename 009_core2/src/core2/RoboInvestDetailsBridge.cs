@@ -53,7 +53,7 @@ namespace core2
 		/// <summary>
 		/// Shows the current series and reports the bridge ready.
 		/// </summary>
-		private void b()
+		private void ShowCurrentSerie()
 		{
 			RoboInvestSeriesData serie = m_DataMapping[m_CurrentSerieId];
 			Data = serie.Data;
@@ -74,7 +74,7 @@ namespace core2
 			}
 
 			m_CurrentSerieId = serieIndex;
-			b();
+			ShowCurrentSerie();
 
 			return true;
 		}
