@@ -24,7 +24,7 @@ namespace lu.telvevel.snetmobile
         /// Reused across draws to avoid allocating in OnDrawForeground, so it must be reset each
         /// time.
         /// </summary>
-        private Path p = new Path();
+        private Path framePath = new Path();
         public ScanbotFocusView(Context pContext) : base(pContext)
         {
             Init();
@@ -68,14 +68,14 @@ namespace lu.telvevel.snetmobile
             var rect = new RectF(x - w, y - h, x + w, y + h);
             // Without the reset, each draw would add another rectangle to the path, and the
             // even-odd fill would flip regions.
-            p.Reset();
+            framePath.Reset();
             // With an inverse fill the path covers everything outside the rectangle, so clipping
             // to it keeps the frame's interior undimmed.
-            p.SetFillType(Path.FillType.InverseEvenOdd);
-            p.AddRoundRect(rect, 10, 10, Path.Direction.Cw);
+            framePath.SetFillType(Path.FillType.InverseEvenOdd);
+            framePath.AddRoundRect(rect, 10, 10, Path.Direction.Cw);
             canvas.DrawRoundRect(rect, 10, 10, transparentPaint);
-            canvas.DrawPath(p, borderPaint);
-            canvas.ClipPath(p);
+            canvas.DrawPath(framePath, borderPaint);
+            canvas.ClipPath(framePath);
             // This only fills the clip region, so the dimming stops at the frame edge.
             canvas.DrawColor(Color.ParseColor("#99000000"));
             // Drawn while still clipped, so only the outer half of the 10 px stroke shows.
