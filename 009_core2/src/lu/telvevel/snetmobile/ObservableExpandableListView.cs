@@ -49,7 +49,7 @@ namespace lu.telvevel.snetmobile
         private void Initialize()
         {
             scrollHelper = new ScrollHelper(this, OriginalScrollListener);
-            base.SetOnScrollListener(scrollHelper.q);
+            base.SetOnScrollListener(scrollHelper.scrollListener);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         public override void OnRestoreInstanceState(IParcelable state)
         {
-            SavedState savedState = scrollHelper.p((SavedState)state);
+            SavedState savedState = scrollHelper.RestoreScrollState((SavedState)state);
             base.OnRestoreInstanceState(savedState.SuperState);
         }
 
@@ -69,7 +69,7 @@ namespace lu.telvevel.snetmobile
         public override IParcelable OnSaveInstanceState()
         {
             IParcelable iParcelable = base.OnSaveInstanceState();
-            return scrollHelper.o(new SavedState(iParcelable));
+            return scrollHelper.SaveScrollState(new SavedState(iParcelable));
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace lu.telvevel.snetmobile
 
         public void AddScrollViewCallbacks(IObservableScrollViewCallbacks listener)
         {
-            scrollHelper.b(listener);
+            scrollHelper.AddScrollViewCallbacks(listener);
         }
     }
 }

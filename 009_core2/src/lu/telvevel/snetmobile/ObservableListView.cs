@@ -39,7 +39,7 @@ namespace lu.telvevel.snetmobile
         private void Initialize()
         {
             scrollHelper = new ScrollHelper(this, this.originalScrollListener);
-            base.SetOnScrollListener(scrollHelper.q);
+            base.SetOnScrollListener(scrollHelper.scrollListener);
         }
 
         /// <summary>
@@ -48,29 +48,29 @@ namespace lu.telvevel.snetmobile
         /// </summary>
         public override void OnRestoreInstanceState(IParcelable state)
         {
-            SavedState savedState = scrollHelper.p((SavedState)state);
+            SavedState savedState = scrollHelper.RestoreScrollState((SavedState)state);
             base.OnRestoreInstanceState(savedState.SuperState);
         }
 
         public override IParcelable OnSaveInstanceState()
         {
             IParcelable iParcelable = base.OnSaveInstanceState();
-            return scrollHelper.o(new SavedState(iParcelable));
+            return scrollHelper.SaveScrollState(new SavedState(iParcelable));
         }
 
         /// <summary>
-        /// Forwards the caller's listener to the helper's q, which stays installed, so scroll
-        /// tracking continues alongside it.
+        /// Forwards the caller's listener to the helper's scrollListener, which stays installed, so
+        /// scroll tracking continues alongside it.
         /// </summary>
         public override void SetOnScrollListener(AbsListView.IOnScrollListener l)
         {
             this.originalScrollListener = l;
-            scrollHelper.q.Set(l);
+            scrollHelper.scrollListener.Set(l);
         }
 
         public void AddScrollViewCallbacks(IObservableScrollViewCallbacks listener)
         {
-            scrollHelper.b(listener);
+            scrollHelper.AddScrollViewCallbacks(listener);
         }
 
         /// <summary>

@@ -17,12 +17,12 @@ partial class ScrollHelper
     /// <summary>
     /// The scroll listener installed on the list; it forwards to the list's own listener.
     /// </summary>
-    internal readonly ScrollListener q;
+    internal readonly ScrollListener scrollListener;
 
     public ScrollHelper(AbsListView list, AbsListView.IOnScrollListener listener)
     {
         observed = list;
-        q = new ScrollListener(OnListScrolled, listener);
+        scrollListener = new ScrollListener(OnListScrolled, listener);
     }
 
     void OnListScrolled()
@@ -34,18 +34,18 @@ partial class ScrollHelper
             callback.OnScrollChanged(scrollY);
     }
 
-    internal void b(IObservableScrollViewCallbacks listener)
+    internal void AddScrollViewCallbacks(IObservableScrollViewCallbacks listener)
     {
         scrollCallbacks.Add(listener);
     }
 
-    internal IParcelable o(SavedState state)
+    internal IParcelable SaveScrollState(SavedState state)
     {
         state.ScrollY = scrollY;
         return state;
     }
 
-    internal SavedState p(SavedState state)
+    internal SavedState RestoreScrollState(SavedState state)
     {
         scrollY = state.ScrollY;
         return state;
