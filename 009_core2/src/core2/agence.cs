@@ -69,63 +69,63 @@ namespace core2
         /// Rebuilds features from scratch on every call. Each flag is cast to int, so a missing key
         /// or non-numeric value throws instead of being skipped.
         /// </summary>
-        public void calculateFeatures(JToken pT)
+        public void calculateFeatures(JToken pJson)
         {
             this.features = new List<string>();
-            if ((int)pT["isAgency"] == 1)
+            if ((int)pJson["isAgency"] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(57327), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(57338)] == 1)
+            if ((int)pJson[StringTable.GetString(57338)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(57296), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(56359)] == 1)
+            if ((int)pJson[StringTable.GetString(56359)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(56383), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(56329)] == 1)
+            if ((int)pJson[StringTable.GetString(56329)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(56350), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(56425)] == 1)
+            if ((int)pJson[StringTable.GetString(56425)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(56389), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(56400)] == 1)
+            if ((int)pJson[StringTable.GetString(56400)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(56491), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(56507)] == 1)
+            if ((int)pJson[StringTable.GetString(56507)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(56459), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(56473)] == 1)
+            if ((int)pJson[StringTable.GetString(56473)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(56562), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(56512)] == 1)
+            if ((int)pJson[StringTable.GetString(56512)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(56541), Dict.Main));
             }
-            if ((int)pT[StringTable.GetString(56631)] == 1)
+            if ((int)pJson[StringTable.GetString(56631)] == 1)
             {
                 this.features.Add(TranslationExtensions.Translate(StringTable.GetString(56580), Dict.Main));
             }
-            this.isPublic = ((int)pT["public"] == 1);
+            this.isPublic = ((int)pJson["public"] == 1);
         }
 
         /// <summary>
         /// Reads the fields named like this class's, then the opening hours and the features.
         /// </summary>
-        public static agence FromJson(JToken pT)
+        public static agence FromJson(JToken pJson)
         {
-            agence branch = pT.ToObject<agence>();
-            if (pT["hours"] != null)
+            agence branch = pJson.ToObject<agence>();
+            if (pJson["hours"] != null)
             {
-                branch.openingHours = branch.getHour(pT["hours"]);
+                branch.openingHours = branch.getHour(pJson["hours"]);
             }
-            branch.calculateFeatures(pT);
+            branch.calculateFeatures(pJson);
             return branch;
         }
 
