@@ -1241,14 +1241,14 @@ namespace core2
 
 		private void RestartTimers()
 		{
-			this.b();
-			this.c();
+			this.RestartPromptTimer();
+			this.RestartLogoutTimer();
 		}
 
 		public void StopTimers()
 		{
-			this.d();
-			this.e();
+			this.StopPromptTimer();
+			this.StopLogoutTimer();
 		}
 
 		private bool timerEnabled = true;
@@ -1273,24 +1273,24 @@ namespace core2
 			}
 		}
 
-		private void b()
+		private void RestartPromptTimer()
 		{
-			this.d();
+			this.StopPromptTimer();
 			if (this.timerEnabled) this.promptTimer.Start();
 		}
 
-		private void c()
+		private void RestartLogoutTimer()
 		{
-			this.e();
+			this.StopLogoutTimer();
 			if (this.timerEnabled) this.logoutTimer.Start();
 		}
 
-		private void d()
+		private void StopPromptTimer()
 		{
 			this.promptTimer.Stop();
 		}
 
-		private void e()
+		private void StopLogoutTimer()
 		{
 			this.logoutTimer.Stop();
 		}
@@ -1306,7 +1306,7 @@ namespace core2
 			{
 				return;
 			}
-			this.d();
+			this.StopPromptTimer();
 			smobile.ApiUrls.RunOnUIThread(new System.Action(this.ShowSessionPrompt));
 		}
 
@@ -1341,8 +1341,8 @@ namespace core2
 			{
 				return;
 			}
-			this.e();
-			this.d();
+			this.StopLogoutTimer();
+			this.StopPromptTimer();
 			smobile.ApiUrls.RunOnUIThread(() =>
 			{
 				smobile.eventRouter.SetAuthType(AuthenticationType.None);
