@@ -1413,7 +1413,7 @@ namespace core2
 				}
 			}
 			// Runs for normal and 422 responses alike, and before the response is returned.
-			this.a(response);
+			this.ReadStatusAndCookies(response);
 			return response;
 		}
 
@@ -1440,7 +1440,7 @@ namespace core2
 					throw;
 				}
 			}
-			this.a(response);
+			this.ReadStatusAndCookies(response);
 			return response;
 		}
 
@@ -1471,7 +1471,7 @@ namespace core2
 		/// <summary>
 		/// Keeps the status code and the cookies the container now holds for the response's address.
 		/// </summary>
-		private void a(System.Net.WebResponse pResponse)
+		private void ReadStatusAndCookies(System.Net.WebResponse pResponse)
 		{
 			this.statusCode = (pResponse as System.Net.HttpWebResponse)?.StatusCode ?? default(System.Net.HttpStatusCode);
 			this.cookies = new System.Collections.Generic.Dictionary<string, string>();
