@@ -794,9 +794,9 @@ namespace core2
 	{
 		public System.DateTime date;
 
-		public DateChangeArgs(System.DateTime pD) : base(1)
+		public DateChangeArgs(System.DateTime pDate) : base(1)
 		{
-			date = pD;
+			date = pDate;
 		}
 	}
 
@@ -824,9 +824,9 @@ namespace core2
 	{
 		public System.Collections.Generic.List<core2.Account> accounts;
 
-		public AccountPickedArgs(System.Collections.Generic.List<core2.Account> pA) : base(1)
+		public AccountPickedArgs(System.Collections.Generic.List<core2.Account> pAccounts) : base(1)
 		{
-			accounts = pA;
+			accounts = pAccounts;
 		}
 	}
 
