@@ -19,10 +19,7 @@ internal class SavingGoalItem : IdEvent
 		}
 	}
 
-	/// <summary>
-	/// Despite its name, this property carries the selection flag, not an identifier.
-	/// </summary>
-	public bool Id
+	public bool IsSelected
 	{
 		set
 		{
