@@ -126,17 +126,17 @@ internal abstract partial class PfmBaseScreen :SequentialPage<DashboardPresenter
 		if(overlayImage != null)
 			overlayImage.Visibility=ViewStates.Gone;
 	}
-	private void OnAlimentationAccountPicked (AccountPickedArgs ps) {
+	private void OnAlimentationAccountPicked (AccountPickedArgs args) {
 		CloseAccountsPicker();
 		// Only the first picked account is used; null when the list is empty.
-		OpenGoalAlimentation(ps.accounts.FirstOrDefault());
+		OpenGoalAlimentation(args.accounts.FirstOrDefault());
 	}
 	private void OpenGoalAlimentation (Account paramAccount) {
 		core2.smobile.Navigator.OpenPFMGoalsAlimentation(paramAccount);
 	}
-	private void OnGoalAccountPicked (AccountPickedArgs ps) {
+	private void OnGoalAccountPicked (AccountPickedArgs args) {
 		CloseAccountsPicker();
-		Page.OpenSavingGoalCreation(ps.accounts.FirstOrDefault());
+		Page.OpenSavingGoalCreation(args.accounts.FirstOrDefault());
 	}
 	void OnSavingGoalsClick (object sender,EventArgs e) {
 		Page.OpenSavingGoals();
