@@ -10,7 +10,7 @@ internal abstract class AccountPickerBase2 : SlidingOptionsPanel
 {
 	internal class PickerHost
 	{
-		public int v;
+		public int topOffset;
 	}
 
 	protected string title;

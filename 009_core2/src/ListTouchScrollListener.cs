@@ -69,7 +69,7 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 		if (idleOffset > 0 && idleOffset < listView.GetChildAt(0).Height)
 		{
 			int position = listView.FirstVisiblePosition;
-			listView.SmoothScrollToPositionFromTop(idleOffset < touchStartOffset ? position + 1 : position, host.v, 200);
+			listView.SmoothScrollToPositionFromTop(idleOffset < touchStartOffset ? position + 1 : position, host.topOffset, 200);
 		}
 	}
 
@@ -85,7 +85,7 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 		}
 	}
 	/// <summary>
-	/// Bottom edge of the first visible child, minus host.v. When the list has no children,
+	/// Bottom edge of the first visible child, minus host.topOffset. When the list has no children,
 	/// the bottom edge is taken as 0.
 	/// </summary>
 	private int GetFirstItemOffset()
@@ -93,8 +93,8 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 		View v = listView.GetChildAt(0);
 		if (v == null)
 		{
-			return -host.v;
+			return -host.topOffset;
 		}
-		return (v.Height + v.Top) - host.v;
+		return (v.Height + v.Top) - host.topOffset;
 	}
 }
