@@ -27,7 +27,7 @@ internal class CreditCardInformationScreen : SwitchablePageBase
     public void ShowCardInformation(core2.CreditCardInformation pInformation)
     {
         _creditCardInformation = pInformation;
-        a(pInformation.datasections);
+        ShowSections(pInformation.datasections);
     }
 
     protected override void CreateNavigationEvent()

@@ -47,7 +47,7 @@ internal partial class CreditCardInformationView : SwitchablePageBase
     public void ShowCardInformation(core2.CreditCardInformation pInformation)
     {
         this.card = pInformation;
-        a(pInformation.datasections);
+        ShowSections(pInformation.datasections);
     }
 
     protected override void PrepareActions()

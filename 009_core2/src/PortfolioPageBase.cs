@@ -172,7 +172,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
 
             if (accountInformationView.IsVisible)                                                   //the view is visible and should be refreshed after receiving new data
             {
-                accountInformationView.a(pData);
+                accountInformationView.ShowSections(pData);
                 return;
             }
         }

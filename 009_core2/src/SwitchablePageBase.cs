@@ -36,7 +36,7 @@ internal abstract class SwitchablePageBase : ScreenFragment
     /// <summary>
     /// Shows the account's information sections in place of the loader.
     /// </summary>
-    public void a(core2.DataSection[] pInformations)
+    public void ShowSections(core2.DataSection[] pInformations)
     {
         sectionAdapter = new SectionTupleAdapter(Activity, pInformations);
         listView.Adapter = sectionAdapter;

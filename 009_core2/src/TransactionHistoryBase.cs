@@ -301,7 +301,7 @@ internal abstract partial class TransactionHistoryBase :
     {
         if (IsFragmentActive(pClearAll))
         {
-            contextualView.a(pInformations);
+            contextualView.ShowSections(pInformations);
         }
     }
 

@@ -234,7 +234,7 @@ where T0 : TransactionHistoryPageBase
 
     public void PopulateAccountMetaInformation(bool pSuccess, DataSection[] pData)
     {
-        pageAccountInformationAdapter.a(pData);
+        pageAccountInformationAdapter.ShowSections(pData);
     }
 
     public void ReloadData(AccountOrigin origin)

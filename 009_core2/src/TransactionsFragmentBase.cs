@@ -126,7 +126,7 @@ internal abstract partial class TransactionsFragmentBase : SequentialPage<SPensi
         // Data that arrives after the metadata page is closed or hidden is dropped rather than
         // pushed into a view nobody sees.
         if (m_AccountMetaInformationPage != null && m_AccountMetaInformationPage.IsVisible)
-            m_AccountMetaInformationPage.a(pData);
+            m_AccountMetaInformationPage.ShowSections(pData);
     }
 
     private void PrimaryButton_Click(object sender, EventArgs e)
