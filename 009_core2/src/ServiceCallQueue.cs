@@ -13,7 +13,7 @@ internal partial class ServiceCallQueue
 		// Queue processing is triggered right after adding, so a call may run before Enqueue
 		// returns.
 		this.queue.Add(call);
-		this.b();
+		this.ProcessQueue();
 	}
 
 	/// <summary>
@@ -37,14 +37,14 @@ internal partial class ServiceCallQueue
 			return;
 		}
 		this.isProcessing = false;
-		this.b();
+		this.ProcessQueue();
 	}
 
 	/// <summary>
 	/// Runs waiting calls in order while no call holds the queue; a call holds it until its
 	/// context is completed.
 	/// </summary>
-	private void b()
+	private void ProcessQueue()
 	{
 		QueuedCall next;
 		while (!this.isProcessing && this.queue.TryTake(out next))
