@@ -5,7 +5,7 @@ static partial class SoapExceptionExtensions
     /// <summary>
     /// The text at a path that starts at the detail element, or null when there is none.
     /// </summary>
-    private static string f(System.Web.Services.Protocols.SoapException exception, string path)
+    private static string GetDetailText(System.Web.Services.Protocols.SoapException exception, string path)
     {
         return exception.Detail.SelectSingleNode(path.Substring("/detail/".Length))?.InnerText;
     }
@@ -20,7 +20,7 @@ static partial class SoapExceptionExtensions
         {
             return "nil";
         }
-        return SoapExceptionExtensions.f(exception, "/detail/children/long_text");
+        return SoapExceptionExtensions.GetDetailText(exception, "/detail/children/long_text");
     }
 
     public static string GetErrorCode(this System.Web.Services.Protocols.SoapException exception)
@@ -29,7 +29,7 @@ static partial class SoapExceptionExtensions
         {
             return null;
         }
-        return SoapExceptionExtensions.f(exception, "/detail/backend_info/trans_ticket");
+        return SoapExceptionExtensions.GetDetailText(exception, "/detail/backend_info/trans_ticket");
     }
 
     /// <summary>
@@ -41,7 +41,7 @@ static partial class SoapExceptionExtensions
         XmlNode detail = exception.Detail;
         if (detail != null)
         {
-            string text = SoapExceptionExtensions.f(exception, "/detail/errorCode");
+            string text = SoapExceptionExtensions.GetDetailText(exception, "/detail/errorCode");
             if (text == null)
             {
                 text = "nil";
@@ -57,7 +57,7 @@ static partial class SoapExceptionExtensions
         {
             return "nil";
         }
-        return SoapExceptionExtensions.f(exception, "/detail/backend_info/st_error_cls");
+        return SoapExceptionExtensions.GetDetailText(exception, "/detail/backend_info/st_error_cls");
     }
 
     public static string GetErrorType(this System.Web.Services.Protocols.SoapException exception)
@@ -66,6 +66,6 @@ static partial class SoapExceptionExtensions
         {
             return "nil";
         }
-        return SoapExceptionExtensions.f(exception, "/detail/backend_info/st_error_data");
+        return SoapExceptionExtensions.GetDetailText(exception, "/detail/backend_info/st_error_data");
     }
 }
