@@ -44,7 +44,7 @@ namespace core2
         /// <summary>
         /// Fills the list from the branches' JSON array and hands it to the handler.
         /// </summary>
-        private void c(string pText, comcore.comcoreResultHandler<wsRequest, rsFetchBranchesOut> handler)
+        private void ParseBranches(string pText, comcore.comcoreResultHandler<wsRequest, rsFetchBranchesOut> handler)
         {
             foreach (JToken branch in JArray.Parse(pText))
             {
@@ -68,7 +68,7 @@ namespace core2
                 handler(new smCallResponse<wsRequest, rsFetchBranchesOut>("Agencies:BuiltinFile", null, null));
                 return;
             }
-            this.c(text, handler);
+            this.ParseBranches(text, handler);
         }
 
 
