@@ -428,14 +428,14 @@ internal sealed partial class PackageSelectionPage :
 		wsVPOGetProductPackagesIn pRequest,
 		wsVPOGetProductPackagesOut pResponse) {
 		this.IsPackageUpgrade = pResponse.isPackageUpgrade;
-		this.b(pResponse);
+		this.BuildPackageItems(pResponse);
 		return true;
 	}
 	
 	/// <summary>
 	/// One card per package; picking a card picks its package.
 	/// </summary>
-	private void b(wsVPOGetProductPackagesOut pResponse) {
+	private void BuildPackageItems(wsVPOGetProductPackagesOut pResponse) {
 		this.PrimaryItems = (pResponse.packages ?? new VPOProduct[0]).Select(package => (ListItem)new ProductCardWrapperItem() {
 			Card = new ProductCardDataItem() {
 				Id = package.id,
