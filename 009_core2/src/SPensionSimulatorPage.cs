@@ -85,15 +85,15 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
         // with a titled dialog, otherwise it is pushed as a navigation step.
         if (core2.smobile.AppSettings.af)
         {
-            new TaxClassSelectionPage(list, new Func<core2.SelectableItemArgs<core2.TaxClassEnum>, bool>(this.j), new OrderSubmitDialog<core2.TaxClass, core2.TaxClassEnum>(DisplayMode.Rejected, core2.SPensionPresentation.TaxClass)).InvokeHome();
+            new TaxClassSelectionPage(list, new Func<core2.SelectableItemArgs<core2.TaxClassEnum>, bool>(this.OnTaxClassPicked), new OrderSubmitDialog<core2.TaxClass, core2.TaxClassEnum>(DisplayMode.Rejected, core2.SPensionPresentation.TaxClass)).InvokeHome();
             return;
         }
-        new TaxClassSelectionPage(list, new Func<core2.SelectableItemArgs<core2.TaxClassEnum>, bool>(this.j), new OrderSubmitContent<core2.TaxClass, core2.TaxClassEnum>(DisplayMode.Rejected)).InvokeNavigation(false);
+        new TaxClassSelectionPage(list, new Func<core2.SelectableItemArgs<core2.TaxClassEnum>, bool>(this.OnTaxClassPicked), new OrderSubmitContent<core2.TaxClass, core2.TaxClassEnum>(DisplayMode.Rejected)).InvokeNavigation(false);
     }
     /// <summary>
     /// Marks the picked tax class as the chosen one and runs the simulation again with it.
     /// </summary>
-    private bool j(core2.SelectableItemArgs<core2.TaxClassEnum> pArgs)
+    private bool OnTaxClassPicked(core2.SelectableItemArgs<core2.TaxClassEnum> pArgs)
     {
         foreach (core2.TaxClass tax in base.Page.simulationResult.taxClasses)
             tax.isChoosen = tax.taxClassValue == pArgs.Result;
