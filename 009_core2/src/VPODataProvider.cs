@@ -13,8 +13,8 @@ internal static class VpoDisplayExtensions {
 	/// Types with no case here, such as personal loans mapped elsewhere, fall through to
 	/// SImages.Undefined; callers must handle that value.
 	/// </summary>
-	public static SImages ToProductImage(this VPOProductTypeEnum p) {
-		switch (p) {
+	public static SImages ToProductImage(this VPOProductTypeEnum productType) {
+		switch (productType) {
 		case VPOProductTypeEnum.CURRENT_ACCOUNT:
 			return SImages.ProductStoreCurrentAccount;
 		case VPOProductTypeEnum.SAVING_ACCOUNT:
