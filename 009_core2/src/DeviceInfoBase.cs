@@ -174,7 +174,7 @@ internal abstract class DeviceInfoBase : ControllerBase
 
     public abstract bool IsScanbotLicenceValid();
 
-    public DeviceInfoBase(core2.smobile eu) : base(eu)
+    public DeviceInfoBase(core2.smobile mobile) : base(mobile)
     {
         // Runs from the base constructor, so an override sees subclass fields not yet initialized
         // by the subclass constructor.
