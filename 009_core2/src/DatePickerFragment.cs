@@ -7,7 +7,7 @@ using internal_action_datetime = System.Action<System.DateTime>;
 
 internal sealed class DatePickerFragment : DatePickerFragmentBase
 {
-    private internal_action_datetime cb;
+    private internal_action_datetime callback;
     private bool hasForcedCenteringText;
     private GravityFlags calendarContent;
 
@@ -16,8 +16,8 @@ internal sealed class DatePickerFragment : DatePickerFragmentBase
     /// </summary>
     public DatePickerFragment(DateTime pDate, DateTime pMin, DateTime pMax, internal_action_datetime pCallback) : base(pDate, pMin, pMax)
     {
-        cb = pCallback;
-        DateSetHandler2 = (sender, e) => cb(e.Date);
+        callback = pCallback;
+        DateSetHandler2 = (sender, e) => callback(e.Date);
     }
 
     /// <summary>
