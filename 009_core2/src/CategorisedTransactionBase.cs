@@ -49,7 +49,7 @@ internal abstract partial class CategorisedTransactionBase : TransactionDetailSc
     /// <summary>
     /// Takes the category the user picked for the transaction.
     /// </summary>
-    public void e(core2.PFMCategoryEnum pCategory)
+    public void SetCategory(core2.PFMCategoryEnum pCategory)
     {
         this.category = pCategory;
     }

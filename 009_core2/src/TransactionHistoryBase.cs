@@ -517,7 +517,7 @@ internal abstract partial class TransactionHistoryBase :
 
     public void OnCategoryUpdated(PFMCategoryEnum category)
     {
-        transactionEditView.e(category);
+        transactionEditView.SetCategory(category);
     }
 
     public void AliasChanged()

@@ -69,7 +69,7 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
 
     public void ApplyCategory(PFMCategoryEnum category)
     {
-        contextualView.e(category);
+        contextualView.SetCategory(category);
     }
 
     public void RefreshContent()

@@ -180,7 +180,7 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
 
     public void OnCategoryUpdated(core2.PFMCategoryEnum category)
     {
-        this.editPanel.e(category);
+        this.editPanel.SetCategory(category);
     }
 
     private void ScrollToSelection()
