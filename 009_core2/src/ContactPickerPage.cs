@@ -33,7 +33,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 	protected override void ManageView()
 	{
 		ManageHeaderView();
-		e();
+		ManageContactList();
 	}
 
 	private void ManageHeaderView()
@@ -43,7 +43,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 	/// <summary>
 	/// Lists the page's contacts; the phone's own contacts are read once, on the first pass.
 	/// </summary>
-	private void e()
+	private void ManageContactList()
 	{
 		SearchBox = ScreenView.FindViewById<EditText>(Resource.Id.contact_search);
 		EmptyText = ScreenView.FindViewById<TextView>(Resource.Id.contact_empty);
@@ -78,7 +78,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 	/// <summary>
 	/// One contact row: its name, and its phone numbers read from the phone rows of its id.
 	/// </summary>
-	private void j(ICursor cursor)
+	private void ReadContact(ICursor cursor)
 	{
 		var contact = new ShareContentModel
 		{
@@ -96,7 +96,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 	/// <summary>
 	/// Contacts that share a name are shown once.
 	/// </summary>
-	private void k()
+	private void AddPhoneContacts()
 	{
 		Page.ContactItems.AddRange(phoneContacts.GroupBy(ContactSelectors.Instance.SelectName).Select(ContactSelectors.Instance.SelectFirst));
 		Adapter.NotifyDataSetChanged();
@@ -151,7 +151,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 	{
 		// The query has no projection or filter, so every contact and column is returned, sorted
 		// by the string-table order clause.
-		GetContactList(Android.App.Application.Context.ContentResolver.Query(ContactsContract.Contacts.ContentUri, null, null, null, StringTable.GetString(128394)), j, k);
+		GetContactList(Android.App.Application.Context.ContentResolver.Query(ContactsContract.Contacts.ContentUri, null, null, null, StringTable.GetString(128394)), ReadContact, AddPhoneContacts);
 	}
 
 	protected override void ActionButtonWasPressed()
