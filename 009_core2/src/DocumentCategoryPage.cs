@@ -45,18 +45,18 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 	internal void SetCategories(EDocumentsCategory[] categories) {
 		_categories = categories;
 		if (_headerView != null) {
-			this.f();
+			this.UpdateHeader();
 		}
 		if (_contentLayout != null) {
-			this.d();
+			this.UpdateContent();
 		}
 	}
 
-	private void f() {
+	private void UpdateHeader() {
 		_titleText.Text = Title;
 	}
 
-	private void d() {
+	private void UpdateContent() {
 		var categories = _categories?.ToList();
 		if (_recyclerView.GetAdapter() is lu.telvevel.snetmobile.DocumentsCategoryAdapter adapter) {
 			adapter.Update(categories);
@@ -88,7 +88,7 @@ sealed partial class DocumentCategoryPage : TypedHostController<MailboxPage> {
 		}
 		if (enabled == false) {
 			this.CloseContextualView();
-			this.f();
+			this.UpdateHeader();
 		}
 	}
 
