@@ -40,7 +40,7 @@ internal sealed partial class DocumentsExpandableAdapter : ExpandableListAdapter
     /// In selection mode a tap selects or unselects the document; selectedGroup counts the
     /// selected documents.
     /// </summary>
-    private void b(object sender, EventArgs e) {
+    private void ToggleDocumentSelection(object sender, EventArgs e) {
         var l_Data = (GroupClickTag)(sender as View).Tag;
         var document = this.groups.ElementAt(l_Data.groupIndex).Value[l_Data.childIndex];
         document.isSelected = !document.isSelected;
@@ -93,7 +93,7 @@ internal sealed partial class DocumentsExpandableAdapter : ExpandableListAdapter
     private void OnChildClick(object sender, EventArgs e) {
         // With a group selected, the tap goes to the selection path and never opens the document.
         if (this.selectedGroup > 0) {
-            this.b(sender, e);
+            this.ToggleDocumentSelection(sender, e);
             return;
         }
         var l_Data = ((sender as View).Tag) as DocumentsExpandableAdapter.GroupClickTag;
