@@ -31,7 +31,7 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 		{
 			if (e.Action == MotionEventActions.Up)
 			{
-				b(e, v);
+				OnTouchUp(e, v);
 			}
 		}
 		// Returns false so the list still receives touches and scrolls normally.
@@ -44,9 +44,9 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 	}
 
 	/// <summary>
-	/// A drag (not a tap) leaves the list Active, so the snap in c runs once its scrolling stops.
+	/// A drag (not a tap) leaves the list Active, so the snap in SnapFirstRow runs once its scrolling stops.
 	/// </summary>
-	private void b(MotionEvent e, View v)
+	private void OnTouchUp(MotionEvent e, View v)
 	{
 		lastY = e.GetY();
 		if (lastY != touchStartY)
@@ -59,7 +59,7 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 	/// A first row left partly shown after a drag is snapped the way the list moved: out of view
 	/// when it moved up, fully into view when it moved down.
 	/// </summary>
-	private void c()
+	private void SnapFirstRow()
 	{
 		if (state != ListTouchState.Active)
 		{
@@ -81,7 +81,7 @@ internal partial class ListTouchScrollListener : Java.Lang.Object, View.IOnTouch
 		if (scrollState == ScrollState.Idle)
 		{
 			idleOffset = GetFirstItemOffset();
-			c();
+			SnapFirstRow();
 		}
 	}
 	/// <summary>
