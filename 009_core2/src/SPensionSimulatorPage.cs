@@ -75,7 +75,7 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
             core2.smobile.Navigator.OpenSPensionSummary(base.Page.simulationInput, false);
             return;
         }
-        base.Page.b();
+        base.Page.RerunSimulation();
     }
     private void OnTaxClassClick(object sender, EventArgs e)
     {
@@ -99,7 +99,7 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
             tax.isChoosen = tax.taxClassValue == pArgs.Result;
         if (!core2.smobile.AppSettings.af)
             core2.smobile.Navigator.Pop(false);
-        return base.Page.b();
+        return base.Page.RerunSimulation();
     }
     public override void BlockForAction(int pAction)
     {

@@ -39,7 +39,7 @@ partial class SPensionSimulatorViewModel : ScreenBase3<ISimulatorView>, IScreen,
     /// <summary>
     /// Runs the simulation again with the current input (action 10).
     /// </summary>
-    public bool b()
+    public bool RerunSimulation()
     {
         return CreateServiceCall<wsSPensionGetSimulationIn, wsSPensionGetSimulationOut>().SetStartAction(RequestSimulationCorrection).SetSuccessHandler(GetSimulationCorrectionsSuccess)
             .SetBusinessErrorsHandler(null)
