@@ -318,7 +318,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 		// The view is blocked with code 1 until ShowLogoutFeedback unblocks the same code from the
 		// logout callback. If the callback never runs, the view stays blocked.
 		this.View.BlockForAction(1);
-		core2.smobile.eventRouter.j(new Action(this.ShowLogoutFeedback), true);
+		core2.smobile.eventRouter.Logout(new Action(this.ShowLogoutFeedback), true);
 	}
 
 	public void ShowLogoutFeedback()

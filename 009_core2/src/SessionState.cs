@@ -113,7 +113,7 @@ internal partial class SessionState : ControllerBase
     /// Ends the session on the server; the sign-in level is dropped whatever the answer, then
     /// pCallback runs.
     /// </summary>
-    public void j(Action pCallback, bool pBackground)
+    public void Logout(Action pCallback, bool pBackground)
     {
         core2.smobile.comcore.wsLogout(Context, pBackground, pResponse =>
         {
