@@ -39,7 +39,7 @@ internal sealed class StepwiseConfirmDialog : ConfirmDialog
                 base.DismissCallback?.Invoke();
             }
 
-            this.b();
+            this.ShowCurrentStep();
             return;
         }
 
@@ -60,7 +60,7 @@ internal sealed class StepwiseConfirmDialog : ConfirmDialog
                     this.CancelAction?.Invoke();
                 }
 
-                this.b();
+                this.ShowCurrentStep();
             }
             else
             {
@@ -76,7 +76,7 @@ internal sealed class StepwiseConfirmDialog : ConfirmDialog
     /// <summary>
     /// Shows the model's current step in place.
     /// </summary>
-    private void b()
+    private void ShowCurrentStep()
     {
         this.SetMessage(this.model.Message);
         this.View.FindViewById<Android.Widget.TextView>(Resource.Id.alert_question_b2_oui).Text = this.ButtonTextNo;
@@ -93,7 +93,7 @@ internal sealed class StepwiseConfirmDialog : ConfirmDialog
                 this.CancelAction?.Invoke();
             }
 
-            this.b();
+            this.ShowCurrentStep();
         }
         else
         {
