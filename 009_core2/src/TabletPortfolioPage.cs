@@ -6,7 +6,7 @@ internal sealed class TabletPortfolioPage : PortfolioPageBase
     /// <summary>
     /// The side panel's overview chart.
     /// </summary>
-    private lu.telvevel.snetmobile.ChartWebView x => ScreenView?.FindViewById<lu.telvevel.snetmobile.ChartWebView>(Resource.Id.portfolio_overview_chart);
+    private lu.telvevel.snetmobile.ChartWebView OverviewChart => ScreenView?.FindViewById<lu.telvevel.snetmobile.ChartWebView>(Resource.Id.portfolio_overview_chart);
 
     public TabletPortfolioPage(string pIdentifierITI, core2.Account pAccount) : base(pIdentifierITI, pAccount)
     {
@@ -18,12 +18,12 @@ internal sealed class TabletPortfolioPage : PortfolioPageBase
 
         // Runs after the base has bound the data; the side panel is loaded only when the base flag
         // is off and the panel exists.
-        if (!base.HasData && this.x != null)
+        if (!base.HasData && this.OverviewChart != null)
         {
             // The bridge pairs the securities with the total market value so the overview can
             // place each position against it.
             var bridge = new core2.PortfolioOverviewBridge(Portfolio.securities, Portfolio.marketValue);
-            this.x.Load(StringTable.GetString(72141), bridge);
+            this.OverviewChart.Load(StringTable.GetString(72141), bridge);
         }
     }
 
