@@ -85,7 +85,7 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
         this.TitleLabel.Text = TranslationExtensions.Translate(StringTable.GetString(125361), Dict.Main);
       else
         this.TitleLabel.Text = TranslationExtensions.Translate(StringTable.GetString(125316), Dict.Main);
-      aq.Visibility = Android.Views.ViewStates.Gone;
+      AddPaymentButton.Visibility = Android.Views.ViewStates.Gone;
     }
     else
       base.PrepareEmptyState();
@@ -116,8 +116,8 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
     base.OpenContextualView(frag, keepOptionMenu);
     if (!this.IsContextualViewShown)
       return;
-    if (this.aq != null)
-      aq.Visibility = Android.Views.ViewStates.Gone;
+    if (this.AddPaymentButton != null)
+      AddPaymentButton.Visibility = Android.Views.ViewStates.Gone;
   }
 
   private void CancelIfAllowed(TransactionInformation transaction)
@@ -143,14 +143,14 @@ internal sealed class FutureMovementsFragment : TransactionHistoryBase
 
   private void ShowActionView()
   {
-    if (this.aq != null)
-      aq.Visibility = Android.Views.ViewStates.Visible;
+    if (this.AddPaymentButton != null)
+      AddPaymentButton.Visibility = Android.Views.ViewStates.Visible;
   }
 
   private void HideActionView()
   {
-    if (this.aq != null)
-      aq.Visibility = Android.Views.ViewStates.Gone;
+    if (this.AddPaymentButton != null)
+      AddPaymentButton.Visibility = Android.Views.ViewStates.Gone;
   }
 
   private Dictionary<string, List<FilterItem>> filters = new Dictionary<string, List<FilterItem>>();

@@ -70,7 +70,7 @@ internal abstract partial class TransactionHistoryBase :
     /// <summary>
     /// The button that adds a payment from the history.
     /// </summary>
-    protected Android.Views.View aq;
+    protected Android.Views.View AddPaymentButton;
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
@@ -157,7 +157,7 @@ internal abstract partial class TransactionHistoryBase :
 
     protected virtual void ShowMetaControls()
     {
-        aq.Visibility = ViewStates.Visible;
+        AddPaymentButton.Visibility = ViewStates.Visible;
     }
 
     public virtual void ShowHeaderInfos()
@@ -328,8 +328,8 @@ internal abstract partial class TransactionHistoryBase :
 
         SearchPanel?.SetVisible(false);
 
-        aq.ClearAnimation();
-        aq.Visibility = ViewStates.Gone;
+        AddPaymentButton.ClearAnimation();
+        AddPaymentButton.Visibility = ViewStates.Gone;
     }
 
     /// <summary>

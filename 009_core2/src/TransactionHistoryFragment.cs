@@ -297,13 +297,13 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   {
     if (pVisible)
     {
-      this.aq.Visibility = Android.Views.ViewStates.Visible;
+      this.AddPaymentButton.Visibility = Android.Views.ViewStates.Visible;
       return;
     }
     // The animation is cleared before hiding so that a running animation does not keep drawing the
     // view.
-    this.aq.ClearAnimation();
-    this.aq.Visibility = Android.Views.ViewStates.Gone;
+    this.AddPaymentButton.ClearAnimation();
+    this.AddPaymentButton.Visibility = Android.Views.ViewStates.Gone;
   }
 
   private void OnHistoryScroll(object sender, Android.Widget.AbsListView.ScrollEventArgs e)
