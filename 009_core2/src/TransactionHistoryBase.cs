@@ -179,7 +179,7 @@ internal abstract partial class TransactionHistoryBase :
     /// <summary>
     /// The month shown at the given row of the list, or null past the last row.
     /// </summary>
-    protected TransactionHistoryMonthData e(int position)
+    protected TransactionHistoryMonthData GetMonthAt(int position)
     {
         for (int group = 0; HistoryGroups != null && group < HistoryGroups.GroupCount; group++)
         {
@@ -196,7 +196,7 @@ internal abstract partial class TransactionHistoryBase :
     /// <summary>
     /// Shows the balance of the month at the top of the list, when the month shows balances.
     /// </summary>
-    protected void l(Amount pSolde, bool pShowBalances)
+    protected void ShowMonthBalance(Amount pSolde, bool pShowBalances)
     {
         PrimaryLabel.Text = pSolde?.GetPretty();
         PrimaryLabel.Visibility = pShowBalances ? ViewStates.Visible : ViewStates.Invisible;
@@ -223,7 +223,7 @@ internal abstract partial class TransactionHistoryBase :
     /// <summary>
     /// Closes the open panel and then leaves the history.
     /// </summary>
-    void i()
+    void CloseAndLeave()
     {
         CloseContextualView();
         smobile.Navigator.Pop();
@@ -400,7 +400,7 @@ internal abstract partial class TransactionHistoryBase :
         {
             if (IsCloseRequested)
             {
-                i();
+                CloseAndLeave();
             }
             else
             {
@@ -414,7 +414,7 @@ internal abstract partial class TransactionHistoryBase :
         {
             if (IsCloseRequested)
             {
-                i();
+                CloseAndLeave();
             }
             else
             {

@@ -90,10 +90,10 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   private void UpdateHeaderForPosition(int position)
   {
     // Positions with no month data leave the header unchanged.
-    TransactionHistoryMonthData monthData = this.e(position);
+    TransactionHistoryMonthData monthData = this.GetMonthAt(position);
     if (monthData == null)
       return;
-    base.l(monthData.Solde, monthData.showBalances);
+    base.ShowMonthBalance(monthData.Solde, monthData.showBalances);
     this.UpdatePeriodLabel(Utilities2.GetMonthName(monthData.month), monthData.year.ToString());
   }
 
@@ -364,7 +364,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
     internal void ApplyBalance()
     {
       // Always shows the balance, passing true for the show-balances flag.
-      this.owner.l(this.balance, true);
+      this.owner.ShowMonthBalance(this.balance, true);
     }
   }
 }
