@@ -229,7 +229,7 @@ where T0 : TransactionHistoryPageBase
         // The months are replaced first, so the group index looked up for the loaded year and
         // month matches the new data.
         monthAdapter.ReplaceMonths(Page.HistoryMonths);
-        transactionList.ExpandGroup(monthAdapter.b(pResultYear, pResultMonth));
+        transactionList.ExpandGroup(monthAdapter.IndexOfMonth(pResultYear, pResultMonth));
     }
 
     public void PopulateAccountMetaInformation(bool pSuccess, DataSection[] pData)

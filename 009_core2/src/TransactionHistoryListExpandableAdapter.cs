@@ -148,7 +148,7 @@ internal sealed partial class HistoryData : ExpandableListAdapterBase
 	/// <summary>
 	/// The position of the given month in the list, or -1 when it is not shown.
 	/// </summary>
-	public int b(int pYear, int pMonth)
+	public int IndexOfMonth(int pYear, int pMonth)
 	{
 		return Items.FindIndex(new MonthMatcher { Year = pYear, Month = pMonth }.MatchesMonth);
 	}
@@ -233,7 +233,7 @@ internal sealed partial class HistoryData : ExpandableListAdapterBase
 		{
 			// A month comes back null or with no transactions when nothing matched, and is
 			// skipped.
-			core2.TransactionHistoryMonthData filtered = j(month, filters);
+			core2.TransactionHistoryMonthData filtered = ApplyFilters(month, filters);
 			if (filtered == null)
 			{
 				continue;
@@ -255,7 +255,7 @@ internal sealed partial class HistoryData : ExpandableListAdapterBase
 	/// <summary>
 	/// Keeps the transactions of the month that match every filter.
 	/// </summary>
-	private static core2.TransactionHistoryMonthData j(core2.TransactionHistoryMonthData month, System.Collections.Generic.List<string> filters)
+	private static core2.TransactionHistoryMonthData ApplyFilters(core2.TransactionHistoryMonthData month, System.Collections.Generic.List<string> filters)
 	{
 		core2.TransactionHistoryMonthData result = month;
 		foreach (string filter in filters)
