@@ -107,7 +107,7 @@ internal partial class AuthenticationFlow
 
         if(!smobile.ApiUrls.IsNetworkAvailable())
         {
-            ResponseHandler.d(new smCallResponse(StringTable.GetString(57073), null, null));
+            ResponseHandler.ReleaseFailed(new smCallResponse(StringTable.GetString(57073), null, null));
             return false;
         }
 
@@ -124,7 +124,7 @@ internal partial class AuthenticationFlow
 
         if(!smobile.ApiUrls.IsNetworkAvailable())
         {
-            ResponseHandler.d(new smCallResponse(StringTable.GetString(57086), null, null));
+            ResponseHandler.ReleaseFailed(new smCallResponse(StringTable.GetString(57086), null, null));
             return false;
         }
 
@@ -141,7 +141,7 @@ internal partial class AuthenticationFlow
 
         if(pSGSAMLForRetail.isBad())
         {
-            ResponseHandler.d(pSGSAMLForRetail);
+            ResponseHandler.ReleaseFailed(pSGSAMLForRetail);
             return false;
         }
 
@@ -175,7 +175,7 @@ internal partial class AuthenticationFlow
 
         if(pSGSAMLForRetail.isBad())
         {
-            ResponseHandler.d(pSGSAMLForRetail);
+            ResponseHandler.ReleaseFailed(pSGSAMLForRetail);
             return;
         }
 
@@ -237,7 +237,7 @@ internal partial class AuthenticationFlow
         // as well.
         smobile.comcore.ReleaseService(serviceContext);
 
-        if(pWrapper.isBad()) { ResponseHandler.d(pWrapper); return; }
+        if(pWrapper.isBad()) { ResponseHandler.ReleaseFailed(pWrapper); return; }
 
         // Strong is recorded only after the upgrade succeeds; on failure the auth type set earlier
         // is kept.
@@ -247,7 +247,7 @@ internal partial class AuthenticationFlow
 
     private void _AuthLxtPinResponse(smCallResponse<wsRequest, SGResponse> pWrapper)
     {
-        if(pWrapper.isBad()) { ResponseHandler.d(pWrapper); return; }
+        if(pWrapper.isBad()) { ResponseHandler.ReleaseFailed(pWrapper); return; }
 
         _ExecuteConventionCall();
     }

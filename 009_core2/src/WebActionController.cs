@@ -39,7 +39,7 @@ internal class WebActionController {
 	/// <summary>
 	/// Reports the failed response and refuses the web action.
 	/// </summary>
-	public void d(core2.smCallResponse pResponse) {
+	public void ReleaseFailed(core2.smCallResponse pResponse) {
 		pResponse.HandleTechnicalError();
 		ReleaseRejected();
 	}
