@@ -325,7 +325,7 @@ internal abstract partial class AddressEditScreenBase : StepControllerBase<IAtta
     /// </summary>
     private void OnAddressSaved(wsCDUSaveAddressDataIn pIn, wsCDUSaveAddressDataOut pOut)
     {
-        if (a(pOut.errors))
+        if (ShowFirstError(pOut.errors))
             return;
         if (Step == CDUTypeOperationEnum.CHECK)
         {

@@ -112,7 +112,7 @@ internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView
     /// </summary>
     private void OnContactSaved(wsCDUSaveContactDataIn pIn, wsCDUSaveContactDataOut pOut)
     {
-        if (a(pOut.errors))
+        if (ShowFirstError(pOut.errors))
             return;
         if (Step == CDUTypeOperationEnum.CHECK)
         {

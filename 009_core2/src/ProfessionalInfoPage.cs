@@ -192,7 +192,7 @@ internal abstract partial class ProfessionalInfoPage : StepControllerBase<IPageC
 	{
 		// Any error reported in the response stops here: no step change, prompt or overview
 		// refresh.
-		if (a(pEvt.errors))
+		if (ShowFirstError(pEvt.errors))
 		{
 			return;
 		}

@@ -100,7 +100,7 @@ internal partial class TaxInfoPage : StepControllerBase<INifInfoView>, ITaxInfoS
 
     private void OnTaxDataSaved(wsCDUSaveTaxDataIn pIn, wsCDUSaveTaxDataOut pEvt)
     {
-        if (!a(pEvt.errors))
+        if (!ShowFirstError(pEvt.errors))
         {
             // CHECK success only advances to VALIDATING; the overview refresh and page close
             // happen after the final save.

@@ -12,14 +12,14 @@ abstract class StepControllerBase<TView> : StepBase, IControllerHost<TView>, ISc
 	/// <summary>
 	/// Shows the first error's message; returns true when there were any.
 	/// </summary>
-	protected bool a(wsBusinessError[] pErrors) {
+	protected bool ShowFirstError(wsBusinessError[] pErrors) {
 		if (pErrors == null || pErrors.Length == 0) return false;
 		Controller.ShowFeedback(false, pErrors[0]?.clientMsg, () => { }, true);
 		return true;
 	}
 
 	protected void HandleBusinessErrors(wsBusinessError[] pErrors) {
-		a(pErrors);
+		ShowFirstError(pErrors);
 	}
 
 	/// <summary>
