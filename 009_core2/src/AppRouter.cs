@@ -497,7 +497,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         // source.
         var state = new PaymentChainState();
         state.source = pSource;
-        return new DebitAccountPicker2(core2.DebitAccountModeEnum.DEB_MODE_NORMAL, account, state.a, state.source,
+        return new DebitAccountPicker2(core2.DebitAccountModeEnum.DEB_MODE_NORMAL, account, state.OnAccountPicked, state.source,
             false, new InfoModel(true));
     }
 
@@ -2598,7 +2598,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     {
         public core2.InvokationSource source;
 
-        internal bool a(core2.AccountPickedArgs args)
+        internal bool OnAccountPicked(core2.AccountPickedArgs args)
         {
             return new BeneficiaryInputModal(
                 new core2.BeneficiaryInputParams(core2.DestinationAccountModeEnum.DEST_MODE_NORMAL, args.accounts[0]),
@@ -2618,7 +2618,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 {
                     parentState = this,
                     beneficiary = args
-                }.a, false, new DialogPageBase(true, true))
+                }.OnAmountPicked, false, new DialogPageBase(true, true))
                 .InvokeNavigation(false);
         }
     }
@@ -2629,7 +2629,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         public BeneficiaryPaymentState parentState;
 
-        internal bool a(core2.AmountPickedArgs args)
+        internal bool OnAmountPicked(core2.AmountPickedArgs args)
         {
             return new CommunicationInputModal(new core2.CommunicationInputParams(beneficiary.beneficiary, null, false),
                 new CommunicationPaymentState {amount = args, parentState = this}.OnCommunicationPicked, new TwoFieldCommunicationPage(false)).InvokeNavigation(true);
@@ -2813,7 +2813,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
                 {
                     parentState = this,
                     beneficiary = args
-                }.a, false, new OptionsMenuDialog(true))
+                }.OnAmountPicked, false, new OptionsMenuDialog(true))
                 .InvokeNavigation(false);
         }
     }
@@ -2824,7 +2824,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         public BeneficiaryInvestState parentState;
 
-        internal bool a(core2.AmountPickedArgs args)
+        internal bool OnAmountPicked(core2.AmountPickedArgs args)
         {
             return new CommunicationInputModal(new core2.CommunicationInputParams(beneficiary.beneficiary, null, false),
                 new AmountCommunicationState {amount = args, parentState = this}.OnCommunicationPicked, new ThreeFieldCommunicationPage(false)).InvokeNavigation(true);
@@ -3062,7 +3062,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             {
                 parentState = this,
                 namePicked = args
-            }.a, new ImagePickerView(true)).InvokeNavigation(false);
+            }.OnImagePicked, new ImagePickerView(true)).InvokeNavigation(false);
         }
     }
 
@@ -3072,7 +3072,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         public NamePickState parentState;
 
-        internal bool a(core2.ImagePickedArgs args)
+        internal bool OnImagePicked(core2.ImagePickedArgs args)
         {
             return new CategoryPickerScreen(new CategoryPickState {parentState = this, imagePicked = args}.OnCategoryPicked, new CategoryPickerView(true))
                 .InvokeNavigation(false);
@@ -3091,7 +3091,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             {
                 parentState = this,
                 categoryPicked = args
-            }.a, true, true, new AmountSelectionPage(true)).InvokeNavigation(false);
+            }.OnAmountPicked, true, true, new AmountSelectionPage(true)).InvokeNavigation(false);
         }
     }
 
@@ -3105,7 +3105,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         /// The goal is built from every step of the chain; the editor's simulation then sets up
         /// its standing order, which opens the goal's payment flow.
         /// </summary>
-        internal bool a(core2.AmountPickedArgs args)
+        internal bool OnAmountPicked(core2.AmountPickedArgs args)
         {
             var naming = this.parentState.parentState;
             var goal = new core2.PFMSavingGoal
@@ -3134,7 +3134,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             {
                 parentState = this,
                 accountPicked = args
-            }.a, false, new PaymentSummaryStep(true, this.paymentData.savingGoalPaymentDirection)).InvokeNavigation(false);
+            }.OnAmountPicked, false, new PaymentSummaryStep(true, this.paymentData.savingGoalPaymentDirection)).InvokeNavigation(false);
         }
     }
 
@@ -3144,7 +3144,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         public SavingGoalPaymentState parentState;
 
-        internal bool a(core2.AmountPickedArgs args)
+        internal bool OnAmountPicked(core2.AmountPickedArgs args)
         {
             var data = this.parentState.paymentData;
             data.account = accountPicked.accounts[0];
