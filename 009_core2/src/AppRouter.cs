@@ -525,7 +525,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         // order type is always PACKAGE.
         var state = new AccountSubscriptionState();
         state.order = new core2.ProductOrderData {productType = core2.VPOProductTypeEnum.PACKAGE};
-        return new FinSitAccountPicker(1, core2.VPOProductTypeEnum.PACKAGE, state.a, new FinSitAccountPickerView(true));
+        return new FinSitAccountPicker(1, core2.VPOProductTypeEnum.PACKAGE, state.OnAccountPicked, new FinSitAccountPickerView(true));
     }
 
     //@category override
@@ -2691,28 +2691,28 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         public Func<core2.PackagePickedArgs, bool> packageFilter;
 
-        internal bool a(core2.AccountFinSitPickedArgs args)
+        internal bool OnAccountPicked(core2.AccountFinSitPickedArgs args)
         {
             order.selectedAccount = args.selectedAccount;
             order.selectedCurrency = args.selectedAcccountCurrency;
             order.selectedAccountPackage = args.selectedAccountPackage;
 
             // The package callback is bound once per state and reused if this step runs again.
-            var filter = packageFilter ?? (packageFilter = this.b);
+            var filter = packageFilter ?? (packageFilter = this.OnPackagePicked);
 
             return new PackageSelectionPage(2, order, filter, new PackageSelectionView()).InvokeNavigation(false);
         }
 
-        internal bool b(core2.PackagePickedArgs args)
+        internal bool OnPackagePicked(core2.PackagePickedArgs args)
         {
             order.selectedPackage = args.selectedPackage;
             order.selectedPackageCodePromo = args.codePromo;
             order.selectedPackageName = args.selectedPackageName;
 
-            return new ProductCardPage(3, order, cardFilter ?? (cardFilter = this.c), new ProductCardView(), false).InvokeNavigation(false);
+            return new ProductCardPage(3, order, cardFilter ?? (cardFilter = this.OnCardPicked), new ProductCardView(), false).InvokeNavigation(false);
         }
 
-        internal bool c(core2.CardPickedArgs args)
+        internal bool OnCardPicked(core2.CardPickedArgs args)
         {
             // When the currency is the default app currency, the summary gets a null order.
             // Otherwise the filled order is passed.
