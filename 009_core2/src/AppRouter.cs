@@ -616,7 +616,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             iban = ibanRobo,
             router = this,
             source = pSource
-        }.a, new AnimatedRedirectScreen());
+        }.OpenFirstQuestionnaireStep, new AnimatedRedirectScreen());
     }
 
     public void OpenPayconiqEntry()
@@ -2946,60 +2946,60 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
         public Func<core2.RoboQuestionnaireArgs, bool> callbackT;
 
-        public Func<core2.RoboQuestionnaireArgs, bool> callbackU;
+        public Func<core2.RoboQuestionnaireArgs, bool> finishCallback;
 
-        public Func<core2.RoboQuestionnaireArgs, bool> callbackV;
+        public Func<core2.RoboQuestionnaireArgs, bool> mifidChapterStepCallback;
 
-        public Func<core2.RoboQuestionnaireArgs, bool> callbackI;
+        public Func<core2.RoboQuestionnaireArgs, bool> professionalInfoStepCallback;
 
-        public Func<core2.RoboQuestionnaireArgs, bool> callbackJ;
+        public Func<core2.RoboQuestionnaireArgs, bool> expStepCallback;
 
-        public Func<core2.RoboQuestionnaireArgs, bool> callbackK;
+        public Func<core2.RoboQuestionnaireArgs, bool> sitfinStepCallback;
 
-        public Func<core2.RoboQuestionnaireArgs, bool> callbackL;
+        public Func<core2.RoboQuestionnaireArgs, bool> finSitStepCallback;
 
-        internal bool a()
+        internal bool OpenFirstQuestionnaireStep()
         {
-            return new FirstQuestionnaireStep(state, portfolioId, iban, this.callbackL ?? (this.callbackL = this.b),
+            return new FirstQuestionnaireStep(state, portfolioId, iban, this.finSitStepCallback ?? (this.finSitStepCallback = this.OpenFinSitStep),
                     new QuestionScreenModel(true))
                 .InvokeNavigation(false);
         }
 
-        internal bool b(core2.RoboQuestionnaireArgs args)
+        internal bool OpenFinSitStep(core2.RoboQuestionnaireArgs args)
         {
             var questionnaire = args.questionnaire;
 
-            return new SpeedInvestFinSitStep(questionnaire, this.callbackK ?? (this.callbackK = this.c), new AnimatedRedirectScreen()).InvokeNavigation(true);
+            return new SpeedInvestFinSitStep(questionnaire, this.sitfinStepCallback ?? (this.sitfinStepCallback = this.OpenSitfinQuestionnaireStep), new AnimatedRedirectScreen()).InvokeNavigation(true);
         }
 
-        internal bool c(core2.RoboQuestionnaireArgs args)
+        internal bool OpenSitfinQuestionnaireStep(core2.RoboQuestionnaireArgs args)
         {
             var questionnaire = args.questionnaire;
 
-            return new SitfinQuestionnaireStep(questionnaire, iban, state, this.callbackJ ?? (this.callbackJ = this.d),
+            return new SitfinQuestionnaireStep(questionnaire, iban, state, this.expStepCallback ?? (this.expStepCallback = this.OpenExpStep),
                     new QuestionScreenModel(true))
                 .InvokeWithSource(source, false);
         }
 
-        internal bool d(core2.RoboQuestionnaireArgs args)
+        internal bool OpenExpStep(core2.RoboQuestionnaireArgs args)
         {
             var questionnaire = args.questionnaire;
 
-            return new SpeedInvestExpStep(questionnaire, this.callbackI ?? (this.callbackI = this.e), new AnimatedRedirectScreen()).InvokeNavigation(true);
+            return new SpeedInvestExpStep(questionnaire, this.professionalInfoStepCallback ?? (this.professionalInfoStepCallback = this.OpenProfessionalInfoStep), new AnimatedRedirectScreen()).InvokeNavigation(true);
         }
 
-        internal bool e(core2.RoboQuestionnaireArgs args)
+        internal bool OpenProfessionalInfoStep(core2.RoboQuestionnaireArgs args)
         {
             var questionnaire = args.questionnaire;
 
-            return new ProfessionalInfoStep(questionnaire, this.callbackV ?? (this.callbackV = this.f), new ProfessionalInfoView()).InvokeWithSource(source, false);
+            return new ProfessionalInfoStep(questionnaire, this.mifidChapterStepCallback ?? (this.mifidChapterStepCallback = this.OpenMifidChapterStep), new ProfessionalInfoView()).InvokeWithSource(source, false);
         }
 
-        internal bool f(core2.RoboQuestionnaireArgs args)
+        internal bool OpenMifidChapterStep(core2.RoboQuestionnaireArgs args)
         {
             var questionnaire = args.questionnaire;
 
-            return new MifidChapterStep(questionnaire, iban, state, this.callbackU ?? (this.callbackU = this.h),
+            return new MifidChapterStep(questionnaire, iban, state, this.finishCallback ?? (this.finishCallback = this.FinishQuestionnaire),
                     new QuestionScreenModel(true))
                 .InvokeWithSource(source, false);
         }
@@ -3008,7 +3008,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         /// In mifid state the questionnaire ends here by stopping the chain without a final page.
         /// Every other state goes on to the performance history screen.
         /// </summary>
-        internal bool h(core2.RoboQuestionnaireArgs args)
+        internal bool FinishQuestionnaire(core2.RoboQuestionnaireArgs args)
         {
             if (state == core2.RoboQuestionnaireState.mifid)
             {

@@ -20,7 +20,7 @@ namespace App.Tests.Handlers
 
             string trace = StoppedAt(() => User("click action_button"));
             Assert.Contains("AnimatedRedirectScreen.OnActionClicked", trace);
-            Assert.Contains("AppRouter+RoboQuestionnaireState.a", trace);
+            Assert.Contains("AppRouter+RoboQuestionnaireState.OpenFirstQuestionnaireStep", trace);
         }
 
         [Fact]
