@@ -18,9 +18,9 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
 
     public int SnetLimit { get; set; }
 
-    public bool Navigation { get; private set; }
+    public bool IsLimitChanged { get; private set; }
 
-    public int IsBusy { get; set; }
+    public int LoadedLimit { get; set; }
 
     // Constructor
     public PaymentLimitsViewModel(IViewPresenter view) : base(view)
@@ -42,9 +42,9 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
     public void SetSelectedLimit(int newLimitSetUp)
     {
         this.SelectedLimit = newLimitSetUp;
-        // Navigation is true only while the picked limit differs from the loaded one held in
-        // IsBusy.
-        this.Navigation = this.SelectedLimit != this.IsBusy;
+        // IsLimitChanged is true only while the picked limit differs from the loaded one held in
+        // LoadedLimit.
+        this.IsLimitChanged = this.SelectedLimit != this.LoadedLimit;
     }
 
     private AuthenticationFlow AuthFlow
@@ -75,9 +75,9 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
         else
             operationMaxAmount = Out.BankTransferLimits.OperationMaxAmount;
         this.SelectedLimit = (int)operationMaxAmount.Value;
-        // IsBusy keeps the limit as loaded from the service, used later to tell a raise from a
+        // LoadedLimit keeps the limit as loaded from the service, used later to tell a raise from a
         // lowering.
-        this.IsBusy = this.SelectedLimit;
+        this.LoadedLimit = this.SelectedLimit;
 
         decimal? snetOperationMaxAmount;
         if (Out == null || Out.BankTransferLimits == null)
@@ -92,7 +92,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
     {
         // Raising the limit goes through strong re-authentication first; keeping it equal or
         // lowering it saves straight away.
-        if (this.SelectedLimit > this.IsBusy)
+        if (this.SelectedLimit > this.LoadedLimit)
         {
             CanReturn();
         }
