@@ -127,7 +127,7 @@ internal sealed class FinSitAccountPickerView : PickerView<FinSitAccountPicker>,
 
     protected override void ManageView()
     {
-        ShowTexts(Page.ProductCode, Page.Navigation);
+        ShowTexts(Page.ProductCode, Page.PackageHint);
         FillRows(accountRows, accounts, account => account.GetName() + Environment.NewLine + account.productNumberLabel, OnAccountPicked);
     }
 

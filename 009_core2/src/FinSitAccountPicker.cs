@@ -6,9 +6,9 @@ internal sealed partial class FinSitAccountPicker : ScreenBase3<IFinSitAccountPi
 {
 	private string productCode;
 
-	private string navigation;
+	private string packageHint;
 
-	private int isBusy;
+	private int screenId;
 
 	public ID SelectedAccountId;
 
@@ -38,27 +38,27 @@ internal sealed partial class FinSitAccountPicker : ScreenBase3<IFinSitAccountPi
 		}
 	}
 
-	public string Navigation
+	public string PackageHint
 	{
 		get
 		{
-			return navigation;
+			return packageHint;
 		}
 		set
 		{
-			navigation = value;
+			packageHint = value;
 		}
 	}
 
-	public int IsBusy
+	public int ScreenId
 	{
 		get
 		{
-			return isBusy;
+			return screenId;
 		}
 		private set
 		{
-			isBusy = value;
+			screenId = value;
 		}
 	}
 
@@ -69,11 +69,11 @@ internal sealed partial class FinSitAccountPicker : ScreenBase3<IFinSitAccountPi
 	public FinSitAccountPicker(int screenId, VPOProductTypeEnum productType, Func<AccountFinSitPickedArgs, bool> onAccountPicked, IViewPresenter presenter)
 		: base(presenter)
 	{
-		IsBusy = screenId;
+		ScreenId = screenId;
 		this.onAccountPicked = onAccountPicked;
 		ProductType = productType;
 		ProductCode = VpoDisplayExtensions.ToProductTypeText(ProductType);
-		Navigation = VpoDisplayExtensions.ToPackageHint(ProductType);
+		PackageHint = VpoDisplayExtensions.ToPackageHint(ProductType);
 	}
 
 	public override void Init()
