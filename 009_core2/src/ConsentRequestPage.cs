@@ -13,9 +13,9 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 
 	public OpenBankPageTypeEnum PageType { get; private set; }
 
-	public string Navigation { get; private set; }
+	public string Reference { get; private set; }
 
-	public string IsBusy { get; private set; }
+	public string PaymentId { get; private set; }
 
 	public string Language { get; set; }
 
@@ -29,8 +29,8 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 	/// </summary>
 	public ConsentRequestPage(IViewPresenter pMVP, OpenBankPageTypeEnum pType, OpenBankResponseHandler pContext) : base(pMVP)
 	{
-		Navigation = pContext.Reference;
-		IsBusy = pContext.PaymentId;
+		Reference = pContext.Reference;
+		PaymentId = pContext.PaymentId;
 		IsSpecificAccount = pContext.OpenBankResponse.IsSpecific;
 		Language = pContext.TokenValue;
 
@@ -168,6 +168,6 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 
 	private void GetConsentRequest(ServiceContext pScSvc, comcoreResultHandler<wsOBGetConsentRequestIn, wsOBGetConsentRequestOut> pComHand)
 	{
-		smobile.comcore.wsOBGetConsentRequest(pScSvc, PageType, Navigation, IsBusy, Language, pComHand);
+		smobile.comcore.wsOBGetConsentRequest(pScSvc, PageType, Reference, PaymentId, Language, pComHand);
 	}
 }
