@@ -18,9 +18,9 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
 
     public Account CurrentAccount { get; private set; }
 
-    public string Navigation { get; private set; }
+    public string Title { get; private set; }
 
-    public BankInfo IsBusy { get; private set; }
+    public BankInfo BankInfos { get; private set; }
 
     public SPensionDetails PensionDetails;
 
@@ -37,9 +37,9 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
     public SPensionDashboardPage(IViewPresenter prFrame, FinSitDashboardProduct product) : base(prFrame)
     {
         FinSitProduct = product;
-        Navigation = FinSitProduct.GetName();
+        Title = FinSitProduct.GetName();
         productKey = FinSitProduct.id?.key;
-        IsBusy = FinSitProduct.bankInfos;
+        BankInfos = FinSitProduct.bankInfos;
     }
 
     public override void Init()
@@ -216,7 +216,7 @@ internal partial class SPensionDashboardPage : ScreenBase3<ILazyLoadingView>, IS
         {
             // The new alias updates the title and the cached account together. This assumes
             // CurrentAccount was found in Init.
-            Navigation = (CurrentAccount.accountAlias = accountOperationEvent.Text);
+            Title = (CurrentAccount.accountAlias = accountOperationEvent.Text);
         }
     }
 
