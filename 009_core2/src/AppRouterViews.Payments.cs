@@ -133,7 +133,7 @@ internal sealed class AccountEntryScreen : RouterView<PayconiqP2PInitiation>, IR
     {
         title = Page.ScreenTitle;
         payee = Page.RequestData.Title;
-        amount = Page.Navigation?.Price?.GetPretty();
+        amount = Page.Summary?.Price?.GetPretty();
         // The account arrives with the accounts call, after the screen is shown.
         account = Page.SelectedAccount?.Name;
     }

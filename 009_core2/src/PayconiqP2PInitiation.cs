@@ -12,8 +12,8 @@ internal partial class PayconiqP2PInitiation : ScreenBase3<IRefreshableContentVi
     private PayconiqAccount m_selectedAccount;
     private DateTime m_startedAt;
     private ShareContentModel m_requestData;
-    private AmountSummary m_navigation;
-    private string m_isBusy;
+    private AmountSummary m_summary;
+    private string m_requestReference;
     public string RecipientName;
     public string RecipientMessage;
 
@@ -32,15 +32,15 @@ internal partial class PayconiqP2PInitiation : ScreenBase3<IRefreshableContentVi
         get { return this.m_requestData; }
         set { this.m_requestData = value; }
     }
-    public new AmountSummary Navigation
+    public AmountSummary Summary
     {
-        get { return this.m_navigation; }
-        set { this.m_navigation = value; }
+        get { return this.m_summary; }
+        set { this.m_summary = value; }
     }
-    public new string IsBusy
+    public string RequestReference
     {
-        get { return this.m_isBusy; }
-        set { this.m_isBusy = value; }
+        get { return this.m_requestReference; }
+        set { this.m_requestReference = value; }
     }
     public string ScreenTitle
     {
@@ -54,7 +54,7 @@ internal partial class PayconiqP2PInitiation : ScreenBase3<IRefreshableContentVi
     public PayconiqP2PInitiation(ShareContentModel pContent, AmountSummary pSummary, Func<BankTransferDraft, bool> pDraftFilter, IViewPresenter pView) : base(pView)
     {
         this.RequestData = pContent.Clone();
-        this.Navigation = pSummary;
+        this.Summary = pSummary;
         this.StartedAt = DateTime.Now;
         this.m_draftFilter = pDraftFilter;
     }
@@ -104,13 +104,13 @@ internal partial class PayconiqP2PInitiation : ScreenBase3<IRefreshableContentVi
     {
         this.m_draftFilter(new BankTransferDraft
         {
-            Rank = this.IsBusy,
+            Rank = this.RequestReference,
             Reference = pResponse.Reference,
             Description = this.RecipientName,
             Account = this.SelectedAccount,
             Date = this.StartedAt,
             Status = this.RequestData,
-            Kind = this.Navigation,
+            Kind = this.Summary,
             Note = this.RecipientMessage
         });
     }

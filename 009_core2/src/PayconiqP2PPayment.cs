@@ -41,7 +41,7 @@ internal sealed partial class PayconiqP2PPayment : PayconiqRequestBase
         // Uses the first tag of the payment info as the recipient, so Tags must hold at least one
         // entry.
         this.CreateServiceCall<wsPayconiqP2PPaymentIn, wsPayconiqP2PPaymentOut>()
-           .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqP2PPayment(pSource, base.PaymentInfo.Tags[0], base.PaymentInfo.Label, this.Account, this.CreatedAt, base.Navigation.Price, base.PaymentInfo.Rank.imageURL, this.Note, this.Reference, this.Message, this.Comment, base.PaymentInfo.Title, pHandler))
+           .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqP2PPayment(pSource, base.PaymentInfo.Tags[0], base.PaymentInfo.Label, this.Account, this.CreatedAt, base.Summary.Price, base.PaymentInfo.Rank.imageURL, this.Note, this.Reference, this.Message, this.Comment, base.PaymentInfo.Title, pHandler))
            .SetSuccessHandler((pRequest, pResponse) => this.SuccessAction(pRequest, pResponse))
            .SetBusinessErrorsHandler(this.OnBusinessError)
            .Start(1);
@@ -63,6 +63,6 @@ internal sealed partial class PayconiqP2PPayment : PayconiqRequestBase
     
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQSendOverview, ((BasePresenter)this).Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQSendOverview, base.Navigation.Source, null);
     }
 }

@@ -5,7 +5,7 @@ using static core2.comcore;
 
 /// <summary>
 /// Shared state of a payment request; the Note property holds the request reference string and
-/// Navigation holds the amount summary.
+/// Summary holds the amount summary.
 /// </summary>
 internal abstract class PayconiqRequestBase : ScreenBase3<IPaymentAnimationView>, IExecutable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
@@ -64,7 +64,7 @@ internal abstract class PayconiqRequestBase : ScreenBase3<IPaymentAnimationView>
 		}
 	}
 
-	public AmountSummary Navigation
+	public AmountSummary Summary
 	{
 		get
 		{
@@ -107,7 +107,7 @@ internal abstract class PayconiqRequestBase : ScreenBase3<IPaymentAnimationView>
 	public PayconiqRequestBase (ShareContentModel info, AmountSummary summary, IViewPresenter presenter) : base (presenter)
 	{
 		this.PaymentInfo = info;
-		this.Navigation = summary;
+		this.Summary = summary;
 		this.CreatedAt = System.DateTime.Now;
 	}
 
@@ -118,7 +118,7 @@ internal abstract class PayconiqRequestBase : ScreenBase3<IPaymentAnimationView>
 	public PayconiqRequestBase (ShareContentModel info, AmountSummary summary, string requestReference, IViewPresenter presenter) : base (presenter)
 	{
 		this.PaymentInfo = info;
-		this.Navigation = summary;
+		this.Summary = summary;
 		this.CreatedAt = System.DateTime.Now;
 		this.Note = requestReference;
 	}

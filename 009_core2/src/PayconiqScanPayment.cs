@@ -75,7 +75,7 @@ internal sealed partial class PayconiqScanPayment : PayconiqRequestBase
        // Sends the payment with the account picked when accounts loaded, so Execute must not run
        // before Init's call has succeeded.
        this.CreateServiceCall<wsPayconiqPaymentIn, wsPayconiqPaymentOut>()
-          .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqPayment(pSource, this.Reference, this.Message, this.Creditor, base.Navigation.Price, this.Account.Iban, base.Note, this.Comment, this.CreatedAt, pHandler))
+          .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqPayment(pSource, this.Reference, this.Message, this.Creditor, base.Summary.Price, this.Account.Iban, base.Note, this.Comment, this.CreatedAt, pHandler))
           .SetSuccessHandler((request,result) => SuccessAction(request, result))
           .SetBusinessErrorsHandler(OnBusinessError)
           .Start(1);
@@ -99,6 +99,6 @@ internal sealed partial class PayconiqScanPayment : PayconiqRequestBase
     }
     protected override void CreateNavigationEvent()
     {
-        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQScanOverview, ((BasePresenter)this).Navigation.Source, null);
+        smobile.NavigationDispatcher.LogNavigationBySource(NavigationEvent.invokePYQScanOverview, base.Navigation.Source, null);
     }
 }

@@ -66,7 +66,7 @@ internal sealed partial class PaymentRequestScreen : PayconiqRequestBase
 
 	protected override void CreateNavigationEvent ()
 	{
-		core2.smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.invokePYQRequestOverview, ((BasePresenter)this).Navigation.Source, null);
+		core2.smobile.NavigationDispatcher.LogNavigationBySource (NavigationEvent.invokePYQRequestOverview, base.Navigation.Source, null);
 	}
 
 	/// <summary>
@@ -75,7 +75,7 @@ internal sealed partial class PaymentRequestScreen : PayconiqRequestBase
 	public void CanReturn ()
 	{
 		core2.smobile.NavigationDispatcher.LogActionWithProperties (ActionEvent.ActionPYQRequestShare, null, new Tuple<EventProperty, string>[] {
-			new Tuple<EventProperty, string> (EventProperty.requestAmount, this.Navigation.Price.GetPretty ())
+			new Tuple<EventProperty, string> (EventProperty.requestAmount, this.Summary.Price.GetPretty ())
 		});
 	}
 
@@ -84,6 +84,6 @@ internal sealed partial class PaymentRequestScreen : PayconiqRequestBase
 	/// </summary>
 	private void StartCreateRequest (ServiceContext context, comcoreResultHandler<wsPayconiqCreateRequestIn, wsPayconiqCreateRequestOut> handler)
 	{
-		core2.smobile.comcore.wsPayconiqCreateRequest (context, this.Navigation.Price.value, AmountOption.FIXED, this.Note, handler);
+		core2.smobile.comcore.wsPayconiqCreateRequest (context, this.Summary.Price.value, AmountOption.FIXED, this.Note, handler);
 	}
 }

@@ -64,8 +64,8 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 	{
 		TitleText.Text = Page.Title;
 		SubtitleText.Text = Page.PaymentInfo?.Title;
-		AmountLabel.Text = Page.Navigation.Price.GetPretty();
-		FeeLabel.Text = Page.Navigation.Fee?.GetPretty();
+		AmountLabel.Text = Page.Summary.Price.GetPretty();
+		FeeLabel.Text = Page.Summary.Fee?.GetPretty();
 		accountLabel.Text = Page.Account?.Name;
 		Refresh();
 	}
@@ -99,7 +99,7 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 
 	public void DisplayRequestShareBottomSheet(PaymentRequestLinks pLinks)
 	{
-		core2.smobile.Navigator.PayconiqShareRequest(Page.Navigation, pLinks, false);
+		core2.smobile.Navigator.PayconiqShareRequest(Page.Summary, pLinks, false);
 	}
 
 	public void DisplayLoadedAnimation()
@@ -120,7 +120,7 @@ internal partial class TransferPage : SequentialPage<PayconiqRequestBase>, IPaym
 	private void OnNoteChanged(EditText input)
 	{
 		NoteInput.SetTextColor(Color.Black);
-		// The note text is stored in the page's IsBusy string, which ManageNote reads back when
+		// The note text is stored in the page's Note, which ManageNote reads back when
 		// the view is rebuilt.
 		Page.Note = input.Text.ToString();
 	}
