@@ -44,9 +44,9 @@ internal class GenericPageFragment<THost> : SecurityListPageBase<THost> where TH
 		_search.Prepare(Context, v);
 
 		SetPageMetaInformations();
-		// While busy, the earlier search is restored and the host's restore flag is cleared so it
-		// runs once.
-		if (IsBusy)
+		// While a restore is pending, the earlier search is restored and the host's restore flag is
+		// cleared so it runs once.
+		if (SearchRestorePending)
 		{
 			_search.RestoreSearch();
 			(Host as SecuritySearchView.ISearchView).FlagForSearchRestore(false);

@@ -31,14 +31,14 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
         set { _isEmpty = value; }
     }
 
-    public bool IsBusy
+    public bool SearchRestorePending
     {
-        get { return _isBusy; }
-        set { _isBusy = value; }
+        get { return _searchRestorePending; }
+        set { _searchRestorePending = value; }
     }
 
 	private bool _isEmpty;
-	private bool _isBusy;
+	private bool _searchRestorePending;
 
 	protected CategoryListAdapter categoryAdapter;
 

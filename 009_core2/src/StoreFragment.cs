@@ -14,7 +14,7 @@ internal sealed class StoreFragment: StorePage<FinInstrumentsOverviewPage>
     public override void FlagForSearchRestore(bool pEnabled)
     {
         base.FlagForSearchRestore(pEnabled);
-        this.rootPage.IsBusy = pEnabled;
+        this.rootPage.SearchRestorePending = pEnabled;
     }
 
     internal override bool OnPageChanged(SearchPage source, SearchPage target)
