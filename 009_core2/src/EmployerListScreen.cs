@@ -69,9 +69,9 @@ internal class EmployerListScreen : SearchableListFragment<ProfessionalListPage>
 			ListView.ChildClick += (sender, e) => Page.IsElementPicked(((GroupedElementAdapter)ItemsPanel).GetChild(e.GroupPosition, e.ChildPosition));
 		}
 		((GroupedElementAdapter)ItemsPanel).SetData(Page.Elements);
-		// In navigation mode the not-found layout is shown and the list visibility is left
-		// untouched.
-		if (base.Page.Navigation)
+		// Before the first search has answered, the not-found layout is shown and the list
+		// visibility is left untouched.
+		if (base.Page.IsBeforeFirstSearch)
 		{
 			ShowNotFound(true);
 			return;

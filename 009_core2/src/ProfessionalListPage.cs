@@ -21,7 +21,7 @@ internal sealed class ProfessionalListPage : ScreenBase3<IFilteredResultsView>, 
 
 	private GeneralIndex elements;
 
-	private bool navigation;
+	private bool isBeforeFirstSearch;
 
 	private bool isBusy;
 
@@ -41,15 +41,15 @@ internal sealed class ProfessionalListPage : ScreenBase3<IFilteredResultsView>, 
 		}
 	}
 
-	public bool Navigation
+	public bool IsBeforeFirstSearch
 	{
 		get
 		{
-			return navigation;
+			return isBeforeFirstSearch;
 		}
 		private set
 		{
-			navigation = value;
+			isBeforeFirstSearch = value;
 		}
 	}
 
@@ -76,7 +76,7 @@ internal sealed class ProfessionalListPage : ScreenBase3<IFilteredResultsView>, 
 		this.elementPicked = elementPicked;
 		// Starts with an empty index so the view can bind before any search result arrives.
 		Elements = new GeneralIndex(new CDUElement[0]);
-		Navigation = true;
+		IsBeforeFirstSearch = true;
 		IsSelectable = isSelectable;
 	}
 
@@ -127,7 +127,7 @@ internal sealed class ProfessionalListPage : ScreenBase3<IFilteredResultsView>, 
 
 	private void OnSearchResult(wsCDUProfessionalDataSearchIn pRequest, wsCDUProfessionalDataSearchOut pResponse)
 	{
-		Navigation = false;
+		IsBeforeFirstSearch = false;
 		Elements = new GeneralIndex(pResponse.professionalDataList ?? new CDUElement[0]);
 		View.PopulateFilteredResults();
 	}
