@@ -14,7 +14,7 @@ internal class SignatureRequestPage : NewsRequestPageBase, ISignatureRequestCont
 
     private string productCode;
 
-    private string navigation;
+    private string requestIdSuffix;
 
     private bool isBusy;
 
@@ -56,15 +56,15 @@ internal class SignatureRequestPage : NewsRequestPageBase, ISignatureRequestCont
         }
     }
 
-    public new string Navigation
+    public string RequestIdSuffix
     {
         get
         {
-            return navigation;
+            return requestIdSuffix;
         }
         private set
         {
-            navigation = value;
+            requestIdSuffix = value;
         }
     }
 
@@ -86,7 +86,7 @@ internal class SignatureRequestPage : NewsRequestPageBase, ISignatureRequestCont
         PortalState = pState;
         Product = pFirstText;
         ProductCode = pSecondText;
-        Navigation = pThirdText;
+        RequestIdSuffix = pThirdText;
         IsBusy = pOption;
     }
 
@@ -96,14 +96,14 @@ internal class SignatureRequestPage : NewsRequestPageBase, ISignatureRequestCont
     }
 
     /// <summary>
-    /// The request ID joins the document key, the portal state text and Navigation with one
+    /// The request ID joins the document key, the portal state text and RequestIdSuffix with one
     /// separator. An Off state picks a different state text from every other value.
     /// </summary>
     protected override string GetRequestId()
     {
         string separator = StringTable.GetString(33412);
         string stateText = PortalState == ToggleState.Off ? StringTable.GetString(33424) : StringTable.GetString(33418);
-        return documentId.key + separator + stateText + separator + Navigation;
+        return documentId.key + separator + stateText + separator + RequestIdSuffix;
     }
 
     protected override void CreateNavigationEvent()
