@@ -33,7 +33,7 @@ internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, IPaymentAmo
 		}
 	}
 
-	public core2.Amount Navigation
+	public core2.Amount MaximumAmount
 	{
 		get
 		{
@@ -75,15 +75,15 @@ internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, IPaymentAmo
 	public string    AmountValidationMessage   = core2.PYQPresentation.AmountValidate;
 
 	/// <summary>
-	/// Navigation holds the maximum amount, not a navigation target; both amounts are built with
-	/// the same currency string, so comparing their values in CanNavigateTo is like for like.
+	/// Both amounts are built with the same currency string, so comparing their values in
+	/// CanNavigateTo is like for like.
 	/// </summary>
 	public PaymentAmountPicker(core2.PaymentType pKind, ShareContentModel pSource, double pMaxAmount, Func<AmountSummary, bool> pCallback, IViewPresenter pPresenter, double pAmount = 0.0) : base(pPresenter)
 	{
 		Kind = pKind;
 		Source = pSource;
 		amountCallback = pCallback;
-		Navigation = new core2.Amount(pMaxAmount, StringTable.GetString(86211));
+		MaximumAmount = new core2.Amount(pMaxAmount, StringTable.GetString(86211));
 		EnteredAmount = new core2.Amount(pAmount, StringTable.GetString(86211));
 	}
 
@@ -100,9 +100,9 @@ internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, IPaymentAmo
 	{
 		// An amount equal to the maximum passes; only a strictly larger one is refused, and in
 		// that case the callback is never called.
-		if (EnteredAmount.value > Navigation.value)
+		if (EnteredAmount.value > MaximumAmount.value)
 		{
-			View.ShowFeedback(false, TranslationExtensions.TranslateFormat(StringTable.GetString(86215), new string[] { StringTable.GetString(86231), Navigation.value.ToString() }), null, false);
+			View.ShowFeedback(false, TranslationExtensions.TranslateFormat(StringTable.GetString(86215), new string[] { StringTable.GetString(86231), MaximumAmount.value.ToString() }), null, false);
 		}
 		else
 		{
