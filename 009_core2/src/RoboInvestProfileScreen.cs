@@ -70,21 +70,21 @@ internal abstract partial class RoboInvestProfileScreen : ScreenBase3<IChartRefr
 		}
 	}
 	
-	bool navigationFlag;
+	bool isSequential;
 
 	public const int DefaultVersion = 1;
 
 	public abstract void ShowRoboContract();
 
-	public bool Navigation
+	public bool IsSequential
 	{
 		get
 		{
-			return this.navigationFlag;
+			return this.isSequential;
 		}
 		private set
 		{
-			this.navigationFlag = value;
+			this.isSequential = value;
 		}
 	}
 
@@ -101,7 +101,7 @@ internal abstract partial class RoboInvestProfileScreen : ScreenBase3<IChartRefr
 	protected RoboInvestProfileScreen(IViewPresenter view, bool flag) : base(view)
 	{
 		// Set once here; the setter is private, so the flag cannot change after construction.
-		this.Navigation = flag;
+		this.IsSequential = flag;
 	}
 
 	/// <summary>

@@ -405,7 +405,7 @@ internal sealed class RoboInvestPerformanceHistoryScreen : RoboInvestProfileScre
 
 	public override void ShowRoboContract()
 	{
-		new ConventionModel(new DocumentsScreen()).InvokeWithSource(((BasePresenter)this).Navigation.Source, smobile.AppSettings.IsPhone);
+		new ConventionModel(new DocumentsScreen()).InvokeWithSource(base.Navigation.Source, smobile.AppSettings.IsPhone);
 	}
 
 	internal RoboInvestPerformanceHistoryScreen(bool isSequential) : base(CreateContent(), isSequential)
@@ -441,9 +441,9 @@ internal sealed class RoboInvestPerformanceHistoryPhonePage : TypedTabbedPageCon
 
 	internal override bool BackButtonWasPressed()
 	{
-		// When Page.Navigation is true, the press is left unhandled so the default back behavior
+		// When Page.IsSequential is true, the press is left unhandled so the default back behavior
 		// applies.
-		if (Page.Navigation)
+		if (Page.IsSequential)
 		{
 			return false;
 		}
@@ -492,7 +492,7 @@ internal class RoboInvestPerformanceHistoryTabletPage : SequentialPage<RoboInves
 
 	internal override bool BackButtonWasPressed()
 	{
-		if (Page.Navigation)
+		if (Page.IsSequential)
 		{
 			return false;
 		}
