@@ -34,7 +34,7 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 		private set;
 	}
 	
-	public bool Navigation
+	public bool IsSearchMode
 	{
 		get;
 		private set;
@@ -105,12 +105,12 @@ internal partial class CreditorPickerScreen : ScreenBase3<ICreditorsView>, ICred
 	
 	
 	/// <summary>
-	/// Navigation is never assigned in this class, so it keeps its default false unless a base
+	/// IsSearchMode is never assigned in this class, so it keeps its default false unless a base
 	/// class sets it. Until it does, every toggle removes the creditor.
 	/// </summary>
 	public bool ToggleCreditor(core2.CreditorInfo pCI)
 	{
-		if(this.Navigation)
+		if(this.IsSearchMode)
 		{
 			this.OnAddCreditor(pCI);
 		}

@@ -128,7 +128,7 @@ namespace App.Tests.RouterViews
             // tap adds a creditor (the first commit holds no search that sets them).
             BindingFlags declared = BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly;
             typeof(CreditorPickerScreen).GetProperty("Creditors", declared).SetValue(presenter, new List<CreditorInfo> { new CreditorInfo { creditorId = "C1", name = "Power Co" }, second });
-            typeof(CreditorPickerScreen).GetProperty("Navigation", declared).SetValue(presenter, true);
+            typeof(CreditorPickerScreen).GetProperty("IsSearchMode", declared).SetValue(presenter, true);
 
             presenter.View.PopulateFilteredResults();
             ViewGroup rows = List(screen, Resource.Id.list_view);
