@@ -53,12 +53,12 @@ internal partial class ProfileHubScreen : SequentialPage<ProfileMenuPage>, INifV
 	}
 
 	/// <summary>
-	/// The options are the page's titles (Navigation); the third, deleting the picture, is there
+	/// The options are the page's PictureOptions; the third, deleting the picture, is there
 	/// only while a picture is held.
 	/// </summary>
 	public void ShowImageSelectionBottomSheet()
 	{
-		new AlertDialog.Builder(Activity).SetItems(base.Page.Navigation.ToArray(), (sender, e) => OnPictureOptionSelected(e.Which)).Show();
+		new AlertDialog.Builder(Activity).SetItems(base.Page.PictureOptions.ToArray(), (sender, e) => OnPictureOptionSelected(e.Which)).Show();
 	}
 
 	/// <summary>

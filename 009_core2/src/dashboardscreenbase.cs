@@ -8,7 +8,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	public const int ReloadRequest = 3;
 	wsCDUDashBoardOut dashboardData;
 	List<ListItem> items;
-	List<string> navigation;
+	List<string> pictureOptions;
 	bool hasProfilePicture;
 	RedirectionTarget redirectionTarget;
 	Action pendingAction;
@@ -32,12 +32,12 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 		}
 	}
 
-	public List<string> Navigation {
+	public List<string> PictureOptions {
 		get {
-			return navigation;
+			return pictureOptions;
 		}
 		private set {
-			navigation = value;
+			pictureOptions = value;
 		}
 	}
 
@@ -111,7 +111,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	}
 
 	/// <summary>
-	/// Rebuilds the navigation titles each time it is called. A third title is added and HasProfilePicture is
+	/// Rebuilds the picture options each time it is called. A third option is added and HasProfilePicture is
 	/// set only while a profile picture is held (eventRouter.rawData).
 	/// </summary>
 	public void CanRefresh() {
@@ -119,9 +119,9 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 		List<string> list = new List<string>();
 		list.Add(TranslationExtensions.Translate("header_object", Dict.Main));
 		list.Add(TranslationExtensions.Translate("cdu.revenu.headerTitle", Dict.Main));
-		Navigation = list;
+		PictureOptions = list;
 		if (smobile.eventRouter.rawData != null) {
-			Navigation.Add(TranslationExtensions.Translate("cdu.update.file.cta", Dict.Main));
+			PictureOptions.Add(TranslationExtensions.Translate("cdu.update.file.cta", Dict.Main));
 			HasProfilePicture = true;
 		}
 	}

@@ -31,12 +31,12 @@ namespace App.Tests.ScreensDL
             var page = new ProfileMenuPage();
 
             page.CanRefresh();
-            Assert.Equal(2, page.Navigation.Count);
+            Assert.Equal(2, page.PictureOptions.Count);
             Assert.False(page.HasProfilePicture);
 
             smobile.eventRouter.rawData = new byte[] { 1 };
             page.CanRefresh();
-            Assert.Equal(3, page.Navigation.Count);
+            Assert.Equal(3, page.PictureOptions.Count);
             Assert.True(page.HasProfilePicture);
         }
 
