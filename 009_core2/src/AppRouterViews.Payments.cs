@@ -335,8 +335,8 @@ internal sealed class SimulationView : RouterView<SavingGoalEditorScreen>, ISimu
         instruction = Page.Instruction;
         amount = Page.EditedGoal.goalAmount.GetPretty();
         endDate = DateTimeExtensions.ToRelativeDateString(Page.EndDate, RelativeDate.ServerNow);
-        // Navigation holds the last simulation, none before the first one.
-        simulations = Page.Navigation?.projectSimulationData?.Select(simulation => simulation.suggestedOrpe.amount.GetPretty()).ToArray() ?? new string[0];
+        // LastSimulationResult holds the last simulation, none before the first one.
+        simulations = Page.LastSimulationResult?.projectSimulationData?.Select(simulation => simulation.suggestedOrpe.amount.GetPretty()).ToArray() ?? new string[0];
         continueText = Page.Continue;
     }
 

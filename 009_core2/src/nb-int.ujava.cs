@@ -494,10 +494,9 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
     }
 
     /// <summary>
-    /// This hides the base Navigation and holds the last simulation result. SelectProjectSimulation
-    /// reads from it.
+    /// Holds the last simulation result. SelectProjectSimulation reads from it.
     /// </summary>
-    public new wsPFMComputeSimulationOut Navigation
+    public wsPFMComputeSimulationOut LastSimulationResult
     {
         get
         {
@@ -548,7 +547,7 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
     /// </summary>
     private void OnSimulationComputed(wsPFMComputeSimulationIn pRequest, wsPFMComputeSimulationOut pResponse)
     {
-        this.Navigation = pResponse;
+        this.LastSimulationResult = pResponse;
         this.didSimulate = true;
         this.gProjSimul = (pResponse.projectSimulationData != null && pResponse.projectSimulationData.Length != 0) ? pResponse.projectSimulationData[0] : null;
         View.ShowSimulation();
@@ -607,13 +606,13 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
     public void SelectProjectSimulation(int paramPosition)
     {
         // Positions outside the simulation array are ignored, so gProjSimul keeps its previous
-        // value. Navigation must already hold a simulation result, because its array length is
-        // read.
+        // value. LastSimulationResult must already hold a simulation result, because its array
+        // length is read.
         if (paramPosition < 0)
             return;
-        if (paramPosition >= this.Navigation.projectSimulationData.Length)
+        if (paramPosition >= this.LastSimulationResult.projectSimulationData.Length)
             return;
-        this.gProjSimul = this.Navigation.projectSimulationData[paramPosition];
+        this.gProjSimul = this.LastSimulationResult.projectSimulationData[paramPosition];
     }
 
     public void Confirm()
