@@ -41,7 +41,7 @@ internal sealed class PackageSelectionView : RouterView<PackageSelectionPage>, I
     protected override void ManageView()
     {
         SetHeader(DisplayMode.Pending, Page.ProductLabel, true);
-        instructionLabel.Text = Page.Navigation;
+        instructionLabel.Text = Page.InstructionText;
         packageList.SetAdapter(new DetailListAdapter(packages, null));
     }
 

@@ -340,7 +340,7 @@ internal sealed partial class PackageSelectionPage :
 			title = value;
 		}
 	}
-	public string Navigation {
+	public string InstructionText {
 		get {
 			return TranslationExtensions.Translate("vpo_request_which_package_to_open", Dict.Main);
 		}
