@@ -69,7 +69,7 @@ internal abstract partial class ProfessionalInfoPage : StepControllerBase<IPageC
 		}
 	}
 
-	public new CDUElementOccupation[] Navigation
+	public CDUElementOccupation[] LinkedOccupations
 	{
 		get
 		{
@@ -172,7 +172,7 @@ internal abstract partial class ProfessionalInfoPage : StepControllerBase<IPageC
 		// Missing lists, an unknown status or unknown occupation all fall through to true, so
 		// employer details are asked for by default.
 		CDUStatus status = ((statuses == null) ? null : statuses.FirstOrDefault(IsSelectedStatus));
-		CDUElementOccupation occupation = ((Navigation == null) ? null : Navigation.FirstOrDefault(IsSelectedOccupation));
+		CDUElementOccupation occupation = ((LinkedOccupations == null) ? null : LinkedOccupations.FirstOrDefault(IsSelectedOccupation));
 		if (status == null || status.HasEmployers || occupation == null)
 		{
 			return true;

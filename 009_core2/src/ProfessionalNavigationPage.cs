@@ -26,7 +26,7 @@ internal sealed class ProfessionalNavigationPage : ProfessionalInfoPage {
 		{
 			core2.CDUProfessionalData professionalData2 = EditedProfessionalData;
 			core2.ID pParentID2 = ((professionalData2 == null) ? null : CduExtensions.ValidateProfessionalData(professionalData2, 1904));
-			return new ElementListPicker(pParentID2, new GeneralIndex(Navigation), new Func<core2.CduElementListPickedArgs, bool>(SetOccupation), new SearchableListScreen(false)).InvokeNavigation(false);
+			return new ElementListPicker(pParentID2, new GeneralIndex(LinkedOccupations), new Func<core2.CduElementListPickedArgs, bool>(SetOccupation), new SearchableListScreen(false)).InvokeNavigation(false);
 		}
 		case 3:
 		{
