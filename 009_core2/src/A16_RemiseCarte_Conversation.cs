@@ -264,7 +264,7 @@ internal class PfmCategoriesScreen : PfmBaseScreen
 		base.ReloadData(origin);
 		// A new adapter is built on every reload so the pager shows the current overview and never
 		// a stale one.
-		viewPager.Adapter = pagerAdapter = new CategoryPagerAdapter(base.Page.Navigation.categorisationOverview, delegate(PFMCategoryEnum pCat)
+		viewPager.Adapter = pagerAdapter = new CategoryPagerAdapter(base.Page.Dashboard.categorisationOverview, delegate(PFMCategoryEnum pCat)
 		{
 			OpenCategory(pCat);
 		});
@@ -272,10 +272,10 @@ internal class PfmCategoriesScreen : PfmBaseScreen
 
 	protected override void ManageInOutSection()
 	{
-		PFMCategoryOverview categorisationOverview = base.Page.Navigation.categorisationOverview;
+		PFMCategoryOverview categorisationOverview = base.Page.Dashboard.categorisationOverview;
 		// A null overview, or one with neither expenses nor incomes, shows the empty state and
 		// binds no pager.
-		if (categorisationOverview == null || ((base.Page.Navigation.categorisationOverview.expenses.Length == 0) && (base.Page.Navigation.categorisationOverview.incomes.Length == 0)))
+		if (categorisationOverview == null || ((base.Page.Dashboard.categorisationOverview.expenses.Length == 0) && (base.Page.Dashboard.categorisationOverview.incomes.Length == 0)))
 		{
 			ShowInOutEmptyState();
 			return;
@@ -283,7 +283,7 @@ internal class PfmCategoriesScreen : PfmBaseScreen
 		pagerIndicator.BindTo(viewPager);
 		// Reuses an adapter already set, for example by ReloadData, instead of replacing it.
 		if (viewPager.Adapter == null)
-			viewPager.Adapter = pagerAdapter = new CategoryPagerAdapter(base.Page.Navigation.categorisationOverview, delegate(PFMCategoryEnum pCat)
+			viewPager.Adapter = pagerAdapter = new CategoryPagerAdapter(base.Page.Dashboard.categorisationOverview, delegate(PFMCategoryEnum pCat)
 			{
 				OpenCategory(pCat);
 			});

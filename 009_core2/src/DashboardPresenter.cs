@@ -14,7 +14,7 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
 
     // Expose repository content
 
-    public core2.wsPFMGetDashboardOut Navigation { get; private set; }
+    public core2.wsPFMGetDashboardOut Dashboard { get; private set; }
     public core2.Account[] DebitAccounts { get; private set; }
     public core2.Account[] SavingGoalAccounts { get; private set; }
     public int Stage { get; private set; }
@@ -46,7 +46,7 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
     //the bind, will set the data in the repository
     public void OnDashboardLoaded(wsPFMGetDashboardIn request, wsPFMGetDashboardOut reponse)
     {
-        Navigation = reponse;
+        Dashboard = reponse;
 
         // The account lists are fetched only once; after the first dashboard load, later loads
         // skip the accounts call and go straight to marking the data loaded.
@@ -129,12 +129,12 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
 
     /// <summary>
     /// A fresh bind clears any refresh queued by CatchEvent, since the new response already
-    /// replaces Navigation.
+    /// replaces Dashboard.
     /// </summary>
     public override bool BindData(wsPFMGetDashboardIn pRequest, wsPFMGetDashboardOut pResponse)
     {
         pendingRefresh = null;
-        Navigation = pResponse;
+        Dashboard = pResponse;
         return true;
     }
 
@@ -150,9 +150,9 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
 
     void FillWithWSResponse(wsPFMGetCurrentChargesInfoIn request, wsPFMGetCurrentChargesInfoOut response)
     {
-        // Relies on Navigation having been set by an earlier dashboard load; if it is still null
+        // Relies on Dashboard having been set by an earlier dashboard load; if it is still null
         // this throws.
-        UpdateCurrentPeriodInfo(Navigation.liquidityInfo.periodEndDate, response.CurrentChargesInfo);
+        UpdateCurrentPeriodInfo(Dashboard.liquidityInfo.periodEndDate, response.CurrentChargesInfo);
 
         ShowNext();
     }
@@ -209,7 +209,7 @@ partial class DashboardPresenter : DataScreenBase<ISavingGoalView, core2.wsPFMGe
     {
         // Unlike ShowSavingAccountsOrGoal, this reads the accounts from the dashboard response,
         // and a null list does nothing at all.
-        core2.Account[] accounts = Navigation.savingGoalAccounts;
+        core2.Account[] accounts = Dashboard.savingGoalAccounts;
         if (accounts == null)
             return;
 

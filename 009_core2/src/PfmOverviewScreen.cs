@@ -41,7 +41,7 @@ internal partial class PfmOverviewScreen:PfmBaseScreen
 	/// Without incomes or expenses in the overview, the in/out section shows its empty state.
 	/// </summary>
 	protected override void ManageInOutSection() {
-		PFMCategoryOverview overview=Page.Navigation?.categorisationOverview;
+		PFMCategoryOverview overview=Page.Dashboard?.categorisationOverview;
 		if(overview == null || ((overview.incomes == null || overview.incomes.Length == 0) && (overview.expenses == null || overview.expenses.Length == 0)))
 			ShowInOutEmptyState();
 	}

@@ -45,7 +45,7 @@ namespace App.Tests.ScreenFields
         {
             RunningApp.Start();
             var presenter = new DashboardPresenter(new PfmCategoriesScreen());
-            typeof(DashboardPresenter).GetProperty("Navigation", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).SetValue(presenter, Budget());
+            typeof(DashboardPresenter).GetProperty("Dashboard", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).SetValue(presenter, Budget());
             RunningApp.Show(presenter);
 
             var pager = Find<ViewPager>(Resource.Id.pfm_categories_pager);
