@@ -35,7 +35,7 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
         contentView = ScreenView.FindViewById(Resource.Id.loan_content);
         titleText = ScreenView.FindViewById<TextView>(Resource.Id.loan_title);
         objectList = ScreenView.FindViewById<RecyclerView>(Resource.Id.loan_objects);
-        objectList.SetAdapter(objectAdapter = new lu.telvevel.snetmobile.PLObjectAdapter(Context, Page.UserActions, OnObjectSelected, Page.selectedCategory));
+        objectList.SetAdapter(objectAdapter = new lu.telvevel.snetmobile.PLObjectAdapter(Context, Page.PersonalLoanCategories, OnObjectSelected, Page.selectedCategory));
         amountPanel = ScreenView.FindViewById<RelativeLayout>(Resource.Id.loan_amount_panel);
         amountText = ScreenView.FindViewById<TextView>(Resource.Id.loan_amount);
         amountSeekBar = ScreenView.FindViewById<SeekBar>(Resource.Id.loan_amount_picker);
@@ -200,7 +200,7 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
     /// </summary>
     private void OnObjectSelected(int position)
     {
-        Page.selectedCategory = Page.UserActions[position];
+        Page.selectedCategory = Page.PersonalLoanCategories[position];
         objectAdapter.Update(Page.selectedCategory);
     }
 

@@ -35,7 +35,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 	/// Lazily built on first read and then cached, so every later read returns the same list
 	/// instance; NONE is excluded so it can never be offered as a choice.
 	/// </summary>
-	public List<PersonalLoanCategoryEnum> UserActions {
+	public List<PersonalLoanCategoryEnum> PersonalLoanCategories {
 		get {
 			if (_personalLoanCategories == null) {
 				_personalLoanCategories = new List<PersonalLoanCategoryEnum>();

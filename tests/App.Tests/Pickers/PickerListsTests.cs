@@ -74,9 +74,9 @@ namespace App.Tests.Pickers
             var step = new PersonalLoanAmountStep(PersonalLoanStepEnum.LOANSIMULATION);
             Show(step);
             var list = Find<RecyclerView>(Resource.Id.loan_objects);
-            Assert.Equal(step.UserActions.Count, list.ChildCount);
+            Assert.Equal(step.PersonalLoanCategories.Count, list.ChildCount);
 
-            list.GetChildAt(step.UserActions.IndexOf(PersonalLoanCategoryEnum.E_CAR)).PerformClick();
+            list.GetChildAt(step.PersonalLoanCategories.IndexOf(PersonalLoanCategoryEnum.E_CAR)).PerformClick();
 
             Assert.Equal(PersonalLoanCategoryEnum.E_CAR, step.selectedCategory);
         }
