@@ -8,11 +8,11 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 	public const int DefaultMode = 1;
 	core2.PaymentType paymentType;
 	List<ListItem> contactItems;
-	ShareContentModel userActions;
+	ShareContentModel selectedContact;
 	Func<ShareContentModel,Boolean> contactSelected;
 	public core2.PaymentType PaymentType { get { return paymentType;} private set {paymentType = value;}}
 	public List<ListItem> ContactItems { get { return contactItems;} private set {contactItems = value;}}
-	public ShareContentModel UserActions { get { return userActions;} private set {userActions = value;}}
+	public ShareContentModel SelectedContact { get { return selectedContact;} private set {selectedContact = value;}}
 	public string Title = "";
 	public string SendTitle = core2.PYQPresentation.SendTitle;
 	public string RequestTitle = core2.PYQPresentation.RequestTitle;
@@ -30,14 +30,14 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 		PaymentType = type;contactSelected = onContactSelected;
 	}
 	/// <summary>
-	/// Title, ContactItems and UserActions are created before the contact call is made, because the
-	/// success handler adds to ContactItems and later steps write into UserActions.
+	/// Title, ContactItems and SelectedContact are created before the contact call is made, because
+	/// the success handler adds to ContactItems and later steps write into SelectedContact.
 	/// </summary>
 	public override void Init() {
 		base.Init();
 		Title = PaymentType == core2.PaymentType.SEND?SendTitle:RequestTitle;
 		ContactItems = new List<ListItem>();
-		UserActions = new ShareContentModel();
+		SelectedContact = new ShareContentModel();
 		CreateServiceCall<core2.wsPayconiqSearchLatestContactsIn,core2.wsPayconiqSearchLatestContactsOut>()
 			.SetStartAction(core2.smobile.comcore.wsPayconiqSearchLatestContacts)
 			.SetSuccessHandler(OnLatestContactsLoaded)
@@ -70,14 +70,14 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 		if (response != null && response.Users != null && response.Users.Length > 0) {
 			// Only the first returned user is used. Its phone number overwrites Tags[0], which
 			// also held the number that was searched.
-			UserActions.Tags[0] = response == null?null:((response.Users[0] == null?null:response.Users[0].PhoneNumber));
+			SelectedContact.Tags[0] = response == null?null:((response.Users[0] == null?null:response.Users[0].PhoneNumber));
 			// The rank image is swapped for the placeholder only when it is not of byte-array type
 			// yet still holds bytes.
-			if (UserActions.Rank != null && UserActions.Rank.imageType != core2.ImageTypeEnum.BYTE_ARRAY && (UserActions.Rank.imageByteArray==null?0:UserActions.Rank.imageByteArray.Length) > 0) UserActions.Rank = defaultImage;
-			UserActions.Label = response == null?null:((response.Users[0] == null?null:response.Users[0].IdentifyUrl));
+			if (SelectedContact.Rank != null && SelectedContact.Rank.imageType != core2.ImageTypeEnum.BYTE_ARRAY && (SelectedContact.Rank.imageByteArray==null?0:SelectedContact.Rank.imageByteArray.Length) > 0) SelectedContact.Rank = defaultImage;
+			SelectedContact.Label = response == null?null:((response.Users[0] == null?null:response.Users[0].IdentifyUrl));
 			// This requires the constructor that takes a selection callback. With the other
 			// constructor contactSelected is null and this call throws.
-			contactSelected(UserActions);
+			contactSelected(SelectedContact);
 		} else {
 			// DoNothing is passed so that dismissing the message triggers no further action.
 			if (View != null) View.ShowFeedback(false,BeneficiaryPhoneNumberNotFound, ContactsCache.Instance.DoNothing, false);
@@ -106,7 +106,7 @@ internal partial class BeneficiaryPage:ScreenBase3<IContinueButtonView>, IBenefi
 	internal void SelectManualBeneficiary() {
 		// The search uses the number typed into Tags[0]. It is started before the
 		// manual-beneficiary action is dispatched.
-		SearchUsers(UserActions.Tags[0]);
+		SearchUsers(SelectedContact.Tags[0]);
 		core2.smobile.NavigationDispatcher.LogAction(core2.ActionEvent.ActionPYQManualBeneficiary,null);
 	}
 	internal void StopChain() {

@@ -71,7 +71,7 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 		Adapter.SetItems(items);
 		Adapter.NotifyDataSetChanged();
 		EmptyText.Visibility = items.Count == 0 ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
-		Page.UserActions.Tags = new System.Collections.Generic.List<string> { text };
+		Page.SelectedContact.Tags = new System.Collections.Generic.List<string> { text };
 		DisplayContinueButton(text.Length > 0);
 	}
 
@@ -113,9 +113,9 @@ internal partial class ContactPickerPage : SequentialPage<BeneficiaryPage>, ICon
 
 	private void SelectContact(ShareContentModel contact, int phoneIndex)
 	{
-		Page.UserActions.Title = contact.Title;
-		Page.UserActions.Rank = contact.Rank;
-		Page.UserActions.Tags = new System.Collections.Generic.List<string> { contact.Tags[phoneIndex] };
+		Page.SelectedContact.Title = contact.Title;
+		Page.SelectedContact.Rank = contact.Rank;
+		Page.SelectedContact.Tags = new System.Collections.Generic.List<string> { contact.Tags[phoneIndex] };
 		Page.SelectManualBeneficiary();
 	}
 
