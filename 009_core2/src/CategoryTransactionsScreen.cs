@@ -24,7 +24,7 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
 
     private readonly System.DateTime _month;
 
-    private System.DateTime _userActions;
+    private System.DateTime _selectedMonth;
 
     private bool _showOnboarding;
 
@@ -55,12 +55,12 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
         }
     }
 
-    public DateTime UserActions {
+    public DateTime SelectedMonth {
         get {
-            return _userActions;
+            return _selectedMonth;
         }
         private set {
-            _userActions = value;
+            _selectedMonth = value;
         }
     }
 
@@ -134,17 +134,17 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
 
     /// <summary>
     /// Requests the original month, plus the month the user moved to when it differs. For example,
-    /// with _month as March and UserActions as May, dates is March then May; if UserActions is
+    /// with _month as March and SelectedMonth as May, dates is March then May; if SelectedMonth is
     /// unset (MinValue) or equals _month, only March is sent.
     /// </summary>
     private void ReloadTransactions ()
     {
         System.Collections.Generic.List<System.DateTime> date;
-        if (UserActions != System.DateTime.MinValue)
+        if (SelectedMonth != System.DateTime.MinValue)
         {
-            if (UserActions != _month)
+            if (SelectedMonth != _month)
             {
-                date = new System.Collections.Generic.List<System.DateTime> () { _month, UserActions };
+                date = new System.Collections.Generic.List<System.DateTime> () { _month, SelectedMonth };
             }
             else
             {
