@@ -294,7 +294,7 @@ internal sealed class ToolbarSettings : RouterView<GdprRedirectController>, ICom
         ManageCommercialCommunicationArea();
     }
 
-    public void ManageCommercialCommunicationArea() => SetActionButton(null, true, !Page.UserActions);
+    public void ManageCommercialCommunicationArea() => SetActionButton(null, true, !Page.IsPublicityAllowed);
 
     protected override void ActionButtonWasPressed() => Page.RedirectToGDPR();
 }

@@ -30,7 +30,7 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
     private bool isSearching;
     private bool isRefreshing;
 
-    public bool UserActions
+    public bool IsPublicityAllowed
     {
         get
         {
