@@ -34,7 +34,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
     public abstract void Exit();
 
 
-	public Boolean UserActions
+	public Boolean ReturnsToOrderBook
 	{
 		get
 		{
@@ -186,7 +186,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 	{
 		this.FEnteredValues	=	pOrderVals;
 		this.FValDisp		=	new TextRecord(pOrderVals);
-		this.UserActions	=	pFodaPlusLogin;
+		this.ReturnsToOrderBook	=	pFodaPlusLogin;
 		this.IsPreview		=	pFodaDouCol;
 	}
 	
@@ -376,7 +376,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 	}
 
 	/// <summary>
-	/// Preview takes priority and just exits. Then the UserActions flag pops back to the order
+	/// Preview takes priority and just exits. Then ReturnsToOrderBook pops back to the order
 	/// book. Otherwise it pops back to the account info view.
 	/// </summary>
 	protected virtual void RedirectToOrigin()
@@ -386,7 +386,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 			this.Exit();
 			return;
 		}
-		if (this.UserActions)
+		if (this.ReturnsToOrderBook)
 		{
 			core2.smobile.Navigator.PopTo<IOrderBookView>();
 			return;
@@ -395,7 +395,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 	}
 
 	/// <summary>
-	/// Returns null when the setting is off. Otherwise preview or UserActions screens use one
+	/// Returns null when the setting is off. Otherwise preview or ReturnsToOrderBook screens use one
 	/// section and all others use another.
 	/// </summary>
 	public String GetRotatorSection()
@@ -404,7 +404,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 		{
 			return null;
 		}
-		if (this.UserActions || this.IsPreview)
+		if (this.ReturnsToOrderBook || this.IsPreview)
 		{
 			return StringTable.GetString(15335);
 		}
