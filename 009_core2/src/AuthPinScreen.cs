@@ -101,7 +101,7 @@ internal class AuthPinScreen : ScreenBase3<IPinView2>, IAuthPinPresenter, IBacka
 		AuthFlow.AuthPIN (pin);
 	}
 
-	public void CanReturn ()
+	public void CancelAuthentication ()
 	{
 		AuthFlow.CancelAuth (View);
 	}

@@ -63,7 +63,7 @@ internal partial class LightAuthFragment : SequentialPage<PinVerificationScreen2
 
     internal override bool BackButtonWasPressed()
     {
-        Page.CanReturn();
+        Page.CancelAuthentication();
         return true;
     }
 

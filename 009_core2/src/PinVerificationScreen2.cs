@@ -129,13 +129,13 @@ internal partial class PinVerificationScreen2 : ScreenBase3<IPinView2>, ICancell
 			View.WrongPin (null);
 			return;
 		}
-		View.ShowFeedback (false, pErrors [0].clientMsg, new Action (this.CanReturn), false);
+		View.ShowFeedback (false, pErrors [0].clientMsg, new Action (this.CancelAuthentication), false);
 	}
 
 	/// <summary>
 	/// After cancelling through the flow, a request still pending is finished with a null result.
 	/// </summary>
-	public void CanReturn ()
+	public void CancelAuthentication ()
 	{
 		pinFlow.CancelAuth (View);
 		if (pinFlow.IsPending)
@@ -146,7 +146,7 @@ internal partial class PinVerificationScreen2 : ScreenBase3<IPinView2>, ICancell
 
 	/// <summary>
 	/// Weak sign-in drops the session type to None and goes home; Strong only returns through
-	/// CanReturn; any other type shows nothing.
+	/// CancelAuthentication; any other type shows nothing.
 	/// </summary>
 	private void HandleWrongPin ()
 	{
@@ -160,7 +160,7 @@ internal partial class PinVerificationScreen2 : ScreenBase3<IPinView2>, ICancell
 		}
 		if (core2.smobile.eventRouter.AuthType == AuthenticationType.Strong)
 		{
-			View.ShowFeedback (false, TranslationExtensions.Translate (StringTable.GetString (92956), Dict.Main), new Action (this.CanReturn), false);
+			View.ShowFeedback (false, TranslationExtensions.Translate (StringTable.GetString (92956), Dict.Main), new Action (this.CancelAuthentication), false);
 		}
 	}
 }

@@ -42,7 +42,7 @@ internal sealed class ReportListFragment : SequentialPage<WorkflowOptionsScreen>
 
     internal override bool BackButtonWasPressed()
     {
-        Page.CanReturn();
+        Page.CancelAuthentication();
         return true;
     }
 }

@@ -96,7 +96,7 @@ internal sealed partial class StrongAuthFragment : SequentialPage<AuthPinScreen>
 
     internal override bool BackButtonWasPressed()
     {
-        Page.CanReturn();
+        Page.CancelAuthentication();
         return true;
     }
 

@@ -54,7 +54,7 @@ internal class WorkflowOptionsScreen : ScreenBase3<IListScreen>, IAuthOptionsPre
 		Subtitle = TranslationExtensions.Translate (StringTable.GetString (93048), Dict.Main);
 	}
 
-	public void CanReturn ()
+	public void CancelAuthentication ()
 	{
 		authFlow.CancelAuth (View);
 	}
