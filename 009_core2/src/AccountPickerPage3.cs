@@ -47,7 +47,7 @@ internal partial class AccountPickerPage3 : ScreenBase3<ScreenModel>, IAccountSe
     /// Hands the current selection to the callback given at construction and ignores the boolean it
     /// returns.
     /// </summary>
-    public void CanReturn()
+    public void SubmitSelection()
     {
         mOnContinueClicked(SelectedAccount);
     }

@@ -175,7 +175,7 @@ internal sealed class AccountPickerView3 : PickerView<AccountPickerPage3>, Scree
 
     protected override void ActionButtonWasPressed()
     {
-        Page.CanReturn();
+        Page.SubmitSelection();
     }
 }
 

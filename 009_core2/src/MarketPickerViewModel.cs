@@ -69,13 +69,13 @@ internal class MarketPickerViewModel : ScreenBase3<ViewModelContext>, ISecurityO
 		{
 			return;
 		}
-		this.CanReturn();
+		this.SubmitSelection();
 	}
 
 	/// <summary>
 	/// Invokes the callback with whatever is selected, which can be null when called directly.
 	/// </summary>
-	public void CanReturn()
+	public void SubmitSelection()
 	{
 		this._pickCompletion.Invoke(new MarketPickedArgs(selectedExchange));
 	}

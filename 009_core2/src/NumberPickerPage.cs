@@ -47,7 +47,7 @@ internal class NumberPickerPage : ScreenBase3<INumberPickerMarker>, INumberSelec
     /// <summary>
     /// Hands the current value, not InitialValue, to the callback.
     /// </summary>
-    public void CanReturn()
+    public void SubmitSelection()
     {
         OnValuePicked(new NumberPickedArgs(Value));
     }

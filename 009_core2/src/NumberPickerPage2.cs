@@ -57,6 +57,6 @@ internal class NumberPickerPage2 : SequentialPage<NumberPickerPage>, INumberPick
     
     public void SubmitValue()
     {
-        base.Page.CanReturn();
+        base.Page.SubmitSelection();
     }
 }

@@ -15,7 +15,7 @@ internal sealed class SPensionPeriodicityPage : SelectableListBase<SPensionPerio
 
     /// <summary>
     /// One item per periodicity, with the preselected entry marked through IsRequired so that
-    /// CanReturn returns it.
+    /// SubmitSelection hands it on.
     /// </summary>
     protected override void BuildSelectableList(List<SPensionPeriodicty> originalData)
     {

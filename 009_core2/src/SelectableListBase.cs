@@ -25,7 +25,7 @@ internal abstract class SelectableListBase<Tdata, Tdataselected> : ScreenBase3<I
 
     protected abstract void BuildSelectableList(List<Tdata> originalData);
 
-    public void CanReturn()
+    public void SubmitSelection()
     {
         // Takes the first marked item; with none marked, selected is null and nothing is
         // returned.

@@ -864,7 +864,7 @@ internal sealed class InstructionModel : SequentialPage<MarketPickerViewModel>, 
     /// </summary>
     protected override void ActionButtonWasPressed()
     {
-        Page.CanReturn();
+        Page.SubmitSelection();
     }
 }
 

@@ -42,7 +42,7 @@ internal class OrderSubmitContent<TSource, TItem> : SequentialPage<SelectableLis
     {
         // The base handling runs first, then the page is asked whether it can go back.
         base.ActionButtonWasPressed();
-        base.Page.CanReturn();
+        base.Page.SubmitSelection();
     }
 
     #endregion
