@@ -29,7 +29,7 @@ internal abstract class DigicashAccountsScreen : ScreenBase3<IAccountListPresent
     public override void Init()
     {
         base.Init();
-        // The first load marks the screen as loaded, while a reload through CanReturn refreshes
+        // The first load marks the screen as loaded, while a reload through ReloadAccounts refreshes
         // the view instead.
         this.CreateServiceCall<core2.wsDigicashGetAccountsIn, core2.wsDigicashGetAccountsOut>().SetStartAction(core2.smobile.comcore.wsDigicashGetAccounts).SetSuccessHandler(this.OnAccountsLoaded).SetBusinessErrorsHandler(null).Run();
     }
@@ -40,7 +40,7 @@ internal abstract class DigicashAccountsScreen : ScreenBase3<IAccountListPresent
         SetDataLoaded();
     }
 
-    public void CanReturn()
+    public void ReloadAccounts()
     {
         this.CreateServiceCall<core2.wsDigicashGetAccountsIn, core2.wsDigicashGetAccountsOut>().SetStartAction(core2.smobile.comcore.wsDigicashGetAccounts).SetSuccessHandler(this.OnAccountsReloaded).SetBusinessErrorsHandler(null).Start(1);
     }
@@ -72,7 +72,7 @@ internal abstract class DigicashAccountsScreen : ScreenBase3<IAccountListPresent
         // accounts.
         if (pE is FlaggedIdEvent)
         {
-            this.CanReturn();
+            this.ReloadAccounts();
         }
     }
     public string GetRotatorSection()

@@ -133,7 +133,7 @@ internal abstract partial class NewsCenterPageBase : DataScreenBase<ICommercialC
         if (null != PreLoad) PreLoad();
     }
 
-    public void CanReturn()
+    public void LoadNewsWithArchives()
     {
         LoadNews(true);
     }

@@ -57,7 +57,7 @@ internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoVie
         SetDataLoaded();
     }
 
-    public void CanReturn()
+    public void RefreshPortfolio()
     {
         // Refresh request passes true to wsGetPortfolio, unlike RequestPortfolio, and repopulates
         // the screen on success.

@@ -91,7 +91,7 @@ internal partial class PortfolioPage : TypedSearchPageContainer<SitFinRedirectPa
 	public void StartRefresh()
 	{
 		contentPage?.ShowRefreshing();
-		Page.CanReturn();
+		Page.RefreshPortfolio();
 	}
 
 	public void StopRefresh()
