@@ -76,7 +76,7 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 		}
 	}
 
-	public string CanReturn()
+	public string GetFooterText()
 	{
 		if (this.PageType == OpenBankPageTypeEnum.PAGE_PIISP_CONSENT)
 		{

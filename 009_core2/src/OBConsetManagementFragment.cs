@@ -39,7 +39,7 @@ class ConsentProductsScreen : SequentialPage<ConsentRequestPage>, IActionSwitchV
 			return;
 		SetHeader(DisplayMode.Pending, Page.CanNavigateTo(), true);
 		m_listView.Adapter = m_adapter = new SelectableAccountAdapter(Activity, Page.ConsentRequest.openBankAccounts, MOnProduct_Click);
-		((TextView)m_footer).Text = Page.CanReturn();
+		((TextView)m_footer).Text = Page.GetFooterText();
 	}
 
 	/// <summary>

@@ -106,7 +106,7 @@ abstract class TppConsentBase : ScreenBase3<ChainView>, IBankingChain, IScreen, 
     /// Hides the base member; the title is formatted with a table string and the bank name, so Bank
     /// must not be null.
     /// </summary>
-    public new string CanReturn()
+    public string GetInfoTitle()
     {
         return TranslationExtensions.TranslateFormat("OB_CONSENT_INFOS_TITLE", new string[2] { StringTable.GetString(42621), Bank.name });
     }
