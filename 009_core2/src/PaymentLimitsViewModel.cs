@@ -55,7 +55,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
 
     public void CanRefresh()
     {
-        CanReturn();
+        ReauthenticateAndUpdateLimits();
     }
 
     protected override void CreateNavigationEvent()
@@ -94,7 +94,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
         // lowering it saves straight away.
         if (this.SelectedLimit > this.LoadedLimit)
         {
-            CanReturn();
+            ReauthenticateAndUpdateLimits();
         }
         else
         {
@@ -138,7 +138,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
         View.ShowFeedback(false, errors[0].clientMsg, null, false);
     }
 
-    protected void CanReturn()
+    protected void ReauthenticateAndUpdateLimits()
     {
         smobile.Navigator.Authenticate(new AuthenticationRequest
         {
