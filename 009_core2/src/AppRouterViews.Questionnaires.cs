@@ -56,7 +56,7 @@ internal sealed class QuestionnaireHost : TypedGroupPageContainer<QuestionnaireS
     {
         consentBox = new CheckBox(inflater.Context, null) { Id = Resource.Id.questionnaire_consent };
         // A click, not a change of the box, toggles the consent: drawing the box changes it too.
-        consentBox.Click += (sender, e) => Page.CanReturn();
+        consentBox.Click += (sender, e) => Page.ToggleConsent();
         ScreenView = PlainColumn.Build(inflater.Context, consentBox);
     }
 

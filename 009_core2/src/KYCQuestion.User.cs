@@ -52,7 +52,7 @@ abstract class QuestionnaireScreenBase : ScreenBase3<IPageReloadView>
     /// Toggles consent. A zero timestamp becomes the current Unix time, and any other value is
     /// reset to 0. The continue button is then refreshed.
     /// </summary>
-    public void CanReturn()
+    public void ToggleConsent()
     {
 		OoQuestionViewModel actualQuestion = this.CurrentQuestion;
         actualQuestion.ConsentTimestamp = this.CurrentQuestion.ConsentTimestamp == 0 ? DateTimeExtensions.ToUnixTime(DateTime.Now) : 0;
