@@ -3,7 +3,7 @@ using core2;
 
 /// <summary>
 /// Loads the electronic-statement setting on Init and sends a change through the web-action path
-/// when CanReturn is called.
+/// when SendSettingChange is called.
 /// </summary>
 internal class ElectronicDocumentsPage : ScreenBase3<IRefreshableFeedback>, IPageState, IScreen, IRotatorSectionProvider, IRemoteWithSessionC, IDataBound, IInternetServiceBound, IWeakAuthentificationC
 {
@@ -40,7 +40,7 @@ internal class ElectronicDocumentsPage : ScreenBase3<IRefreshableFeedback>, IPag
 		base.SetDataLoaded();
 	}
 
-	public void CanReturn()
+	public void SendSettingChange()
 	{
 		// Start with HandleDocumentsAction makes the response go through ProcessCallResponse.
 		base.CreateServiceCall<wsHandleElecDocumentsIn, wsHandleElecDocumentsOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsHandleElecDocumentsIn, wsHandleElecDocumentsOut>>(this.HandleDocuments)).SetSuccessHandler(new Action<wsHandleElecDocumentsIn, wsHandleElecDocumentsOut>(this.OnDocumentsHandled)).SetBusinessErrorsHandler(null).Start(1);

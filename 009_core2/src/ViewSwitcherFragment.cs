@@ -63,7 +63,7 @@ sealed partial class ViewSwitcherFragment : SequentialPage<ElectronicDocumentsPa
 	/// </summary>
 	private void RefreshParties() { SetActionEnabled(mShowInformationButton); }
 
-	protected override void ActionButtonWasPressed() { Page.CanReturn(); }
+	protected override void ActionButtonWasPressed() { Page.SendSettingChange(); }
 
 	private void CheckNavigationIdle() { Page.IsNavigationIdle(); }
 
