@@ -116,7 +116,7 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
     /// A set return action takes precedence over the default one; with neither set, nothing
     /// happens.
     /// </summary>
-    public void CanReturn ()
+    public void RunReturnAction ()
     {
         System.Action returnAction = _returnAction;
         if (returnAction != null)

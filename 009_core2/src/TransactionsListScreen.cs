@@ -78,7 +78,7 @@ sealed partial class TransactionsListScreen : SequentialPage<TransactionCategory
         {
             this.editPanel.SetViewVisible(false);
         }
-        base.Page.CanReturn();
+        base.Page.RunReturnAction();
     }
 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
