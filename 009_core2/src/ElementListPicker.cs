@@ -56,7 +56,7 @@ sealed class ElementListPicker : ScreenBase3<IElementListView>, IElementPickerPr
 	/// The order matters: the stack is popped back to the INifView screen first, and the new
 	/// message then opens on top of it.
 	/// </summary>
-	public void CanReturn() {
+	public void OpenTagMessage() {
 		smobile.Navigator.PopTo<INifView>();
 		smobile.Navigator.OpenNewMessage(TranslationExtensions.Translate("cdu.tagMessage", Dict.Main), string.Empty, string.Empty, base.CanReturn());
 	}

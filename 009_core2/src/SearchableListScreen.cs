@@ -58,11 +58,11 @@ internal partial class SearchableListScreen : SearchableListFragment<ElementList
 	{
 		if (actionId != Android.Views.InputMethods.ImeAction.Search)
 			return false;
-		base.Page.CanReturn();
+		base.Page.OpenTagMessage();
 		return true;
 	}
 	private void OnButtonSearchClicked(object sender, EventArgs e)
 	{
-		base.Page.CanReturn();
+		base.Page.OpenTagMessage();
 	}
 }

@@ -23,7 +23,7 @@ namespace App.Tests.Handlers
             Exception stop = Record.Exception(() => User("click searchable_list_search_button"));
             Assert.Equal("#16548", stop?.Message);
             Assert.Contains("SearchableListScreen.OnButtonSearchClicked", stop.StackTrace);
-            Assert.Contains("ElementListPicker.CanReturn", stop.StackTrace);
+            Assert.Contains("ElementListPicker.OpenTagMessage", stop.StackTrace);
         }
 
         [Fact]
