@@ -59,8 +59,8 @@ internal partial class OoOverviewPage : SequentialPage<WordBookPage>, IDataReloa
 
     private void OnRestartClick(object sender, EventArgs e)
     {
-        // Calls CanReturn on the page before opening the presentation again with the af setting.
-        Page.CanReturn();
+        // Calls PublishBecomeOobClient on the page before opening the presentation again with the af setting.
+        Page.PublishBecomeOobClient();
         core2.smobile.Navigator.OpenOOPresentation(core2.smobile.AppSettings.af);
     }
 

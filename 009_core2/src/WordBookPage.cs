@@ -45,7 +45,7 @@ internal class WordBookPage : DataScreenBase<IDataReloadable, rsPublicRequest, r
         smobile.NumberFormatter.Translations = pResponse.Translations;
         return true;
     }
-    public void CanReturn()
+    public void PublishBecomeOobClient()
     {
         smobile.NavigationDispatcher.PublishEvent(this, PublicAppEvent.BecomeOOBClient);
     }

@@ -53,7 +53,7 @@ namespace App.Tests.Handlers
             Assert.Contains("NavigationControllerBase.Authenticate", trace);
             trace = StoppedAt(() => User("click oo_overview_restart"));
             Assert.Contains("OoOverviewPage.OnRestartClick", trace);
-            Assert.Contains("WordBookPage.CanReturn", trace);
+            Assert.Contains("WordBookPage.PublishBecomeOobClient", trace);
         }
     }
 }
