@@ -149,7 +149,7 @@ internal sealed class AccountEntryScreen : RouterView<PayconiqP2PInitiation>, IR
 
     protected override void ActionButtonWasPressed()
     {
-        Page.CanReturn();
+        Page.InitiatePayment();
     }
 
     public void Refresh() => SetDataLoaded();

@@ -85,10 +85,9 @@ internal partial class PayconiqP2PInitiation : ScreenBase3<IRefreshableContentVi
     }
 
     /// <summary>
-    /// Hides the base CanReturn with new, so it runs only when called through this type; a
-    /// base-typed reference calls the base version.
+    /// Starts the P2P payment with the request's label; a successful start hands the draft on.
     /// </summary>
-    public new void CanReturn()
+    public void InitiatePayment()
     {
         this.CreateServiceCall<wsPayconiqP2PInitiatePaymentIn, wsPayconiqP2PInitiatePaymentOut>()
             .SetStartAction((pSource, pHandler) => smobile.comcore.wsPayconiqP2PInitiatePayment(pSource, this.RequestData.Label, pHandler))
