@@ -284,7 +284,7 @@ internal sealed class ProfessionalInfoView : RouterView<ProfessionalInfoStep>, I
 
     protected override void ManageData()
     {
-        items = Page.CanReturn();
+        items = Page.BuildProfessionalInfoItems();
     }
 
     protected override void ManageView()

@@ -32,12 +32,12 @@ internal class ProfessionalInfoStep : ScreenBase3<IListRefreshView>, IProfession
 		{
 			// The callback receives a fresh list built from the questionnaire at focus time, then
 			// is cleared so it runs once.
-			pendingItemsCallback(CanReturn());
+			pendingItemsCallback(BuildProfessionalInfoItems());
 		}
 		pendingItemsCallback = null;
 	}
 
-	internal System.Collections.Generic.List<PairItem> CanReturn()
+	internal System.Collections.Generic.List<PairItem> BuildProfessionalInfoItems()
 	{
 		return new System.Collections.Generic.List<PairItem>
 		{
