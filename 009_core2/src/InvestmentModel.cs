@@ -25,7 +25,7 @@ partial class InvestmentModel : ScreenBase3<ISpeedInvestSimulationView>, IViewMo
     /// With a simulation active, the request goes to authentication or subscription; otherwise a
     /// recalculation event is sent and a new simulation call made.
     /// </summary>
-    public void CanReturn()
+    public void SubmitOrRecalculateSimulation()
     {
         if (IsSimulationActive) {
             ExecuteSimulationRequest();

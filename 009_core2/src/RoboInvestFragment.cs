@@ -69,7 +69,7 @@ sealed partial class RoboInvestFragment : SequentialPage<InvestmentModel>, ISpee
 		Page.Simulator.SetInitialCapital(pValue);
 		CloseContextualView();
 		UpdateTextualInformations(Page.Simulator);
-		Page.CanReturn();
+		Page.SubmitOrRecalculateSimulation();
 	}
 
 	private void CloseMonthlyInvestment(int pValue, bool pStandard)
@@ -77,7 +77,7 @@ sealed partial class RoboInvestFragment : SequentialPage<InvestmentModel>, ISpee
 		Page.Simulator.SetMonthlyInvestment(pValue);
 		CloseContextualView();
 		UpdateTextualInformations(Page.Simulator);
-		Page.CanReturn();
+		Page.SubmitOrRecalculateSimulation();
 	}
 
 	private void LoadData() { loadCover.AttachPostLoadingFunction(StringTable.GetString(75413), mDetails); }
@@ -124,7 +124,7 @@ sealed partial class RoboInvestFragment : SequentialPage<InvestmentModel>, ISpee
 		base.OpenContextualView(frag, keepOptionMenu);
 	}
 
-	private void EnterActualEntry(object pSender, EventArgs pEvent) { Page.CanReturn(); }
+	private void EnterActualEntry(object pSender, EventArgs pEvent) { Page.SubmitOrRecalculateSimulation(); }
 
 	/// <summary>
 	/// Each handler passes its own cell; OpenProperInvestmentModifier tells them apart by id.
