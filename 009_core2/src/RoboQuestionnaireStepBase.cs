@@ -63,7 +63,7 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 		this.SetDataLoaded();
 	}
 
-	public void CanReturn() {
+	public void CompleteIfAllAnswered() {
 		if (this.QuestionnaireState == RoboQuestionnaireState.create_robo && this.IsAllAnswered()) this.Done();
 	}
 
