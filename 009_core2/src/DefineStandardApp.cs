@@ -439,7 +439,7 @@ partial class MailDetailPage : ScreenBase3<ICorrespondanceDetailS>, ICorresponda
 	/// <summary>
 	/// Requests the mail as a PDF with its attachments, for the document chosen in the constructor.
 	/// </summary>
-	public void CanReturn()
+	public void RequestMailPdf()
 	{
         this.CreateServiceCall<core2.wsGetPDFEmailWithAttachmentsIn, core2.wsGetPDFEmailWithAttachmentsOut>()
         .SetStartAction((q, w) => this.CallbackMAC_CallForMail(q, w))

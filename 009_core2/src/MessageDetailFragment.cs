@@ -59,7 +59,7 @@ internal class MessageDetailFragment : SequentialPage<MailDetailPage>, ICorrespo
     }
 
     private void OnAttachmentClick(object sender, EventArgs e) {
-        this.Page.CanReturn();
+        this.Page.RequestMailPdf();
     }
 
     private void OnReplyClick(object sender, EventArgs e) {
