@@ -112,7 +112,7 @@ sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, 
 
 	public void EnableMySpace() => Toolbar?.EnableMySpace();
 
-	public void RefreshNotifCenterIndicator() => Toolbar?.EnableNotifCenterIndicator(Page.IsNavigationIdle() ? Page.CanReturn() : 0);
+	public void RefreshNotifCenterIndicator() => Toolbar?.EnableNotifCenterIndicator(Page.IsNavigationIdle() ? Page.CountPendingItemKinds() : 0);
 
 	public void RefreshProfilePhoto() => Toolbar?.TogglePhotoProfile(Page.IsNavigationIdle());
 

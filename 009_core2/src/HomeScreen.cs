@@ -287,7 +287,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 	/// Counts how many of the two kinds of pending items exist, not their totals. For example, 3
 	/// unread messages and 0 mandates give 1. convention must be set, or this throws.
 	/// </summary>
-	public int CanReturn()
+	public int CountPendingItemKinds()
 	{
 		int num = 0;
 		if (this.convention.unreadMessages > 0)
