@@ -23,7 +23,7 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
     /// With no active session the PIN group opens only after a PIN login or, failing that, strong
     /// authentication; cancelling strong authentication stops the navigation chain.
     /// </summary>
-    public void CanReturn()
+    public void AuthenticateAndShowPinGroup()
     {
         int num;
         if (smobile.eventRouter.IsSessionActive())

@@ -20,7 +20,7 @@ namespace lu.telvevel.snetmobile
             switch (pItem)
             {
                 case 1:
-                    CanReturn();
+                    AuthenticateAndShowPinGroup();
                     break;
                 case 2:
                     return new BeneficiaryManagementScreen(new BeneficiaryListPage()).InvokeNavigation(false);
