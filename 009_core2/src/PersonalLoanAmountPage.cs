@@ -260,7 +260,7 @@ internal sealed class LoanDetailsStep : PersonalLoanOverviewPage
     {
     }
 
-    internal new void CanReturn()
+    internal void OpenLoanRecordCreation()
     {
         new LoanRecordCreatePage(new RecordPageHost(true), locals.loanDataSummary.pLoandataSummarySubscribeInsurance, locals.children, locals.maritalStatus, locals.hasProperty, locals.coBorrower).InvokeNavigation(false);
     }

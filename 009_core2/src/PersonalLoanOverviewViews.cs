@@ -53,7 +53,7 @@ internal abstract class ChoicePageBase : SequentialPage<LoanDetailsStep>, IMarit
 
 	protected override void ActionButtonWasPressed()
 	{
-		Page.CanReturn();
+		Page.OpenLoanRecordCreation();
 	}
 
 	private void OnRowClicked(int position)
