@@ -63,7 +63,7 @@ partial class LoanDashboardPresenter : TransactionHistoryPageBase
     /// <summary>
     /// Starts a new application and opens the publicity screen with the start result.
     /// </summary>
-    public void CanReturn()
+    public void StartNewApplication()
     {
         CreateServiceCall<wsCediesStartApplicationIn, wsCediesStartApplicationOut>().SetStartAction((A, B) =>
             smobile.comcore.wsCediesStartApplication(A, B)

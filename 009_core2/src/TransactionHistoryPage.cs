@@ -29,6 +29,6 @@ internal class TransactionHistoryPage : TransactionHistoryBase2<LoanDashboardPre
 
     private void OnReturnClicked(object sender, EventArgs eventArgs)
     {
-        Page.CanReturn();
+        Page.StartNewApplication();
     }
 }
