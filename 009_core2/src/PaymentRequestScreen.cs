@@ -72,7 +72,7 @@ internal sealed partial class PaymentRequestScreen : PayconiqRequestBase
 	/// <summary>
 	/// Logs the share action with the amount formatted for display.
 	/// </summary>
-	public void CanReturn ()
+	public void LogShareAction ()
 	{
 		core2.smobile.NavigationDispatcher.LogActionWithProperties (ActionEvent.ActionPYQRequestShare, null, new Tuple<EventProperty, string>[] {
 			new Tuple<EventProperty, string> (EventProperty.requestAmount, this.Summary.Price.GetPretty ())
