@@ -206,7 +206,7 @@ internal class AccountsPage : TypedTabbedPageContainer<OptInPresenter>, IMessage
 		if (base.Page.IsNavigationIdle())
 			base.Page.CanRefresh();
 		else
-			base.Page.CanReturn();
+			base.Page.ScheduleNextMessage();
 	}
 
 	public void ShowAllMessages()

@@ -52,7 +52,7 @@ partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, IOptInPresente
     /// <summary>
     /// The next message follows after the same delay, while messages are left to show.
     /// </summary>
-    internal new void CanReturn()
+    internal void ScheduleNextMessage()
     {
         core2.smobile.ApiUrls.DelayedExecution(4000d, new Action(PFM_NextMessage));
     }
