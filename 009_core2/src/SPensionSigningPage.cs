@@ -56,9 +56,9 @@ internal partial class SPensionSigningPage
             .Start(PendingRequestCode);
     }
     /// <summary>
-    /// Going back is allowed only when more than one document needs signing.
+    /// True when more than one document needs signing, so the second one is shown too.
     /// </summary>
-    public bool CanReturn()
+    public bool HasSecondDocument()
     {
         return OrderSummary.DocumentsToSign.Length > 1;
     }

@@ -53,7 +53,7 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
     
     /// <summary>
     /// Refreshes the sign-state icon and text of each document. The first document is always
-    /// updated; the second only when the presenter's CanReturn() is true, so DocumentsToSign must
+    /// updated; the second only when the presenter's HasSecondDocument() is true, so DocumentsToSign must
     /// then hold at least two entries or indexing [1] throws.
     /// </summary>
     public void UpdateDocumentSignatureStatus()
@@ -64,7 +64,7 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
         TextView documentQuestionnaireText = this.firstDocumentText;
         // Updates the first document's image and label from its signed flag.
         this.ShowDocumentSignState(documentASigned, imageDocumentQuestionnaire, documentQuestionnaireText);
-        if (!base.Page.CanReturn())
+        if (!base.Page.HasSecondDocument())
         {
             return;
         }
