@@ -53,7 +53,7 @@ class PaymentLimitsViewModel : ScreenBase3<ISummaryView2>, IPaymentLimitsScreen,
         set;
     }
 
-    public void CanRefresh()
+    public void StartLimitUpdateAuthentication()
     {
         ReauthenticateAndUpdateLimits();
     }
