@@ -54,7 +54,7 @@ internal partial class ContactEditScreenBase : StepControllerBase<IPhoneTypeView
             .Run();
     }
 
-    public void CanRefresh()
+    public void LoadCountryPhoneCodes()
     {
         CreateServiceCall<wsGetCountriesPhoneCodeIn, wsGetCountriesPhoneCodeOut>()
             .SetStartAction(smobile.comcore.wsGetCountriesPhoneCode)
