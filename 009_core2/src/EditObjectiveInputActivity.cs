@@ -78,7 +78,7 @@ class SavingGoalPage : SequentialPage<SavingGoalsScreen2>, IAmountValidationView
     #region Backend
     protected override void ActionButtonWasPressed()
     {
-        Page.CanRefresh();
+        Page.SubmitGoalAmounts();
     }
     #endregion
 

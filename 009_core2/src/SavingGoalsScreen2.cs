@@ -65,7 +65,7 @@ internal partial class SavingGoalsScreen2 : ScreenBase3<IAmountValidationView>, 
         SetDataLoaded();
     }
 
-    public void CanRefresh()
+    public void SubmitGoalAmounts()
     {
         IsNavigationIdle();
     }
