@@ -67,7 +67,7 @@ internal abstract class DigicashInscriptionScreen : ScreenBase3<IInscriptionPres
         }
     }
 
-    public bool CanRefresh()
+    public bool OpenInscriptionDocument()
     {
         return this.DownloadPDFFromWeb("MenCardR", View);
     }
