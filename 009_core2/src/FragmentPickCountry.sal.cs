@@ -62,11 +62,11 @@ internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPa
     }
 
     /// <summary>
-    /// Page.CanRefresh runs first. The base handler's result is returned unchanged.
+    /// Page.RestoreSelection runs first. The base handler's result is returned unchanged.
     /// </summary>
     internal override bool BackButtonWasPressed()
     {
-        Page.CanRefresh();
+        Page.RestoreSelection();
         return base.BackButtonWasPressed();
     }
 

@@ -310,7 +310,7 @@ internal sealed partial class CountrySelectionPage : ScreenBase3<ICountrySelecti
         return _selectItem.SelectableList.Count(e => e.Selected);
     }
 
-    public void CanRefresh()
+    public void RestoreSelection()
     {
         // Restores the copies taken in the constructor, so changes made through SelectCountry on
         // the shared list are replaced by the state from when the page opened.
