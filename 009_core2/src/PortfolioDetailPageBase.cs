@@ -64,7 +64,7 @@ internal abstract class PortfolioDetailPageBase : DataScreenBase<IAccountInfoVie
         CreateServiceCall<core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>().SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetPortfolioIn, core2.wsGetPortfolioOut>>(RequestPortfolioRefresh)).SetSuccessHandler(RePopulate).SetBusinessErrorsHandler(null).Start(1003);
     }
 
-    public bool CanRefresh()
+    public bool LoadAccountInformation()
     {
         // Request code 4 matches ServiceRequestCode.
         return CreateServiceCall<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>().SetStartAction(new Action<core2.ServiceContext, core2.comcore.comcoreResultHandler<core2.wsGetAccountInformationIn, core2.wsGetAccountInformationOut>>(RequestAccountInformation)).SetSuccessHandler(OnAccountInformationLoaded).SetBusinessErrorsHandler(OnAccountInformationFailed).Start(4);

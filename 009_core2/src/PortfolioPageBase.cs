@@ -143,7 +143,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
             return;
         }
 
-        Container.Page.CanRefresh();
+        Container.Page.LoadAccountInformation();
     }
 
     private void OnContextualActionClicked(object pSender, EventArgs pEvent)
