@@ -50,7 +50,7 @@ internal abstract class ConsentPageBase : DataScreenBase<INavigationListView, ws
 	/// <summary>
 	/// Reads ConsentData without a null check, so it may only be called after the data has loaded.
 	/// </summary>
-	public List<TreeNode> CanRefresh()
+	public List<TreeNode> BuildConsentNodes()
 	{
 		return new List<TreeNode>
 		{

@@ -51,13 +51,13 @@ internal class NavigationListPage : SequentialPage<ProductNavigator>, INavigatio
     protected override void ManageView()
     {
         if (Page.ConsentData != null)
-            listView.SetAdapter(adapter = new ExpandableItemAdapter(Activity, nodes = Page.CanRefresh()));
+            listView.SetAdapter(adapter = new ExpandableItemAdapter(Activity, nodes = Page.BuildConsentNodes()));
     }
 
     public void ReloadData(AccountOrigin origin)
     {
         // The origin argument is not used. The refresh flag comes from the presenter.
-        adapter.ReplaceItems(Page.CanRefresh());
+        adapter.ReplaceItems(Page.BuildConsentNodes());
     }
 
     public override void BlockForAction(int pAction)
