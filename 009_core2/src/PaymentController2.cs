@@ -46,7 +46,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 			PaymentData.executionDate = SessionState.SessionDate;
 		}
 
-		// Guarantees a non-null communication, which CanRefresh reads without a null check.
+		// Guarantees a non-null communication, which ValidateConstructionPayment reads without a null check.
 		if (PaymentData.communication == null)
 		{
 			PaymentData.communication = new Communication();
@@ -293,7 +293,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 	/// attached document are both needed; with neither, one combined message (18424) is shown
 	/// instead of two separate ones.
 	/// </summary>
-	public bool CanRefresh()
+	public bool ValidateConstructionPayment()
 	{
 		bool flag = IsConstructionPayment(null);
 		int num;
@@ -373,7 +373,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 	}
 
 	/// <summary>
-	/// Drops the document and its flag together so CanRefresh sees no attachment.
+	/// Drops the document and its flag together so ValidateConstructionPayment sees no attachment.
 	/// </summary>
 	internal void IsNavigationIdle()
 	{
