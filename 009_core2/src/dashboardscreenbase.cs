@@ -89,7 +89,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 
 	void OnDashboardLoaded(wsCDUDashBoardIn pRequest, wsCDUDashBoardOut pResponse) {
 		BindData(pRequest, pResponse);
-		CanRefresh();
+		BuildPictureOptions();
 		SetDataLoaded();
 	}
 
@@ -114,7 +114,7 @@ abstract partial class DashboardScreenBase : DataScreenBase<INifView, wsCDUDashB
 	/// Rebuilds the picture options each time it is called. A third option is added and HasProfilePicture is
 	/// set only while a profile picture is held (eventRouter.rawData).
 	/// </summary>
-	public void CanRefresh() {
+	public void BuildPictureOptions() {
 		HasProfilePicture = false;
 		List<string> list = new List<string>();
 		list.Add(TranslationExtensions.Translate("header_object", Dict.Main));

@@ -142,7 +142,7 @@ namespace App.Tests.Navigation
             byte[] image = { 1, 2, 3, 4 };
             var profile = new ProfileMenuPage();
             RunningApp.Show(profile);
-            profile.CanRefresh();
+            profile.BuildPictureOptions();
             var hub = (ProfileHubScreen)RunningApp.Router.Peek();
 
             hub.ShowImageSelectionBottomSheet();

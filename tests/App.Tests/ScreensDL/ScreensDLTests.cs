@@ -30,12 +30,12 @@ namespace App.Tests.ScreensDL
         {
             var page = new ProfileMenuPage();
 
-            page.CanRefresh();
+            page.BuildPictureOptions();
             Assert.Equal(2, page.PictureOptions.Count);
             Assert.False(page.HasProfilePicture);
 
             smobile.eventRouter.rawData = new byte[] { 1 };
-            page.CanRefresh();
+            page.BuildPictureOptions();
             Assert.Equal(3, page.PictureOptions.Count);
             Assert.True(page.HasProfilePicture);
         }
