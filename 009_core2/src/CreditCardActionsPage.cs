@@ -99,7 +99,7 @@ internal partial class CreditCardActionsPage : SequentialPage<CreditCardParamete
 					CallForInetcAcces();
 					break;
 				case core2.CreditCardsForParameterActionEnum.MVTCARTE:
-					Page.CanRefresh();
+					Page.LoadCardInformation();
 					break;
 			}
 		}

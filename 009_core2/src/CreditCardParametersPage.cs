@@ -88,7 +88,7 @@ internal class CreditCardParametersPage : ScreenBase3<ICreditCardDetailsView>, I
         SetDataLoaded();
     }
 
-	public bool CanRefresh()
+	public bool LoadCardInformation()
 	{
         ID id = new ID()
         {
