@@ -68,7 +68,7 @@ internal partial class CgoAcceptancePage : ScreenBase3<AcceptanceViewModel>, IPa
         return neill2aoah.ConventionInfo != null;
     }
 
-    public void CanRefresh()
+    public void SendCgoAcceptance()
     {
         // Sends the acceptance with the current session clock; business errors get no dedicated
         // handler and success shows the signature feedback.

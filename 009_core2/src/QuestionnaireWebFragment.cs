@@ -54,7 +54,7 @@ internal class QuestionnaireWebFragment : SequentialPage<CgoAcceptancePage>, Acc
 
     protected override void ActionButtonWasPressed()
     {
-        Page.CanRefresh();
+        Page.SendCgoAcceptance();
     }
 
     /// <summary>
