@@ -125,7 +125,7 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
     /// or that page has no sections. Pages must already be set, since a null Pages list throws
     /// here.
     /// </summary>
-    public List<FinSitDashboardSection> CanRefresh()
+    public List<FinSitDashboardSection> GetAccountSections()
     {
         List<FinSitDashboardPage> pages = this.Pages;
         Func<FinSitDashboardPage, bool> isFirstPageType;
@@ -148,7 +148,7 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
     }
 
     /// <summary>
-    /// Same as CanRefresh but for page type 2002, with the same null results and the same need for
+    /// Same as GetAccountSections but for page type 2002, with the same null results and the same need for
     /// Pages to be set.
     /// </summary>
     public List<FinSitDashboardSection> IsNavigationIdle()
@@ -330,7 +330,7 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
                 selector = (FinSitDashboard.DashboardCallbacks.SelectSectionProducts = new Func<FinSitDashboardSection, IEnumerable<FinSitDashboardProduct>>(FinSitDashboard.DashboardCallbacks.Instance.GetSectionProducts));
             }
             // Flattens every row product of every section in order. A null sections array throws
-            // when this is enumerated, unlike the null checks in CanRefresh.
+            // when this is enumerated, unlike the null checks in GetAccountSections.
             return sections.SelectMany(selector);
         }
 
