@@ -141,7 +141,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         {
         // When the target is the summary, the current index is not set and SetDataLoaded is not
         // called here; the summary screen is opened instead.
-        this.CanRefresh();
+        this.OpenSummary();
         return;
         }
         // In review mode the walk starts at the first question. Otherwise it resumes at the first
@@ -209,7 +209,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         {
         if (isReviewMode || IsLastQuestion)
         {
-        CanRefresh();
+        OpenSummary();
         return;
         }
         CurrentIndex++;
@@ -229,7 +229,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
     /// <summary>
     /// Metodo para abrir el resumen
     /// </summary>
-    internal void CanRefresh()
+    internal void OpenSummary()
         {
         smobile.Navigator.OpenOOPreSummary(_postQ1, countries, false);
         }
