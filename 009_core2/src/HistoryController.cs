@@ -29,7 +29,7 @@ internal sealed partial class HistoryController : AccountDashboard
     return pMode == HistoryMode ? new TransactionHistoryFragment() : new FutureMovementsFragment();
   }
 
-  public void CanRefresh()
+  public void ReloadHistory()
   {
     // Reloads by navigating to a fresh controller for the same product, with 2 as its mode and no
     // ID.

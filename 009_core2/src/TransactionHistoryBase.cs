@@ -445,7 +445,7 @@ internal abstract partial class TransactionHistoryBase :
         if (TryCloseContextualView())
             return;
 
-        Page.CanRefresh();
+        Page.ReloadHistory();
     }
 
     void HandleCommunicationClicked(Account account)
@@ -550,6 +550,6 @@ internal abstract partial class TransactionHistoryBase :
 
     void OnCategorySettingsSelected(object sender, EventArgs e)
     {
-        Page.CanRefresh();
+        Page.ReloadHistory();
     }
 }

@@ -316,7 +316,7 @@ internal class TransactionHistoryFragment : TransactionHistoryBase, TransactionS
   {
     // No refresh while a contextual view is open.
     if (!this.IsContextualViewShown)
-      this.Page.CanRefresh();
+      this.Page.ReloadHistory();
   }
 
   private void OnSwitchClicked(object sender, EventArgs e)
