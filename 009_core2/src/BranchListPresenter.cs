@@ -36,7 +36,7 @@ internal abstract partial class BranchListPresenter : ScreenBase3<BranchModel>, 
 	/// <summary>
 	/// Drops any filter and shows the full list again.
 	/// </summary>
-	public void CanRefresh()
+	public void ShowAllBranches()
 	{
 		this.isFiltered = false;
 		this.Branches = this.agencies.sourceList;

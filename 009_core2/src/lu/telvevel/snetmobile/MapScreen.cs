@@ -168,7 +168,7 @@ namespace lu.telvevel.snetmobile
             IsSearchEnabled = true;
             if (branchAdapter == null)
                 return;
-            Page.CanRefresh();
+            Page.ShowAllBranches();
             // Restoring the map touches views, so it is posted to the UI thread; without an
             // adapter the screen was never built and nothing is restored.
             core2.smobile.ApiUrls.RunOnUIThread(RestoreMapView);
