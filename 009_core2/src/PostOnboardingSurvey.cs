@@ -106,10 +106,10 @@ internal class PostOnboardingSurvey : QuestionnaireBase, IPostOnboardingSurveyPr
         // The prompt is posted to the UI thread, so the quit can be triggered from any thread.
         smobile.ApiUrls.RunOnUIThread(delegate
         {
-            View.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(82606), Main), CanRefresh, null);
+            View.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(82606), Main), RefreshAndQuitToHome, null);
         });
     }
-    public void CanRefresh()
+    public void RefreshAndQuitToHome()
     {
         // The refresh event is dispatched before going home, so listeners can update data for the
         // home screen.

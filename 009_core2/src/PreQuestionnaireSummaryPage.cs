@@ -93,10 +93,10 @@ internal class PreQuestionnaireSummaryPage : QuestionnaireBase, IQuestionnaireVi
 
 	public override void QuitQuestionnaire()
 	{
-		View.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84132), Dict.Oo), new Action(CanRefresh), null);
+		View.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(84132), Dict.Oo), new Action(QuitToHome), null);
 	}
 
-	public void CanRefresh()
+	public void QuitToHome()
 	{
 		core2.smobile.Navigator.ReturnToHome();
 	}
