@@ -29,7 +29,7 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
         }
     }
 	/// <summary>
-	/// Stays null until the configuration call completes, which is why CanRefresh checks for null.
+	/// Stays null until the configuration call completes, which is why HasChangedParameters checks for null.
 	/// </summary>
 	private PushParameter[] _configuration;
     ///@GENERATOR@END:VoucherAccessors
@@ -103,7 +103,7 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
     /// Check if any push parameter has been changed
     /// </summary>
     /// <returns>True if some changed, false otherwise</returns>
-    public bool CanRefresh()
+    public bool HasChangedParameters()
     {
         // Returns false before the configuration loads, so the save action stays disabled.
         return this.PushParameters != null && this.PushParameters.ToList().Exists(pushParam => pushParam.DidChange());
@@ -124,7 +124,7 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
 
         // The view is refreshed after every toggle, so turning a setting back to its first value
         // disables saving again.
-        View.ConfigurationChanged(CanRefresh());
+        View.ConfigurationChanged(HasChangedParameters());
 
         return true;
     }
