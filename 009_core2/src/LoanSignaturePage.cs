@@ -63,7 +63,7 @@ internal abstract class LoanSignaturePage : ScreenBase3<IDocumentSignatureView>,
         return InvokeDocument(pDocumentID, View);
     }
 
-    public new void CanRefresh()
+    public void OpenSignatureChain()
     {
         smobile.Navigator.OpenSignaturePageChain(Navigation.Source);
     }
