@@ -448,7 +448,7 @@ partial class MailDetailPage : ScreenBase3<ICorrespondanceDetailS>, ICorresponda
         .Start(1);
     }
 
-	public bool CanRefresh()
+	public bool OpenMailDocument()
 	{
 		return this.InvokeDocument(this._doc_selected, this.View as IFilePresenter);
 	}

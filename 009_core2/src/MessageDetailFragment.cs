@@ -63,6 +63,6 @@ internal class MessageDetailFragment : SequentialPage<MailDetailPage>, ICorrespo
     }
 
     private void OnReplyClick(object sender, EventArgs e) {
-        this.Page.CanRefresh();
+        this.Page.OpenMailDocument();
     }
 }
