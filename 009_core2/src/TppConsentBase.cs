@@ -111,7 +111,7 @@ abstract class TppConsentBase : ScreenBase3<ChainView>, IBankingChain, IScreen, 
         return TranslationExtensions.TranslateFormat("OB_CONSENT_INFOS_TITLE", new string[2] { StringTable.GetString(42621), Bank.name });
     }
 
-    public new string CanRefresh()
+    public string GetRemoveConfirmationText()
     {
         return TranslationExtensions.Translate("OB_ACTION_CONFIRM_EXPLICIT_REMOVE", Dict.Main);
     }
