@@ -301,7 +301,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 		return num;
 	}
 
-	public int CanRefresh()
+	public int GetRoboNotificationCount()
 	{
 		return core2.smobile.comcore.cache.ShouldShowRoboNotification ? 1 : 0;
 	}
