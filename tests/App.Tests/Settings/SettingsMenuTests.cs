@@ -25,7 +25,7 @@ namespace App.Tests.Settings
 
             Assert.Equal(13, list.ChildCount);
             // The fourth item (5) blocks access, after a strong sign-in.
-            Assert.Contains("MainMenuScreen.CanRefresh", StoppedAt(() => list.GetChildAt(3).PerformClick()));
+            Assert.Contains("MainMenuScreen.RequestPinBlocking", StoppedAt(() => list.GetChildAt(3).PerformClick()));
             // Signed in, the PIN group (1) opens where ExpandPINGroup looks, with its actions.
             SignIn();
             list.GetChildAt(12).PerformClick();

@@ -29,7 +29,7 @@ namespace lu.telvevel.snetmobile
                 case 4:
                     return new PaymentLimitsPage(new ListPage()).InvokeNavigation(false);
                 case 5:
-                    CanRefresh();
+                    RequestPinBlocking();
                     break;
                 case 6:
                     return new ElectronicDocumentsPage(new ViewSwitcherFragment()).InvokeNavigation(false);
@@ -79,7 +79,7 @@ namespace lu.telvevel.snetmobile
             // The modal mode is 0 for activation and 2 for the other case.
             new PinModal(isActivation ? 0 : 2, StringTable.GetString(95457)).InvokeWithCallback(true, null);
         }
-		public void CanRefresh()
+		public void RequestPinBlocking()
         {
             // Blocking the PIN needs strong authentication; if that fails the navigation chain is
             // stopped.
