@@ -204,7 +204,7 @@ internal class AccountsPage : TypedTabbedPageContainer<OptInPresenter>, IMessage
 		// Which of the two page calls follows depends on whether navigation is idle at the moment
 		// the message is added.
 		if (base.Page.IsNavigationIdle())
-			base.Page.CanRefresh();
+			base.Page.ShowConditionsAfterDelay();
 		else
 			base.Page.ScheduleNextMessage();
 	}

@@ -42,7 +42,7 @@ partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, IOptInPresente
                 IsDismissible = true}   };
     }
 
-    internal void CanRefresh()
+    internal void ShowConditionsAfterDelay()
     {
         // The conditions are shown after a 4000 delay, and only if a view is still attached by
         // then.
