@@ -222,7 +222,7 @@ internal abstract partial class OrderScreenBase : ScreenBase3<IDisclaimerView>, 
 	/// Re-checks the order under step 3. Success or failure both refresh the order information on
 	/// the view instead of finishing data loading.
 	/// </summary>
-	public Boolean CanRefresh()
+	public Boolean RecheckOrder()
 	{
 		return this.SubmitSecurityRequest(new Action<core2.wsSecuritiesHandleSecurityIn, core2.wsSecuritiesHandleSecurityOut>(this.OnCheckRefreshed), new Action<core2.wsBusinessError[]>(this.OnCheckRefreshFailed), 3);
 	}

@@ -141,7 +141,7 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
             }
 
             UpdateActionButton();
-            Page.CanRefresh();
+            Page.RecheckOrder();
         }
     }
 
@@ -157,8 +157,8 @@ internal partial class TradingOrderView : OrderTicketBase, IOrderDialogView, IOr
         }
 
         UpdateActionButton();
-        // Page.CanRefresh() runs after a current-account change but not after a security-account change.
-        Page.CanRefresh();
+        // Page.RecheckOrder() runs after a current-account change but not after a security-account change.
+        Page.RecheckOrder();
         return true;
     }
 
