@@ -71,6 +71,6 @@ internal class ConfirmationPage : SequentialPage<CreditorChangeScreen>, Creditor
     private void ValidatePhase(object sender, EventArgs e)
     {
         // base.Page is required because Page is hidden by the string property above.
-        base.Page.CanRefresh();
+        base.Page.RedirectToCommunicationDocument();
     }
 }

@@ -350,7 +350,7 @@ internal partial class CreditorChangeScreen : ScreenBase3<CreditorChangeModel>, 
 		core2.smobile.NavigationDispatcher.LogNavigationBySource(core2.NavigationEvent.invokeBMResult, Navigation.Source, null);
 	}
 
-	public void CanRefresh()
+	public void RedirectToCommunicationDocument()
 	{
 		core2.smobile.Navigator.RedirectToCommunicationDocument(new RedirectionState(core2.InvokationSource.direct_access, core2.RedirectionTarget.none, null));
 	}
