@@ -391,7 +391,7 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
 
     protected override void DebitAccountSectionClicked(object sender, EventArgs e)
     {
-        if (!CanNavigateTo())
+        if (!CanOpenPicker())
             return;
 
         new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, orpe.orderingCustomerAccount, ((SavingGoalPaymentOperation)Page).Accounts, OnDebitAccountPicked, InvokationSource.direct_access, true, new InfoPage2(false)).InvokeNavigation(true);
@@ -399,7 +399,7 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
 
     protected override void AmountSectionClicked(object sender, EventArgs e)
     {
-        if (!CanNavigateTo())
+        if (!CanOpenPicker())
             return;
 
         new AmountInputModal(orpe.amount, OnAmountPicked, false, true, new OptionsMenuDialog(false, false)).InvokeNavigation(true);
@@ -443,7 +443,7 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
     #region Backend
     protected override void CommunicationSectionClicked(object sender, EventArgs e)
     {
-        if (!CanNavigateTo())
+        if (!CanOpenPicker())
             return;
 
         new CommunicationInputModal(new CommunicationInputParams(orpe.beneficiary, orpe.communication, orpe.newDefaultCommunication), OnCommunicationPicked, new TwoFieldCommunicationPage(false)).InvokeNavigation(true);

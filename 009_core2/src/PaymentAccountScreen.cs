@@ -7,7 +7,7 @@ internal sealed class PaymentAccountScreen : AlternateScreenBase<ChainHostScreen
 	{
 		// Both pickers are opened only when CanNavigateBack allows it, which blocks opening a
 		// second picker over one still in progress.
-		if (!CanNavigateTo())
+		if (!CanOpenPicker())
 			return;
 
 		new DebitAccountPicker2(DebitAccountModeEnum.DEB_MODE_ORPE, orpe.orderingCustomerAccount, OnDebitAccountPicked, InvokationSource.direct_access, true, contextualView = new DismissActionDialog(false)).InvokeHome();
@@ -33,7 +33,7 @@ internal sealed class PaymentAccountScreen : AlternateScreenBase<ChainHostScreen
 
 	protected override void CreditAccountSectionClicked(object sender, EventArgs e)
 	{
-		if (!CanNavigateTo())
+		if (!CanOpenPicker())
 			return;
 
 		new BeneficiaryInputModal(new BeneficiaryInputParams(DestinationAccountModeEnum.DEST_MODE_ORPE, orpe.orderingCustomerAccount, orpe.beneficiary, orpe.shouldSaveBeneficiary),

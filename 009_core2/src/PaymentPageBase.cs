@@ -421,7 +421,7 @@ internal abstract partial class PaymentPageBase<T> : SequentialPage<T>, Compound
     /// A section may open its picker only while back is not taken by an expanded form, an open
     /// dialog or an edit.
     /// </summary>
-    protected bool CanNavigateTo()
+    protected bool CanOpenPicker()
     {
         return !this.CanNavigateBack();
     }

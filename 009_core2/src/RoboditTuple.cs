@@ -74,7 +74,7 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
 
     protected override void AmountSectionClicked(object sender, EventArgs e)
     {
-        if (!this.CanNavigateTo())
+        if (!this.CanOpenPicker())
         {
             return;
         }
@@ -84,7 +84,7 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
 
     protected override void CommunicationSectionClicked(object sender, EventArgs e)
     {
-        if (!this.CanNavigateTo())
+        if (!this.CanOpenPicker())
         {
             return;
         }
@@ -102,7 +102,7 @@ internal partial class OrpeFormScreen : OrpeScreenBase<OrpeScreenHost>
 
     protected override void PeriodicitySectionClicked(object sender, EventArgs e)
     {
-        if (!this.CanNavigateTo())
+        if (!this.CanOpenPicker())
         {
             return;
         }

@@ -125,7 +125,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 
 	protected virtual void DebitAccountSectionClicked(object sender, EventArgs e)
 	{
-		if (!CanNavigateTo())
+		if (!CanOpenPicker())
 		{
 			return;
 		}
@@ -152,7 +152,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 
 	protected virtual void CreditAccountSectionClicked(object sender, EventArgs e)
 	{
-		if (!CanNavigateTo())
+		if (!CanOpenPicker())
 		{
 			return;
 		}
@@ -164,7 +164,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 
 	protected virtual void AmountSectionClicked(object sender, EventArgs e)
 	{
-		if (!CanNavigateTo())
+		if (!CanOpenPicker())
 		{
 			return;
 		}
@@ -174,7 +174,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 
 	protected virtual void CommunicationSectionClicked(object sender, EventArgs e)
 	{
-		if (!CanNavigateTo())
+		if (!CanOpenPicker())
 		{
 			return;
 		}
@@ -184,7 +184,7 @@ internal abstract partial class OrpeScreenBase<TPage> : PaymentPageBase<TPage>, 
 
 	protected virtual void PeriodicitySectionClicked(object sender, EventArgs e)
 	{
-		if (!CanNavigateTo())
+		if (!CanOpenPicker())
 		{
 			return;
 		}
