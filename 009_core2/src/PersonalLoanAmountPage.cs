@@ -100,7 +100,7 @@ internal partial class PersonalLoanAmountPage : SequentialPage<PersonalLoanAmoun
     {
         // The info panel is hidden once the step allows navigation. The cast requires Page to be a
         // PersonalLoanSimulationPage.
-        infoPanel.Visibility = Page.CanNavigateTo() ? ViewStates.Gone : ViewStates.Visible;
+        infoPanel.Visibility = Page.IsNotUpdatingClientData() ? ViewStates.Gone : ViewStates.Visible;
     }
 
     internal override void OpenContextualView(ScreenFragment frag, bool keepOptionMenu = false)

@@ -84,7 +84,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 	/// <summary>
 	/// Returns true if this screen is not the update client data step.
 	/// </summary>
-	public bool CanNavigateTo ()
+	public bool IsNotUpdatingClientData ()
 	{
 		return currentTab != PersonalLoanStepEnum.UPDATECLIENTDATA;
 	}
@@ -132,7 +132,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 			currentTab = ((PersonalLoanStepEvent) pE).Step;
 			// Extra info is fetched only for steps other than UPDATECLIENTDATA, but the UI is
 			// refreshed for every step event.
-			if (CanNavigateTo()) {
+			if (IsNotUpdatingClientData()) {
 				GetMoreInfo ();
 			}
 			View.RefreshUI();
@@ -150,7 +150,7 @@ internal abstract partial class PersonalLoanSimulationPage : ScreenBase3<ILoanIn
 	/// </summary>
 	public void ContinueToNextStep ()
 	{
-		if (!CanNavigateTo ()) {
+		if (!IsNotUpdatingClientData ()) {
 			OpenCduDataUpdate ();
 		} else {
 			EffortSimulation ();
