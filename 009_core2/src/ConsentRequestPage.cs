@@ -62,7 +62,7 @@ internal partial class ConsentRequestPage : ScreenBase3<IActionSwitchView>, ICon
 		.Run();
 	}
 
-	public string CanNavigateTo()
+	public string GetPageTitle()
 	{
 		// The PIISP consent page and every other page type differ only in the string-table
 		// entries; both fill in the provider name, so ConsentRequest must already be loaded.

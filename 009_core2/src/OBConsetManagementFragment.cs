@@ -37,7 +37,7 @@ class ConsentProductsScreen : SequentialPage<ConsentRequestPage>, IActionSwitchV
 	{
 		if (Page.ConsentRequest == null)
 			return;
-		SetHeader(DisplayMode.Pending, Page.CanNavigateTo(), true);
+		SetHeader(DisplayMode.Pending, Page.GetPageTitle(), true);
 		m_listView.Adapter = m_adapter = new SelectableAccountAdapter(Activity, Page.ConsentRequest.openBankAccounts, MOnProduct_Click);
 		((TextView)m_footer).Text = Page.GetFooterText();
 	}
