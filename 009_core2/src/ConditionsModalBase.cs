@@ -17,7 +17,7 @@ internal abstract class ConditionsModalBase : ScreenBase3<IViewPresenter>, IScre
 	/// Navigating to this modal stops the navigation chain and reports that the conditions were
 	/// declined. Acceptance is reported only through OnAcceptConditions.
 	/// </summary>
-	public void CanNavigateTo()
+	public void DeclineConditions()
 	{
 		StopNavigationChain(null);
 		completion?.Invoke(false);

@@ -24,7 +24,7 @@ internal class ConditionsPresenter : SequentialPage<ConditionsView>
     /// </summary>
     internal override bool BackButtonWasPressed()
     {
-        base.Page.CanNavigateTo();
+        base.Page.DeclineConditions();
         return true;
     }
 
