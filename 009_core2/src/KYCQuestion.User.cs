@@ -34,7 +34,7 @@ abstract class QuestionnaireScreenBase : ScreenBase3<IPageReloadView>
 	/// <summary>
 	/// Loads the country list into countries. The call sets no end handler.
 	/// </summary>
-	protected void CanNavigateTo()
+	protected void LoadCountries()
     {
         this.CreateServiceCall<rsPublicRequest, rsPublicResponse<core2.publicapi.Country>>()
             .SetStartAction((sc, cb) => smobile.comcore.rsGetCountries(sc, cb))

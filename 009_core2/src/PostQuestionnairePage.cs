@@ -78,10 +78,10 @@ internal sealed class PostQuestionnairePage : QuestionnaireScreenBase, IScreen, 
                      smobile.Navigator.ReturnToHome();
                      break;
                 default:
-                    // The base Init and CanNavigateTo run only in the default case; every other
+                    // The base Init and LoadCountries run only in the default case; every other
                     // step leaves this screen without loading the survey.
                     base.Init();
-                    CanNavigateTo();
+                    LoadCountries();
                     break;
              }
          }

@@ -110,7 +110,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         }
         else
         {
-        base.CanNavigateTo();
+        base.LoadCountries();
         }
         }
     /// <summary>
@@ -121,7 +121,7 @@ internal partial class PreQuestionnairePage : QuestionnaireScreenBase, IScreen, 
         // Translations are cached before navigation continues, so the next Init takes the branch
         // that skips the service call.
         smobile.NumberFormatter.Translations = pResponse.Translations;
-        base.CanNavigateTo();
+        base.LoadCountries();
         }
     /// <summary>
     /// Una vez cargada la información solicitada al servicio, populamos la UI
