@@ -62,7 +62,7 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
 
     protected override void ActionButtonWasPressed()
     {
-        base.Page.CanNavigateTo();
+        base.Page.SaveAlias();
         return;
     }
 
@@ -95,7 +95,7 @@ internal abstract class AliasFormBase<T0> : SequentialPage<T0> where T0 : AliasS
         // invalid alias does nothing.
         if (e.ActionId == Android.Views.InputMethods.ImeAction.Done && base.Page.IsAliasValid())
         {
-            base.Page.CanNavigateTo();
+            base.Page.SaveAlias();
         }
         return;
     }

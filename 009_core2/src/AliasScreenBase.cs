@@ -37,7 +37,7 @@ internal abstract class AliasScreenBase : ScreenBase3<AliasScreenView>, IAliasAw
 		return !string.IsNullOrEmpty(Alias) && !Alias.Equals(OriginalAlias);
 	}
 
-	public void CanNavigateTo()
+	public void SaveAlias()
 	{
 		// Sends the current Alias for ProductId. A success goes to OnUpdateAliasSuccess, and
 		// business errors go to ShowBusinessError.
