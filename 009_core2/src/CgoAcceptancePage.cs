@@ -38,14 +38,14 @@ internal partial class CgoAcceptancePage : ScreenBase3<AcceptanceViewModel>, IPa
 
         // ConventionInfo is read only when the whole session, comcore and cache chain is present;
         // otherwise cInfo stays null, so later users must handle a null convention.
-        cInfo = CanNavigateTo() ? core2.smobile.comcore.cache.ConventionInfo : null;
+        cInfo = HasConventionInfo() ? core2.smobile.comcore.cache.ConventionInfo : null;
     }
 
     /// <summary>
     /// Walks the chain step by step and returns false at the first null link or when the session is
     /// not active, so callers never dereference a missing comcore or cache.
     /// </summary>
-    public bool CanNavigateTo()
+    public bool HasConventionInfo()
     {
         SessionState forSomethingd = core2.smobile.eventRouter;
         if (forSomethingd == null || !core2.smobile.eventRouter.IsSessionActive())
