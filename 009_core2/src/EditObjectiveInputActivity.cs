@@ -452,7 +452,7 @@ sealed class TransferDetailsScreen : OrpeScreenBase<PaymentFlow>
     public override void ResetToCheckScreen()
     {
         // Runs before the base reset, so that step happens first.
-        Page.CanNavigateTo();
+        Page.RestoreCommunication();
         base.ResetToCheckScreen();
     }
 

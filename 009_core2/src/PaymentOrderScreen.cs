@@ -121,7 +121,7 @@ internal class PaymentOrderScreen : AlternateScreenBase<PaymentFlow>
 
     public override void ResetToCheckScreen()
     {
-        Page.CanNavigateTo();
+        Page.RestoreCommunication();
         base.ResetToCheckScreen();
     }
     #endregion

@@ -56,7 +56,7 @@ internal abstract class SavingGoalPaymentOperation : OrpePaymentBase
     /// <summary>
     /// Restores the communication lines saved before Verify overwrote them.
     /// </summary>
-    public void CanNavigateTo()
+    public void RestoreCommunication()
     {
         if (previousCommunication != null)
         {
@@ -115,7 +115,7 @@ internal abstract class SavingGoalPaymentOperation : OrpePaymentBase
 
     private void SetCommunication(string firstLine)
     {
-        // Keeps the current first two lines so CanNavigateTo can put them back.
+        // Keeps the current first two lines so RestoreCommunication can put them back.
         previousCommunication = new Communication(base.CurrentOrpe.communication[0], base.CurrentOrpe.communication[1], null, null);
         // Shifts the existing lines down one slot, so the old third and fourth lines are dropped.
         base.CurrentOrpe.communication = new Communication(firstLine, base.CurrentOrpe.communication[0], base.CurrentOrpe.communication[1], null);
