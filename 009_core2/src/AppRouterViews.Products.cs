@@ -326,7 +326,7 @@ internal sealed class MessageView : RouterView<MessageScreen>, ScreenModel2
     /// <summary>
     /// The button runs the message's own action; a message without one goes back home.
     /// </summary>
-    protected override void ActionButtonWasPressed() => (Page.Message.ButtonAction ?? new Action(Page.CanNavigateTo))();
+    protected override void ActionButtonWasPressed() => (Page.Message.ButtonAction ?? new Action(Page.GoHome))();
 }
 
 /// <summary>

@@ -16,7 +16,7 @@ internal class DorteLioSignaturePage : NewsRequestPageBase, IDorteLioSignaturePr
         requestId = id;
         PdfType = pdfType;
     }
-    public void CanNavigateTo()
+    public void GoHome()
     {
         smobile.DispatchEvent(new RefreshedEvent());
         smobile.Navigator.ReturnToHome();

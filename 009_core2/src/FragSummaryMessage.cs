@@ -31,7 +31,7 @@ internal class MessageScreen : ScreenBase3<ScreenModel2>, IScreen2, IScreen
     /// Outside activation a RefreshedEvent is dispatched before returning home, so home shows fresh
     /// data.
     /// </summary>
-    public void CanNavigateTo()
+    public void GoHome()
     {
         if (!isActivationFragment)
             smobile.DispatchEvent(new RefreshedEvent());

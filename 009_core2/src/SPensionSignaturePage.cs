@@ -20,7 +20,7 @@ internal class SPensionSignaturePage : NewsRequestPageBase, ISPensionSignatureSc
 	/// <summary>
 	/// This ignores the order and the signature state; it always goes back to the home screen.
 	/// </summary>
-	public void CanNavigateTo()
+	public void GoHome()
     {
         core2.smobile.Navigator.ReturnToHome();
     }
