@@ -207,7 +207,7 @@ internal sealed class NamePickerView : PickerView<NamePickerScreen>, INamePicker
 
     protected override void ActionButtonWasPressed()
     {
-        Page.CanNavigateTo();
+        Page.SubmitName();
     }
 }
 

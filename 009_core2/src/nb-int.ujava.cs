@@ -192,7 +192,7 @@ internal class NamePickerScreen : ScreenBase3<INamePickerView>, INamePickerPrese
         this.callback = callback;
     }
 
-    public void CanNavigateTo()
+    public void SubmitName()
     {
         // The callback's boolean result is not used here.
         this.callback(new NamePickedArgs(this.Name));
