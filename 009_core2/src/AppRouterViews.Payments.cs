@@ -356,7 +356,7 @@ internal sealed class SimulationView : RouterView<SavingGoalEditorScreen>, ISimu
     private bool OnEndDatePicked(DateChangeArgs args)
     {
         Page.SetEndDate(args.date);
-        Page.CanNavigateTo();
+        Page.ComputeSimulation();
         return true;
     }
 

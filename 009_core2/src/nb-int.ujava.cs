@@ -537,7 +537,7 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
         this.MaxEndDate = SessionState.SessionDate.AddYears(40);
     }
 
-    public void CanNavigateTo()
+    public void ComputeSimulation()
     {
         this.CreateServiceCall<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>().SetStartAction(new Action<ServiceContext, comcore.comcoreResultHandler<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>>(this.PopulateFirst)).SetSuccessHandler(new Action<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut>(this.OnSimulationComputed)).SetBusinessErrorsHandler(new Action<wsBusinessError[]>(this.OnWSResponse)).Start(2);
     }
@@ -635,7 +635,7 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
     private void PopulateFirst(ServiceContext ctx, comcore.comcoreResultHandler<wsPFMComputeSimulationIn, wsPFMComputeSimulationOut> resultHandler)
     {
         // The simulation uses the goal's current amount and end date, so SetEndDate has to run
-        // before CanNavigateTo for a changed date to count.
+        // before ComputeSimulation for a changed date to count.
         smobile.comcore.wsPFMComputeSimulation(ctx, EditedGoal.goalAmount.value, EditedGoal.endDate, resultHandler);
     }
 

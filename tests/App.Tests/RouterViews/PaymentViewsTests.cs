@@ -175,7 +175,7 @@ namespace App.Tests.RouterViews
             RunningApp.Show(page);
             Assert.Equal(goal.goalAmount.GetPretty(), Find<TextView>(view, Resource.Id.edit_goal_amount).Text);
 
-            page.CanNavigateTo();
+            page.ComputeSimulation();
             RunningApp.Settle();
 
             Assert.Equal(5000, ((wsPFMComputeSimulationIn)services.Requests.Single()).finalAmount);
