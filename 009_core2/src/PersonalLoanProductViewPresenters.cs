@@ -31,7 +31,7 @@ internal class CreditCardLimitPage : LimitPageBase<CreditCardLimitView>, IDppAcc
         return true;
     }
 
-    public new void CanNavigateTo()
+    public void OpenWebPage()
     {
         // The web page address comes from the translation table.
         string uRL = TranslationExtensions.Translate(StringTable.GetString(33523), Dict.Main);
