@@ -288,7 +288,7 @@ partial class CategoryTransactionsScreen: DataScreenBase<IPfmCategoryView, core2
     /// <summary>
     /// While the event router is locked, shows an alert and refuses to go home.
     /// </summary>
-    internal bool InvokeHome ()
+    internal bool EnsureSessionActive ()
     {
         if (!core2.smobile.eventRouter.IsSessionActive ())
         {
