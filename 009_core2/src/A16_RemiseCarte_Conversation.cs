@@ -409,7 +409,7 @@ internal class PfmSettingsPage : SequentialPage<PfmSettingsPresenter>, IRefresha
 	/// </summary>
 	public void Refresh()
 	{
-		menuNodes = base.Page.CanNavigateTo();
+		menuNodes = base.Page.BuildMenuNodes();
 		menuList.SetAdapter(menuAdapter = new ExpandableItemAdapter(Activity, menuNodes));
 	}
 }

@@ -26,7 +26,7 @@ sealed class ConsentGroupScreen : SequentialPage<ConsentMenuPage>, IConsentMenuV
 		ScreenView = inflater.Inflate(Resource.Layout.expandable_menu_page, container, false);
 		_expListView = ScreenView.FindViewById<ExpandableListView>(Resource.Id.menu_list);
 		_expListView.GroupClick += OnGroupClick;
-		_expList = Page.CanNavigateTo();
+		_expList = Page.BuildMenuNodes();
 		_expListView.SetAdapter(_adapter = new ExpandableItemAdapter(Activity, _expList));
 	}
 

@@ -4,7 +4,7 @@ using core2;
 class ConsentMenuPage : ScreenBase3<IConsentMenuView>, IConsentMenuPresenter, IScreen
 {
 	internal ConsentMenuPage(IViewPresenter pIFragmentBase) : base(pIFragmentBase) {  }
-	public List<TreeNode> CanNavigateTo()
+	public List<TreeNode> BuildMenuNodes()
 	{
 		// The leading empty node and the title node come before the two selectable nodes; their
 		// tree values 0 and 1 feed OpenConsentList.

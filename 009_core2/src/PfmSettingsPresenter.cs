@@ -10,7 +10,7 @@ partial class PfmSettingsPresenter : ScreenBase3<IRefreshableView>, IPfmSettings
     {
     }
 
-    public List<TreeNode> CanNavigateTo()
+    public List<TreeNode> BuildMenuNodes()
     {
         // Item ids 17 and 18 must match the cases in HandleMenuSelection.
         var OptIn = new TreeNode(17, TranslationExtensions.Translate(StringTable.GetString(59795), core2.Dict.Main), true);
