@@ -63,7 +63,7 @@ internal class TransferDomiciliationPage : ScreenBase3<ITransferDomiciliationVie
         SourceAccount = source;
         // Runs after SourceAccount is set, since it fills in a missing alias. The alias is written
         // onto the passed Account object itself.
-        CanNavigateTo();
+        SetDefaultSourceAlias();
         TargetAccount = target;
         Creditors = creditorList;
         MobilityDocumentType = documentType;
@@ -74,7 +74,7 @@ internal class TransferDomiciliationPage : ScreenBase3<ITransferDomiciliationVie
         base.Init();
         SetDataLoaded();
     }
-    public void CanNavigateTo()
+    public void SetDefaultSourceAlias()
     {
         // A null source is skipped. Only a blank or whitespace alias is replaced with a translated
         // default.
