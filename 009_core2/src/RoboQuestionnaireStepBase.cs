@@ -174,7 +174,7 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 		core2.smobile.Navigator.ReturnToSourceRoot(InvokationSource.product_redirect);
 	}
 
-	public int InvokeHome() {
+	public int GetProgressPercent() {
 		// Progress counts raw responses, so several answers to one question can pass 100; the
 		// result is capped. For example, 3 responses over 4 questions gives 75.
 		int percent = (int)Math.Round(responseList.Count / (double)this.questionCount * 100d);
