@@ -82,7 +82,7 @@ sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, 
 	/// </summary>
 	void RefreshContent()
 	{
-		int unread = Page.IsNavigationIdle() ? Page.CanNavigateTo() : 0;
+		int unread = Page.IsNavigationIdle() ? Page.GetUnreadNewsCount() : 0;
 		tvUnread.Text = unread.ToString();
 		tvUnread.Visibility = unread > 0 ? ViewStates.Visible : ViewStates.Gone;
 		bool hasShortcut = Page.Shortcuts != null && Page.Shortcuts.Count > 0;

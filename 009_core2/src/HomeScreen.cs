@@ -274,7 +274,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 		this.isFirstFocus = false;
 	}
 
-	public int CanNavigateTo()
+	public int GetUnreadNewsCount()
 	{
 		if (this.convention != null && this.convention.newsCenterConventionInformation != null)
 		{
