@@ -49,7 +49,7 @@ namespace lu.telvevel.snetmobile
                     break;
                 case 13:
                     if (!smobile.configStore.HasPinConfigured()) return false;
-                    CanNavigateTo();
+                    RequestPinDeactivation();
                     break;
                 case 14:
                     return new PinInformationPage(new InfoPage()).InvokeNavigation(false);
@@ -66,7 +66,7 @@ namespace lu.telvevel.snetmobile
             }
             return true;
         }
-        public void CanNavigateTo()
+        public void RequestPinDeactivation()
         {
             // Deactivation needs the user to be signed in; otherwise the PIN login runs first and
             // then shows the same prompt.
