@@ -38,7 +38,7 @@ internal class CardWebPage : SequentialPage<PayconiqConsentPage>, PayconiqConsen
 
 	protected override void ActionButtonWasPressed() {
 		// The action button always defers to the page to navigate.
-		Page.CanNavigateTo();
+		Page.OpenSetup();
 	}
 
 	public CardWebPage() {

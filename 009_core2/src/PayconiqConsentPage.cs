@@ -23,7 +23,7 @@ internal class PayconiqConsentPage : ScreenBase3<PayconiqConsentHostView>, IPayc
     /// <summary>
     /// Despite the name, this moves straight on to the setup screen.
     /// </summary>
-    public void CanNavigateTo()
+    public void OpenSetup()
     {
          smobile.Navigator.OpenPayconiqSetup();
     }

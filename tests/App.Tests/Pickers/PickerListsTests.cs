@@ -111,7 +111,7 @@ namespace App.Tests.Pickers
 
             Assert.Equal("Consent", Find<TextView>(Resource.Id.screen_title).Text);
             Assert.Equal("Agree", RunningApp.ActionItem.Text);
-            Assert.Contains("PayconiqConsentPage.CanNavigateTo", StoppedAt(() => User("click toolbar_action")));
+            Assert.Contains("PayconiqConsentPage.OpenSetup", StoppedAt(() => User("click toolbar_action")));
             PYQPresentation.ConsentTitle = PYQPresentation.ConsentButton = null;
         }
     }
