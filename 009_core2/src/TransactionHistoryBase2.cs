@@ -190,7 +190,7 @@ where T0 : TransactionHistoryPageBase
 
     public IFinSitHistorySearchQuery NewQuery()
     {
-        return Page.CanNavigateTo();
+        return Page.CreateSearchQuery();
     }
 
     public bool ExecuteQuery(IFinSitHistorySearchQuery pQuery)

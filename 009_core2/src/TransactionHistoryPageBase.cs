@@ -51,7 +51,7 @@ internal abstract partial class TransactionHistoryPageBase : ScreenBase3<ITransa
         this.RefreshTransactionHistory();
     }
     
-    public core2.IFinSitHistorySearchQuery CanNavigateTo()
+    public core2.IFinSitHistorySearchQuery CreateSearchQuery()
     {
         return new TransactionHistorySearchQuery();
     }
