@@ -26,7 +26,7 @@ internal partial class ConsentScreen : ScreenBase2<DeleteConsentPage>
     /// </summary>
     private void OnDeleteClick(object sender, EventArgs e)
     {
-        ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(124248), Dict.Main), new Action(base.Page.CanNavigateTo), null);
+        ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(124248), Dict.Main), new Action(base.Page.DeleteConsent), null);
     }
 
     /// <summary>

@@ -16,7 +16,7 @@ internal class DeleteConsentPage : ConsentAuthorisationDetailsPage
 	/// <summary>
 	/// Starts the deletion of the consent.
 	/// </summary>
-	internal new void CanNavigateTo() {
+	internal void DeleteConsent() {
 		// Null business-error handler: business errors get no specific feedback here. Up to
 		// RetryCount (3) attempts.
 		CreateServiceCall<wsTPPDeleteConsentIn, wsTPPDeleteConsentOut>()
