@@ -76,7 +76,7 @@ internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, IPaymentAmo
 
 	/// <summary>
 	/// Both amounts are built with the same currency string, so comparing their values in
-	/// CanNavigateTo is like for like.
+	/// SubmitAmount is like for like.
 	/// </summary>
 	public PaymentAmountPicker(core2.PaymentType pKind, ShareContentModel pSource, double pMaxAmount, Func<AmountSummary, bool> pCallback, IViewPresenter pPresenter, double pAmount = 0.0) : base(pPresenter)
 	{
@@ -96,7 +96,7 @@ internal class PaymentAmountPicker : ScreenBase3<IAmountPickerView>, IPaymentAmo
 		SetDataLoaded();
 	}
 
-	internal void CanNavigateTo()
+	internal void SubmitAmount()
 	{
 		// An amount equal to the maximum passes; only a strictly larger one is refused, and in
 		// that case the callback is never called.

@@ -114,7 +114,7 @@ internal partial class PinKeypadPage : SequentialPage<PaymentAmountPicker>, IAmo
 
 	protected override void ActionButtonWasPressed()
 	{
-		Page.CanNavigateTo();
+		Page.SubmitAmount();
 	}
 
 	public void RefreshKeypad(bool enabled)
