@@ -295,7 +295,7 @@ internal sealed class ProfessionalInfoView : RouterView<ProfessionalInfoStep>, I
 
     protected override void ActionButtonWasPressed()
     {
-        Page.CanNavigateTo();
+        Page.CompleteStep();
     }
 
     public void Refresh(List<PairItem> data) => adapter.SetItems(data);

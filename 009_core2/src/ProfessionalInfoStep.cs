@@ -64,7 +64,7 @@ internal class ProfessionalInfoStep : ScreenBase3<IListRefreshView>, IProfession
 	}
 
 	//This method will not push data in vc, it will redirect user to other roboQuest.
-	internal void CanNavigateTo()
+	internal void CompleteStep()
 	{
 		// Without a completion callback the step does nothing, so the chain stops here.
 		if (onCompleted != null)
