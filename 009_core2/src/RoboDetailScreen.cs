@@ -129,7 +129,7 @@ internal abstract partial class RoboDetailScreen : DataScreenBase<IInvestmentOve
 	/// <summary>
 	/// The possible designations for transfers.
 	/// </summary>
-	public static string[] CanNavigateTo()
+	public static string[] GetTransferDesignations()
 	{
 		return new string[] {
 			TranslationExtensions.Translate(StringTable.GetString(60426), Dict.Main),
