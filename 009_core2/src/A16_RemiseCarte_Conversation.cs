@@ -201,9 +201,9 @@ internal class AccountsPage : TypedTabbedPageContainer<OptInPresenter>, IMessage
 		// CurrentIndex must be a valid index into Items, or this throws.
 		RotatorItem item = base.Page.Items[base.Page.CurrentIndex];
 		messageList.AddMessage(item);
-		// Which of the two page calls follows depends on whether navigation is idle at the moment
-		// the message is added.
-		if (base.Page.IsNavigationIdle())
+		// Which of the two page calls follows depends on whether the last message has been reached
+		// at the moment the message is added.
+		if (base.Page.IsAtLastMessage())
 			base.Page.ShowConditionsAfterDelay();
 		else
 			base.Page.ScheduleNextMessage();

@@ -58,7 +58,7 @@ partial class OptInPresenter : ScreenBase3<IMessageCarouselView>, IOptInPresente
     }
 
     bool AllMessageShown = false;
-    public bool IsNavigationIdle()
+    public bool IsAtLastMessage()
     {
         // True once the last message index is reached; with CurrentIndex starting at -1, that
         // needs at least one step forward.
