@@ -474,7 +474,7 @@ internal class AccountManagementPage : SequentialPage<AccountManagementPresenter
 
 	protected override void ActionButtonWasPressed()
 	{
-		base.Page.IsNavigationIdle();
+		base.Page.UpdateAccountStatuses();
 	}
 
 	public override void BlockForAction(int pAction)

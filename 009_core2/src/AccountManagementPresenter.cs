@@ -40,7 +40,7 @@ partial class AccountManagementPresenter : ScreenBase3<IAccountManagementView>, 
         get { return TranslationExtensions.Translate(StringTable.GetString(58916), core2.Dict.Main); }
     }
 
-    public void IsNavigationIdle()
+    public void UpdateAccountStatuses()
     {
         // Sends whatever accountsToSend holds at the time the call starts; business errors get no
         // handler.
