@@ -10,7 +10,7 @@ internal sealed class AccountListScreen : DigicashAccountsScreen
 
 	public override void InvokeAddAccount()
 	{
-		List<Account> accountList = this.IsNavigationIdle();
+		List<Account> accountList = this.GetDigicashAccounts();
 		// Both branches build the same flow; the only difference is the flag passed to Start,
 		// taken from UseWebFlow.
 		if (smobile.AppSettings.UseWebFlow)

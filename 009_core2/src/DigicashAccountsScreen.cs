@@ -51,7 +51,7 @@ internal abstract class DigicashAccountsScreen : ScreenBase3<IAccountListPresent
         this.View.ReloadData(AccountOrigin.Manual);
     }
 
-    public List<core2.Account> IsNavigationIdle()
+    public List<core2.Account> GetDigicashAccounts()
     {
         IEnumerable<core2.Account> enumerable = core2.smobile.comcore.cache.FindAccounts(account => account.IsValidAccountForDigicash());
         List<core2.Account> list = new List<core2.Account>();
