@@ -32,7 +32,7 @@ internal sealed class PayconiqTokenView : RouterView<PayconiqTokenPage>, ITokenL
         // Stage holds the token's number of characters, which the route passes in.
         tokenInput.SetFilters(new Android.Text.IInputFilter[] { new Android.Text.InputFilterLengthFilter(Page.Stage) });
         tokenInput.AfterTextChanged += (sender, e) => SetActionEnabled(tokenInput.Text.Length == Page.Stage);
-        informationLabel.Click += (sender, e) => Page.IsNavigationIdle();
+        informationLabel.Click += (sender, e) => Page.ResendSms();
     }
 
     protected override void ManageData()

@@ -43,7 +43,7 @@ internal partial class PayconiqTokenPage:ScreenBase3<ITokenLockView>, IPayconiqT
 		}
 		if (View != null) View.ShowFeedback(false, errors[0].clientMsg, null,false);
 	}
-	public void IsNavigationIdle() {
+	public void ResendSms() {
 		CreateServiceCall<core2.wsPayconiqResendSmsIn,core2.wsPayconiqResendSmsOut>().SetStartAction((context,handler) => {core2.smobile.comcore.wsPayconiqResendSms(context,handler);})
 		.SetSuccessHandler(OnResendSmsCompleted).SetBusinessErrorsHandler(HandleBusinessErrors).Start(2);
 	}
