@@ -261,7 +261,7 @@ internal sealed class ImagePickerView : PickerView<ImagePickerScreen>, IImagePic
 
     protected override void ActionButtonWasPressed()
     {
-        Page.IsNavigationIdle();
+        Page.SubmitPickedImage();
     }
 }
 

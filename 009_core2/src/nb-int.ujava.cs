@@ -298,7 +298,7 @@ internal partial class ImagePickerScreen : ScreenBase3<IImagePickerView>, IImage
     /// The library images are passed along with the pick, so the next screen can offer them without
     /// loading them again.
     /// </summary>
-    public void IsNavigationIdle()
+    public void SubmitPickedImage()
     {
         callback(new ImagePickedArgs(pickedBytes, this.pickedImage, this.LibraryImages));
     }
