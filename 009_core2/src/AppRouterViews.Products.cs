@@ -397,6 +397,6 @@ internal sealed class LoanContext : RouterView<ConventionRequestScreen>, LoanDem
     protected override void ActionButtonWasPressed()
     {
         Page.SetApplyFirstDate(firstDatePicker.DateTime);
-        Page.IsNavigationIdle();
+        Page.SubmitLoanRecord();
     }
 }

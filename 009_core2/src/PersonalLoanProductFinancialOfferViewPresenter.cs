@@ -157,7 +157,7 @@ internal abstract partial class LoanDemandPage : ScreenBase3<LoanDemandView>, IL
 	/// The save sends the selected account key and that date. Both must be set first, because
 	/// SaveLoanRecord dereferences selectedAccounts.
 	/// </summary>
-	public new void IsNavigationIdle()
+	public void SubmitLoanRecord()
 	{
 		CreateServiceCall<wsPLSaveLoanRecordIn, wsPLSaveLoanRecordOut>().SetStartAction(SaveLoanRecord).SetSuccessHandler(OnLoanRecordSaved).SetBusinessErrorsHandler(OnSaveLoanRecordError)
 			.Start(1);
