@@ -93,7 +93,7 @@ internal sealed class OrderSummaryView : RouterView<OrderSummaryPage>, IOrderSum
         SetActionButton(Page.PrimaryActionLabel, true, true);
     }
 
-    protected override void ActionButtonWasPressed() => Page.IsNavigationIdle();
+    protected override void ActionButtonWasPressed() => Page.HandleOrder();
 }
 
 /// <summary>

@@ -129,7 +129,7 @@ internal partial class OrderSummaryPage : ScreenBase3<IOrderSummaryView>, IOrder
 		view.ShowFeedback(false, message, onDismissed, true);
 	}
 
-	public void IsNavigationIdle()
+	public void HandleOrder()
 	{
 		ServiceCallBuilder<wsVPOHandleOrderIn, wsVPOHandleOrderOut> call = this.CreateServiceCall<wsVPOHandleOrderIn, wsVPOHandleOrderOut>();
 		Action<ServiceContext, comcore.comcoreResultHandler<wsVPOHandleOrderIn, wsVPOHandleOrderOut>> handleOrder = OrderActionCache.handleOrderAction ?? (OrderActionCache.handleOrderAction = OrderActionCache.Instance.CallHandleOrder);
