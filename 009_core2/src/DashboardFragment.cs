@@ -82,7 +82,7 @@ sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, 
 	/// </summary>
 	void RefreshContent()
 	{
-		int unread = Page.IsNavigationIdle() ? Page.GetUnreadNewsCount() : 0;
+		int unread = Page.HasSessionConvention() ? Page.GetUnreadNewsCount() : 0;
 		tvUnread.Text = unread.ToString();
 		tvUnread.Visibility = unread > 0 ? ViewStates.Visible : ViewStates.Gone;
 		bool hasShortcut = Page.Shortcuts != null && Page.Shortcuts.Count > 0;
@@ -112,9 +112,9 @@ sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, 
 
 	public void EnableMySpace() => Toolbar?.EnableMySpace();
 
-	public void RefreshNotifCenterIndicator() => Toolbar?.EnableNotifCenterIndicator(Page.IsNavigationIdle() ? Page.CountPendingItemKinds() : 0);
+	public void RefreshNotifCenterIndicator() => Toolbar?.EnableNotifCenterIndicator(Page.HasSessionConvention() ? Page.CountPendingItemKinds() : 0);
 
-	public void RefreshProfilePhoto() => Toolbar?.TogglePhotoProfile(Page.IsNavigationIdle());
+	public void RefreshProfilePhoto() => Toolbar?.TogglePhotoProfile(Page.HasSessionConvention());
 
 	public override void OnPause()
 	{
@@ -151,9 +151,9 @@ sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, 
 
 	void RefreshWhenIdle()
 	{
-		// Refreshing only when navigation is idle avoids redrawing content in the middle of a page
-		// transition.
-		if (Page.IsNavigationIdle())
+		// The content is refreshed only while a session is active and its convention info is
+		// cached.
+		if (Page.HasSessionConvention())
 		{
 			RefreshContent();
 		}

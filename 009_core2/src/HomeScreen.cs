@@ -236,7 +236,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 		base.Init();
 		// Convention info is read only when a session is active and cached info exists; otherwise
 		// the screen starts anonymous.
-		this.convention = ((this.IsNavigationIdle() ? core2.smobile.comcore.cache.ConventionInfo : null));
+		this.convention = ((this.HasSessionConvention() ? core2.smobile.comcore.cache.ConventionInfo : null));
 		if (this.convention != null)
 		{
 			this.SwitchToConvention(this.convention);
@@ -306,7 +306,7 @@ internal partial class HomeScreen : ScreenBase3<IDashboardView>, ISessionSwitche
 		return core2.smobile.comcore.cache.ShouldShowRoboNotification ? 1 : 0;
 	}
 
-	public bool IsNavigationIdle()
+	public bool HasSessionConvention()
 	{
 		// Each link in the chain is checked for null before it is used, so this returns false
 		// rather than throwing while the app is partly set up.
