@@ -151,7 +151,7 @@ internal partial class FinSitDashboard : DataScreenBase<IProductsRefreshView, ws
     /// Same as GetAccountSections but for page type 2002, with the same null results and the same need for
     /// Pages to be set.
     /// </summary>
-    public List<FinSitDashboardSection> IsNavigationIdle()
+    public List<FinSitDashboardSection> GetCardSections()
     {
         List<FinSitDashboardPage> pages = this.Pages;
         Func<FinSitDashboardPage, bool> isSecondPageType;

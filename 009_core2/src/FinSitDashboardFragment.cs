@@ -31,7 +31,7 @@ internal partial class FinSitDashboardFragment : TypedSearchPageContainer<FinSit
 		// Once loaded, the pages of types 2001 and 2002 feed the accounts and cards pages.
 		if (Page.Pages != null) {
 			accountsAdapter.SetSections (Page.GetAccountSections ()?.ToArray ());
-			cardsAdapter.SetSections (Page.IsNavigationIdle ()?.ToArray ());
+			cardsAdapter.SetSections (Page.GetCardSections ()?.ToArray ());
 		}
 	}
 
