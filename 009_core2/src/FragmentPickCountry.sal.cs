@@ -54,7 +54,7 @@ internal class CountrySelectFragment : SearchableListFragment<CountrySelectionPa
     {
         if (item == ActionMenuItem)
         {
-            Page.IsNavigationIdle();
+            Page.SubmitSelection();
         }
 
         return base.OnOptionsItemSelected(item);

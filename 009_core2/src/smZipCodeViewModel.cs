@@ -300,7 +300,7 @@ internal sealed partial class CountrySelectionPage : ScreenBase3<ICountrySelecti
 
         // Single selection submits right away; multiple selection waits for the user to confirm.
         if (SelectionLimit == 1)
-            IsNavigationIdle();
+            SubmitSelection();
 
         return true;
     }
@@ -320,7 +320,7 @@ internal sealed partial class CountrySelectionPage : ScreenBase3<ICountrySelecti
     /// <summary>
     /// Called when the user sets/selects the selectableItem
     /// </summary>
-    public void IsNavigationIdle()
+    public void SubmitSelection()
     {
         if (_onSubmit == null)
             return;
