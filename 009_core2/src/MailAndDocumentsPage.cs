@@ -191,7 +191,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
     }
 
     /// <summary>
-    /// mailboxState is set from the caller here; Aggregated is what later routes IsNavigationIdle
+    /// mailboxState is set from the caller here; Aggregated is what later routes StartNewMessage
     /// to the strong-auth mail object flow and adds the aggregation navigation event.
     /// </summary>
     public MailAndDocumentsPage(ID folderId, MailboxState state, string mailObject, IViewPresenter view) : base(view)
@@ -282,7 +282,7 @@ internal abstract partial class MailAndDocumentsPage : ScreenBase3<IMessagesView
     /// <summary>
     /// Clears the previously chosen mail object before deciding where to go next.
     /// </summary>
-    public void IsNavigationIdle()
+    public void StartNewMessage()
     {
         selectedMailObject = null;
         // With a user pin present only an alert is shown and neither follow-up action is

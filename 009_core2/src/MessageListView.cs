@@ -351,7 +351,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	private void OnNavigationCheckClicked(object sender, EventArgs e)
 	{
-		Container.Page.IsNavigationIdle();
+		Container.Page.StartNewMessage();
 	}
 
 	/// <summary>
