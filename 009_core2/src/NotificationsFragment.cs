@@ -56,11 +56,11 @@ internal class NotificationsFragment : SequentialPage<PushSettingsPage>, INotifi
 	}
 
 	/// <summary>
-	/// Only asks the page whether navigation is idle; the result is discarded.
+	/// Saves the push settings; the result of starting the request is discarded.
 	/// </summary>
 	protected override void ActionButtonWasPressed()
 	{
-		Page.IsNavigationIdle();
+		Page.SavePushConfiguration();
 	}
 
 	public void ShowNotificationsSettingsTable()

@@ -132,7 +132,7 @@ internal partial class PushSettingsPage : ScreenBase3<INotificationsView>
     /// <summary>
     /// Sets the configuration for push notifications
     /// </summary>
-    public bool IsNavigationIdle()
+    public bool SavePushConfiguration()
     {
         // This sends the save request; the screen is popped after both success and business error,
         // but only once the feedback is dismissed.
