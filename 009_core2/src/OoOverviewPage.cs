@@ -54,7 +54,7 @@ internal partial class OoOverviewPage : SequentialPage<WordBookPage>, IDataReloa
 
     private void OnPreviousClick(object sender, EventArgs e)
     {
-        Page.IsNavigationIdle();
+        Page.AuthenticateAndReturnHome();
     }
 
     private void OnRestartClick(object sender, EventArgs e)

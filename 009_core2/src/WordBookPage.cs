@@ -49,7 +49,7 @@ internal class WordBookPage : DataScreenBase<IDataReloadable, rsPublicRequest, r
     {
         smobile.NavigationDispatcher.PublishEvent(this, PublicAppEvent.BecomeOOBClient);
     }
-    public void IsNavigationIdle()
+    public void AuthenticateAndReturnHome()
     {
         // Strong authentication first. On success the status check runs before returning home, and
         // on failure the user goes home directly.
