@@ -29,7 +29,7 @@ internal abstract partial class OrpePaymentBase : PaymentFlowBase<IOrpeSummaryVi
         }
         // This seeds the save flag from the beneficiary's isNewBeneficiary. A missing beneficiary
         // sets it to false.
-        IsNavigationIdle();
+        InitSaveBeneficiary();
     }
 
     public override void Init()
@@ -115,7 +115,7 @@ internal abstract partial class OrpePaymentBase : PaymentFlowBase<IOrpeSummaryVi
         }
     }
 
-    public void IsNavigationIdle()
+    public void InitSaveBeneficiary()
     {
         SetSaveBeneficiary((CurrentOrpe != null && CurrentOrpe.beneficiary != null) ? CurrentOrpe.beneficiary.isNewBeneficiary : false);
     }
