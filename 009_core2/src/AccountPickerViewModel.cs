@@ -72,7 +72,7 @@ partial class AccountPickerViewModel : ScreenBase3<IItemListView>, IAccountPicke
         };
 	}
 
-	internal void IsNavigationIdle()
+	internal void CloseAccountPicker()
 	{
 		smobile.Navigator.Pop(false);
 	}

@@ -394,7 +394,7 @@ internal class ItemListPage : SequentialPage<AccountPickerViewModel>, IItemListV
 
 	protected override void ActionButtonWasPressed()
 	{
-		Page.IsNavigationIdle();
+		Page.CloseAccountPicker();
 	}
 
 	public void LoadItems()
