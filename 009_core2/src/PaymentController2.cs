@@ -375,7 +375,7 @@ internal abstract partial class PaymentController2 : PaymentFlowBase<IBillPaymen
 	/// <summary>
 	/// Drops the document and its flag together so ValidateConstructionPayment sees no attachment.
 	/// </summary>
-	internal void IsNavigationIdle()
+	internal void RemoveDocument()
 	{
 		document = null;
 		documentAttached = false;

@@ -60,7 +60,7 @@ internal sealed partial class PaymentPage : PaymentPageBase<PaymentController>, 
 
 	protected override void OnDeleteBill(object sender, EventArgs e)
 	{
-		Page.IsNavigationIdle();
+		Page.RemoveDocument();
 		billName.Text = null;
 	}
 
