@@ -76,7 +76,7 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 	/// counts once; answers without a code are left out. For example, responses for codes A, A and
 	/// B give 2.
 	/// </summary>
-	public int IsNavigationIdle() {
+	public int CountAnsweredQuestions() {
 		return this.responseList
 			.Where(response => response.questionCode != null)
 			.GroupBy(response => response.questionCode.key)
@@ -98,7 +98,7 @@ internal abstract class RoboQuestionnaireStepBase : ScreenBase3<IQuestionnaireVi
 		if (this.QuestionnaireOut == null) return false;
 		// Every question counts as answered only when the number of distinct answered codes equals
 		// the chapter's question count.
-		return this.IsNavigationIdle() == this.questionCount;
+		return this.CountAnsweredQuestions() == this.questionCount;
 	}
 
 	/// <summary>
