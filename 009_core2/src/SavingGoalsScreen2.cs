@@ -67,10 +67,10 @@ internal partial class SavingGoalsScreen2 : ScreenBase3<IAmountValidationView>, 
 
     public void SubmitGoalAmounts()
     {
-        IsNavigationIdle();
+        AssignNewGoals();
     }
 
-    public bool IsNavigationIdle()
+    public bool AssignNewGoals()
     {
         // Goals whose new amount is near zero are dropped, so only real changes are submitted.
         List<PFMNewGoalAmountData> newGoalAmounts = NewGoalAmounts.Where(amount => !DoubleExtensions.IsNearZero(amount.newGoalAmount.value)).ToList();
