@@ -74,7 +74,7 @@ internal partial class SPensionSigningPage
         return this.OpenAppropriateView(id, View);
     }
 
-    public void IsNavigationIdle()
+    public void ConfirmExitToOrders()
     {
         // Prompt before leaving; confirming sends the user to the Orders page of the product
         // store.

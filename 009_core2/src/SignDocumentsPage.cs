@@ -91,11 +91,11 @@ internal partial class SignDocumentsPage : SequentialPage<SPensionSigningPage>, 
     }
     /// <summary>
     /// Always returns true, so the back press counts as handled here; the only other step is the
-    /// presenter's IsNavigationIdle() call.
+    /// presenter's ConfirmExitToOrders() call.
     /// </summary>
     internal override bool BackButtonWasPressed()
     {
-        base.Page.IsNavigationIdle();
+        base.Page.ConfirmExitToOrders();
         
         return true;
     }
