@@ -75,10 +75,10 @@ internal partial class TaxInfoPage : StepControllerBase<INifInfoView>, ITaxInfoS
     public void SetNif(string pValue)
     {
         EditedTaxInfo.CDUTaxNIF = pValue;
-        IsNavigationIdle();
+        VerifyTaxInfo();
     }
 
-    public void IsNavigationIdle()
+    public void VerifyTaxInfo()
     {
         // Starts from COMPLETE and moves to CHECK only when the edit differs from the loaded data
         // and the NIF matches regexFR.
