@@ -97,7 +97,7 @@ class CardAddressPage : DataScreenBase<IRefreshableScreen, wsGetCardHolderAddres
 		pendingRefresh = null;
 	}
 
-	internal void IsNavigationIdle()
+	internal void ChangeCardPin()
 	{
 		CreateServiceCall<wsCardPinChangeIn, wsCardPinChangeOut>()
 			.SetStartAction(CallCardPinChange)

@@ -30,7 +30,7 @@ internal class ToggleScreen : SequentialPage<CardAddressPage>, IRefreshableScree
     protected override void ActionButtonWasPressed()
     {
         base.ActionButtonWasPressed();
-        Page.IsNavigationIdle();
+        Page.ChangeCardPin();
     }
 
     void SmsPreferenceWasChanged(object pSender, Android.Widget.CompoundButton.CheckedChangeEventArgs pArgs)
