@@ -55,7 +55,7 @@ internal class ElectronicDocumentsPage : ScreenBase3<IRefreshableFeedback>, IPag
 		this.View.Refresh();
 	}
 
-	public bool IsNavigationIdle()
+	public bool DownloadDocumentsPdf()
 	{
 		return base.DownloadPDFFromWeb(this.documents.documentUrl, this.View);
 	}
