@@ -85,7 +85,7 @@ internal abstract class PinAuthScreen : ScreenBase3<IPinView>, IPinDeactivation,
         smobile.configStore.SetPinConfigured(false);
     }
 
-    public void IsNavigationIdle()
+    public void BlockConvention()
     {
         CreateServiceCall<wsBlockConventionIn, wsBlockConventionOut>()
             .SetStartAction(smobile.comcore.wsBlockConvention)

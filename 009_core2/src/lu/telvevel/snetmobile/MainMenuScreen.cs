@@ -104,7 +104,7 @@ namespace lu.telvevel.snetmobile
 
         private void PromptPinBlocking()
         {
-            ViewController.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95431), core2.Dict.Main), new System.Action(IsNavigationIdle), null);
+            ViewController.ShowPrompt(TranslationExtensions.Translate(StringTable.GetString(95431), core2.Dict.Main), new System.Action(BlockConvention), null);
 
         }
     }
