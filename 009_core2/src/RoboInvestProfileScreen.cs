@@ -155,7 +155,7 @@ internal abstract partial class RoboInvestProfileScreen : ScreenBase3<IChartRefr
 		smobile.ApiUrls.SystemAlert(TranslationExtensions.Translate(StringTable.GetString(59980), Dict.Main), message, TranslationExtensions.Translate(StringTable.GetString(60066), Dict.Main));
 	}
 
-	public void IsNavigationIdle()
+	public void ReturnToSourceRoot()
 	{
 		smobile.Navigator.ReturnToSourceRoot(base.Navigation.Source);
 	}

@@ -448,7 +448,7 @@ internal sealed class RoboInvestPerformanceHistoryPhonePage : TypedTabbedPageCon
 			return false;
 		}
 
-		Page.IsNavigationIdle();
+		Page.ReturnToSourceRoot();
 		return true;
 	}
 
@@ -497,7 +497,7 @@ internal class RoboInvestPerformanceHistoryTabletPage : SequentialPage<RoboInves
 			return false;
 		}
 
-		Page.IsNavigationIdle();
+		Page.ReturnToSourceRoot();
 		return true;
 	}
 
