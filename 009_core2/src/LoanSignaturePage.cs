@@ -71,7 +71,7 @@ internal abstract class LoanSignaturePage : ScreenBase3<IDocumentSignatureView>,
     /// <summary>
     /// The text shown depends on whether the loan carries insurance.
     /// </summary>
-    public new string IsNavigationIdle()
+    public string GetSignatureText()
     {
         if (!SignatureOutput.isAssurance)
         {
