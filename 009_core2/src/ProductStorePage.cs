@@ -148,7 +148,7 @@ internal sealed partial class ProductStorePage : DataScreenBase<IPageView, core2
 		}
 	}
 
-	public void IsNavigationIdle()
+	public void ReturnHomeForRedirectionTarget()
 	{
 		switch (base.Navigation.Target)
 		{
