@@ -79,7 +79,7 @@ partial class SPensionSimulatorViewModel : ScreenBase3<ISimulatorView>, IScreen,
         }
     }
 
-    public void IsNavigationIdle()
+    public void OpenSimulationSummary()
     {
         smobile.Navigator.OpenSPensionSummary(this.simulationInput, false);
     }
