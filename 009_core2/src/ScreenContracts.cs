@@ -30,9 +30,9 @@ interface IBackable { }                 // WorkflowOptionsScreen, AuthPinScreen
 interface IAuthOptionsPresenter { }     // WorkflowOptionsScreen
 interface IBankingChain { }             // TppConsentBase
 interface ITokenActivationPresenter { } // TokenActivationScreen
-interface IZipCodeScreen { }            // smZipCodeViewModel
-interface ICountrySelectionScreen { }   // smZipCodeViewModel
-interface ISelectionListScreen { }      // smZipCodeViewModel
+interface IZipCodeScreen { }            // ZipCodePickerScreen
+interface ICountrySelectionScreen { }   // CountrySelectionPage
+interface ISelectionListScreen { }      // SelectableListPage
 interface ITaxInfoScreen { }            // TaxInfoPage
 interface IWordBookScreen { }           // WordBookPage
 interface IVpoContractSigningScreen { } // VpoContractSigningPage

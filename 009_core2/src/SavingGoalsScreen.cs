@@ -443,7 +443,7 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
     public const int ComputeSimulationCode = 1;
     public const int CreateGoalCode = 2;
 
-    #region nb-int.ujava.cs
+    #region Texts
 
     public virtual string Title
     {
