@@ -831,12 +831,12 @@ internal sealed partial class AppRouter : NavigationControllerBase
     }
     public override void RedirectToNewsCenter(RedirectWithContext pContext)
     {
-        new GdprRedirectController(new ToolbarSettings()).RedirectNavigation(pContext);
+        new GdprRedirectController(new NewsCenterView()).RedirectNavigation(pContext);
     }
 
     public override void RedirectToNewsCenter(RedirectionState pContext)
     {
-        new GdprRedirectController(new ToolbarSettings()).RedirectNavigation(pContext);
+        new GdprRedirectController(new NewsCenterView()).RedirectNavigation(pContext);
     }
 
     public override bool OpenNewsCenterDocumentSignature(RedirectionState pContext, core2.ID pNewsID, core2.ID pDocumentID, string pDocumentCode,

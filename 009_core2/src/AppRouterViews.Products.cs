@@ -255,7 +255,7 @@ internal sealed class CardConfigurationView : RouterView<CardConfigurationScreen
 /// The news of the news centre, one row each; a row opens its news. Where the user has not
 /// allowed publicity, the main button leads to the consent for it.
 /// </summary>
-internal sealed class ToolbarSettings : RouterView<GdprRedirectController>, ICommercialCommunicationView
+internal sealed class NewsCenterView : RouterView<GdprRedirectController>, ICommercialCommunicationView
 {
     private LinearLayout newsList;
 

@@ -126,7 +126,7 @@ namespace App.Tests.RouterViews
             {
                 var first = new News { NewsMediaCaption = "Rates", NewsId = new ID(0, 1) };
                 var second = new News { NewsMediaCaption = "Cards", NewsId = new ID(0, 2) };
-                var page = new GdprRedirectController(new ToolbarSettings());
+                var page = new GdprRedirectController(new NewsCenterView());
                 View screen = RunningApp.Show(page);
                 Assert.Equal(ViewStates.Gone, Action.Visibility);
 

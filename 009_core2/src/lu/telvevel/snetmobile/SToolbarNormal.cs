@@ -476,7 +476,7 @@ namespace lu.telvevel.snetmobile
         {
             if (v == NewsCenterContainer)
             {
-                new GdprRedirectController(new ToolbarSettings()).InvokeNavigation(false);
+                new GdprRedirectController(new NewsCenterView()).InvokeNavigation(false);
             }
         }
 
