@@ -2330,7 +2330,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     public override void OpenShortcuts(bool pModal = false)
     {
         core2.smobile.Navigator.GetRotator().Close();
-        new FaqPage(new NewsScreen()).InvokeNavigation(pModal);
+        new FaqPage(new FaqView()).InvokeNavigation(pModal);
     }
 
     //@category override

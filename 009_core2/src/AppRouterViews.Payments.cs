@@ -159,7 +159,7 @@ internal sealed class AccountEntryScreen : RouterView<PayconiqP2PInitiation>, IR
 /// The frequent questions by their headlines; a tap opens the question, as the mailbox's shortcuts
 /// panel does.
 /// </summary>
-internal sealed class NewsScreen : RouterView<FaqPage>, FaqScreenModel
+internal sealed class FaqView : RouterView<FaqPage>, IFaqView
 {
     private ListView questionList;
     private List<NewsItem> questions;

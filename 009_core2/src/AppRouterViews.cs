@@ -5,7 +5,7 @@ using Android.Widget;
 // The views that the router gives the presenters it builds, where no other file holds them. Each
 // draws its presenter's data through the base screen; the presenter named beside it is its page.
 
-interface FaqScreenModel : IViewPresenter { }                // FaqPage
+interface IFaqView : IViewPresenter { }                // FaqPage
 interface ITransferDomiciliationView : IViewPresenter { }    // TransferDomiciliationPage
 
 internal abstract class RouterView<P> : SequentialPage<P> where P : BasePresenter

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using core2;
 
-internal partial class FaqPage : ScreenBase3<FaqScreenModel>, IFaqScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal partial class FaqPage : ScreenBase3<IFaqView>, IFaqScreen, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     public List<NewsItem> FaqItems;
 

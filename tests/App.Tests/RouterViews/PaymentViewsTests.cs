@@ -90,7 +90,7 @@ namespace App.Tests.RouterViews
         public void TheFaqViewListsTheHeadlinesAndATapOpensThatQuestion()
         {
             RunningApp.Start();
-            var view = new NewsScreen();
+            var view = new FaqView();
             var page = new FaqPage(view)
             {
                 FaqItems = new List<NewsItem>
