@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using core2;
 
-internal partial class AccountPickerPage3 : ScreenBase3<ScreenModel>, IAccountSelectable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
+internal partial class AccountPickerPage3 : ScreenBase3<IAccountPickerView3>, IAccountSelectable, IScreen, IRemoteWithSessionC, IDataBound, IInternetServiceBound
 {
     /// <summary>
     /// Account picker for the card offer. The account list comes from a service call started in

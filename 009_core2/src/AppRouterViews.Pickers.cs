@@ -11,7 +11,7 @@ using core2;
 
 interface ICurrencyPickerView : IViewPresenter { }           // CurrencyPickerPage
 interface IFinSitAccountPickerView : IViewPresenter { }      // FinSitAccountPicker
-interface ScreenModel : IViewPresenter { }                   // AccountPickerPage3
+interface IAccountPickerView3 : IViewPresenter { }                   // AccountPickerPage3
 
 /// <summary>
 /// A picker's page, built in code: the title, the instruction under it, the picker's own views,
@@ -143,7 +143,7 @@ internal sealed class FinSitAccountPickerView : PickerView<FinSitAccountPicker>,
 /// <summary>
 /// The card offer's accounts by type; a tap selects one and the action button continues.
 /// </summary>
-internal sealed class AccountPickerView3 : PickerView<AccountPickerPage3>, ScreenModel
+internal sealed class AccountPickerView3 : PickerView<AccountPickerPage3>, IAccountPickerView3
 {
     private ExpandableListView accountList;
     private TextView footer;
