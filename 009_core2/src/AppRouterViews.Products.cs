@@ -302,7 +302,7 @@ internal sealed class NewsCenterView : RouterView<GdprRedirectController>, IComm
 /// <summary>
 /// A message: its page title, title and details, and its button.
 /// </summary>
-internal sealed class MessageView : RouterView<MessageScreen>, ScreenModel2
+internal sealed class MessageView : RouterView<MessageScreen>, IMessageView
 {
     private TextView titleLabel;
 

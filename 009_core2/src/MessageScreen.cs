@@ -15,7 +15,7 @@ internal class DocumentElement : ListItem
 	public OOBDocument Document;
 }
 
-internal class MessageScreen : ScreenBase3<ScreenModel2>, IScreen2, IScreen
+internal class MessageScreen : ScreenBase3<IMessageView>, IScreen2, IScreen
 {
     private bool isActivationFragment { get; }
 

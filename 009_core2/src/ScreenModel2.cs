@@ -1,6 +1,6 @@
 /// <summary>
 /// View of a message screen.
 /// </summary>
-interface ScreenModel2 : IViewPresenter
+interface IMessageView : IViewPresenter
 {
 }
