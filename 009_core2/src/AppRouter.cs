@@ -2342,7 +2342,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenRibShortcut(bool pModal = false)
     {
-        new OtherTransfersPage(new ExpandableListScreen2()).InvokeNavigation(pModal);
+        new OtherTransfersPage(new OtherTransfersView()).InvokeNavigation(pModal);
     }
 
     //@category override

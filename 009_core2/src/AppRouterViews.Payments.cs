@@ -195,7 +195,7 @@ internal sealed class FaqView : RouterView<FaqPage>, IFaqView
 /// The debit accounts for other transfers by type; a tap on an account fetches its bank details,
 /// which the presenter hands back here to show.
 /// </summary>
-internal sealed class ExpandableListScreen2 : RouterView<OtherTransfersPage>, OtherTransfersModel, IFilePresenter
+internal sealed class OtherTransfersView : RouterView<OtherTransfersPage>, OtherTransfersModel, IFilePresenter
 {
     private ExpandableListView accountList;
     private AccountsExpandableAdapter adapter;

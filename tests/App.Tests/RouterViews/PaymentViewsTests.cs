@@ -114,7 +114,7 @@ namespace App.Tests.RouterViews
         {
             RunningApp.Start();
             BankServices services = BankServices.Answer(new wsGetRIBOut { pdfName = "rib.pdf", pdfData = "" });
-            var view = new ExpandableListScreen2();
+            var view = new OtherTransfersView();
             var account = new Account { id = new ID("LU280019400644750000", 100), accountAlias = "Current account", balance = new Amount(10, "EUR") };
             RunningApp.Show(new OtherTransfersPage(view) { AccountsOverview = new AccountTypesOverview(new[] { account }) });
 
