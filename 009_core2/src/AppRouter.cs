@@ -2348,7 +2348,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override void OpenHelpCenter(bool pModal)
     {
-        new HelpCenterPage(new WebViewScreen()).InvokeNavigation(pModal);
+        new HelpCenterPage(new HelpCenterView()).InvokeNavigation(pModal);
     }
 
     //@category override

@@ -221,7 +221,7 @@ internal sealed class OtherTransfersView : RouterView<OtherTransfersPage>, Other
 /// <summary>
 /// The help centre, whose presenter holds nothing to show.
 /// </summary>
-internal sealed class WebViewScreen : RouterView<HelpCenterPage>, HelpCenterModel { }
+internal sealed class HelpCenterView : RouterView<HelpCenterPage>, HelpCenterModel { }
 
 /// <summary>
 /// The banking-mobility transfer: source and target accounts and the creditors moved; the action
