@@ -216,7 +216,7 @@ internal sealed partial class AppRedirector : IAppNavigator
         // redirect with it.
         if (pStatus == PLStatusResultEnum.EXP_PURPOSE)
         {
-            new ConventionRequestScreen(new LoanContext(), pRecord).InvokeNavigation(false);
+            new ConventionRequestScreen(new ConventionRequestView(), pRecord).InvokeNavigation(false);
             return;
         }
         // pRecord must not be null here, since agencyOfClient is read from it.

@@ -1186,7 +1186,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             case core2.PersonalLoanStepEnum.CHECKOFFER:
                 return new LoanDetailsStep().InvokeWithCallback(extraLight, null);
             case core2.PersonalLoanStepEnum.SHOWCALCULATEDOFFER:
-                return new ConventionRequestScreen(new LoanContext()).InvokeWithCallback(extraLight, null);
+                return new ConventionRequestScreen(new ConventionRequestView()).InvokeWithCallback(extraLight, null);
             case core2.PersonalLoanStepEnum.SIGNOFFER:
                 return new LiquidationScreen(new ConventionOptions()).InvokeWithCallback(extraLight, null);
             case core2.PersonalLoanStepEnum.CONTACTAGENCY:

@@ -364,7 +364,7 @@ internal sealed class BarcodeScanScreen : RouterView<QrScanScreen>, IQrScanView
 /// The loan offer's summary, the date of the first instalment, and continue, which saves the date
 /// with the loan record.
 /// </summary>
-internal sealed class LoanContext : RouterView<ConventionRequestScreen>, LoanDemandView
+internal sealed class ConventionRequestView : RouterView<ConventionRequestScreen>, LoanDemandView
 {
     private TextView summaryLabel;
 

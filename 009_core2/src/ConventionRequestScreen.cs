@@ -2,11 +2,11 @@ using core2;
 
 internal class ConventionRequestScreen : LoanDemandPage
 {
-    public ConventionRequestScreen(LoanContext pContext) : base(pContext)
+    public ConventionRequestScreen(ConventionRequestView pContext) : base(pContext)
     {
     }
 
-    public ConventionRequestScreen(LoanContext pContext, LoanRecord pRecord) : base(pContext, pRecord)
+    public ConventionRequestScreen(ConventionRequestView pContext, LoanRecord pRecord) : base(pContext, pRecord)
     {
     }
 

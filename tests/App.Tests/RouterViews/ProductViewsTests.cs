@@ -181,7 +181,7 @@ namespace App.Tests.RouterViews
         public void ConventionRequestShowsTheOfferAndSavesTheFirstDate()
         {
             RunningApp.Start();
-            var page = new ConventionRequestScreen(new LoanContext());
+            var page = new ConventionRequestScreen(new ConventionRequestView());
             typeof(LoanDemandPage).GetMethod("OnLoanRecordLoaded", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(page, new object[] { null, new wsPLGetLoanRecordOut { loanRecord = new LoanRecord { periodicity = new DateTime(2027, 3, 5) } } });
 
