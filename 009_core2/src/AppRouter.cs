@@ -2961,7 +2961,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
         internal bool OpenFirstQuestionnaireStep()
         {
             return new FirstQuestionnaireStep(state, portfolioId, iban, this.finSitStepCallback ?? (this.finSitStepCallback = this.OpenFinSitStep),
-                    new QuestionScreenModel(true))
+                    new RoboQuestionnaireHost(true))
                 .InvokeNavigation(false);
         }
 
@@ -2977,7 +2977,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             var questionnaire = args.questionnaire;
 
             return new SitfinQuestionnaireStep(questionnaire, iban, state, this.expStepCallback ?? (this.expStepCallback = this.OpenExpStep),
-                    new QuestionScreenModel(true))
+                    new RoboQuestionnaireHost(true))
                 .InvokeWithSource(source, false);
         }
 
@@ -3000,7 +3000,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             var questionnaire = args.questionnaire;
 
             return new MifidChapterStep(questionnaire, iban, state, this.finishCallback ?? (this.finishCallback = this.FinishQuestionnaire),
-                    new QuestionScreenModel(true))
+                    new RoboQuestionnaireHost(true))
                 .InvokeWithSource(source, false);
         }
 

@@ -127,7 +127,7 @@ internal sealed class QuestionnaireHost : TypedGroupPageContainer<QuestionnaireS
 /// product it asks about, the impacts of the last update, and continue to the next question or,
 /// after the last one, to the step's end.
 /// </summary>
-internal sealed class QuestionScreenModel : TypedGroupPageContainer<RoboQuestionnaireStepBase>, IQuestionnaireView2
+internal sealed class RoboQuestionnaireHost : TypedGroupPageContainer<RoboQuestionnaireStepBase>, IQuestionnaireView2
 {
     private TextView instructionLabel;
 
@@ -145,7 +145,7 @@ internal sealed class QuestionScreenModel : TypedGroupPageContainer<RoboQuestion
 
     private int questionIndex;
 
-    public QuestionScreenModel(bool pSequential)
+    public RoboQuestionnaireHost(bool pSequential)
     {
         IsSequential = pSequential;
     }

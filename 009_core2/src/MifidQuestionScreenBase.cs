@@ -6,7 +6,7 @@ using core2;
 /// Shared state for one questionnaire question: the question, the responses given so far, the list
 /// view and the index of this choice screen.
 /// </summary>
-internal abstract class MifidQuestionScreenBase : TypedGroupHost<QuestionScreenModel>
+internal abstract class MifidQuestionScreenBase : TypedGroupHost<RoboQuestionnaireHost>
 {
   private MifidQuestion question;
   protected int ChoiceIndex;

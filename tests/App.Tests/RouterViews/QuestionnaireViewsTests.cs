@@ -99,7 +99,7 @@ namespace App.Tests.RouterViews
             {
                 questionnaireSITFIN = new MifidQuestionnaire { questionList = new[] { Question("Q1", "How long?", "1 year", "5 years"), Question("Q2", "How much?", "Little", "Much") } }
             };
-            var step = new SitfinQuestionnaireStep(questionnaire, "FR", RoboQuestionnaireState.edit_all_quest, args => true, new QuestionScreenModel(true));
+            var step = new SitfinQuestionnaireStep(questionnaire, "FR", RoboQuestionnaireState.edit_all_quest, args => true, new RoboQuestionnaireHost(true));
             View screen = RunningApp.Show(step);
             Assert.Equal(step.Title, TextOf(screen, Resource.Id.screen_title));
             Assert.Equal("How long?", TextOf(screen, Resource.Id.questionnaire_question));
