@@ -10,7 +10,7 @@ using Net.Doo.Snap.Camera;
 // The router's views of the product, order, document and message screens: each draws its
 // presenter's data in a plain column and hands the user's taps to the presenter.
 
-interface IStmtDetailS : IViewPresenter { }                  // DocumentScanPage
+interface IDocumentScanView : IViewPresenter { }                  // DocumentScanPage
 
 /// <summary>
 /// The packages on offer, one card each; picking a card picks its package.
@@ -99,7 +99,7 @@ internal sealed class OrderSummaryView : RouterView<OrderSummaryPage>, IOrderSum
 /// <summary>
 /// The document scan screen's title, subtitle and hint.
 /// </summary>
-internal sealed class DocumentScanView : RouterView<DocumentScanPage>, IStmtDetailS
+internal sealed class DocumentScanView : RouterView<DocumentScanPage>, IDocumentScanView
 {
     private TextView subtitleLabel;
 

@@ -360,7 +360,7 @@ abstract partial class DocumentListPage :
 /// <summary>
 /// Scan screen; its text fields are translated once, when the page is created.
 /// </summary>
-class DocumentScanPage : ScreenBase3<IStmtDetailS>, IDatailC, IScreen, core2.IWeakAuthentificationC
+class DocumentScanPage : ScreenBase3<IDocumentScanView>, IDatailC, IScreen, core2.IWeakAuthentificationC
 {
 	public const int DefaultMode = 0;
     public List<string> ImageUrls = new List<string>();
