@@ -153,7 +153,7 @@ internal sealed partial class AppRedirector : IAppNavigator
 
     public void RedirectToSecurityDetail(string pIsin, RedirectionState pContext)
     {
-        new SecurityDetailPage(pIsin, true, false, new NullNavigationTarget()).RedirectNavigation(pContext);
+        new SecurityDetailPage(pIsin, true, false, new SecurityDetailView()).RedirectNavigation(pContext);
     }
 
     public void RedirectToSpeedInvest(Amount pInitialCapital, Amount pMonthlyInvestment, RedirectionState pContext)

@@ -1395,7 +1395,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
     //@category override
     public override bool OpenSecurityDetail(RedirectionState pContext, string detailTypeString, bool pModal = false)
     {
-        return new SecurityDetailPage(detailTypeString, false, true, new NullNavigationTarget()).InvokeWithRequest(pContext, pModal);
+        return new SecurityDetailPage(detailTypeString, false, true, new SecurityDetailView()).InvokeWithRequest(pContext, pModal);
     }
 
     //@category override

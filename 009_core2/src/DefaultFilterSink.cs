@@ -2,7 +2,7 @@ using System;
 using Android.Widget;
 using core2;
 
-sealed class DefaultFilterSink : SecurityDetailViewBase
+sealed class PortfolioSecurityDetailView : SecurityDetailViewBase
 {
   private TextView valueText;
   private EventHandler confirmHandler;

@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Adds only a handleOk field to SecurityDetailViewBase and defines no methods.
 /// </summary>
-sealed class NullNavigationTarget : SecurityDetailViewBase
+sealed class SecurityDetailView : SecurityDetailViewBase
 {
   private EventHandler handleOk;
 }

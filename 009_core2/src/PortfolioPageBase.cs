@@ -248,7 +248,7 @@ internal abstract partial class PortfolioPageBase : TypedHostController<Portfoli
     {
         // Group and child positions index straight into the portfolio securities, so the adapter
         // groups must stay in the same order as Portfolio.securities.
-        new SecurityDetailPage(Portfolio.securities[pEvent.GroupPosition].securities[pEvent.ChildPosition], Container.Page.Account, null, new DefaultFilterSink())
+        new SecurityDetailPage(Portfolio.securities[pEvent.GroupPosition].securities[pEvent.ChildPosition], Container.Page.Account, null, new PortfolioSecurityDetailView())
             .InvokeNavigation(false);
 
         // Marks the click consumed so the list does not apply its own default handling.

@@ -251,7 +251,7 @@ internal abstract partial class SecurityListPageBase<T0> : TypedHostController<T
         }
         else
         {
-            new SecurityDetailPage(security, new NullNavigationTarget()).InvokeNavigation(false);
+            new SecurityDetailPage(security, new SecurityDetailView()).InvokeNavigation(false);
         }
     }
 

@@ -28,7 +28,7 @@ namespace App.Tests.Cards
         {
             RunningApp.Start();
             var holding = new SecurityPortfolioDetail { description = "Acme", valuation = new Amount(1500, "EUR"), quantity = 12, price = new Amount(125, "EUR") };
-            View screen = RunningApp.Show(new SecurityDetailPage(holding, new Account { id = new ID("LU28", 100) }, "EUR", new NullNavigationTarget()));
+            View screen = RunningApp.Show(new SecurityDetailPage(holding, new Account { id = new ID("LU28", 100) }, "EUR", new SecurityDetailView()));
 
             Assert.Contains("Acme", Texts(screen));
             Assert.Contains(new Amount(1500, "EUR").GetPretty(), Texts(screen));
