@@ -15,5 +15,5 @@ internal abstract class IGroupHost : SwipePageContainer<AlphaHeaderPage>
 
 internal abstract class TypedGroupPageContainer<T> : IGroupHost where T : BasePresenter
 {
-    internal T Page => (T)ukh;
+    internal T Page => (T)presenter;
 }

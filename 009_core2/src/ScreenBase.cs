@@ -11,7 +11,7 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// <summary>
 	/// The presenter this view shows.
 	/// </summary>
-	protected BasePresenter ukh;
+	protected BasePresenter presenter;
 
 	/// <summary>
 	/// True while a contextual view is open over this screen.
@@ -45,12 +45,12 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 
 	public BasePresenter GetController()
 	{
-		return ukh;
+		return presenter;
 	}
 
 	public void SetController(BasePresenter pController)
 	{
-		ukh = pController;
+		presenter = pController;
 	}
 
 	/// <summary>
@@ -199,7 +199,7 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	/// The presenter's user actions, shown beside the action item on the presenter's own screen
 	/// (not on the pages it hosts, which share its presenter).
 	/// </summary>
-	private UserAction[] UserActions => ukh?.GetVC() == this ? ukh.UserActions : null;
+	private UserAction[] UserActions => presenter?.GetVC() == this ? presenter.UserActions : null;
 
 	/// <summary>
 	/// Selecting the action item presses the screen's main action; a user action's item runs it;
@@ -250,7 +250,7 @@ internal abstract partial class ScreenBase : Android.Support.V4.App.Fragment, IV
 	protected virtual void InitView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 	{
 		PrepareView(inflater, container);
-		if (ukh?.CallPending == true)
+		if (presenter?.CallPending == true)
 			return;
 		ManageData();
 		ManageView();

@@ -4,7 +4,7 @@ using core2;
 
 internal abstract class SequentialPage<T> : ScreenBase where T : BasePresenter
 {
-    internal T Page => (T)ukh;
+    internal T Page => (T)presenter;
     protected SequentialPage() { }
     /// <summary>
     /// Lets a subclass mark itself as one step of a sequence.

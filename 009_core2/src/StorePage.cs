@@ -9,7 +9,7 @@ internal abstract class StorePage<TPresenter>: StorePageBase where TPresenter: O
     {
         get
         {
-            return (TPresenter)base.ukh;
+            return (TPresenter)base.presenter;
         }
     }
 

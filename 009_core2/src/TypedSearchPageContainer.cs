@@ -10,5 +10,5 @@ internal abstract class TypedSearchPageContainer<T> : SearchPageContainer where 
     /// <summary>
     /// Casts the presenter to the declared type; a different presenter type throws.
     /// </summary>
-    internal T Page => (T)ukh;
+    internal T Page => (T)presenter;
 }

@@ -6,5 +6,5 @@ internal abstract class TypedTabbedPageContainer<T> : TabbedPageContainer where 
     /// <summary>
     /// Casts the presenter to the declared type; a different presenter type throws.
     /// </summary>
-    internal T Page => (T)ukh;
+    internal T Page => (T)presenter;
 }
