@@ -6,7 +6,7 @@ internal partial class SwitchAnimationPage : SequentialPage<PushConfirmationPres
 {
 	private LottieAnimationView loader;
 	private ImageView image;
-	private lu.telvevel.snetmobile.SToggle wri;
+	private lu.telvevel.snetmobile.SToggle pushSwitch;
 	private Android.Views.View pushSettings;
 
 	internal override bool HasNavigationBar =>
@@ -33,9 +33,9 @@ internal partial class SwitchAnimationPage : SequentialPage<PushConfirmationPres
 		ScreenView.FindViewById<TextView>(Resource.Id.push_confirmation_text).Text = Page.ConfirmationText;
 		ScreenView.FindViewById<TextView>(Resource.Id.push_confirmation_setting_label).Text = Page.ConfirmationPushSetting;
 		pushSettings = ScreenView.FindViewById(Resource.Id.push_confirmation_settings);
-		wri = ScreenView.FindViewById<lu.telvevel.snetmobile.SToggle>(Resource.Id.push_confirmation_switch);
-		wri.Checked = Page.IsPushEnabledByDefault;
-		wri.CheckedChange += OnSwitchCheckedChanged;
+		pushSwitch = ScreenView.FindViewById<lu.telvevel.snetmobile.SToggle>(Resource.Id.push_confirmation_switch);
+		pushSwitch.Checked = Page.IsPushEnabledByDefault;
+		pushSwitch.CheckedChange += OnSwitchCheckedChanged;
 		Button close = ScreenView.FindViewById<Button>(Resource.Id.push_confirmation_close);
 		close.Text = Page.ConfirmationClose;
 		close.Click += OnCloseClicked;
@@ -58,7 +58,7 @@ internal partial class SwitchAnimationPage : SequentialPage<PushConfirmationPres
 
 	public void ApplyCheckedState()
 	{
-		Page.SetPushConfiguration(wri.isChecked);
+		Page.SetPushConfiguration(pushSwitch.isChecked);
 	}
 
 	private void OnCloseClicked(object sender, EventArgs e)
