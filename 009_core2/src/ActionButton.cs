@@ -12,7 +12,7 @@ sealed partial class ActionButton
 	private bool isSticky;
 	private Android.Widget.TextView textView;
 	private Android.Content.Context context;
-	private lu.telvevel.snetmobile.ActionView ulo;
+	private lu.telvevel.snetmobile.ActionView actionView;
 	public int Index
 	{
 		get
@@ -82,7 +82,7 @@ sealed partial class ActionButton
 	{
 		get
 		{
-			return !(this.ulo == null) && this.ulo.IsRunning;
+			return !(this.actionView == null) && this.actionView.IsRunning;
 		}
 	}
 	public ActionButton(System.Action callback, string text) : this(callback, text, -1)
@@ -106,33 +106,33 @@ sealed partial class ActionButton
 	{
 		this.context = pContext;
 		Android.Views.View view = Android.Views.LayoutInflater.From(this.context).Inflate(Resource.Layout.action_button_item, null, false);
-		this.ulo = view.FindViewById<lu.telvevel.snetmobile.ActionView>(Resource.Id.actionLoader);
+		this.actionView = view.FindViewById<lu.telvevel.snetmobile.ActionView>(Resource.Id.actionLoader);
 		this.textView = view.FindViewById<Android.Widget.TextView>(Resource.Id.actionTitle);
 		this.textView.Text = this.Text;
-		this.ulo.Click += HandleClick;
+		this.actionView.Click += HandleClick;
 		this.textView.Click += HandleSecondaryClick;
 		return view;
 	}
 	public void StartLoading()
 	{
-		this.ulo?.ShowLoading();
+		this.actionView?.ShowLoading();
 	}
 	public void StopLoading()
 	{
-		this.ulo?.ShowActive();
+		this.actionView?.ShowActive();
 	}
 	public void SetBlocked()
 	{
 		this.IsLocked = true;
-		if (this.ulo != null)
+		if (this.actionView != null)
 		{
-			this.ulo.ActionMode = lu.telvevel.snetmobile.ActionView.Mode.Inactive;
+			this.actionView.ActionMode = lu.telvevel.snetmobile.ActionView.Mode.Inactive;
 		}
 	}
 	public void SetUnlocked()
 	{
 		this.IsLocked = false;
-		this.ulo?.ShowActive();
+		this.actionView?.ShowActive();
 	}
 	public void SetText(string value)
 	{
@@ -148,14 +148,14 @@ sealed partial class ActionButton
 	{
 		// Clicks made while the animator is not clickable, such as during the lock animation, are
 		// dropped.
-		if (this.ulo.IsClickable)
+		if (this.actionView.IsClickable)
 		{
 			this.Callback();
 		}
 	}
 	void HandleSecondaryClick(object sender, System.EventArgs args)
 	{
-		if (this.ulo.IsClickable)
+		if (this.actionView.IsClickable)
 		{
 			this.Callback();
 		}
