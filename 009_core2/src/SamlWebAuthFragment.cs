@@ -15,7 +15,7 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
     private ViewGroup ImageViewForLoader;
     private ViewGroup ProgressBarV2;
     private ViewGroup LoaderMessageForView;
-    private lu.telvevel.snetmobile.OrelyWebView wnk;
+    private lu.telvevel.snetmobile.OrelyWebView LoginWebView;
 
     public string Title { get { return TranslationExtensions.Translate(StringTable.GetString(127473), core2.Dict.Main); } }
 
@@ -57,15 +57,15 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
         ScreenView = inflater.Inflate(Resource.Layout.authentication_screen, container, false);
-        wnk = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
+        LoginWebView = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
         NormalV = ScreenView.FindViewById(Resource.Id.auth_error_view);
         ScreenView.FindViewById(Resource.Id.auth_retry).Click += RetryButton_Click;
         ScreenView.FindViewById(Resource.Id.auth_token_button).Click += TokenButton_Click;
         ScreenView.FindViewById(Resource.Id.auth_app_button).Click += AppButton_Click;
-        wnk.WebHandler.LoadingStarted += LoginWebView_LoadingStarted;
-        wnk.WebHandler.LoadingEnded += LoginWebView_LoadingFinished;
-        wnk.WebHandler.SamlResponseReceived += LoginWebView_ResponseReceived;
-        wnk.Error += LoginWebView_Error;
+        LoginWebView.WebHandler.LoadingStarted += LoginWebView_LoadingStarted;
+        LoginWebView.WebHandler.LoadingEnded += LoginWebView_LoadingFinished;
+        LoginWebView.WebHandler.SamlResponseReceived += LoginWebView_ResponseReceived;
+        LoginWebView.Error += LoginWebView_Error;
     }
 
     protected override void ManageView()
@@ -78,7 +78,7 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
 
     public override void OnDestroy()
     {
-        wnk.Destroy();
+        LoginWebView.Destroy();
         base.OnDestroy();
     }
 
@@ -86,13 +86,13 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
     {
         // The web view and the normal view are never shown together; ShowScreen and HideScreen
         // always swap them.
-        wnk.Visibility = ViewStates.Visible;
+        LoginWebView.Visibility = ViewStates.Visible;
         NormalV.Visibility = ViewStates.Gone;
     }
 
     private void HideScreen()
     {
-        wnk.Visibility = ViewStates.Gone;
+        LoginWebView.Visibility = ViewStates.Gone;
         NormalV.Visibility = ViewStates.Visible;
     }
 
@@ -120,7 +120,7 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
     {
         // The request is sent with the product currently chosen on the page, hardware token or
         // app.
-        wnk.SendSAMLRequest(pRequest, Page.Product);
+        LoginWebView.SendSAMLRequest(pRequest, Page.Product);
     }
 
     /// <summary>
@@ -176,11 +176,11 @@ internal partial class SamlWebAuthFragment : SequentialPage<SamlAuthorizationBas
     /// </summary>
     public void OnProductSwitchRequestCallback(core2.SGSAMLRequest pRequest)
     {
-        wnk.SendSAMLRequest(pRequest, Page.Product);
+        LoginWebView.SendSAMLRequest(pRequest, Page.Product);
     }
     public void SubmitViaVTS(string applink)
     {
-        wnk.SubmitViaVTS(applink);
+        LoginWebView.SubmitViaVTS(applink);
     }
     public void VTSCancel(string applink)
     {
