@@ -15,8 +15,8 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     private TextView LoaderMessage;
     private ViewGroup ImageViewForLoader;
     private ViewGroup ProgressBarV2;
-    private lu.telvevel.snetmobile.OrelyWebView wod;
-    private View wof;
+    private lu.telvevel.snetmobile.OrelyWebView LoginWebView;
+    private View WebViewArea;
 
     public bool IsFlagged;
 
@@ -73,17 +73,17 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     protected override void PrepareView(LayoutInflater inflater, ViewGroup container)
     {
         ScreenView = inflater.Inflate(Layout, container, false);
-        wod = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
+        LoginWebView = ScreenView.FindViewById<lu.telvevel.snetmobile.OrelyWebView>(Resource.Id.auth_web_view);
         NormalV = ScreenView.FindViewById(Resource.Id.auth_error_view);
         ScreenView.FindViewById(Resource.Id.auth_retry).Click += RetryButton_Click;
         ScreenView.FindViewById(Resource.Id.auth_token_button).Click += TokenButton_Click;
         ScreenView.FindViewById(Resource.Id.auth_app_button).Click += AppButton_Click;
         ScreenView.FindViewById<TextView>(Resource.Id.auth_title).Text = GetTitle;
         ScreenView.FindViewById<TextView>(Resource.Id.auth_instruction).Text = GetInstruction;
-        wod.WebHandler.LoadingStarted += LoginWebView_LoadingStarted;
-        wod.WebHandler.LoadingEnded += LoginWebView_LoadingFinished;
-        wod.WebHandler.SamlResponseReceived += LoginWebView_ResponseReceived;
-        wod.Error += LoginWebView_Error;
+        LoginWebView.WebHandler.LoadingStarted += LoginWebView_LoadingStarted;
+        LoginWebView.WebHandler.LoadingEnded += LoginWebView_LoadingFinished;
+        LoginWebView.WebHandler.SamlResponseReceived += LoginWebView_ResponseReceived;
+        LoginWebView.Error += LoginWebView_Error;
     }
 
     protected override void ManageView()
@@ -125,7 +125,7 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     /// </summary>
     private void ShowScreen()
     {
-        wod.Visibility = ViewStates.Visible;
+        LoginWebView.Visibility = ViewStates.Visible;
         NormalV.Visibility = ViewStates.Gone;
     }
 
@@ -134,7 +134,7 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     /// </summary>
     private void HideScreen()
     {
-        wod.Visibility = ViewStates.Gone;
+        LoginWebView.Visibility = ViewStates.Gone;
         NormalV.Visibility = ViewStates.Visible;
     }
 
@@ -147,7 +147,7 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
         {
             height = ScreenView.Height / 3;
         }
-        wof.LayoutParameters = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, height);
+        WebViewArea.LayoutParameters = new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, height);
     }
 
     /// <summary>
@@ -156,7 +156,7 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     /// <param name="pRequest">The create SAML request to forward.</param>
     public void OnRequestCreated(core2.SGSAMLRequest pRequest)
     {
-        wod.SendSAMLRequest(pRequest, Page.Product);
+        LoginWebView.SendSAMLRequest(pRequest, Page.Product);
     }
 
     public void WrongAuthentification(core2.wsBusinessError[] pErrors)
@@ -217,7 +217,7 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
     /// <param name="pRequest"></param>
     public void OnProductSwitchRequestCallback(core2.SGSAMLRequest pRequest)
     {
-        wod.SendSAMLRequest(pRequest, Page.Product);
+        LoginWebView.SendSAMLRequest(pRequest, Page.Product);
     }
 
     public void SubmitViaVTS(string applink)
@@ -225,7 +225,7 @@ internal abstract partial class WebAuthenticationBase<T0> : SequentialPage<T0>, 
         // The loader is shown before the app link is submitted, since no web view load event
         // covers the app handover.
         ToggleLoader(true);
-        wod.SubmitViaVTS(applink);
+        LoginWebView.SubmitViaVTS(applink);
     }
     public void VTSCancel(string applink)
     {
