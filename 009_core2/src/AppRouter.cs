@@ -2877,9 +2877,9 @@ internal sealed partial class AppRouter : NavigationControllerBase
     {
         public SecurityOrder quantityProvider;
 
-        public bool flag1;
+        public bool navigationBackward;
 
-        public bool flag2;
+        public bool useBackButtonOnly;
 
         public Func<BasePresenter> nextProcess;
 
@@ -2897,7 +2897,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
             var message = quantityProvider.SetQuantity(args.quantity);
             if (message == "ATOM_20ecd995234940c09e17e45220d97d8e")
             {
-                OrderTicketModel.Create(quantityProvider, flag1, flag2).InvokeBack(false);
+                OrderTicketModel.Create(quantityProvider, navigationBackward, useBackButtonOnly).InvokeBack(false);
 
                 return;
             }
@@ -2915,15 +2915,15 @@ internal sealed partial class AppRouter : NavigationControllerBase
     {
         public SecurityOrder provider;
 
-        public bool flag1;
+        public bool navigationBackward;
 
-        public bool flag2;
+        public bool useBackButtonOnly;
 
         public Func<BasePresenter> nextProcess;
 
         internal BasePresenter Create()
         {
-            return OrderTicketModel.Create(provider, flag1, this.flag2);
+            return OrderTicketModel.Create(provider, navigationBackward, this.useBackButtonOnly);
         }
 
         internal void RunNext()
