@@ -8,7 +8,7 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
 {
     private core2.SPensionBridge webViewBridge;
     private TextView headerLabel;
-    private TextView button2;
+    private TextView simulateButton;
     private TextView amountLabel;
     private TextView periodicityLabel;
     private TextView taxClassLabel;
@@ -27,8 +27,8 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
         ScreenView = inflater.Inflate(Resource.Layout.spension_simulator_page, container, false);
         svGlobal = ScreenView.FindViewById<ScrollView>(Resource.Id.spension_scroll);
         chartView = ScreenView.FindViewById<lu.telvevel.snetmobile.SPensionWebView>(Resource.Id.spension_chart);
-        button2 = ScreenView.FindViewById<TextView>(Resource.Id.spension_simulate);
-        button2.Click += OnSimulateClick;
+        simulateButton = ScreenView.FindViewById<TextView>(Resource.Id.spension_simulate);
+        simulateButton.Click += OnSimulateClick;
         ScreenView.FindViewById(Resource.Id.spension_tax_class).Click += OnTaxClassClick;
         Android.Support.V7.Widget.RecyclerView contractTypes = ScreenView.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.spension_contract_types);
         contractTypes.SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(Activity));
@@ -55,7 +55,7 @@ internal sealed partial class SPensionSimulatorPage : SequentialPage<SPensionSim
     {
         this.contractTypeAdapter.SetItems(base.Page.contractTypeItems);
         this.LoadChart();        
-        this.button2.Text = base.Page.IsLoading ? core2.SPensionPresentation.BtnOpen : core2.SPensionPresentation.BtnSimulate;        
+        this.simulateButton.Text = base.Page.IsLoading ? core2.SPensionPresentation.BtnOpen : core2.SPensionPresentation.BtnSimulate;        
         
         // svGlobal may be unset, so scrolling back to the top is skipped in that case.
         if (this.svGlobal == null)
