@@ -100,7 +100,7 @@ sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, 
 	{
 		tvWelcome.Text = pCI.name;
 		tvHeader.Visibility = ViewStates.Visible;
-		RefreshWhenIdle();
+		RefreshIfSessionConvention();
 	}
 
 	public void SwitchToAnonymous()
@@ -149,7 +149,7 @@ sealed partial class DashboardFragment : SequentialPage<LogoutEventController>, 
 	/// </summary>
 	public override Animation OnCreateAnimation(int transit, bool enter, int nextAnim) { return new RotateAnimation(0, 0) { Duration = 0 }; }
 
-	void RefreshWhenIdle()
+	void RefreshIfSessionConvention()
 	{
 		// The content is refreshed only while a session is active and its convention info is
 		// cached.
