@@ -65,7 +65,7 @@ sealed partial class ViewSwitcherFragment : SequentialPage<ElectronicDocumentsPa
 
 	protected override void ActionButtonWasPressed() { Page.SendSettingChange(); }
 
-	private void CheckNavigationIdle() { Page.DownloadDocumentsPdf(); }
+	private void DownloadDocumentsPdf() { Page.DownloadDocumentsPdf(); }
 
 	/// <summary>
 	/// Any toggle of the checkbox rebuilds the parties list.
