@@ -78,7 +78,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 		secondaryActionView.Click += OnSecondaryActionClicked;
 		ScreenView.FindViewById(Resource.Id.mail_list_back).Click += OnBackClicked;
 		ScreenView.FindViewById(Resource.Id.mail_list_filter).Click += OnFilterClicked;
-		ScreenView.FindViewById(Resource.Id.mail_list_new_message).Click += OnNavigationCheckClicked;
+		ScreenView.FindViewById(Resource.Id.mail_list_new_message).Click += OnNewMessageClicked;
 		ScreenView.FindViewById(Resource.Id.mail_list_mail_objects).Click += OnActionClicked;
 		MailList.Touch += OnListTouched;
 		MailList.GroupClick += ListPredicates.groupClickHandler ?? (ListPredicates.groupClickHandler = ListPredicates.Instance.IgnoreGroupClick);
@@ -349,7 +349,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 		this.DeleteSelectedMails();
 	}
 
-	private void OnNavigationCheckClicked(object sender, EventArgs e)
+	private void OnNewMessageClicked(object sender, EventArgs e)
 	{
 		Container.Page.StartNewMessage();
 	}
