@@ -15,7 +15,7 @@ partial class ScrollHelper
 
     SparseIntArray mChildIDs;
 
-    bool gal;
+    bool touching;
     bool scaling;
     bool doubleTapping;
 
@@ -44,11 +44,11 @@ partial class ScrollHelper
     }
 
     /// <summary>
-    /// Layout is allowed only while gal is false and no event after gestures is pending.
+    /// Layout is allowed only while touching is false and no event after gestures is pending.
     /// </summary>
     bool CanLayout()
     {
-        return gal == false && firstEventAfterGestures == null;
+        return touching == false && firstEventAfterGestures == null;
     }
 
     /// <summary>
@@ -72,7 +72,7 @@ partial class ScrollHelper
         // Only a Down event sets both flags and lays out. Other events pass straight through.
         if (e.ActionMasked == MotionEventActions.Down)
         {
-            gal = scaling = true;
+            touching = scaling = true;
             Layout();
         }
 
