@@ -114,7 +114,7 @@ internal sealed partial class AppRouter : NavigationControllerBase
 
     private bool IsDashboardInContextual
     {
-        get { return this.GetTopFragment() is ScreenFragment && ((ScreenFragment) this.GetTopFragment()).Bic is DashboardFragment; }
+        get { return this.GetTopFragment() is ScreenFragment && ((ScreenFragment) this.GetTopFragment()).HostScreen is DashboardFragment; }
     }
 
     public BasePresenter ActiveProcess

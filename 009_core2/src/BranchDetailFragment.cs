@@ -47,7 +47,7 @@ sealed class BranchDetailFragment : ScreenFragment
     /// </summary>
     protected override void PrepareView(LayoutInflater inflater, View v)
     {
-        this.mapScreen = (MapScreen)this.Bic;
+        this.mapScreen = (MapScreen)this.HostScreen;
         this.nameLabel = v.FindViewById<TextView>(Resource.Id.branch_detail_name);
         this.addressLabel = v.FindViewById<TextView>(Resource.Id.branch_detail_address);
         this.callButton = v.FindViewById<Button>(Resource.Id.branch_detail_call);

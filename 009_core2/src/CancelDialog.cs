@@ -25,7 +25,7 @@ internal sealed class CancelDialog : ScreenFragment
         if (CloseCallback != null)
             CloseCallback();
         else
-            Bic.CloseContextualView();
+            HostScreen.CloseContextualView();
     }
 
     protected override void CreateNavigationEvent()

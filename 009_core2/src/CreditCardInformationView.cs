@@ -60,7 +60,7 @@ internal partial class CreditCardInformationView : SwitchablePageBase
 
     private void ShowFollowUpExplanation()
     {
-        core2.smobile.DispatchEvent(new PushNotificationEvent(base.Bic, core2.ExplainPushEnum.FollowUpRequests, new System.Action(this.OnExplanationDone)));
+        core2.smobile.DispatchEvent(new PushNotificationEvent(base.HostScreen, core2.ExplainPushEnum.FollowUpRequests, new System.Action(this.OnExplanationDone)));
         return;
     }
 

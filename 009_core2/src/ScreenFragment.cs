@@ -2,7 +2,7 @@
 [SecondaryLayoutAttribute(0, 0, 0, 0)]
 abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 {
-	private ScreenBase bic;
+	private ScreenBase hostScreen;
 	private Android.Views.View contentView;
 	private bool isClosedByButton;
 	private bool isClosedByBack;
@@ -18,22 +18,22 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 	/// <summary>
 	/// True only when both the host and its controller are present.
 	/// </summary>
-	public bool Iban
+	public bool HasHostController
 	{
 		get
 		{
-			return !(this.Bic == null) && !(this.Bic.GetController() == null);
+			return !(this.HostScreen == null) && !(this.HostScreen.GetController() == null);
 		}
 	}
-	public ScreenBase Bic
+	public ScreenBase HostScreen
 	{
 		get
 		{
-			return this.bic;
+			return this.hostScreen;
 		}
 		private set
 		{
-			this.bic = value;
+			this.hostScreen = value;
 		}
 	}
 	protected Android.Views.View ContentView
@@ -95,7 +95,7 @@ abstract partial class ScreenFragment : Android.Support.V4.App.Fragment
 	}
 	public void SetHost(ScreenBase host)
 	{
-		this.Bic = host;
+		this.HostScreen = host;
 	}
 	public virtual void OnClose()
 	{
