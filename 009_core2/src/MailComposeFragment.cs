@@ -12,9 +12,9 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 {
 	private const int DelayMilliseconds = 500;
 
-	private bool iban;
+	private bool hasAttachments;
 
-	private List<Document> bic;
+	private List<Document> attachments;
 
 	private Mail mail;
 
@@ -45,27 +45,27 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 		}
 	}
 
-	public bool Iban
+	public bool HasAttachments
 	{
 		get
 		{
-			return this.iban;
+			return this.hasAttachments;
 		}
 		private set
 		{
-			this.iban = value;
+			this.hasAttachments = value;
 		}
 	}
 
-	public List<Document> Bic
+	public List<Document> Attachments
 	{
 		get
 		{
-			return this.bic;
+			return this.attachments;
 		}
 		private set
 		{
-			this.bic = value;
+			this.attachments = value;
 		}
 	}
 
@@ -73,7 +73,7 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 	{
 		this.mailText = pCategory;
 		this.mail = pMail;
-		this.Bic = pAttachments;
+		this.Attachments = pAttachments;
 		this.mailChanged = pMailChanged;
 		this.indexChanged = pIndexChanged;
 		this.attach = pAttach;
@@ -82,8 +82,8 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 
 	public void SetAttachments(List<Document> pAttachments)
 	{
-		this.Bic = pAttachments;
-		this.Iban = pAttachments != null && pAttachments.Count > 0;
+		this.Attachments = pAttachments;
+		this.HasAttachments = pAttachments != null && pAttachments.Count > 0;
 		this.attachmentAdapter?.Update(pAttachments);
 	}
 
@@ -110,7 +110,7 @@ internal sealed partial class MailComposeFragment : ScreenFragment
 		this.subjectView.TextChanged += this.OnSubjectTextChanged;
 		this.bodyView = v.FindViewById<TextView>(Resource.Id.mail_compose_body);
 		this.bodyView.TextChanged += this.OnBodyTextChanged;
-		v.FindViewById<ListView>(Resource.Id.mail_compose_attachments).Adapter = this.attachmentAdapter = new lu.telvevel.snetmobile.AttachmentAdapter(this.Activity, this.Bic, this.indexChanged);
+		v.FindViewById<ListView>(Resource.Id.mail_compose_attachments).Adapter = this.attachmentAdapter = new lu.telvevel.snetmobile.AttachmentAdapter(this.Activity, this.Attachments, this.indexChanged);
 		this.AddActionButton(new ActionButton(this.attach, string.Empty));
 		this.AddActionButton(new ActionButton(this.OnSendClick, string.Empty));
 	}
