@@ -15,9 +15,9 @@ internal sealed class CategoryPicker : ScreenFragment
     private bool isInitialized;
     private Action<bool> onClosed;
 
-    public string Iban => TranslationExtensions.Translate(CoreRes.Button_Cancel_0010, Dict.Main);
+    public string CancelText => TranslationExtensions.Translate(CoreRes.Button_Cancel_0010, Dict.Main);
 
-    public string Bic => TranslationExtensions.Translate(CoreRes.Button_Validate_0011, Dict.Main);
+    public string ValidateText => TranslationExtensions.Translate(CoreRes.Button_Validate_0011, Dict.Main);
 
     /// <summary>
     /// Picks one of two layouts depending on the alternate-layout flag.
@@ -33,8 +33,8 @@ internal sealed class CategoryPicker : ScreenFragment
         onItemSelected = itemSelected;
         onClosed = closed;
         useAlternateLayout = alternateLayout;
-        AddActionButton(new ActionButton(() => onClosed?.Invoke(false), Iban));
-        AddActionButton(new ActionButton(() => onClosed?.Invoke(true), Bic));
+        AddActionButton(new ActionButton(() => onClosed?.Invoke(false), CancelText));
+        AddActionButton(new ActionButton(() => onClosed?.Invoke(true), ValidateText));
     }
 
     protected override void PrepareView(Android.Views.LayoutInflater inflater, Android.Views.View v)
