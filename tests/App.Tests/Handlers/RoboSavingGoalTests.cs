@@ -51,10 +51,12 @@ namespace App.Tests.Handlers
             }
         }
 
+        // The payment screen's open picker, which the tests compare with the dialog showing.
+        static readonly FieldInfo picker = typeof(PaymentPageBase<SavingGoalPaymentController>).GetField("contextualView", BindingFlags.Instance | BindingFlags.NonPublic);
+
         [Fact]
         public void TheSavingGoalPaymentsSourceAndGoalSectionsOpenTheAccountPicker()
         {
-            FieldInfo picker = typeof(PaymentPageBase<SavingGoalPaymentController>).GetField("contextualView", BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (string section in new[] { "payment_source_section", "payment_goal_section" })
             {
                 Start();
@@ -71,7 +73,6 @@ namespace App.Tests.Handlers
         [Fact]
         public void OnceAnAccountIsPickedTheSavingGoalPaymentsGoalSectionOpensThePickerAgain()
         {
-            FieldInfo picker = typeof(PaymentPageBase<SavingGoalPaymentController>).GetField("contextualView", BindingFlags.Instance | BindingFlags.NonPublic);
             var account = new Account { id = new ID("A", 1) };
             Start();
             Show(Router.CreateSavingGoalPaymentProcess(new PFMSavingGoalPaymentData { amount = new Amount(10, "EUR"), eligibleAccounts = new[] { account } }));
