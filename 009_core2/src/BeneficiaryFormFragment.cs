@@ -47,7 +47,26 @@ internal sealed class BeneficiaryFormFragment : BeneficiaryEditorBase
     }
 
     /// <summary>
-    /// Expects all four edits to be filled in; an empty slot in the array throws here.
+    /// The four transfer text lines, showing the saved text, are bound before the base's fields,
+    /// whose listeners already read them.
+    /// </summary>
+    protected override void PrepareView(LayoutInflater inflater, View v)
+    {
+        edits = new[] { v.FindViewById<EditText>(Resource.Id.communication_line1), v.FindViewById<EditText>(Resource.Id.communication_line2),
+            v.FindViewById<EditText>(Resource.Id.communication_line3), v.FindViewById<EditText>(Resource.Id.communication_line4) };
+        Communication saved = beneficiary.defaultCommunication;
+        if (saved != null)
+        {
+            edits[0].Text = saved.communication1;
+            edits[1].Text = saved.communication2;
+            edits[2].Text = saved.communication3;
+            edits[3].Text = saved.communication4;
+        }
+        base.PrepareView(inflater, v);
+    }
+
+    /// <summary>
+    /// Reads the four edits that PrepareView binds.
     /// </summary>
     private Communication getCommunicationText()
     {

@@ -16,9 +16,8 @@ internal sealed class ComparisonCategoriesFragment : ComparisonFragmentBase
 
 		var list = ((ComparisonCategoriesAdapter) adapter);
 
-		// When ShowExpensesComparison is true this binds the income list, and otherwise the
-		// expense list.
-		list.SetCategories(Container.Page.ShowExpensesComparison ? comparison.incomesCategories : comparison.expensesCategories);
+		// The list for the same flag as InitAdapter and OnItemClick, so clicks index the rows shown.
+		list.SetCategories(comparison.GetComparisonByCategory(Container.Page.ShowExpensesComparison));
 
 		if (lstTransactions != null)
 		{

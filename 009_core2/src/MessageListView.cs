@@ -286,10 +286,7 @@ internal abstract partial class MessageListView : TypedHostController<MailboxPag
 
 	public void DeleteMail(core2.MailMetaInformation mail)
 	{
-		Container.Page.MarkMailsRead(new List<core2.ID>
-		{
-			mail.ID
-		});
+		Container.Page.DeleteMail(mail.ID);
 	}
 
 	public void StarMail(core2.MailMetaInformation mail)

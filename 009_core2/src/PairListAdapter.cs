@@ -60,10 +60,10 @@ internal sealed partial class PairListAdapter : BaseAdapter
 		//-------------------
 		if (convertView == null)
 		{
-			// Recycled views are reused, so a recycled cell keeps any selected marking it already
-			// had.
 			convertView = ACT.LayoutInflater.Inflate(Resource.Layout.pair_list_adapter_item, null);
 		}
+		// A recycled cell drops the selected marking of the row it showed before.
+		convertView.Activated = false;
 
 		//2) PREPARE THE DATA (AND THE DEPENDING COMPONENTS!)
 		//---------------------

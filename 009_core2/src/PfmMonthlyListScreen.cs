@@ -63,9 +63,11 @@ internal sealed class PfmMonthlyListScreen:BaseFragment {
 	}
 	internal void ShowMonth (List<PFMCategoriesForMonth> monthGroups,DateTime currentMonth) {
 		// Expands the current month's group; FindGroupIndex returns -1 when that month is absent
-		// from the list.
+		// from the list, and then no group is expanded.
 		this.adapter.SetMonthGroups(monthGroups);
-		((lstTransactions as ExpandableListView)).ExpandGroup(this.adapter.FindGroupIndex(currentMonth));
+		int group = this.adapter.FindGroupIndex(currentMonth);
+		if (group >= 0)
+			((lstTransactions as ExpandableListView)).ExpandGroup(group);
 	}
 	internal override void NotifyDataSetChanged () {
 	}

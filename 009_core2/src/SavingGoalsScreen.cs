@@ -641,8 +641,8 @@ internal partial class SavingGoalEditorScreen : ScreenBase3<ISimulationView>, IS
 
     private void HandleSavingGoal(ServiceContext ctx, comcore.comcoreResultHandler<wsPFMHandleSavingGoalIn, wsPFMHandleSavingGoalOut> resultHandler)
     {
-        // This always sends a create action, even when IsEditing is true.
-        smobile.comcore.wsPFMHandleSavingGoal(ctx, EditedGoal, SavingGoalActionEnum.SG_ACTION_CREATE, resultHandler);
+        // An edited goal is modified, a new one created.
+        smobile.comcore.wsPFMHandleSavingGoal(ctx, EditedGoal, IsEditing ? SavingGoalActionEnum.SG_ACTION_MODIFY : SavingGoalActionEnum.SG_ACTION_CREATE, resultHandler);
     }
     
 }

@@ -86,8 +86,14 @@ internal partial class SavingGoalsScreen2 : ScreenBase3<IAmountValidationView>, 
         View.ShowFeedback(true, TranslationExtensions.Translate(StringTable.GetString(64236), Dict.Main), View.Exit, false);
     }
 
+    /// <summary>
+    /// Shows the first error's client message, and nothing when there is none.
+    /// </summary>
     private void OnBusinessErrors(wsBusinessError[] errors)
     {
+        string message = errors?.FirstOrDefault()?.clientMsg;
+        if (!string.IsNullOrEmpty(message))
+            View.ShowFeedback(false, message, null, false);
     }
 
     public Amount AdjustAmount(ID goalId, Amount amount, PFMAlimentationTypeEnum alimentationType)

@@ -80,7 +80,9 @@ internal sealed partial class TransactionsExpandableFragment : BaseFragment
     internal void ShowMonth(List<PFMCategorisedTransactionsForMonth> categorisedTransactions, DateTime currentMonth)
     {
         categoriesProcess.SetMonths(categorisedTransactions);
-        (lstTransactions as ExpandableListView).ExpandGroup(categoriesProcess.FindMonthIndex(currentMonth));
+        int month = categoriesProcess.FindMonthIndex(currentMonth);
+        if (month >= 0)
+            (lstTransactions as ExpandableListView).ExpandGroup(month);
     }
 
     void listView_scrollstate_changed(object sender, AbsListView.ScrollStateChangedEventArgs e)

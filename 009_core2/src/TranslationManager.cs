@@ -120,7 +120,7 @@ internal abstract class TranslationManager : ControllerBase
             return false;
         }
 
-        core2.smobile.configStore.RemoveStoredValue("translationDBVersion");
+        core2.smobile.configStore.RemoveStoredValue("lang");
         return true;
     }
 

@@ -77,7 +77,7 @@ namespace core2
         }
         public string GetPrettyUnsignedRawWithCurrency(DecimalFormat pFormat = DecimalFormat.Fixed2Decimals)
         {
-            return smobile.NumberFormatter.FormatAmount(value, DecimalFormat.Fixed2Decimals) + " " + GetPrettyCurrency();
+            return smobile.NumberFormatter.FormatAmount(Math.Abs(value), pFormat) + " " + GetPrettyCurrency();
         }
         public string GetPrettySigned(DecimalFormat format)
         {

@@ -60,6 +60,12 @@ namespace App.Tests.Pages
             Assert.Equal("M1", ((wsGetMailIn)services.Requests.Last()).id.key);
             Assert.Equal("Invoice", Find<TextView>(Resource.Id.mail_detail_subject).Text);
             Assert.Equal("Paid in full", Find<WebView>(Resource.Id.mail_detail_body).Data);
+
+            // The detail's delete (its second action), once confirmed, deletes the mail.
+            Tree(Find<View>(Resource.Id.mail_detail_subject).Parent as View).Where(view => view.Id == Resource.Id.actionTitle).ElementAt(1).PerformClick();
+            RunningApp.Settle();
+            Dialog.Showing.Last().FindViewById(Resource.Id.alert_question_b1_non).PerformClick();
+            Assert.Equal("M1", ((wsDeleteMailIn)services.Requests.Last()).ids.Single().key);
         }
     
         [Fact]

@@ -1,8 +1,14 @@
+using System.Linq;
+using Android.App;
+using Android.Widget;
+using App.Tests.Host;
 using core2;
 using Xunit;
+using static App.Tests.Host.RunningApp;
 
 namespace App.Tests.ScreensSZ
 {
+    [Collection("Host")]
     public class SavingGoalsScreen2Tests
     {
         static PFMSavingGoalOverview Goal(double current, double target) => new PFMSavingGoalOverview
@@ -45,6 +51,23 @@ namespace App.Tests.ScreensSZ
             Amount twice = screen.AdjustAmount(goal.id, once, PFMAlimentationTypeEnum.DISINVEST);
             Assert.Equal(-30, twice.value);
             Assert.Equal(130, screen.AvailableAmount.value);
+        }
+
+        [Fact]
+        public void TheAccountsGoalsRouteShowsWhyTheBankRefusedToListThem()
+        {
+            RunningApp.Start();
+            BankServices services = BankServices.Answer();
+            RunningApp.SignIn();
+            Router.OpenPFMGoalsAlimentation(new Account { id = new ID("S1", 1) });
+            RunningApp.Settle();
+            Assert.Equal("S1", ((wsPFMGetGoalsForAccountIn)services.Requests.Single()).accountId.key);
+
+            // The bank's answer, once the screen is up, handed to the presenter's own handler.
+            Call(Router.Peek().GetController(), "OnBusinessErrors", (object)new[] { new wsBusinessError { clientMsg = "No goals yet" } });
+            RunningApp.Settle();
+
+            Assert.Contains(Tree(Dialog.Showing.Last().Content).OfType<TextView>(), label => label.Text == "No goals yet");
         }
     }
 }

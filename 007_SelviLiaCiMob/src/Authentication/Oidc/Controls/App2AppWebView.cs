@@ -18,7 +18,7 @@ namespace SelviLia.Ci.Mob.Authentication.Oidc.Controls
         /// Gets the Javascript method that must be set in a script tag (be aware the quotes must be escaped).
         /// </summary>
         /// <value>The Javascript method.</value>
-        public static string JavascriptFunction { get { return "function launchApp2App(data) { launchApp2App(data); }"; } }
+        public static string JavascriptFunction { get { return "function launchApp2App(data) { ltwebview.launchApp2App(data); }"; } }
 
         /// <summary>
         /// Gets DorteLioWebViewIdentifier to identify the webview on the client device.

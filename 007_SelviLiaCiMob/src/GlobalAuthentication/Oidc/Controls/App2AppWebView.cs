@@ -7,7 +7,7 @@ namespace SelviLia.Ci.Mob.GlobalAuthentication.Oidc.Controls
 		/// </summary>
 		public static string JavascriptMethod => "launchApp2App";
 		
-        public static string JavascriptFunction => "function launchApp2App(data) { launchApp2App(data); }";
+        public static string JavascriptFunction => "function launchApp2App(data) { ltwebview.launchApp2App(data); }";
 
         public static string DorteLioWebViewIdentifier => "ltwebview";
 	}

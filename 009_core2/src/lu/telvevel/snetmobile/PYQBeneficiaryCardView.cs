@@ -35,6 +35,10 @@ namespace lu.telvevel.snetmobile
         /// Read only during measuring, so changing it takes effect on the next layout pass.
         /// </summary>
         public bool HasBackground = true;
+        /// <summary>
+        /// The latest SetIcon call; a load started by an earlier call no longer changes the view.
+        /// </summary>
+        private object iconRequest;
 
         public PYQBeneficiaryCardView(Context context) : base(context)
         {
@@ -106,6 +110,7 @@ namespace lu.telvevel.snetmobile
         {
             // Resets to the default image first so a reused view does not keep showing the
             // previous beneficiary.
+            object request = iconRequest = new object();
             ImageView.SetPadding(DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0), DimensionConverter.DpToPx(0));
             ImageView.SetImageDrawable(Android.Support.V4.Content.ContextCompat.GetDrawable(smobile.CurrentActivity, DefaultBackgroundResourceId));
             ImageView.Visibility = ViewStates.Visible;
@@ -119,6 +124,8 @@ namespace lu.telvevel.snetmobile
                     // to the view.
                     ImageView.Post(() =>
                     {
+                        if (request != iconRequest)
+                            return;
                         byte[] bytes = data;
                         ImageExtensions.SetImageBytes(this.ImageView, bytes, null, () =>
                         {
@@ -138,6 +145,8 @@ namespace lu.telvevel.snetmobile
                 {
                     ImageView.Post(() =>
                     {
+                        if (request != iconRequest)
+                            return;
                         ImageExtensions.SetImageBytes(this.ImageView, pImageContent?.imageByteArray, null, () =>
                         {
                             this.SetInitials(pBeneficiaryName);
