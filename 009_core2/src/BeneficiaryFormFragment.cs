@@ -54,14 +54,9 @@ internal sealed class BeneficiaryFormFragment : BeneficiaryEditorBase
     {
         edits = new[] { v.FindViewById<EditText>(Resource.Id.communication_line1), v.FindViewById<EditText>(Resource.Id.communication_line2),
             v.FindViewById<EditText>(Resource.Id.communication_line3), v.FindViewById<EditText>(Resource.Id.communication_line4) };
-        Communication saved = beneficiary.defaultCommunication;
-        if (saved != null)
-        {
-            edits[0].Text = saved.communication1;
-            edits[1].Text = saved.communication2;
-            edits[2].Text = saved.communication3;
-            edits[3].Text = saved.communication4;
-        }
+        if (beneficiary.defaultCommunication != null)
+            for (int line = 0; line < edits.Length; line++)
+                edits[line].Text = beneficiary.defaultCommunication[line];
         base.PrepareView(inflater, v);
     }
 
