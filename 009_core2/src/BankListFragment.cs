@@ -52,7 +52,7 @@ internal partial class BankListFragment : SearchableListFragment<BankInfoScreen>
     }
 
     /// <summary>
-    /// The suggestion message starts empty and carries the current bank list.
+    /// The suggestion message starts with an empty subject.
     /// </summary>
     private void OnSuggestBankClicked(object sender, EventArgs e)
     {

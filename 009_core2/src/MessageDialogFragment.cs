@@ -173,6 +173,7 @@ internal partial class MessageDialogFragment : DialogFragment
     public virtual void Dismiss(System.Action cb)
     {
         if (isDismiss) return;
+        autoDismissCount++;
         if (IsAdded && !IsRemoving)
         {
             isDismiss = true;
@@ -194,10 +195,14 @@ internal partial class MessageDialogFragment : DialogFragment
         Dismiss(doAfterRotate);
     }
 
+    private int autoDismissCount;
+
     protected void ScheduleAutoDismiss()
     {
         SetMessage(Message);
-        // DismissDelay is never set here, so it stays 0 unless a subclass assigns it.
-        smobile.ApiUrls.DelayedExecution(DismissDelay, delegate { Dismiss(doAfterRotate); });
+        // DismissDelay is never set here, so it stays 0 unless a subclass assigns it. Only the
+        // latest scheduled auto-dismiss closes the message; a later one or a dismissal outruns it.
+        int scheduled = ++autoDismissCount;
+        smobile.ApiUrls.DelayedExecution(DismissDelay, delegate { if (scheduled == autoDismissCount) Dismiss(doAfterRotate); });
     }
 }

@@ -87,11 +87,12 @@ namespace lu.telvevel.snetmobile
 
 		internal void SetCategories(core2.MailObjectCategory[] categories)
 		{
-			// A null array leaves the existing views unchanged. Otherwise the views are appended
-			// to the list and never replace it.
+			// A null array leaves the existing views unchanged. Otherwise the views are rebuilt
+			// from the new categories.
 			mObjects = categories;
 			if (mObjects == null)
 				return;
+			views.Clear();
 
 			core2.MailObjectCategory[] objects = mObjects;
 			for (int index = 0; index < objects.Length; index++)
@@ -115,8 +116,6 @@ namespace lu.telvevel.snetmobile
 		internal void SelectCategory(int position)
 		{
 			ToggleSelector(views[position]);
-			// Positions in views and mObjects line up only when SetCategories has been called
-			// exactly once.
 			mCallback?.Invoke(mObjects[position]);
 		}
 

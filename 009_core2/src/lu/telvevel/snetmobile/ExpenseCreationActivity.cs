@@ -450,6 +450,13 @@ class ElementSaveClickListener : Java.Lang.Object, View.IOnClickListener
 	private IncomeExpenseElement mCurentItem;
 	private AmountInputHolder mHolder;
 
+	public ElementSaveClickListener(AmountInputHolder pHolder, IncomeExpenseElement pItem, Action<IncomeExpenseElement> pOnAction)
+	{
+		mHolder = pHolder;
+		mCurentItem = pItem;
+		onActionHandler = pOnAction;
+	}
+
 	public void OnClick(View v)
 	{
 		// The listeners are detached before the handler runs, so a focus change or editor action

@@ -209,12 +209,8 @@ namespace lu.telvevel.snetmobile
 			{
 				if (smobile.PushService != null)
 				{
-					// TryShowNotification runs here and again in ProcessIncomingNotification for
-					// the same intent.
-					if (((PushNotificationService)MobileAppSession).TryShowNotification(intent.GetParcelableExtra("extras") as Bundle))
-					{
-						return ProcessIncomingNotification(intent);
-					}
+					// ProcessIncomingNotification shows the notification once.
+					return ProcessIncomingNotification(intent);
 				}
 			}
 			return AppLaunchModes.CLASSIC;
